@@ -1,0 +1,12 @@
+using adWspolne.Wyjatki;
+
+namespace tordeTo.Encje
+{
+    /// <summary>
+    /// A named customer group.
+    /// </summary>
+    public interface IGrupaKontrahentaERP: IEncja
+    {
+        string Nazwa { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using adWspolne.Wyjatki;
+
+namespace tordeTo.Encje
+{
+    /// <summary>
+    /// A named employee group.
+    /// </summary>
+    public interface IGrupaPracownikaERP : IEncja
+    {
+        string Nazwa { get; set; }
+    }
+}

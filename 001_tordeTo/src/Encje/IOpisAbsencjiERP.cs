@@ -1,0 +1,12 @@
+using adWspolne.Wyjatki;
+
+namespace tordeTo.Encje
+{
+    /// <summary>
+    /// A named absence description.
+    /// </summary>
+    public interface IOpisAbsencjiERP : IEncja
+    {
+        string Nazwa { get; set; }
+    }
+}

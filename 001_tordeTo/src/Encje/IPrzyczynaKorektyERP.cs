@@ -1,0 +1,13 @@
+using System.Data.SqlClient;
+using adDataBaza.Utilities;
+
+namespace tordeTo.Encje
+{
+    /// <summary>
+    /// A named reason for a correction.
+    /// </summary>
+    public interface IPrzyczynaKorektyERP: IEncja
+    {
+        string Nazwa { get; set; }
+    }
+}

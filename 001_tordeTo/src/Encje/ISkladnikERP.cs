@@ -1,0 +1,19 @@
+using System.Data.SqlClient;
+using adWspolne.Wyjatki;
+
+namespace tordeTo.Encje
+{
+    /// <summary>
+    /// One component of a set product, with its quantity per set.
+    /// </summary>
+    public interface ISkladnikERP: IEncja
+    {
+        int Komplet_Id { get; }
+        ITowarERP Komplet { get; set; }
+
+        int SkladnikKompletu_Id { get; }
+        ITowarERP SkladnikKompletu { get; set; }
+
+        decimal Ilosc { get; set; }
+    }
+}

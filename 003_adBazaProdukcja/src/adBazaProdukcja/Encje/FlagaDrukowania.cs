@@ -1,0 +1,14 @@
+namespace adBazaProdukcja.Encje
+{
+    /// <summary>
+    /// NONE is 0 and is the default value; the members mirror FlagaDrukowaniaEtykiety value for
+    /// value.
+    /// </summary>
+    public enum FlagaDrukowania
+    {
+        NONE=0,
+        Wydrukowano = 1,
+        BladDrukowania=2,
+        PrzekierowanaDoDruku=3
+    }
+}

@@ -1,0 +1,14 @@
+namespace adBazaProdukcja.Encje
+{
+    /// <summary>
+    /// Values here are one lower than the same names in RejestracjaFaktowStanowiska.
+    /// </summary>
+    public enum RejestracjaFaktow
+    {
+        Brak=0,
+        Poswiadczenie = 1,
+        BezOgraniczen=2,
+        BezOgraniczenPlusPoswiadczenieInneStanowiska=3,
+        BezOgraniczenPlusInneStanowiska=4
+    }
+}

@@ -1,0 +1,12 @@
+namespace adBazaProdukcja.Encje
+{
+    /// <summary>
+    /// Values 1, 2 and 4 are powers of two, but the enum has no [Flags] attribute.
+    /// </summary>
+    public enum RodzajRuchNaStanowisko
+    {
+        RuchNaStanowisko=1,
+        RuchZeStanowiska=2,
+        RozchodzWewnetrzny=4
+    }
+}

@@ -1,0 +1,12 @@
+namespace adBazaProdukcja.Encje
+{
+    /// <summary>
+    /// NONE is 0 and therefore the default.
+    /// </summary>
+    public enum RodzajSlownikaProstego
+    {
+        NONE = 0,
+        NotatkaPracownika = 1
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace adBazaProdukcja.Encje
+{
+    /// <summary>
+    /// The single member is 0.
+    /// </summary>
+    public enum TrybFaktow
+    {
+        DoZlecenCyklicznych=0
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace adKontrolki.Html
+{
+    enum ElementType
+    {
+        Element,
+        Attribute
+    }
+}

@@ -1,0 +1,8 @@
+namespace adKontrolki.Kalendarz
+{
+    public enum CalendarDaysMode
+    {
+        Short,
+        Expanded
+    }
+}

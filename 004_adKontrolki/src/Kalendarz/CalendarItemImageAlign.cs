@@ -1,0 +1,10 @@
+namespace adKontrolki.Kalendarz
+{
+    public enum CalendarItemImageAlign
+    {
+        North,
+        South,
+        East,
+        West
+    }
+}

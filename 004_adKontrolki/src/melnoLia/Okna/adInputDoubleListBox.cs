@@ -1,0 +1,11 @@
+namespace melnoLia.Okna
+{
+    /// <summary>
+    /// Closes the generic base over object for both type arguments.
+    /// </summary>
+    public class adInputDoubleListBox : adInputDoubleListBox<object,object>
+    {
+      
+       
+    }
+}

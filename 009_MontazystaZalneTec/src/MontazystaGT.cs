@@ -1,0 +1,6 @@
+namespace MontazystaZalneTec
+{
+    public static partial class Montazysta
+    {
+    }
+}

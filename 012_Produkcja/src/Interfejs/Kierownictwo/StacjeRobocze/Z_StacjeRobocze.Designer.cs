@@ -1,0 +1,478 @@
+namespace Produkcja.Interfejs.Kierownictwo.StacjeRobocze
+{
+    partial class Z_StacjeRobocze
+    {
+        /// <summary> 
+        /// Wymagana zmienna projektanta.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Wyczyść wszystkie używane zasoby.
+        /// </summary>
+        /// <param name="disposing">prawda, jeżeli zarządzane zasoby powinny zostać zlikwidowane; Fałsz w przeciwnym wypadku.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Kod generowany przez Projektanta składników
+
+        /// <summary> 
+        /// Metoda wymagana do obsługi projektanta — nie należy modyfikować 
+        /// jej zawartości w edytorze kodu.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Z_StacjeRobocze));
+            this.tableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel12 = new System.Windows.Forms.TableLayoutPanel();
+            this.f_uruchom_stacje = new DevExpress.XtraEditors.SimpleButton();
+            this.f_Sr_Edytuj = new DevExpress.XtraEditors.SimpleButton();
+            this.f_Sr_Dodaj = new DevExpress.XtraEditors.SimpleButton();
+            this.f_skrot = new DevExpress.XtraEditors.SimpleButton();
+            this.groupControl8 = new adKontrolki.adGrupa();
+            this.adGridScheme1 = new adKontrolkiADVv2.adGridSchemeAdv();
+            this.tableLayoutPanel11.SuspendLayout();
+            this.tableLayoutPanel12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl8)).BeginInit();
+            this.groupControl8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.adGridScheme1.GridView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanel11
+            // 
+            this.tableLayoutPanel11.ColumnCount = 1;
+            this.tableLayoutPanel11.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel11.Controls.Add(this.tableLayoutPanel12, 0, 1);
+            this.tableLayoutPanel11.Controls.Add(this.groupControl8, 0, 0);
+            this.tableLayoutPanel11.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel11.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel11.Name = "tableLayoutPanel11";
+            this.tableLayoutPanel11.RowCount = 2;
+            this.tableLayoutPanel11.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel11.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 55F));
+            this.tableLayoutPanel11.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tableLayoutPanel11.Size = new System.Drawing.Size(1213, 567);
+            this.tableLayoutPanel11.TabIndex = 1;
+            // 
+            // tableLayoutPanel12
+            // 
+            this.tableLayoutPanel12.BackColor = System.Drawing.Color.Transparent;
+            this.tableLayoutPanel12.ColumnCount = 4;
+            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
+            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
+            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
+            this.tableLayoutPanel12.Controls.Add(this.f_uruchom_stacje, 1, 0);
+            this.tableLayoutPanel12.Controls.Add(this.f_Sr_Edytuj, 2, 0);
+            this.tableLayoutPanel12.Controls.Add(this.f_Sr_Dodaj, 3, 0);
+            this.tableLayoutPanel12.Controls.Add(this.f_skrot, 0, 0);
+            this.tableLayoutPanel12.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel12.Location = new System.Drawing.Point(3, 515);
+            this.tableLayoutPanel12.Name = "tableLayoutPanel12";
+            this.tableLayoutPanel12.RowCount = 1;
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel12.Size = new System.Drawing.Size(1207, 49);
+            this.tableLayoutPanel12.TabIndex = 6;
+            // 
+            // f_uruchom_stacje
+            // 
+            this.f_uruchom_stacje.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.f_uruchom_stacje.Appearance.Options.UseFont = true;
+            this.f_uruchom_stacje.Dock = System.Windows.Forms.DockStyle.Right;
+            this.f_uruchom_stacje.Image = global::Produkcja.Properties.Resources.stacja;
+            this.f_uruchom_stacje.Location = new System.Drawing.Point(520, 3);
+            this.f_uruchom_stacje.Name = "f_uruchom_stacje";
+            this.f_uruchom_stacje.Size = new System.Drawing.Size(224, 43);
+            this.f_uruchom_stacje.TabIndex = 11;
+            this.f_uruchom_stacje.Text = "&Uruchom stację";
+            this.f_uruchom_stacje.Click += new System.EventHandler(this.f_uruchom_stacje_Click);
+            // 
+            // f_Sr_Edytuj
+            // 
+            this.f_Sr_Edytuj.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.f_Sr_Edytuj.Appearance.Options.UseFont = true;
+            this.f_Sr_Edytuj.Dock = System.Windows.Forms.DockStyle.Right;
+            this.f_Sr_Edytuj.Image = global::Produkcja.Properties.Resources.edit1;
+            this.f_Sr_Edytuj.Location = new System.Drawing.Point(750, 3);
+            this.f_Sr_Edytuj.Name = "f_Sr_Edytuj";
+            this.f_Sr_Edytuj.Size = new System.Drawing.Size(224, 43);
+            this.f_Sr_Edytuj.TabIndex = 10;
+            this.f_Sr_Edytuj.Text = "&Edytuj stację";
+            this.f_Sr_Edytuj.Click += new System.EventHandler(this.f_Sr_Edytuj_Click);
+            // 
+            // f_Sr_Dodaj
+            // 
+            this.f_Sr_Dodaj.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.f_Sr_Dodaj.Appearance.Options.UseFont = true;
+            this.f_Sr_Dodaj.Dock = System.Windows.Forms.DockStyle.Right;
+            this.f_Sr_Dodaj.Image = global::Produkcja.Properties.Resources.Add24;
+            this.f_Sr_Dodaj.Location = new System.Drawing.Point(980, 3);
+            this.f_Sr_Dodaj.Name = "f_Sr_Dodaj";
+            this.f_Sr_Dodaj.Size = new System.Drawing.Size(224, 43);
+            this.f_Sr_Dodaj.TabIndex = 9;
+            this.f_Sr_Dodaj.Text = "&Dodaj stację roboczą";
+            this.f_Sr_Dodaj.Click += new System.EventHandler(this.f_Sr_Dodaj_Click);
+            // 
+            // f_skrot
+            // 
+            this.f_skrot.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.f_skrot.Appearance.Options.UseFont = true;
+            this.f_skrot.Dock = System.Windows.Forms.DockStyle.Right;
+            this.f_skrot.Image = global::Produkcja.Properties.Resources.add_link;
+            this.f_skrot.Location = new System.Drawing.Point(290, 3);
+            this.f_skrot.Name = "f_skrot";
+            this.f_skrot.Size = new System.Drawing.Size(224, 43);
+            this.f_skrot.TabIndex = 11;
+            this.f_skrot.Text = "&Utwórz skrót na pulpicie";
+            this.f_skrot.Click += new System.EventHandler(this.f_skrot_Click);
+            // 
+            // groupControl8
+            // 
+            this.groupControl8.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.groupControl8.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.groupControl8.Appearance.Options.UseBackColor = true;
+            this.groupControl8.Appearance.Options.UseFont = true;
+            this.groupControl8.AppearanceCaption.BackColor = System.Drawing.Color.SteelBlue;
+            this.groupControl8.AppearanceCaption.BackColor2 = System.Drawing.Color.DeepSkyBlue;
+            this.groupControl8.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.groupControl8.AppearanceCaption.Options.UseBackColor = true;
+            this.groupControl8.AppearanceCaption.Options.UseFont = true;
+            this.groupControl8.CaptionImage = global::Produkcja.Properties.Resources.M_StacjeRoboczeM;
+            this.groupControl8.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
+            this.groupControl8.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
+            this.groupControl8.Controls.Add(this.adGridScheme1);
+            this.groupControl8.Cursor = System.Windows.Forms.Cursors.Arrow;
+            this.groupControl8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControl8.HasloWiki = "Zakładka_stacje_robocze";
+            this.groupControl8.Location = new System.Drawing.Point(3, 3);
+            this.groupControl8.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
+            this.groupControl8.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.groupControl8.Name = "groupControl8";
+            this.groupControl8.Size = new System.Drawing.Size(1207, 506);
+            this.groupControl8.TabIndex = 5;
+            this.groupControl8.Text = "Stacje robocze";
+            this.groupControl8.Zwiniety = false;
+            this.groupControl8.ZwinOdwrotneIkony = false;
+            this.groupControl8.ZwinRozwin = false;
+            // 
+            // adGridScheme1
+            // 
+            this.adGridScheme1.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // 
+            // 
+            this.adGridScheme1.Filtr1.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr1.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr1.Location = new System.Drawing.Point(0, 3);
+            this.adGridScheme1.Filtr1.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr1.Name = "adFiltr1";
+            this.adGridScheme1.Filtr1.Napis = "filtr1";
+            this.adGridScheme1.Filtr1.NapisDefault = "(dowolna)";
+            this.adGridScheme1.Filtr1.NapisWartości = "(dowolna)";
+            this.adGridScheme1.Filtr1.Size = new System.Drawing.Size(49, 14);
+            this.adGridScheme1.Filtr1.TabIndex = 0;
+            this.adGridScheme1.Filtr1.Visible = false;
+            this.adGridScheme1.Filtr1.WartoscDefault = null;
+            // 
+            // 
+            // 
+            this.adGridScheme1.Filtr2.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr2.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr2.Location = new System.Drawing.Point(49, 3);
+            this.adGridScheme1.Filtr2.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr2.Name = "adFiltr2";
+            this.adGridScheme1.Filtr2.Napis = "filtr2";
+            this.adGridScheme1.Filtr2.NapisDefault = "(dowolna)";
+            this.adGridScheme1.Filtr2.NapisWartości = "(dowolna)";
+            this.adGridScheme1.Filtr2.Size = new System.Drawing.Size(49, 14);
+            this.adGridScheme1.Filtr2.TabIndex = 1;
+            this.adGridScheme1.Filtr2.Visible = false;
+            this.adGridScheme1.Filtr2.WartoscDefault = null;
+            // 
+            // 
+            // 
+            this.adGridScheme1.Filtr3.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr3.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr3.Location = new System.Drawing.Point(98, 3);
+            this.adGridScheme1.Filtr3.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr3.Name = "adFiltr3";
+            this.adGridScheme1.Filtr3.Napis = "filtr3";
+            this.adGridScheme1.Filtr3.NapisDefault = "(dowolna)";
+            this.adGridScheme1.Filtr3.NapisWartości = "(dowolna)";
+            this.adGridScheme1.Filtr3.Size = new System.Drawing.Size(49, 14);
+            this.adGridScheme1.Filtr3.TabIndex = 1;
+            this.adGridScheme1.Filtr3.Visible = false;
+            this.adGridScheme1.Filtr3.WartoscDefault = null;
+            // 
+            // 
+            // 
+            this.adGridScheme1.Filtr4.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr4.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr4.Location = new System.Drawing.Point(147, 3);
+            this.adGridScheme1.Filtr4.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr4.Name = "adFiltr4";
+            this.adGridScheme1.Filtr4.Napis = "filtr4";
+            this.adGridScheme1.Filtr4.NapisDefault = "(dowolna)";
+            this.adGridScheme1.Filtr4.NapisWartości = "(dowolna)";
+            this.adGridScheme1.Filtr4.Size = new System.Drawing.Size(49, 14);
+            this.adGridScheme1.Filtr4.TabIndex = 1;
+            this.adGridScheme1.Filtr4.Visible = false;
+            this.adGridScheme1.Filtr4.WartoscDefault = null;
+            // 
+            // 
+            // 
+            this.adGridScheme1.Filtr5.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr5.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr5.Location = new System.Drawing.Point(196, 3);
+            this.adGridScheme1.Filtr5.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr5.Name = "adFiltr5";
+            this.adGridScheme1.Filtr5.Napis = "filtr5";
+            this.adGridScheme1.Filtr5.NapisDefault = "(dowolna)";
+            this.adGridScheme1.Filtr5.NapisWartości = "(dowolna)";
+            this.adGridScheme1.Filtr5.Size = new System.Drawing.Size(49, 14);
+            this.adGridScheme1.Filtr5.TabIndex = 1;
+            this.adGridScheme1.Filtr5.Visible = false;
+            this.adGridScheme1.Filtr5.WartoscDefault = null;
+            // 
+            // 
+            // 
+            this.adGridScheme1.FiltrDaty1.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.FiltrDaty1.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.FiltrDaty1.Location = new System.Drawing.Point(0, 3);
+            this.adGridScheme1.FiltrDaty1.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.FiltrDaty1.Name = "adFiltrDaty1";
+            this.adGridScheme1.FiltrDaty1.Napis = ", z okresu:";
+            this.adGridScheme1.FiltrDaty1.NapisDefault = "(dowolny)";
+            this.adGridScheme1.FiltrDaty1.NapisWartości = "(dowolny)";
+            this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(78, 14);
+            this.adGridScheme1.FiltrDaty1.TabIndex = 0;
+            this.adGridScheme1.FiltrDaty1.Visible = false;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.zakres_obejmujacy_cala_dekade;
+            // 
+            // 
+            // 
+            this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.FiltrDaty2.Location = new System.Drawing.Point(78, 3);
+            this.adGridScheme1.FiltrDaty2.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.FiltrDaty2.Name = "adFiltrDaty2";
+            this.adGridScheme1.FiltrDaty2.Napis = ", z okresu:";
+            this.adGridScheme1.FiltrDaty2.NapisDefault = "(dowolny)";
+            this.adGridScheme1.FiltrDaty2.NapisWartości = "(dowolny)";
+            this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
+            this.adGridScheme1.FiltrDaty2.TabIndex = 0;
+            this.adGridScheme1.FiltrDaty2.Visible = false;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.zakres_obejmujacy_cala_dekade;
+            // 
+            // 
+            // 
+            this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.FiltrDaty3.Location = new System.Drawing.Point(156, 3);
+            this.adGridScheme1.FiltrDaty3.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.FiltrDaty3.Name = "adFiltrDaty3";
+            this.adGridScheme1.FiltrDaty3.Napis = ", z okresu:";
+            this.adGridScheme1.FiltrDaty3.NapisDefault = "(dowolny)";
+            this.adGridScheme1.FiltrDaty3.NapisWartości = "(dowolny)";
+            this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
+            this.adGridScheme1.FiltrDaty3.TabIndex = 0;
+            this.adGridScheme1.FiltrDaty3.Visible = false;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.zakres_obejmujacy_cala_dekade;
+            this.adGridScheme1.FiltryWczytane = false;
+            this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
+            this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.adGridScheme1.GridButton.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.adGridScheme1.GridButton.ForeColor = System.Drawing.SystemColors.Control;
+            this.adGridScheme1.GridButton.GridControl = this.adGridScheme1.GridControl;
+            this.adGridScheme1.GridButton.Image = ((System.Drawing.Image)(resources.GetObject("adGridScheme1.GridButton.Image")));
+            this.adGridScheme1.GridButton.Location = new System.Drawing.Point(3, 3);
+            this.adGridScheme1.GridButton.Name = "adGridButton1";
+            this.adGridScheme1.GridButton.Size = new System.Drawing.Size(42, 33);
+            this.adGridScheme1.GridButton.TabIndex = 0;
+            this.adGridScheme1.GridButton.Text = " ";
+            this.adGridScheme1.GridButton.UseVisualStyleBackColor = true;
+            // 
+            // 
+            // 
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.ForeColor = System.Drawing.Color.Gray;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.ForeColor = System.Drawing.Color.Blue;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.Empty.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.Empty.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.EvenRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
+            this.adGridScheme1.GridView.Appearance.EvenRow.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
+            this.adGridScheme1.GridView.Appearance.EvenRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.EvenRow.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
+            this.adGridScheme1.GridView.Appearance.EvenRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.EvenRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.FilterPanel.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.FilterPanel.ForeColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.FilterPanel.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
+            this.adGridScheme1.GridView.Appearance.FilterPanel.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterPanel.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.FixedLine.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.FixedLine.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FocusedRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(199)))), ((int)(((byte)(224)))), ((int)(((byte)(250)))));
+            this.adGridScheme1.GridView.Appearance.FocusedRow.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(199)))), ((int)(((byte)(224)))), ((int)(((byte)(250)))));
+            this.adGridScheme1.GridView.Appearance.FocusedRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.FocusedRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FocusedRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.FooterPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.FooterPanel.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(0)))));
+            this.adGridScheme1.GridView.Appearance.FooterPanel.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.FooterPanel.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FooterPanel.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.FooterPanel.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(157)))), ((int)(((byte)(185)))), ((int)(((byte)(200)))));
+            this.adGridScheme1.GridView.Appearance.GroupButton.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(157)))), ((int)(((byte)(185)))), ((int)(((byte)(200)))));
+            this.adGridScheme1.GridView.Appearance.GroupButton.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.GroupButton.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupButton.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupButton.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupFooter.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(167)))), ((int)(((byte)(195)))), ((int)(((byte)(210)))));
+            this.adGridScheme1.GridView.Appearance.GroupFooter.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(167)))), ((int)(((byte)(195)))), ((int)(((byte)(210)))));
+            this.adGridScheme1.GridView.Appearance.GroupFooter.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.GroupFooter.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupFooter.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupFooter.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(65)))), ((int)(((byte)(65)))), ((int)(((byte)(65)))));
+            this.adGridScheme1.GridView.Appearance.GroupPanel.BackColor2 = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.adGridScheme1.GridView.Appearance.GroupPanel.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.Options.UseFont = true;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(199)))), ((int)(((byte)(224)))), ((int)(((byte)(250)))));
+            this.adGridScheme1.GridView.Appearance.GroupRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.GroupRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Font = new System.Drawing.Font("Tahoma", 8F);
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Options.UseFont = true;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.HideSelectionRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.adGridScheme1.GridView.Appearance.HideSelectionRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.HideSelectionRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.HideSelectionRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.HorzLine.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(157)))), ((int)(((byte)(185)))), ((int)(((byte)(200)))));
+            this.adGridScheme1.GridView.Appearance.HorzLine.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.OddRow.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.OddRow.BackColor2 = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.OddRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.OddRow.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.BackwardDiagonal;
+            this.adGridScheme1.GridView.Appearance.OddRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.OddRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.Preview.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(245)))), ((int)(((byte)(255)))));
+            this.adGridScheme1.GridView.Appearance.Preview.BackColor2 = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.Preview.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(128)))), ((int)(((byte)(151)))));
+            this.adGridScheme1.GridView.Appearance.Preview.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.Preview.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.Row.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.Row.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.Row.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.Row.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.RowSeparator.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.RowSeparator.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(177)))), ((int)(((byte)(205)))), ((int)(((byte)(220)))));
+            this.adGridScheme1.GridView.Appearance.RowSeparator.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.SelectedRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(229)))), ((int)(((byte)(255)))));
+            this.adGridScheme1.GridView.Appearance.SelectedRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.SelectedRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.SelectedRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.VertLine.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(157)))), ((int)(((byte)(185)))), ((int)(((byte)(200)))));
+            this.adGridScheme1.GridView.Appearance.VertLine.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.GridControl = this.adGridScheme1.GridControl;
+            this.adGridScheme1.GridView.Name = "gridView2";
+            this.adGridScheme1.GridView.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
+            this.adGridScheme1.GridView.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.False;
+            this.adGridScheme1.GridView.OptionsBehavior.Editable = false;
+            this.adGridScheme1.GridView.OptionsBehavior.ReadOnly = true;
+            this.adGridScheme1.GridView.OptionsCustomization.AllowQuickHideColumns = false;
+            this.adGridScheme1.GridView.OptionsFind.FindMode = DevExpress.XtraEditors.FindMode.Always;
+            this.adGridScheme1.GridView.OptionsSelection.MultiSelect = true;
+            this.adGridScheme1.GridView.OptionsView.EnableAppearanceEvenRow = true;
+            this.adGridScheme1.GridView.OptionsView.EnableAppearanceOddRow = true;
+            this.adGridScheme1.GridView.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Never;
+            this.adGridScheme1.GridView.OptionsView.ShowFooter = true;
+            this.adGridScheme1.GridView.OptionsView.ShowGroupPanel = false;
+            this.adGridScheme1.GridView.PaintStyleName = "Skin";
+            this.adGridScheme1.GridView.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.adGridScheme1_GridView_RowClick);
+            this.adGridScheme1.HasloWiki = "Lista_stacje_robocze";
+            this.adGridScheme1.Licznik = true;
+            this.adGridScheme1.Location = new System.Drawing.Point(2, 29);
+            this.adGridScheme1.Name = "adGridScheme1";
+            this.adGridScheme1.NapisFiltrów = "Stacje robocze";
+            // 
+            // 
+            // 
+            this.adGridScheme1.Save.Grid = null;
+            this.adGridScheme1.Save.Location = new System.Drawing.Point(0, 0);
+            this.adGridScheme1.Save.Margin = new System.Windows.Forms.Padding(0);
+            this.adGridScheme1.Save.Name = "adSave1";
+            this.adGridScheme1.Save.Size = new System.Drawing.Size(24, 25);
+            this.adGridScheme1.Save.TabIndex = 4;
+            this.adGridScheme1.Size = new System.Drawing.Size(1203, 475);
+            this.adGridScheme1.SufixUkladu = "";
+            this.adGridScheme1.TabIndex = 7;
+            this.adGridScheme1.ZamienFiltry = false;
+            this.adGridScheme1.ZapisFiltrow = true;
+            this.adGridScheme1.ZaladujListe += new System.EventHandler(this.adGridScheme1_ZaladujListe);
+            // 
+            // Z_StacjeRobocze
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Controls.Add(this.tableLayoutPanel11);
+            this.Name = "Z_StacjeRobocze";
+            this.Size = new System.Drawing.Size(1213, 567);
+            this.tableLayoutPanel11.ResumeLayout(false);
+            this.tableLayoutPanel12.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl8)).EndInit();
+            this.groupControl8.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.adGridScheme1.GridView)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel11;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel12;
+        private DevExpress.XtraEditors.SimpleButton f_Sr_Edytuj;
+        private DevExpress.XtraEditors.SimpleButton f_Sr_Dodaj;
+        private adKontrolki.adGrupa groupControl8;
+        private adKontrolkiADVv2.adGridSchemeAdv adGridScheme1;
+        public DevExpress.XtraEditors.SimpleButton f_uruchom_stacje;
+        public DevExpress.XtraEditors.SimpleButton f_skrot;
+
+    }
+}

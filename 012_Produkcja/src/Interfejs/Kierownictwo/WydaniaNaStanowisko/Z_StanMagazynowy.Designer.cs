@@ -1,0 +1,376 @@
+namespace Produkcja.Interfejs.Kierownictwo.WydaniaNaStanowisko
+{
+    partial class Z_StanMagazynowy
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Z_StanMagazynowy));
+            this.tableLayoutPanel13 = new System.Windows.Forms.TableLayoutPanel();
+            this.adGridScheme1 = new adKontrolkiADVv2.adGridSchemeAdv();
+            this.tableLayoutPanel14 = new System.Windows.Forms.TableLayoutPanel();
+            this.f_edytuj = new DevExpress.XtraEditors.SimpleButton();
+            this.tableLayoutPanel13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.adGridScheme1.GridView)).BeginInit();
+            this.tableLayoutPanel14.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanel13
+            // 
+            this.tableLayoutPanel13.ColumnCount = 1;
+            this.tableLayoutPanel13.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel13.Controls.Add(this.adGridScheme1, 0, 0);
+            this.tableLayoutPanel13.Controls.Add(this.tableLayoutPanel14, 0, 1);
+            this.tableLayoutPanel13.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel13.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel13.Name = "tableLayoutPanel13";
+            this.tableLayoutPanel13.RowCount = 2;
+            this.tableLayoutPanel13.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel13.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 55F));
+            this.tableLayoutPanel13.Size = new System.Drawing.Size(1057, 603);
+            this.tableLayoutPanel13.TabIndex = 6;
+            // 
+            // adGridScheme1
+            // 
+            this.adGridScheme1.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // adFiltr1
+            // 
+            this.adGridScheme1.Filtr1.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr1.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr1.Location = new System.Drawing.Point(0, 3);
+            this.adGridScheme1.Filtr1.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr1.Name = "adFiltr1";
+            this.adGridScheme1.Filtr1.Napis = "stanowiska:";
+            this.adGridScheme1.Filtr1.NapisDefault = "(wybierz)";
+            this.adGridScheme1.Filtr1.NapisWartości = "(wybierz)";
+            this.adGridScheme1.Filtr1.Size = new System.Drawing.Size(132, 14);
+            this.adGridScheme1.Filtr1.TabIndex = 0;
+            this.adGridScheme1.Filtr1.WartoscDefault = null;
+            // 
+            // adFiltr2
+            // 
+            this.adGridScheme1.Filtr2.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr2.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr2.Location = new System.Drawing.Point(132, 3);
+            this.adGridScheme1.Filtr2.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr2.Name = "adFiltr2";
+            this.adGridScheme1.Filtr2.Napis = ", rodzaju:";
+            this.adGridScheme1.Filtr2.NapisDefault = "(dowolnego)";
+            this.adGridScheme1.Filtr2.NapisWartości = "(dowolnego)";
+            this.adGridScheme1.Filtr2.Size = new System.Drawing.Size(138, 14);
+            this.adGridScheme1.Filtr2.TabIndex = 1;
+            this.adGridScheme1.Filtr2.WartoscDefault = null;
+            // 
+            // adFiltr3
+            // 
+            this.adGridScheme1.Filtr3.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr3.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr3.Location = new System.Drawing.Point(270, 3);
+            this.adGridScheme1.Filtr3.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr3.Name = "adFiltr3";
+            this.adGridScheme1.Filtr3.Napis = ", z grupy:";
+            this.adGridScheme1.Filtr3.NapisDefault = "(dowolnej)";
+            this.adGridScheme1.Filtr3.NapisWartości = "(dowolnej)";
+            this.adGridScheme1.Filtr3.Size = new System.Drawing.Size(129, 14);
+            this.adGridScheme1.Filtr3.TabIndex = 1;
+            this.adGridScheme1.Filtr3.WartoscDefault = null;
+            // 
+            // adFiltr4
+            // 
+            this.adGridScheme1.Filtr4.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr4.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr4.Location = new System.Drawing.Point(399, 3);
+            this.adGridScheme1.Filtr4.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr4.Name = "adFiltr4";
+            this.adGridScheme1.Filtr4.Napis = ", z cechą:";
+            this.adGridScheme1.Filtr4.NapisDefault = "(dowolną)";
+            this.adGridScheme1.Filtr4.NapisWartości = "(dowolną)";
+            this.adGridScheme1.Filtr4.Size = new System.Drawing.Size(126, 14);
+            this.adGridScheme1.Filtr4.TabIndex = 1;
+            this.adGridScheme1.Filtr4.WartoscDefault = null;
+            // 
+            // adFiltr5
+            // 
+            this.adGridScheme1.Filtr5.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.Filtr5.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.Filtr5.Location = new System.Drawing.Point(306, 3);
+            this.adGridScheme1.Filtr5.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.Filtr5.Name = "adFiltr5";
+            this.adGridScheme1.Filtr5.Napis = ", już produkowane:";
+            this.adGridScheme1.Filtr5.NapisDefault = "(dowolnie)";
+            this.adGridScheme1.Filtr5.NapisWartości = "(dowolnie)";
+            this.adGridScheme1.Filtr5.Size = new System.Drawing.Size(120, 14);
+            this.adGridScheme1.Filtr5.TabIndex = 1;
+            this.adGridScheme1.Filtr5.Visible = false;
+            this.adGridScheme1.Filtr5.WartoscDefault = null;
+            // 
+            // adFiltrDaty1
+            // 
+            this.adGridScheme1.FiltrDaty1.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.FiltrDaty1.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.FiltrDaty1.Location = new System.Drawing.Point(0, 3);
+            this.adGridScheme1.FiltrDaty1.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.FiltrDaty1.Name = "adFiltrDaty1";
+            this.adGridScheme1.FiltrDaty1.Napis = "wykonane:";
+            this.adGridScheme1.FiltrDaty1.NapisDefault = "(dowolnie)";
+            this.adGridScheme1.FiltrDaty1.NapisWartości = "(dowolnie)";
+            this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(80, 14);
+            this.adGridScheme1.FiltrDaty1.TabIndex = 0;
+            this.adGridScheme1.FiltrDaty1.Visible = false;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = default(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty);
+            // 
+            // adFiltrDaty2
+            // 
+            this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.FiltrDaty2.Location = new System.Drawing.Point(80, 3);
+            this.adGridScheme1.FiltrDaty2.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.FiltrDaty2.Name = "adFiltrDaty2";
+            this.adGridScheme1.FiltrDaty2.Napis = ", zakończone:";
+            this.adGridScheme1.FiltrDaty2.NapisDefault = "(dowolnym)";
+            this.adGridScheme1.FiltrDaty2.NapisWartości = "(dowolnym)";
+            this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(94, 14);
+            this.adGridScheme1.FiltrDaty2.TabIndex = 0;
+            this.adGridScheme1.FiltrDaty2.Visible = false;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = default(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty);
+            // 
+            // adFiltrDaty3
+            // 
+            this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
+            this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.FiltrDaty3.Location = new System.Drawing.Point(174, 3);
+            this.adGridScheme1.FiltrDaty3.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
+            this.adGridScheme1.FiltrDaty3.Name = "adFiltrDaty3";
+            this.adGridScheme1.FiltrDaty3.Napis = ", z terminem:";
+            this.adGridScheme1.FiltrDaty3.NapisDefault = "(dowolnym)";
+            this.adGridScheme1.FiltrDaty3.NapisWartości = "(dowolnym)";
+            this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(90, 14);
+            this.adGridScheme1.FiltrDaty3.TabIndex = 0;
+            this.adGridScheme1.FiltrDaty3.Visible = false;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = default(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty);
+            this.adGridScheme1.FiltryWczytane = false;
+            // 
+            // adGridButton1
+            // 
+            this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
+            this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.adGridScheme1.GridButton.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.adGridScheme1.GridButton.ForeColor = System.Drawing.SystemColors.Control;
+            this.adGridScheme1.GridButton.GridControl = this.adGridScheme1.GridControl;
+            this.adGridScheme1.GridButton.Image = ((System.Drawing.Image)(resources.GetObject("adGridScheme1.GridButton.Image")));
+            this.adGridScheme1.GridButton.Location = new System.Drawing.Point(3, 3);
+            this.adGridScheme1.GridButton.Name = "adGridButton1";
+            this.adGridScheme1.GridButton.Size = new System.Drawing.Size(42, 33);
+            this.adGridScheme1.GridButton.TabIndex = 0;
+            this.adGridScheme1.GridButton.Text = " ";
+            this.adGridScheme1.GridButton.UseVisualStyleBackColor = true;
+            // 
+            // gridView2
+            // 
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.BackColor2 = System.Drawing.Color.FromArgb(0, 255, 0);
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.BorderColor = System.Drawing.Color.FromArgb(0, 0, 255);
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.ForeColor = System.Drawing.Color.Gray;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButton.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.BackColor2 = System.Drawing.Color.FromArgb(0, 255, 0);
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.BorderColor = System.Drawing.Color.FromArgb(0, 0, 255);
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.ForeColor = System.Drawing.Color.Blue;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.ColumnFilterButtonActive.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.Empty.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.Empty.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.EvenRow.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.adGridScheme1.GridView.Appearance.EvenRow.BackColor2 = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.adGridScheme1.GridView.Appearance.EvenRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.EvenRow.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
+            this.adGridScheme1.GridView.Appearance.EvenRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.EvenRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.BackColor2 = System.Drawing.Color.FromArgb(0, 255, 0);
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.BorderColor = System.Drawing.Color.FromArgb(0, 0, 255);
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterCloseButton.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterPanel.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+            this.adGridScheme1.GridView.Appearance.FilterPanel.BackColor2 = System.Drawing.Color.FromArgb(0, 255, 0);
+            this.adGridScheme1.GridView.Appearance.FilterPanel.ForeColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.FilterPanel.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
+            this.adGridScheme1.GridView.Appearance.FilterPanel.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FilterPanel.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.FixedLine.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+            this.adGridScheme1.GridView.Appearance.FixedLine.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FocusedRow.BackColor = System.Drawing.Color.FromArgb(199, 224, 250);
+            this.adGridScheme1.GridView.Appearance.FocusedRow.BackColor2 = System.Drawing.Color.FromArgb(199, 224, 250);
+            this.adGridScheme1.GridView.Appearance.FocusedRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.FocusedRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FocusedRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.FooterPanel.BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
+            this.adGridScheme1.GridView.Appearance.FooterPanel.BorderColor = System.Drawing.Color.FromArgb(0, 255, 0);
+            this.adGridScheme1.GridView.Appearance.FooterPanel.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.FooterPanel.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.FooterPanel.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.FooterPanel.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupButton.BackColor = System.Drawing.Color.FromArgb(157, 185, 200);
+            this.adGridScheme1.GridView.Appearance.GroupButton.BorderColor = System.Drawing.Color.FromArgb(157, 185, 200);
+            this.adGridScheme1.GridView.Appearance.GroupButton.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.GroupButton.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupButton.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupButton.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupFooter.BackColor = System.Drawing.Color.FromArgb(167, 195, 210);
+            this.adGridScheme1.GridView.Appearance.GroupFooter.BorderColor = System.Drawing.Color.FromArgb(167, 195, 210);
+            this.adGridScheme1.GridView.Appearance.GroupFooter.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.GroupFooter.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupFooter.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupFooter.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.BackColor = System.Drawing.Color.FromArgb(65, 65, 65);
+            this.adGridScheme1.GridView.Appearance.GroupPanel.BackColor2 = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.adGridScheme1.GridView.Appearance.GroupPanel.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.Options.UseFont = true;
+            this.adGridScheme1.GridView.Appearance.GroupPanel.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupRow.BackColor = System.Drawing.Color.FromArgb(199, 224, 250);
+            this.adGridScheme1.GridView.Appearance.GroupRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.GroupRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.GroupRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.BorderColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Font = new System.Drawing.Font("Tahoma", 8F);
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Options.UseBorderColor = true;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Options.UseFont = true;
+            this.adGridScheme1.GridView.Appearance.HeaderPanel.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.HideSelectionRow.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.adGridScheme1.GridView.Appearance.HideSelectionRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.HideSelectionRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.HideSelectionRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.HorzLine.BackColor = System.Drawing.Color.FromArgb(157, 185, 200);
+            this.adGridScheme1.GridView.Appearance.HorzLine.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.OddRow.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.OddRow.BackColor2 = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.OddRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.OddRow.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.BackwardDiagonal;
+            this.adGridScheme1.GridView.Appearance.OddRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.OddRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.Preview.BackColor = System.Drawing.Color.FromArgb(217, 245, 255);
+            this.adGridScheme1.GridView.Appearance.Preview.BackColor2 = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.Preview.ForeColor = System.Drawing.Color.FromArgb(85, 128, 151);
+            this.adGridScheme1.GridView.Appearance.Preview.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.Preview.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.Row.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.Row.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.Row.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.Row.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.RowSeparator.BackColor = System.Drawing.Color.White;
+            this.adGridScheme1.GridView.Appearance.RowSeparator.BackColor2 = System.Drawing.Color.FromArgb(177, 205, 220);
+            this.adGridScheme1.GridView.Appearance.RowSeparator.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.SelectedRow.BackColor = System.Drawing.Color.FromArgb(204, 229, 255);
+            this.adGridScheme1.GridView.Appearance.SelectedRow.ForeColor = System.Drawing.Color.Black;
+            this.adGridScheme1.GridView.Appearance.SelectedRow.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.Appearance.SelectedRow.Options.UseForeColor = true;
+            this.adGridScheme1.GridView.Appearance.VertLine.BackColor = System.Drawing.Color.FromArgb(157, 185, 200);
+            this.adGridScheme1.GridView.Appearance.VertLine.Options.UseBackColor = true;
+            this.adGridScheme1.GridView.GridControl = this.adGridScheme1.GridControl;
+            this.adGridScheme1.GridView.Name = "gridView2";
+            this.adGridScheme1.GridView.OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
+            this.adGridScheme1.GridView.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.False;
+            this.adGridScheme1.GridView.OptionsBehavior.Editable = false;
+            this.adGridScheme1.GridView.OptionsBehavior.ReadOnly = true;
+            this.adGridScheme1.GridView.OptionsCustomization.AllowQuickHideColumns = false;
+            this.adGridScheme1.GridView.OptionsFind.FindMode = DevExpress.XtraEditors.FindMode.Always;
+            this.adGridScheme1.GridView.OptionsSelection.MultiSelect = true;
+            this.adGridScheme1.GridView.OptionsView.EnableAppearanceEvenRow = true;
+            this.adGridScheme1.GridView.OptionsView.EnableAppearanceOddRow = true;
+            this.adGridScheme1.GridView.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Never;
+            this.adGridScheme1.GridView.OptionsView.ShowFooter = true;
+            this.adGridScheme1.GridView.OptionsView.ShowGroupPanel = false;
+            this.adGridScheme1.GridView.PaintStyleName = "Skin";
+            this.adGridScheme1.GridView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.adGridScheme1_GridView_RowCellClick);
+            this.adGridScheme1.HasloWiki = "";
+            this.adGridScheme1.Licznik = true;
+            this.adGridScheme1.Location = new System.Drawing.Point(3, 3);
+            this.adGridScheme1.Name = "adGridScheme1";
+            this.adGridScheme1.NapisFiltrów = "Stan magazynowy";
+            // 
+            // adSave1
+            // 
+            this.adGridScheme1.Save.Grid = null;
+            this.adGridScheme1.Save.Location = new System.Drawing.Point(3, 3);
+            this.adGridScheme1.Save.Name = "adSave1";
+            this.adGridScheme1.Save.Size = new System.Drawing.Size(71, 19);
+            this.adGridScheme1.Save.TabIndex = 4;
+            this.adGridScheme1.Size = new System.Drawing.Size(1051, 542);
+            this.adGridScheme1.SufixUkladu = "";
+            this.adGridScheme1.TabIndex = 3;
+            this.adGridScheme1.ZamienFiltry = false;
+            this.adGridScheme1.ZapisFiltrow = false;
+            this.adGridScheme1.ZaladujListe += new System.EventHandler(this.adGridScheme1_ZaladujListe);
+            // 
+            // tableLayoutPanel14
+            // 
+            this.tableLayoutPanel14.BackColor = System.Drawing.Color.Transparent;
+            this.tableLayoutPanel14.ColumnCount = 6;
+            this.tableLayoutPanel14.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel14.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
+            this.tableLayoutPanel14.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
+            this.tableLayoutPanel14.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
+            this.tableLayoutPanel14.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
+            this.tableLayoutPanel14.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 230F));
+            this.tableLayoutPanel14.Controls.Add(this.f_edytuj, 5, 0);
+            this.tableLayoutPanel14.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel14.Location = new System.Drawing.Point(3, 551);
+            this.tableLayoutPanel14.Name = "tableLayoutPanel14";
+            this.tableLayoutPanel14.RowCount = 1;
+            this.tableLayoutPanel14.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel14.Size = new System.Drawing.Size(1051, 49);
+            this.tableLayoutPanel14.TabIndex = 6;
+            // 
+            // f_edytuj
+            // 
+            this.f_edytuj.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.f_edytuj.Appearance.Options.UseFont = true;
+            this.f_edytuj.Dock = System.Windows.Forms.DockStyle.Right;
+            this.f_edytuj.Image = global::Produkcja.Properties.Resources.edit1;
+            this.f_edytuj.Location = new System.Drawing.Point(824, 3);
+            this.f_edytuj.Name = "f_edytuj";
+            this.f_edytuj.Size = new System.Drawing.Size(224, 43);
+            this.f_edytuj.TabIndex = 9;
+            this.f_edytuj.Text = "&---";
+            // 
+            // Z_StanMagazynowy
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Controls.Add(this.tableLayoutPanel13);
+            this.Name = "Z_StanMagazynowy";
+            this.Size = new System.Drawing.Size(1057, 603);
+            this.tableLayoutPanel13.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.adGridScheme1.GridView)).EndInit();
+            this.tableLayoutPanel14.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel13;
+        private adKontrolkiADVv2.adGridSchemeAdv adGridScheme1;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel14;
+        private DevExpress.XtraEditors.SimpleButton f_edytuj;
+    }
+}

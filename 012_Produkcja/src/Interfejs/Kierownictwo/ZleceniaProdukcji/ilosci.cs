@@ -1,0 +1,19 @@
+using Produkcja.Klasy;
+using Produkcja.Baza;
+using System.Data.SqlClient;
+using Produkcja.Data;
+
+namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
+{
+    /// <summary>
+    /// Plain holder for one order's chosen quantity and its split and recalculate flags.
+    /// </summary>
+    class Ilosci
+    {
+        public decimal ilosc { get; set; }
+        public bool rozbic { get; set; }
+        public bool przeliczyc { get; set; }
+
+
+    }
+}

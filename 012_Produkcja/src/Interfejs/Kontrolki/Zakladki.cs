@@ -1,0 +1,6 @@
+namespace Produkcja.Interfejs.Kontrolki
+{
+    using adBazaProdukcja.Encje;
+    using DevExpress.XtraEditors;
+    using Produkcja.Kasa.Encje;
+}

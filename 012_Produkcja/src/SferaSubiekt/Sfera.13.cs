@@ -1,0 +1,22 @@
+using Microsoft.Web.WebView2.WinForms;
+using Microsoft.Web.WebView2.Core;
+using DevExpress.XtraEditors;
+using DevExpress.XtraWaitForm;
+using System.Linq.Expressions;
+using System.Windows.Forms;
+
+using Produkcja.Interfejs.Kompletacja.Wydruki;
+using adBazaProdukcja;
+using soldeRio;
+using tordeTo.Encje;
+using tordeTo;
+using bravaFen;
+using zenmeLor;
+using bravaFen.Writer;
+
+namespace Produkcja.SferaSubiekt
+{
+    public static partial class Sfera
+    {
+    }
+}
