@@ -1,0 +1,18 @@
+#!/bin/bash
+# Runs the test assembly under Mono inside xvfb-run and ends with a line "N passed, N failed".
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+xvfb-run -a mono "$runner" bin/Produkcja.Tests.dll -noshadow -xml bin/test-results.xml
+rc=$?
+python3 - <<'PY'
+import xml.etree.ElementTree as E
+try:
+    r = E.parse('bin/test-results.xml').getroot()
+    a = [x for x in r.iter('assembly')]
+    p = sum(int(x.get('passed', 0)) for x in a); f = sum(int(x.get('failed', 0)) + int(x.get('errors', 0)) for x in a)
+except Exception:
+    p, f = 0, 1
+print(f"{p} passed, {f} failed")
+PY
+exit $rc
