@@ -13,6 +13,8 @@ namespace NexoSfera
             this.variables = newVariables;
         }
 
+        public T Parametry => (T)variables.Value;
+
         public TValue Var<TValue>(Expression<Func<T, TValue>> match)
         {
             var lambda = match as LambdaExpression;
