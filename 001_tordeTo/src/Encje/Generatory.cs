@@ -3,7 +3,6 @@ using System.Data.Odbc;
 using adBaza;
 using tordeTo.Managery;
 using adWspolne;
-using adWspolne.Help;
 
 namespace tordeTo.Encje
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using adWspolne.Narzedzia;
-using adDataBaza.Utilities;
-using adWspolne.Wyjatki;
 
 namespace tordeTo.Encje
 {

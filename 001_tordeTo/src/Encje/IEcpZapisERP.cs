@@ -1,7 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using adDataBaza.Utilities;
-using adDataBaza.OracleUtilities;
 
 namespace tordeTo.Encje
 {

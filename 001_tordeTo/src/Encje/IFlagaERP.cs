@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using adDataBaza.Utilities;
-using adDataBaza.OracleUtilities;
 
 
 namespace tordeTo.Encje

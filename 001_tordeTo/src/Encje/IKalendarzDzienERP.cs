@@ -1,4 +1,3 @@
-using adWspolne.Wyjatki;
 
 namespace tordeTo.Encje
 {

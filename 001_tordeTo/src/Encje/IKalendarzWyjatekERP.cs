@@ -1,5 +1,4 @@
 using System;
-using adWspolne.Wyjatki;
 
 namespace tordeTo.Encje
 {

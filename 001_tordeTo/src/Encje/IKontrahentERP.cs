@@ -1,7 +1,4 @@
 using System.Data.SqlClient;
-using adDataBaza.Utilities;
-using adDataBaza.OracleUtilities;
-using adWspolne.Wyjatki;
 
 namespace tordeTo.Encje
 {

@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using adDataBaza.Utilities;
-using adWspolne.Wyjatki;
 
 
 namespace tordeTo.Encje

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using adDataBaza.Utilities;
 
 namespace tordeTo.Encje
 {

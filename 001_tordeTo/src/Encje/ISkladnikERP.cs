@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using adWspolne.Wyjatki;
 
 namespace tordeTo.Encje
 {

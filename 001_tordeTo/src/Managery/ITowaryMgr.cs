@@ -22,7 +22,7 @@ namespace tordeTo.Managery
         /// </summary>
         bool PobierzTowaryZeStanamiKodow(out ITowarERP[] towary, out string err, RodzajTowaruERP rodzaj, IGrupaTowaruERP grupaTw, ICechaTowaruERP cechaTw);
 		
-        bool PobierzTowaryZeStanami(out ITowarERP[] towary, out string err, int[] idsTw, RodzajTowaruERP rodzaj, IGrupaTowaruERP grupaTw, ICechaTowaruERP cechaTw, IKontrahentERP dostawcaTw);
+        bool PobierzTowaryZeStanami(out ITowarERP[] towary, out string err, int[] idsTw, RodzajTowaruERP rodzaj = RodzajTowaruERP.Dowolny, IGrupaTowaruERP grupaTw = null, ICechaTowaruERP cechaTw = null, IKontrahentERP dostawcaTw = null);
         /// <summary>
         /// The optional magId narrows the result to one warehouse. The overload above has no such
         /// argument.
@@ -48,7 +48,7 @@ namespace tordeTo.Managery
 		
         bool PobierzTowaryZeSkladnikamiIStanami(out ITowarERP[] towary, out string err, int[] ids);
 		
-        bool PobierzTowaryZeStanamiKodow(out ITowarERP[] towary, out string err, int[] idsTw, RodzajTowaruERP rodzaj, IGrupaTowaruERP grupaTw, ICechaTowaruERP cechaTw, IKontrahentERP dostawcaTw);
+        bool PobierzTowaryZeStanamiKodow(out ITowarERP[] towary, out string err, int[] idsTw, RodzajTowaruERP rodzaj = RodzajTowaruERP.Dowolny, IGrupaTowaruERP grupaTw = null, ICechaTowaruERP cechaTw = null, IKontrahentERP dostawcaTw = null);
 
         bool PobierzTowary(out ITowarERP[] towary, out string err);
 

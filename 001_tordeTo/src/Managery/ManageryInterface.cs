@@ -265,7 +265,7 @@ namespace tordeTo.Managery
         /// Metoda pobiera ruch dokumentu wg. podanego id i rodzaju
         /// </summary>
         /// <returns>Czy odnalazła ruchów czy nie</returns>
-        bool PobierzRuch(out IDokMagRuchERP ruch, out string err, int mr_id, RodzajDokMagRuchuERP rodzaj);
+        bool PobierzRuch(out IDokMagRuchERP ruch, out string err, int mr_id, RodzajDokMagRuchuERP rodzaj = RodzajDokMagRuchuERP.NONE);
 
         /// <summary>
         /// Metoda pobiera ruchy dokumentu wg. podanego id
@@ -497,7 +497,7 @@ namespace tordeTo.Managery
         /// </summary>
         /// <returns>Czy pobrała flagi Wlasne czy nie</returns>
         bool PobierzFlageWlasna(out IFlagaWlasnaERP flaga, out string err, int idObiektu,
-            GrupaFW_ERP grupaFlag, TypObiektuFW_ERP typObiektu);
+            GrupaFW_ERP grupaFlag, TypObiektuFW_ERP typObiektu = TypObiektuFW_ERP.NONE);
 
         /// <summary>
         /// Metoda dodaje lub modyfikuje flage
