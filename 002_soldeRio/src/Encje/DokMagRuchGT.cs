@@ -43,9 +43,9 @@ namespace soldeRio.Encje {
             get {
                 if (nadRuch == null && NadRuch_Id != 0) {
                     string error; IDokMagRuchERP m;
-                    // The parent movement is always fetched as the Zwykly kind, whatever kind this
+                    // The parent movement is always fetched as the NONE kind, whatever kind this
                     // movement is.
-                    if (Baza.DokMagRuchy.PobierzRuch(out m, out error, NadRuch_Id, RodzajDokMagRuchuERP.Zwykly)) { return nadRuch = m; }
+                    if (Baza.DokMagRuchy.PobierzRuch(out m, out error, NadRuch_Id, RodzajDokMagRuchuERP.NONE)) { return nadRuch = m; }
                     else return null;
                 }
                 else return nadRuch;
@@ -117,7 +117,7 @@ namespace soldeRio.Encje {
                     if (SeriaId == Id) poczatekSerii = this;
                     else {
                         string error; IDokMagRuchERP m;
-                        if (Baza.DokMagRuchy.PobierzRuch(out m, out error, SeriaId, RodzajDokMagRuchuERP.Zwykly)) { return poczatekSerii = m; }
+                        if (Baza.DokMagRuchy.PobierzRuch(out m, out error, SeriaId, RodzajDokMagRuchuERP.NONE)) { return poczatekSerii = m; }
                         else return null;
                     }
                     return poczatekSerii;
@@ -146,7 +146,7 @@ namespace soldeRio.Encje {
         }
 
         /// <summary>
-        /// Rows from this table always produce the Zwykly kind. Termin stays null when the column
+        /// Rows from this table always produce the NONE kind. Termin stays null when the column
         /// holds no date.
         /// </summary>
         public static IDokMagRuchERP EncjaZRow(DataRow r, IBazaERP bazaSubiekta) {
@@ -158,7 +158,7 @@ namespace soldeRio.Encje {
             ) {
                 Id = r["mr_Id"].NaInt2(),
                 Cena = r["mr_Cena"].NaDecimal2(),
-                Rodzaj = RodzajDokMagRuchuERP.Zwykly,
+                Rodzaj = RodzajDokMagRuchuERP.NONE,
                 Data = r["mr_Data"].NaDate2(),
                 Ilosc = r["mr_Ilosc"].NaDecimal2(),
                 Pozostalo = r["mr_Pozostalo"].NaDecimal2(),

@@ -389,26 +389,26 @@ namespace soldeRio.Encje
         public string Wplata { get; set; }
 
         /// <summary>
-        /// Invoice subtypes are checked before plain Faktura, because the general Faktura branch
+        /// PZ subtypes are checked before plain PZ, because the general PZ branch
         /// would otherwise catch them first. Any type not listed yields a sentinel value outside
         /// the named members.
         /// </summary>
         private TypObiektuPWR_ERP TypObiektu_PWR()
         {
-            if (TypDokumentuGT == TypDokumentuGT.Faktura && PodTypDokumentuGT == PodTypDokumentuGT.Wywiezienia)
-                return TypObiektuPWR_ERP.FakturaVAT_Wywiezienia;
-            else if (TypDokumentuGT == TypDokumentuGT.Faktura && PodTypDokumentuGT == PodTypDokumentuGT.Dostawy)
-                return TypObiektuPWR_ERP.FakturaVAT_Dostawy;
-            else if (TypDokumentuGT == TypDokumentuGT.Faktura)
-                return TypObiektuPWR_ERP.Faktury;
-            else if (TypDokumentuGT == TypDokumentuGT.Paragon)
-                return TypObiektuPWR_ERP.Paragony;
-            else if (TypDokumentuGT == TypDokumentuGT.FakturaZaliczkowa)
-                return TypObiektuPWR_ERP.FakturyZaliczkowe;
-            else if (TypDokumentuGT == TypDokumentuGT.FakturaKorygujaca)
-                return TypObiektuPWR_ERP.FakturyKorygujace;
-            else if (TypDokumentuGT == TypDokumentuGT.RachunekUproszczony)
-                return TypObiektuPWR_ERP.RachunkiUproszczone;
+            if (TypDokumentuGT == TypDokumentuGT.PZ && PodTypDokumentuGT == PodTypDokumentuGT.FZr_FSd_KFZn_KFSn_PZa_WZa_ZWn_PAf_ZKzal)
+                return TypObiektuPWR_ERP.PrzyjęcieZewnętrzneAutomatyczne;
+            else if (TypDokumentuGT == TypDokumentuGT.PZ && PodTypDokumentuGT == PodTypDokumentuGT.FZz_FSz_PZv_WZv_PAi_KFSzc)
+                return TypObiektuPWR_ERP.PrzyjęcieZewnętrzneZVAT;
+            else if (TypDokumentuGT == TypDokumentuGT.PZ)
+                return TypObiektuPWR_ERP.Przyjęcie_zewnętrzne;
+            else if (TypDokumentuGT == TypDokumentuGT.WZ)
+                return TypObiektuPWR_ERP.Wydanie_zewnętrzne;
+            else if (TypDokumentuGT == TypDokumentuGT.ZD)
+                return TypObiektuPWR_ERP.Zamówienie_do_dostawcy;
+            else if (TypDokumentuGT == TypDokumentuGT.ZK)
+                return TypObiektuPWR_ERP.Zamówienie_od_klienta;
+            else if (TypDokumentuGT == TypDokumentuGT.FS)
+                return TypObiektuPWR_ERP.Faktura_VAT_sprzedaży;
             else
                 return (TypObiektuPWR_ERP)(-99887766);
         }
@@ -419,7 +419,7 @@ namespace soldeRio.Encje
         private const GrupaFW_ERP gk = (GrupaFW_ERP)98347585;
         private GrupaFW_ERP Grupa_FW()
         {
-            if (TypDokumentuGT == TypDokumentuGT.FakturaKorygujaca)
+            if (TypDokumentuGT == TypDokumentuGT.ZK)
                 return GrupaFW_ERP.GrupaSprzedaży;
             else
                 return gk;

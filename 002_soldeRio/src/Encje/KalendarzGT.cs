@@ -5,7 +5,6 @@ using tordeTo;
 using tordeTo.Encje;
 using InsERT;
 using adWspolne;
-using InsERT.Moduly;
 
 namespace soldeRio.Encje
 {

@@ -212,7 +212,7 @@ namespace soldeRio.Encje
                     string blad;
 
                     // Bank accounts are looked up by Id with the contractor object type.
-                    if (Baza.RachunkiBankowe.PobierzRachunkiBankowe(out _rachunkiBankowe, out blad, Id, TypObiektuRachunkuBankowegoERP.KontrahentFirmy))
+                    if (Baza.RachunkiBankowe.PobierzRachunkiBankowe(out _rachunkiBankowe, out blad, Id, TypObiektuRachunkuBankowegoERP.Kontrahent))
                     {
                         rachunkiBankowe = _rachunkiBankowe;
                         return rachunkiBankowe;
@@ -246,7 +246,7 @@ namespace soldeRio.Encje
                         string blad;
                         IPolaWlasneRozszerzoneERP _polaRozszerzone;
 
-                        if (Baza.PolaWlasneRozszerzone.PobierzPolaWlasneRozszerzone(out _polaRozszerzone, out blad, Id, TypObiektuPWR_ERP.KontrahentTypSkonfigurowany))
+                        if (Baza.PolaWlasneRozszerzone.PobierzPolaWlasneRozszerzone(out _polaRozszerzone, out blad, Id, TypObiektuPWR_ERP.Kontrahent))
                         {
                             polaRozszerzone = _polaRozszerzone;
                             return polaRozszerzone;

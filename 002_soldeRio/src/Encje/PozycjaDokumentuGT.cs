@@ -370,18 +370,18 @@ namespace soldeRio.Encje
 
         /// <summary>
         /// Maps the type of the trade document to the object type used for extended custom fields.
-        /// A missing Handlowy, or any other document type, gives Nieznany. Each check reads
+        /// A missing Handlowy, or any other document type, gives NONE. Each check reads
         /// Handlowy again, but after the first successful load the cached object is used.
         /// </summary>
         private TypObiektuPWR_ERP TypObiektu_PWR()
         {
-            if (Handlowy != null && Handlowy.TypDokumentuGT == TypDokumentuGT.WuPrzemieszczWR)
-                return TypObiektuPWR_ERP.PozycjaWuWyPochodzacaZWR;
-            else if (Handlowy != null && Handlowy.TypDokumentuGT == TypDokumentuGT.WzPrzemieszczWR)
-                return TypObiektuPWR_ERP.PozycjaWzWyPochodzacaZWR;
-            else if (Handlowy != null && Handlowy.TypDokumentuGT == TypDokumentuGT.WzNaWU)
-                return TypObiektuPWR_ERP.PozycjaZeZleceniaProdukcji;
-            else return TypObiektuPWR_ERP.Nieznany;
+            if (Handlowy != null && Handlowy.TypDokumentuGT == TypDokumentuGT.ZD)
+                return TypObiektuPWR_ERP.Pozycja_zamówienia_do_dostawcy;
+            else if (Handlowy != null && Handlowy.TypDokumentuGT == TypDokumentuGT.ZK)
+                return TypObiektuPWR_ERP.Pozycja_zamówienia_od_klienta;
+            else if (Handlowy != null && Handlowy.TypDokumentuGT == TypDokumentuGT.FZ)
+                return TypObiektuPWR_ERP.Pozycja_faktury_VAT_zakupu;
+            else return TypObiektuPWR_ERP.NONE;
         }
 
         #endregion

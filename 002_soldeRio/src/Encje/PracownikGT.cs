@@ -471,10 +471,10 @@ namespace soldeRio.Encje
                 {
                     // Among the day's records, a work-time-exception record takes precedence over
                     // the first record in load order.
-                    if (ecpZapisy.Any(e => e.RodzajZapisu == RodzajZapisuERP.Wyjatki_Czasu_Pracy))
+                    if (ecpZapisy.Any(e => e.RodzajZapisu == RodzajZapisuERP.SzczegoloweGodzPracy))
                     {
                         dzienPracy = null;
-                        zapis = ecpZapisy.First(e => e.RodzajZapisu == RodzajZapisuERP.Wyjatki_Czasu_Pracy);
+                        zapis = ecpZapisy.First(e => e.RodzajZapisu == RodzajZapisuERP.SzczegoloweGodzPracy);
                         godzinyPracy = zapis.EcpGodziny;
                     }
                     else
@@ -544,7 +544,7 @@ namespace soldeRio.Encje
                     
                     // Hours are returned only for calendars with set start and end times.
                     // Otherwise the day is returned with null hours.
-                    if (umowa_kalendarz.Kalendarz.RodzajGodzin == RodzajGodzinERP.Ustawione_Godziny_Rozpoczecia_I_Zakonczenia_Pracy && kal_dzien != null)
+                    if (umowa_kalendarz.Kalendarz.RodzajGodzin == RodzajGodzinERP.Szczegółowe && kal_dzien != null)
                     {
                         godzinyPracy = kal_dzien.Godziny;
                     }
@@ -677,14 +677,14 @@ namespace soldeRio.Encje
                 // is listed. Otherwise the time-sheet records are skipped and the contract and
                 // calendar rules apply. Only the first record and its first absence are checked. A
                 // null idAbsencjiWlicznych throws.
-                if (ecpZapisy != null && ecpZapisy.Any() && (idAbsencjiWlicznych.Contains(-1) && ecpZapisy.Any(e => e.RodzajZapisu == RodzajZapisuERP.Wyjatki_Czasu_Pracy) || ecpZapisy[0].Absencje.Any() && ecpZapisy[0].Absencje[0] != null && idAbsencjiWlicznych.Contains((int)ecpZapisy[0].Absencje[0].RodzajAbsencji)))
+                if (ecpZapisy != null && ecpZapisy.Any() && (idAbsencjiWlicznych.Contains(-1) && ecpZapisy.Any(e => e.RodzajZapisu == RodzajZapisuERP.SzczegoloweGodzPracy) || ecpZapisy[0].Absencje.Any() && ecpZapisy[0].Absencje[0] != null && idAbsencjiWlicznych.Contains((int)ecpZapisy[0].Absencje[0].RodzajAbsencji)))
                 {
                     // Mirrors the first half of the condition above, so the -1 case takes
                     // precedence over the absence match.
-                    if (idAbsencjiWlicznych.Contains(-1) && ecpZapisy.Any(e => e.RodzajZapisu == RodzajZapisuERP.Wyjatki_Czasu_Pracy))
+                    if (idAbsencjiWlicznych.Contains(-1) && ecpZapisy.Any(e => e.RodzajZapisu == RodzajZapisuERP.SzczegoloweGodzPracy))
                     {
                         dzienPracy = null;
-                        zapis = ecpZapisy.First(e => e.RodzajZapisu == RodzajZapisuERP.Wyjatki_Czasu_Pracy);
+                        zapis = ecpZapisy.First(e => e.RodzajZapisu == RodzajZapisuERP.SzczegoloweGodzPracy);
                         godzinyPracy = zapis.EcpGodziny;
                     }
                     else
@@ -746,7 +746,7 @@ namespace soldeRio.Encje
                     IKalendarzDzienERP kal_dzien = umowa_kalendarz.Kalendarz.KalendarzCykle[0].DzienWDniu(data_dzien);
                     dzienPracy = kal_dzien;
 
-                    if (umowa_kalendarz.Kalendarz.RodzajGodzin == RodzajGodzinERP.Ustawione_Godziny_Rozpoczecia_I_Zakonczenia_Pracy && kal_dzien != null)
+                    if (umowa_kalendarz.Kalendarz.RodzajGodzin == RodzajGodzinERP.Szczegółowe && kal_dzien != null)
                     {
                         godzinyPracy = kal_dzien.Godziny;
                     }

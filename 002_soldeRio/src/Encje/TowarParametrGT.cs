@@ -1,4 +1,5 @@
 using System.Data;
+using tordeTo;
 using tordeTo.Encje;
 using adWspolne;
 using System.Runtime.InteropServices;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Runtime.InteropServices;
+using tordeTo;
 using tordeTo.Encje;
 using adWspolne;
 

@@ -1,4 +1,5 @@
 using System;
+using tordeTo;
 using tordeTo.Encje;
 using adWspolne;
 using System.Runtime.InteropServices;

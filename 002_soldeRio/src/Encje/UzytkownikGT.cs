@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using InsERT;
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.Operacje;
 
 using adWspolne;
 
@@ -155,7 +154,7 @@ namespace soldeRio.Encje
                     {
                         string errorOpis;
                         IPolaWlasneRozszerzoneERP _polaRozszerzone;
-                        if (Baza.PolaWlasneRozszerzone.PobierzPolaWlasneRozszerzone(out _polaRozszerzone, out errorOpis, Id, TypObiektuPWR_ERP.Uytkownicy))
+                        if (Baza.PolaWlasneRozszerzone.PobierzPolaWlasneRozszerzone(out _polaRozszerzone, out errorOpis, Id, TypObiektuPWR_ERP.Uzytkownik))
                         {
                             polaRozszerzone = _polaRozszerzone;
                             return polaRozszerzone;
@@ -187,7 +186,7 @@ namespace soldeRio.Encje
 
         /// <summary>
         /// GUID is filled from the numeric uz_Id turned into text, not from a separate column.
-        /// Status is Aktywny only when uz_Status reads as true; anything else gives Zablokowany.
+        /// Status is Aktywny only when uz_Status reads as true; anything else gives Nieaktywny.
         /// </summary>
         public static IUzytkownikERP EncjaZRow(DataRow r, IBazaERP bazaSubiekta)
         {
@@ -198,7 +197,7 @@ namespace soldeRio.Encje
                 Imie = r["uz_Imie"].NaString2(),
                 Nazwisko = r["uz_Nazwisko"].NaString2(),
                 Haslo = r["uz_Haslo"].NaString2(),
-                Status = r["uz_Status"].NaBoolean2() ? StatusUzytkownikaERP.Aktywny : StatusUzytkownikaERP.Zablokowany,
+                Status = r["uz_Status"].NaBoolean2() ? StatusUzytkownikaERP.Aktywny : StatusUzytkownikaERP.Nieaktywny,
                 EMail = r["uz_EMail"].NaString2()
             };
         }

@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.Operacje;
 
 using adWspolne;
 

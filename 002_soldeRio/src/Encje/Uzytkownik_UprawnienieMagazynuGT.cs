@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.Operacje;
 
 using adWspolne;
 

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using InsERT;
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.Operacje;
 
 using adWspolne;
 

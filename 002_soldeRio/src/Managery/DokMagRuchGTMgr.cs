@@ -6,11 +6,9 @@ using tordeTo;
 using System.Data.SqlClient;
 using adWspolne;
 using tordeTo.Encje;
-using adWspolne.Podzapytanie;
 using tordeTo.Managery;
 using soldeRio.Encje;
 using InsERT;
-using adDataBaza;
 
 namespace soldeRio.Managery
 {
@@ -28,7 +26,7 @@ namespace soldeRio.Managery
         /// returns false with a message; exceptions are caught and reported through err rather than
         /// thrown.
         /// </summary>
-        public bool PobierzRuch(out IDokMagRuchERP ruch, out String err, int mr_id, RodzajDokMagRuchuERP rodzaj = RodzajDokMagRuchuERP.Wszystkie)
+        public bool PobierzRuch(out IDokMagRuchERP ruch, out String err, int mr_id, RodzajDokMagRuchuERP rodzaj = RodzajDokMagRuchuERP.NONE)
         {
             try
             {

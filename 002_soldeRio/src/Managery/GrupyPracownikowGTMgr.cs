@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using tordeTo;
 using tordeTo.Encje;
 using tordeTo.Managery;
-using tordeTo.SQL;
 using soldeRio.Encje;
 using adWspolne;
 

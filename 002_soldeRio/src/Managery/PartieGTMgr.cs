@@ -9,8 +9,6 @@ using tordeTo.Encje;
 using tordeTo.Managery;
 using adWspolne;
 using soldeRio.Encje;
-using adDataBaza;
-using tordeTo.SubiektGT;
 
 namespace soldeRio.Managery
 {

@@ -1,7 +1,6 @@
 using tordeTo;
 using tordeTo.Encje;
 using tordeTo.Managery;
-using tordeTo.Inne;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -32,42 +31,42 @@ namespace soldeRio.Managery
             // These checks are independent ifs rather than else-ifs, so the last matching one
             // wins. Any kind not listed keeps the match-all condition.
             string s_rodz = " (1=1) ";
-            if (rodzaj == RodzajTowaruERP.Wszystkie)
+            if (rodzaj == RodzajTowaruERP.Dowolny)
                 s_rodz = " (1=1) ";
             if (rodzaj == RodzajTowaruERP.Towar)
                 s_rodz = " (tw_Rodzaj = 1) ";
-            if (rodzaj == RodzajTowaruERP.Usługa)
+            if (rodzaj == RodzajTowaruERP.Usluga)
                 s_rodz = " (tw_Rodzaj = 2) ";
             if (rodzaj == RodzajTowaruERP.Opakowanie)
                 s_rodz = " (tw_Rodzaj = 4) ";
             // Sets and both product-only modes share tw_Rodzaj = 8. The product modes are narrowed
             // further by the composition conditions below.
-            if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.TylkoProdukty || rodzaj == RodzajTowaruERP.TylkoRzeczywisteProdukty)
+            if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu || rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)
                 s_rodz = " (tw_Rodzaj = 8) ";
-            if (rodzaj == RodzajTowaruERP.TylkoSkładnikiProduktów)
+            if (rodzaj == RodzajTowaruERP.Surowiec)
                 s_rodz = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
-            if (rodzaj == RodzajTowaruERP.NietowaroweSkładnikiKompletu)
+            if (rodzaj == RodzajTowaruERP.Oplata)
                 s_rodz = " (tw_Rodzaj = 16) ";
-            if (rodzaj == RodzajTowaruERP.TowaroweSkładnikiKompletu)
+            if (rodzaj == RodzajTowaruERP.TowarLUBKomplet)
                 s_rodz = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
-            if (rodzaj == RodzajTowaruERP.SkładnikiKompletu)
+            if (rodzaj == RodzajTowaruERP.TowarLUBKompletLUBopakowanie)
                 s_rodz = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
             #endregion
             #region komponenty
             string s_kplTowary = " (1=1) ";
             // A "product" here is a set that has components but is not itself a component of any
             // other set.
-            if (rodzaj == RodzajTowaruERP.TylkoProdukty)
+            if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu)
                 s_kplTowary = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
             // A "real product" is an item that is both a component and a set. Sets that contain
             // any kind-8 component are excluded, so nested sets do not count.
-            if (rodzaj == RodzajTowaruERP.TylkoRzeczywisteProdukty)
+            if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)
                 s_kplTowary = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n                                        WHERE tw.tw_Rodzaj = 8) ";
 
             string s_towaryProduktow = " (1=1) ";
             // Only items that appear as a component of some set. This is combined with the kind
             // filter for 1, 4 and 8 set above.
-            if (rodzaj == RodzajTowaruERP.TylkoSkładnikiProduktów)
+            if (rodzaj == RodzajTowaruERP.Surowiec)
                 s_towaryProduktow = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet) ";
 
             // Every optional filter defaults to the always-true " (1=1) ". That lets the WHERE

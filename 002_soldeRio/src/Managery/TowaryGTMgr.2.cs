@@ -23,28 +23,28 @@ namespace soldeRio.Managery
             try
             {
                 string rTw = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie) rTw = " (1=1) ";
+                if (rodzaj == RodzajTowaruERP.Dowolny) rTw = " (1=1) ";
                 if (rodzaj == RodzajTowaruERP.Towar) rTw = " (tw_Rodzaj = 1) ";
                 if (rodzaj == RodzajTowaruERP.Usluga) rTw = " (tw_Rodzaj = 2) ";
                 if (rodzaj == RodzajTowaruERP.Opakowanie) rTw = " (tw_Rodzaj = 4) ";
-                // Komplet, Kompletacja and Formatka all select tw_Rodzaj = 8. Only the skl
-                // condition below tells Kompletacja and Formatka apart from a plain Komplet.
-                if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.Kompletacja || rodzaj == RodzajTowaruERP.Formatka) rTw = " (tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.Towar_i_Komplet) rTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie_i_Komplet) rTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.PCT_Sprzedaz) rTw = " (tw_Rodzaj = 16) ";
+                // Komplet, KompletNajwyzszegoPoziomu and KompletNajnizszegoPoziomu all select tw_Rodzaj = 8. Only the skl
+                // condition below tells KompletNajwyzszegoPoziomu and KompletNajnizszegoPoziomu apart from a plain Komplet.
+                if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu || rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) rTw = " (tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.TowarLUBKomplet) rTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.TowarLUBKompletLUBopakowanie) rTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.Oplata) rTw = " (tw_Rodzaj = 16) ";
 
                 string skl = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Kompletacja)
+                if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu)
                 {
-                    // Kompletacja keeps sets that have components of their own but are never used
+                    // KompletNajwyzszegoPoziomu keeps sets that have components of their own but are never used
                     // as a component of another set.
                     skl = @" tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)
                                     AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
                 }
-                else if (rodzaj == RodzajTowaruERP.Formatka)
+                else if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)
                 {
-                    // Formatka keeps sets that are a component of another set and have components
+                    // KompletNajnizszegoPoziomu keeps sets that are a component of another set and have components
                     // of their own, and none of whose components is itself of kind 8.
                     skl = @" tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)
                                     AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) 
@@ -173,22 +173,22 @@ namespace soldeRio.Managery
             try
             {
                 string rTw = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie) rTw = " (1=1) ";
+                if (rodzaj == RodzajTowaruERP.Dowolny) rTw = " (1=1) ";
                 if (rodzaj == RodzajTowaruERP.Towar) rTw = " (tw_Rodzaj = 1) ";
                 if (rodzaj == RodzajTowaruERP.Usluga) rTw = " (tw_Rodzaj = 2) ";
                 if (rodzaj == RodzajTowaruERP.Opakowanie) rTw = " (tw_Rodzaj = 4) ";
-                if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.Kompletacja || rodzaj == RodzajTowaruERP.Formatka) rTw = " (tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.Towar_i_Komplet) rTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie_i_Komplet) rTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.PCT_Sprzedaz) rTw = " (tw_Rodzaj = 16) ";
+                if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu || rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) rTw = " (tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.TowarLUBKomplet) rTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.TowarLUBKompletLUBopakowanie) rTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.Oplata) rTw = " (tw_Rodzaj = 16) ";
 
                 string skl = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Kompletacja)
+                if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu)
                 {
                     skl = @" tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)
                                     AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
                 }
-                else if (rodzaj == RodzajTowaruERP.Formatka)
+                else if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)
                 {
                     skl = @" tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)
                                     AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) 

@@ -30,30 +30,30 @@ namespace soldeRio.Managery
             {
 
                 string query_rodzajTw = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie) query_rodzajTw = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Handlowy) query_rodzajTw = " (tw_Rodzaj = 1) ";
-                if (rodzaj == RodzajTowaruERP.Materialowy) query_rodzajTw = " (tw_Rodzaj = 2) ";
-                if (rodzaj == RodzajTowaruERP.Usługa) query_rodzajTw = " (tw_Rodzaj = 4) ";
+                if (rodzaj == RodzajTowaruERP.Dowolny) query_rodzajTw = " (1=1) ";
+                if (rodzaj == RodzajTowaruERP.Towar) query_rodzajTw = " (tw_Rodzaj = 1) ";
+                if (rodzaj == RodzajTowaruERP.Usluga) query_rodzajTw = " (tw_Rodzaj = 2) ";
+                if (rodzaj == RodzajTowaruERP.Opakowanie) query_rodzajTw = " (tw_Rodzaj = 4) ";
                 // These three kinds share kind 8 here. The query_czyKomplet condition below is
                 // what tells them apart.
-                if (rodzaj == RodzajTowaruERP.Środek_trwały || rodzaj == RodzajTowaruERP.Kompletowany || rodzaj == RodzajTowaruERP.Skladnik) query_rodzajTw = " (tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.Kompletowany2) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.Półprodukt) query_rodzajTw = " (tw_Rodzaj = 16) ";
-                if (rodzaj == RodzajTowaruERP.HandlowyZakup) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.HandlowyZakupUsługa) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu || rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) query_rodzajTw = " (tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.Surowiec) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.Oplata) query_rodzajTw = " (tw_Rodzaj = 16) ";
+                if (rodzaj == RodzajTowaruERP.TowarLUBKomplet) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.TowarLUBKompletLUBopakowanie) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
 
                 string query_czyKomplet = " (1=1) ";
-                // Kompletowany keeps kind-8 products that have components themselves but are not
+                // KompletNajwyzszegoPoziomu keeps kind-8 products that have components themselves but are not
                 // used as a component of another set.
-                if (rodzaj == RodzajTowaruERP.Kompletowany) query_czyKomplet = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
-                // Skladnik keeps kind-8 sets that are also a component elsewhere, excluding sets
+                if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu) query_czyKomplet = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
+                // KompletNajnizszegoPoziomu keeps kind-8 sets that are also a component elsewhere, excluding sets
                 // that have any kind-8 component of their own.
-                if (rodzaj == RodzajTowaruERP.Skladnik) query_czyKomplet = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n                                        WHERE tw.tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) query_czyKomplet = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n                                        WHERE tw.tw_Rodzaj = 8) ";
 
                 string query_czySkladnik = " (1=1) ";
-                // Kompletowany2 keeps products of kinds 1, 4 or 8 that appear as a component in
+                // Surowiec keeps products of kinds 1, 4 or 8 that appear as a component in
                 // some set.
-                if (rodzaj == RodzajTowaruERP.Kompletowany2) query_czySkladnik = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet) ";
+                if (rodzaj == RodzajTowaruERP.Surowiec) query_czySkladnik = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet) ";
 
                 string query_grupaTw = " (1=1) ";
                 if (grupaTw != null) query_grupaTw = " (t.tw_IdGrupa = " + grupaTw.Id.NaString() + ") ";
@@ -275,18 +275,18 @@ namespace soldeRio.Managery
             {
                 
                 string query_rodzajTw = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie) query_rodzajTw = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Handlowy) query_rodzajTw = " (tw_Rodzaj = 1) ";
-                if (rodzaj == RodzajTowaruERP.Materialowy) query_rodzajTw = " (tw_Rodzaj = 2) ";
-                if (rodzaj == RodzajTowaruERP.Usługa) query_rodzajTw = " (tw_Rodzaj = 4) ";
-                if (rodzaj == RodzajTowaruERP.Środek_trwały || rodzaj == RodzajTowaruERP.Kompletowany || rodzaj == RodzajTowaruERP.Skladnik) query_rodzajTw = " (tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.Półprodukt) query_rodzajTw = " (tw_Rodzaj = 16) ";
-                if (rodzaj == RodzajTowaruERP.HandlowyZakup) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
-                if (rodzaj == RodzajTowaruERP.HandlowyZakupUsługa) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.Dowolny) query_rodzajTw = " (1=1) ";
+                if (rodzaj == RodzajTowaruERP.Towar) query_rodzajTw = " (tw_Rodzaj = 1) ";
+                if (rodzaj == RodzajTowaruERP.Usluga) query_rodzajTw = " (tw_Rodzaj = 2) ";
+                if (rodzaj == RodzajTowaruERP.Opakowanie) query_rodzajTw = " (tw_Rodzaj = 4) ";
+                if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu || rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) query_rodzajTw = " (tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.Oplata) query_rodzajTw = " (tw_Rodzaj = 16) ";
+                if (rodzaj == RodzajTowaruERP.TowarLUBKomplet) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.TowarLUBKompletLUBopakowanie) query_rodzajTw = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
 
                 string query_czyKomplet = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Kompletowany) query_czyKomplet = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
-                if (rodzaj == RodzajTowaruERP.Skladnik) query_czyKomplet = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n                                        WHERE tw.tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu) query_czyKomplet = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
+                if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) query_czyKomplet = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n                                        WHERE tw.tw_Rodzaj = 8) ";
 
                 string query_grupaTw = " (1=1) ";
                 if (grupaTw != null) query_grupaTw = " (t.tw_IdGrupa = " + grupaTw.Id.NaString() + ") ";

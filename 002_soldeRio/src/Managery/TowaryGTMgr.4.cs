@@ -6,7 +6,6 @@ namespace soldeRio.Managery
     using System.Data.SqlClient;
     using System.Linq;
     using soldeRio;
-    using soldeRio.API;
     using soldeRio.Encje;
     using tordeTo.Managery;
     using tordeTo.Encje;

@@ -17,8 +17,8 @@ namespace soldeRio.Managery
             {
                 string warunekRodzaju = " (1=1) ";
                 // Each check below overwrites the previous one, so the last matching kind wins;
-                // Brak and any kind not listed keep the filter that matches every row.
-                if (rodzaj == RodzajTowaruERP.Brak)
+                // Dowolny and any kind not listed keep the filter that matches every row.
+                if (rodzaj == RodzajTowaruERP.Dowolny)
                 {
                     warunekRodzaju = " (1=1) ";
                 }
@@ -30,47 +30,47 @@ namespace soldeRio.Managery
                 {
                     warunekRodzaju = " (tw_Rodzaj = 2) ";
                 }
-                if (rodzaj == RodzajTowaruERP.Material)
+                if (rodzaj == RodzajTowaruERP.Opakowanie)
                 {
                     warunekRodzaju = " (tw_Rodzaj = 4) ";
                 }
-                // Komplet and KompletOpakowan are both limited to kind 8 here and narrowed further
+                // KompletNajwyzszegoPoziomu and KompletNajnizszegoPoziomu are both limited to kind 8 here and narrowed further
                 // by warekunekKompletu below.
-                if ((rodzaj == RodzajTowaruERP.Opakowanie) || (rodzaj == RodzajTowaruERP.Komplet) || (rodzaj == RodzajTowaruERP.KompletOpakowan))
+                if ((rodzaj == RodzajTowaruERP.Komplet) || (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu) || (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu))
                 {
                     warunekRodzaju = " (tw_Rodzaj = 8) ";
                 }
-                if (rodzaj == RodzajTowaruERP.KompletOpakowanIgrupa)
+                if (rodzaj == RodzajTowaruERP.Surowiec)
                 {
                     warunekRodzaju = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
                 }
-                if (rodzaj == RodzajTowaruERP.Inne)
+                if (rodzaj == RodzajTowaruERP.Oplata)
                 {
                     warunekRodzaju = " (tw_Rodzaj = 16) ";
                 }
-                if (rodzaj == RodzajTowaruERP.TowarLubOpakowanie)
+                if (rodzaj == RodzajTowaruERP.TowarLUBKomplet)
                 {
                     warunekRodzaju = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
                 }
-                if (rodzaj == RodzajTowaruERP.TowarMaterialOpakowanie)
+                if (rodzaj == RodzajTowaruERP.TowarLUBKompletLUBopakowanie)
                 {
                     warunekRodzaju = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
                 }
                 string warunekKompletu = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Komplet)
+                if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu)
                 {
                     // A set here is a product that has components but is never itself a component
                     // of another set.
                     warunekKompletu = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
                 }
-                if (rodzaj == RodzajTowaruERP.KompletOpakowan)
+                if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)
                 {
                     // A product must be both a set and a component, and none of its own components
                     // may be of kind 8.
                     warunekKompletu = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n                                        WHERE tw.tw_Rodzaj = 8) ";
                 }
                 string warunekSkladnika = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.KompletOpakowanIgrupa)
+                if (rodzaj == RodzajTowaruERP.Surowiec)
                 {
                     // Only products used as a component of some set are kept, on top of the kinds
                     // 1, 4 and 8 chosen above.
@@ -240,7 +240,7 @@ namespace soldeRio.Managery
             try
             {
                 string warunekRodzaju = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Brak)
+                if (rodzaj == RodzajTowaruERP.Dowolny)
                 {
                     warunekRodzaju = " (1=1) ";
                 }
@@ -252,34 +252,34 @@ namespace soldeRio.Managery
                 {
                     warunekRodzaju = " (tw_Rodzaj = 2) ";
                 }
-                if (rodzaj == RodzajTowaruERP.Material)
+                if (rodzaj == RodzajTowaruERP.Opakowanie)
                 {
                     warunekRodzaju = " (tw_Rodzaj = 4) ";
                 }
-                // In this method KompletOpakowanIgrupa has no branch, so it keeps the filter that
+                // In this method Surowiec has no branch, so it keeps the filter that
                 // matches every kind and adds no component condition.
-                if ((rodzaj == RodzajTowaruERP.Opakowanie) || (rodzaj == RodzajTowaruERP.Komplet) || (rodzaj == RodzajTowaruERP.KompletOpakowan))
+                if ((rodzaj == RodzajTowaruERP.Komplet) || (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu) || (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu))
                 {
                     warunekRodzaju = " (tw_Rodzaj = 8) ";
                 }
-                if (rodzaj == RodzajTowaruERP.TowarLubOpakowanie)
+                if (rodzaj == RodzajTowaruERP.TowarLUBKomplet)
                 {
                     warunekRodzaju = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
                 }
-                if (rodzaj == RodzajTowaruERP.TowarMaterialOpakowanie)
+                if (rodzaj == RodzajTowaruERP.TowarLUBKompletLUBopakowanie)
                 {
                     warunekRodzaju = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
                 }
-                if (rodzaj == RodzajTowaruERP.Inne)
+                if (rodzaj == RodzajTowaruERP.Oplata)
                 {
                     warunekRodzaju = " (tw_Rodzaj = 16) ";
                 }
                 string warunekKompletu = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Komplet)
+                if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu)
                 {
                     warunekKompletu = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
                 }
-                if (rodzaj == RodzajTowaruERP.KompletOpakowan)
+                if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)
                 {
                     warunekKompletu = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n                                        WHERE tw.tw_Rodzaj = 8) ";
                 }

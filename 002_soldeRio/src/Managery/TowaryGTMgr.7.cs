@@ -26,14 +26,14 @@ namespace soldeRio.Managery
                     return true;
                 }
                 String rodzajSql = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie) rodzajSql = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Surowce) rodzajSql = " (tw_Rodzaj = 1) ";
-                if (rodzaj == RodzajTowaruERP.Produktu) rodzajSql = " (tw_Rodzaj = 2) ";
-                if (rodzaj == RodzajTowaruERP.Usluga) rodzajSql = " (tw_Rodzaj = 4) ";
+                if (rodzaj == RodzajTowaruERP.Dowolny) rodzajSql = " (1=1) ";
+                if (rodzaj == RodzajTowaruERP.Towar) rodzajSql = " (tw_Rodzaj = 1) ";
+                if (rodzaj == RodzajTowaruERP.Usluga) rodzajSql = " (tw_Rodzaj = 2) ";
+                if (rodzaj == RodzajTowaruERP.Opakowanie) rodzajSql = " (tw_Rodzaj = 4) ";
                 // Negative kinds are not plain tw_Rodzaj values; they pick extra combinations and
                 // also drive the set filters below. -1 and -4 share the kind 8 condition and
                 // differ only in the set filter.
-                if (rodzaj == RodzajTowaruERP.Materialowe || (int)rodzaj == -1 || (int)rodzaj == -4) rodzajSql = " (tw_Rodzaj = 8) ";
+                if (rodzaj == RodzajTowaruERP.Komplet || (int)rodzaj == -1 || (int)rodzaj == -4) rodzajSql = " (tw_Rodzaj = 8) ";
                 if ((int)rodzaj == -2) rodzajSql = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
                 if ((int)rodzaj == 16) rodzajSql = " (tw_Rodzaj = 16) ";
                 if ((int)rodzaj == -3) rodzajSql = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";

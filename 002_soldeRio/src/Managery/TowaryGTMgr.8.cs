@@ -1,7 +1,7 @@
 using tordeTo.Encje;
 using tordeTo.Managery;
 using soldeRio.Encje;
-using tallaVan;
+using adWspolne;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,27 +38,27 @@ namespace soldeRio.Managery
 				}
 
 				string WhereRodzaj = " (1=1) ";
-				if (rodzaj == RodzajTowaruERP.wszystko) WhereRodzaj = " (1=1) ";
-				if (rodzaj == RodzajTowaruERP.towar) WhereRodzaj = " (tw_Rodzaj = 1) ";
-				if (rodzaj == RodzajTowaruERP.usluga) WhereRodzaj = " (tw_Rodzaj = 2) ";
-				if (rodzaj == RodzajTowaruERP.produkt) WhereRodzaj = " (tw_Rodzaj = 4) ";
-				if (rodzaj == RodzajTowaruERP.material || rodzaj == RodzajTowaruERP.wszystkieKompletne || rodzaj == RodzajTowaruERP.wszystkieKompletneOraz__kompletneZMateriaow) WhereRodzaj = " (tw_Rodzaj = 8) ";
-				if (rodzaj == RodzajTowaruERP.polprodukt) WhereRodzaj = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
-				if (rodzaj == RodzajTowaruERP.opakowanie) WhereRodzaj = " (tw_Rodzaj = 16) ";
-				if (rodzaj == RodzajTowaruERP.towarLubMaterial) WhereRodzaj = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
-				if (rodzaj == RodzajTowaruERP.towarOraz__polproduktLubMaterial) WhereRodzaj = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
+				if (rodzaj == RodzajTowaruERP.Dowolny) WhereRodzaj = " (1=1) ";
+				if (rodzaj == RodzajTowaruERP.Towar) WhereRodzaj = " (tw_Rodzaj = 1) ";
+				if (rodzaj == RodzajTowaruERP.Usluga) WhereRodzaj = " (tw_Rodzaj = 2) ";
+				if (rodzaj == RodzajTowaruERP.Opakowanie) WhereRodzaj = " (tw_Rodzaj = 4) ";
+				if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu || rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) WhereRodzaj = " (tw_Rodzaj = 8) ";
+				if (rodzaj == RodzajTowaruERP.Surowiec) WhereRodzaj = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
+				if (rodzaj == RodzajTowaruERP.Oplata) WhereRodzaj = " (tw_Rodzaj = 16) ";
+				if (rodzaj == RodzajTowaruERP.TowarLUBKomplet) WhereRodzaj = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
+				if (rodzaj == RodzajTowaruERP.TowarLUBKompletLUBopakowanie) WhereRodzaj = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
 
 				string whereKompletSkladnik = " (1=1) ";
-				if (rodzaj == RodzajTowaruERP.wszystkieKompletne) whereKompletSkladnik = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n" +
+				if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu) whereKompletSkladnik = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n" +
 					"                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
-				if (rodzaj == RodzajTowaruERP.wszystkieKompletneOraz__kompletneZMateriaow) whereKompletSkladnik = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n" +
+				if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) whereKompletSkladnik = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n" +
 					"                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n" +
 					"                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n" +
 					"                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n" +
 					"                                        WHERE tw.tw_Rodzaj = 8) ";
 
 				string whereKompletKomplet = " (1=1) ";
-				if (rodzaj == RodzajTowaruERP.polprodukt) whereKompletKomplet = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet) ";
+				if (rodzaj == RodzajTowaruERP.Surowiec) whereKompletKomplet = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet) ";
 
 				string whereGrupa = " (1=1) ";
 				if (grupaTw != null) whereGrupa = " (t.tw_IdGrupa = " + grupaTw.Id.NaString() + ") ";

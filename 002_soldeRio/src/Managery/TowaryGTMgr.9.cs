@@ -27,19 +27,19 @@ namespace soldeRio.Managery
                 // Each filter part defaults to an always-true condition, so the WHERE clause can
                 // always join all parts with AND.
                 string rodzTowary = " (1=1) ";
-                     if (rodzaj == RodzajTowaruERP.Wszystkie) rodzTowary = " (1=1) ";
-                else if (rodzaj == RodzajTowaruERP.Towary) rodzTowary = " (tw_Rodzaj = 1) ";
-                else if (rodzaj == RodzajTowaruERP.Produkty) rodzTowary = " (tw_Rodzaj = 2) ";
-                else if (rodzaj == RodzajTowaruERP.Materialy) rodzTowary = " (tw_Rodzaj = 4) ";
-                else if (rodzaj == RodzajTowaruERP.Koszt || rodzaj == RodzajTowaruERP.TowaryWlKompletyLubBezKompletow || rodzaj == RodzajTowaruERP.TowaryWlKompletyISkladowe) rodzTowary = " (tw_Rodzaj = 8) ";
-                else if (rodzaj == RodzajTowaruERP.Inne) rodzTowary = " (tw_Rodzaj = 16) ";
-                else if (rodzaj == RodzajTowaruERP.BezKompletow) rodzTowary = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
-                else if (rodzaj == RodzajTowaruERP.ProduktyIMaterialy) rodzTowary = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
+                     if (rodzaj == RodzajTowaruERP.Dowolny) rodzTowary = " (1=1) ";
+                else if (rodzaj == RodzajTowaruERP.Towar) rodzTowary = " (tw_Rodzaj = 1) ";
+                else if (rodzaj == RodzajTowaruERP.Usluga) rodzTowary = " (tw_Rodzaj = 2) ";
+                else if (rodzaj == RodzajTowaruERP.Opakowanie) rodzTowary = " (tw_Rodzaj = 4) ";
+                else if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu || rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) rodzTowary = " (tw_Rodzaj = 8) ";
+                else if (rodzaj == RodzajTowaruERP.Oplata) rodzTowary = " (tw_Rodzaj = 16) ";
+                else if (rodzaj == RodzajTowaruERP.TowarLUBKomplet) rodzTowary = " (tw_Rodzaj = 1 OR tw_Rodzaj = 8) ";
+                else if (rodzaj == RodzajTowaruERP.TowarLUBKompletLUBopakowanie) rodzTowary = " (tw_Rodzaj = 1 OR tw_Rodzaj = 4 OR tw_Rodzaj = 8) ";
                 string komplety = " (1=1) ";
                      // This keeps products that are the set in some tw_Komplet row but never a
                      // component in any row.
-                     if (rodzaj == RodzajTowaruERP.TowaryWlKompletyLubBezKompletow) komplety = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
-                else if (rodzaj == RodzajTowaruERP.TowaryWlKompletyISkladowe) komplety = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n                                        WHERE tw.tw_Rodzaj = 8) ";
+                     if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu) komplety = " tw_Id NOT IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) ";
+                else if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) komplety = " tw_Id IN (SELECT kpl_IdSkladnik FROM tw_Komplet)\r\n                                    AND tw_Id IN (SELECT kpl_IdKomplet FROM tw_Komplet) \r\n                                    and tw_Id NOT IN (SELECT ko.kpl_IdKomplet FROM tw_Komplet ko\r\n                                        LEFT OUTER JOIN tw__Towar tw ON tw.tw_Id = ko.kpl_IdSkladnik\r\n                                        WHERE tw.tw_Rodzaj = 8) ";
                 string grupa = " (1=1) ";
                 if (grupaTw != null) 
                     grupa = " (tw_IdGrupa = " + grupaTw.Id.NaString() + ") ";

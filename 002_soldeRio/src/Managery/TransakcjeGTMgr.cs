@@ -1,7 +1,6 @@
 using tordeTo;
 using tordeTo.Encje;
 using tordeTo.Managery;
-using tordeTo.Inne;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -50,9 +50,9 @@ namespace soldeRio.Managery
 
                         foreach (DataRow row in dt.Rows)
                         {
-                            IUzytkownik_UprawnienieMagazynuERP uzytkownik_uprawnienieMagazynu = Uzytkownik_UprawnienieMagazynuGT.EncjaZRow(row, BazaERP);
-                            uzytkownik_uprawnienieMagazynu.Uzytkownik = uzytkownik;
-                            l_uzytkownik_UprawnieniaMagazynu.Add(uzytkownik_uprawnienieMagazynu);
+                            IUzytkownik_UprawnienieMagazynuERP uprawnienieMagazynu = Uzytkownik_UprawnienieMagazynuGT.EncjaZRow(row, BazaERP);
+                            uprawnienieMagazynu.Uzytkownik = uzytkownik;
+                            l_uzytkownik_UprawnieniaMagazynu.Add(uprawnienieMagazynu);
                         }
 
                         uzytkownik_uprawnienieMagazynu = l_uzytkownik_UprawnieniaMagazynu.ToArray();

@@ -511,7 +511,7 @@ namespace adKontrolki.GridScheme
                     // selects the options captioned A and C, and WybranaOpcja ends as the last
                     // match in Opcje order. This branch does not call MenuItem_Click, so neither
                     // the column filter nor Wybrano is touched.
-                    if (Napis.Split("; ").Contains(item.Napis))
+                    if (Napis.Split(new[] { "; " }, StringSplitOptions.None).Contains(item.Napis))
                     {
                         WybranaOpcja = item;
                         WybraneOpcje.Add(item);
@@ -873,7 +873,7 @@ namespace adKontrolki.GridScheme
         public object Wartosc { get; private set; }
         public bool Bold { get; private set; }
 
-        public FiltrOpcja(string _Napis, object _Wartosc, bool _Bold = false)
+        public FiltrOpcja(string _Napis, object _Wartosc = null, bool _Bold = false)
         {
             Napis = _Napis;
             Wartosc = _Wartosc;

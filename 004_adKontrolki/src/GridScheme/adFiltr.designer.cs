@@ -29,8 +29,8 @@ namespace adKontrolki.GridScheme
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.adLabel1 = new adKontrolki.adLabel();
-            this.adLinkLabelDown1 = new adKontrolki.adLinkLabelDown();
+            this.adLabel1 = new adKontrolki.GridScheme.adLabel();
+            this.adLinkLabelDown1 = new adKontrolki.GridScheme.adLinkLabelDown();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
 
             this.SuspendLayout();

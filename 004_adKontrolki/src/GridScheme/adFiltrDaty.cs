@@ -109,7 +109,7 @@ namespace adKontrolki.GridScheme
                 {
                     WybranaOpcja = opcja;
                     foreach (ToolStripMenuItem toolStripMenuItem in contextMenuStrip1.Items)
-                        if (((adFiltr.IFiltrOpcja)toolStripMenuItem.Tag) == WybranaOpcja)
+                        if (((IFiltrOpcja)toolStripMenuItem.Tag) == WybranaOpcja)
                         {
                             MenuItem_Click((object)toolStripMenuItem, set);
                             break;

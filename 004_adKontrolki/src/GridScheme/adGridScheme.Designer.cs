@@ -824,6 +824,7 @@ namespace adKontrolki.GridScheme
 
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        public DevExpress.XtraEditors.CheckEdit f_wypełnij;
         private adFiltr adFiltr1;
         private adFiltr adFiltr2;
         private adFiltrDaty adFiltrDaty1;

@@ -579,7 +579,7 @@ namespace adKontrolki.GridScheme
         /// Replaces the whole set, unlike the single-column overload, which adds. Columns dropped
         /// from the set keep SortMode Custom but fall through to the grid's own comparison.
         /// </summary>
-        public void UstawTypDokumentu(int[] kolumny)
+        public void UstawTypDokumentu(params int[] kolumny)
         {
             this.dokumentowe_kolumny.Clear();
             foreach (int kolumna in kolumny)
@@ -596,7 +596,7 @@ namespace adKontrolki.GridScheme
         /// Replaces the linked set. Indices are AbsoluteIndex values, matched in
         /// GridView_MouseMove.
         /// </summary>
-        public void PodlinkujKolumny(int[] kolumny)
+        public void PodlinkujKolumny(params int[] kolumny)
         {
             podlinkowane_kolumny.Clear();
             foreach (int kolumna in kolumny)
@@ -615,7 +615,7 @@ namespace adKontrolki.GridScheme
                 podlinkowane_kolumny.Remove(kolumna);
         }
 
-        public void UstawTypDecimal(int[] kolumny)
+        public void UstawTypDecimal(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -624,7 +624,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypDecimal2(int[] kolumny)
+        public void UstawTypDecimal2(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -633,7 +633,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypDecimal1(int[] kolumny)
+        public void UstawTypDecimal1(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -642,7 +642,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypInteger(int[] kolumny)
+        public void UstawTypInteger(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -651,7 +651,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypWalutowy(int[] kolumny)
+        public void UstawTypWalutowy(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -670,7 +670,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypDatyCzasu(int[] kolumny)
+        public void UstawTypDatyCzasu(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -679,7 +679,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypDatyCzasuHHmmss(int[] kolumny)
+        public void UstawTypDatyCzasuHHmmss(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -688,7 +688,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypDaty(int[] kolumny)
+        public void UstawTypDaty(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -697,7 +697,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypCzasuHHmm(int[] kolumny)
+        public void UstawTypCzasuHHmm(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -706,7 +706,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypCzasuHHmmss(int[] kolumny)
+        public void UstawTypCzasuHHmmss(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -715,7 +715,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypProcent(int[] kolumny)
+        public void UstawTypProcent(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -727,7 +727,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypProcentPelny(int[] kolumny)
+        public void UstawTypProcentPelny(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -736,7 +736,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
             }
         }
-        public void UstawTypProcentPelnyProgressBar(int[] kolumny)
+        public void UstawTypProcentPelnyProgressBar(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -754,7 +754,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].ColumnEdit = br;
             }
         }
-        public void UstawTypTekstowy(int[] kolumny)
+        public void UstawTypTekstowy(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -769,7 +769,7 @@ namespace adKontrolki.GridScheme
             }
             GridView.OptionsView.RowAutoHeight = true;      
         }
-        public void UstawTypObrazek(int[] kolumny)
+        public void UstawTypObrazek(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -781,7 +781,7 @@ namespace adKontrolki.GridScheme
             }
             GridView.OptionsView.RowAutoHeight = true;
         }
-        public void UstawDoPrawej(int[] kolumny)
+        public void UstawDoPrawej(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -789,7 +789,7 @@ namespace adKontrolki.GridScheme
             }
         }
 
-        public void UstawSumatorWStopce(int[] kolumny)
+        public void UstawSumatorWStopce(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -797,7 +797,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].SummaryItem.DisplayFormat = "{0:# ##0.000}";
             }
         }
-        public void UstawSumatorWStopce2(int[] kolumny)
+        public void UstawSumatorWStopce2(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -805,7 +805,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].SummaryItem.DisplayFormat = "{0:# ##0.00}";
             }
         }
-        public void UstawSumatorWStopce1(int[] kolumny)
+        public void UstawSumatorWStopce1(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -813,7 +813,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].SummaryItem.DisplayFormat = "{0:# ##0.0}";
             }
         }
-        public void UstawSumatorWStopce0(int[] kolumny)
+        public void UstawSumatorWStopce0(params int[] kolumny)
         {
 
             foreach (int kolumna in kolumny)
@@ -822,7 +822,7 @@ namespace adKontrolki.GridScheme
                 GridView.Columns[kolumna].SummaryItem.DisplayFormat = "{0:0}";
             }
         }
-        public void UstawSumatorWalutowyWStopce(int[] kolumny)
+        public void UstawSumatorWalutowyWStopce(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -913,7 +913,7 @@ namespace adKontrolki.GridScheme
             item.DisplayFormat = prefix + format;
             GridView.GroupSummary.Add(item);
         } 
-        public void WylaczFiltry(int[] kolumny, adFiltr[] filtry)
+        public void WylaczFiltry(int[] kolumny, params adFiltr[] filtry)
         {
             // kolumny and filtry are parallel. Grid filtering is switched off for those columns,
             // and each column is bound to its adFiltr; the first binding for a column wins. A null
@@ -943,7 +943,7 @@ namespace adKontrolki.GridScheme
             GridView.Columns[kolumna].Visible = false;
             GridView.Columns[kolumna].OptionsColumn.ShowInCustomizationForm = false;
         }
-        public void UkryjKolumny(int[] kolumny)
+        public void UkryjKolumny(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {
@@ -957,7 +957,7 @@ namespace adKontrolki.GridScheme
                 }
             }
         }
-        public void UkryjCalkowicieKolumny(int[] kolumny)
+        public void UkryjCalkowicieKolumny(params int[] kolumny)
         {
             foreach (int kolumna in kolumny)
             {

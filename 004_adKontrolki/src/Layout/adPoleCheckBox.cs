@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using adWspolne;
-using adKontrolki.Popup;
 
 namespace adKontrolki.Layout
 {

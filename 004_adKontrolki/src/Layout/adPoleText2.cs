@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using adWspolne;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
-using adKontrolki.Popup;
 using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraTreeList.Nodes.Operations;
 

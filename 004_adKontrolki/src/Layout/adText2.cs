@@ -12,7 +12,6 @@ using DevExpress.XtraLayout;
 using DevExpress.Utils;
 using System.Drawing.Imaging;
 using adWspolne;
-using adDataBaza;
 
 
 namespace adKontrolki.Layout {    

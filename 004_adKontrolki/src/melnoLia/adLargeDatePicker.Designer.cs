@@ -38,8 +38,8 @@ namespace melnoLia
             this.f_rok_plus = new System.Windows.Forms.Button();
             this.f_miesiac_plus = new System.Windows.Forms.Button();
             this.f_miesiac_minus = new System.Windows.Forms.Button();
-            this.f_rok = new melnoLia.GridScheme.adLabel();
-            this.f_miesiac = new melnoLia.GridScheme.adLabel();
+            this.f_rok = new adKontrolki.GridScheme.adLabel();
+            this.f_miesiac = new adKontrolki.GridScheme.adLabel();
             this.f_dzisiaj = new System.Windows.Forms.Button();
             this.f_calyMiesiac = new System.Windows.Forms.Button();
             this.f_ok = new System.Windows.Forms.Button();
@@ -299,8 +299,8 @@ namespace melnoLia
         private System.Windows.Forms.Button f_rok_plus;
         private System.Windows.Forms.Button f_miesiac_plus;
         private System.Windows.Forms.Button f_miesiac_minus;
-        private GridScheme.adLabel f_rok;
-        private GridScheme.adLabel f_miesiac;
+        private adKontrolki.GridScheme.adLabel f_rok;
+        private adKontrolki.GridScheme.adLabel f_miesiac;
         private System.Windows.Forms.Button f_dzisiaj;
         private System.Windows.Forms.Button f_ok;
         private System.Windows.Forms.Panel panel2;

@@ -1,3 +1,5 @@
+using adKontrolki.Okna;
+
 namespace melnoLia.Okna
 {
     /// <summary>
