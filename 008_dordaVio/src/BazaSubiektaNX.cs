@@ -390,7 +390,7 @@ namespace dordaVio
                 if (tp == null)
                 {
                     String sError;
-                    TowarParametry.PobierzParametr(out tp, out sError);
+                    TowarParametry.PobierzParametr(out tp, out sError, 1);
                 }
                 return tp;
             }

@@ -533,7 +533,7 @@ namespace dordaVio
         {
             string _err;
             IUzytkownikERP[] uzytkownicy2;
-            if (bazaGT.Uzytkownicy.PobierzUzytkownikow(out uzytkownicy2, out _err, StatusUzytkownikaERP.aktywny))
+            if (bazaGT.Uzytkownicy.PobierzUzytkownikow(out uzytkownicy2, out _err, StatusUzytkownikaERP.Aktywny))
             {
                 foreach (IUzytkownikERP u in uzytkownicy2)
                 {

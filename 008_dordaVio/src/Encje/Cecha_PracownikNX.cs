@@ -1,3 +1,4 @@
+using tordeTo;
 using tordeTo.Encje;
 using adWspolne;
 using System.Data;

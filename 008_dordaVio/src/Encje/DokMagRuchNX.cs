@@ -1,3 +1,4 @@
+using tordeTo;
 using tordeTo.Encje;
 using adWspolne;
 using System;
@@ -86,9 +87,9 @@ namespace dordaVio.Encje
                     {
                         string komunikat;
                         IDokMagRuchERP w;
-                        // The parent is fetched as kind Glowny. The same id with another kind
+                        // The parent is fetched as kind NONE. The same id with another kind
                         // passed to PobierzRuch may resolve differently.
-                        bool b = Baza.DokMagRuchy.PobierzRuch(out w, out komunikat, NadRuch_Id, RodzajDokMagRuchuERP.Glowny);
+                        bool b = Baza.DokMagRuchy.PobierzRuch(out w, out komunikat, NadRuch_Id, RodzajDokMagRuchuERP.NONE);
                         if (b)
                         {
                             nadRuch = w;

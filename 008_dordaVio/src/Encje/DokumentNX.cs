@@ -542,19 +542,19 @@ namespace dordaVio.Encje
         /// <summary>
         /// Maps the GT type to the custom-field object kind. The PZ subtypes must be tested before
         /// plain PZ; otherwise every PZ would fall into the generic branch. EncjaZRow sets the
-        /// subtype to NieOkreslony, so rows read there always get plain PZ. Every type not listed
-        /// maps to NieOkreslony.
+        /// subtype to NONE, so rows read there always get plain PZ. Every type not listed
+        /// maps to NONE.
         /// </summary>
         private TypObiektuPWR_ERP TypObiektu_PWR()
         {
-            if (TypDokumentuGT == TypDokumentuGT.PZ && PodTypDokumentuGT == PodTypDokumentuGT.PZ_Zwrot) return TypObiektuPWR_ERP.PZ_Zwrot;
-            else if (TypDokumentuGT == TypDokumentuGT.PZ && PodTypDokumentuGT == PodTypDokumentuGT.PZ_Dostawa) return TypObiektuPWR_ERP.PZ_Dostawa;
-            else if (TypDokumentuGT == TypDokumentuGT.PZ) return TypObiektuPWR_ERP.PZ;
-            else if (TypDokumentuGT == TypDokumentuGT.WZ) return TypObiektuPWR_ERP.WZ;
-            else if (TypDokumentuGT == TypDokumentuGT.ZD) return TypObiektuPWR_ERP.ZD;
-            else if (TypDokumentuGT == TypDokumentuGT.ZK) return TypObiektuPWR_ERP.ZK;
-            else if (TypDokumentuGT == TypDokumentuGT.FS) return TypObiektuPWR_ERP.FS;
-            else return TypObiektuPWR_ERP.NieOkreslony;
+            if (TypDokumentuGT == TypDokumentuGT.PZ && PodTypDokumentuGT == PodTypDokumentuGT.FZr_FSd_KFZn_KFSn_PZa_WZa_ZWn_PAf_ZKzal) return TypObiektuPWR_ERP.PrzyjęcieZewnętrzneAutomatyczne;
+            else if (TypDokumentuGT == TypDokumentuGT.PZ && PodTypDokumentuGT == PodTypDokumentuGT.FZz_FSz_PZv_WZv_PAi_KFSzc) return TypObiektuPWR_ERP.PrzyjęcieZewnętrzneZVAT;
+            else if (TypDokumentuGT == TypDokumentuGT.PZ) return TypObiektuPWR_ERP.Przyjęcie_zewnętrzne;
+            else if (TypDokumentuGT == TypDokumentuGT.WZ) return TypObiektuPWR_ERP.Wydanie_zewnętrzne;
+            else if (TypDokumentuGT == TypDokumentuGT.ZD) return TypObiektuPWR_ERP.Zamówienie_do_dostawcy;
+            else if (TypDokumentuGT == TypDokumentuGT.ZK) return TypObiektuPWR_ERP.Zamówienie_od_klienta;
+            else if (TypDokumentuGT == TypDokumentuGT.FS) return TypObiektuPWR_ERP.Faktura_VAT_sprzedaży;
+            else return TypObiektuPWR_ERP.NONE;
         }
 
         /// <summary>
@@ -672,7 +672,7 @@ namespace dordaVio.Encje
         MagazynDocelowyMM_Id = r["MagazynDocelowyMM_Id"].NaInt(),
         TypDokumentuNX = r["dok_Typ"].NaString(),
         TypDokumentuGT = TypNXnaGT(r["dok_Typ"].NaString()),
-        PodTypDokumentuGT = PodTypDokumentuGT.NieOkreslony,
+        PodTypDokumentuGT = PodTypDokumentuGT.NONE,
         Nr = r["dok_Nr"].NaInt(),
         NrRoz = r["dok_NrRoz"].NaString(),
         NrPelny = r["dok_NrPelny"].NaString(),
@@ -694,7 +694,7 @@ namespace dordaVio.Encje
         Tytul = r["dok_Tytul"].NaString(),
         Podtytul = r["dok_Podtytul"].NaString(),
         StatusDokumentuGT = StatusNXnaGT((StatusDokumentuNX)r["dok_Status"].NaInt()),
-        StatusExDokumentuGT = StatusExDokumentuGT.NieOkreslony,
+        StatusExDokumentuGT = StatusExDokumentuGT.NONE,
         StatusDokumentuNX = (StatusDokumentuNX)r["dok_Status"].NaInt(),
         TerminRealizacji = r["dok_TerminRealizacji"].NaDateN(),
         DataZakonczenia = r["dok_DataZakonczenia"].NaDateN(),
@@ -710,13 +710,13 @@ namespace dordaVio.Encje
         KwotaKredyt = Decimal.Zero,
         Waluta = "",
         WalutaKurs = Decimal.Zero,
-        StatusKsiegowyGT = StatusKsiegowyGT.NieOkreslony,
-        StatusFiskalnyGT = StatusFiskalnyGT.NieOkreslony,
+        StatusKsiegowyGT = StatusKsiegowyGT.NONE,
+        StatusFiskalnyGT = StatusFiskalnyGT.NONE,
         BlokadaOkresu = false,
         TylkoDoOdczytu = false,
         Karta_Id = 0,
         Kredyt_Id = 0,
-        RodzajOperacjiVatGT = RodzajOperacjiVatGT.Krajowa,
+        RodzajOperacjiVatGT = RodzajOperacjiVatGT.NabycieDostawaKrajowa,
         KodRodzajuTransakcji = 0,
         KwotaPrzelewu = Decimal.Zero,
         Zlecenie_Id = 0,
@@ -724,7 +724,7 @@ namespace dordaVio.Encje
         VenderoSymbol = "",
         VenderoData = default(DateTime?),
         UwagiExt = "",
-        VenderoStatusGT = VenderoStatusGT.Brak,
+        VenderoStatusGT = VenderoStatusGT.NONE,
         Definiowalny_Id = 0,
         DostawaAdresH_Id = 0
       };
@@ -740,7 +740,7 @@ namespace dordaVio.Encje
     }
 
     /// <summary>
-    /// GT to a single NX code. FV_PRO_FORMA maps to "FP", while TypNXnaGT maps "FP" back to ZK, so
+    /// GT to a single NX code. FP maps to "FP", while TypNXnaGT maps "FP" back to ZK, so
     /// a round trip does not restore the type. MM and every other unlisted type throw
     /// NotImplementedException.
     /// </summary>
@@ -758,16 +758,16 @@ namespace dordaVio.Encje
         case TypDokumentuGT.RW: return "RW";
         case TypDokumentuGT.ZD: return "ZD";
         case TypDokumentuGT.ZK: return "ZK";
-        case TypDokumentuGT.FV_PRO_FORMA: return "FP";
+        case TypDokumentuGT.FP: return "FP";
         case TypDokumentuGT.PA: return "PA";
-        case TypDokumentuGT.NieOkreslony: return "";
+        case TypDokumentuGT.NONE: return "";
       }
       throw new NotImplementedException();
     }
 
     /// <summary>
     /// GT to all NX codes it can match. ZK yields both "ZK" and "FP", mirroring TypNXnaGT, which
-    /// reads both as ZK. NieOkreslony yields an empty array, and unlisted types throw.
+    /// reads both as ZK. NONE yields an empty array, and unlisted types throw.
     /// </summary>
     public static string[] TypGTnaNXy(TypDokumentuGT typGT)
     {
@@ -784,7 +784,7 @@ namespace dordaVio.Encje
         case TypDokumentuGT.ZD: return new[] { "ZD" };
         case TypDokumentuGT.ZK: return new[] { "ZK", "FP" };
         case TypDokumentuGT.PA: return new[] { "PA" };
-        case TypDokumentuGT.NieOkreslony: return new string[] { };
+        case TypDokumentuGT.NONE: return new string[] { };
       }
       throw new NotImplementedException();
     }
@@ -816,46 +816,46 @@ namespace dordaVio.Encje
 
 
     /// <summary>
-    /// GT status to NX status. Both Nadawczy and ZapisanyDoBufora map to Zatwierdzony_ZW_, and the
-    /// reverse mapping returns ZapisanyDoBufora, so Nadawczy does not survive a round trip. Any
-    /// other value falls back to Nieokre_lony.
+    /// GT status to NX status. Both MM_wydany and Odłożony map to Odłożone_wydanie_towaru, and the
+    /// reverse mapping returns Odłożony, so MM_wydany does not survive a round trip. Any
+    /// other value falls back to NONE.
     /// </summary>
     public static StatusDokumentuNX StatusGTnaNX(StatusDokumentuGT statusGT)
     {
       switch (statusGT)
       {
-        case StatusDokumentuGT.NieWazny: return StatusDokumentuNX.Niezatwierdzony; 
-        case StatusDokumentuGT.ZapisanyDoBufora: return StatusDokumentuNX.Zatwierdzony_ZW_; 
-        case StatusDokumentuGT.ZatwierdzonyNaczekaniu: return StatusDokumentuNX.W_realizacji; 
-        case StatusDokumentuGT.Zwrocony: return StatusDokumentuNX.Zrealizowany_Z_ostrzezeniem; 
-        case StatusDokumentuGT.WRealizacji: return StatusDokumentuNX.W_toku; 
-        case StatusDokumentuGT.Zrealizowany: return StatusDokumentuNX.Zrealizowany; 
-        case StatusDokumentuGT.AktualizacjaRezerwacji: return StatusDokumentuNX.Rezerwacja; 
-        case StatusDokumentuGT.Archiwalny: return StatusDokumentuNX.Zastrze_ony; 
-        case StatusDokumentuGT.Nadawczy: return StatusDokumentuNX.Zatwierdzony_ZW_; 
-        default: return StatusDokumentuNX.Nieokre_lony; 
+        case StatusDokumentuGT.Unieważniony: return StatusDokumentuNX.Unieważnione; 
+        case StatusDokumentuGT.Odłożony: return StatusDokumentuNX.Odłożone_wydanie_towaru; 
+        case StatusDokumentuGT.Zamówienie_nie_zrealizowane_bez_rezerwacji: return StatusDokumentuNX.Do_realizacji; 
+        case StatusDokumentuGT.Wycofany: return StatusDokumentuNX.Zrealizowane2; 
+        case StatusDokumentuGT.Zamówienie_nie_zrealizowane: return StatusDokumentuNX.Opracowywany; 
+        case StatusDokumentuGT.Wykonany: return StatusDokumentuNX.Zrealizowane; 
+        case StatusDokumentuGT.Zamówienie_nie_zrealizowane_z_rezerwacją: return StatusDokumentuNX.Rezerwacja_stanu; 
+        case StatusDokumentuGT.Zamówienie_zrealizowane: return StatusDokumentuNX.Blokada_wydania_magazynowego; 
+        case StatusDokumentuGT.MM_wydany: return StatusDokumentuNX.Odłożone_wydanie_towaru; 
+        default: return StatusDokumentuNX.NONE; 
       }
     }
     /// <summary>
-    /// NX status to GT status, the inverse of StatusGTnaNX except for Nadawczy. Unlisted values
-    /// become NieOkreslony.
+    /// NX status to GT status, the inverse of StatusGTnaNX except for MM_wydany. Unlisted values
+    /// become NONE.
     /// </summary>
     public static StatusDokumentuGT StatusNXnaGT(StatusDokumentuNX statusNX)
     {
       switch (statusNX)
       {
-        case StatusDokumentuNX.Niezatwierdzony: return StatusDokumentuGT.NieWazny;
-        case StatusDokumentuNX.Zatwierdzony_ZW_: return StatusDokumentuGT.ZapisanyDoBufora;
-        case StatusDokumentuNX.W_realizacji: return StatusDokumentuGT.ZatwierdzonyNaczekaniu;
-        case StatusDokumentuNX.Zrealizowany_Z_ostrzezeniem: return StatusDokumentuGT.Zwrocony;
-        case StatusDokumentuNX.W_toku: return StatusDokumentuGT.WRealizacji;
-        case StatusDokumentuNX.Zrealizowany:
+        case StatusDokumentuNX.Unieważnione: return StatusDokumentuGT.Unieważniony;
+        case StatusDokumentuNX.Odłożone_wydanie_towaru: return StatusDokumentuGT.Odłożony;
+        case StatusDokumentuNX.Do_realizacji: return StatusDokumentuGT.Zamówienie_nie_zrealizowane_bez_rezerwacji;
+        case StatusDokumentuNX.Zrealizowane2: return StatusDokumentuGT.Wycofany;
+        case StatusDokumentuNX.Opracowywany: return StatusDokumentuGT.Zamówienie_nie_zrealizowane;
+        case StatusDokumentuNX.Zrealizowane:
         {
-          return StatusDokumentuGT.Zrealizowany;
+          return StatusDokumentuGT.Wykonany;
         }
-        case StatusDokumentuNX.Rezerwacja: return StatusDokumentuGT.AktualizacjaRezerwacji;
-        case StatusDokumentuNX.Zastrze_ony: return StatusDokumentuGT.Archiwalny;
-        default: return StatusDokumentuGT.NieOkreslony;
+        case StatusDokumentuNX.Rezerwacja_stanu: return StatusDokumentuGT.Zamówienie_nie_zrealizowane_z_rezerwacją;
+        case StatusDokumentuNX.Blokada_wydania_magazynowego: return StatusDokumentuGT.Zamówienie_zrealizowane;
+        default: return StatusDokumentuGT.NONE;
       }
     }
 

@@ -1,6 +1,5 @@
 using tordeTo;
-using tordeTo.Baza;
-using tallaVan;
+using adWspolne;
 using NexoSfera;
 using System;
 using System.Data;
@@ -145,7 +144,7 @@ namespace dordaVio.Encje
                 Imie = r["uz_Imie"].NaString(),
                 Nazwisko = r["uz_Nazwisko"].NaString(),
                 Haslo = r["uz_Haslo"].NaString(),
-                Status = r["uz_Status"].NaBoolean() ? NEW.StatusUzytkownikaERP.Aktywny : NEW.StatusUzytkownikaERP.NieaKtywny,
+                Status = r["uz_Status"].NaBoolean() ? NEW.StatusUzytkownikaERP.Aktywny : NEW.StatusUzytkownikaERP.Nieaktywny,
                 EMail = r["uz_EMail"].NaString(),
             };
         }

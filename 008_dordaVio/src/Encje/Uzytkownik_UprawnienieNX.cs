@@ -1,6 +1,5 @@
 using tordeTo;
-using tordeTo.Baza;
-using tallaVan;
+using adWspolne;
 using System.Data;
 using System.Runtime.InteropServices;
 using NEW = tordeTo.Encje;

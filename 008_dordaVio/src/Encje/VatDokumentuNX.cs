@@ -1,5 +1,4 @@
 using tordeTo;
-using tordeTo.Baza;
 using System.Data;
 using System.Runtime.InteropServices;
 using NEW = tordeTo.Encje;

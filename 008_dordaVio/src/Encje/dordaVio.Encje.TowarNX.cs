@@ -745,8 +745,8 @@ namespace dordaVio.Encje
         }
 
         /// <summary>
-        /// Maps NX product kind codes to the shared enum. Codes 3, 5, 6 and 7 all map to Wyrób, 1
-        /// and 8 map to Magazynowy, and any unlisted code falls back to UslugaMagazynowa.
+        /// Maps NX product kind codes to the shared enum. Codes 3, 5, 6 and 7 all map to Opakowanie, 1
+        /// and 8 map to Usluga, 4 to Komplet, and any other code (2 included) to Towar.
         /// </summary>
         public static RodzajTowaruERP RodzajNXnaGT(int rodzajNX)
         {
@@ -754,39 +754,39 @@ namespace dordaVio.Encje
             {
                 case 1:
                     {
-                        return RodzajTowaruERP.Magazynowy;
+                        return RodzajTowaruERP.Usluga;
                     }
                 case 2:
                     {
-                        return RodzajTowaruERP.UslugaMagazynowa;
+                        return RodzajTowaruERP.Towar;
                     }
                 case 3:
                     {
-                        return RodzajTowaruERP.Wyrób;
+                        return RodzajTowaruERP.Opakowanie;
                     }
                 case 4:
                     {
-                        return RodzajTowaruERP.UsługadoKsięgozbioru;
+                        return RodzajTowaruERP.Komplet;
                     }
                 case 5:
                     {
-                        return RodzajTowaruERP.Wyrób;
+                        return RodzajTowaruERP.Opakowanie;
                     }
                 case 6:
                     {
-                        return RodzajTowaruERP.Wyrób;
+                        return RodzajTowaruERP.Opakowanie;
                     }
                 case 7:
                     {
-                        return RodzajTowaruERP.Wyrób;
+                        return RodzajTowaruERP.Opakowanie;
                     }
                 case 8:
                     {
-                        return RodzajTowaruERP.Magazynowy;
+                        return RodzajTowaruERP.Usluga;
                     }
                 default:
                     {
-                        return RodzajTowaruERP.UslugaMagazynowa;
+                        return RodzajTowaruERP.Towar;
                     }
             }
         }

@@ -25,8 +25,8 @@ namespace dordaVio.Managery
 
         /// <summary>
         /// Loads one movement by id. Receipt ids and issue ids are separate key spaces, so rodzaj
-        /// picks the table to search: Przyjecie and PrzyjecieMagazyn read Przychody,
-        /// PrzyjecieMagazynCalaSeria reads Przychody by batch, and any other value reads Rozchody.
+        /// picks the table to search: Przychod reads Przychody,
+        /// PoczatekSerii reads Przychody by batch, and any other value reads Rozchody.
         /// Returns false with a message when no row or more than one row matches, or when the query
         /// throws.
         /// </summary>
@@ -37,7 +37,7 @@ namespace dordaVio.Managery
                 // Receipt row. ISNULL(poz2.Id, poz.Id) prefers the document line of a linked
                 // return over the line reached through the batch specification. Rodzaj is fixed at
                 // 1 so EncjaZRow can tell a receipt from an issue.
-                if (rodzaj == tordeTo.Encje.RodzajDokMagRuchuERP.Przyjecie || rodzaj == tordeTo.Encje.RodzajDokMagRuchuERP.PrzyjecieMagazyn)
+                if (rodzaj == tordeTo.Encje.RodzajDokMagRuchuERP.Przychod)
                 {
                     // mr_Cena turns the line's net price into a price per base unit. The divisor
                     // is LiczbaJednostkiNadrzednej / LiczbaJednostkiPodrzednej. For example, a
@@ -112,7 +112,7 @@ LEFT OUTER JOIN [ModelDanychContainer].PrzelicznikiJednostekMiarAsortymentu pjm 
 
                 // In this branch mr_id is a batch id (Partia_Id), not a movement id. Any number of
                 // receipts may belong to the batch, and only the first returned row is used.
-                if (rodzaj == tordeTo.Encje.RodzajDokMagRuchuERP.PrzyjecieMagazynCalaSeria)
+                if (rodzaj == tordeTo.Encje.RodzajDokMagRuchuERP.PoczatekSerii)
                 {
                     using (DataTable dt = base.BazaSQL.Zapytanie(@"
 						SELECT 

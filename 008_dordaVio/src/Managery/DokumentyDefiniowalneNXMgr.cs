@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.ExceptionsERP;
 using tordeTo.Managery;
 
 using dordaVio.Encje;

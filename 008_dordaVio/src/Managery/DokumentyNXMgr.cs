@@ -1219,5 +1219,38 @@ namespace dordaVio.Managery
                 return false;
             }
         }
+
+        /// <summary>
+        /// Links dokumentId to the other document through Dokument_DokumentPowiazany_Id; the other
+        /// document's full number is read back from that link, so only its id is stored. With
+        /// drugiDokumentId 0 the other document is found by drugiDokumentNrPelny.
+        /// </summary>
+        public bool PowiazDokument(int dokumentId, int drugiDokumentId, string drugiDokumentNrPelny)
+        {
+            try
+            {
+                if (drugiDokumentId == 0)
+                {
+                    IDokumentERP drugi;
+                    string err;
+                    if (!PobierzDokument(out drugi, out err, drugiDokumentNrPelny))
+                        return false;
+                    drugiDokumentId = drugi.Id;
+                }
+
+                using (DataTable dt = BazaSQL.Zapytanie(@"
+                    UPDATE [ModelDanychContainer].[Dokumenty]
+                    SET Dokument_DokumentPowiazany_Id = @doDokId
+                    WHERE Id = @dokId",
+                    new SqlParameter[] { new SqlParameter("@dokId", dokumentId), new SqlParameter("@doDokId", drugiDokumentId) }, 10))
+                {
+                    return dt != null;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
     }
 }

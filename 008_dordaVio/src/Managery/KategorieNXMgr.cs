@@ -1,9 +1,7 @@
 using tordeTo;
 using tordeTo.Encje;
 using tordeTo.Managery;
-using tordeTo.Zapisy;
 using dordaVio.Encje;
-using dordaVio.Zapisy;
 using System;
 using System.Collections.Generic;
 using System.Data;

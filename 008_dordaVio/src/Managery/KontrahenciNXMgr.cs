@@ -8,6 +8,7 @@ using tordeTo;
 using tordeTo.Encje;
 using tordeTo.Managery;
 using dordaVio.Encje;
+using adWspolne;
 
 namespace dordaVio.Managery
 {

@@ -7,7 +7,6 @@ using tordeTo;
 using tordeTo.Encje;
 using tordeTo.Managery;
 using adWspolne;
-using adWspolne.Wyjatki;
 using System.Data;
 using System.Drawing.Imaging;
 using System.Net.NetworkInformation;

@@ -4,7 +4,6 @@ using tordeTo;
 using tordeTo.Encje;
 using tordeTo.Managery;
 using adWspolne;
-using adWspolne.Wyjatki;
 using System.Drawing.Imaging;
 using System.Net.NetworkInformation;
 using System.Net.Mail;

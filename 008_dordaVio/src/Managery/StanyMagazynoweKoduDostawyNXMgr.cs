@@ -5,10 +5,9 @@ using System.Runtime.InteropServices;
 using System.Data.SqlClient;
 using System.Data;
 using tordeTo;
-using tordeTo.Elementy;
 using tordeTo.Managery;
 using tordeTo.Encje;
-using tallaVan;
+using adWspolne;
 
 namespace dordaVio.Managery
 {

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Runtime.InteropServices;
 using tordeTo;
-using tordeTo.Elementy;
 using tordeTo.Managery;
 using tordeTo.Encje;
 

@@ -1,11 +1,10 @@
 using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using tordeTo;
-using tordeTo.Elementy;
 using tordeTo.Managery;
 using tordeTo.Encje;
 using dordaVio.Encje;
-using tallaVan;
+using adWspolne;
 
 namespace dordaVio.Managery
 {

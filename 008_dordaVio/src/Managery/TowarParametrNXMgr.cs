@@ -1,11 +1,8 @@
 using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using tordeTo;
-using tordeTo.Elementy;
 using tordeTo.Managery;
-using tordeTo.Kolekcje;
 using tordeTo.Encje;
-using tordeTo.Enumy;
 using dordaVio.Encje;
 
 namespace dordaVio.Managery

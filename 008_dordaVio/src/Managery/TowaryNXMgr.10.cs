@@ -25,15 +25,15 @@ namespace dordaVio.Managery
                 // Every filter starts as (1=1), so all of them can be joined with AND in the WHERE
                 // clause without checking which are set.
                 string whereRodzaj = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie) whereRodzaj = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Uslugi) whereRodzaj = " (aso.Rodzaj_Id = 2) ";
-                if (rodzaj == RodzajTowaruERP.Towary) whereRodzaj = " (aso.Rodzaj_Id = 1 OR aso.Rodzaj_Id = 8) ";
-                if (rodzaj == RodzajTowaruERP.Wyroby_i_Surowce) whereRodzaj = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) ";
+                if (rodzaj == RodzajTowaruERP.Dowolny) whereRodzaj = " (1=1) ";
+                if (rodzaj == RodzajTowaruERP.Towar) whereRodzaj = " (aso.Rodzaj_Id = 2) ";
+                if (rodzaj == RodzajTowaruERP.Usluga) whereRodzaj = " (aso.Rodzaj_Id = 1 OR aso.Rodzaj_Id = 8) ";
+                if (rodzaj == RodzajTowaruERP.Opakowanie) whereRodzaj = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) ";
                 // Kits (-1 and -4) are stored with the same Rodzaj_Id 4 as Koszty. whereKpl below
                 // is what tells plain kind-4 items apart from the two kit variants.
                 if (rodzaj == RodzajTowaruERP.Koszty || (int)rodzaj == -1 /*Komplety bez skladników*/ || (int)rodzaj == -4 /*Komplety ze skladnikami*/)
                     whereRodzaj = " (aso.Rodzaj_Id = 4) ";
-                // -2 takes every kind except 1 and 8, the two kinds that Towary selects.
+                // -2 takes every kind except 1 and 8, the two kinds that Usluga selects.
                 if ((int)rodzaj == -2) whereRodzaj = " (aso.Rodzaj_Id = 2 OR aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7 OR aso.Rodzaj_Id = 4) ";
 
                 var whereKpl = " (1=1) ";

@@ -137,21 +137,21 @@ namespace dordaVio.Managery
                 // The checks are separate ifs, so the last match decides. Kinds not listed keep
                 // "(1=1)" and get every active item.
                 string tw = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.WszystkieDoSprzedaży) tw = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.TowaryMagazynowe) tw = " (aso.Rodzaj_Id = 2) ";
-                if (rodzaj == RodzajTowaruERP.Usługi) tw = " (aso.Rodzaj_Id = 1 OR aso.Rodzaj_Id = 8) ";
-                if (rodzaj == RodzajTowaruERP.TowaryMagazynoweOrazUsługi) tw = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) ";
-                // All three kinds share the same kind filter. Kompletowane and
-                // Kompletowane_SkładnikKupon are narrowed further by the kmp fragment below.
-                if (rodzaj == RodzajTowaruERP.Pozostałe || rodzaj == RodzajTowaruERP.Kompletowane || rodzaj == RodzajTowaruERP.Kompletowane_SkładnikKupon) tw = " (aso.Rodzaj_Id = 4) ";
-                if (rodzaj == RodzajTowaruERP.WszystkieDoSprzedaży_BezKompletów_I_Kuponów) tw = " (aso.Rodzaj_Id = 2 OR aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7 OR aso.Rodzaj_Id = 4) ";
+                if (rodzaj == RodzajTowaruERP.Dowolny) tw = " (1=1) ";
+                if (rodzaj == RodzajTowaruERP.Towar) tw = " (aso.Rodzaj_Id = 2) ";
+                if (rodzaj == RodzajTowaruERP.Usluga) tw = " (aso.Rodzaj_Id = 1 OR aso.Rodzaj_Id = 8) ";
+                if (rodzaj == RodzajTowaruERP.Opakowanie) tw = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) ";
+                // All three kinds share the same kind filter. KompletNajwyzszegoPoziomu and
+                // KompletNajnizszegoPoziomu are narrowed further by the kmp fragment below.
+                if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu || rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) tw = " (aso.Rodzaj_Id = 4) ";
+                if (rodzaj == RodzajTowaruERP.Surowiec) tw = " (aso.Rodzaj_Id = 2 OR aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7 OR aso.Rodzaj_Id = 4) ";
                 string kmp = " (1=1) ";
                 // Keeps items that appear as a kit but never as a component of another kit.
-                if (rodzaj == RodzajTowaruERP.Kompletowane) kmp = @" aso.Id NOT IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])
+                if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu) kmp = @" aso.Id NOT IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])
                                     AND aso.Id IN (SELECT [Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu]) ";
                 // Keeps items that are both a kit and a component, minus kits that have any
                 // component of kind 4.
-                if (rodzaj == RodzajTowaruERP.Kompletowane_SkładnikKupon) kmp = @" aso.Id IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])
+                if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu) kmp = @" aso.Id IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])
                                     AND aso.Id IN (SELECT [Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu]) 
                                     and aso.Id NOT IN (SELECT ko.[Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu] ko
                                         LEFT OUTER JOIN ModelDanychContainer.Asortymenty tw ON tw.Id = ko.[Skladnik_Id]

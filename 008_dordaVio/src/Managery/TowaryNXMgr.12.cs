@@ -32,10 +32,10 @@ namespace dordaVio.Managery
                 // Maps the requested kind to Rodzaj_Id values; the later checks override earlier
                 // ones, and any value not matched keeps the no-op condition.
                 string stRodzaj = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.WszystkieTowary) { stRodzaj = " (1=1) "; }
-                if (rodzaj == RodzajTowaruERP.Produkt) { stRodzaj = " (aso.Rodzaj_Id = 2) "; }
+                if (rodzaj == RodzajTowaruERP.Dowolny) { stRodzaj = " (1=1) "; }
+                if (rodzaj == RodzajTowaruERP.Towar) { stRodzaj = " (aso.Rodzaj_Id = 2) "; }
                 if (rodzaj == RodzajTowaruERP.Usluga) { stRodzaj = " (aso.Rodzaj_Id = 1 OR aso.Rodzaj_Id = 8) "; }
-                if (rodzaj == RodzajTowaruERP.Zasob) { stRodzaj = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) "; }
+                if (rodzaj == RodzajTowaruERP.Opakowanie) { stRodzaj = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) "; }
                 // Negative kinds are not enum members: -1 and -4 also restrict to Rodzaj_Id 4 here
                 // and then add a set condition in stRodzaj1 below.
                 if (rodzaj == RodzajTowaruERP.Opakowanie || (int)rodzaj == -1 || (int)rodzaj == -4) { stRodzaj = " (aso.Rodzaj_Id = 4) "; }

@@ -1,18 +1,14 @@
 using tordeTo.Encje;
-using tordeTo.Narzedzia;
 using dordaVio.Encje;
 using tordeTo.Managery;
 using adWspolne;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using adWspolne.Encje;
 using System.Data.SqlClient;
-using adDataBaza;
 using System.Data;
 using Encje = dordaVio.Encje;
 using tordeTo;
-using tordeTo.Dodatki;
 using NexoSfera;
 
 
@@ -36,18 +32,18 @@ namespace dordaVio.Managery
             {
                 string whereRodzaj = " (1=1) ";
 
-                if (rodzaj == RodzajTowaruERP.oba)
+                if (rodzaj == RodzajTowaruERP.Dowolny)
                     whereRodzaj = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.nieusluga)
+                if (rodzaj == RodzajTowaruERP.Towar)
                     whereRodzaj = " (aso.Rodzaj_Id = 2) ";
-                if (rodzaj == RodzajTowaruERP.towar)
+                if (rodzaj == RodzajTowaruERP.Usluga)
                     whereRodzaj = " (aso.Rodzaj_Id = 1 OR aso.Rodzaj_Id = 8) ";
-                if (rodzaj == RodzajTowaruERP.usluga)
+                if (rodzaj == RodzajTowaruERP.Opakowanie)
                     whereRodzaj = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) ";
                 // The values -1 and -4 are not named members but are still taken here as pack
                 // kinds (Rodzaj_Id = 4), and the extra set/component filter below narrows them
                 // further.
-                if (rodzaj == RodzajTowaruERP.paczka || (int)rodzaj == -1 || (int)rodzaj == -4)
+                if (rodzaj == RodzajTowaruERP.Komplet || (int)rodzaj == -1 || (int)rodzaj == -4)
                     whereRodzaj = " (aso.Rodzaj_Id = 4) ";
 
                 string whereKompletSkladnik = " (1=1) ";

@@ -17,7 +17,7 @@ namespace dordaVio.Managery
         /// with towary null and a message in err when the query fails or yields no table.
         /// </summary>
         public bool PobierzTowaryZeStanami(out ITowarERP[] towary, out string err, int[] idsTw,
-            RodzajTowaruERP rodzaj = RodzajTowaruERP.Wszystkie, IGrupaTowaruERP grupaTw = null,
+            RodzajTowaruERP rodzaj = RodzajTowaruERP.Dowolny, IGrupaTowaruERP grupaTw = null,
             ICechaTowaruERP cechaTw = null, IKontrahentERP dostawcaTw = null)
         {
             bool rezultat = false;
@@ -37,19 +37,19 @@ namespace dordaVio.Managery
                 // Each filter defaults to an always-true condition so the WHERE clause can always
                 // join every part with AND.
                 string filtrRodzaj = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie)
+                if (rodzaj == RodzajTowaruERP.Dowolny)
                     filtrRodzaj = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Towary)
+                if (rodzaj == RodzajTowaruERP.Towar)
                     filtrRodzaj = " (aso.Rodzaj_Id = 2) ";
-                if (rodzaj == RodzajTowaruERP.Produkty)
+                if (rodzaj == RodzajTowaruERP.TowarLUBKomplet)
                     filtrRodzaj = " (aso.Rodzaj_Id = 1 OR aso.Rodzaj_Id = 8) ";
-                if (rodzaj == RodzajTowaruERP.Uslugi)
+                if (rodzaj == RodzajTowaruERP.Opakowanie)
                     filtrRodzaj = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) ";
-                // Usluga, Komplet and KompletWLamach all select kind 4; Komplet and KompletWLamach
+                // Usluga, Komplet and KompletNajnizszegoPoziomu all select kind 4; Komplet and KompletNajnizszegoPoziomu
                 // are narrowed further by the set filters below.
-                if (rodzaj == RodzajTowaruERP.Usluga || rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletWLamach)
+                if (rodzaj == RodzajTowaruERP.Usluga || rodzaj == RodzajTowaruERP.Komplet || rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)
                     filtrRodzaj = " (aso.Rodzaj_Id = 4) ";
-                if (rodzaj == RodzajTowaruERP.TowarDlaKompletu)
+                if (rodzaj == RodzajTowaruERP.Surowiec)
                     filtrRodzaj = " (aso.Rodzaj_Id = 2 OR aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7 OR aso.Rodzaj_Id = 4) ";
 
                 string filtrKompletStandardowy = " (1=1) ";
@@ -57,9 +57,9 @@ namespace dordaVio.Managery
                 if (rodzaj == RodzajTowaruERP.Komplet)
                     filtrKompletStandardowy = @" aso.Id NOT IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])
                                     AND aso.Id IN (SELECT [Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu]) ";
-                // KompletWLamach keeps sets that are also a component elsewhere and contain no
+                // KompletNajnizszegoPoziomu keeps sets that are also a component elsewhere and contain no
                 // component of kind 4.
-                if(rodzaj == RodzajTowaruERP.KompletWLamach)
+                if(rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)
                     filtrKompletStandardowy = @" aso.Id IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])
                                     AND aso.Id IN (SELECT [Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu]) 
                                     and aso.Id NOT IN (SELECT ko.[Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu] ko
@@ -67,8 +67,8 @@ namespace dordaVio.Managery
                                         WHERE tw.Rodzaj_Id = 4) ";
 
                 string filtrKompletUslugi = " (1=1) ";
-                // TowarDlaKompletu keeps only items already used as a component of some set.
-                if (rodzaj == RodzajTowaruERP.TowarDlaKompletu)
+                // Surowiec keeps only items already used as a component of some set.
+                if (rodzaj == RodzajTowaruERP.Surowiec)
                     filtrKompletUslugi = " aso.Id IN (SELECT Skladnik_Id FROM [ModelDanychContainer].[SkladnikiKompletu]) ";
 
                 // Group, feature and supplier ids are written into the SQL text directly rather

@@ -41,16 +41,16 @@ namespace dordaVio.Managery
                 // Each product kind maps to a set of Rodzaj_Id values. The negative enum values
                 // are kinds handled only here, and each is narrowed further by the kit conditions
                 // below.
-                if (rodzaj == RodzajTowaruERP.Wszystkie) rodzWhere = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Opakowania) rodzWhere = " (aso.Rodzaj_Id = 2) ";
-                if (rodzaj == RodzajTowaruERP.Towary) // takie są 2 typy w NX
+                if (rodzaj == RodzajTowaruERP.Dowolny) rodzWhere = " (1=1) ";
+                if (rodzaj == RodzajTowaruERP.Towar) rodzWhere = " (aso.Rodzaj_Id = 2) ";
+                if (rodzaj == RodzajTowaruERP.Usluga) // takie są 2 typy w NX
                     rodzWhere = " (aso.Rodzaj_Id = 1 OR aso.Rodzaj_Id = 8) ";
 
-                if (rodzaj == RodzajTowaruERP.Uslugi)
+                if (rodzaj == RodzajTowaruERP.Opakowanie)
                     rodzWhere = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) ";
 
                 // Kinds -1 and -4 share Rodzaj_Id 4. They differ only through rodzKompl.
-                if (rodzaj == RodzajTowaruERP.RzeczowkiProdukcyjne || rodzaj == (RodzajTowaruERP)(-1) || rodzaj == (RodzajTowaruERP)(-4))
+                if (rodzaj == RodzajTowaruERP.Komplet || rodzaj == (RodzajTowaruERP)(-1) || rodzaj == (RodzajTowaruERP)(-4))
                     rodzWhere = " (aso.Rodzaj_Id = 4) "; // Rodzaj_Id (Asortymenty)
 
                 if (rodzaj == (RodzajTowaruERP)(-2))

@@ -10,8 +10,7 @@ using System.Runtime.InteropServices;
 
 namespace dordaVio.Managery
 {
-    [ComVisible(false)]
-    public class TowaryNXMgr : MgrBazowy<TowarNX, ITowarERP>, ITowaryMgr
+    public partial class TowaryNXMgr : MgrBazowy<TowarNX, ITowarERP>, ITowaryMgr
     {
         /// <summary>
         /// Loads every product that carries attribute cechaTw, with its kit components, stock per

@@ -8,7 +8,6 @@ using adWspolne;
 using tordeTo;
 using tordeTo.Encje;
 using tordeTo.Managery;
-using tordeTo.BazaSQL;
 using dordaVio.Encje;
 
 namespace dordaVio.Managery

@@ -1,6 +1,5 @@
 using tordeTo.Encje;
 using tordeTo.Managery;
-using tordeTo.Encje.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,12 +8,10 @@ using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using adWspolne;
 using dordaVio.Encje;
-using NexoSfera.Warstwy.Dane;
 
 namespace dordaVio.Managery
 {
-    [ComVisible(false)]
-    public class TowaryNXMgr : MgrBazowy<TowarNX, ITowarERP>, ITowaryMgr
+    public partial class TowaryNXMgr : MgrBazowy<TowarNX, ITowarERP>, ITowaryMgr
     {
         public bool PobierzTowaryZeSkladnikamiIStanami(out ITowarERP[] towary, out string err, int[] ids)
         {

@@ -9,8 +9,7 @@ using System.Linq;
 
 namespace dordaVio.Managery
 {
-    [System.Runtime.InteropServices.ComVisible(false)]
-    public class TowaryNXMgr : MgrBazowy<TowarNX, ITowarERP>, ITowaryMgr
+    public partial class TowaryNXMgr : MgrBazowy<TowarNX, ITowarERP>, ITowaryMgr
     {
         public bool PobierzTowary(out ITowarERP[] towary, out string err, int[] idsTw, RodzajTowaruERP rodzaj, IGrupaTowaruERP grupaTw, ICechaTowaruERP cechaTw, IKontrahentERP dostawcaTw)
         {
@@ -28,25 +27,25 @@ namespace dordaVio.Managery
                 // whereUslugowyKomplet below narrow them further. A kind not listed here keeps the
                 // no-op filter.
                 string whereRodzajTowaru = " (1=1) ";
-                if (rodzaj == RodzajTowaruERP.Wszystkie)            whereRodzajTowaru = " (1=1) ";
+                if (rodzaj == RodzajTowaruERP.Dowolny)            whereRodzajTowaru = " (1=1) ";
                 if (rodzaj == RodzajTowaruERP.Towar)                whereRodzajTowaru = " (aso.Rodzaj_Id = 2) ";
                 if (rodzaj == RodzajTowaruERP.Usluga)               whereRodzajTowaru = " (aso.Rodzaj_Id = 1 OR aso.Rodzaj_Id = 8) ";
-                if (rodzaj == RodzajTowaruERP.ZestawKomputerowy)    whereRodzajTowaru = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) ";
-                if (rodzaj == RodzajTowaruERP.Usluga_Paliwo ||
-                    rodzaj == RodzajTowaruERP.Skladnik_Kompletu ||
-                    rodzaj == RodzajTowaruERP.DodatkowyUslugowySkladnikKompetu)      whereRodzajTowaru = " (aso.Rodzaj_Id = 4) ";
-                if (rodzaj == RodzajTowaruERP.Towar_Usluga)         whereRodzajTowaru = " (aso.Rodzaj_Id = 2 OR aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7 OR aso.Rodzaj_Id = 4) ";
+                if (rodzaj == RodzajTowaruERP.Opakowanie)    whereRodzajTowaru = " (aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7) ";
+                if (rodzaj == RodzajTowaruERP.Komplet ||
+                    rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu ||
+                    rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)      whereRodzajTowaru = " (aso.Rodzaj_Id = 4) ";
+                if (rodzaj == RodzajTowaruERP.Surowiec)         whereRodzajTowaru = " (aso.Rodzaj_Id = 2 OR aso.Rodzaj_Id = 3 OR aso.Rodzaj_Id = 5 OR aso.Rodzaj_Id = 6 OR aso.Rodzaj_Id = 7 OR aso.Rodzaj_Id = 4) ";
 
                 string whereKomplet = " (1=1) ";
-                // Skladnik_Kompletu keeps items that appear as a set in SkladnikiKompletu but
+                // KompletNajwyzszegoPoziomu keeps items that appear as a set in SkladnikiKompletu but
                 // never as a component.
-                if (rodzaj == RodzajTowaruERP.Skladnik_Kompletu)    whereKomplet = " aso.Id NOT IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])\r\n                                    AND aso.Id IN (SELECT [Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu]) ";
+                if (rodzaj == RodzajTowaruERP.KompletNajwyzszegoPoziomu)    whereKomplet = " aso.Id NOT IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])\r\n                                    AND aso.Id IN (SELECT [Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu]) ";
                 // This kind keeps items that are both a component and a set, as long as none of
                 // their own components has Rodzaj_Id 4.
-                if (rodzaj == RodzajTowaruERP.DodatkowyUslugowySkladnikKompetu)    whereKomplet = " aso.Id IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])\r\n                                    AND aso.Id IN (SELECT [Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu]) \r\n                                    and aso.Id NOT IN (SELECT ko.[Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu] ko\r\n                                        LEFT OUTER JOIN ModelDanychContainer.Asortymenty tw ON tw.Id = ko.[Skladnik_Id]\r\n                                        WHERE tw.Rodzaj_Id = 4) ";
+                if (rodzaj == RodzajTowaruERP.KompletNajnizszegoPoziomu)    whereKomplet = " aso.Id IN (SELECT [Skladnik_Id] FROM [ModelDanychContainer].[SkladnikiKompletu])\r\n                                    AND aso.Id IN (SELECT [Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu]) \r\n                                    and aso.Id NOT IN (SELECT ko.[Komplet_Id] FROM [ModelDanychContainer].[SkladnikiKompletu] ko\r\n                                        LEFT OUTER JOIN ModelDanychContainer.Asortymenty tw ON tw.Id = ko.[Skladnik_Id]\r\n                                        WHERE tw.Rodzaj_Id = 4) ";
                 string whereUslugowyKomplet = " (1=1) ";
                 // Towar_Usluga is further limited to items that appear as a component of some set.
-                if (rodzaj == RodzajTowaruERP.Towar_Usluga)         whereUslugowyKomplet = " aso.Id IN (SELECT Skladnik_Id FROM [ModelDanychContainer].[SkladnikiKompletu]) ";
+                if (rodzaj == RodzajTowaruERP.Surowiec)         whereUslugowyKomplet = " aso.Id IN (SELECT Skladnik_Id FROM [ModelDanychContainer].[SkladnikiKompletu]) ";
 
                 string whereGrupaTowaru = " (1=1) ";
                 // Each filter that is not chosen stays "(1=1)", so the WHERE clause always joins

@@ -154,7 +154,7 @@ namespace dordaVio.Managery
 
                     WHERE u.Ukryty = 0
                     /*ORDER BY o.Nazwisko ASC, o.Imie ASC*/",
-                    new SqlParameter[] { new SqlParameter("@st", status == StatusUzytkownikaERP.Uzytkownik ? 0 : 1) }))
+                    new SqlParameter[] { new SqlParameter("@st", status == StatusUzytkownikaERP.Aktywny ? 0 : 1) }))
                 {
                     if (dt != null)
                     {

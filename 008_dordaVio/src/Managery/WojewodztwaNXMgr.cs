@@ -2,7 +2,6 @@ using tordeTo;
 using tordeTo.Encje;
 using tordeTo.Managery;
 using dordaVio.Encje;
-using adDataBaza;
 using adWspolne;
 using System;
 using System.Data;

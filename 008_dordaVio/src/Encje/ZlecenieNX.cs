@@ -1,0 +1,66 @@
+using System;
+using System.Runtime.InteropServices;
+using tordeTo.Encje;
+using tordeTo;
+using adWspolne;
+using System.Data;
+
+namespace dordaVio.Encje
+{
+	[ComVisible(false)]
+	public class ZlecenieNX : EncjaBazowy, IZlecenieERP
+	{
+		IKontrahentERP kontrahent = null;
+		public override int Id { get; set; }
+		public string NumerZlecenia { get; set; }
+		public DateTime? DataRejestracjiZlecenia { get; set; }
+		public DateTime? DataPlanowanegoRozpoczeciaZlecenia { get; set; }
+		public DateTime? DataPlanowanegoZakonczeniaZlecenia { get; set; }
+		public DateTime? DataRzeczywistegoRozpoczeciaZlecenia { get; set; }
+		public DateTime? DataRzeczywistegoZakonczeniaZlecenia { get; set; }
+		public DateTime? TerminWykonania { get; set; }
+		public int Kontrahent_Id { get; private set; }
+		public IKontrahentERP Kontrahent 
+		{ 
+			get 
+			{
+				// Lazy load: fetched only while nothing is cached and an id is set; an id of 0
+				// means no customer and yields null.
+				if (kontrahent == null && Kontrahent_Id != 0)
+				{
+					String komunikat;
+					IKontrahentERP pobrany;
+					// On a failed lookup nothing is cached, so every later read retries the fetch;
+					// the message is discarded.
+					if (Baza.Kontrahenci.PobierzKontrahenta(out pobrany, out komunikat, Kontrahent_Id))
+					{
+						kontrahent = pobrany;
+						return kontrahent;
+					}
+					else
+						return null;
+				}
+				else
+					return kontrahent;
+			}
+			set
+			{
+				kontrahent = value;
+				// Keeps the id in step with the object, so assigning null clears the id to 0 and
+				// later reads return null without a fetch.
+				Kontrahent_Id = value == null ? 0 : value.Id;
+			}
+		}
+		public string Nazwa { get; set; }
+		public string Opis { get; set; }
+		public string Analityka { get; set; }
+		public StatusZleceniaERP StatusZlecenia { get; set; }
+
+		public ZlecenieNX(IBazaERP erp, int _Kontrahent_Id)
+			: base(erp)
+		{
+			Kontrahent_Id = _Kontrahent_Id;
+		}
+
+	}
+}
