@@ -21,7 +21,7 @@ namespace adKontrolkiADVv2
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.f_wybierz = new DevExpress.XtraEditors.SimpleButton();
-            this.adGridScheme1 = new adKontrolkiADVv2.adGridSchemeSelnovia();
+            this.adGridScheme1 = new adKontrolkiADVv2.adGridSchemeAdv();
             this.groupControl3 = new DevExpress.XtraEditors.GroupControl();
             this.tableLayoutPanel1.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
@@ -519,7 +519,7 @@ namespace adKontrolkiADVv2
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private DevExpress.XtraEditors.SimpleButton f_wybierz;
-        private adGridSchemeSelnovia adGridScheme1;
+        private adGridSchemeAdv adGridScheme1;
         private DevExpress.XtraEditors.GroupControl groupControl3;
     }
 }

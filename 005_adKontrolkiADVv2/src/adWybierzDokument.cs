@@ -91,26 +91,26 @@ namespace adKontrolkiADVv2
                 adGridScheme1.Filtr1.NapisDefault = "(dowolnego)";
                 adGridScheme1.Filtr1.WartoscDefault = null;
 
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("FM - Faktura Vat marża", TypDokumentuGT.FormatkaZEwidencjaMarzyUsl), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("FS - Faktura Sprzedaży", TypDokumentuGT.FakturaSprzedazy), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("FZ - Faktura Zakupu", TypDokumentuGT.FakturaZakupu), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("IW - Inwentaryzacja", TypDokumentuGT.FormatkaZInwentaryzacja), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("KFS - Korekta Faktury Sprzedaży", TypDokumentuGT.KorektaSprzedazy), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("KFZ - Korekta Faktruy Zakupu", TypDokumentuGT.KorektaZakupu), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("MM - Przesunięcie międzymagazynowe", TypDokumentuGT.MagazynMm), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("PA - Paragon", TypDokumentuGT.FormatkaZParagonFiskalny), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("PW - Przychód wewnętrznya", TypDokumentuGT.MagazynPw), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("PZ - Przychód Zewnętrzny", TypDokumentuGT.MagazynPz), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("RS - Rachunek zwykły", TypDokumentuGT.RachunekSprzedazy), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("RW - Rozchód zewnętrzny", TypDokumentuGT.MagazynRw), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("RZ - Rachunek zakupu", TypDokumentuGT.RachunekZakupu), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("TS - Szansa sprzedaży", TypDokumentuGT.FormatkaZSzansaSprzedazy), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("WZ - Wydanie zewnętrzne", TypDokumentuGT.MagazynWz), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZD - Zamówienie do dostawcy", TypDokumentuGT.ZamowienieDostawcy), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZK - Zamówienie od klienta", TypDokumentuGT.ZamowienieOdbiorcy), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZPZ - Zwrot przyjęcia zewnętrznego", TypDokumentuGT.MagazynPZZwrot), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZW - Zwrot detaliczny", TypDokumentuGT.MagazynPAnulowanie), false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZWZ - Zwrot wydania zewnętrznego", TypDokumentuGT.MagazynWZZwrot), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("FM - Faktura Vat marża", TypDokumentuGT.FM), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("FS - Faktura Sprzedaży", TypDokumentuGT.FS), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("FZ - Faktura Zakupu", TypDokumentuGT.FZ), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("IW - Inwentaryzacja", TypDokumentuGT.IW), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("KFS - Korekta Faktury Sprzedaży", TypDokumentuGT.KFS), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("KFZ - Korekta Faktruy Zakupu", TypDokumentuGT.KFZ), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("MM - Przesunięcie międzymagazynowe", TypDokumentuGT.MM), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("PA - Paragon", TypDokumentuGT.PA), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("PW - Przychód wewnętrznya", TypDokumentuGT.PW), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("PZ - Przychód Zewnętrzny", TypDokumentuGT.PZ), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("RS - Rachunek zwykły", TypDokumentuGT.RS), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("RW - Rozchód zewnętrzny", TypDokumentuGT.RW), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("RZ - Rachunek zakupu", TypDokumentuGT.RZ), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("TS - Szansa sprzedaży", TypDokumentuGT.TS), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("WZ - Wydanie zewnętrzne", TypDokumentuGT.WZ), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZD - Zamówienie do dostawcy", TypDokumentuGT.ZD), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZK - Zamówienie od klienta", TypDokumentuGT.ZK), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZPZ - Zwrot przyjęcia zewnętrznego", TypDokumentuGT.ZPZ), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZW - Zwrot detaliczny", TypDokumentuGT.ZW), false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("ZWZ - Zwrot wydania zewnętrznego", TypDokumentuGT.ZWZ), false);
 
                 // A preset type selects that option and disables the type filter, so the list
                 // shows only that type.
@@ -148,7 +148,7 @@ namespace adKontrolkiADVv2
                 #region FiltrDaty1 - Data wystawienia dokumentów
 
                 adGridScheme1.FiltrDaty1.Visible = true;
-                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Wszystkie);
+                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Dowolny);
                 // The "Wszystkie" choice set above becomes the default option for the issue-date
                 // filter.
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;

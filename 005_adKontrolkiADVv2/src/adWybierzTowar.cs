@@ -4,11 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using adWspolne.adLogi;
 
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.QueryBuilder;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -112,11 +110,11 @@ namespace adKontrolkiADVv2
             }
             else
             {
-               adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.Zestaw;
+               adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.KompletNajwyzszegoPoziomu;
             }
-            adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Zestaw), RodzajTowaruERP.Zestaw, false));
+            adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.KompletNajwyzszegoPoziomu), RodzajTowaruERP.KompletNajwyzszegoPoziomu, false));
             adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Komplet), RodzajTowaruERP.Komplet, false));
-            if (takze_uslugi) adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Usługa), RodzajTowaruERP.Usługa, false));
+            if (takze_uslugi) adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Usluga), RodzajTowaruERP.Usluga, false));
             if (takze_opakowania) adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Opakowanie), RodzajTowaruERP.Opakowanie, false));
             adGridScheme1.Filtr1.UstawWartoscEquals(rodzaj_default, true);
             // The caller's kind becomes the option the filter falls back to.
@@ -145,7 +143,7 @@ namespace adKontrolkiADVv2
          if (KontrolkiADVv2.BazaSubiekt.Towary.PobierzTowary(out towary, out info, null,
             (adGridScheme1.Filtr1.WybranaOpcja == null) ? default(RodzajTowaruERP) : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc,
             (adGridScheme1.Filtr2.WybranaOpcja == null) ? null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc,
-            (adGridScheme1.Filtr3.WybranaOpcja == null) ? null : (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja.Wartosc))
+            (adGridScheme1.Filtr3.WybranaOpcja == null) ? null : (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja.Wartosc, null))
          {
             // When a feature is chosen, the list is loaded again by the ids of the first result,
             // with no other filter arguments, and the rows below are built from this second load.
@@ -157,7 +155,7 @@ namespace adKontrolkiADVv2
             // outside them.
             if (pula != null) towary = towary.Where(x => pula.Contains(x.Id)).ToArray();
             // Hiding services removes both service kinds, not just Usługa.
-            if (!takze_uslugi) towary = towary.Where(q => q.Rodzaj != RodzajTowaruERP.Usługa && !(q.Rodzaj == RodzajTowaruERP.USŁUGA_MAGAZYNOWA)).ToArray();
+            if (!takze_uslugi) towary = towary.Where(q => q.Rodzaj != RodzajTowaruERP.Usluga && !(q.Rodzaj == RodzajTowaruERP.Oplata)).ToArray();
             if (adGridScheme1.Filtr3.MultiWybor && adGridScheme1.Filtr3.WybraneOpcje != null)
             {
                if (adGridScheme1.Filtr3.WybraneOpcje.Count(x => x.Wartosc != null && x.Wartosc is ICechaTowaruERP) > 0)

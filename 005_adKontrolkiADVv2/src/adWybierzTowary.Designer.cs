@@ -26,7 +26,7 @@ namespace adKontrolkiADVv2
             this.f_del = new DevExpress.XtraEditors.SimpleButton();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.f_wybierz = new DevExpress.XtraEditors.SimpleButton();
-            this.adGridScheme1 = new adGridSchemeSelnovia();
+            this.adGridScheme1 = new adGridSchemeAdv();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).BeginInit();
             this.groupControl3.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
@@ -632,7 +632,7 @@ namespace adKontrolkiADVv2
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private DevExpress.XtraEditors.SimpleButton f_wybierz;
-        private adGridSchemeSelnovia adGridScheme1;
+        private adGridSchemeAdv adGridScheme1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private DevExpress.XtraEditors.SimpleButton f_add;
         private DevExpress.XtraEditors.SimpleButton f_del;

@@ -98,10 +98,10 @@ namespace adKontrolkiADVv2
                 adGridScheme1.Filtr1.NapisDefault = "(dowolnego)";
                 if (!tylko_komplety)
                 {
-                    adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.Wszystko;
+                    adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.Dowolny;
                     adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Towar), RodzajTowaruERP.Towar));
                     adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Opakowanie), RodzajTowaruERP.Opakowanie));
-                    if (tezUslugi) adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Usługa), RodzajTowaruERP.Usługa));
+                    if (tezUslugi) adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Usluga), RodzajTowaruERP.Usluga));
                 }
                 else
                 {
@@ -155,10 +155,10 @@ namespace adKontrolkiADVv2
             // warehouse id goes only to the per-item stock fetch; the per-code branch filters by
             // warehouse later, in memory.
             var ret = (!adGridScheme1.Filtr4.Visible && !adGridScheme1.Filtr5.Visible) ?
-                KontrolkiADVv2.BazaSubiekt.Towary.PobierzTowary(out towary, out error, null, adGridScheme1.Filtr1.WybranaOpcja == null ? RodzajTowaruERP.Wszystko : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr2.WybranaOpcja == null ? null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc) :
+                KontrolkiADVv2.BazaSubiekt.Towary.PobierzTowary(out towary, out error, null, adGridScheme1.Filtr1.WybranaOpcja == null ? RodzajTowaruERP.Dowolny : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr2.WybranaOpcja == null ? null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc, null, null) :
                 !this.rozbijKody ?
-                        KontrolkiADVv2.BazaSubiekt.Towary.PobierzTowaryZeStanami(out towary, out error, null, adGridScheme1.Filtr1.WybranaOpcja == null ? RodzajTowaruERP.Wszystko : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr2.WybranaOpcja == null ? null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc, null, null, mag != null ? mag.Id : (int?)null) :
-                        KontrolkiADVv2.BazaSubiekt.Towary.PobierzTowaryZeStanamiKodow(out towary, out error, adGridScheme1.Filtr1.WybranaOpcja == null ? RodzajTowaruERP.Wszystko : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr2.WybranaOpcja == null ? null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc, null);
+                        KontrolkiADVv2.BazaSubiekt.Towary.PobierzTowaryZeStanami(out towary, out error, null, adGridScheme1.Filtr1.WybranaOpcja == null ? RodzajTowaruERP.Dowolny : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr2.WybranaOpcja == null ? null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc, null, null, mag != null ? mag.Id : (int?)null) :
+                        KontrolkiADVv2.BazaSubiekt.Towary.PobierzTowaryZeStanamiKodow(out towary, out error, adGridScheme1.Filtr1.WybranaOpcja == null ? RodzajTowaruERP.Dowolny : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr2.WybranaOpcja == null ? null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc, null);
 
             if (ret)
             {

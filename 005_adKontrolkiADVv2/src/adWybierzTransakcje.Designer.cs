@@ -32,7 +32,7 @@ namespace adKontrolkiADVv2
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(adWybierzTransakcje));
-			this.adGridScheme1 = new adGridSchemeSelnovia();
+			this.adGridScheme1 = new adGridSchemeAdv();
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
 			this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
 			this.f_wybierz = new DevExpress.XtraEditors.SimpleButton();
@@ -197,7 +197,7 @@ namespace adKontrolkiADVv2
 			this.adGridScheme1.FiltrDaty1.NapisWartości = "(dowolny)";
 			this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(141, 14);
 			this.adGridScheme1.FiltrDaty1.TabIndex = 0;
-			this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+			this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
 			this.adGridScheme1.FiltrDaty1.Wybrano += new System.EventHandler(this.adGridScheme1_FiltrDaty1_Wybrano);
 			// 
 			// adGridScheme1.FiltrDaty2
@@ -213,7 +213,7 @@ namespace adKontrolkiADVv2
 			this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(134, 14);
 			this.adGridScheme1.FiltrDaty2.TabIndex = 0;
 			this.adGridScheme1.FiltrDaty2.Visible = false;
-			this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+			this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
 			// 
 			// adGridScheme1.FiltrDaty3
 			// 
@@ -228,7 +228,7 @@ namespace adKontrolkiADVv2
 			this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
 			this.adGridScheme1.FiltrDaty3.TabIndex = 0;
 			this.adGridScheme1.FiltrDaty3.Visible = false;
-			this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+			this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
 			// 
 			// adGridScheme1.FiltrDaty4
 			// 
@@ -240,7 +240,7 @@ namespace adKontrolkiADVv2
 			this.adGridScheme1.FiltrDaty4.NapisWartości = "(dowolny)";
 			this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(130, 14);
 			this.adGridScheme1.FiltrDaty4.TabIndex = 14;
-			this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+			this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
 			// 
 			// adGridScheme1.FiltrDaty5
 			// 
@@ -252,7 +252,7 @@ namespace adKontrolkiADVv2
 			this.adGridScheme1.FiltrDaty5.NapisWartości = "(dowolny)";
 			this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(130, 14);
 			this.adGridScheme1.FiltrDaty5.TabIndex = 15;
-			this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+			this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
 			this.adGridScheme1.FiltryWczytane = false;
 			this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
 			this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -501,7 +501,7 @@ namespace adKontrolkiADVv2
 		}
 
 		#endregion
-		private adGridSchemeSelnovia adGridScheme1;
+		private adGridSchemeAdv adGridScheme1;
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
 		private DevExpress.XtraEditors.SimpleButton f_wybierz;

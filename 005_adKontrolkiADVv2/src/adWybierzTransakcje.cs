@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using adKontrolki.GridScheme;
 using DevExpress.XtraGrid.Views.Grid;
-using tordeTo.Menadzery;
 using adKontrolkiADVv2.tordeToext;
 using tordeTo.Encje;
 
@@ -75,7 +74,7 @@ namespace adKontrolkiADVv2
                         adGridScheme1.Filtr3.DodajOpcje(new FiltrOpcja(uzytkownik.Imie + " " + uzytkownik.Nazwisko, uzytkownik));
 
                 adGridScheme1.FiltrDaty1.Visible = true;
-                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Wszystkie);
+                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Dowolny);
 
                 //Wszystkie filtry dat ustawione domyśnie na "dowolne"
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;

@@ -20,7 +20,7 @@ namespace MontazystaZalneTec {
             if (montaz.DokumentRW == null) { err = "Nie można rozmontować, usunięto dokument: " + montaz.DokumentRW_NrPelny; demontaz = null; return false; }
             // A deferred stock effect on the assembly RW only sets a message and does not stop the
             // run. Rozmontuj then overwrites err, so this text never reaches the caller.
-            if (montaz.DokumentRW.StatusDokumentuGT != StatusDokumentuGT.Zrealizowany) err = "Nie można poprawnie wykonać rozmontowania, ponieważ dokument: " + montaz.DokumentRW_NrPelny + " ma odłożony skutek magazynowy.";
+            if (montaz.DokumentRW.StatusDokumentuGT != StatusDokumentuGT.Wykonany) err = "Nie można poprawnie wykonać rozmontowania, ponieważ dokument: " + montaz.DokumentRW_NrPelny + " ma odłożony skutek magazynowy.";
             // Navireo is passed as null, so permission checking is never switched off on this
             // path.
             return Rozmontuj(out err, out demontaz, montaz, null, subiekt, bazaMagazyn, user, uwagaDemontazu, iloscSzt, uwagaRW, magPwId, uwagaPW, wyswietl, wylaczKontroleUprawnien);
@@ -29,7 +29,7 @@ namespace MontazystaZalneTec {
             string uwagaDemontazu, decimal iloscSzt, string uwagaRW, int magPwId, string uwagaPW, bool wyswietl, bool wylaczKontroleUprawnien) {
             if (montaz.DokumentPW == null) { err = "Nie można rozmontować, usunięto dokument: " + montaz.DokumentPW_NrPelny; demontaz = null; return false; }
             if (montaz.DokumentRW == null) { err = "Nie można rozmontować, usunięto dokument: " + montaz.DokumentRW_NrPelny; demontaz = null; return false; }
-            if (montaz.DokumentRW.StatusDokumentuGT != StatusDokumentuGT.Zrealizowany) err = "Nie można poprawnie wykonać rozmontowania, ponieważ dokument: " + montaz.DokumentRW_NrPelny + " ma odłożony skutek magazynowy.";
+            if (montaz.DokumentRW.StatusDokumentuGT != StatusDokumentuGT.Wykonany) err = "Nie można poprawnie wykonać rozmontowania, ponieważ dokument: " + montaz.DokumentRW_NrPelny + " ma odłożony skutek magazynowy.";
             // The SferaProxy is passed where Rozmontuj expects a Navireo, so this call relies on
             // that conversion being valid.
             return Rozmontuj(out err, out demontaz, montaz, nexo, bazaMagazyn, user, uwagaDemontazu, iloscSzt, uwagaRW, magPwId, uwagaPW, wyswietl, wylaczKontroleUprawnien);
@@ -127,7 +127,7 @@ namespace MontazystaZalneTec {
             // Only stock items (TowarMagazynowy) may be turned into a kit. Any other kind is
             // rejected.
             if (bazaMgazyn.Towary.PobierzTowar(out t, out err, twId) && t != null) {
-                if (t.Rodzaj == RodzajTowaruERP.TowarMagazynowy) {
+                if (t.Rodzaj == RodzajTowaruERP.Towar) {
                     try {
                         using (var dt = bazaMgazyn.BazaSQL.Zapytanie(@"
                             UPDATE tw__Towar
@@ -206,11 +206,11 @@ namespace MontazystaZalneTec {
                     } catch { }
                     // The COM document and manager are released on every path so that the Subiekt
                     // objects do not stay held.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(dok);
+                    SferaCore.ZwolnijObiektCOM(dok);
                     dok = null;
                 }
                 if (dm != null) {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(dm);
+                    SferaCore.ZwolnijObiektCOM(dm);
                     dm = null;
                 }
             }
@@ -264,7 +264,7 @@ namespace MontazystaZalneTec {
                 var sw = new List<Tuple2<IPozycjaDokumentuERP, IDokMagRuchERP, decimal>>();
                 // Wyliczam ilości do zwolnienia
                 foreach (var p in montaz.DokumentRW.PozycjeDokumentu) {
-                    if (p.RodzajTowaru == RodzajTowaruERP.TowarMagazynowy || p.RodzajTowaru == RodzajTowaruERP.TowarUslugowy || p.RodzajTowaru == RodzajTowaruERP.ZaliczkaSprzedaz) {
+                    if (p.RodzajTowaru == RodzajTowaruERP.Towar || p.RodzajTowaru == RodzajTowaruERP.Opakowanie || p.RodzajTowaru == RodzajTowaruERP.Komplet) {
                         var ruchy = p.DokMagRuchy.ToArray();
                         if (montaz.Ilosc_JuzZdemontowano > 0m) {
                             // Per-kit share of the line times the kits already taken apart. For
@@ -332,7 +332,7 @@ namespace MontazystaZalneTec {
                         foreach (var id in sw) {
                             pwp = null;
                             try {
-                                if (id.Item1.RodzajTowaru == RodzajTowaruERP.TowarMagazynowy || id.Item1.RodzajTowaru == RodzajTowaruERP.TowarUslugowy || id.Item1.RodzajTowaru == RodzajTowaruERP.ZaliczkaSprzedaz) {
+                                if (id.Item1.RodzajTowaru == RodzajTowaruERP.Towar || id.Item1.RodzajTowaru == RodzajTowaruERP.Opakowanie || id.Item1.RodzajTowaru == RodzajTowaruERP.Komplet) {
                                     pwp = (InsERT.SuPozycja)pwps.Dodaj(id.Item1.Towar_Id);
                                     pwp.Jm = id.Item1.Towar.Jm;
                                     pwp.IloscJm = id.Item3;
@@ -352,7 +352,7 @@ namespace MontazystaZalneTec {
                                 return false;
                             } finally {
                                 if (pwp != null) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(pwp);
+                                    SferaCore.ZwolnijObiektCOM(pwp);
                                     pwp = null;
                                 }
                             }
@@ -397,7 +397,7 @@ namespace MontazystaZalneTec {
                         foreach (var p in montaz.DokumentPW.PozycjeDokumentu) {
                             rwp = null;
                             try {
-                                if (p.RodzajTowaru == RodzajTowaruERP.TowarMagazynowy || p.RodzajTowaru == RodzajTowaruERP.TowarUslugowy || p.RodzajTowaru == RodzajTowaruERP.ZaliczkaSprzedaz) {
+                                if (p.RodzajTowaru == RodzajTowaruERP.Towar || p.RodzajTowaru == RodzajTowaruERP.Opakowanie || p.RodzajTowaru == RodzajTowaruERP.Komplet) {
                                     rwp = (InsERT.SuPozycja)rwps.Dodaj(p.Towar_Id);
                                     rwp.IloscJm = 0;
                                     rwp.Jm = p.Towar.Jm;
@@ -442,7 +442,7 @@ namespace MontazystaZalneTec {
                                 return false;
                             } finally {
                                 if (rwp != null) {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(rwp);
+                                    SferaCore.ZwolnijObiektCOM(rwp);
                                     rwp = null;
                                 }
                             }
@@ -455,7 +455,7 @@ namespace MontazystaZalneTec {
                             braki.PomijanieRezerwacji = true;
                         } finally {
                             if (braki != null) {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(braki);
+                                SferaCore.ZwolnijObiektCOM(braki);
                                 braki = null;
                             }
                         }
@@ -546,33 +546,33 @@ namespace MontazystaZalneTec {
                         if (wylaczKontroleUprawnien && navireo != null) navireo.KontrolaUprawnien = true;
                     } catch { }
                     if (rwp != null) {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(rwp);
+                        SferaCore.ZwolnijObiektCOM(rwp);
                         rwp = null;
                     }
                     if (pwps != null) {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(pwps);
+                        SferaCore.ZwolnijObiektCOM(pwps);
                         pwps = null;
                     }
                     if (rwps != null) {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(rwps);
+                        SferaCore.ZwolnijObiektCOM(rwps);
                         rwps = null;
                     }
                     if (rw != null) {
                         try {
                             rw.Zamknij();
                         } catch { }
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(rw);
+                        SferaCore.ZwolnijObiektCOM(rw);
                         rw = null;
                     }
                     if (pw != null) {
                         try {
                             pw.Zamknij();
                         } catch { }
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(pw);
+                        SferaCore.ZwolnijObiektCOM(pw);
                         pw = null;
                     }
                     if (dm != null) {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(dm);
+                        SferaCore.ZwolnijObiektCOM(dm);
                         dm = null;
                     }
                 }

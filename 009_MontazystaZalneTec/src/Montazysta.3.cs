@@ -16,7 +16,6 @@ using InsERT.Moria.ModelOrganizacyjny;
 
 namespace MontazystaZalneTec
 {
-    [System.Runtime.InteropServices.ComVisible(false)]
     public static partial class Montazysta
     {
 
@@ -114,7 +113,7 @@ namespace MontazystaZalneTec
                     // Services have no stock movements, so they get a single line with price 0.
                     // The receipt lambda adds only type codes 1 and 8, so these lines are never
                     // booked.
-                    if (pozRoz.RodzajTowaru == RodzajTowaruERP.Usługa)
+                    if (pozRoz.RodzajTowaru == RodzajTowaruERP.Usluga)
                     {
                         g1cRtwTwIloscSnCena.Add(new Tuple2<int, int, decimal, string, decimal>((int)pozRoz.RodzajTowaru, pozRoz.Towar_Id, pozRoz.IloscMagazynowa / montaz.IloscZmontowana * iloscSzt, null, 0));
                     }
@@ -132,10 +131,10 @@ namespace MontazystaZalneTec
                         // pieces with a factor of 3 gives 2 units to issue.
                         var doRozec = iloscSzt / montaz.Komplet.PrzelicznikJm;
 
-                        // Only open series movements are used: some quantity left, not liquidated
-                        // and with a positive decoded quantity. Newest are taken first, and each
-                        // chosen series records its movement id, series id and quantity.
-                        foreach (var mr in pozPm.DokMagRuchy.SelectMany(r => r.RuchySerii).Where(r => r.Pozostalo > 0 && r.Zlikwidowany == false && r.IloscJmPlRozkodowana > 0).OrderByDescending(r => r.Id))
+                        // Only open series movements are used: some quantity left. Newest are
+                        // taken first, and each chosen series records its movement id, series id
+                        // and quantity.
+                        foreach (var mr in pozPm.DokMagRuchy.SelectMany(r => r.RuchySerii).Where(r => r.Pozostalo > 0).OrderByDescending(r => r.Id))
                         {
                             if (mr.Pozostalo >= doRozec)
                             {

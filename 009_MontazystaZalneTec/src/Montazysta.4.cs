@@ -19,7 +19,6 @@ namespace MontazystaZalneTec
 
     using MontazystaZalneTec.Baza.Encje;
 
-    [ComVisible(false)]
     public static partial class Montazysta
     {
         /// <summary>
@@ -100,17 +99,17 @@ namespace MontazystaZalneTec
                                 skladyWzorca = wzorzec.Where(z => z.Item1 != null);
                                 break;
                             default:
-                                skladyWzorca = comList.Skladniki.Where(t => t.Towar != null).Select(t => new Tuple2<ITowarERP, decimal, string>(t.Towar, t.Ilosc, null));
+                                skladyWzorca = comList.Skladniki.Where(t => t.SkladnikKompletu != null).Select(t => new Tuple2<ITowarERP, decimal, string>(t.SkladnikKompletu, t.Ilosc, null));
                                 break;
                         }
                         foreach (var skladSkrj in skladyWzorca)
                         {
                             try
                             {
-                                // Only stock-type articles (goods, returnable packaging, external
-                                // services) are issued here. Plain services are added later and
+                                // Only stock-type articles (goods, returnable packaging, kits)
+                                // are issued here. Plain services are added later and
                                 // only when doliczUslugi is set.
-                                if (skladSkrj.Item1.Rodzaj == RodzajTowaruERP.Towar || skladSkrj.Item1.Rodzaj == RodzajTowaruERP.OpakowanieZwrotne || skladSkrj.Item1.Rodzaj == RodzajTowaruERP.UslugaObca)
+                                if (skladSkrj.Item1.Rodzaj == RodzajTowaruERP.Towar || skladSkrj.Item1.Rodzaj == RodzajTowaruERP.Opakowanie || skladSkrj.Item1.Rodzaj == RodzajTowaruERP.Komplet)
                                 {
                                     tList.Add(poz.Dodaj(skladSkrj.Item1.Id));
                                     // Quantity starts at 0, so a line that is dispatched against
@@ -144,18 +143,18 @@ namespace MontazystaZalneTec
                                     string err2;
                                     bool brak;
                                     // Dispatch against specific deliveries happens only for pallet
-                                    // kinds whose line has its own delivery code, and for external
-                                    // services in the other kinds when kodDostawyRW is given.
+                                    // kinds whose line has its own delivery code, and for kit
+                                    // components in the other kinds when kodDostawyRW is given.
                                     // Every other line just gets a quantity and leaves delivery
                                     // choice to the document.
-                                    if ((rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami && skladSkrj.Item3 != null) || (rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv && skladSkrj.Item3 != null) || (rodzaj != RodzajMontazu.ProporcjonalnyCalosciowyPaletami && rodzaj != RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv && (skladSkrj.Item1.Rodzaj == RodzajTowaruERP.UslugaObca) && kodDostawyRW != null))
+                                    if ((rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami && skladSkrj.Item3 != null) || (rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv && skladSkrj.Item3 != null) || (rodzaj != RodzajMontazu.ProporcjonalnyCalosciowyPaletami && rodzaj != RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv && (skladSkrj.Item1.Rodzaj == RodzajTowaruERP.Komplet) && kodDostawyRW != null))
                                     {
                                         // The deliveries are taken oldest delivery date first. A
                                         // shortage (brak) is accepted only when ignorujStany is
                                         // set, and even then only what PobierzDyspozycje returned
                                         // is dispatched. A refused lookup closes the unsaved issue
                                         // and returns false, leaving err as that message.
-                                        if (bazaMagazyn.DokMagRuchy.PobierzDyspozycje(out ids, out err, out brak, skladSkrj.Item1.Id, (rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv) ? (skladSkrj.Item3) : (kodDostawyRW), ilosc2, magRwId1, KolejnoscDyspozycjiERP.DataDostawyAsc, kodUniwersalny) == true && ((ignorujStany || brak == false) ? true : ignorujStany))
+                                        if (bazaMagazyn.DokMagRuchy.PobierzDyspozycje(out ids, out err, out brak, skladSkrj.Item1.Id, (rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv) ? (skladSkrj.Item3) : (kodDostawyRW), ilosc2, magRwId1, KolejnoscDyspozycjiERP.FIFO, kodUniwersalny) == true && ((ignorujStany || brak == false) ? true : ignorujStany))
                                         {
                                             // Records that a quantity was cut down, so the user
                                             // can be told once the document is complete.
@@ -180,10 +179,10 @@ namespace MontazystaZalneTec
                                             // summed stock of this article in the issue warehouse.
                                             // Without it, the full quantity is set and the
                                             // document itself handles any shortage.
-                                            if (skladSkrj.Item1.StanyMagazynowe.Where(s => s.MagazynId == magRwId1).Sum(s => s.StanMagazynowy) < ilosc)
+                                            if (skladSkrj.Item1.StanyMagazynowe.Where(s => s.Magazyn_Id == magRwId1).Sum(s => s.Stan) < ilosc)
                                             {
                                                 pomniejszono = true;
-                                                tList.Last().IloscJm = skladSkrj.Item1.StanyMagazynowe.Where(s => s.MagazynId == magRwId1).Sum(s => s.StanMagazynowy);
+                                                tList.Last().IloscJm = skladSkrj.Item1.StanyMagazynowe.Where(s => s.Magazyn_Id == magRwId1).Sum(s => s.Stan);
                                             }
                                             else tList.Last().IloscJm = ilosc;
                                         }
@@ -289,7 +288,7 @@ namespace MontazystaZalneTec
                                 default:
                                     // The non-pattern kinds take service lines from the kit's
                                     // component list instead of wzorzec.
-                                    foreach (var skladSkrj in comList.Skladniki.Where(t => t.Rodzaj == RodzajTowaruERP.Usluga).Select(t => new Tuple2<ITowarERP, decimal, string>(t.Towar, t.Ilosc, null)))
+                                    foreach (var skladSkrj in comList.Skladniki.Where(t => t.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usluga).Select(t => new Tuple2<ITowarERP, decimal, string>(t.SkladnikKompletu, t.Ilosc, null)))
                                     {
                                         try
                                         {
@@ -450,7 +449,7 @@ namespace MontazystaZalneTec
                                 // Shortages are handled without reserving stock for them.
                                 bs.PomijanieRezerwacji = true;
                             }
-                            finally { if (bs is InsERT.SuBraki) { Marshal.ReleaseComObject(bs); bs = null; } }
+                            finally { if (bs is InsERT.SuBraki) { SferaCore.ZwolnijObiektCOM(bs); bs = null; } }
                         }
 
                         // When wyswietl is null, the code tries a silent save and falls back to
@@ -501,7 +500,7 @@ namespace MontazystaZalneTec
                                     {
                                         if (pozz != null)
                                         {
-                                            Marshal.ReleaseComObject(pozz);
+                                            SferaCore.ZwolnijObiektCOM(pozz);
                                             pozz = null;
                                         }
                                     }
@@ -680,7 +679,7 @@ namespace MontazystaZalneTec
                                                 {
                                                     try { dok.Zamknij(); }
                                                     catch { }
-                                                    Marshal.ReleaseComObject(dok);
+                                                    SferaCore.ZwolnijObiektCOM(dok);
                                                     dok = null;
                                                 }
                                             }
@@ -691,7 +690,7 @@ namespace MontazystaZalneTec
                                     {
                                         if (pozz2 != null)
                                         {
-                                            Marshal.ReleaseComObject(pozz2);
+                                            SferaCore.ZwolnijObiektCOM(pozz2);
                                             pozz2 = null;
                                         }
                                     }
@@ -790,7 +789,7 @@ namespace MontazystaZalneTec
                                                 if (dok != null)
                                                 {
                                                     try { dok.Zamknij(); } catch { }
-                                                    Marshal.ReleaseComObject(dok);
+                                                    SferaCore.ZwolnijObiektCOM(dok);
                                                     dok = null;
                                                 }
                                             }
@@ -801,7 +800,7 @@ namespace MontazystaZalneTec
                                     {
                                         if (pozz2 != null)
                                         {
-                                            Marshal.ReleaseComObject(pozz2);
+                                            SferaCore.ZwolnijObiektCOM(pozz2);
                                             pozz2 = null;
                                         }
                                     }
@@ -829,7 +828,7 @@ namespace MontazystaZalneTec
                                     if (dok != null)
                                     {
                                         try { dok.Zamknij(); } catch { }
-                                        Marshal.ReleaseComObject(dok);
+                                        SferaCore.ZwolnijObiektCOM(dok);
                                         dok = null;
                                     }
                                 }
@@ -840,7 +839,7 @@ namespace MontazystaZalneTec
                         {
                             if (pozz2 != null)
                             {
-                                Marshal.ReleaseComObject(pozz2);
+                                SferaCore.ZwolnijObiektCOM(pozz2);
                                 pozz2 = null;
                             }
                         }
@@ -901,7 +900,7 @@ namespace MontazystaZalneTec
                                     if (dok != null)
                                     {
                                         try { dok.Zamknij(); } catch { }
-                                        Marshal.ReleaseComObject(dok);
+                                        SferaCore.ZwolnijObiektCOM(dok);
                                         dok = null;
                                     }
                                 }
@@ -931,7 +930,7 @@ namespace MontazystaZalneTec
                                     if (dok != null)
                                     {
                                         try { dok.Zamknij(); } catch { }
-                                        Marshal.ReleaseComObject(dok);
+                                        SferaCore.ZwolnijObiektCOM(dok);
                                         dok = null;
                                     }
                                 }
@@ -967,7 +966,7 @@ namespace MontazystaZalneTec
                             if (dok != null)
                             {
                                 try { dok.Zamknij(); } catch { }
-                                Marshal.ReleaseComObject(dok);
+                                SferaCore.ZwolnijObiektCOM(dok);
                                 dok = null;
                             }
                         }
@@ -1046,35 +1045,35 @@ namespace MontazystaZalneTec
                 {
                     if (tList[i] != null)
                     {
-                        Marshal.ReleaseComObject(tList[i]);
+                        SferaCore.ZwolnijObiektCOM(tList[i]);
                         tList[i] = null;
                     }
                 }
                 if (poz2 != null)
                 {
-                    Marshal.ReleaseComObject(poz2);
+                    SferaCore.ZwolnijObiektCOM(poz2);
                     poz2 = null;
                 }
                 if (poz != null)
                 {
-                    Marshal.ReleaseComObject(poz);
+                    SferaCore.ZwolnijObiektCOM(poz);
                     poz = null;
                 }
                 if (dok != null)
                 {
                     try { dok.Zamknij(); } catch { }
-                    Marshal.ReleaseComObject(dok);
+                    SferaCore.ZwolnijObiektCOM(dok);
                     dok = null;
                 }
                 if (dok2 != null)
                 {
                     try { dok2.Zamknij(); } catch { }
-                    Marshal.ReleaseComObject(dok2);
+                    SferaCore.ZwolnijObiektCOM(dok2);
                     dok2 = null;
                 }
                 if (dman != null)
                 {
-                    Marshal.ReleaseComObject(dman);
+                    SferaCore.ZwolnijObiektCOM(dman);
                     dman = null;
                 }
             }

@@ -10,7 +10,6 @@ using adWspolne;
 
 namespace MontazystaZalneTec
 {
-    [ComVisible(false)]
     public static partial class Montazysta
     {
         /// <summary>
@@ -59,9 +58,9 @@ namespace MontazystaZalneTec
                 List<Tuple2<int, int, decimal, string, decimal, bool, List<Tuple2<int, int, decimal>>>> RWsklRidIloscKodstan = new List<Tuple2<int, int, decimal, string, decimal, bool, List<Tuple2<int, int, decimal>>>>();
                 foreach (Tuple2<ITowarERP, decimal, string> kw in
                         (rodzaj == RodzajMontazu.ProporcjonalnyWgWzorca || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowy || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv ?
-                            from w in wzorzec where w.Item1.Rodzaj != RodzajTowaruERP.Uslugowy select w //towary proporcjonalnie wg wzorca
+                            from w in wzorzec where w.Item1.Rodzaj != RodzajTowaruERP.Usluga select w //towary proporcjonalnie wg wzorca
                             :
-                            from s in komplet.Skladniki where s.Towar.Rodzaj != RodzajTowaruERP.Uslugowy select new Tuple2<ITowarERP, decimal, string>(s.Towar, s.IloscJm, s.KodDostawy) //towary proporcjonalnie ze zestawienia
+                            from s in komplet.Skladniki where s.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga select new Tuple2<ITowarERP, decimal, string>(s.SkladnikKompletu, s.Ilosc, null) //towary proporcjonalnie ze zestawienia
                         ))
                 {
                    decimal iloscRWsklRidIloscKodstan;
@@ -90,13 +89,13 @@ namespace MontazystaZalneTec
                         false, 
                         new List<Tuple2<int, int, decimal>>()
                         ));
-                    // Allocations are fetched only for stock-type goods. "Inny" goods need
+                    // Allocations are fetched only for stock-type goods. Kit components need
                     // kodDostawyRW outside the pallet modes. In the pallet modes each line needs
                     // its own delivery code.
-                    if ((kw.Item1.Rodzaj == RodzajTowaruERP.StandardowyMagazynowy ||
+                    if ((kw.Item1.Rodzaj == RodzajTowaruERP.Towar ||
                         kw.Item1.Rodzaj == RodzajTowaruERP.Opakowanie ||
-                        kw.Item1.Rodzaj == RodzajTowaruERP.Inny) &&
-                        ((kw.Item1.Rodzaj == RodzajTowaruERP.Inny && kodDostawyRW != null && !(rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv)) ||
+                        kw.Item1.Rodzaj == RodzajTowaruERP.Komplet) &&
+                        ((kw.Item1.Rodzaj == RodzajTowaruERP.Komplet && kodDostawyRW != null && !(rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv)) ||
                         ((rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv) && kw.Item3 != null))
                        ) //towary z kodem dostawy RW, albo z kodem dostawy dla montazu typu palety
                     {
@@ -112,7 +111,7 @@ namespace MontazystaZalneTec
                              (rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv) ? kw.Item3 : kodDostawyRW,
                              iloscRWsklRidIloscKodstan,
                              magRwId,
-                             KolejnoscDyspozycjiERP.NajblizszaDataLubNajkrotszaPromesa,
+                             KolejnoscDyspozycjiERP.FIFO,
                              kodUniwersalny
                             ) && (!ignorujStany && !czyNiepelneDyspo || ignorujStany) //niepelne stany tylko przy ignorowaniu stanow
                            )
@@ -146,12 +145,12 @@ namespace MontazystaZalneTec
                 // can price them separately.
                 foreach (Tuple2<ITowarERP, decimal, string> kw in
                         (rodzaj == RodzajMontazu.ProporcjonalnyWgWzorca || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowy || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv ?
-                            from w in wzorzec where w.Item1.Rodzaj == RodzajTowaruERP.Uslugowy select w //towary proporcjonalnie wg wzorca
+                            from w in wzorzec where w.Item1.Rodzaj == RodzajTowaruERP.Usluga select w //towary proporcjonalnie wg wzorca
                             :
-                            from s in komplet.Skladniki where s.Towar.Rodzaj == RodzajTowaruERP.Uslugowy select new Tuple2<ITowarERP, decimal, string>(s.Towar, s.IloscJm, s.KodDostawy) //towary proporcjonalnie ze zestawienia
+                            from s in komplet.Skladniki where s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usluga select new Tuple2<ITowarERP, decimal, string>(s.SkladnikKompletu, s.Ilosc, null) //towary proporcjonalnie ze zestawienia
                         ))
                 {
-                    if (kw.Item1.Rodzaj == RodzajTowaruERP.Uslugowy) //usluge z dodatkowa cena?
+                    if (kw.Item1.Rodzaj == RodzajTowaruERP.Usluga) //usluge z dodatkowa cena?
                     {
                         decimal iloscRWuslugaIlosc;
                         if (rodzaj == RodzajMontazu.ProporcjonalnyCalosciowy || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami || rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv)

@@ -3,21 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using InsERT;
 using adWspolne;
-using InsERT.Moria.Dostawy;
 using NexoSfera;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.Asortymenty;
-using InsERT.Moria.Sprzedaz;
 using InsERT.Moria.Dokumenty;
-using InsERT.Moria.Dokumenty.Sprzedaz;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelOrganizacyjny;
-using InsERT.Moria.Cechy;
 using InsERT.Moria.API;
-using NexoSfera.Narzedzia;
-using InsERT.Moria.Kasa;
-using InsERT.Moria.Handel.Kody.Wyniki;
+using InsERT.Mox.ObiektyBiznesowe;
 
 namespace MontazystaZalneTec
 {

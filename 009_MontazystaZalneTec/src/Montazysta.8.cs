@@ -5,34 +5,20 @@ using System.Windows.Forms;
 using tordeTo;
 using adWspolne;
 using InsERT.Mox.ObiektyBiznesowe;
-using InsERT.Mox.Sfera;
-using InsERT.Moria.ABaseConfig;
-using InsERT.Moria.Archiwum;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Dokumenty;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.API;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
-using InsERT.Moria.RejestratorZdarzenTransakcyjnych;
 using System.Data;
-using InsERT.Moria.Analizy.Logistyka;
-using InsERT.Moria.ModelDanych.Filtry;
 using InsERT.Moria.Sfera;
-using InsERT.Moria.Wiersze;
-using InsERT.Moria.UslugiZewnetrzne;
-using InsERT.Moria.Pulpity;
-using InsERT.Mox.Dane;
 using NexoSfera;
-using InsERT.Moria.Narzedzia.ACommon;
 using InsERT.Moria.Klienci;
-using InsERT.Moria.Dokumenty.Logistyka.Wewnetrzna;
-using InsERT.Moria.Producenci;
 using InsERT.Moria.Skojarzenia;
 
 namespace MontazystaZalneTec
 {
-    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public static partial class Montazysta
     {
         public sealed class ParametryPW
@@ -172,7 +158,7 @@ namespace MontazystaZalneTec
                         {
                             // Returning from inside the using disposes the unsaved document, so
                             // nothing is saved on any line failure.
-                            return cx.CreateFailure(new Tuple2<Int32>(0), String.Join(Environment.NewLine, cx.GetErrors(pw).Where(ir => ir != null).Select(it => it.Message)) + Environment.NewLine + ex.Message);
+                            return cx.CreateFailure(new Tuple2<Int32>(0), String.Join(Environment.NewLine, cx.GetErrors(pw).Where(ir => ir != null).Select(it => it.Content)) + Environment.NewLine + ex.Message);
                         }
                     }
 
@@ -222,7 +208,7 @@ namespace MontazystaZalneTec
                             }
                             catch (Exception ex)
                             {
-                                return cx.CreateFailure(new Tuple2<Int32>(0), String.Join(Environment.NewLine, cx.GetErrors(pw).Where(iu => iu != null).Select(iv => iv.Message)) + Environment.NewLine + ex.Message);
+                                return cx.CreateFailure(new Tuple2<Int32>(0), String.Join(Environment.NewLine, cx.GetErrors(pw).Where(iu => iu != null).Select(iv => iv.Content)) + Environment.NewLine + ex.Message);
                             }
                         }
                     }
@@ -315,7 +301,7 @@ namespace MontazystaZalneTec
                             }
                             catch (Exception ex)
                             {
-                                return cx.CreateFailure(new Tuple2<Int32>(0), String.Join(Environment.NewLine, cx.GetErrors(pw).Where(iw => iw != null).Select(ix => ix.Message)) + Environment.NewLine + ex.Message);
+                                return cx.CreateFailure(new Tuple2<Int32>(0), String.Join(Environment.NewLine, cx.GetErrors(pw).Where(iw => iw != null).Select(ix => ix.Content)) + Environment.NewLine + ex.Message);
                             }
                         }
                     }
@@ -362,7 +348,7 @@ namespace MontazystaZalneTec
                     }
                     else
                     {
-                        return cx.CreateFailure(new Tuple2<Int32>(0), String.Join(Environment.NewLine, cx.GetErrors(pw).Where(iiy => iiy != null).Select(iiz => iiz.Message)));
+                        return cx.CreateFailure(new Tuple2<Int32>(0), String.Join(Environment.NewLine, cx.GetErrors(pw).Where(iiy => iiy != null).Select(iiz => iiz.Content)));
                     }
                 }
             }

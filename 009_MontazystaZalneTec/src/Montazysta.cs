@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using MontazystaZalneTec.Baza;
 using adWspolne;
-using adWspolne.Elementy;
 using tordeTo;
 using tordeTo.Encje;
 using NexoSfera;
@@ -270,8 +269,8 @@ namespace MontazystaZalneTec
             // element reach the core method. Unlike the plain assemblies, these overloads do not
             // expose ignorujStany and always pass false, so stock levels are always checked. The
             // output list wyjscieKomIloscKodWagaceny is passed through as given.
-            return MontujProporcjonalnie(out err, out montaz, navireo, null, bazaMagazyn, user, adv ? RodzajMontazu.ProporcjonalnyCalosciowyWzorcaZkodami :
-                                                    RodzajMontazu.ProporcjonalnyCalosciowyZkodami, pochodzenie, uwagaMontazu, kompletPierwotny, wejscie, iloscSzt, doliczUslugi, poziomCen, cenaUslugi1do10, magRwId, uwagaRW, kodDostawyRW, kodUniwersalny,
+            return MontujProporcjonalnie(out err, out montaz, navireo, null, bazaMagazyn, user, adv ? RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv :
+                                                    RodzajMontazu.ProporcjonalnyCalosciowyPaletami, pochodzenie, uwagaMontazu, kompletPierwotny, wejscie, iloscSzt, doliczUslugi, poziomCen, cenaUslugi1do10, magRwId, uwagaRW, kodDostawyRW, kodUniwersalny,
                                                 magPwId, uwagaPW, kodDostawyPW, wyswietl, wylaczKontroleUprawnien, false, bezRW, bezPW, wyjscieKomIloscKodWagaceny, kategoriaRW, kategoriaPW, definiowalneRW, definiowalnePW, uslugiPracyRodzaj, dataRW, dataPW);
         }
 
@@ -295,8 +294,8 @@ namespace MontazystaZalneTec
             // Same as the Navireo variant, except the Subiekt GT session goes in the second slot
             // and the Navireo slot is null. Stock levels are always checked here because false is
             // passed in place of ignorujStany.
-            return MontujProporcjonalnie(out err, out montaz, null, subiekt, bazaMagazyn, user, adv ? RodzajMontazu.ProporcjonalnyCalosciowyWzorcaZkodami :
-                                                    RodzajMontazu.ProporcjonalnyCalosciowyZkodami, pochodzenie, uwagaMontazu, kompletPierwotny, wejscie, iloscSzt, doliczUslugi, poziomCen, cenaUslugi1do10, magRwId, uwagaRW, kodDostawyRW, kodUniwersalny,
+            return MontujProporcjonalnie(out err, out montaz, null, subiekt, bazaMagazyn, user, adv ? RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv :
+                                                    RodzajMontazu.ProporcjonalnyCalosciowyPaletami, pochodzenie, uwagaMontazu, kompletPierwotny, wejscie, iloscSzt, doliczUslugi, poziomCen, cenaUslugi1do10, magRwId, uwagaRW, kodDostawyRW, kodUniwersalny,
                                                 magPwId, uwagaPW, kodDostawyPW, wyswietl, wylaczKontroleUprawnien, false, bezRW, bezPW, wyjscieKomIloscKodWagaceny, kategoriaRW, kategoriaPW, definiowalneRW, definiowalnePW, uslugiPracyRodzaj, dataRW, dataPW);
         }
 
@@ -320,8 +319,8 @@ namespace MontazystaZalneTec
             // The Nexo variant calls an overload of MontujProporcjonalnie that takes a single
             // session argument, so no null placeholder is passed. Its wyswietl parameter is a
             // plain bool rather than bool?, so the caller cannot leave the display choice unset.
-            return MontujProporcjonalnie(out err, out montaz, nexo, bazaMagazyn, user, adv ? RodzajMontazu.ProporcjonalnyCalosciowyWzorcaZkodami :
-                                                    RodzajMontazu.ProporcjonalnyCalosciowyZkodami, pochodzenie, uwagaMontazu, kompletPierwotny, wejscie, iloscSzt, doliczUslugi, poziomCen, cenaUslugi1do10, magRwId, uwagaRW, kodDostawyRW, kodUniwersalny,
+            return MontujProporcjonalnie(out err, out montaz, nexo, bazaMagazyn, user, adv ? RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv :
+                                                    RodzajMontazu.ProporcjonalnyCalosciowyPaletami, pochodzenie, uwagaMontazu, kompletPierwotny, wejscie, iloscSzt, doliczUslugi, poziomCen, cenaUslugi1do10, magRwId, uwagaRW, kodDostawyRW, kodUniwersalny,
                                                 magPwId, uwagaPW, kodDostawyPW, wyswietl, wylaczKontroleUprawnien, false, bezRW, bezPW, wyjscieKomIloscKodWagaceny, kategoriaRW, kategoriaPW, definiowalneRW, definiowalnePW, uslugiPracyRodzaj, dataRW, dataPW);
         }
 
@@ -366,7 +365,7 @@ namespace MontazystaZalneTec
             // The status check only writes a message into err and never returns, so an RW document
             // that is not approved does not stop the disassembly and execution still reaches
             // Rozmontuj below.
-            if (montaz.DokumentRW.StatusDokumentuGT != StatusDokumentuGT.Zatwierdzony)
+            if (montaz.DokumentRW.StatusDokumentuGT != StatusDokumentuGT.Wykonany)
             {
                 err = "Nie można poprawnie wykonać rozmontowania, ponieważ dokument: " + montaz.DokumentRW_NrPelny + " ma odłożony skutek magazynowy.";
             }

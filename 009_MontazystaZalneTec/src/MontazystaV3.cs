@@ -1,29 +1,18 @@
 using System;
 using System.Linq;
-using tordeTo.KontrolkiFormularza.DockiDokumentu;
 using System.Data;
 using System.Linq.Expressions;
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.Helpery.PozycjeDokumentow;
 using adKontrolki;
-using adMiniSfera;
 using adWspolne;
 using DevExpress.XtraEditors;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
-using InsERT.Moria.Rozrachunki;
 using InsERT.Mox.ObiektyBiznesowe;
-using InsERT.Mox.Dokumenty;
-using InsERT.Mox.Sklep;
-using AD_Baza_GT_v2;
-using InsERT.Moria.ModelDanychPrzedsiebiorstwa;
-using InsERT.Mox.ObiektyDomenowe;
-using InsERT.Mox.Role;
 using NexoSfera;
-using SferaZapytaniaCore;
 using DevExpress.XtraGrid.Columns;
 
 

@@ -72,7 +72,7 @@ namespace MontazystaZalneTec
                                 // started from the same gt object, so only one Subiekt instance is
                                 // held at a time.
                                 subiekt.Zakoncz();
-                                Marshal.ReleaseComObject(subiekt);
+                                SferaCore.ZwolnijObiektCOM(subiekt);
                                 subiekt = null;
                             }
                             subiekt = (InsERT.Subiekt)gt.Uruchom(2, 6);
@@ -104,12 +104,12 @@ namespace MontazystaZalneTec
                             if (towar_obj != null)
                             {
                                 try { towar_obj.Zamknij(); } catch { }
-                                Marshal.ReleaseComObject(towar_obj);
+                                SferaCore.ZwolnijObiektCOM(towar_obj);
                                 towar_obj = null;
                             }
                             if (towary_obj != null)
                             {
-                                Marshal.ReleaseComObject(towary_obj);
+                                SferaCore.ZwolnijObiektCOM(towary_obj);
                                 towary_obj = null;
                             }
                         }
@@ -131,12 +131,12 @@ namespace MontazystaZalneTec
                 if (subiekt != null)
                 {
                     subiekt.Zakoncz();
-                    Marshal.ReleaseComObject(subiekt);
+                    SferaCore.ZwolnijObiektCOM(subiekt);
                     subiekt = null;
                 }
                 if (gt != null)
                 {
-                    Marshal.ReleaseComObject(gt);
+                    SferaCore.ZwolnijObiektCOM(gt);
                     gt = null;
                 }
                 return false;
@@ -188,12 +188,12 @@ namespace MontazystaZalneTec
                 if (subiekt != null)
                 {
                     subiekt.Zakoncz();
-                    Marshal.ReleaseComObject(subiekt);
+                    SferaCore.ZwolnijObiektCOM(subiekt);
                     subiekt = null;
                 }
                 if (gt != null)
                 {
-                    Marshal.ReleaseComObject(gt);
+                    SferaCore.ZwolnijObiektCOM(gt);
                     gt = null;
                 }
             }
@@ -207,7 +207,7 @@ namespace MontazystaZalneTec
                 if (navireo != null)
                 {
                     navireo.Zakoncz();
-                    Marshal.ReleaseComObject(navireo);
+                    SferaCore.ZwolnijObiektCOM(navireo);
                     navireo = null;
                 }
             }
@@ -445,6 +445,15 @@ namespace MontazystaZalneTec
         #endregion
 
         /// <summary>
+        /// Zwalnia obiekt COM Sfery (Marshal.ReleaseComObject). Obiekt, który nie jest obiektem COM, nie ma czego
+        /// zwalniać i zostaje bez zmian, tak jak obiekty Sfery zastępczej (stubs/InsERT).
+        /// </summary>
+        public static int ZwolnijObiektCOM(object o)
+        {
+            return Marshal.IsComObject(o) ? Marshal.ReleaseComObject(o) : 0;
+        }
+
+        /// <summary>
         /// Maps the Sfera HRESULT codes listed below to Polish messages.
         /// </summary>
         public static String TranslateCOMException(Exception ex)
@@ -591,12 +600,12 @@ namespace MontazystaZalneTec
                         suDokument.Zamknij();
                     }
                     catch { }
-                    Marshal.ReleaseComObject(suDokument);
+                    SferaCore.ZwolnijObiektCOM(suDokument);
                     suDokument = null;
                 }
                 if (suDokumentyManager != null)
                 {
-                    Marshal.ReleaseComObject(suDokumentyManager);
+                    SferaCore.ZwolnijObiektCOM(suDokumentyManager);
                     suDokumentyManager = null;
                 }
             }
@@ -654,12 +663,12 @@ namespace MontazystaZalneTec
                         towar.Zamknij();
                     }
                     catch { }
-                    Marshal.ReleaseComObject(towar);
+                    SferaCore.ZwolnijObiektCOM(towar);
                     towar = null;
                 }
                 if (towaryManager != null)
                 {
-                    Marshal.ReleaseComObject(towaryManager);
+                    SferaCore.ZwolnijObiektCOM(towaryManager);
                     towaryManager = null;
                 }
             }
@@ -721,12 +730,12 @@ namespace MontazystaZalneTec
                         towar.Zamknij();
                     }
                     catch { }
-                    Marshal.ReleaseComObject(towar);
+                    SferaCore.ZwolnijObiektCOM(towar);
                     towar = null;
                 }
                 if (towaryManager != null)
                 {
-                    Marshal.ReleaseComObject(towaryManager);
+                    SferaCore.ZwolnijObiektCOM(towaryManager);
                     towaryManager = null;
                 }
             }
@@ -782,12 +791,12 @@ namespace MontazystaZalneTec
                         towar.Zamknij();
                     }
                     catch { }
-                    Marshal.ReleaseComObject(towar);
+                    SferaCore.ZwolnijObiektCOM(towar);
                     towar = null;
                 }
                 if (towaryManager != null)
                 {
-                    Marshal.ReleaseComObject(towaryManager);
+                    SferaCore.ZwolnijObiektCOM(towaryManager);
                     towaryManager = null;
                 }
             }
@@ -838,12 +847,12 @@ namespace MontazystaZalneTec
                         suDokument.Zamknij();
                     }
                     catch { }
-                    Marshal.ReleaseComObject(suDokument);
+                    SferaCore.ZwolnijObiektCOM(suDokument);
                     suDokument = null;
                 }
                 if (suDokumentyManager != null)
                 {
-                    Marshal.ReleaseComObject(suDokumentyManager);
+                    SferaCore.ZwolnijObiektCOM(suDokumentyManager);
                     suDokumentyManager = null;
                 }
             }
@@ -903,12 +912,12 @@ namespace MontazystaZalneTec
                         suDokument.Zamknij();
                     }
                     catch { }
-                    Marshal.ReleaseComObject(suDokument);
+                    SferaCore.ZwolnijObiektCOM(suDokument);
                     suDokument = null;
                 }
                 if (suDokumentyManager != null)
                 {
-                    Marshal.ReleaseComObject(suDokumentyManager);
+                    SferaCore.ZwolnijObiektCOM(suDokumentyManager);
                     suDokumentyManager = null;
                 }
             }

@@ -415,6 +415,8 @@ static class Translator
             if (notNull) sb.Append(" NOT NULL");
             if (def != null) sb.Append(" DEFAULT ").Append(def);
             if (IsCharType(type)) sb.Append(" COLLATE PL_CI");
+            // a uniqueidentifier is kept as text: literals and parameters match it in any letter case
+            else if (type.Equals("uniqueidentifier", StringComparison.OrdinalIgnoreCase)) sb.Append(" COLLATE NOCASE");
         }
         return sb.ToString();
     }

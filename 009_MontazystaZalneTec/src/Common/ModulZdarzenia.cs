@@ -57,7 +57,7 @@ namespace MontazystaZalneTec.Common
             {
                 // Each grid COM reference is released; the array is kept, so later access to Gridy
                 // uses released objects.
-                for (int i = 0; i < this.LiczbaGridów; i++) System.Runtime.InteropServices.Marshal.ReleaseComObject(grids[i]);
+                for (int i = 0; i < this.LiczbaGridów; i++) SferaCore.ZwolnijObiektCOM(grids[i]);
             }
             base.ZwolnijZasoby();
         }
@@ -88,7 +88,7 @@ namespace MontazystaZalneTec.Common
                 if (iterator != null)
                 {
                     // Released in finally so the iterator is freed even when reading a cell fails.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(iterator);
+                    SferaCore.ZwolnijObiektCOM(iterator);
                     iterator = null;
                 }
             }

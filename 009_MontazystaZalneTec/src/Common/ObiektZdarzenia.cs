@@ -58,7 +58,7 @@ namespace MontazystaZalneTec.Common
             if (current != null) 
             {
                 // Current is released and reset so a second call does nothing.
-                Marshal.ReleaseComObject(current);
+                SferaCore.ZwolnijObiektCOM(current);
                 current = default(TObiekt);
             }
 

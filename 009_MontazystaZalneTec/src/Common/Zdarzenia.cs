@@ -63,7 +63,7 @@ namespace MontazystaZalneTec.Common
                     // does not hold a reference to the host's database.
                     if (databaseInstance != null)
                     {
-                        Marshal.ReleaseComObject(databaseInstance);
+                        SferaCore.ZwolnijObiektCOM(databaseInstance);
                         databaseInstance = null;
                     }
                 }
@@ -87,7 +87,7 @@ namespace MontazystaZalneTec.Common
         {
             if (navireo != null)
             {
-                Marshal.ReleaseComObject(navireo);
+                SferaCore.ZwolnijObiektCOM(navireo);
                 navireo = null;
             }
         }

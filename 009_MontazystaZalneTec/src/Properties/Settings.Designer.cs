@@ -12,5 +12,16 @@ namespace MontazystaZalneTec.Properties {
                 return defaultInstance;
             }
         }
+
+        /// <summary>
+        /// Połączenie z bazą Subiekta GT, które okno testowe (Form1) podpowiada; domyślnie serwer SQL na tym komputerze.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,1433;Initial Catalog=Subiekt;User ID=sa;Password=x")]
+        public string PolaczenieSubiektGT {
+            get {
+                return ((string)(this["PolaczenieSubiektGT"]));
+            }
+        }
     }
 }

@@ -430,7 +430,7 @@ namespace MontazystaZalneTec.UI
                             user, PochodzenieMontazu.Navireo, f_uwagi2.Value, komplet, f_ilosc.Value, f_uslugi.Value, ((IPoziomCenyERP)f_poziomyCen2.ValueControl.SelectedItem).Id, 1,
                             (int?)navireo?.MagazynId ?? magazyn.Id, string.Empty, !f_zKodemDostaw.Value ? null : f_kodDostawy.Value, string.Empty,
                             (!f_miedzymagazynowy.Value ? ((int?)navireo?.MagazynId ?? magazyn.Id) : ((IMagazynERP)f_magazyn2.ValueControl.SelectedItem).Id), string.Empty,
-                            !f_zKodemDostaw.Value ? null : f_kodDostawy.Value, f_pokazDokumenty.Value, false, (result == DialogResult.Yes), false, false, idRW, idPW))
+                            !f_zKodemDostaw.Value ? null : f_kodDostawy.Value, f_pokazDokumenty.Value, false, (result == DialogResult.Yes), false, false, idRW, idPW, 0, 0, null))
                         {
                             MessageBox.Show("Komplet zmontowany", "Montowanie kompletu", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             DialogResult = DialogResult.OK;
@@ -487,8 +487,8 @@ namespace MontazystaZalneTec.UI
                     Application.DoEvents();
                 }
                 catch { }
-                if (SferaCore.UruchomSfere(out debug, out gt, out subiekt, operatorID: -1, CS: bazaMGT.OryginalnyCS, uzytkownik: user,
-                    uruchomPanel: false))
+                if (SferaCore.UruchomSfere(out debug, out gt, out subiekt, id_magazynu: -1, cs: bazaMGT.OryginalnyCS, user: user,
+                    rezerwujLicencje: false))
                 {
                     try
                     {
@@ -505,7 +505,7 @@ namespace MontazystaZalneTec.UI
                             (int?)navireo?.MagazynId ?? magazyn.Id, string.Empty, !f_zKodemDostaw.Value ? null : f_kodDostawy.Value, string.Empty,
                             (!f_miedzymagazynowy.Value ? ((int?)navireo?.MagazynId ?? magazyn.Id) : ((IMagazynERP)f_magazyn2.ValueControl.SelectedItem).Id), string.Empty,
                             !f_zKodemDostaw.Value ? null : f_kodDostawy.Value, f_pokazDokumenty.Value, false, false, false,
-                            false, idRW, idPW))
+                            false, idRW, idPW, 0, 0, null))
                     {
                         SferaCore.ZamknijSfere(gt, subiekt);
 
@@ -582,7 +582,7 @@ namespace MontazystaZalneTec.UI
                     Application.DoEvents();
                 }
                 catch { }
-                if (SferaCore.UruchomNavireo(out debug, out nv, operatorID: -1, CS: bazaMGT.OryginalnyCS, uzytkownik: user))
+                if (SferaCore.UruchomNavireo(out debug, out nv, id_magazynu: -1, cs: bazaMGT.OryginalnyCS, user: user))
                 {
                     try
                     {
@@ -599,7 +599,7 @@ namespace MontazystaZalneTec.UI
                             (int?)navireo?.MagazynId ?? magazyn.Id, string.Empty, !f_zKodemDostaw.Value ? null : f_kodDostawy.Value, string.Empty,
                             (!f_miedzymagazynowy.Value ? ((int?)navireo?.MagazynId ?? magazyn.Id) : ((IMagazynERP)f_magazyn2.ValueControl.SelectedItem).Id), string.Empty,
                             !f_zKodemDostaw.Value ? null : f_kodDostawy.Value, f_pokazDokumenty.Value, false, false, false,
-                            false, idRW, idPW))
+                            false, idRW, idPW, 0, 0, null))
                     {
                         SferaCore.ZamknijNavireo(nv);
 
@@ -660,9 +660,9 @@ namespace MontazystaZalneTec.UI
             try
             {
                 bool result = true;
-                foreach (var skl in komplet.Skladniki.Where(s => s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Dostawa || s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar || s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usługa))
+                foreach (var skl in komplet.Skladniki.Where(s => s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet || s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar || s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usluga))
                 {
-                    if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Dostawa && kodDostaw != null)
+                    if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet && kodDostaw != null)
                     {
                         if (skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == magRW && s.KodDostawy == kodDostaw).Sum(x => x.Stan) * skl.SkladnikKompletu.PrzelicznikJm >=
                             ((skl.Ilosc/skl.Komplet.PrzelicznikJm) * ilosc * skl.SkladnikKompletu.PrzelicznikJm))

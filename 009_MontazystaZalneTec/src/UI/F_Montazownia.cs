@@ -55,12 +55,12 @@ namespace MontazystaZalneTec.UI
 
 		void adGridSchemeAdv1_ZaladujListe(object sender, EventArgs e)
 		{
-			// Runs only on first load: the date filter starts at Teraz, and that choice becomes
+			// Runs only on first load: the date filter starts at the current day, and that choice becomes
 			// its default.
 			if (adGridSchemeAdv1.FiltryWczytane == false)
 			{
 				adGridSchemeAdv1.FiltrDaty1.Visible = true;
-				adGridSchemeAdv1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Teraz, true);
+				adGridSchemeAdv1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyDzien, true);
 				adGridSchemeAdv1.FiltrDaty1.OpcjaDomyslna = adGridSchemeAdv1.FiltrDaty1.WybranaOpcja;
 				adGridSchemeAdv1.FiltryWczytane = true;
 			}
@@ -122,7 +122,7 @@ namespace MontazystaZalneTec.UI
 				adGridSchemeAdv1.UstawTypDatyCzasu(3);
 				adGridSchemeAdv1.UstawTypDecimal(4, 11, 12, 13);
 
-				adGridSchemeAdv1.WylaczFiltry(3, adGridSchemeAdv1.FiltrDaty1);
+				adGridSchemeAdv1.WylaczFiltry(new[] { 3 }, adGridSchemeAdv1.FiltrDaty1);
 
 				adGridSchemeAdv1.PodlinkujKolumny(1, 7, 8);
 

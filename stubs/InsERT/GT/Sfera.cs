@@ -190,7 +190,7 @@ namespace InsERT
         {
             get
             {
-                var dt = Sesja.Baza.Zapytanie("SELECT adr_Nazwa FROM adr__Ewid WHERE adr_TypAdresu = 1");
+                var dt = Sesja.Baza.Zapytanie("SELECT adr_Nazwa FROM adr__Ewid WHERE adr_TypAdresu = 8");
                 return dt.Rows.Count > 0 ? dt.Rows[0].Str("adr_Nazwa") : "";
             }
         }

@@ -96,8 +96,7 @@ namespace InsERT.Moria.Sfera
         public bool ZalogujOperatora(Guid operatorId, string haslo)
         {
             SprawdzOtwarty();
-            var op = kontekst.Baza.Tabela("Uzytkownicy").Rows.Cast<System.Data.DataRow>()
-                .FirstOrDefault(r => string.Equals(Convert.ToString(r["Id"]), operatorId.ToString(), StringComparison.OrdinalIgnoreCase));
+            var op = kontekst.Baza.Tabela("Uzytkownicy", "Id = @id", BazaNexo.Parametr("@id", operatorId)).Rows.Cast<System.Data.DataRow>().FirstOrDefault();
             if (op == null) return false;
             if (!new PlaintextUserPassword(haslo).IsEqual(null, operatorId, PlaintextUserPassword.Odczytaj(op["Haslo"]))) return false;
             kontekst.OperatorId = operatorId;

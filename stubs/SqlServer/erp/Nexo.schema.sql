@@ -23,8 +23,8 @@ CREATE TABLE [dbo].[Asortymenty](
     [PelnaCharakterystyka] nvarchar(max) NULL,
     [PKWiU] nvarchar(20) NULL,
     [Rodzaj_Id] int NULL,
-    [StawkaVatKupno_Id] int NULL,
-    [StawkaVatSprzedaz_Id] int NULL,
+    [StawkaVatKupno_Id] uniqueidentifier NULL,
+    [StawkaVatSprzedaz_Id] uniqueidentifier NULL,
     [Symbol] nvarchar(50) NULL,
     [Uwagi] nvarchar(max) NULL
 )
@@ -82,7 +82,7 @@ CREATE TABLE [dbo].[PozycjeDokumentu](
     [Opis] nvarchar(max) NULL,
     [PozycjaZrodlowa_Id] int NULL,
     [PrzyczynaRozbieznosciId] int NULL,
-    [StawkaVatId] int NULL,
+    [StawkaVatId] uniqueidentifier NULL,
     [Termin] datetime NULL,
     [Wartosc_BruttoPoRabacie] decimal(19,4) NULL,
     [Wartosc_NettoPoRabacie] decimal(19,4) NULL,
@@ -298,12 +298,12 @@ CREATE TABLE [dbo].[StanyMagazynowe](
 )
 
 CREATE TABLE [dbo].[StawkiVat](
-    [Id] [int] IDENTITY(1,1) NOT NULL,
+    [Id] uniqueidentifier NOT NULL,
     [KolejnoscDlaSprzedazy] int NULL,
     [KolejnoscDlaZakupu] int NULL,
     [Nazwa] nvarchar(255) NULL,
     [NumerPorzadkowy] int NULL,
-    [Stawka] decimal(10,2) NULL,
+    [Stawka] decimal(10,4) NULL,
     [Symbol] nvarchar(50) NULL,
     [Systemowa] bit NULL
 )
@@ -383,8 +383,8 @@ CREATE TABLE [dbo].[KontaPocztowe](
 )
 
 CREATE TABLE [dbo].[Uzytkownicy](
-    [Haslo] nvarchar(255) NULL,
-    [Id] [int] IDENTITY(1,1) NOT NULL,
+    [Haslo] varbinary(max) NULL,
+    [Id] uniqueidentifier NOT NULL,
     [Login] nvarchar(50) NULL,
     [Osoba_Id] int NULL,
     [PodstawoweKontoPocztoweId] int NULL,

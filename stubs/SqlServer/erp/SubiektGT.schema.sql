@@ -985,7 +985,7 @@ CREATE TABLE [dbo].[tw_Cena](
 CREATE TABLE [dbo].[tw_JednMiary](
     [jm_DlaNaklejek] bit NULL,
     [jm_Id] int NULL,
-    [jm_IdJednMiary] int NULL,
+    [jm_IdJednMiary] nvarchar(10) NULL,
     [jm_IdTowar] int NULL,
     [jm_Przelicznik] decimal(19,4) NULL
 )
@@ -1035,47 +1035,3 @@ CREATE TABLE [dbo].[__LogistykGT_ZlecenieTransportowe](
     [lt_NumerPelny] nvarchar(50) NULL
 )
 
-CREATE TABLE [dbo].[_montazystaGT_Demontaz](
-    [DataWykonania] datetime NULL,
-    [DokumentPW_Id] int NULL,
-    [DokumentPW_NrPelny] nvarchar(255) NULL,
-    [DokumentRW_Id] int NULL,
-    [DokumentRW_NrPelny] nvarchar(255) NULL,
-    [Id] int NULL,
-    [IloscDemontowana] decimal(19,4) NULL,
-    [Montaz_Id] int NULL,
-    [Uwagi] nvarchar(max) NULL,
-    [Uzytkownik_Id] int NULL,
-    [Uzytkownik_NazwiskoImie] nvarchar(255) NULL
-)
-
-CREATE TABLE [dbo].[_montazystaGT_Informacja](
-    [Id] int NULL,
-    [WersjaProgramu] nvarchar(255) NULL
-)
-
-CREATE TABLE [dbo].[_montazystaGT_Montaz](
-    [DataWykonania] datetime NULL,
-    [DokumentPW_Id] int NULL,
-    [DokumentPW_NrPelny] nvarchar(255) NULL,
-    [DokumentRW_Id] int NULL,
-    [DokumentRW_NrPelny] nvarchar(255) NULL,
-    [Id] int NULL,
-    [IloscZmontowana] decimal(19,4) NULL,
-    [Komplet_Id] int NULL,
-    [Komplet_KodDostawy] nvarchar(255) NULL,
-    [Komplet_Nazwa] nvarchar(255) NULL,
-    [Komplet_Symbol] nvarchar(50) NULL,
-    [Pochodzenie] nvarchar(255) NULL,
-    [Rodzaj] int NULL,
-    [Uwagi] nvarchar(max) NULL,
-    [Uzytkownik_Id] int NULL,
-    [Uzytkownik_NazwiskoImie] nvarchar(255) NULL
-)
-
-CREATE TABLE [dbo].[_montazystaGT_PoleUstawienia](
-    [Id] int NULL,
-    [Nazwa] nvarchar(255) NULL,
-    [Uzytkownik_Id] int NULL,
-    [Wartosc] nvarchar(255) NULL
-)

@@ -69,6 +69,8 @@ INSERT INTO adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Naz
     VALUES (1, 1, 1, N'MEBLEX', N'Meblex sp. z o.o.', N'Meblex spółka z ograniczoną odpowiedzialnością', N'Leśna', N'5', N'', N'00-950', N'Warszawa', N'Warszawa', N'5260000000', N'22 000 00 00', 1, 7, N'Leśna 5')
 INSERT INTO adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_Poczta, adr_NIP, adr_Telefon, adr_IdPanstwo, adr_IdWojewodztwo, adr_Adres)
     VALUES (2, 2, 1, N'DREWPOL', N'Drewpol', N'Drewpol s.c.', N'Tartaczna', N'12', N'', N'30-001', N'Kraków', N'Kraków', N'6760000000', N'', 1, 6, N'Tartaczna 12')
+INSERT INTO adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_Poczta, adr_NIP, adr_Telefon, adr_IdPanstwo, adr_IdWojewodztwo, adr_Adres)
+    VALUES (3, 1, 8, N'STOLMAR', N'Stolmar sp. z o.o.', N'Stolmar spółka z ograniczoną odpowiedzialnością', N'Fabryczna', N'1', N'', N'00-001', N'Warszawa', N'Warszawa', N'5260250274', N'22 111 11 11', 1, 7, N'Fabryczna 1')
 INSERT INTO sl_Panstwo (pa_Id, pa_Nazwa, pa_KodPanstwaUE, pa_CzlonekUE) VALUES (1, N'Polska', N'PL', 1)
 INSERT INTO sl_Wojewodztwo (woj_Id, woj_Nazwa) VALUES (6, N'małopolskie')
 INSERT INTO sl_Wojewodztwo (woj_Id, woj_Nazwa) VALUES (7, N'mazowieckie')

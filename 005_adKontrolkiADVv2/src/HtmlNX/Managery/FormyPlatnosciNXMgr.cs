@@ -5,11 +5,8 @@ namespace adKontrolkiADVv2.HtmlNX.Managery
     using System.Runtime.InteropServices;
     using System.Data.SqlClient;
 
-    using WSK;
 
     using adWspolne;
-    using adBaza.Encje;
-    using adBaza.Managery;
 
     using tordeTo;
     using tordeTo.Encje;

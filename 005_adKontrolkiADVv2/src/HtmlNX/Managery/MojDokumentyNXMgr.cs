@@ -3,11 +3,8 @@ namespace adKontrolkiADVv2.HtmlNX.Managery
     using System;
     using System.Data;
     using System.Data.SqlClient;
-    using WSK;
 
     using adWspolne;
-    using adBaza.Encje;
-    using adBaza.Managery;
 
     using tordeTo;
     using tordeTo.Encje;

@@ -6,11 +6,8 @@ namespace adKontrolkiADVv2.HtmlNX.Managery
     using System.Runtime.InteropServices;
     using System.Data.SqlClient;
 
-    using WSK;
 
     using adWspolne;
-    using adBaza.Encje;
-    using adBaza.Managery;
 
     using tordeTo;
     using tordeTo.Encje;

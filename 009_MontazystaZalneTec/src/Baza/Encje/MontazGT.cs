@@ -211,7 +211,7 @@ namespace MontazystaZalneTec.Baza.Encje
                         - DokumentPW.PozycjeDokumentu.Sum( p => 
                             p.DokMagRuchy.Sum( r => r.RuchySerii.Where( 
                                 x => x.Magazyn_Id == r.Magazyn_Id
-                                    && x.Rodzaj != TypRuchuMagazynowego.Wydanie ).Sum( x => x.Pozostalo ) ) );
+                                    && x.Rodzaj != RodzajDokMagRuchuERP.Rozchod ).Sum( x => x.Pozostalo ) ) );
                 else
                 {
                     // The PW object could not be obtained here. With no PW id nothing is counted;
@@ -239,7 +239,7 @@ namespace MontazystaZalneTec.Baza.Encje
                         DokumentPW.PozycjeDokumentu.Sum(p =>
                             p.DokMagRuchy.Sum(r => r.RuchySerii.Where(
                                 x => x.Magazyn_Id == r.Magazyn_Id
-                                    && x.Rodzaj != TypRuchuMagazynowego.Wydanie).Sum(x => x.Pozostalo))) *
+                                    && x.Rodzaj != RodzajDokMagRuchuERP.Rozchod).Sum(x => x.Pozostalo))) *
                             ( komplet == null ? 1 : komplet.PrzelicznikJm );
                 else
                     return 0;
@@ -264,7 +264,7 @@ namespace MontazystaZalneTec.Baza.Encje
                         DokumentPW.PozycjeDokumentu.Sum(p =>
                             p.DokMagRuchy.Sum(r => r.RuchySerii.Where(
                                 x => x.Magazyn_Id == r.Magazyn_Id
-                                    && x.Rodzaj != TypRuchuMagazynowego.Wydanie).Sum(x => x.Pozostalo)));
+                                    && x.Rodzaj != RodzajDokMagRuchuERP.Rozchod).Sum(x => x.Pozostalo)));
             }
         }
 

@@ -20,7 +20,9 @@ namespace MontazystaZalneTec.Baza.Encje
         ProporcjonalnySzczegolowy = 2,
         ProporcjonalnyCalosciowy = 3,
         ProporcjonalnyCalosciowyPaletami = 4,
-        ProporcjonalnyCalosciowyPaletamiAdv = 5
+        ProporcjonalnyCalosciowyPaletamiAdv = 5,
+        Komplet = 6,
+        Standardowy = 7
     }
 
     /// <summary>
@@ -32,7 +34,8 @@ namespace MontazystaZalneTec.Baza.Encje
         Produkcja = 1,
         ProdukcjaMontazReczny = 2,
         KompletacjaPLUS = 3,
-        MagazynierGT = 4
+        MagazynierGT = 4,
+        Kaskadowy = 5
     }
     #endregion
 

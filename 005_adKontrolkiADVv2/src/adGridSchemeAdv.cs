@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace adKontrolkiADVv2
 {
-public class adGridSchemeSelnovia : adKontrolki.GridScheme.adGridScheme
+public class adGridSchemeAdv : adKontrolki.GridScheme.adGridScheme
     {
         bool zapisFiltrow;
 
@@ -53,7 +53,7 @@ public class adGridSchemeSelnovia : adKontrolki.GridScheme.adGridScheme
             }
         }
 
-        public adGridSchemeSelnovia()
+        public adGridSchemeAdv()
         {
             SufixUkladu = "";
             Save.Click += Save_Click;

@@ -1,0 +1,114 @@
+using System;
+using System.Data;
+using System.Linq;
+using MontazystaZalneTec;
+using MontazystaZalneTec.Baza;
+using MontazystaZalneTec.Baza.Encje;
+using tordeTo.Encje;
+using Xunit;
+
+namespace Produkcja.Tests
+{
+    /// <summary>
+    /// The Subiekt GT database of the SQL Server stand-in (erp/SubiektGT.*) with the assembler's own tables
+    /// (BazaMGT.Uruchom), an operator session of the GT Sfera and the components of the seeded kit STOL-01 in stock.
+    /// </summary>
+    public class SerwerMontazysty : SerwerSql, IDisposable
+    {
+        public const int Magazyn = 1, Stol = 4, Blat = 1, Noga = 2, Wkret = 3;
+
+        public BazaMGT Baza;
+        public IUzytkownikERP Operator;
+        public InsERT.GT Gt;
+        public InsERT.Subiekt Subiekt;
+
+        public SerwerMontazysty() : base("Subiekt=stubs/SqlServer/erp/SubiektGT.schema.sql,stubs/SqlServer/erp/SubiektGT.seed.sql")
+        {
+            try { Przygotuj(); }
+            catch { Dispose(); throw; }
+        }
+
+        void Przygotuj()
+        {
+            string err;
+            Assert.True(BazaMGT.Uruchom(out Baza, out err, Polaczenie("Subiekt")), err);
+            Assert.True(Baza.BazaGT.Uzytkownicy.PobierzUzytkownika(out Operator, out err, 1), err);
+            Assert.True(SferaCore.UruchomSfere(out err, out Gt, out Subiekt, Magazyn, Polaczenie("Subiekt"), Operator, false), err);
+
+            // 10 table tops and 100 screws come in (the seed holds 100 legs in a delivery already).
+            var pw = Subiekt.SuDokumentyManager.DodajPW();
+            foreach (var (towar, ilosc, wartosc) in new[] { (Blat, 10m, 2000m), (Wkret, 100m, 5m) })
+            {
+                var p = pw.Pozycje.Dodaj(towar);
+                p.IloscJm = ilosc;
+                p.WartoscNettoPoRabacie = wartosc;
+            }
+            pw.Zapisz();
+            pw.Zamknij();
+        }
+
+        public ITowarERP Komplet()
+        {
+            Assert.True(Baza.BazaGT.Towary.PobierzTowar(out ITowarERP komplet, out string err, Stol), err);
+            return komplet;
+        }
+
+        public int Licz(string zapytanie)
+        {
+            using (DataTable dt = Baza.BazaGT.BazaSQL.Zapytanie(zapytanie, null, 10))
+                return Convert.ToInt32(dt.Rows[0][0]);
+        }
+
+        public bool Montuj(out string err, out MontazGT montaz, decimal iloscSzt)
+        {
+            return Montazysta.GT_MontujProporcjonalnie(out err, out montaz, Subiekt, Baza.BazaGT, Operator, PochodzenieMontazu.KompletacjaPLUS, "test",
+                Komplet(), iloscSzt, false, 1, 1, Magazyn, "", null, "", Magazyn, "", null, false, false, false, false, false, 0, 0, 0, 0, null);
+        }
+
+        public new void Dispose()
+        {
+            SferaCore.ZamknijSfere(Gt, Subiekt);
+            base.Dispose();
+        }
+    }
+
+    public class MontazystaTests : IClassFixture<SerwerMontazysty>
+    {
+        readonly SerwerMontazysty serwer;
+        public MontazystaTests(SerwerMontazysty serwer) { this.serwer = serwer; }
+
+        [Fact]
+        public void Montaz_wydaje_skladniki_w_ilosci_na_komplet_razy_ilosc_kompletow()
+        {
+            Assert.True(serwer.Montuj(out string err, out MontazGT montaz, 2m), err);
+
+            // STOL-01 = 1 top, 4 legs and 16 screws; 2 tables take 2, 8 and 32 on the RW and give 2 on the PW.
+            var rw = montaz.DokumentRW.PozycjeDokumentu.ToDictionary(p => p.Towar_Id, p => p.IloscMagazynowa);
+            Assert.Equal(2m, rw[SerwerMontazysty.Blat]);
+            Assert.Equal(8m, rw[SerwerMontazysty.Noga]);
+            Assert.Equal(32m, rw[SerwerMontazysty.Wkret]);
+            var pw = montaz.DokumentPW.PozycjeDokumentu.Single();
+            Assert.Equal(SerwerMontazysty.Stol, pw.Towar_Id);
+            Assert.Equal(2m, pw.IloscMagazynowa);
+
+            Assert.True(MontazGT.Wczytaj(out MontazGT zapisany, serwer.Baza.BazaGT, montaz.Id, false));
+            Assert.Equal(2m, zapisany.IloscZmontowana);
+            Assert.Equal(montaz.DokumentRW.Id, zapisany.DokumentRW_Id);
+        }
+
+        [Fact]
+        public void Montaz_ponad_stan_skladnika_jest_odrzucony_bez_dokumentow()
+        {
+            int montaze = serwer.Licz("SELECT COUNT(*) FROM _montazystaGT_Montaz");
+            int dokumenty = serwer.Licz("SELECT COUNT(*) FROM dok__Dokument");
+
+            // 20 tables need 20 tops; at most 10 are in stock.
+            Assert.False(serwer.Montuj(out string err, out MontazGT montaz, 20m));
+
+            Assert.Null(montaz);
+            Assert.Contains("Brak", err);
+            Assert.Equal(montaze, serwer.Licz("SELECT COUNT(*) FROM _montazystaGT_Montaz"));
+            Assert.Equal(dokumenty, serwer.Licz("SELECT COUNT(*) FROM dok__Dokument"));
+        }
+    }
+}

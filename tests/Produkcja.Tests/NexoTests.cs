@@ -1,0 +1,111 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using dordaVio;
+using tordeTo.Encje;
+using Xunit;
+
+namespace Produkcja.Tests
+{
+    /// <summary>The nexo database of the SQL Server stand-in (erp/Nexo.*), one per test class.</summary>
+    public class SerwerNexo : SerwerSql
+    {
+        public const string Baza = "Nexo_Firma";
+        public const string Operator = "3C9A1E52-7B4D-4F08-A6E1-2D5B8C0F9A17";
+
+        public SerwerNexo() : base(Baza + "=stubs/SqlServer/erp/Nexo.schema.sql,stubs/SqlServer/erp/Nexo.seed.sql") { }
+    }
+
+    public class NexoShowTests : IClassFixture<SerwerNexo>
+    {
+        readonly SerwerNexo serwer;
+        public NexoShowTests(SerwerNexo serwer) { this.serwer = serwer; }
+
+        /// <summary>Runs bin/NexoShow.exe the way 013's SferaNX prepares it (quoted values, output read back).</summary>
+        string NexoShow(string operacja, int twId)
+        {
+            var p = Process.Start(new ProcessStartInfo
+            {
+                FileName = Path.Combine(SerwerSql.Repo, "bin", "NexoShow.exe"),
+                Arguments = $"{operacja} {twId} /CS \"{serwer.Polaczenie(SerwerNexo.Baza)}\" /GUID \"{SerwerNexo.Operator}\" /PASS \"\"",
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                CreateNoWindow = true,
+            });
+            string wynik = p.StandardOutput.ReadToEnd();
+            Assert.True(p.WaitForExit(60000), wynik);
+            return wynik;
+        }
+
+        [Fact]
+        public void InfoTw_wypisuje_towar_ze_stanem()
+        {
+            string wynik = NexoShow("/InfoTw", 1);
+
+            Assert.Contains("INFO   symbol: BLAT-01", wynik);
+            Assert.Contains("INFO   nazwa: Blat dębowy 120x60", wynik);
+            Assert.Contains("INFO   stan w magazynie MAG: 40", wynik);
+            Assert.EndsWith("INFO Koniec", wynik.TrimEnd());
+        }
+
+        [Fact]
+        public void InfoTw_nieznanego_towaru_konczy_sie_bledem()
+        {
+            string[] wiersze = NexoShow("/InfoTw", 999).TrimEnd().Split('\n');
+
+            Assert.StartsWith("ERROR ", wiersze[wiersze.Length - 1]);
+            Assert.DoesNotContain("INFO Koniec", wiersze);
+        }
+    }
+
+    /// <summary>BazaSubiektaNX's managers on the nexo database, joined the way Program.BazaMagazyn does it.</summary>
+    public class BazaSubiektaNXTests : IClassFixture<SerwerNexo>
+    {
+        readonly BazaSubiektaNX baza = new BazaSubiektaNX();
+
+        public BazaSubiektaNXTests(SerwerNexo serwer)
+        {
+            Assert.True(baza.PolaczZBazaSubiekta(serwer.Polaczenie(SerwerNexo.Baza), out string err, true, false), err);
+        }
+
+        [Fact]
+        public void Towar_ze_stanem_kodem_dostawy_i_stawka_vat()
+        {
+            Assert.Equal(RodzajBazyERP.SubiektNexo, baza.RodzajERP);
+            Assert.True(baza.Towary.PobierzTowar(out ITowarERP towar, out string err, 1), err);
+            Assert.Equal("BLAT-01", towar.Symbol);
+            Assert.Equal(23m, towar.VatSp.Stawka);
+
+            Assert.True(baza.StanyMagazynowe.PobierzStanyMagazynowe(out IStanMagazynowyERP[] stany, out err, towar), err);
+            Assert.Equal(40m, Assert.Single(stany).Stan);
+            Assert.True(baza.StanyMagazynoweKoduDostawy.PobierzStanyMagazynoweKoduDostawy(out IStanMagazynowyKoduDostawyERP[] kody, out err, towar), err);
+            var kod = Assert.Single(kody);
+            Assert.Equal("D/2024/01", kod.KodDostawy);
+            Assert.Equal(40m, kod.Stan);
+        }
+
+        [Fact]
+        public void Kontrahent_firma()
+        {
+            Assert.True(baza.Kontrahenci.PobierzKontrahenta(out IKontrahentERP kontrahent, out string err, 1), err);
+            Assert.Equal("MEBLEX", kontrahent.Symbol);
+            Assert.Equal("123456785", kontrahent.Regon);
+            Assert.False(kontrahent.Osoba);
+        }
+
+        [Fact]
+        public void Operator_z_guidem()
+        {
+            Assert.True(baza.Uzytkownicy.PobierzUzytkownika(out IUzytkownikERP uzytkownik, out string err, 1), err);
+            Assert.Equal(new Guid(SerwerNexo.Operator), Guid.Parse(uzytkownik.GUID));
+        }
+
+        [Fact]
+        public void Nieznany_towar_to_blad()
+        {
+            Assert.False(baza.Towary.PobierzTowar(out ITowarERP towar, out string err, 999));
+            Assert.Null(towar);
+            Assert.Contains("999", err);
+        }
+    }
+}
