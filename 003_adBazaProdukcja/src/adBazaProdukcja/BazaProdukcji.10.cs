@@ -1,8 +1,5 @@
 using MontazystaZalneTec;
-using tordeTo.Extension;
 using tordeTo.Encje;
-using adWspolne.Szdb;
-using adDataBaza;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,7 +10,6 @@ using tordeTo;
 using System.Windows.Forms;
 using adKontrolki;
 using adKontrolkiADVv2;
-using Elektromontaz.Narzedzia.Tarcza;
 using soldeRio;
 using dordaVio;
 

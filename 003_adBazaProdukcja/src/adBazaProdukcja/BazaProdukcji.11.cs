@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.InterfejsyBD;
-using adDataBaza.SQL;
-using adWspolne.Pomocne;
 using tordeTo;
 using System.Data;
 

@@ -19,7 +19,7 @@ namespace adBazaProdukcja
         {
             Stanowisko stanowisko;
             Przydział[] przydzialy;
-            if (!(Stanowisko.Wczytaj(out stanowisko, this, base.BazaMagazyn, base.BazaKadry, stanowiskoId, false) && Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out przydzialy, this, base.BazaMagazyn, base.BazaKadry, stanowiskoId, null)))
+            if (!(Stanowisko.Wczytaj(out stanowisko, this, this.BazaMagazyn, this.BazaKadry, stanowiskoId, false) && Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out przydzialy, this, this.BazaMagazyn, this.BazaKadry, stanowiskoId, null)))
             {
                 err = "";
                 return false;
@@ -44,7 +44,7 @@ namespace adBazaProdukcja
                 // Two outcomes are told apart here. A false return means the locking call itself
                 // failed. A false blokadaUzyskana means the worker's console is already locked
                 // elsewhere.
-                if (!Blokada.ZalozBlokade(out blokadaUzyskana, out blokada, this, base.BazaMagazyn, base.BazaKadry, TypObiektu.Pracownika_Konsola, pracownikId, null, 2))
+                if (!Blokada.ZalozBlokade(out blokadaUzyskana, out blokada, this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, pracownikId, null, 2))
                 {
                     err = "Błąd zakładania blokady na Pracowniku. Spróbuj ponownie za chwilę.";
                     return false;
@@ -132,7 +132,7 @@ namespace adBazaProdukcja
             {
                 if (zalozonoBlokade)
                 {
-                    Blokada.ZdejmijBlokade(this, base.BazaMagazyn, base.BazaKadry, TypObiektu.Pracownika_Konsola, pracownikId, null);
+                    Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, pracownikId, null);
                 }
             }
         }
@@ -146,7 +146,7 @@ namespace adBazaProdukcja
         public bool PosortujPrzydzialyStanowiskaWgTerminu(int stanowiskoId)
         {
             Przydział[] wczytane;
-            if (!Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out wczytane, this, base.BazaMagazyn, base.BazaKadry, stanowiskoId, null))
+            if (!Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out wczytane, this, this.BazaMagazyn, this.BazaKadry, stanowiskoId, null))
             {
                 return false;
             }
@@ -198,7 +198,7 @@ namespace adBazaProdukcja
                 return true;
             }
             Przydział[] wczytane = null;
-            if (!Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out wczytane, this, base.BazaMagazyn, base.BazaKadry, stanowiskoId, null))
+            if (!Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out wczytane, this, this.BazaMagazyn, this.BazaKadry, stanowiskoId, null))
             {
                 nieWciagu = false;
                 return false;
@@ -292,7 +292,7 @@ namespace adBazaProdukcja
             if (stanowisko.Tryb == TrybStanowiska.NONE)
             {
                 Blokada blokada;
-                if (Blokada.ZalozBlokade(out blokadaZalozona, out blokada, this, base.BazaMagazyn, base.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null, 2))
+                if (Blokada.ZalozBlokade(out blokadaZalozona, out blokada, this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null, 2))
                 {
                     if (blokadaZalozona)
                     {
@@ -315,7 +315,7 @@ namespace adBazaProdukcja
                 Blokada blokadaStanowiska;
                 Blokada blokadaPracownika;
                 bool blokadaPracownikaZalozona;
-                if (!(Blokada.ZalozBlokade(out blokadaZalozona, out blokadaStanowiska, this, base.BazaMagazyn, base.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null, 2) && Blokada.ZalozBlokade(out blokadaPracownikaZalozona, out blokadaPracownika, this, base.BazaMagazyn, base.BazaKadry, TypObiektu.Pracownika_Konsola, pracownik.Id, null, 2)))
+                if (!(Blokada.ZalozBlokade(out blokadaZalozona, out blokadaStanowiska, this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null, 2) && Blokada.ZalozBlokade(out blokadaPracownikaZalozona, out blokadaPracownika, this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, pracownik.Id, null, 2)))
                 {
                     err = "Błąd zakładania blokady na Pracowniku. Spróbuj ponownie za chwilę.";
                     return false;
@@ -330,8 +330,8 @@ namespace adBazaProdukcja
             }
             finally
             {
-                Blokada.ZdejmijBlokade(this, base.BazaMagazyn, base.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null);
-                Blokada.ZdejmijBlokade(this, base.BazaMagazyn, base.BazaKadry, TypObiektu.Pracownika_Konsola, pracownik.Id, null);
+                Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null);
+                Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, pracownik.Id, null);
             }
         }
 
@@ -343,18 +343,18 @@ namespace adBazaProdukcja
         public bool PowiazPaletyDoPozycjiDokumentuPW(out string err, Paleta[] pp, int pwId)
         {
             IDokumentERP dokumentERP;
-            if (!base.BazaMagazyn.Dokumenty.PobierzDokument(out dokumentERP, out err, pwId) || (dokumentERP == null))
+            if (!this.BazaMagazyn.Dokumenty.PobierzDokument(out dokumentERP, out err, pwId) || (dokumentERP == null))
             {
                 err = "Błąd wczytywania danych o dokumencie PW";
-                new LogSerwisowy(this, base.BazaMagazyn, base.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
+                new LogSerwisowy(this, this.BazaMagazyn, this.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
                 return false;
             }
-            if ((dokumentERP.StatusDokumentuGT == StatusDokumentuGT.zrealizowano) || (dokumentERP.StatusDokumentuNX == StatusDokumentuNX.Zakończony))
+            if ((dokumentERP.StatusDokumentuGT == StatusDokumentuGT.Wykonany) || (dokumentERP.StatusDokumentuNX == StatusDokumentuNX.Zrealizowane))
             {
                 if (Enumerable.Count<IPozycjaDokumentuERP>((IEnumerable<IPozycjaDokumentuERP>)dokumentERP.PozycjeDokumentu) < Enumerable.Count<Paleta>((IEnumerable<Paleta>)pp))
                 {
                     err = "Na dokumencie PW zmieniono pozycje";
-                    new LogSerwisowy(this, base.BazaMagazyn, base.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
+                    new LogSerwisowy(this, this.BazaMagazyn, this.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
                     return false;
                 }
                 for (int i = 0; i < Enumerable.Count<Paleta>((IEnumerable<Paleta>)pp); i++)
@@ -362,7 +362,7 @@ namespace adBazaProdukcja
                     if ((dokumentERP.PozycjeDokumentu[i].Towar == null) || (pp[i].Id_tw != dokumentERP.PozycjeDokumentu[i].Towar_Id))
                     {
                         err = "Na dokumencie PW zmieniono komplet pozycji";
-                        new LogSerwisowy(this, base.BazaMagazyn, base.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
+                        new LogSerwisowy(this, this.BazaMagazyn, this.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
                         return false;
                     }
                     // The pallet quantity is converted by PrzelicznikJm before the exact
@@ -371,16 +371,16 @@ namespace adBazaProdukcja
                     if ((pp[i].Ilosc / pp[i].TowarGT.PrzelicznikJm) != dokumentERP.PozycjeDokumentu[i].IloscMagazynowa)
                     {
                         err = "Na dokumencie PW zmieniono ilość na pozycji";
-                        new LogSerwisowy(this, base.BazaMagazyn, base.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
+                        new LogSerwisowy(this, this.BazaMagazyn, this.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
                         return false;
                     }
                     // The delivery code is compared with the line's serial number for one ERP
                     // status, or with its first batch number for the other, but only when that
                     // line has batches. Both sides are trimmed.
-                    if (((dokumentERP.StatusDokumentuGT == StatusDokumentuGT.zrealizowano) && (Extensions.NaString(pp[i].KodDostawy).Trim() != Extensions.NaString(dokumentERP.PozycjeDokumentu[i].NumerSeryjny).Trim())) || ((dokumentERP.StatusDokumentuNX == StatusDokumentuNX.Zakończony) && (Enumerable.Count<IPartiaERP>((IEnumerable<IPartiaERP>)dokumentERP.PozycjeDokumentu[i].Partie) > 0) && (Extensions.NaString(pp[i].KodDostawy).Trim() != Extensions.NaString(dokumentERP.PozycjeDokumentu[i].Partie[0].Numer).Trim())))
+                    if (((dokumentERP.StatusDokumentuGT == StatusDokumentuGT.Wykonany) && (Extensions.NaString(pp[i].KodDostawy).Trim() != Extensions.NaString(dokumentERP.PozycjeDokumentu[i].NumerSeryjny).Trim())) || ((dokumentERP.StatusDokumentuNX == StatusDokumentuNX.Zrealizowane) && (Enumerable.Count<IPartiaERP>((IEnumerable<IPartiaERP>)dokumentERP.PozycjeDokumentu[i].Partie) > 0) && (Extensions.NaString(pp[i].KodDostawy).Trim() != Extensions.NaString(dokumentERP.PozycjeDokumentu[i].Partie[0].Numer).Trim())))
                     {
                         err = "Na dokumencie PW zmieniono kod dostawy pozycji";
-                        new LogSerwisowy(this, base.BazaMagazyn, base.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
+                        new LogSerwisowy(this, this.BazaMagazyn, this.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
                         return false;
                     }
                     // Each line must have exactly one stock movement, because its series id is
@@ -388,7 +388,7 @@ namespace adBazaProdukcja
                     if (Enumerable.Count<IDokMagRuchERP>((IEnumerable<IDokMagRuchERP>)dokumentERP.PozycjeDokumentu[i].DokMagRuchy) != 1)
                     {
                         err = "Na dokumencie PW brakuje przychodu na pozycji";
-                        new LogSerwisowy(this, base.BazaMagazyn, base.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
+                        new LogSerwisowy(this, this.BazaMagazyn, this.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
                         return false;
                     }
                 }
@@ -404,7 +404,7 @@ namespace adBazaProdukcja
                     if (!pp[j].ZapiszTylkoDokumentIpozycje(this))
                     {
                         err = "Błąd zapisu palety";
-                        new LogSerwisowy(this, base.BazaMagazyn, base.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
+                        new LogSerwisowy(this, this.BazaMagazyn, this.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
                         return false;
                     }
                 }
@@ -412,13 +412,13 @@ namespace adBazaProdukcja
                 // informational log entry.
                 if (Enumerable.Count<IPozycjaDokumentuERP>((IEnumerable<IPozycjaDokumentuERP>)dokumentERP.PozycjeDokumentu) > Enumerable.Count<Paleta>((IEnumerable<Paleta>)pp))
                 {
-                    new LogSerwisowy(this, base.BazaMagazyn, base.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "Dopisano pozycje na końcu", Rodzaj = RodzajLoguSerwisowego.NONE, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(this, false);
+                    new LogSerwisowy(this, this.BazaMagazyn, this.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "Dopisano pozycje na końcu", Rodzaj = RodzajLoguSerwisowego.NONE, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(this, false);
                 }
                 err = "";
                 return true;
             }
             err = "Dokuemnt PW ma inny status niż zrealizowano";
-            new LogSerwisowy(this, base.BazaMagazyn, base.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
+            new LogSerwisowy(this, this.BazaMagazyn, this.BazaKadry, null) { Id = 0, Data = this.CzasSerwera(false), Nazwa = "PowiazPaletyDoPozycjiDokumentuPW", Opis = "error " + Extensions.NaString(err), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(this, false);
             return false;
         }
     }

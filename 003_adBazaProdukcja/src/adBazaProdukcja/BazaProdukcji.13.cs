@@ -27,20 +27,20 @@ namespace adBazaProdukcja
                     Int32? innyUzID = null;
                     // The look-back window is one day for a GT database and seven days otherwise,
                     // counted from midnight of server time.
-                    if (BazaMagazyn.Dokumenty.PobierzDokumentyMagazynowe(out IDokumentERP[] ery, out String tytul1, typDokumentu: TypDokumentuGT.RWpartiami,
-                        ktoWpisal: null, numerOperatoraNaDokumencie: innyUzID,
-                        dataOd: BazaMagazyn.CzasSerwera(false).Date.AddDays(BazaMagazyn.RodzajERP == RodzajBazyERP.GT ? -1 : -7)) && ery != null)
+                    if (BazaMagazyn.Dokumenty.PobierzDokumentyMagazynowe(out IDokumentERP[] ery, out String tytul1, typDokumentu: TypDokumentuGT.RW,
+                        magazyn: null, uzytkownikGT: null, idTw: null,
+                        dataWyst_min: BazaMagazyn.CzasSerwera(false).Date.AddDays(BazaMagazyn.RodzajERP == RodzajBazyERP.GT ? -1 : -7)) && ery != null)
                     {
-                        if (BazaMagazyn.Dokumenty.PobierzDokumentyMagazynowe(out IDokumentERP[] rew, out String tytul2, typDokumentu: TypDokumentuGT.PWplusRW,
-                            ktoWpisal: null, numerOperatoraNaDokumencie: innyUzID,
-                            dataOd: BazaMagazyn.CzasSerwera(false).Date.AddDays(BazaMagazyn.RodzajERP == RodzajBazyERP.GT ? -1 : -7)) && rew != null)
+                        if (BazaMagazyn.Dokumenty.PobierzDokumentyMagazynowe(out IDokumentERP[] rew, out String tytul2, typDokumentu: TypDokumentuGT.PW,
+                            magazyn: null, uzytkownikGT: null, idTw: null,
+                            dataWyst_min: BazaMagazyn.CzasSerwera(false).Date.AddDays(BazaMagazyn.RodzajERP == RodzajBazyERP.GT ? -1 : -7)) && rew != null)
                         {
                             // Existing log entries are read for all found documents at once, so
                             // each document is checked against memory instead of one query per
                             // document.
                             if (SpyLog.WczytajWgTypIdObiektu(out SpyLog[] spyOko,
-                                BazaProdukcji: this, BazaMagazyn: this.BazaMagazyn, BazaKadry: this.BazaKadry, typ: SpyLogTyp.Dokument,
-                                typIdObjektu: ery.Union(rew).Select(x => ((IEncja)x).Id).ToArray()))
+                                bazaProdukcji: this, bazaMagazyn: this.BazaMagazyn, bazaKadry: this.BazaKadry, typ: SpyLogTyp.Dokument,
+                                ids: ery.Union(rew).Select(x => ((IEncja)x).Id).ToArray()))
                             {
                                 //Dopisujemy brakujące wpisy w dzienniku synchronizacjiintegracji
                                 foreach (var dok in ery.Union(rew).OrderByDescending(x => x.DataWyst).ThenBy(x => ((IEncja)x).Id))
@@ -51,7 +51,7 @@ namespace adBazaProdukcja
                                     {
                                         //Paleta była wyjmowana z POZYCJI, GT nie kasuje starego Dokument_id, spy tego nie wyłapuje, bo nie widzi usunięcia rekordu z nagłówka
                                         SpyLog spy = new SpyLog(
-                                            BazaProdukcji: this, BazaMagazyn: this.BazaMagazyn, BazaKadry: this.BazaKadry, te: null)
+                                            _bazaProdukcji: this, _bazaMagazyn: this.BazaMagazyn, _bazaKadry: this.BazaKadry, _buffor: null)
                                         {
                                             Id = 0,
                                             Akcja = SpyLogAkcja.Zapisano,
@@ -82,7 +82,7 @@ namespace adBazaProdukcja
             {
                 // Only Nowy entries added in the last four days are handled; older pending entries
                 // are never picked up here.
-                if (SpyLog.WczytajWgStatusuDatyDodania(out SpyLog[] spy, this, this.BazaMagazyn, this.BazaKadry, status: SpyLogStatus.Nowy, dataOd: BazaMagazyn.CzasSerwera(false).AddDays(-4)))
+                if (SpyLog.WczytajWgStatusuDatyDodania(out SpyLog[] spy, this, this.BazaMagazyn, this.BazaKadry, status: SpyLogStatus.Nowy, dataMin: BazaMagazyn.CzasSerwera(false).AddDays(-4)))
                 {
                     // An empty list returns null, not true, so callers can tell "nothing to do"
                     // from "all done".
@@ -335,7 +335,7 @@ namespace adBazaProdukcja
                                 // points at it. The second case covers lines such as RW where the
                                 // product kind does not match.
                                 if (poz.Towar_Id > 0 && poz.Towar != null &&    //pozycja handlowa i pozycja magazynowa
-                                    ((poz.RodzajTowaru == RodzajTowaruERP.TowarUslugA || poz.RodzajTowaru == RodzajTowaruERP.TowarDefiniowanyPrzez_uslug_src || poz.RodzajTowaru == RodzajTowaruERP.Serwis) && poz.Towar.Cechy.Any(c => c.CechaTowaru_Id == cechaPaletowaId)) || //tu nas to interesuje
+                                    ((poz.RodzajTowaru == RodzajTowaruERP.Towar || poz.RodzajTowaru == RodzajTowaruERP.Usluga || poz.RodzajTowaru == RodzajTowaruERP.Komplet) && poz.Towar.Cechy.Any(c => c.CechaTowaru_Id == cechaPaletowaId)) || //tu nas to interesuje
                                     pp.Any(p => p.PozycjaDokumentu_Id == ((IEncja)poz).Id)) //dodane zmiennoscia na RW, gdzie nie mam PZP-TowarUsługa.
                                 {
                                     if (!pp.Any(p => p.PozycjaDokumentu_Id == ((IEncja)poz).Id))
@@ -355,7 +355,7 @@ namespace adBazaProdukcja
                                                     // same product and delivery code stops the whole
                                                     // entry with false, unless the product has the
                                                     // unsealed-batch feature.
-                                                    if (Paleta.Wczytaj_WgKodDostawyLower(out Paleta[] ppp, this, this.BazaMagazyn, this.BazaKadry, poz: null, kodDostawy: poz.NumerSeryjny.Trim()))
+                                                    if (Paleta.Wczytaj_WgKodDostawyLower(out Paleta[] ppp, this, this.BazaMagazyn, this.BazaKadry, buffor: null, kod: poz.NumerSeryjny.Trim()))
                                                     {
                                                         if (ppp.Count(x => x.Id_tw == poz.Towar_Id) > 0)
                                                         {
@@ -378,12 +378,12 @@ namespace adBazaProdukcja
 
                                                 //Jak nie ma, tworzysz paletę nad pozcyją i wskazujesz palecie tą pozycję, bo to nie jest robione w php-ie.
                                                 //Paleta powinna mieć na dokumentcie wskazane, bez tego Palety_pobierPaletyDokumentu z pozycji nie zwróci niczego.
-                                                var p = Paleta.UtworzNaPodstawiePozycjiDokumentu(this, this.BazaMagazyn, this.BazaKadry, poz: poz, status: null, dokment_id: null, uwagi: poz.Opis, rodzajNaczynia: null, numer: null, masa: 0, kodDostawyBaran: null, numerKontroya: null);
+                                                var p = Paleta.UtworzNaPodstawiePozycjiDokumentu(this, this.BazaMagazyn, this.BazaKadry, pozycja: poz, stacjaRobocza: null, stanowisko: null, uwagi: poz.Opis);
                                                 // The optional callback can adjust the new pallet
                                                 // before it is first saved.
                                                 if (po_UtworzPalete != null)
                                                     po_UtworzPalete(p, poz);
-                                                if (p.Zapisz(this, podlogujMagazynowo: true))
+                                                if (p.Zapisz(this))
                                                 {
                                                     bld.Add(string.Format("Poz id: {0}, Dodana", ((IEncja)poz).Id));
                                                 }

@@ -162,5 +162,25 @@ namespace adBazaProdukcja
 
         #endregion
 
+        #region zapis stanu rezerwacji ERP
+
+        /// <summary>
+        /// Writes the computed reservations (product id, warehouse id, amount) into the ERP stock
+        /// records, the st_StanRez that StanRezerwacjiERPtowarowRozjechanych compares, all in one
+        /// transaction. An empty list writes nothing and succeeds.
+        /// </summary>
+        private bool ZapiszRezerwacjeERP(Tuple<int, int, decimal>[] rezerwacje)
+        {
+            if (rezerwacje == null || rezerwacje.Length == 0) return true;
+            return BazaMagazyn.BazaSQL.Transakcja(rezerwacje.Select(r => new adBaza.Zapytanie(
+                    @"UPDATE tw_Stan SET st_StanRez = @rez WHERE st_TowId = @tw AND st_MagId = @mag",
+                    new System.Data.SqlClient.SqlParameter("@rez", r.Item3),
+                    new System.Data.SqlClient.SqlParameter("@tw", r.Item1),
+                    new System.Data.SqlClient.SqlParameter("@mag", r.Item2))).ToArray(),
+                IsolationLevel.Serializable, "Produkcja", new adBaza.Odpowiedz());
+        }
+
+        #endregion
+
     }
 }

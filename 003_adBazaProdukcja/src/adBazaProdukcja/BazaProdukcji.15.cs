@@ -1,5 +1,4 @@
 using tordeTo.Encje;
-using adBazaNX;
 using adBazaProdukcja.Encje;
 using adWspolne;
 using System;

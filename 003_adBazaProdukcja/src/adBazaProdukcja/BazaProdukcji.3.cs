@@ -330,5 +330,20 @@ namespace adBazaProdukcja
                 return false;
             }
         }
+
+        /// <summary>
+        /// Saves only the estimated start and end (SzacowanaDataOd, SzacowanaDataDo) of the given
+        /// assignments, all in one transaction. An empty list saves nothing and succeeds.
+        /// </summary>
+        public bool ZapiszTylkoEstymacjePrzydzialow(Przydział[] przydzialy)
+        {
+            if (przydzialy == null || przydzialy.Length == 0) return true;
+            return Baza.Transakcja(przydzialy.Select(p => new adBaza.Zapytanie(
+                    @"UPDATE _produkcjaGT_Przydzial SET SzacowanaDataOd = @od, SzacowanaDataDo = @do WHERE Id = @id",
+                    new SqlParameter("@od", p.SzacowanaDataOd.HasValue ? (object)p.SzacowanaDataOd.Value : DBNull.Value),
+                    new SqlParameter("@do", p.SzacowanaDataDo.HasValue ? (object)p.SzacowanaDataDo.Value : DBNull.Value),
+                    new SqlParameter("@id", p.Id))).ToArray(),
+                System.Data.IsolationLevel.Serializable, "Produkcja", new adBaza.Odpowiedz());
+        }
     }
 }

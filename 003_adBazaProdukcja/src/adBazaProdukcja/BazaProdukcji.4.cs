@@ -1,8 +1,6 @@
 using tordeTo;
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.EncjeSQL;
-using adDataBaza;
 using adKontrolki;
 using adLicencja;
 using adWspolne;

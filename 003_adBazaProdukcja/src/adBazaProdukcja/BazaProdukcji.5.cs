@@ -5,11 +5,8 @@ using adKontrolki;
 using tordeTo.Encje;
 using adLicencja;
 using System.Windows.Forms;
-using adDataBaza;
 using adBazaProdukcja.Encje;
 using adWspolne;
-using adBazaProdukcja.LINQ;
-using adBazaProdukcja.Subiekt_GT;
 
 namespace adBazaProdukcja
 {
@@ -20,7 +17,7 @@ namespace adBazaProdukcja
         /// It returns false with a message in err and never throws, because any exception is turned
         /// into err.
         /// </summary>
-        public bool ZabierzPrzydzialSila(out string err, int przydzial_id, Uzytkownik WybranyUżytkownik)
+        public bool ZabierzPrzydzialSila(out string err, int przydzial_id, Uzytkownik WybranyUżytkownik = null)
         {
             try
             {

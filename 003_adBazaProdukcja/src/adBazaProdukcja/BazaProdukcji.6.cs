@@ -329,6 +329,47 @@ namespace adBazaProdukcja {
         }
 
         /// <summary>
+        /// Lists the production-related goods: the products of norms and of order positions, the
+        /// components the norms list themselves, and the components of those products' kits in
+        /// the ERP. The kits are read through the ERP's own goods manager, which serves nexo
+        /// (nexo true) and GT alike. Returns false with null on any failure.
+        /// </summary>
+        public Boolean WszystkieIdTowarowOkoloProdukcyjnych(out int[] id_tw, Boolean nexo) {
+            try {
+                using (DataTable tab = Baza.Zapytanie(
+                     @"
+                        SELECT Id_Tw AS TwId, 1 AS Produkt FROM _produkcjaGT_Norma
+                        UNION
+                        SELECT IdTw_Sub AS TwId, 1 AS Produkt FROM _produkcjaGT_PozycjaZlecenia
+                        UNION
+                        SELECT Towar_Id AS TwId, 0 AS Produkt FROM _produkcjaGT_SkladnikNormy")) {
+                    if (tab == null) {
+                        id_tw = null;
+                        return false;
+                    }
+                    List<int> li = new List<int>();
+                    foreach (DataRow row in tab.Rows) li.Add(row["TwId"].NaInt());
+                    int[] produkty = tab.Rows.Cast<DataRow>().Where(r => r["Produkt"].NaInt() == 1).Select(r => r["TwId"].NaInt()).Distinct().ToArray();
+                    if (produkty.Length > 0) {
+                        ITowarERP[] towary;
+                        string err;
+                        if (!BazaMagazyn.Towary.PobierzTowary(out towary, out err, produkty)) {
+                            id_tw = null;
+                            return false;
+                        }
+                        li.AddRange(towary.Where(t => t.Skladniki != null).SelectMany(t => t.Skladniki).Select(s => s.SkladnikKompletu_Id));
+                    }
+                    id_tw = li.Distinct().ToArray();
+                    return true;
+                }
+            }
+            catch {
+                id_tw = null;
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Lists items seen in order positions or in pallets of Rodzaj 2. With wiecejNizRaz set,
         /// only items with more than one such row in total are listed; otherwise any one row is
         /// enough.

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 
 using adBazaProdukcja.Encje;
-using MontazystaZalneTec.Encje;
 using adKontrolki;
 
 using tordeTo.Encje;

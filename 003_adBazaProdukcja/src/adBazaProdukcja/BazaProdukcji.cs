@@ -112,7 +112,7 @@ namespace adBazaProdukcja
 
             IAdresERP[] adresy;
             String err;
-            if (!this.BazaMagazyn.Adresy.PobierzAdresy_WgTyp(out adresy, out err, TypAdresuERP.Firma_DaneTeleadresowe) ||
+            if (!this.BazaMagazyn.Adresy.PobierzAdresy_WgTyp(out adresy, out err, TypAdresuERP.Podmiot) ||
                 adresy.Count() == 0)
             {
                 return "";
@@ -126,7 +126,7 @@ namespace adBazaProdukcja
         /// gives false with an empty wersjaBazy. informacje[0] must exist when reading succeeds.
         /// </summary>
         public bool SprawdzCzyAktualnaWersja(out bool wersja_zero, out bool przeterminowanaLicencja,
-            out bool przemigrowano, out bool potrzebnaMigracja, out bool bladOJednaWersje, out String wersjaBazy, String wersjaProgramu, Licencja licencja, DateTime wersjaZDnia, bool migracjaReczna, adSlider slider = null)
+            out bool przemigrowano, out bool potrzebnaMigracja, out bool bladOJednaWersje, out String wersjaBazy, String wersjaProgramu, Licencja licencja, DateTime wersjaZDnia, bool migracjaReczna = true, adSlider slider = null)
         {
             try
             {

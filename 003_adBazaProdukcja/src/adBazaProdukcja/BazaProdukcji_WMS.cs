@@ -333,7 +333,7 @@ namespace adBazaProdukcja
                 foreach (var rew in przydzialy.SelectMany(x=>x.RuchyMagazynowe)
                                     .Where(x=>x.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję)
                                     .SelectMany(x=>x.RuchyEtykietWMS)
-                                    .Where(x=>x.Rodzaj == RodzajRuchuEtykietuWMS.Wydanie && x.RodzajObiektu != RodzajObiektuHandlowego.Brak && x.Ilosc - x.Wrocilo > decimal.Zero && x.TowarGT.Id == poz.Id_tw))
+                                    .Where(x=>x.Rodzaj == RodzajRuchuEtykietuWMS.Wydanie && x.RodzajObiektu != RodzajObiektuWMS.NONE && x.Ilosc - x.Wrocilo > decimal.Zero && x.TowarGT.Id == poz.Id_tw))
                 {
                     if (iloscDoPrzyjecia > decimal.Zero && rew.Ean13 != null && rew.Ean13.WMS != null)
                     {
@@ -466,6 +466,140 @@ namespace adBazaProdukcja
             err = "";
             return zwr;
 
+        }
+        #endregion
+
+        #region likwidacja etykiety, aktywacja lokalizacji
+
+        /// <summary>
+        /// Liquidates the label read by a collector: checks the label kind as WMSAktywujEtykiete
+        /// does, then hands its WMS data to the overload below.
+        /// </summary>
+        public bool WMSUsunEtykiete(out string err, string kodKreskowy, int userId)
+        {
+            var ean = new EAN13Etykiety(kodKreskowy, this);
+            if (ean.Rodzaj != RodzajEtykiety.NaklejkaWP && ean.Rodzaj != RodzajEtykiety.Zawieszka && ean.Rodzaj != RodzajEtykiety.Paleta &&
+                (ean.Rodzaj != RodzajEtykiety.NaklejkaProsta || ean.Naklejka.Rodzaj != RodzajNaklejki.TowarPlaski))
+            {
+                err = "Błędna etykieta";
+                return false;
+            }
+            err = null;
+            return WMSUsunEtykiete(ref err, ean.WMS, userId);
+        }
+
+        /// <summary>
+        /// Liquidates an active label: it leaves the warehouse with nothing remaining, status
+        /// Usunieta, at its last location. Only a Kierownik or Brygadzista may do it, and not while
+        /// its location or its goods are under stocktaking. Returns false with the reason in err.
+        /// </summary>
+        public bool WMSUsunEtykiete(ref string err, ILokalizowany wms, int userId)
+        {
+            if (wms == null || wms.WMS_Status != StatusWMS.Aktywny)
+            {
+                err = "Zlikwidować można tylko aktywną etkietę";
+                return false;
+            }
+
+            Uzytkownik user;
+            Inwentaryzacja[] inwentaryzacje;
+            if (!Uzytkownik.Wczytaj(out user, this, BazaMagazyn, BazaKadry, userId)
+                || !Inwentaryzacja.Wczytaj_WgStatusTw(out inwentaryzacje, this, BazaMagazyn, BazaKadry, StatusInwtaryzacji.Aktywna, wms.WMS_TowarId))
+            {
+                err = "Błąd wczytywania danych o etykiecie";
+                return false;
+            }
+            if (user.Rola != Rola.Kierownik && user.Rola != Rola.Brygadzista)
+            {
+                err = "Zlikwidować etykietę może tylko Brygadzista lub Kierownik";
+                return false;
+            }
+            if (wms.WMS_LokalizacjaWMS != null && wms.WMS_LokalizacjaWMS.Status == StatusLokalizacjiWMS.Inwentura)
+            {
+                err = "Lokalizacja jest zablokowana z powodu inwentaryzacji";
+                return false;
+            }
+            if (inwentaryzacje.Any())
+            {
+                err = "Trwa inwentaryzacja tego asortymentu";
+                return false;
+            }
+
+            wms.WMS_DataStatusu = DateTime.Now;
+            wms.WMS_Status = StatusWMS.Usunieta;
+            wms.WMS_IloscPozostala = 0;
+            wms.WMS_PodPrzydzial = null;
+            if (!wms.ZapiszTylkoDaneWMS(this))
+            {
+                err = "Błąd zapisu etykiety";
+                return false;
+            }
+            err = "";
+            new LogSerwisowy(this, BazaMagazyn, BazaKadry)
+            {
+                Id = 0,
+                Data = CzasSerwera(),
+                Nazwa = "WMSUsunEtykiete",
+                Opis = wms.WMS_RodzajObiektu + " " + wms.WMS_IdObiektu + " - " + userId,
+                Rodzaj = RodzajLoguSerwisowego.WMS,
+                Serwisant = null,
+                Status = StatusLoguSerwisowego.Brak
+            }.Zapisz(this);
+            return true;
+        }
+
+        /// <summary>
+        /// Activates an inactive location, so labels can be put into it again.
+        /// </summary>
+        public bool MWSAktywacjaLokalizacji(ref string err, int lokalizacjaId)
+        {
+            return ZmienStatusLokalizacji(ref err, lokalizacjaId, StatusLokalizacjiWMS.Nieaktywna, StatusLokalizacjiWMS.Aktywna);
+        }
+
+        /// <summary>
+        /// Deactivates an active location. A location that still holds active labels stays active.
+        /// </summary>
+        public bool MWSDeaktywacjaLokalizacji(ref string err, int lokalizacjaId)
+        {
+            return ZmienStatusLokalizacji(ref err, lokalizacjaId, StatusLokalizacjiWMS.Aktywna, StatusLokalizacjiWMS.Nieaktywna);
+        }
+
+        private bool ZmienStatusLokalizacji(ref string err, int lokalizacjaId, StatusLokalizacjiWMS z, StatusLokalizacjiWMS na)
+        {
+            LokalizacjaWMS lokalizacja;
+            if (!LokalizacjaWMS.Wczytaj(out lokalizacja, this, BazaMagazyn, BazaKadry, lokalizacjaId))
+            {
+                err = "Błąd wczytywania danych o lokalizacji";
+                return false;
+            }
+            if (lokalizacja.Status != z)
+            {
+                err = lokalizacja.Status == StatusLokalizacjiWMS.Inwentura ? "Lokalizacja jest zablokowana z powodu inwentaryzacji"
+                    : z == StatusLokalizacjiWMS.Aktywna ? "Lokalizacja jest nieaktywna" : "Lokalizacja jest już aktywna";
+                return false;
+            }
+            if (na == StatusLokalizacjiWMS.Nieaktywna)
+            {
+                WMS[] elementy;
+                if (!WMS.Wczytaj_WszystkieAktywneElementyLokalizacji(out elementy, this, BazaMagazyn, BazaKadry, lokalizacjaId, null))
+                {
+                    err = "Błąd wczytywania danych o lokalizacji";
+                    return false;
+                }
+                if (elementy.Any())
+                {
+                    err = "Lokalizacja nie jest pusta";
+                    return false;
+                }
+            }
+            lokalizacja.Status = na;
+            if (!lokalizacja.Zapisz(this))
+            {
+                err = "Błąd zapisu lokalizacji";
+                return false;
+            }
+            err = "";
+            return true;
         }
         #endregion
     }

@@ -20,6 +20,21 @@ namespace adBazaProdukcja
         TowarPlaski=3,
         Paleta = 30,
         NaklejkaProsta=31,
-        LokalizacjaWMS = 40
+        LokalizacjaWMS = 40,
+
+        /// <summary>
+        /// A goods barcode of the ERP rather than a label of the program.
+        /// </summary>
+        Towar = 50,
+
+        /// <summary>
+        /// Other names the callers use for the same kinds.
+        /// </summary>
+        Nieznany = NONE,
+        Nieokreslony = NONE,
+        NaklejkiKProcesu = NaklejkaWP,
+        Zawieszki = Zawieszka,
+        Naklejka = NaklejkaProsta,
+        Lokalizacja = LokalizacjaWMS
     }
 }

@@ -1,4 +1,5 @@
 using adBaza;
+using adWspolne;
 using tordeTo;
 using adBazaProdukcja.Encje;
 using System;

@@ -7,7 +7,7 @@ using adWspolne;
 
 namespace adBazaProdukcja
 {
-    internal static class Migracje
+    internal static partial class Migracje
     {
         /// <summary>
         /// Upgrades the production database to 1.27.00 and returns true only when every fatal step

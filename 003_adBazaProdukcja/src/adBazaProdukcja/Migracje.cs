@@ -7,7 +7,7 @@ namespace adBazaProdukcja
     /// <summary>
     /// Klasa służy do migracji bazy danych do nowszej wersji.
     /// </summary>
-    internal static class Migracje
+    internal static partial class Migracje
     {
         /// <summary>
         /// Migracja do wersji 1.30.00.

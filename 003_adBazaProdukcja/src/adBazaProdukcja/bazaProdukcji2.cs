@@ -4,7 +4,6 @@ using System.Linq;
 using adBazaProdukcja.Encje;
 using tordeTo;
 using tordeTo.Encje;
-using adDataBaza;
 using adWspolne;
 
 namespace adBazaProdukcja
@@ -167,7 +166,7 @@ namespace adBazaProdukcja
                         // Only raw materials, non-stock goods and kits get reservations; other
                         // kinds are skipped entirely.
                         if (towarGT != null && (towarGT.Rodzaj == RodzajTowaruERP.Surowiec ||
-                                                towarGT.Rodzaj == RodzajTowaruERP.Nieskladowany ||
+                                                towarGT.Rodzaj == RodzajTowaruERP.Usluga ||
                                                 towarGT.Rodzaj == RodzajTowaruERP.Komplet))
                         {
                             foreach (IMagazynERP mag in magazyny.Where(
@@ -454,7 +453,7 @@ namespace adBazaProdukcja
                                 // usunRezerwacje always keeps it as well.
                                 if (komplety && item.Item2 == RodzajTowaruERP.Komplet ||
                                     surowce && (item.Item2 == RodzajTowaruERP.Surowiec ||
-                                                item.Item2 == RodzajTowaruERP.Nieskladowany))
+                                                item.Item2 == RodzajTowaruERP.Usluga))
                                 {
                                     l.Add(new Tuple<int, int, decimal>(item.Item1.Id, item.Item3,
                                         Math.Max(0, dostepne + item.Item4)));

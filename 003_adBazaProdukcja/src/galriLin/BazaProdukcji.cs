@@ -12,12 +12,11 @@ using adWspolne;
 using adLicencja;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars.Ribbon;
-using adDataBaza;
 using adKontrolki;
 using DevExpress.XtraEditors;
-using galriLin.Encje;
+using adBazaProdukcja.Encje;
 
-namespace galriLin
+namespace adBazaProdukcja
 {
     public partial class BazaProdukcji
     {

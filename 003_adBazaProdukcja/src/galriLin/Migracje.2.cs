@@ -1,13 +1,12 @@
 using adBaza;
-using adBaza.Dane;
 using tordeTo;
-using galriLin.Encje;
+using adBazaProdukcja.Encje;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 
-namespace galriLin
+namespace adBazaProdukcja
 {
     static partial class Migracje
     {

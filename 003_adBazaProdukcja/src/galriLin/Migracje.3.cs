@@ -1,6 +1,6 @@
 using adBaza;
 using tordeTo;
-using galriLin.Encje;
+using adBazaProdukcja.Encje;
 using adWspolne;
 using System;
 using System.Collections.Generic;
@@ -8,9 +8,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 
-namespace galriLin
+namespace adBazaProdukcja
 {
-    internal static class Migracje
+    internal static partial class Migracje
     {
         /// <summary>
         /// Upgrades the schema to 1.14.00 and assigns every work order a workstation. Each ALTER

@@ -3,7 +3,7 @@ using adBaza;
 using System;
 using System.Windows.Forms;
 
-namespace galriLin
+namespace adBazaProdukcja
 {
     /// <summary>Zbiór metod do migracji danych z wersji na wersję.</summary>
     internal static partial class Migracje
@@ -14,7 +14,7 @@ namespace galriLin
         /// <param name="bazaMagazyn">Połączenie z bazą magazynu</param>
         /// <param name="bazaKadry">Połączenie z bazą kadr</param>
         /// <returns>Informacja czy wykonano</returns>
-        private static bool MigracjaDo_1_25_00(galriLin.Encje.Informacja inf, BazaProdukcji bazaProdukcji, tordeTo.IBazaERP bazaMagazyn, tordeTo.IBazaERP bazaKadry)
+        private static bool MigracjaDo_1_25_00(adBazaProdukcja.Encje.Informacja inf, BazaProdukcji bazaProdukcji, tordeTo.IBazaERP bazaMagazyn, tordeTo.IBazaERP bazaKadry)
         {
             // Each change gets its own transaction, so a failure leaves earlier columns in place
             // while the version number is not written; rerunning the step would then try to add
@@ -88,7 +88,7 @@ namespace galriLin
         /// <param name="bazaMagazyn">Połączenie z bazą magazynu</param>
         /// <param name="bazaKadry">Połączenie z bazą kadr</param>
         /// <returns>Informacja czy migracja wykonana poprawnie</returns>
-        private static bool MigracjaDo_1_26_00( galriLin.Encje.Informacja inf, BazaProdukcji bazaProdukcji, tordeTo.IBazaERP bazaMagazyn, tordeTo.IBazaERP bazaKadry )
+        private static bool MigracjaDo_1_26_00( adBazaProdukcja.Encje.Informacja inf, BazaProdukcji bazaProdukcji, tordeTo.IBazaERP bazaMagazyn, tordeTo.IBazaERP bazaKadry )
         {
             // Same pattern as the previous step: one serializable transaction per change, and the
             // version is written only when every change succeeds.
@@ -123,9 +123,9 @@ namespace galriLin
 
             // The table-creation calls run before any column change and each stops the migration
             // on failure, so the version stays unchanged if any of them fails.
-            if (!galriLin.Encje.FlagaWlasna.Kreacja( bazaProdukcji.Baza )) return false;
-            if (!galriLin.Encje.WykazElementow.Kreacja( bazaProdukcji.Baza )) return false;
-            if (!galriLin.Encje.PracownikObszar.Kreacja( bazaProdukcji.Baza )) return false;
+            if (!adBazaProdukcja.Encje.FlagaWlasna.Kreacja( bazaProdukcji.Baza )) return false;
+            if (!adBazaProdukcja.Encje.WykazElementow.Kreacja( bazaProdukcji.Baza )) return false;
+            if (!adBazaProdukcja.Encje.PracownikObszar.Kreacja( bazaProdukcji.Baza )) return false;
 
             /* Uwaga na kolejność tej instrukcji */
             if ( bazaProdukcji.Baza.Transakcja( new adBaza.Zapytanie[] { zap0 }, System.Data.IsolationLevel.Serializable, "Produkcja migracja 1.26.00", odp0 ) &&

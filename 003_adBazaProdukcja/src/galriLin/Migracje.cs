@@ -1,13 +1,13 @@
-namespace galriLin
+namespace adBazaProdukcja
 {
     using adBaza;
     using tordeTo;
-    using galriLin.Encje;
+    using adBazaProdukcja.Encje;
     using System;
     using System.Data;
     using System.Data.SqlClient;
 
-    internal static class Migracje
+    internal static partial class Migracje
     {
         private static bool MigracjaDo_1_36_00(Informacja inf, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry)
         {

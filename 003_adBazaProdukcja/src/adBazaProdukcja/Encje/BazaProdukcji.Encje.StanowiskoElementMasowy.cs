@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using adBaza;
 using System.Data.SqlClient;
 using System.Data;
-using adWspolne.Wyniki;
 using System.Windows.Forms;
 using adWspolne;
-using adExec.Encje;
 using tordeTo;
 using tordeTo.Encje;
 

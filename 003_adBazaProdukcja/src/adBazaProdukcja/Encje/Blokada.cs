@@ -455,6 +455,26 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
+        /// The form of the first overload whose callers give no user or give the lock time in
+        /// seconds (ileSekund, rounded up to whole minutes, at least one); with no time the lock is
+        /// held for 15 minutes.
+        /// </summary>
+        public static bool ZalozBlokade(
+            out bool czySieUdalo,
+            out Blokada juzIstniejaca,
+            BazaProdukcji bazaProdukcji,
+            IBazaERP bazaMagazyn,
+            IBazaERP bazaKadry,
+            TypObiektu typ,
+            int idObiektu,
+            Uzytkownik tenUzytkownik = null,
+            int? ileSekund = null)
+        {
+            int czas = ileSekund.HasValue ? Math.Max(1, (ileSekund.Value + 59) / 60) : 15;
+            return ZalozBlokade(out czySieUdalo, out juzIstniejaca, bazaProdukcji, bazaMagazyn, bazaKadry, typ, idObiektu, tenUzytkownik, czas);
+        }
+
+        /// <summary>
         /// This works like the other overload, but checks and stamps the lock with innyGuid, so
         /// another session's locks can be taken or tested.
         /// </summary>
@@ -538,7 +558,7 @@ namespace adBazaProdukcja.Encje
                 return false;
         }
 
-        public static bool ZdejmijBlokade(BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, TypObiektu typ, int idObiektu, Uzytkownik tenUzytkownik)
+        public static bool ZdejmijBlokade(BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, TypObiektu typ, int idObiektu, Uzytkownik tenUzytkownik = null)
         {
             Blokada[] blokady;
 

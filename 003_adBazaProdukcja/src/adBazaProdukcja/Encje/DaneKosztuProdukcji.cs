@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 
 using adBaza;
+using adWspolne;
 
 using tordeTo;
 using tordeTo.Encje;

@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 
 using adBaza;
+using adWspolne;
 
 using tordeTo;
 using tordeTo.Encje;

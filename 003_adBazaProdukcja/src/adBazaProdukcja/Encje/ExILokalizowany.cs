@@ -1,11 +1,7 @@
 using tordeTo.Encje;
-using tordeTo.ValueObjects;
 using soldeRio.Encje;
 using dordaVio.Encje;
 using adWspolne;
-using adWspolne.Helpers;
-using adWspolne.ValueObjects;
-using MontazystaZalneTec.Encje;
 
 namespace adBazaProdukcja.Encje
 {

@@ -1,4 +1,3 @@
-using adWspolne.Extensions;
 
 namespace adBazaProdukcja.Encje
 {

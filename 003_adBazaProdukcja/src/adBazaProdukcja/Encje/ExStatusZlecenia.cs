@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using adBaza;
 using adLicencja;
 using adWspolne;
-using adBazaProdukcja.Moduly.Zlecenie.Encje;
-using adBazaProdukcja.Moduly.Zlecenie.EncjeElastyczne;
 using System.Data.Common;
 using tordeTo.Encje;
 

@@ -6,6 +6,14 @@ namespace adBazaProdukcja.Encje
     public enum FlagaUwonieniaPrzydzialu
     {
         NormalnyTryb=0,
-        UwolnionyZKolejki=1
+        UwolnionyZKolejki=1,
+
+        /// <summary>
+        /// Other names the callers use for the same two states.
+        /// </summary>
+        Brak=NormalnyTryb,
+        Ręcznie_Zablokowany=NormalnyTryb,
+        Uwolniony=UwolnionyZKolejki,
+        Ręcznie_Uwolniony=UwolnionyZKolejki
     }
 }

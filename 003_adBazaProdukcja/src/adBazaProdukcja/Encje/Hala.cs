@@ -5,7 +5,6 @@ using tordeTo;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
-using adBazaProdukcja.Interfejsy;
 using System.Data;
 using tordeTo.Encje;
 

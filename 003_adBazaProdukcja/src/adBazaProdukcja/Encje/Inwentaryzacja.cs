@@ -722,7 +722,7 @@ namespace adBazaProdukcja.Encje
         /// <param name="bazaKadry">Instancja bazy kadrowej jeżeli nie ma to ma być null</param>
         /// <param name="id">Id wyszukiwanego obiektu</param>
         /// <param name="wczytywanie_kaskadowe">Określa czy mają zostać wczytane encje powiązane</param> 
-        public static bool Wczytaj(out Inwentaryzacja encja, BazaProdukcji bazaProdukcji, tordeTo.IBazaERP bazaMagazyn, tordeTo.IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe)
+        public static bool Wczytaj(out Inwentaryzacja encja, BazaProdukcji bazaProdukcji, tordeTo.IBazaERP bazaMagazyn, tordeTo.IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe = false)
         {
             try
             {

@@ -1,7 +1,6 @@
 using adBaza;
 using tordeTo;
 using tordeTo.Encje;
-using adBazaProdukcji.Interfejsy;
 using adWspolne;
 using System;
 using System.Collections.Generic;

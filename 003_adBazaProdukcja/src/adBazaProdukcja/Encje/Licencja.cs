@@ -4,9 +4,7 @@ using System.Data;
 using System.Linq;
 using adBaza;
 using adWspolne;
-using adBazaProdukcji.Interfejsy;
 using System.Data.SqlClient;
-using AlvaVikDevExpress.Kontrolki;
 using tordeTo;
 
 namespace adBazaProdukcja.Encje

@@ -422,7 +422,7 @@ namespace adBazaProdukcja.Encje
         /// exception give false with a null entity. The cascading flag changes nothing, and no
         /// buffer is set on the result.
         /// </summary>
-        public static Boolean Wczytaj(out LokalizacjaWMS encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, Int32 id, Boolean wczytywanie_kaskadowe)
+        public static Boolean Wczytaj(out LokalizacjaWMS encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, Int32 id, Boolean wczytywanie_kaskadowe = false)
         {
             try
             {

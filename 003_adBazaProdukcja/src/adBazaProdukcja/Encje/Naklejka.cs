@@ -8,7 +8,6 @@ namespace adBazaProdukcja.Encje
     using System.Data;
     using tordeTo;
     using tordeTo.Encje;
-    using adBazaProdukcja.WMS;
     using adWspolne;
 
     /// <summary>
@@ -627,7 +626,7 @@ namespace adBazaProdukcja.Encje
                             string error;
                             // The movement is always looked up as an incoming warehouse movement,
                             // using the Id stored for this label.
-                            bazaMagazyn.DokMagRuchy.PobierzRuch(out dokMagRuch, out error, DokMagRuch_Id, RodzajDokMagRuchuERP.MagazynowePrzychodowe);
+                            bazaMagazyn.DokMagRuchy.PobierzRuch(out dokMagRuch, out error, DokMagRuch_Id, RodzajDokMagRuchuERP.Przychod);
                         }
                         else dokMagRuch = Buffor.GetDokMagRuchPrzychodoweGT(DokMagRuch_Id);
                         return dokMagRuch;

@@ -1,7 +1,6 @@
 using adBaza;
 using tordeTo;
 using tordeTo.Encje;
-using adBazaProdukcja.Encje.WMS;
 using adKontrolki.GridScheme;
 using adWspolne;
 using System;
@@ -597,7 +596,7 @@ namespace adBazaProdukcja.Encje
                     if (DokMagRuch_Id != 0)
                     {
                         if (Buffor == null)
-                            bazaMagazyn.DokMagRuchy.PobierzRuch(out dokMagRuch, out string _, DokMagRuch_Id, RodzajDokMagRuchuERP.RuchPrzychodowy);
+                            bazaMagazyn.DokMagRuchy.PobierzRuch(out dokMagRuch, out string _, DokMagRuch_Id, RodzajDokMagRuchuERP.Przychod);
                         else
                             dokMagRuch = Buffor.GetDokMagRuchPrzychodoweGT(DokMagRuch_Id);
 
@@ -792,7 +791,7 @@ namespace adBazaProdukcja.Encje
         /// serie set, the figure comes from the series stock instead of Ilosc, except for output
         /// pallets whose production is missing or still awaiting acceptance.
         /// </summary>
-        public decimal IloscPozostalaBezDokNULL(bool serie, int? magId)
+        public decimal IloscPozostalaBezDokNULL(bool serie, int? magId = null)
         {
             if (!serie)
             {

@@ -182,7 +182,7 @@ namespace adBazaProdukcja.Encje
             {
                 if (this.Format.Contains("."))
                 {
-                    string tmp = this.Format.Substring(this.Format.Split(".")[0].Length + 1).Trim();
+                    string tmp = this.Format.Substring(this.Format.Split('.')[0].Length + 1).Trim();
                     int t = 0;
                     for (int i = 0; i < tmp.Length; i++)
                     {
@@ -212,7 +212,7 @@ namespace adBazaProdukcja.Encje
                     // Skips the integer part, the dot and the counted zeros. For "0.00 X" the
                     // start is 1 + 1 + 2 = 4, leaving " X", which trims to "X". Backslash escapes
                     // are dropped, so "0.00 \%" gives "%".
-                    string tmp = this.Format.Substring(this.Format.Split(".")[0].Length + 1 + this.MiejscPoPrzecinku()).Trim();
+                    string tmp = this.Format.Substring(this.Format.Split('.')[0].Length + 1 + this.MiejscPoPrzecinku()).Trim();
                     return tmp.Replace(@"\", "");
                 }
                 else

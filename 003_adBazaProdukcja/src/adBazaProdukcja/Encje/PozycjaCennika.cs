@@ -220,7 +220,7 @@ namespace adBazaProdukcja.Encje
                 // Every C_ text indexes Kalkulatory with WybranyKalkulator. Both must be set and
                 // the index must lie in 0–4, or the getter throws.
                 Kalkulator k = Kalkulatory[WybranyKalkulator];
-                if (Rodzaj != RodzajTowaruERP.Praca) return string.Format("{0:# ##0.000}", k.Ilosc) + Jm;
+                if (Rodzaj != RodzajTowaruERP.Usluga) return string.Format("{0:# ##0.000}", k.Ilosc) + Jm;
                 else return new TimeSpan(0, (int)k.Ilosc, 0).NaString();
             }
         }
@@ -238,7 +238,7 @@ namespace adBazaProdukcja.Encje
                 Kalkulator k = Kalkulatory[WybranyKalkulator];
                 // Labour quantities are minutes and CenaSztuka is an hourly rate, so value =
                 // minutes / 60 * rate. For example, 90 min at 20 gives 30.00 zł.
-                if (Rodzaj != RodzajTowaruERP.Praca) return string.Format("{0:# ##0.00}", k.Ilosc * k.CenaSztuka) + " zł";
+                if (Rodzaj != RodzajTowaruERP.Usluga) return string.Format("{0:# ##0.00}", k.Ilosc * k.CenaSztuka) + " zł";
                 else return string.Format("{0:# ##0.00}", k.Ilosc / 60 * k.CenaSztuka) + " zł";
             }
         }
@@ -253,7 +253,7 @@ namespace adBazaProdukcja.Encje
             {
                 Kalkulator k = Kalkulatory[WybranyKalkulator];
                 if (k.Ilosc == 0 || k.CenaSztuka == 0) return "0.00%";
-                else if (Rodzaj != RodzajTowaruERP.Praca) return string.Format("{0:# ##0.00}", (k.Cena / (k.Ilosc * k.CenaSztuka) - 1) * 100) + "%";
+                else if (Rodzaj != RodzajTowaruERP.Usluga) return string.Format("{0:# ##0.00}", (k.Cena / (k.Ilosc * k.CenaSztuka) - 1) * 100) + "%";
                 else return string.Format("{0:# ##0.00}", (k.Cena / (k.Ilosc / 60 * k.CenaSztuka) - 1) * 100) + "%";
             }
         }
@@ -295,7 +295,7 @@ namespace adBazaProdukcja.Encje
             {
                 Kalkulator k = Kalkulatory[WybranyKalkulator];
                 if (k.CenaSztuka == 0 || k.Ilosc == 0) return "0.00%";
-                else if (Rodzaj != RodzajTowaruERP.Praca) return string.Format("{0:# ##0.00}", (k.CenaOstateczna / (k.Ilosc * k.CenaSztuka) - 1) * 100) + "%";
+                else if (Rodzaj != RodzajTowaruERP.Usluga) return string.Format("{0:# ##0.00}", (k.CenaOstateczna / (k.Ilosc * k.CenaSztuka) - 1) * 100) + "%";
                 else return string.Format("{0:# ##0.00}", (k.CenaOstateczna / (k.Ilosc / 60 * k.CenaSztuka) - 1) * 100) + "%";
             }
         }
@@ -736,7 +736,7 @@ namespace adBazaProdukcja.Encje
                 }
                 return wynik;
             }
-            if (Rodzaj == RodzajTowaruERP.Praca)
+            if (Rodzaj == RodzajTowaruERP.Usluga)
             {
                 Dictionary<string, decimal> wynik = new Dictionary<string, decimal>();
                 // A Praca line contributes its selected calculator's final price. For the labour
@@ -778,7 +778,7 @@ namespace adBazaProdukcja.Encje
             decimal cena;
             cena = default(decimal);
             // Towar
-            if (Rodzaj == RodzajTowaruERP.StandardowyTowar || Rodzaj == RodzajTowaruERP.Materiał)
+            if (Rodzaj == RodzajTowaruERP.Towar)
             {
                 int[] id_doks;
                 // Only goods and materials are priced from documents. Every other kind is treated
@@ -896,7 +896,7 @@ namespace adBazaProdukcja.Encje
                 Ilosc = 15,
                 Nazwa = "Koszty pracy",
                 Opis = "Koszty pracy wytworzenia produktu",
-                Rodzaj = RodzajTowaruERP.Praca,
+                Rodzaj = RodzajTowaruERP.Usluga,
                 PodPozycje = new List<PozycjaCennika>(),
                 Symbol = "PRACA",
                 Jm = "h",
@@ -942,7 +942,7 @@ namespace adBazaProdukcja.Encje
                 Ilosc = 15,
                 Nazwa = "Koszty stałe",
                 Opis = "Koszty stałe wytworzenia produktu",
-                Rodzaj = RodzajTowaruERP.Praca,
+                Rodzaj = RodzajTowaruERP.Usluga,
                 PodPozycje = new List<PozycjaCennika>(),
                 Symbol = "KOSZTY",
                 Jm = "h",

@@ -364,7 +364,7 @@ namespace adBazaProdukcja.Encje
                         WHERE " + whereStanowisko_Id + " AND " + whereRodzaj + @" AND r.Status = @Status AND " + warunekDat, new SqlParameter[]{
 			                new SqlParameter("@Stanowisko_Id", stanowisko == null ? 0 : stanowisko.Id),
 			                new SqlParameter("@Rodzaj", (int)(!rodzaj.HasValue ? RodzajRuchNaStanowisko.Ogolny : rodzaj.Value)),
-			                new SqlParameter("@Status", (int)StatusRuchNaStanowisko.Potwierdzony)
+			                new SqlParameter("@Status", (int)StatusRuchuNaStanowisko.Zaakceptowane)
                 }, parametry, 5))
                 {
                     if (dt != null)

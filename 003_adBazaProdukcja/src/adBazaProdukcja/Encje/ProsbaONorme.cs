@@ -438,7 +438,7 @@ namespace adBazaProdukcja.Encje
         /// Single-goods variant; every loaded entity gets the given buffer so its lazy lookups go
         /// through it.
         /// </summary>
-        public static bool Wczytaj_WgIdTwRodzaj(out ProsbaONorme[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int idTw, RodzajProsby rodzaj, _Buffor buffor)
+        public static bool Wczytaj_WgIdTwRodzaj(out ProsbaONorme[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int idTw, RodzajProsby rodzaj, _Buffor buffor = null)
         {
             try
             {

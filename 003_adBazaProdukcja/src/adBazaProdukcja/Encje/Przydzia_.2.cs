@@ -42,7 +42,7 @@ namespace adBazaProdukcja.Encje
             {
                 // Service and non-stock components are skipped because they never pass through
                 // warehouse movements.
-                foreach (var skl in tw.Skladniki(p.NormaProdukcji, p.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.TowarUsługowy && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.TowarNiemagazynowy))
+                foreach (var skl in tw.Skladniki(p.NormaProdukcji, p.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Oplata))
                 {
 
                     // A cechamMasoweId of 0 turns this filter off. Otherwise a component carrying

@@ -5,7 +5,6 @@ using System.Linq;
 using adBaza;
 using tordeTo;
 using adWspolne;
-using DevExpress.XtraTreeList.TreeList;
 
 namespace adBazaProdukcja.Encje
 {
@@ -334,7 +333,7 @@ namespace adBazaProdukcja.Encje
         /// yields nothing, when the id matches anything but exactly one row, or when an exception
         /// is thrown.
         /// </summary>
-        public static bool Wczytaj(out Przydział encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe)
+        public static bool Wczytaj(out Przydział encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe = false)
         {
             try
             {

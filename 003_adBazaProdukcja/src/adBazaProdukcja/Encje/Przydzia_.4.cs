@@ -1,11 +1,6 @@
 using adBaza;
-using adBaza.NX;
 using tordeTo;
-using adBazaGT;
-using adBazaGT.GT;
-using adBazaProdukcja.Kontrolki;
 using adWspolne;
-using adWspolne.Drukuj;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using System;
@@ -205,6 +200,65 @@ namespace adBazaProdukcja.Encje
                         foreach (DataRow row in wynik.Rows)
                         {
                             Przydział encja = Przydział.EncjaZRow(row, bazaProdukcji, bazaMagazyn, bazaKadry, "");
+                            lista.Add(encja);
+                        }
+                        encje = lista.ToArray();
+                        return true;
+                    }
+                    else
+                    {
+                        encje = null;
+                        return false;
+                    }
+                }
+            }
+            catch
+            {
+                encje = null;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Loads the assignments with the given Ids (Wczytaj_WgIds) or of the given order items
+        /// (Wczytaj_WgIdsPozycji) in one query, each with the given cache. The Ids go in as one
+        /// parameter, a comma-separated list; an empty list gives an empty array without a query.
+        /// </summary>
+        public static bool Wczytaj_WgIds(out Przydział[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor, int[] ids)
+        {
+            return Wczytaj_WgListyIds(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, ids, @"
+                        SELECT *
+                        FROM _produkcjaGT_Przydzial
+                        WHERE CHARINDEX(',' + CAST(Id AS NVARCHAR(12)) + ',', @ids) > 0");
+        }
+
+        public static bool Wczytaj_WgIdsPozycji(out Przydział[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor, int[] idsPozycji)
+        {
+            return Wczytaj_WgListyIds(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, idsPozycji, @"
+                        SELECT *
+                        FROM _produkcjaGT_Przydzial
+                        WHERE CHARINDEX(',' + CAST(PozycjaZlecenia_Id AS NVARCHAR(12)) + ',', @ids) > 0");
+        }
+
+        private static bool Wczytaj_WgListyIds(out Przydział[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor, int[] ids, string sql)
+        {
+            try
+            {
+                if (ids.Length == 0)
+                {
+                    encje = new Przydział[0];
+                    return true;
+                }
+                using (DataTable wynik = bazaProdukcji.Baza.Zapytanie(sql, new System.Data.SqlClient.SqlParameter[] {
+                    new System.Data.SqlClient.SqlParameter("@ids", "," + string.Join(",", ids.Distinct()) + ",") }, 10))
+                {
+                    if (wynik != null)
+                    {
+                        List<Przydział> lista = new List<Przydział>();
+                        foreach (DataRow row in wynik.Rows)
+                        {
+                            Przydział encja = Przydział.EncjaZRow(row, bazaProdukcji, bazaMagazyn, bazaKadry, "");
+                            encja.Buffor = buffor;
                             lista.Add(encja);
                         }
                         encje = lista.ToArray();

@@ -1,6 +1,5 @@
 using tordeTo;
 using tordeTo.Encje;
-using adBazaProdukcja.Kontrolki;
 using adWspolne;
 using System;
 using System.Collections.Generic;

@@ -3,13 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 
-using adERP.Helpers;
-using adERP.XtraFormSerializer.Modelowe;
-using adERP.XtraFormSerializer.Tabele;
-using adERP.XtraFormSerializer.Tabele.Parametry;
-using adKontrolki.Helpers;
-using adKontrolki.Wybieraki;
-using adWspolne.Helpers;
 
 
 using tordeTo.Encje;
@@ -382,8 +375,8 @@ namespace adBazaProdukcja.Encje
             {
                 if (skladnik.SkladnikKompletu == null) continue;
                 if (
-                    skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarMagazynowy ||
-                    skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarZlozony ||
+                    skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar ||
+                    skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet ||
                     skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usluga
                     )
                 DodajBrakSurowcowy(brakiSurowcow, cechaMasowaId, idMagazynu, kodyDostaw, skladnik.SkladnikKompletu, 1 * skladnik.Ilosc / PozycjaZlecenia.TowarGT.PrzelicznikJm * skladnik.SkladnikKompletu.PrzelicznikJm, kodUniwersalny, masoweNeutralne, false, false, false, null, idMagazynu2, ignorujStanyMasowe);
@@ -394,8 +387,8 @@ namespace adBazaProdukcja.Encje
                 {
                     if (odrz.TowarGT == null) continue;
                     if (
-                        odrz.TowarGT.Rodzaj == RodzajTowaruERP.TowarMagazynowy ||
-                        odrz.TowarGT.Rodzaj == RodzajTowaruERP.TowarZlozony ||
+                        odrz.TowarGT.Rodzaj == RodzajTowaruERP.Towar ||
+                        odrz.TowarGT.Rodzaj == RodzajTowaruERP.Komplet ||
                         odrz.TowarGT.Rodzaj == RodzajTowaruERP.Usluga
                         )
                     {
@@ -404,11 +397,11 @@ namespace adBazaProdukcja.Encje
                         // goods Id and key.
                         DodajBrakSurowcowy(brakiSurowcow, cechaMasowaId, idMagazynu, kodyDostaw, odrz.TowarGT, 0, kodUniwersalny, masoweNeutralne, false, false, false, null, idMagazynu2, ignorujStanyMasowe);
                         // Stock goods are keyed by delivery code only when delivery codes are in
-                        // use. Everything else is keyed with an empty Info.
-                        if (odrz.TowarGT.Rodzaj == RodzajTowaruERP.TowarMagazynowy && kodyDostaw)
-                            brakiSurowcow.SingleOrDefault(br => br.TowarGTUproszczony.Id == odrz.TowarGT.Id && br.Info == odrz.KodDostawy).PotrzebaSzt += odrz.Ilosc;
+                        // use. Everything else is keyed with an empty KodDostawy.
+                        if (odrz.TowarGT.Rodzaj == RodzajTowaruERP.Towar && kodyDostaw)
+                            brakiSurowcow.SingleOrDefault(br => br.Towar.Id == odrz.TowarGT.Id && br.KodDostawy == odrz.KodDostawy).PotrzebaSzt += odrz.Ilosc;
                         else
-                            brakiSurowcow.SingleOrDefault(br => br.TowarGTUproszczony.Id == odrz.TowarGT.Id && br.Info == "").PotrzebaSzt += odrz.Ilosc;
+                            brakiSurowcow.SingleOrDefault(br => br.Towar.Id == odrz.TowarGT.Id && br.KodDostawy == "").PotrzebaSzt += odrz.Ilosc;
                     }
                 }
             }
@@ -422,18 +415,18 @@ namespace adBazaProdukcja.Encje
                     {
                         if (sur.TowarGT == null) continue;
                         if (
-                            sur.TowarGT.Rodzaj == RodzajTowaruERP.TowarMagazynowy ||
-                            sur.TowarGT.Rodzaj == RodzajTowaruERP.TowarZlozony ||
+                            sur.TowarGT.Rodzaj == RodzajTowaruERP.Towar ||
+                            sur.TowarGT.Rodzaj == RodzajTowaruERP.Komplet ||
                             sur.TowarGT.Rodzaj == RodzajTowaruERP.Usluga
                             )
                         {
                             // Same pattern as for rejects: register with zero, then add the
                             // reported amount to the matching entry.
                             DodajBrakSurowcowy(brakiSurowcow, cechaMasowaId, idMagazynu, kodyDostaw, sur.TowarGT, 0, kodUniwersalny, masoweNeutralne, false, false, false, null, idMagazynu2, ignorujStanyMasowe);
-                            if (sur.TowarGT.Rodzaj == RodzajTowaruERP.TowarMagazynowy && kodyDostaw)
-                                brakiSurowcow.SingleOrDefault(br => br.TowarGTUproszczony.Id == sur.TowarGT.Id && br.Info == sur.KodDostawy).PotrzebaSzt += sur.Ilosc;
+                            if (sur.TowarGT.Rodzaj == RodzajTowaruERP.Towar && kodyDostaw)
+                                brakiSurowcow.SingleOrDefault(br => br.Towar.Id == sur.TowarGT.Id && br.KodDostawy == sur.KodDostawy).PotrzebaSzt += sur.Ilosc;
                             else
-                                brakiSurowcow.SingleOrDefault(br => br.TowarGTUproszczony.Id == sur.TowarGT.Id && br.Info == "").PotrzebaSzt += sur.Ilosc;
+                                brakiSurowcow.SingleOrDefault(br => br.Towar.Id == sur.TowarGT.Id && br.KodDostawy == "").PotrzebaSzt += sur.Ilosc;
                         }
                     }
                 }
@@ -447,24 +440,24 @@ namespace adBazaProdukcja.Encje
                     {
                         if (skladnik.SkladnikKompletu == null) continue;
                         if (
-                            skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarMagazynowy ||
-                            skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarZlozony ||
+                            skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar ||
+                            skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet ||
                             skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usluga
                             )
                         {
                             // A component carrying the pallet feature is covered by the listed
                             // pallets instead of by the recipe amount. This applies only when
                             // pallet counting is on.
-                            if (liczPaletyNieKomplet && skladnik.SkladnikKompletu.Cechy.Any(c => c.CechaId == cechaPaletowaId))
+                            if (liczPaletyNieKomplet && skladnik.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == cechaPaletowaId))
                             {
                                 // Only pallets whose delivery code starts with the product's
                                 // barcode belong to this product.
-                                foreach (OdrzutProdukcji pal in palety.Where(p => p.KodDostawy.StartsWith(PozycjaZlecenia.TowarGT.KodKreskowy)))
+                                foreach (OdrzutProdukcji pal in palety.Where(p => p.KodDostawy.StartsWith(PozycjaZlecenia.TowarGT.PodstKodKresk)))
                                 {
                                     if (pal.TowarGT == null) continue;
                                     if (
-                                        pal.TowarGT.Rodzaj == RodzajTowaruERP.TowarMagazynowy ||
-                                        pal.TowarGT.Rodzaj == RodzajTowaruERP.TowarZlozony ||
+                                        pal.TowarGT.Rodzaj == RodzajTowaruERP.Towar ||
+                                        pal.TowarGT.Rodzaj == RodzajTowaruERP.Komplet ||
                                         pal.TowarGT.Rodzaj == RodzajTowaruERP.Usluga
                                         )
                                     {
@@ -472,7 +465,7 @@ namespace adBazaProdukcja.Encje
                                         // whatever kodyDostaw says, so the entry is keyed by the
                                         // pallet's own code.
                                         DodajBrakSurowcowy(brakiSurowcow, cechaMasowaId, idMagazynu, true, pal.TowarGT, 0, kodUniwersalny, masoweNeutralne, false, false, true, pal.KodDostawy, idMagazynu2, ignorujStanyMasowe);
-                                        brakiSurowcow.SingleOrDefault(br => br.TowarGTUproszczony.Id == pal.TowarGT.Id && br.Info == pal.KodDostawy).PotrzebaSzt += pal.Ilosc;
+                                        brakiSurowcow.SingleOrDefault(br => br.Towar.Id == pal.TowarGT.Id && br.KodDostawy == pal.KodDostawy).PotrzebaSzt += pal.Ilosc;
                                     }
                                 }
                             }
@@ -482,12 +475,12 @@ namespace adBazaProdukcja.Encje
                                 // amount. For example, 50 units at 2 per unit with converters 1
                                 // and 1000 gives 100000.
                                 DodajBrakSurowcowy(brakiSurowcow, cechaMasowaId, idMagazynu, kodyDostaw, skladnik.SkladnikKompletu, 1 * skladnik.Ilosc / PozycjaZlecenia.TowarGT.PrzelicznikJm *skladnik.SkladnikKompletu.PrzelicznikJm, kodUniwersalny, masoweNeutralne, false, false, false, null, idMagazynu2, ignorujStanyMasowe);
-                                // Both branches add to the entry with an empty Info key, whether
+                                // Both branches add to the entry with an empty KodDostawy key, whether
                                 // or not delivery codes are in use.
-                                if (skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarMagazynowy && kodyDostaw)
-                                    brakiSurowcow.SingleOrDefault(br => br.TowarGTUproszczony.Id == skladnik.SkladnikKompletu.Id && br.Info == "").PotrzebaSzt += iloscSprawdzana * skladnik.Ilosc / PozycjaZlecenia.TowarGT.PrzelicznikJm * skladnik.SkladnikKompletu.PrzelicznikJm;
+                                if (skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && kodyDostaw)
+                                    brakiSurowcow.SingleOrDefault(br => br.Towar.Id == skladnik.SkladnikKompletu.Id && br.KodDostawy == "").PotrzebaSzt += iloscSprawdzana * skladnik.Ilosc / PozycjaZlecenia.TowarGT.PrzelicznikJm * skladnik.SkladnikKompletu.PrzelicznikJm;
                                 else
-                                    brakiSurowcow.SingleOrDefault(br => br.TowarGTUproszczony.Id == skladnik.SkladnikKompletu.Id && br.Info == "").PotrzebaSzt += iloscSprawdzana * skladnik.Ilosc / PozycjaZlecenia.TowarGT.PrzelicznikJm * skladnik.SkladnikKompletu.PrzelicznikJm;
+                                    brakiSurowcow.SingleOrDefault(br => br.Towar.Id == skladnik.SkladnikKompletu.Id && br.KodDostawy == "").PotrzebaSzt += iloscSprawdzana * skladnik.Ilosc / PozycjaZlecenia.TowarGT.PrzelicznikJm * skladnik.SkladnikKompletu.PrzelicznikJm;
                             }
                         }
                     }
@@ -495,11 +488,11 @@ namespace adBazaProdukcja.Encje
             }
             // Only stock-kept goods are compared with stock. Composite goods and services are
             // dropped here even though they were registered above.
-            brakiSurowcow = brakiSurowcow.Where(bs => bs.TowarGTUproszczony.Rodzaj == RodzajTowaruERP.TowarMagazynowy).ToList();
+            brakiSurowcow = brakiSurowcow.Where(bs => bs.Towar.Rodzaj == RodzajTowaruERP.Towar).ToList();
             wyniki = brakiSurowcow.ToArray();
             // Equal need and stock counts as covered. Only a need strictly above stock is a
             // shortage.
-            if (brakiSurowcow.Count(w => w.PotrzebaSzt > w.StanMagazynowy) == 0)
+            if (brakiSurowcow.Count(w => w.PotrzebaSzt > w.NaStanieSzt) == 0)
                 return true;
             else
                 return false;

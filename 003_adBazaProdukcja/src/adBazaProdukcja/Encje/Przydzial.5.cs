@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Data = adDataBaza.Data;
-using Debug = adDataBaza.Debug;
 
 using DevExpress.XtraTreeList.Nodes;
 
@@ -281,7 +279,7 @@ namespace adBazaProdukcja.Encje
                                 // The kit branch (with delivery codes) and the tray branch add the
                                 // same amounts. The only thing the split decides is which branch a
                                 // future change would go into.
-                                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarSkompletowany && kodyDostaw /*A1.2 partonie*/ )
+                                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet && kodyDostaw /*A1.2 partonie*/ )
                                 {
                                     // Need for the whole assignment is its quantity times the
                                     // per-unit amount. Example: 10 * 4 / 2 * 1 = 20.
@@ -427,7 +425,7 @@ namespace adBazaProdukcja.Encje
                                     , decimal.One * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
                                     , kodUniwersalny, masoweNeutralne, true, laczPary);
 
-                                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarSkompletowany && kodyDostaw /*A1.2 partonie*/ )
+                                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet && kodyDostaw /*A1.2 partonie*/ )
                                 {
                                     brakiM3_2.SingleOrDefault(x=> x.Towar == skl.SkladnikKompletu).PotrzebaSzt += (prz.Ilosc * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm);
                                     if(laczPary && prz.Sparowany != null)
@@ -552,7 +550,7 @@ namespace adBazaProdukcja.Encje
                                     , decimal.One * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
                                     , kodUniwersalny, masoweNeutralne, true, laczPary);
 
-                                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarSkompletowany && kodyDostaw /*A1.2 partonie*/ )
+                                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet && kodyDostaw /*A1.2 partonie*/ )
                                 {
                                     brakiunS4.SingleOrDefault(x=> x.Towar == skl.SkladnikKompletu).PotrzebaSzt += (prz.Ilosc * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm);
                                     if(laczPary && prz.Sparowany != null)
@@ -669,7 +667,7 @@ namespace adBazaProdukcja.Encje
                                     , decimal.One * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
                                     , kodUniwersalny, masoweNeutralne, true, laczPary);
 
-                                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarSkompletowany && kodyDostaw /*A1.2 partonie*/ )
+                                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet && kodyDostaw /*A1.2 partonie*/ )
                                 {
                                     brakiM3.SingleOrDefault(x=> x.Towar == skl.SkladnikKompletu).PotrzebaSzt += (prz.Ilosc * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm);
                                     if(laczPary && prz.Sparowany != null)
@@ -796,7 +794,7 @@ namespace adBazaProdukcja.Encje
                                         , decimal.One * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
                                         , kodUniwersalny, masoweNeutralne, true, laczPary);
 
-                                    if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarSkompletowany && kodyDostaw /*A1.2 partonie*/ )
+                                    if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet && kodyDostaw /*A1.2 partonie*/ )
                                     {
                                         brakiunS89.SingleOrDefault(x=> x.Towar == skl.SkladnikKompletu).PotrzebaSzt += (prz.Ilosc * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm);
                                         if(laczPary && prz.Sparowany != null)
@@ -917,7 +915,7 @@ namespace adBazaProdukcja.Encje
                                     , decimal.One * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
                                     , kodUniwersalny, masoweNeutralne, true, laczPary);
 
-                                    if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarSkompletowany && kodyDostaw /*A1.2 partonie*/ )
+                                    if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet && kodyDostaw /*A1.2 partonie*/ )
                                     {
                                         brakiunS10.SingleOrDefault(x=> x.Towar == skl.SkladnikKompletu).PotrzebaSzt += (prz.Ilosc * skl.Ilosc / prz.PozycjaZlecenia.TowarGT.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm);
                                         if(laczPary && prz.Sparowany != null)

@@ -8,7 +8,12 @@ namespace adBazaProdukcja.Encje
         Domyslnie=0,
         NaBrygade=1,
         Na1Stanowisko=2,
-        NiePrzydzialaj=100
+        NiePrzydzialaj=100,
+
+        /// <summary>
+        /// The name the callers use for "none set", which is the default.
+        /// </summary>
+        Brak=Domyslnie
         
     }
 }

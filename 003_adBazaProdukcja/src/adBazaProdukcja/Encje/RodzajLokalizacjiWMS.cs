@@ -10,7 +10,13 @@ namespace adBazaProdukcja.Encje
         Masowa = 1,
         InOut = 10,
         Jocker=20,
-        Zaginelo=30
+        Zaginelo=30,
+
+        /// <summary>
+        /// Other names the callers use for the location of items ("pod elementy", of the general kind).
+        /// </summary>
+        Pod_element=PodElementy,
+        Ogolny=PodElementy
         
     }
 }

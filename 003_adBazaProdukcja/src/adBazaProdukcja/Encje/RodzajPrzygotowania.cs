@@ -11,5 +11,11 @@ namespace adBazaProdukcja.Encje
         WymagaProste=3,
         WymagaBezMM=4,
         WymagaProsteBezMM=5,
+
+        /// <summary>
+        /// Other names the callers use: no preparation, and the preparation (drying) an old yes/no flag meant.
+        /// </summary>
+        Brak=NieWymaga,
+        Suszenie=Wymaga,
     }
 }

@@ -5,6 +5,7 @@ namespace adBazaProdukcja.Encje
     /// </summary>
     public enum RodzajRuchNaStanowisko
     {
+        Ogolny=0, // no particular kind: a filter over every kind
         RuchNaStanowisko=1,
         RuchZeStanowiska=2,
         RozchodzWewnetrzny=4

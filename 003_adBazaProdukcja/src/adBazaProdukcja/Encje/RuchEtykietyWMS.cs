@@ -5,7 +5,6 @@ using adBaza;
 using tordeTo;
 using adWspolne;
 using tordeTo.Encje;
-using adBazaProdukcja.Kontrolki;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 

@@ -1139,7 +1139,7 @@ namespace adBazaProdukcja.Encje
         /// Succeeds only when exactly one row matches. No row, a null table or an exception all
         /// give false with encja set to null. The result carries no Buffor.
         /// </summary>
-        static public bool Wczytaj(out Stanowisko encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe)
+        static public bool Wczytaj(out Stanowisko encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe = false)
         {
             try
             {

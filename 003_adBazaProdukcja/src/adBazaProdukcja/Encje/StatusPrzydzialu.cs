@@ -21,6 +21,21 @@ namespace adBazaProdukcja.Encje
         Akord_W_kolejce=11,
         Akord_W_toku=12,
         Akord_DoPrzygotowania=17,
-        Akord_PrzygotowaneCzesciowo=18
+        Akord_PrzygotowaneCzesciowo=18,
+
+        /// <summary>
+        /// Other names the callers use for the same states: an open assignment that needs preparation
+        /// (Przydzial, Wymagany...), one queued for work (DoWykonania, Niewymagany...), and a finished one.
+        /// </summary>
+        Przydzial=DoPrzygotowania,
+        PrzydzialWAK=Akord_DoPrzygotowania,
+        WymaganyKolejkowy=DoPrzygotowania,
+        Wymagany=Akord_DoPrzygotowania,
+        DoWykonania=W_kolejce,
+        Akord_DoWykonania=Akord_W_kolejce,
+        NiewymaganyKolejkowy=W_kolejce,
+        Niewymagany=Akord_W_kolejce,
+        Zakończony=Zakończone,
+        ZakończonyWAK=Zakończone
     }
 }

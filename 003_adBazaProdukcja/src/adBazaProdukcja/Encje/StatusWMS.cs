@@ -9,6 +9,11 @@ namespace adBazaProdukcja.Encje
         Aktywny=1,
         Masowy=4,
         Usunieta=5,
-        WydanieZewnetrzne=6
+        WydanieZewnetrzne=6,
+
+        /// <summary>
+        /// The name the callers use for a label not (yet) in the warehouse, the default.
+        /// </summary>
+        Brak=Nieaktywny
     }
 }

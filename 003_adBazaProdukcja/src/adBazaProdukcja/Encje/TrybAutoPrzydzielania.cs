@@ -9,6 +9,11 @@ namespace adBazaProdukcja.Encje
         NaKoniec=1,
         Na3miejsce=2,
         WedlugTerminu=3,
-        WedlugMaszyny=4
+        WedlugMaszyny=4,
+
+        /// <summary>
+        /// The name the callers use for "none set", which is the default.
+        /// </summary>
+        Brak=Domyslnie
     }
 }

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using adBaza;
 using adWspolne;
-using adBazaProdukcja.Moduly.Zlecenie.Encje;
 using tordeTo.Encje;
 
 namespace adBazaProdukcja.Encje

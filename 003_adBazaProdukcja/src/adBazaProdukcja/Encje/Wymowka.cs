@@ -133,7 +133,7 @@ namespace adBazaProdukcja.Encje
             }
         }
         
-        public static bool Wczytaj(out Wymówka encja, BazaProdukcji bazaProdukcji, int id, bool wczytywanie_kaskadowe)
+        public static bool Wczytaj(out Wymówka encja, BazaProdukcji bazaProdukcji, int id, bool wczytywanie_kaskadowe = false)
         {
             try
             {

@@ -6,10 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using adBaza;
 using adWspolne;
-using adBazaProdukcja.Moduly.Zlecenie.Encje;
 using tordeTo.Encje;
 using System.Data.Common;
-using adBazaProdukcja.Moduly.Zlecenie.EncjeElastyczne;
 
 namespace adBazaProdukcja.Encje
 {
@@ -142,7 +140,7 @@ namespace adBazaProdukcja.Encje
             {
                 // Only subcontracting receipts carry an original document number; other types keep
                 // it empty.
-                if (nrPelnyOryginalu == "" && this.Typ == TypDokumentuGT.PodwykonawstwoPZ && this.DokumentGT != null)
+                if (nrPelnyOryginalu == "" && this.Typ == TypDokumentuGT.PZ && this.DokumentGT != null)
                 {
                     nrPelnyOryginalu = this.DokumentGT.NrPelnyOryg;
                     // A blank original number is stored as a single space so it counts as loaded
@@ -294,10 +292,10 @@ namespace adBazaProdukcja.Encje
                         // this order are discarded; the four known types always get a list, even
                         // if empty.
                         zlecenie.Dokumenty = new Dictionary<TypDokumentuGT, List<ZlecenieDokument>>();
-                        zlecenie.Dokumenty.Add(TypDokumentuGT.PodwykonawstwoPZ, new List<ZlecenieDokument>());
-                        zlecenie.Dokumenty.Add(TypDokumentuGT.PodwykonawstwoWZWartosc, new List<ZlecenieDokument>());
-                        zlecenie.Dokumenty.Add(TypDokumentuGT.WydanieWewnetrzneRW, new List<ZlecenieDokument>());
-                        zlecenie.Dokumenty.Add(TypDokumentuGT.PrzyjecieWewnetrzneMMp, new List<ZlecenieDokument>());
+                        zlecenie.Dokumenty.Add(TypDokumentuGT.PZ, new List<ZlecenieDokument>());
+                        zlecenie.Dokumenty.Add(TypDokumentuGT.WZ, new List<ZlecenieDokument>());
+                        zlecenie.Dokumenty.Add(TypDokumentuGT.RW, new List<ZlecenieDokument>());
+                        zlecenie.Dokumenty.Add(TypDokumentuGT.MM, new List<ZlecenieDokument>());
 
                         foreach (DataRow r in dt.Rows)
                         {

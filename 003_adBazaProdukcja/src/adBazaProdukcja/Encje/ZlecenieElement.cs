@@ -1,10 +1,7 @@
 using adBaza;
-using adBaza.Wyjatki;
 using tordeTo;
 using tordeTo.Encje;
 using adWspolne;
-using adWspolne.Atrybuty;
-using adWspolne.Wyszukiwanie;
 using System;
 using System.Collections.Generic;
 using System.Data;

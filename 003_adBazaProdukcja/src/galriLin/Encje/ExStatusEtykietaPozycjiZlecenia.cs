@@ -1,6 +1,6 @@
 using System.Data.SqlClient;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     static public class ExStatusEtykietaPozycjiZlecenia
     {

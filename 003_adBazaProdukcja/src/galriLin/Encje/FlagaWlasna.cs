@@ -1,13 +1,13 @@
-using elriTec;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using adBaza;
 using tordeTo;
 using adWspolne;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// Custom marker (flag) kept in _produkcjaGT_FlagaWlasna. Id 0 marks a record not yet stored;

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using elriTec;
 using System.Data.SqlClient;
 using adWspolne;
+using adBaza;
 using tordeTo;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// Cost-norm group kept in _produkcjaGT_GrupaKosztuNormy. Id 0 means not yet stored.

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using tordeTo;
 using tordeTo.Encje;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     public class Kalkulator
     {
@@ -14,9 +14,9 @@ namespace galriLin.Encje
         public decimal CenaOstateczna { get; set; }
         public decimal C_Wartosc(RodzajTowaruERP rodzaj)
         {
-            // Usluga_kg quantities are minutes, priced per hour: 90 at 40 per hour gives (90 / 60)
+            // Usluga quantities are minutes, priced per hour: 90 at 40 per hour gives (90 / 60)
             // * 40 = 60. Every other kind is quantity times unit price.
-            if (rodzaj == RodzajTowaruERP.Usluga_kg) return (Ilosc / 60) * CenaSztuka;
+            if (rodzaj == RodzajTowaruERP.Usluga) return (Ilosc / 60) * CenaSztuka;
             else return Ilosc * CenaSztuka;
         }
 
@@ -25,7 +25,7 @@ namespace galriLin.Encje
             // Zero quantity or unit price returns 0 instead of dividing by a zero base value. The
             // result is a fraction: value 100 at price 125 gives 0.25.
             if (Ilosc == 0 || CenaSztuka == 0) return 0;
-            else if (rodzaj == RodzajTowaruERP.Usluga_kg) return (Cena / ((Ilosc / 60) * CenaSztuka)) - 1;
+            else if (rodzaj == RodzajTowaruERP.Usluga) return (Cena / ((Ilosc / 60) * CenaSztuka)) - 1;
             else return (Cena / (Ilosc * CenaSztuka)) - 1;
         }
 
@@ -42,7 +42,7 @@ namespace galriLin.Encje
             // Same base value and zero guard as C_Zysk, measured against the final price instead
             // of the price.
             if (CenaSztuka == 0 || Ilosc == 0) return 0;
-            else if (rodzaj == RodzajTowaruERP.Usluga_kg) return (CenaOstateczna / ((Ilosc / 60) * CenaSztuka)) - 1;
+            else if (rodzaj == RodzajTowaruERP.Usluga) return (CenaOstateczna / ((Ilosc / 60) * CenaSztuka)) - 1;
             else return (CenaOstateczna / (Ilosc * CenaSztuka)) - 1;
         }
 
@@ -52,7 +52,7 @@ namespace galriLin.Encje
 
         /// <summary>
         /// zysk and upust are multipliers: 10 * 3 * 1.2 gives price 36, then * 0.9 gives final
-        /// price 32.4. Usluga_kg minutes are not converted to hours here.
+        /// price 32.4. Usluga minutes are not converted to hours here.
         /// </summary>
         public Kalkulator(decimal cena_szt, decimal ilosc, decimal zysk, decimal upust)
         {

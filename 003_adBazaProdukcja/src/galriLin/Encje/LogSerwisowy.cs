@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using adBaza;
 using adKontrolki.GridScheme;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// One row of the technician log table. It holds the technician's id plus the connections
@@ -118,7 +118,7 @@ namespace galriLin.Encje
         /// <summary>
         /// The buffer is optional. Without it, each entry loads its own technician on demand.
         /// </summary>
-        public LogSerwisowy(BazaProdukcji _bazaProdukcji, tordeTo.IBazaERP _bazaMagazyn, tordeTo.IBazaERP _bazaKadry, _Buffor _buffor = null)
+        public LogSerwisowy(BazaProdukcji _bazaProdukcji, tordeTo.IBazaERP _bazaMagazyn = null, tordeTo.IBazaERP _bazaKadry = null, _Buffor _buffor = null)
         {
             Buffor = _buffor;
             bazaProdukcji = _bazaProdukcji;

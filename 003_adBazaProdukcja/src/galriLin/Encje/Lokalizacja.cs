@@ -6,7 +6,7 @@ using System.Linq;
 using System.Data.SqlClient;
 using adBaza;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     // Oddziały produkcyjne
     public class Lokalizacja
@@ -30,7 +30,7 @@ namespace galriLin.Encje
         /// <summary>
         /// The same database triple is handed on to the halls when they are loaded.
         /// </summary>
-        public Lokalizacja(BazaProdukcji _bazaProdukcji, tordeTo.IBazaERP _bazaMagazyn, tordeTo.IBazaERP _bazaKadry, _Buffor _buffor = null)
+        public Lokalizacja(BazaProdukcji _bazaProdukcji, tordeTo.IBazaERP _bazaMagazyn, tordeTo.IBazaERP _bazaKadry = null, _Buffor _buffor = null)
         {
             Buffor = _buffor;
             bazaProdukcji = _bazaProdukcji;

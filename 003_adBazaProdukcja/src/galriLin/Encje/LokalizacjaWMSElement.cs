@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Data;
 using adWspolne;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// Klasa reprezentująca konkretny element masowy lub znak serywnego w wybranej lokalizacji WMS

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using adWspolne;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     public class PolaWlasne
     {

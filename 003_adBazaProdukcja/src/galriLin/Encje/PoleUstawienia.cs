@@ -6,7 +6,7 @@ using adBaza;
 using tordeTo;
 using adWspolne;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     public class PoleUstawienia
     {

@@ -5,7 +5,7 @@ using adBaza;
 using adWspolne;
 using System.Data;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// Link row between a price-list item and a document in _produkcjaGT_PozycjaCennikaDokument. Id

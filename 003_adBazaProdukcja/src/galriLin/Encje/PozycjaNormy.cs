@@ -6,7 +6,7 @@ using adWspolne;
 using System.Data;
 using tordeTo;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// Step of a production norm in _produkcjaGT_PozycjaNormy. Id 0 means not saved yet.

@@ -7,7 +7,7 @@ using System.Data;
 using System.Linq;
 using SqlP = System.Data.SqlClient.SqlParameter;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// One assigned area of a production worker, stored as a row of _produkcjaGT_PracownikObszar;

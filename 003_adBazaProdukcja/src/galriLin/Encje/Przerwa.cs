@@ -1,19 +1,16 @@
-using galriLin.Encje.AtrybuToPolaBazy;
 using System;
 
 using adWspolne;
-using adWspolne.DevExpress;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using System.Data;
 using System.Data.SqlClient;
-using adKontrolki.Enums;
 using adKontrolki.GridScheme;
 using System.Collections.Generic;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// A worker's break: its start and end, the excuse, who edited or approved it, and notes from
@@ -857,7 +854,7 @@ namespace galriLin.Encje
         public override string ToString()
         {
             // base.ToString gives the type's full name, so Id 5 renders as "Id:5 -
-            // galriLin.Encje.Przerwa".
+            // adBazaProdukcja.Encje.Przerwa".
             return "Id:" + Id.ToString() + " - " + base.ToString();
         }
     }

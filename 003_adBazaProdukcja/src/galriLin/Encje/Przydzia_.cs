@@ -1,7 +1,7 @@
 using System;
 using DevExpress.XtraTreeList;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// przydział zlecenia na stanowisko

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using elriTec;
-using galriLin.Interfejsy;
 using System.Data.SqlClient;
+using adBaza;
+using adWspolne;
 using tordeTo;
-using galriLin.SluzbaKomunikacji;
-using tallaVan;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// Klasa reprezentująca tabele:

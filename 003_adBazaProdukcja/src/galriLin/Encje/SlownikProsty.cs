@@ -7,7 +7,7 @@ using adWspolne;
 using tordeTo;
 using System.Linq;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
 
     /// <summary>

@@ -7,7 +7,7 @@ using tordeTo;
 using System.Linq;
 using System.Data.SqlClient;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// Change log entry: records that an action was taken on an object of a given type, when it was

@@ -1,4 +1,4 @@
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
 	/// <summary>
 	/// Metody Przydzialu związane ze statusami Przydziałów

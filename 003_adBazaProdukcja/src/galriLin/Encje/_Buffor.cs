@@ -1,12 +1,12 @@
+using adWspolne;
 using tordeTo;
 using tordeTo.Encje;
 using melnoLia;
-using tallaVan;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace galriLin.Encje
+namespace adBazaProdukcja.Encje
 {
     /// <summary>
     /// Per-instance cache of production and ERP records keyed by id. Each Get method loads on a
