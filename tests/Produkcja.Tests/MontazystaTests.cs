@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using MontazystaZalneTec;
 using MontazystaZalneTec.Baza;
 using MontazystaZalneTec.Baza.Encje;
@@ -94,6 +97,71 @@ namespace Produkcja.Tests
             Assert.True(MontazGT.Wczytaj(out MontazGT zapisany, serwer.Baza.BazaGT, montaz.Id, false));
             Assert.Equal(2m, zapisany.IloscZmontowana);
             Assert.Equal(montaz.DokumentRW.Id, zapisany.DokumentRW_Id);
+        }
+
+        [Fact]
+        public void Demontaz_przyjmuje_skladniki_i_wydaje_komplet()
+        {
+            Assert.True(serwer.Montuj(out string err, out MontazGT montaz, 2m), err);
+
+            Assert.True(Montazysta.GT_Rozmontuj(out err, out DemontazGT demontaz, montaz, serwer.Subiekt, serwer.Baza.BazaGT, serwer.Operator,
+                "test", 1m, "", SerwerMontazysty.Magazyn, "", false, false), err);
+
+            // 1 of the 2 tables comes apart: 1 top, 4 legs and 16 screws back on the PW, 1 table out on the RW.
+            var pw = demontaz.DokumentPW.PozycjeDokumentu.GroupBy(p => p.Towar_Id).ToDictionary(g => g.Key, g => g.Sum(p => p.IloscMagazynowa));
+            Assert.Equal(1m, pw[SerwerMontazysty.Blat]);
+            Assert.Equal(4m, pw[SerwerMontazysty.Noga]);
+            Assert.Equal(16m, pw[SerwerMontazysty.Wkret]);
+            var rw = demontaz.DokumentRW.PozycjeDokumentu.Single();
+            Assert.Equal(SerwerMontazysty.Stol, rw.Towar_Id);
+            Assert.Equal(1m, rw.IloscMagazynowa);
+            Assert.True(MontazGT.Wczytaj(out MontazGT zapisany, serwer.Baza.BazaGT, montaz.Id, true));
+            Assert.Equal(1m, zapisany.Demontaze.Sum(d => d.IloscDemontowana));
+        }
+
+        /// <summary>
+        /// Navireo's part: the host logs in, hands the add-in its product-list module with STOL-01 selected and
+        /// presses the three buttons; each opens its window (closed here as soon as it shows).
+        /// </summary>
+        [Fact]
+        public void Dodatek_Navireo_otwiera_okna_swoich_przyciskow()
+        {
+            Assert.True(SferaCore.UruchomNavireo(out string err, out InsERT.Navireo navireo, SerwerMontazysty.Magazyn, serwer.Polaczenie("Subiekt"), serwer.Operator), err);
+            var towary = new InsERT.Grid();
+            towary.Zaznacz(towary.DodajWiersz(new Dictionary<string, object> { ["tw_Id"] = SerwerMontazysty.Stol, ["tw_Symbol"] = "STOL-01" }));
+            var dodatek = new MontazystaNavireo();
+            Assert.Equal(InsERT.LicencjaStatusEnum.errNieWykryto, dodatek.Inicjuj(new InsERT.Modul(navireo, towary)));
+
+            var okna = new List<string>();
+            var zegar = new System.Windows.Forms.Timer { Interval = 300 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().ToArray()) { okna.Add(f.GetType().Name + ": " + f.Text); f.Close(); }
+            };
+            // As the host's window loop does: a fault inside a window's message handling is reported, not thrown
+            // out of the loop (under Mono an unhandled one ends the open dialog).
+            ThreadExceptionEventHandler zglos = (s, e) => Console.WriteLine(e.Exception);
+            Application.ThreadException += zglos;
+            zegar.Start();
+            try
+            {
+                var przyciski = (IMontazystaNavireo)dodatek.Operacje();
+                przyciski.Montazownia();
+                przyciski.Montuj();
+                przyciski.PokazHistorieMontazy();
+            }
+            finally
+            {
+                zegar.Dispose();
+                Application.ThreadException -= zglos;
+                dodatek.ZwolnijZasoby();
+                Montazysta.JestesmyWNavireo = false;
+            }
+
+            Assert.Equal(3, okna.Count);
+            Assert.StartsWith("F_Montazownia", okna[0]);
+            Assert.StartsWith("F_Montaz:", okna[1]);
+            Assert.StartsWith("F_Montazownia: Historia montaży kompletu: STOL-01", okna[2]);
         }
 
         [Fact]

@@ -108,8 +108,9 @@ namespace adKontrolki.GridScheme
                 else
                     e.Graphics.DrawImage(Properties.Resources.arr2, new Rectangle(Math.Max(textWidth - 4 - textWidthRoznica, 1), Height - 26, 13, 21));
             }
-            // Text width plus 20 leaves room for the 13-pixel arrow; never below 1.
-            Width = Math.Max(textWidth + 20 - textWidthRoznica, 1);            
+            // Text width plus 20 leaves room for the 13-pixel arrow; never below 1. Set only when it
+            // changes, as setting the width repaints the label.
+            if (Width != Math.Max(textWidth + 20 - textWidthRoznica, 1)) Width = Math.Max(textWidth + 20 - textWidthRoznica, 1);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -117,7 +118,7 @@ namespace adKontrolki.GridScheme
             base.OnPaint(e);
 
             textWidth = (int)e.Graphics.MeasureString(this.Text, Font).Width;
-            Width = Math.Max(textWidth + 20 - textWidthRoznica, 1);               
+            if (Width != Math.Max(textWidth + 20 - textWidthRoznica, 1)) Width = Math.Max(textWidth + 20 - textWidthRoznica, 1);
         }
 
         protected override void OnTextChanged(EventArgs e)

@@ -130,8 +130,8 @@ namespace adKontrolki.Layout
             {
                 if (Error || this.Enabled)
                 {
-                    IntPtr hDC = GetWindowDC(this.Handle);
-                    using (Graphics g = Graphics.FromHdc(hDC))
+                    // user32's GetWindowDC exists only on Windows; elsewhere the border is drawn through the window itself.
+                    using (Graphics g = Environment.OSVersion.Platform == PlatformID.Win32NT ? Graphics.FromHdc(GetWindowDC(this.Handle)) : Graphics.FromHwnd(this.Handle))
                     {
                         if (this.Enabled) ControlPaint.DrawBorder(g, new Rectangle(0, 0,
                             this.Size.Width,

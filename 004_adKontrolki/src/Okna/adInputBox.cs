@@ -13,6 +13,7 @@ namespace adKontrolki.Okna
         private FlowLayoutPanel f_pola;
         private Button f_ok;
         private Button f_anuluj;
+        private FlowLayoutPanel f_przyciski;
 
         protected adInputBox()
         {
@@ -21,11 +22,9 @@ namespace adKontrolki.Okna
             MinimizeBox = false;
             MaximizeBox = false;
             ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
             f_pola = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Dock = DockStyle.Top, Padding = new Padding(10), WrapContents = false };
-            FlowLayoutPanel przyciski = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Dock = DockStyle.Bottom, Padding = new Padding(10, 0, 10, 10) };
+            FlowLayoutPanel przyciski = f_przyciski = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Dock = DockStyle.Bottom, Padding = new Padding(10, 0, 10, 10) };
             f_anuluj = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel, Size = new Size(100, 32) };
             f_ok = new Button { Text = "OK", Size = new Size(100, 32) };
             f_ok.Click += f_ok_Click;
@@ -55,6 +54,16 @@ namespace adKontrolki.Okna
                 f_pola.Controls.Add(new Label { Text = opis, AutoSize = true, MaximumSize = new Size(420, 0), Margin = new Padding(0, 6, 0, 2) });
             if (kontrolka.Width < 400) kontrolka.Width = 400;
             f_pola.Controls.Add(kontrolka);
+        }
+
+        /// <summary>
+        /// Dopasowuje rozmiar okna do pól i przycisków.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            Size pola = f_pola.GetPreferredSize(Size.Empty), przyciski = f_przyciski.GetPreferredSize(Size.Empty);
+            ClientSize = new Size(Math.Max(pola.Width, przyciski.Width), pola.Height + przyciski.Height);
+            base.OnLoad(e);
         }
 
         /// <summary>

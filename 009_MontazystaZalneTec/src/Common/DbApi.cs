@@ -213,7 +213,8 @@ namespace MontazystaZalneTec.Common
          
             if (baza != null && baza.Polaczenie != null)
             {
-                System.Data.OleDb.OleDbConnectionStringBuilder builder = new System.Data.OleDb.OleDbConnectionStringBuilder(baza.Polaczenie.ConnectionString);
+                // The OLE DB string is read through the general builder, which Mono also has (System.Data.OleDb it has not).
+                System.Data.Common.DbConnectionStringBuilder builder = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = baza.Polaczenie.ConnectionString };
                 SqlConnectionStringBuilder nbuilder = new SqlConnectionStringBuilder();
                 
                 object value = String.Empty;

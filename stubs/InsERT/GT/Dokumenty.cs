@@ -346,7 +346,7 @@ namespace InsERT
                 baza.Wstaw(c, t, "dok_MagRuch", new Dictionary<string, object>
                 {
                     ["mr_Id"] = baza.NastepneId(c, t, "dok_MagRuch", "mr_Id"), ["mr_DoId"] = w.Item1, ["mr_SeriaId"] = dostawa.Rows[0].Int("mr_SeriaId"), ["mr_PozId"] = p.Id,
-                    ["mr_TowId"] = p.TowarId, ["mr_MagId"] = magazyn, ["mr_Data"] = DataWystawienia, ["mr_Ilosc"] = -w.Item2, ["mr_Pozostalo"] = 0m, ["mr_Cena"] = cena
+                    ["mr_TowId"] = p.TowarId, ["mr_MagId"] = magazyn, ["mr_Data"] = DataWystawienia, ["mr_Ilosc"] = w.Item2, ["mr_Pozostalo"] = 0m, ["mr_Cena"] = cena
                 });
                 p.Koszt += Math.Round(cena * w.Item2, 2);
                 ZmienStan(c, t, p.TowarId, magazyn, -w.Item2);
@@ -369,16 +369,20 @@ namespace InsERT
             var baza = Sesja.Baza;
             baza.Transakcja((c, t) =>
             {
-                var ruchy = baza.Zapytanie(c, t, @"SELECT mr.mr_Id, mr.mr_DoId, mr.mr_TowId, mr.mr_MagId, mr.mr_Ilosc, mr.mr_Pozostalo FROM dok_MagRuch mr
+                // Ilości ruchów są dodatnie; wydanie to ruch pozycji rozchodowej (ob_Znak -1) w jej magazynie
+                // (przyjęcie przesunięcia leży w magazynie docelowym).
+                var ruchy = baza.Zapytanie(c, t, @"SELECT mr.mr_Id, mr.mr_DoId, mr.mr_TowId, mr.mr_MagId, mr.mr_Ilosc, mr.mr_Pozostalo,
+                    CASE WHEN ob.ob_Znak < 0 AND mr.mr_MagId = ob.ob_MagId THEN 1 ELSE 0 END AS Wydanie FROM dok_MagRuch mr
                     JOIN dok_Pozycja ob ON ob.ob_Id = mr.mr_PozId WHERE ob.ob_DokMagId = @id OR ob.ob_DokHanId = @id", BazaGT.P("@id", Identyfikator));
                 foreach (DataRow r in ruchy.Rows)
-                    if (r.Dec("mr_Ilosc") > 0 && r.Dec("mr_Pozostalo") < r.Dec("mr_Ilosc"))
+                    if (r.Int("Wydanie") == 0 && r.Dec("mr_Pozostalo") < r.Dec("mr_Ilosc"))
                         throw new InvalidOperationException("Dokument " + NumerPelny + " ma już rozchodowane dostawy.");
                 foreach (DataRow r in ruchy.Rows)
                 {
-                    if (r.Dec("mr_Ilosc") < 0 && r.Ma("mr_DoId"))
-                        baza.Wykonaj(c, t, "UPDATE dok_MagRuch SET mr_Pozostalo = mr_Pozostalo - @q WHERE mr_Id = @id", BazaGT.P("@q", r.Dec("mr_Ilosc")), BazaGT.P("@id", r.Int("mr_DoId")));
-                    ZmienStan(c, t, r.Int("mr_TowId"), r.Int("mr_MagId"), -r.Dec("mr_Ilosc"));
+                    var wydanie = r.Int("Wydanie") == 1;
+                    if (wydanie && r.Ma("mr_DoId"))
+                        baza.Wykonaj(c, t, "UPDATE dok_MagRuch SET mr_Pozostalo = mr_Pozostalo + @q WHERE mr_Id = @id", BazaGT.P("@q", r.Dec("mr_Ilosc")), BazaGT.P("@id", r.Int("mr_DoId")));
+                    ZmienStan(c, t, r.Int("mr_TowId"), r.Int("mr_MagId"), wydanie ? r.Dec("mr_Ilosc") : -r.Dec("mr_Ilosc"));
                     baza.Wykonaj(c, t, "DELETE FROM dok_MagRuch WHERE mr_Id = @id", BazaGT.P("@id", r.Int("mr_Id")));
                 }
                 baza.Wykonaj(c, t, "DELETE FROM dok_Pozycja WHERE ob_DokMagId = @id OR ob_DokHanId = @id", BazaGT.P("@id", Identyfikator));

@@ -1,8 +1,9 @@
 // Stand-in for the Subiekt GT / Navireo Sfera COM API (namespace InsERT), not the host itself:
 // starting a session (GT.Uruchom, Navireo.Zaloguj) against the GT database with the operator and
 // password stored in pd_Uzytkownik, the session objects, the add-in (event) contracts that the
-// Navireo add-in implements, and the enums. The host's windows are not rebuilt: a call that would
-// show one writes on the console what it would have shown.
+// Navireo add-in implements, the module with its lists that a host hands to an add-in, and the
+// enums. The host's windows are not rebuilt: a call that would show one writes on the console what
+// it would have shown.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -266,9 +267,9 @@ namespace InsERT
             get
             {
                 var b = new System.Data.SqlClient.SqlConnectionStringBuilder(sesja.Baza.ConnectionString);
-                var ole = new System.Data.OleDb.OleDbConnectionStringBuilder { Provider = "SQLOLEDB", DataSource = b.DataSource };
-                ole["Initial Catalog"] = b.InitialCatalog;
-                if (b.IntegratedSecurity) ole["Integrated Security"] = "SSPI";
+                // Składnia OLE DB zbudowana ogólnym DbConnectionStringBuilder (Mono nie ma System.Data.OleDb).
+                var ole = new System.Data.Common.DbConnectionStringBuilder { ["Provider"] = "SQLOLEDB", ["Data Source"] = b.DataSource, ["Initial Catalog"] = b.InitialCatalog };
+                if (b.IntegratedSecurity) ole["Extended Properties"] = "Trusted_Connection=Yes";
                 else { ole["User ID"] = b.UserID; ole["Password"] = b.Password; }
                 return new PolaczenieAdo { ConnectionString = ole.ConnectionString };
             }
@@ -280,19 +281,37 @@ namespace InsERT
         public string ConnectionString { get; set; }
     }
 
-    /// <summary>Moduł programu z siatkami (listami).</summary>
-    public class Modul
+    /// <summary>
+    /// Moduł programu z siatkami (listami), który program-gospodarz podaje dodatkowi w Inicjuj: jego
+    /// Aplikacja to sesja programu, jego siatki to listy okna modułu.
+    /// </summary>
+    public class Modul : _GTA
     {
-        private readonly List<Grid> gridy = new List<Grid>();
+        private readonly List<Grid> gridy;
+        public Modul(object aplikacja, params Grid[] gridy) { Aplikacja = aplikacja; this.gridy = gridy.ToList(); }
+        public object Aplikacja { get; }
         public int LiczbaGridow => gridy.Count;
         public Grid get_Grid(int numer) => gridy[numer - 1];
     }
 
-    /// <summary>Siatka listy: zaznaczone wiersze i zawartość komórek.</summary>
+    /// <summary>Siatka listy: wiersze (kolumna → wartość), zaznaczone wiersze i zawartość komórek.</summary>
     public class Grid
     {
         internal readonly List<Dictionary<string, object>> Wiersze = new List<Dictionary<string, object>>();
         internal readonly List<uint> Zaznaczone = new List<uint>();
+
+        /// <summary>Dodaje wiersz listy i zwraca jego numer (od 0); nazwy kolumn bez względu na wielkość liter, jak w SQL.</summary>
+        public uint DodajWiersz(IDictionary<string, object> komorki)
+        {
+            Wiersze.Add(new Dictionary<string, object>(komorki, StringComparer.OrdinalIgnoreCase));
+            return (uint)(Wiersze.Count - 1);
+        }
+
+        public void Zaznacz(uint wiersz)
+        {
+            if (!Zaznaczone.Contains(wiersz)) Zaznaczone.Add(wiersz);
+        }
+
         public Iterator ZaznaczoneWiersze => new Iterator(Zaznaczone.Cast<object>().ToList());
         public object get_ZawartoscKomorki(uint wiersz, string kolumna) => Wiersze[(int)wiersz][kolumna];
         public Indeks2<uint, string, object> ZawartoscKomorki => new Indeks2<uint, string, object>(get_ZawartoscKomorki);

@@ -166,7 +166,8 @@ namespace InsERT
         {
             sesja.Sprawdz();
             var dt = sesja.Baza.Zapytanie("SELECT * FROM tw__Towar WHERE tw_Id = @id", BazaGT.P("@id", id));
-            if (dt.Rows.Count == 0) throw new ArgumentException("Nie ma towaru " + id + ".");
+            // Jak obiekt COM: błąd wywołania to COMException (E_INVALIDARG).
+            if (dt.Rows.Count == 0) throw new System.Runtime.InteropServices.COMException("Nie ma towaru " + id + ".", unchecked((int)0x80070057));
             var r = dt.Rows[0];
             var t = new Towar(sesja, r.Int("tw_Rodzaj"))
             {

@@ -870,6 +870,56 @@ namespace adBazaProdukcja.Encje
             return false;
         }
 
+        /// <summary>
+        /// Positions not cancelled, on active orders, whose hall's warehouse (kolumna of the hall)
+        /// is one of the given warehouses, with an optional further condition.
+        /// </summary>
+        private static bool Wczytaj_AktywneWgMagazynuHali(out PozycjaZlecenia[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor, string kolumnaHali, int[] magazyny, string warunek, params SqlParameter[] parametryWarunku)
+        {
+            SqlParameter[] parametry = (magazyny ?? new int[0]).Distinct().Select((x, i) => new SqlParameter("@mag" + i, x)).ToArray();
+            if (parametry.Length == 0)
+            {
+                encje = new PozycjaZlecenia[0];
+                return true;
+            }
+            return Wczytaj_Zapytanie(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
+                        SELECT p.*
+                        FROM _produkcjaGT_PozycjaZlecenia p
+                        INNER JOIN _produkcjaGT_Zlecenie z ON z.Id = p.Zlecenie_Id
+                        INNER JOIN _produkcjaGT_Hala h ON h.Id = p.Hala_Id
+                        WHERE z.StatusZlecenia = @Aktywne AND p.Anulowana = 0
+                            AND h." + kolumnaHali + " IN (" + String.Join(", ", parametry.Select(p => p.ParameterName)) + ")" + warunek,
+                        parametry.Concat(parametryWarunku).Concat(new[] { new SqlParameter("@Aktywne", (int)StatusZlecenia.Aktywne) }).ToArray());
+        }
+
+        /// <summary>
+        /// For the order creator: positions of active orders of the product (with the delivery
+        /// code, any code when null) made in a hall whose output warehouse is one of the given.
+        /// </summary>
+        public static bool Wczytaj_Kreator_PozycjaAktywnychZlecenProdukcjiMagWyjscia(out PozycjaZlecenia[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor, int idTw, string kodDostawy, int[] magazyny)
+        {
+            List<SqlParameter> parametry = new List<SqlParameter> { new SqlParameter("@IdTw_Sub", idTw) };
+            string warunek = " AND p.IdTw_Sub = @IdTw_Sub";
+            if (kodDostawy != null)
+            {
+                warunek += " AND LTRIM(RTRIM(ISNULL(p.KodDostawy, ''))) = @KodDostawy";
+                parametry.Add(new SqlParameter("@KodDostawy", kodDostawy.Trim()));
+            }
+            return Wczytaj_AktywneWgMagazynuHali(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, "MagazynWyjscia_Id", magazyny, warunek, parametry.ToArray());
+        }
+
+        /// <summary>
+        /// For the order creator: positions of active orders made in a hall whose input warehouse
+        /// is one of the given; they replace encje.
+        /// </summary>
+        public static bool Wczytaj_Kreator_PozycjaAktywnychZlecenProdukcjiMagWejscia(ref PozycjaZlecenia[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor, int[] magazyny)
+        {
+            if (!Wczytaj_AktywneWgMagazynuHali(out PozycjaZlecenia[] wynik, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, "MagazynWejscia_Id", magazyny, ""))
+                return false;
+            encje = wynik;
+            return true;
+        }
+
         public static bool Wczytaj_Wszystkie(out PozycjaZlecenia[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor = null)
         {
             return Wczytaj_Zapytanie(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"

@@ -557,21 +557,72 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
-        /// Working hours on the day from the worker's own schedule (the version in force that day,
-        /// with its exceptions). False when the worker keeps time in the HR data or has no
-        /// schedule for that day.
+        /// The working hours in the ERP's working day (first start to last end; an end before the
+        /// start is on the next day).
+        /// </summary>
+        private static void GodzinyZERP(out bool czyPracuje, out DateTime od, out DateTime @do, IGodzinyPracyERP[] godziny, DateTime dzien)
+        {
+            czyPracuje = godziny != null && godziny.Length > 0;
+            od = czyPracuje ? dzien.Date + godziny.Min(g => g.Od) : DateTime.MinValue;
+            @do = czyPracuje ? dzien.Date + godziny.Max(g => g.Do) : DateTime.MinValue;
+            if (czyPracuje && @do < od) @do = @do.AddDays(1);
+        }
+
+        /// <summary>
+        /// Working hours on the day: from the worker's own schedule (the version in force that day,
+        /// with its exceptions) or, for time kept in the HR data, from the ERP employee's working
+        /// day. False when the worker has neither.
         /// </summary>
         public bool PobierzGodzinyPracy(out bool czyPracuje, out DateTime od, out DateTime @do, DateTime dzien)
         {
             czyPracuje = false;
             od = DateTime.MinValue;
             @do = DateTime.MinValue;
-            if (RodzajEwidencjiCzasu != RodzajEwidencjiCzasu.Harmonogram || HarmonogramPracy == null)
+            if (RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Harmonogram)
+            {
+                HarmonogramPracy wDniu = HarmonogramPracy == null ? null : HarmonogramPracy.HarmonogramPracy_WDniu(dzien.Date);
+                return wDniu != null && wDniu.PobierzGodzinyPracy(out czyPracuje, out od, out @do, dzien.Date);
+            }
+            if (PracownikKadr == null)
                 return false;
-            HarmonogramPracy wDniu = HarmonogramPracy.HarmonogramPracy_WDniu(dzien.Date);
-            if (wDniu == null)
-                return false;
-            return wDniu.PobierzGodzinyPracy(out czyPracuje, out od, out @do, dzien.Date);
+            IDzienPracyERP dzienPracy;
+            IGodzinyPracyERP[] godziny;
+            IEcpZapisERP zapis;
+            PracownikKadr.GodzinyPracyNaDzien(out dzienPracy, out godziny, out zapis, dzien.Date);
+            GodzinyZERP(out czyPracuje, out od, out @do, godziny, dzien);
+            return true;
+        }
+
+        /// <summary>
+        /// As PobierzGodzinyPracy, but the ERP absences of the given kinds count as worked time.
+        /// </summary>
+        public bool PobierzGodzinyPracyBezAbsencji(ref bool czyPracuje, ref DateTime od, ref DateTime @do, DateTime dzien, int[] absencjeWliczane)
+        {
+            if (RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Harmonogram || PracownikKadr == null)
+                return PobierzGodzinyPracy(out czyPracuje, out od, out @do, dzien);
+            IDzienPracyERP dzienPracy;
+            IGodzinyPracyERP[] godziny;
+            IEcpZapisERP zapis;
+            PracownikKadr.GodzinyPracyNaDzienZPomienieciemAbsencji(out dzienPracy, out godziny, out zapis, dzien.Date, absencjeWliczane ?? new int[0]);
+            GodzinyZERP(out czyPracuje, out od, out @do, godziny, dzien);
+            return true;
+        }
+
+        /// <summary>
+        /// The day's exceptions to the working time: the own schedule's active exception, and the
+        /// ERP's time sheet entry, contract exception and calendar exception; each null when there
+        /// is none.
+        /// </summary>
+        public bool PobierzWyjatekPracy(ref WyjatekPracy wyjatek, ref IEcpZapisERP zapis, ref IUmowaWyjatekCzasuPracyERP wyjatekUmowy, ref IKalendarzWyjatekERP wyjatekKalendarza, DateTime dzien)
+        {
+            HarmonogramPracy glowny = HarmonogramPracy == null ? null : HarmonogramPracy.GlownyHarmonogrampracy;
+            wyjatek = glowny == null || glowny.WyjatkiPracy == null ? null : glowny.WyjatkiPracy.FirstOrDefault(w => w.Aktywny && w.NaDzien.Date == dzien.Date);
+            zapis = null;
+            wyjatekUmowy = null;
+            wyjatekKalendarza = null;
+            if (PracownikKadr != null)
+                PracownikKadr.WyjatkiPracyNaDzien(out zapis, out wyjatekUmowy, out wyjatekKalendarza, dzien.Date);
+            return true;
         }
 
         public static bool Wczytaj_Wszystkie(out Pracownik[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor = null)

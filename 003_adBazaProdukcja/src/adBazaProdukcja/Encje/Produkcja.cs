@@ -1322,6 +1322,22 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
+        /// The result whose RW or rejects' RW document is the given ERP document; null (and true)
+        /// when there is none.
+        /// </summary>
+        public static bool Wczytaj_WgIdRWlubRWo(ref Produkcja encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int idDokumentu)
+        {
+            if (!Wczytaj_Zapytanie(out Produkcja[] encje, bazaProdukcji, bazaMagazyn, bazaKadry, null, @"
+                        SELECT *
+                        FROM _produkcjaGT_Produkcja
+                        WHERE Id_Dok_RW = @Dok OR Id_Dok_RW_odrzuty = @Dok
+                        ORDER BY Id", new SqlParameter("@Dok", idDokumentu)))
+                return false;
+            encja = encje.FirstOrDefault();
+            return true;
+        }
+
+        /// <summary>
         /// Results waiting for the print flag at the given workstation.
         /// </summary>
         public static bool Wczytaj_WgDrukowania(out Produkcja[] encje, BazaProdukcji bazaProdukcji, FlagaDrukowania flaga, int stacjaId)

@@ -821,6 +821,31 @@ namespace adBazaProdukcja.Encje
                         WHERE EXISTS (SELECT 1 FROM _produkcjaGT_ZlecenieDokument d WHERE d.Zlecenie_Id = z.Id AND d.Dokument_Id = @Dokument_Id)", new SqlParameter("@Dokument_Id", idDokumentu));
         }
 
+        /// <summary>
+        /// Estimated progress (0 to 1) of the order's assignments that are not removed, each
+        /// weighted by its time by the norm.
+        /// </summary>
+        public decimal SzacowanyPostepProcentowySQL(decimal rozdzielczosc)
+        {
+            if (Pozycje == null)
+                return 0;
+            var przydzialy = Pozycje.Where(p => !p.Anulowana && p.Przydziały != null).SelectMany(p => p.Przydziały)
+                .Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Usuniety).ToArray();
+            decimal czas = przydzialy.Sum(p => (decimal)p.CzasSekundyWgNormy(rozdzielczosc, ""));
+            if (czas == 0)
+                return 0;
+            return przydzialy.Sum(p => p.SzacowanyPostepProcentowy(rozdzielczosc, "") * p.CzasSekundyWgNormy(rozdzielczosc, "")) / czas;
+        }
+
+        /// <summary>
+        /// Ready quantity against the ordered one (0 to 1), as the production monitor counts it.
+        /// </summary>
+        public decimal SzacowanyPostepProcentowyGotoweSQL(decimal rozdzielczosc)
+        {
+            Dictionary<int, decimal> postepy = bazaProdukcji.PostepyGotoweZlecenSQL(new[] { Id });
+            return postepy != null && postepy.ContainsKey(Id) ? postepy[Id] : 0;
+        }
+
         public static bool Wczytaj_Wszystkie(out Zlecenie[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor = null)
         {
             return Wczytaj_Zapytanie(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
