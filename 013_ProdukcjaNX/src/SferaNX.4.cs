@@ -7,18 +7,8 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using tordeTo.Encje;
-using tordeTo.Okna.Sledzenie;
-using tordeTo.WzorceERP.Handlowy;
-using tordeTo.WzorceERP.Wysylka;
-using tordeTo.WzorceProdukcji.Opakowania;
-using tordeTo.WzorceProdukcji.Paletyzacja;
-using tordeTo.WzorceProdukcji.Produkcja;
-using tordeTo.WzorceProdukcji.Synchronizacja;
-using tordeTo.WzorceProdukcji.Wejscia;
-using tordeTo.WzorceProdukcji.Weryfikacja;
 using adBazaProdukcja.Encje;
 using adWspolne;
-using adWspolne.Extensions;
 using InsERT.Moria.ModelDanych;
 using NexoSfera;
 
@@ -255,6 +245,21 @@ namespace ProdukcjaNX
             return sb.Append('"').ToString();
         }
 
+        /// <summary>
+        /// Outside Windows the helper runs under Mono: the built NexoShow.exe beside this assembly
+        /// is started as "mono NexoShow.exe ..." in that folder, where its libraries are, instead
+        /// of the per-database copy.
+        /// </summary>
+        private static void UruchomPrzezMono(ProcessStartInfo startInfo)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                return;
+            String binDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            startInfo.Arguments = CytujArgument(Path.Combine(binDir, "NexoShow.exe")) + " " + startInfo.Arguments;
+            startInfo.FileName = "mono";
+            startInfo.WorkingDirectory = binDir;
+        }
+
 
 
         /// <summary>
@@ -295,6 +300,7 @@ namespace ProdukcjaNX
                     CreateNoWindow = true,
                     WorkingDirectory = nexoDeplDir,
                 };
+                UruchomPrzezMono(process.StartInfo);
 
                 err = "";
                 return process;
@@ -336,6 +342,7 @@ namespace ProdukcjaNX
                     CreateNoWindow = true,
                     WorkingDirectory = nexoDeplDir,
                 };
+                UruchomPrzezMono(process.StartInfo);
 
                 err = "";
                 return process;
@@ -377,6 +384,7 @@ namespace ProdukcjaNX
                     CreateNoWindow = true,
                     WorkingDirectory = nexoDeplDir,
                 };
+                UruchomPrzezMono(process.StartInfo);
 
                 err = "";
                 return process;

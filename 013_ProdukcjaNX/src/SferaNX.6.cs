@@ -2,7 +2,6 @@ using tordeTo;
 using tordeTo.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Encje.Enums;
 using InsERT.Moria.API;
 using InsERT.Moria.Asortymenty;
 using InsERT.Moria.DaneDomyslne;
@@ -10,13 +9,11 @@ using InsERT.Moria.Dokumenty.Logistyka;
 using InsERT.Moria.Klienci;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.ModelOrganizacyjny;
-using InsERT.Moria.Produkcja;
 using InsERT.Mox.ObiektyBiznesowe;
 using NexoSfera;
 using System;
 using System.Linq;
 using adWspolne;
-using PojemnikProdukcja_ = adBazaProdukcja.Encje.PojemnikProdukcja;
 
 namespace ProdukcjaNX
 {
@@ -29,7 +26,7 @@ namespace ProdukcjaNX
         /// Rozchód wewnętrzny z zaewidencjonowanych odrzutów
         /// </summary>
         /// <param name="cx">Kontekst Sfery z parametrami dokumentu</param>
-        public static Result<Tuple2<int>> RWzOdrzutow(ISferaContext<b<Tuple2<int, int, decimal, string>[], string, bool, int, string, int, int>> cx)
+        public static Result<Tuple2<int>> RWzOdrzutow(ISferaContext<ParametryRWNaOdrzuty> cx)
         {
             try
             {

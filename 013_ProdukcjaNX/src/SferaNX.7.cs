@@ -33,7 +33,7 @@ namespace ProdukcjaNX
             [NexoSfera.OpisParametruFunkcji(format: @"[aaacc]", popr: @"string", formatEx: @"string", zawszeWidoczny: true, tekstFiltr: @"Exec;100028", kolejnosc: 7, dlugosc: 100, niepuste: false)] string odebral
             )
         {
-            return GetContext<NexoSfera.ISferaContext>(getGuid).Czynność(cx =>
+            return proxy.Uruchom(cx =>
             {
                 List<string> komunikaty = new List<string>();
                 bool success = true;
@@ -303,7 +303,7 @@ namespace ProdukcjaNX
                     // lookup. Receipts saved before this point are not deleted here.
                     return cx.CreateFailure(new adWspolne.Tuple2<int[], string[]>(importujDokumenty.ToArray(), komunikaty.ToArray()), ex.Message);
                 }
-            }).PobierzWynik();
+            }, () => new { zzdd, twKodPozostalo, magId, dostawcaId, nrOryginalu, uwagi, odebral });
         }
     }
 }

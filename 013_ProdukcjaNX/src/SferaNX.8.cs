@@ -19,7 +19,7 @@ namespace ProdukcjaNX
         /// recipient addresses, subject, body, original number and document number. Any exception
         /// is returned as a failure carrying its message, never rethrown.
         /// </summary>
-        public static Result WyslijEmail(ISferaContext<d<Tuple<string, byte[]>[], string[], string, string, string, string>> cx)
+        public static Result WyslijEmail(ISferaContext<ParametryWiadomosci> cx)
         {
             try
             {

@@ -11,15 +11,8 @@ using System.Linq;
 
 namespace ProdukcjaNX
 {
-    public static class SferaNX
+    public static partial class SferaNX
     {
-        public static NexoSfera.SferaProxy proxy;
-
-        private static Guid aktualnyUser = Guid.Empty;
-        private static string aktualneHaslo = "";
-        private static bool zalogowano = false;
-        private static bool zaladowanoUI = false;
-
         public static bool UchwytNX(out string err, string serwer, string baza, bool auth, string user, string haslo, Guid guidUsera, string hasloUsera, bool UI = false, bool takzeGestor = false)
         {
             try
@@ -237,10 +230,9 @@ namespace ProdukcjaNX
                 // -- AKCJA -- 
                 var wynik = proxy.Uruchom(sferaK =>
                 {
-                    var par = sferaK.Parametry;
-                    var res = sferaAkcje.WystawWZNaZK(/*db*/sferaK, null, par._zk_WZ2, par._zk_PP2, par._ppI2_Ilosc2, par.userId2, par.uwaga2, par.WZbezZK, par._zk_opak2, par._zk_odebral, par.WZbezZK, par.numerator);
+                    var res = WystawWydaniaZewnetrzne(sferaK);
                     return res;
-                }, () => new { _zk_WZ2, _zk_PP2, _ppI2_Ilosc2, userId2, uwaga2, _zk_opak2, _zk_odebral, WZbezZK, numerator });
+                }, () => new ParametryWydaniaZewnetrznego { _zk_WZ2 = _zk_WZ2, _zk_PP2 = _zk_PP2, _ppI2_Ilosc2 = _ppI2_Ilosc2, userId2 = userId2, uwaga2 = uwaga2, _zk_opak2 = _zk_opak2, _zk_odebral = _zk_odebral, WZbezZK = WZbezZK, numerator = numerator });
 
                 // zworc poprawny wynik
                 bledy = wynik.Value.Item2;

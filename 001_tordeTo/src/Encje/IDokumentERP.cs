@@ -97,6 +97,19 @@ namespace tordeTo.Encje
         string Wystawil { get; set; }
         string Odebral { get; set; }
 
+        /// <summary>
+        /// When the document was entered, date and time; SferaNX.WystawWZ takes orders oldest first by it.
+        /// </summary>
+        DateTime DataCzasUtworzenia { get; }
+
+        /// <summary>
+        /// Production line of an order and its source and target warehouses; SferaNX.WystawWZ puts a pallet's
+        /// order line on an order's WZ only where the line's operation and warehouses match these.
+        /// </summary>
+        string LinieProdukcyjneNazwa { get; }
+        int MagazynZrodlowyID { get; }
+        int MagazynDocelowyID { get; }
+
         IPozycjaDokumentuERP[] PozycjeDokumentu { get; set; }
 
         IVatDokumentuERP[] VatyDokumentu { get; set; }

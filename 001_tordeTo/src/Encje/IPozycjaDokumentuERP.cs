@@ -39,6 +39,14 @@ namespace tordeTo.Encje
         string Opis { get; set; }
 
         /// <summary>
+        /// Production operation of the line and its source and target warehouses, matched by SferaNX.WystawWZ
+        /// against IDokumentERP.LinieProdukcyjneNazwa, MagazynZrodlowyID and MagazynDocelowyID of an order.
+        /// </summary>
+        string OperacjeProdukcyjneNazwa { get; }
+        int MagazynZrodlowyId { get; }
+        int MagazynDocelowyId { get; }
+
+        /// <summary>
         /// Handlowy and Magazynowy numbers give the line order on each document.
         /// </summary>
         int DokumentHandlowyLp { get; set; }

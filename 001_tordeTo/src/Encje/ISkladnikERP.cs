@@ -14,5 +14,10 @@ namespace tordeTo.Encje
         ITowarERP SkladnikKompletu { get; set; }
 
         decimal Ilosc { get; set; }
+
+        /// <summary>
+        /// Kind of component; SferaNX.WystawWZ splits a packaging kit into its standard components.
+        /// </summary>
+        TypSkladnikaERP Typ { get; }
     }
 }

@@ -114,6 +114,13 @@ namespace soldeRio.Encje
         public DateTime? DataWyst { get; set; }
         public DateTime? DataMag { get; set; }
         public DateTime? DataOtrzm { get; set; }
+        // The GT document query reads no creation time, so it stays at its default.
+        public DateTime DataCzasUtworzenia => default(DateTime);
+        // The GT document query reads no production line, so the name stays empty.
+        public string LinieProdukcyjneNazwa => "";
+        public int MagazynZrodlowyID => Magazyn_Id;
+        // A GT row has no target warehouse column of its own (an MM keeps it in the recipient column).
+        public int MagazynDocelowyID => 0;
         public int Platnik_Id { get; private set; }
         private IKontrahentERP platnik;
         public IKontrahentERP Platnik

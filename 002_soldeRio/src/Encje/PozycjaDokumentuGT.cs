@@ -139,6 +139,11 @@ namespace soldeRio.Encje
         public RodzajTowaruERP RodzajTowaru { get; set; }
 
         public string Opis { get; set; }
+        // The GT line query reads no production operation, so the name stays empty.
+        public string OperacjeProdukcyjneNazwa => "";
+        // A line has no warehouses of its own in the query: it moves goods between those of its document.
+        public int MagazynZrodlowyId => Handlowy == null ? 0 : Handlowy.MagazynZrodlowyID;
+        public int MagazynDocelowyId => Handlowy == null ? 0 : Handlowy.MagazynDocelowyID;
 
         public int DokumentHandlowyLp { get; set; }
 

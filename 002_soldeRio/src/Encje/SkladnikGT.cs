@@ -82,6 +82,8 @@ namespace soldeRio.Encje {
         /// Ilość.
         /// </summary>
         public decimal Ilosc { get; set; }
+        // The GT component query reads no component kind, so every component counts as standard.
+        public TypSkladnikaERP Typ => TypSkladnikaERP.Standardowy;
 
         /// <summary>
         /// Tworzy instancję nowego obiektu.

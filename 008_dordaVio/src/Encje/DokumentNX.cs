@@ -307,6 +307,15 @@ namespace dordaVio.Encje
       
         public string Wystawil { get; set; }
         public string Odebral { get; set; }
+
+        /// <summary>
+        /// dok_DataWyst holds the document's DataWprowadzenia, the date and time it was entered.
+        /// </summary>
+        public DateTime DataCzasUtworzenia => DataWyst ?? default(DateTime);
+        // The document query reads no production line, so the name stays empty.
+        public string LinieProdukcyjneNazwa => "";
+        public int MagazynZrodlowyID => Magazyn_Id;
+        public int MagazynDocelowyID => MagazynDocelowyMM_Id;
         
         #region Personel
 

@@ -161,6 +161,14 @@ namespace dordaVio.Encje
 
         public RodzajTowaruERP RodzajTowaru { get; set; }
         public string Opis { get; set; }
+
+        // The line query reads no production operation, so the name stays empty.
+        public string OperacjeProdukcyjneNazwa => "";
+        /// <summary>
+        /// A line has no warehouses of its own in the query: it moves goods between those of its document.
+        /// </summary>
+        public int MagazynZrodlowyId => Handlowy == null ? 0 : Handlowy.MagazynZrodlowyID;
+        public int MagazynDocelowyId => Handlowy == null ? 0 : Handlowy.MagazynDocelowyID;
         /// <summary>
         /// Pozycja na dokumencie handlowym
         /// </summary>

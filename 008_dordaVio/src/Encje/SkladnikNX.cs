@@ -82,6 +82,8 @@ namespace dordaVio.Encje {
         /// Ilość.
         /// </summary>
         public decimal Ilosc { get; set; }
+        // The component query reads no component kind, so every component counts as standard.
+        public TypSkladnikaERP Typ => TypSkladnikaERP.Standardowy;
 
         /// <summary>
         /// Tworzy instancję nowego obiektu.

@@ -166,6 +166,8 @@ namespace adBazaProdukcja.Encje
             }
         }
         public decimal Ilosc { get; set; }
+        // The pallet's quantity of its product, in pieces (SferaNX.WystawWZ issues it on the WZ line).
+        public decimal IloscSztuk => Ilosc;
         public string KodDostawy { get; set; }
         public DateTime DataUtworzenia { get; set; }
         public int Raportujacy_Id { get; private set; }

@@ -6,6 +6,8 @@ namespace adBazaProdukcja.Encje
     public enum RodzajOdrzutu
     {
         ElementUszkodzony=1,
+        // Damaged elements are the rejects that SferaNX.WystawRWNaOdrzuty issues on their own RW.
+        OsobnyDokument=ElementUszkodzony,
         Surowiec=2,
         RozchodPaletyZaplanowany=3,
         RozchodDokumentem=4,
