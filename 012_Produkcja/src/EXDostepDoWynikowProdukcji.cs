@@ -1,4 +1,4 @@
-using static Produkcja.UstawieniaProdukcja;
+using Produkcja.UstawieniaProdukcja;
 
 /// <summary>
 /// Extension methods that turn the permission enums from UstawieniaProdukcja into the Polish labels

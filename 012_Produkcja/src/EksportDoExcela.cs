@@ -1,13 +1,6 @@
 using tordeTo;
-using tordeTo.ERP.Subiekt;
-using adBazaNX;
-using adBazaNX.ERP.Nexo;
-using adBazaNX.ERP.PomocneMapowania;
-using adBazaNX.ERP.Slowniki.Subiekt;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Fasady;
-using adERP;
 using adKontrolki;
 using DevExpress.XtraBars;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -20,6 +20,7 @@ namespace Produkcja
   using ProdukcjaNX;
   using dordaVio;
   using adLicencja;
+  using Licencja = adBazaProdukcja.Encje.Licencja;
   using adWspolne;
   using Produkcja.Interfejs.Kierownictwo.OProgramie;
 
@@ -27,9 +28,9 @@ namespace Produkcja
   {
     #region Zmienne / Właściwości
 
-    public static Produkcja.Interfejs.Powitalny.F_Powitalny2 Powitalny;
+    public static Interfejs.Powitalny.F_Powitalny2 Powitalny;
     public static F_Glowne Kierownictwo_Glowne;
-    public static Produkcja.Interfejs.Pracownicza.F_Glowne Pracownik_Glowne;
+    public static Interfejs.Pracownicza.F_Glowne Pracownik_Glowne;
     private static int Par_UruchomStcjaRobocza_Id;
     private static int Par_Uzytkownik_Id;
     private static string Par_Haslo;
@@ -226,7 +227,7 @@ namespace Produkcja
             if (DevExpress.XtraSplashScreen.SplashScreenManager.Default != null) if (DevExpress.XtraSplashScreen.SplashScreenManager.Default.IsSplashFormVisible) DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
           }
           catch { }
-          Powitalny = new Produkcja.Interfejs.Powitalny.F_Powitalny2(Produkcja.Interfejs.Powitalny.RodzajOknaPowitalnego.BrakXML, 0, null);
+          Powitalny = new Interfejs.Powitalny.F_Powitalny2(Interfejs.Powitalny.RodzajOknaPowitalnego.BrakXML, 0, null);
           Application.Run(Powitalny);
           return;
         }
@@ -249,7 +250,7 @@ namespace Produkcja
 
           adKontrolkiADVv2.KontrolkiADVv2.AutoMigruj = false;
           adKontrolkiADVv2.KontrolkiADVv2.BazaProgramu = BazaProdukcji.Baza;
-          if (!BazaProdukcji.Testuj(ref Komunikat))
+          if (!BazaProdukcji.Testuj(out Komunikat))
           {
             Application.DoEvents();
             DevExpress.XtraSplashScreen.SplashScreenManager.Default.SendCommand(F_Uruchamianie.UruchamianieTryb.Błąd, "Błąd testowania połączenia z bazą produkcji: " + Komunikat);
@@ -775,24 +776,24 @@ namespace Produkcja
               // UruchomStcjaRobocza_Id = 0 i Uzytkownik == 0
               if (Ustawienia.Handler.WybranaStacja == null || (Control.ModifierKeys & Keys.Control) == Keys.Control)
               {
-                Powitalny = new Produkcja.Interfejs.Powitalny.F_Powitalny2(Produkcja.Interfejs.Powitalny.RodzajOknaPowitalnego.Kierownictwo, Par_Uzytkownik_Id, Par_Haslo);
+                Powitalny = new Interfejs.Powitalny.F_Powitalny2(Interfejs.Powitalny.RodzajOknaPowitalnego.Kierownictwo, Par_Uzytkownik_Id, Par_Haslo);
               }
               else
               {
-                Powitalny = new Produkcja.Interfejs.Powitalny.F_Powitalny2(Produkcja.Interfejs.Powitalny.RodzajOknaPowitalnego.StacjaRobocza, 0, null);
+                Powitalny = new Interfejs.Powitalny.F_Powitalny2(Interfejs.Powitalny.RodzajOknaPowitalnego.StacjaRobocza, 0, null);
               }
             }
             else
             {
               //Czytanie po kolei      
-              if (Par_Uzytkownik_Id != 0 && Par_UruchomStcjaRobocza_Id == 0) Powitalny = new Produkcja.Interfejs.Powitalny.F_Powitalny2(Produkcja.Interfejs.Powitalny.RodzajOknaPowitalnego.Kierownictwo, Par_Uzytkownik_Id, Par_Haslo);
-              if (Par_Uzytkownik_Id == 0 && Par_UruchomStcjaRobocza_Id != 0) Powitalny = new Produkcja.Interfejs.Powitalny.F_Powitalny2(Produkcja.Interfejs.Powitalny.RodzajOknaPowitalnego.StacjaRobocza, 0, null);
+              if (Par_Uzytkownik_Id != 0 && Par_UruchomStcjaRobocza_Id == 0) Powitalny = new Interfejs.Powitalny.F_Powitalny2(Interfejs.Powitalny.RodzajOknaPowitalnego.Kierownictwo, Par_Uzytkownik_Id, Par_Haslo);
+              if (Par_Uzytkownik_Id == 0 && Par_UruchomStcjaRobocza_Id != 0) Powitalny = new Interfejs.Powitalny.F_Powitalny2(Interfejs.Powitalny.RodzajOknaPowitalnego.StacjaRobocza, 0, null);
             }
             Application.DoEvents();
           }
           else
           {
-            Powitalny = new Produkcja.Interfejs.Powitalny.F_Powitalny2(Produkcja.Interfejs.Powitalny.RodzajOknaPowitalnego.WersjaZero, 0, null);
+            Powitalny = new Interfejs.Powitalny.F_Powitalny2(Interfejs.Powitalny.RodzajOknaPowitalnego.WersjaZero, 0, null);
           }
 
         }

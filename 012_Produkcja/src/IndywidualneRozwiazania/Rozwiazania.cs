@@ -3,27 +3,17 @@ using adWspolne;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler.Drawing;
 using InsERT;
-using Produkcja.Interfejs.Administracyjne.Szablony;
 using Produkcja.Interfejs.Kierownictwo;
 using Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji;
 using Produkcja.Interfejs.Kierownictwo.Harmonogram30;
 using Produkcja.Interfejs.Kierownictwo.NormyProdukcji;
-using Produkcja.Interfejs.Kierownictwo.Planowanie30;
 using Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
-using Produkcja.Interfejs.Magazynier.KontrolaZlecenMagazynier;
-using Produkcja.Interfejs.Magazynier.MaterialyDoWG2;
-using Produkcja.Interfejs.Magazynier.MaterialyDoWG2_DoZlecen;
 using Produkcja.Interfejs.Pracownicza;
-using Produkcja.Interfejs.Pracownicza.EkranAdministratora;
-using Produkcja.Interfejs.Pracownicza.EkranLogowania;
-using Produkcja.Interfejs.Pracownicza.EkranMagazyny;
-using Produkcja.Interfejs.Pracownicza.EkranMagazyny.Pola;
 using Produkcja.Interfejs.Pracownicza.EkranZadania;
 using Produkcja.IndywidualneRozwiazania.Talnerio;
 using Produkcja.IndywidualneRozwiazania.ValviNor;
 using Produkcja.IndywidualneRozwiazania.W2;
-using Produkcja.Logika;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -750,7 +740,7 @@ namespace Produkcja.IndywidualneRozwiazania
         }
 
 
-        public static void DodatkowaWalidacjaPomiaru(F_Pomiary okno, Przydział przydzial, Stanowisko stanowisko ,Pracownik pracownik , StacjaRobocza stacja, Pomiar pomiar, bool byloJuzPoswiadczenie, out bool przerwac)
+        public static void DodatkowaWalidacjaPomiaru(F_Pomiary okno, Przydział przydzial, Stanowisko stanowisko ,adBazaProdukcja.Encje.Pracownik pracownik , StacjaRobocza stacja, Pomiar pomiar, bool byloJuzPoswiadczenie, out bool przerwac)
         {
             przerwac = false;
 

@@ -8,6 +8,7 @@ using adBazaProdukcja.Encje;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 
 using Produkcja.IndywidualneRozwiazania.Talnerio;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -164,7 +165,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         // Every row is released right after use, so no row COM reference outlives
                         // its iteration.
-                        if (docrow != null) { Marshal.ReleaseComObject(docrow); docrow = null; }
+                        if (docrow != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(docrow); docrow = null; }
                     }
                 }
 
@@ -201,7 +202,7 @@ namespace Produkcja.SferaSubiekt
                 }
                 finally
                 {
-                    if (bkij != null) { Marshal.ReleaseComObject(bkij); bkij = null; }
+                    if (bkij != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(bkij); bkij = null; }
                 }
 
                 // With wyswietl the document opens in the ERP window and the user saves it there;
@@ -267,7 +268,7 @@ namespace Produkcja.SferaSubiekt
                 // The COM error is translated into readable text, with the raw message as
                 // fallback. It is shown to the user and written to a service log with a negative
                 // status.
-                err = ex.TranslateCOMException();
+                err = TranslateCOMException(ex);
                 if (err.Length == 0) err = ex.Message;
                 MessageBox.Show(err);
 
@@ -301,14 +302,14 @@ namespace Produkcja.SferaSubiekt
             {
                 // Rows and document are released before the manager, and the ERP session is closed
                 // last.
-                if (docrows != null) { Marshal.ReleaseComObject(docrows); docrows = null; }
+                if (docrows != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(docrows); docrows = null; }
                 if (doc != null)
                 {
                     try { doc.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(doc); doc = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(doc); doc = null;
                 }
-                if (dok != null) { Marshal.ReleaseComObject(dok); dok = null; }
+                if (dok != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok); dok = null; }
 
                 // The session closed matches the ERP kind that was started above.
                 if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT) ZamknijSfere(GT, Subiekt);
@@ -482,7 +483,7 @@ namespace Produkcja.SferaSubiekt
                     }
                     finally
                     {
-                        if (docrow != null) { Marshal.ReleaseComObject(docrow); docrow = null; }
+                        if (docrow != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(docrow); docrow = null; }
                     }
                 }
 
@@ -504,7 +505,7 @@ namespace Produkcja.SferaSubiekt
                     }
                     finally
                     {
-                        if (bkij != null) { Marshal.ReleaseComObject(bkij); bkij = null; }
+                        if (bkij != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(bkij); bkij = null; }
                     }
 
                     if (wyswietl)
@@ -537,7 +538,7 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { doc2.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(doc2); doc2 = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(doc2); doc2 = null;
                 }
 
 
@@ -589,7 +590,7 @@ namespace Produkcja.SferaSubiekt
                         }
                         finally
                         {
-                            if (docrow2 != null) { Marshal.ReleaseComObject(docrow2); docrow2 = null; }
+                            if (docrow2 != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(docrow2); docrow2 = null; }
                         }
                     }
 
@@ -609,7 +610,7 @@ namespace Produkcja.SferaSubiekt
                         }
                         finally
                         {
-                            if (bkij != null) { Marshal.ReleaseComObject(bkij); bkij = null; }
+                            if (bkij != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(bkij); bkij = null; }
                         }
 
                         if (wyswietl)
@@ -647,7 +648,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         try { doc3.Zamknij(); }
                         catch { }
-                        Marshal.ReleaseComObject(doc3); doc3 = null;
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(doc3); doc3 = null;
                     }                    
                 }
 
@@ -711,7 +712,7 @@ namespace Produkcja.SferaSubiekt
             {
                 // The error log lists the numbers of documents already saved before the exception,
                 // separated by a comma, followed by the error text.
-                err = ex.TranslateCOMException();
+                err = TranslateCOMException(ex);
                 if (err.Length == 0) err = ex.Message;
                 MessageBox.Show(err);
 
@@ -755,24 +756,24 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { doc.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(doc); doc = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(doc); doc = null;
                 }
-                if (docrows != null) { Marshal.ReleaseComObject(docrows); docrows = null; }
-                if (docrows2 != null) { Marshal.ReleaseComObject(docrows2); docrows2 = null; }
+                if (docrows != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(docrows); docrows = null; }
+                if (docrows2 != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(docrows2); docrows2 = null; }
 
                 if (doc2 != null)
                 {
                     try { doc2.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(doc2); doc2 = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(doc2); doc2 = null;
                 }
                 if (doc3 != null)
                 {
                     try { doc3.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(doc3); doc3 = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(doc3); doc3 = null;
                 }
-                if (dok != null) { Marshal.ReleaseComObject(dok); dok = null; }
+                if (dok != null) { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok); dok = null; }
 
                 if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT) ZamknijSfere(GT, Subiekt);
                 if (Ustawienia.Handler.RodzajERP == RodzajERP.Navireo) ZamknijNavireo(Navireo);

@@ -6,8 +6,6 @@ using tordeTo;
 using tordeTo.Encje;
 using adBazaProdukcja;
 using soldeRio;
-using adNaszeInterfacki;
-using tordeTo.Exceptions;
 using adBazaProdukcja.Encje;
 using zenmeLor;
 using DevExpress.XtraReports.UI;
@@ -15,6 +13,7 @@ using DevExpress.XtraScheduler;
 using System.Runtime.InteropServices;
 using dordaVio.Encje;
 using Produkcja.IndywidualneRozwiazania.Cyvavo;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt {
 	public static partial class Sfera {
@@ -114,7 +113,7 @@ namespace Produkcja.SferaSubiekt {
 						t.IloscJm = p.IloscMagazynowa;
 					} finally {
 						if (t != null) {
-							Marshal.ReleaseComObject(t);
+							MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(t);
 							t = null;
 						}
 					}
@@ -133,7 +132,7 @@ namespace Produkcja.SferaSubiekt {
 						braki.PomijanieRezerwacji = true;
 					} finally {
 						if (braki != null) {
-							Marshal.ReleaseComObject(braki);
+							MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki);
 							braki = null;
 						}
 					}
@@ -255,22 +254,22 @@ namespace Produkcja.SferaSubiekt {
 					try {
 						dokument.Zamknij();
 					} catch { }
-					Marshal.ReleaseComObject(dokument);
+					MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokument);
 					dokument = null;
 				}
 				if (towary != null) {
-					Marshal.ReleaseComObject(towary);
+					MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towary);
 					towary = null;
 				}
 				if (polecenie != null) {
 					try {
 						polecenie.Zamknij();
 					} catch { }
-					Marshal.ReleaseComObject(polecenie);
+					MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(polecenie);
 					polecenie = null;
 				}
 				if (mng != null) {
-					Marshal.ReleaseComObject(mng);
+					MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(mng);
 					mng = null;
 				}
 

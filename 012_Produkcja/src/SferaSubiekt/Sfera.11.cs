@@ -4,22 +4,15 @@ using System.Linq;
 using System.Windows.Forms;
 
 using InsERT;
+using static MontazystaZalneTec.SferaCore;
 
-using Produkcja.Controlls.ADV;
-using Produkcja.Forms.ADV;
 
-using ADVKontrolki.Helpers;
-using ADVKontrolki.Enums;
 
-using Produkcja.Funkcje;
-using Produkcja.Ustawienia;
-using Produkcja.Forms;
-using Produkcja.Forms.Dialogi;
 
 
 namespace Produkcja.SferaSubiekt
 {
-    public static class Sfera
+    public static partial class Sfera
     {
         /// <summary>
         /// Links a logistics order's lines to existing production orders without creating a new
@@ -272,7 +265,7 @@ namespace Produkcja.SferaSubiekt
                             {
                                 if (pozMM != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(pozMM);
+                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozMM);
                                     pozMM = null;
                                 }
                             }
@@ -298,7 +291,7 @@ namespace Produkcja.SferaSubiekt
                             {
                                 if (brak != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(brak);
+                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(brak);
                                     brak = null;
                                 } 
                             }
@@ -450,7 +443,7 @@ namespace Produkcja.SferaSubiekt
                         if (dok != null)
                         {
                             try { dok.Zamknij(); } catch { }
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(dok);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok);
                             dok = null;
                         }
                        
@@ -458,18 +451,18 @@ namespace Produkcja.SferaSubiekt
                         // returns after a failed ERP start.
                         if (poz != null)
                         {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(poz);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(poz);
                             poz = null;
                         }
                         if (dokMM != null)
                         {
                             try { dokMM.Zamknij(); } catch { }
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(dokMM);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokMM);
                             dokMM = null;
                         }
                         if (sm != null)
                         {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(sm);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(sm);
                             sm = null;
                         }                
                         // insGT or the session objects may still be null if start-up failed before

@@ -1,5 +1,4 @@
 using tordeTo.Encje;
-using nexo.EntityFramework;
 using InsERT;
 using Produkcja.IndywidualneRozwiazania.Cyvavo;
 using System;
@@ -7,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using adKontrolki;
 using DevExpress.XtraSplashScreen;
+using static MontazystaZalneTec.SferaCore;
 
 
 namespace Produkcja.SferaSubiekt
@@ -138,7 +138,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (cecha != null)
                         {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(cecha);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cecha);
                             cecha = null;
                         }
                     }
@@ -194,31 +194,31 @@ namespace Produkcja.SferaSubiekt
                 // ERP session closed.
                 if (cecha != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cecha);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cecha);
                     cecha = null;
                 }
 
                 if (cechy != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cechy);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cechy);
                     cechy = null;
                 }
 
                 if (skladnik != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(skladnik);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladnik);
                     skladnik = null;
                 }
 
                 if (skladniki != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(skladniki);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladniki);
                     skladniki = null;
                 }
 
                 if (miary != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(miary);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(miary);
                     miary = null;
                 }
 
@@ -226,13 +226,13 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { towar.Zamknij(); }
                     catch { }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towar);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towar);
                     towar = null;
                 }
 
                 if (towaryManager != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towaryManager);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towaryManager);
                     towaryManager = null;
                 }
 
@@ -360,7 +360,7 @@ namespace Produkcja.SferaSubiekt
                         // is added. Only the first position is touched, and any further components
                         // stay as they are.
                         skladnik.Usun();
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(skladnik);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladnik);
                         skladnik = null;
                         skladnik = (InsERT.TwSkladnik)skladniki.Dodaj(surId);
                         skladnik.Ilosc = surIlosc;
@@ -384,7 +384,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             if (cecha != null)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(cecha);
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cecha);
                                 cecha = null;
                             }
                         }
@@ -413,7 +413,7 @@ namespace Produkcja.SferaSubiekt
                                 // iteration, whether it matched or not.
                                 if (cecha != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cecha);
+                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cecha);
                                     cecha = null;
                                 }
                             }
@@ -486,31 +486,31 @@ namespace Produkcja.SferaSubiekt
                     // start from null references, just as the first one did.
                     if (cecha != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(cecha);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cecha);
                         cecha = null;
                     }
 
                     if (cechy != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(cechy);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cechy);
                         cechy = null;
                     }
 
                     if (skladnik != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(skladnik);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladnik);
                         skladnik = null;
                     }
 
                     if (skladniki != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(skladniki);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladniki);
                         skladniki = null;
                     }
 
                     if (miary != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(miary);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(miary);
                         miary = null;
                     }
 
@@ -518,13 +518,13 @@ namespace Produkcja.SferaSubiekt
                     {
                         try { towar.Zamknij(); }
                         catch { }
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(towar);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towar);
                         towar = null;
                     }
 
                     if (towaryManager != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(towaryManager);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towaryManager);
                         towaryManager = null;
                     }
 
@@ -652,7 +652,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (cecha != null)
                         {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(cecha);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cecha);
                             cecha = null;
                         }
                     }
@@ -708,37 +708,37 @@ namespace Produkcja.SferaSubiekt
             {
                 if (cecha != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cecha);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cecha);
                     cecha = null;
                 }
 
                 if (cechy != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cechy);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cechy);
                     cechy = null;
                 }
 
                 if (skladnik != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(skladnik);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladnik);
                     skladnik = null;
                 }
 
                 if (skladniki != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(skladniki);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladniki);
                     skladniki = null;
                 }
 
                 if (jednostka != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(jednostka);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(jednostka);
                     jednostka = null;
                 }
 
                 if (miary != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(miary);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(miary);
                     miary = null;
                 }
 
@@ -746,13 +746,13 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { towar.Zamknij(); }
                     catch { }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towar);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towar);
                     towar = null;
                 }
 
                 if (towaryManager != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towaryManager);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towaryManager);
                     towaryManager = null;
                 }
 
@@ -877,7 +877,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             if (cecha != null)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(cecha);
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cecha);
                                 cecha = null;
                             }
                         }
@@ -934,37 +934,37 @@ namespace Produkcja.SferaSubiekt
             {
                 if (cecha != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cecha);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cecha);
                     cecha = null;
                 }
 
                 if (cechy != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cechy);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cechy);
                     cechy = null;
                 }
 
                 if (skladnik != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(skladnik);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladnik);
                     skladnik = null;
                 }
 
                 if (skladniki != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(skladniki);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladniki);
                     skladniki = null;
                 }
 
                 if (jednostka != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(jednostka);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(jednostka);
                     jednostka = null;
                 }
 
                 if (miary != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(miary);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(miary);
                     miary = null;
                 }
 
@@ -972,13 +972,13 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { towar.Zamknij(); }
                     catch { }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towar);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towar);
                     towar = null;
                 }
 
                 if (towaryManager != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towaryManager);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towaryManager);
                     towaryManager = null;
                 }
 

@@ -5,14 +5,12 @@ using DevExpress.XtraWaitForm;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 
-using Produkcja.Interfejs.Kompletacja.Wydruki;
 using adBazaProdukcja;
 using soldeRio;
 using tordeTo.Encje;
 using tordeTo;
 using bravaFen;
 using zenmeLor;
-using bravaFen.Writer;
 
 namespace Produkcja.SferaSubiekt
 {

@@ -8,10 +8,10 @@ using tordeTo.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using adWspolne;
-using adWspolne.Wyroby;
 using DevExpress.XtraSplashScreen;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using Talnerio = Produkcja.IndywidualneRozwiazania.Talnerio;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -154,7 +154,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             if( poz != null )
                             {
-                                Marshal.ReleaseComObject( poz );
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( poz );
                                 poz = null;
                             }
                         }
@@ -177,7 +177,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if( brakuj != null )
                         {
-                            Marshal.ReleaseComObject( brakuj );
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( brakuj );
                             brakuj = null;
                         }
                     }
@@ -275,7 +275,7 @@ namespace Produkcja.SferaSubiekt
                             {
                                 if( poz != null )
                                 {
-                                    Marshal.ReleaseComObject( poz );
+                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( poz );
                                     poz = null;
                                 }
                             }
@@ -298,7 +298,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if( brakuj != null )
                         {
-                            Marshal.ReleaseComObject( brakuj );
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( brakuj );
                             brakuj = null;
                         }
                     }
@@ -353,7 +353,7 @@ namespace Produkcja.SferaSubiekt
                     catch
                     {
                     }
-                    Marshal.ReleaseComObject( dok2 );
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( dok2 );
                     dok2 = null;
                 }
 
@@ -493,19 +493,19 @@ namespace Produkcja.SferaSubiekt
                     catch
                     {
                     }
-                    Marshal.ReleaseComObject( dokument );
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( dokument );
                     dokument = null;
                 }
                 // Position collections are released before their documents, and the documents
                 // before the manager, in order of dependency.
                 if( pozycje != null )
                 {
-                    Marshal.ReleaseComObject( pozycje );
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( pozycje );
                     pozycje = null;
                 }
                 if( pozycje2 != null )
                 {
-                    Marshal.ReleaseComObject( pozycje2 );
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( pozycje2 );
                     pozycje2 = null;
                 }
                 if( dok != null )
@@ -517,7 +517,7 @@ namespace Produkcja.SferaSubiekt
                     catch
                     {
                     }
-                    Marshal.ReleaseComObject( dok );
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( dok );
                     dok = null;
                 }
                 if( dok2 != null )
@@ -529,12 +529,12 @@ namespace Produkcja.SferaSubiekt
                     catch
                     {
                     }
-                    Marshal.ReleaseComObject( dok2 );
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( dok2 );
                     dok2 = null;
                 }
                 if( dokManager != null )
                 {
-                    Marshal.ReleaseComObject( dokManager );
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( dokManager );
                     dokManager = null;
                 }
 

@@ -1,24 +1,17 @@
 using tordeTo;
 using tordeTo.Encje;
-using adBazaProdukcja.FormatRaportu;
-using adBazaProdukcja.XmlGeneratorZalneTec;
-using adBazaProdukcja.XmlGeneratorNx;
 using adWspolne;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraWaitForm;
 using InsERT;
-using Produkcja.Interfejs.Kierownictwo.Magazyn;
-using Produkcja.Interfejs.Telneria;
-using Produkcja.Interfejs.Telneria.Formularze;
-using Produkcja.Raporty;
-using Produkcja.Raporty.Moduly;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -181,7 +174,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (superPozycja != null)
                         {
-                            Marshal.ReleaseComObject(superPozycja);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superPozycja);
                             superPozycja = null;
                         }
                     }
@@ -205,7 +198,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             if (braki != null)
                             {
-                                Marshal.ReleaseComObject(braki);
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki);
                                 braki = null;
                             }
                         }
@@ -304,7 +297,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             if (superPozycja != null)
                             {
-                                Marshal.ReleaseComObject(superPozycja);
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superPozycja);
                                 superPozycja = null;
                             }
                         }
@@ -327,7 +320,7 @@ namespace Produkcja.SferaSubiekt
                             {
                                 if (braki != null)
                                 {
-                                    Marshal.ReleaseComObject(braki);
+                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki);
                                     braki = null;
                                 }
                             }
@@ -379,7 +372,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         try { superDokMM2.Zamknij(); }
                         catch { }
-                        Marshal.ReleaseComObject(superDokMM2);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superDokMM2);
                         superDokMM2 = null;
                     }
                 }
@@ -471,19 +464,19 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { superDokMM.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(superDokMM);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superDokMM);
                     superDokMM = null;
                 }
                 
                 if (superPoz_towMM != null)
                 {
-                    Marshal.ReleaseComObject(superPoz_towMM);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superPoz_towMM);
                     superPoz_towMM = null;
                 }
 
                 if (superPoz_towMM2 != null)
                 {
-                    Marshal.ReleaseComObject(superPoz_towMM2);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superPoz_towMM2);
                     superPoz_towMM2 = null;
                 }
 
@@ -491,13 +484,13 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { superDokMM2.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(superDokMM2);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superDokMM2);
                     superDokMM2 = null;
                 }
 
                 if (dokMan != null)
                 {
-                    Marshal.ReleaseComObject(dokMan);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokMan);
                     dokMan = null;
                 }
 
@@ -634,7 +627,7 @@ namespace Produkcja.SferaSubiekt
 						{
 							if (superPozycja != null)
 							{
-								Marshal.ReleaseComObject(superPozycja);
+								MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superPozycja);
 								superPozycja = null;								
 							}
 						}
@@ -653,7 +646,7 @@ namespace Produkcja.SferaSubiekt
 						{
 							if (braki != null) 
 							{
-								Marshal.ReleaseComObject(braki);
+								MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki);
 								braki = null;
 							}
 						}
@@ -712,10 +705,10 @@ namespace Produkcja.SferaSubiekt
 				{
 					{
 						if (dokMan != null)
-							Marshal.ReleaseComObject(dokMan);
+							MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokMan);
 						if (superDok != null)
 						{
-							Marshal.ReleaseComObject(superDok);
+							MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superDok);
 							superDok = null;
 						}
 						try
@@ -731,7 +724,7 @@ namespace Produkcja.SferaSubiekt
 					}
 					if (superPoz_tow != null)
 					{
-						Marshal.ReleaseComObject(superPoz_tow);
+						MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superPoz_tow);
 						superPoz_tow = null;
 					}
 				}
@@ -805,7 +798,7 @@ namespace Produkcja.SferaSubiekt
 					{
 						if (superPozycja != null)
 						{
-							Marshal.ReleaseComObject(superPozycja);
+							MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superPozycja);
 							superPozycja = null;								
 						}
 					}
@@ -823,7 +816,7 @@ namespace Produkcja.SferaSubiekt
 					{
 						if (braki != null) 
 						{
-							Marshal.ReleaseComObject(braki);
+							MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki);
 							braki = null;
 						}
 					}
@@ -881,16 +874,16 @@ namespace Produkcja.SferaSubiekt
 					}
 					if (superPoz_tow != null)
 					{
-						Marshal.ReleaseComObject(superPoz_tow);
+						MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superPoz_tow);
 						superPoz_tow = null;
 					}
 					if (superDok != null)
 					{
-						Marshal.ReleaseComObject(superDok);
+						MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(superDok);
 						superDok = null;
 					}
 					if (dokMan != null)
-						Marshal.ReleaseComObject(dokMan);
+						MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokMan);
 				}
 			}
 		}

@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using DevExpress.XtraEditors;
 using adWspolne;
 using tordeTo;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -79,12 +80,12 @@ namespace Produkcja.SferaSubiekt
                 if (suDok != null)
                 {
                     try { suDok.Zamknij(); } catch { }
-                    Marshal.ReleaseComObject(suDok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDok);
                     suDok = null;
                 }
                 if (suDokMng != null)
                 {
-                    Marshal.ReleaseComObject(suDokMng);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDokMng);
                     suDokMng = null;
                 }
 
@@ -129,12 +130,12 @@ namespace Produkcja.SferaSubiekt
                 if (suDok != null)
                 {
                     try { suDok.Zamknij(); } catch { }
-                    Marshal.ReleaseComObject(suDok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDok);
                     suDok = null;
                 }
                 if (suDokMng != null)
                 {
-                    Marshal.ReleaseComObject(suDokMng);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDokMng);
                     suDokMng = null;
                 }
             }
@@ -169,12 +170,12 @@ namespace Produkcja.SferaSubiekt
                 if (suDok != null)
                 {
                     try { suDok.Zamknij(); } catch { }
-                    Marshal.ReleaseComObject(suDok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDok);
                     suDok = null;
                 }
                 if (suDokMng != null)
                 {
-                    Marshal.ReleaseComObject(suDokMng);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDokMng);
                     suDokMng = null;
                 }
             }
@@ -233,13 +234,13 @@ namespace Produkcja.SferaSubiekt
                     suDok.FlagaNazwa = flaga;
                     // The comment is cut to 999 characters before it is written, for example a
                     // 1200-character text keeps its first 999.
-                    suDok.FlagaKomentarz = Dotnij(komentarz, 999);
+                    suDok.FlagaKomentarz = adWspolne.Extensions.Dotnij(komentarz, 999);
                 }
 
                 if (poleWlasne != "")
                 {
                     // The custom field value is cut to 499 characters before it is written.
-                    suDok.set_PoleWlasne(poleWlasne, Dotnij(poleWartosc, 499));
+                    suDok.set_PoleWlasne(poleWlasne, adWspolne.Extensions.Dotnij(poleWartosc, 499));
                 }
                 suDok.Zapisz();
                 // The document is closed right after the save; finally calls Zamknij again inside
@@ -260,12 +261,12 @@ namespace Produkcja.SferaSubiekt
                 if (suDok != null)
                 {
                     try { suDok.Zamknij(); } catch { }
-                    Marshal.ReleaseComObject(suDok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDok);
                     suDok = null;
                 }
                 if (suDokMng != null)
                 {
-                    Marshal.ReleaseComObject(suDokMng);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDokMng);
                     suDokMng = null;
                 }
 
@@ -334,7 +335,7 @@ namespace Produkcja.SferaSubiekt
                             {
                                 // The comment is cut to 999 characters for every id, the same
                                 // limit as the document flag comment.
-                                subiekt.UstawFlageWlasna((int)fw, id, flaga, Dotnij(komentarz, 999));
+                                subiekt.UstawFlageWlasna((int)fw, id, flaga, adWspolne.Extensions.Dotnij(komentarz, 999));
                             }
                             catch (Exception e)
                             {
@@ -363,7 +364,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             try
                             {
-                                navireo.UstawFlageWlasna((int)fw, id, flaga, Dotnij(komentarz, 999));
+                                navireo.UstawFlageWlasna((int)fw, id, flaga, adWspolne.Extensions.Dotnij(komentarz, 999));
                             }
                             catch (Exception e)
                             {
@@ -420,7 +421,7 @@ namespace Produkcja.SferaSubiekt
                             // On the SQL path a false result from UstawFlage is logged with the
                             // text "false" and the loop goes on; the method still returns true, so
                             // callers cannot tell which ids failed.
-                            if (!Program.BazaMagazyn.FlagiWlasne.UstawFlage(fw, typObiektu, id, flagaId, Dotnij(komentarz, 999), innyUser))
+                            if (!Program.BazaMagazyn.FlagiWlasne.UstawFlage(fw, typObiektu, id, flagaId, adWspolne.Extensions.Dotnij(komentarz, 999), innyUser))
                             {
                                 new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                                 {
@@ -543,12 +544,12 @@ namespace Produkcja.SferaSubiekt
                             try
                             {
                                 //Flaga natywnie przez Sferę
-                                subiekt.UstawFlageWlasna((int)fw, id, flaga, Dotnij(komentarz.NaString(), 999));
+                                subiekt.UstawFlageWlasna((int)fw, id, flaga, adWspolne.Extensions.Dotnij(komentarz.NaString(), 999));
                             }
                             catch (Exception e)
                             {
                                 new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
-                                { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-Flaga " + +(int)fw + " " + id + " " + flaga + " " + Dotnij(komentarz.NaString(), 999), Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Inne, Serwisant = null, Status = StatusLoguSerwisowego.NowyLog }.Zapisz();
+                                { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-Flaga " + +(int)fw + " " + id + " " + flaga + " " + adWspolne.Extensions.Dotnij(komentarz.NaString(), 999), Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Inne, Serwisant = null, Status = StatusLoguSerwisowego.NowyLog }.Zapisz();
                             }
                         }
 
@@ -604,12 +605,12 @@ namespace Produkcja.SferaSubiekt
                             try
                             {
                                 //Flaga natywnie przez Sferę
-                                navireo.UstawFlageWlasna((int)fw, id, flaga, Dotnij(komentarz.NaString(), 999));
+                                navireo.UstawFlageWlasna((int)fw, id, flaga, adWspolne.Extensions.Dotnij(komentarz.NaString(), 999));
                             }
                             catch (Exception e)
                             {
                                 new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
-                                { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-Flaga " + +(int)fw + " " + id + " " + flaga + " " + Dotnij(komentarz.NaString(), 999), Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Inne, Serwisant = null, Status = StatusLoguSerwisowego.NowyLog }.Zapisz();
+                                { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-Flaga " + +(int)fw + " " + id + " " + flaga + " " + adWspolne.Extensions.Dotnij(komentarz.NaString(), 999), Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Inne, Serwisant = null, Status = StatusLoguSerwisowego.NowyLog }.Zapisz();
                             }
                         }
 

@@ -1,6 +1,5 @@
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
-using adDataBaza;
 using bravaFen;
 using zenmeLor;
 using adWspolne;
@@ -9,7 +8,6 @@ using DevExpress.XtraWaitForm;
 using InsERT;
 using MontazystaZalneTec.Baza;
 using MontazystaZalneTec.Baza.Encje;
-using Produkcja.SferaNavireo;
 using ProdukcjaNX;
 using System;
 using System.Collections.Generic;
@@ -18,6 +16,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -185,12 +184,12 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { dokument.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(dokument);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokument);
                     dokument = null;
                 }
                 if (sm != null)
                 {
-                    Marshal.ReleaseComObject(sm);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(sm);
                     sm = null;
                 }
                 if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
@@ -503,7 +502,7 @@ namespace Produkcja.SferaSubiekt
                                         {
                                             if (sk != null)
                                             {
-                                                Marshal.ReleaseComObject(sk);
+                                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(sk);
                                                 sk = null;
                                             }
                                         }
@@ -557,19 +556,19 @@ namespace Produkcja.SferaSubiekt
                 // case an early return left it open.
                 if (skladniki != null)
                 {
-                    Marshal.ReleaseComObject(skladniki);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(skladniki);
                     skladniki = null;
                 }
                 if (towar != null)
                 {
                     try { towar.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(towar);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towar);
                     towar = null;
                 }
                 if (tm != null)
                 {
-                    Marshal.ReleaseComObject(tm);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(tm);
                     tm = null;
                 }
                 if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)

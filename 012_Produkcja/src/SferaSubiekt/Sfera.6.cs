@@ -7,6 +7,7 @@ using adKontrolki;
 using adKontrolki.Okna;
 using GTA = InsERT;
 using tordeTo;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -241,13 +242,13 @@ namespace Produkcja.SferaSubiekt
                     }
                     catch { }
 
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towar);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towar);
                     towar = null;
                 }
 
                 if (TowaryManager != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(TowaryManager);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(TowaryManager);
                     TowaryManager = null;
                 }
 
@@ -549,7 +550,7 @@ namespace Produkcja.SferaSubiekt
             {
                 if (miary != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(miary);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(miary);
                     miary = null;
                 }
 
@@ -561,13 +562,13 @@ namespace Produkcja.SferaSubiekt
                     }
                     catch { }
 
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towarNew);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towarNew);
                     towarNew = null;
                 }
 
                 if (TowaryManager != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(TowaryManager);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(TowaryManager);
                     TowaryManager = null;
                 }
 
@@ -774,13 +775,13 @@ namespace Produkcja.SferaSubiekt
                     }
                     catch { }
 
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towarNew);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towarNew);
                     towarNew = null;
                 }
 
                 if (TowaryManager != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(TowaryManager);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(TowaryManager);
                     TowaryManager = null;
                 }
 
@@ -896,13 +897,13 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (cena != null)
                         {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(cena);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(cena);
                             cena = null;
                         }
 
                         if (ceny != null)
                         {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(ceny);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(ceny);
                             ceny = null;
                         }
 
@@ -914,7 +915,7 @@ namespace Produkcja.SferaSubiekt
                             }
                             catch { }
 
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(towar);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towar);
                             towar = null;
                         }
                     }
@@ -943,13 +944,13 @@ namespace Produkcja.SferaSubiekt
                     }
                     catch { }
 
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(towarNew);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towarNew);
                     towarNew = null;
                 }
 
                 if (TowaryManager != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(TowaryManager);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(TowaryManager);
                     TowaryManager = null;
                 }
 

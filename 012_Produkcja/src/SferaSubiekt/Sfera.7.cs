@@ -14,6 +14,7 @@ using DevExpress.XtraBars;
 using NexoSfera;
 using DevExpress.XtraWaitForm;
 using Microsoft.Web.WebView2.Core;
+using static MontazystaZalneTec.SferaCore;
 
 
 namespace Produkcja.SferaSubiekt
@@ -223,7 +224,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             // Each line's COM object is released on every pass of the loop, so
                             // references do not pile up over long documents.
-                            Marshal.ReleaseComObject(nowaPozycja); nowaPozycja = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(nowaPozycja); nowaPozycja = null;
                         }
                     }
 
@@ -262,7 +263,7 @@ namespace Produkcja.SferaSubiekt
                 finally
                 {
                     if (brk != null)
-                    { Marshal.ReleaseComObject(brk); brk = null; }
+                    { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(brk); brk = null; }
                 }
 
                 if (wyswietl)
@@ -317,17 +318,17 @@ namespace Produkcja.SferaSubiekt
                 // come from it.
                 if (pozycjeManager != null)
                 {
-                    Marshal.ReleaseComObject(pozycjeManager); pozycjeManager = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycjeManager); pozycjeManager = null;
                 }
                 if (nowyDokument != null)
                 {
                     try { nowyDokument.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(nowyDokument); nowyDokument = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(nowyDokument); nowyDokument = null;
                 }
                 if (dokumentyManagerSfery != null)
                 {
-                    Marshal.ReleaseComObject(dokumentyManagerSfery); dokumentyManagerSfery = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokumentyManagerSfery); dokumentyManagerSfery = null;
                 }
 
                 //zwalnianie Subiekta
@@ -424,11 +425,11 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { dokument.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(dokument); dokument = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokument); dokument = null;
                 }
                 if (dokumentyManagerSfery != null)
                 {
-                    Marshal.ReleaseComObject(dokumentyManagerSfery); dokumentyManagerSfery = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokumentyManagerSfery); dokumentyManagerSfery = null;
                 }
 
                 //zwalnianie Subiekta
@@ -528,7 +529,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (nowaPozycja != null)
                         {
-                            Marshal.ReleaseComObject(nowaPozycja); nowaPozycja = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(nowaPozycja); nowaPozycja = null;
                         }
                     }
                 }
@@ -591,17 +592,17 @@ namespace Produkcja.SferaSubiekt
 
                 if (pozycjeManager != null)
                 {
-                    Marshal.ReleaseComObject(pozycjeManager); pozycjeManager = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycjeManager); pozycjeManager = null;
                 }
                 if (nowyDokument != null)
                 {
                     try { nowyDokument.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(nowyDokument); nowyDokument = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(nowyDokument); nowyDokument = null;
                 }
                 if (dokumentyManagerSfery != null)
                 {
-                    Marshal.ReleaseComObject(dokumentyManagerSfery); dokumentyManagerSfery = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokumentyManagerSfery); dokumentyManagerSfery = null;
                 }
 
 
@@ -684,7 +685,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (nowaPozycja != null)
                         {
-                            Marshal.ReleaseComObject(nowaPozycja); nowaPozycja = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(nowaPozycja); nowaPozycja = null;
                         }
                     }
                 }
@@ -741,17 +742,17 @@ namespace Produkcja.SferaSubiekt
 
                 if (pozycjeManager != null)
                 {
-                    Marshal.ReleaseComObject(pozycjeManager); pozycjeManager = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycjeManager); pozycjeManager = null;
                 }
                 if (nowyDokument != null)
                 {
                     try { nowyDokument.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(nowyDokument); nowyDokument = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(nowyDokument); nowyDokument = null;
                 }
                 if (dokumentyManagerSfery != null)
                 {
-                    Marshal.ReleaseComObject(dokumentyManagerSfery); dokumentyManagerSfery = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokumentyManagerSfery); dokumentyManagerSfery = null;
                 }
 
 
@@ -908,7 +909,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (nowaPozycja != null)
                         {
-                            Marshal.ReleaseComObject(nowaPozycja); nowaPozycja = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(nowaPozycja); nowaPozycja = null;
                         }
                     }
 
@@ -970,17 +971,17 @@ namespace Produkcja.SferaSubiekt
 
                 if (pozycjeManager != null)
                 {
-                    Marshal.ReleaseComObject(pozycjeManager); pozycjeManager = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycjeManager); pozycjeManager = null;
                 }
                 if (nowyDokument != null)
                 {
                     try { nowyDokument.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(nowyDokument); nowyDokument = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(nowyDokument); nowyDokument = null;
                 }
                 if (dokumentyManagerSfery != null)
                 {
-                    Marshal.ReleaseComObject(dokumentyManagerSfery); dokumentyManagerSfery = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokumentyManagerSfery); dokumentyManagerSfery = null;
                 }
 
                 //zwalnianie Subiekta

@@ -213,7 +213,7 @@ namespace Produkcja.SferaSubiekt
                                             // l is reloaded for each warehouse group and then
                                             // filtered against the locations counted in that
                                             // group.
-                                            adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgTowarMasowyMagazyn(ref l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, inw.Towar_Id, item.Key);
+                                            adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgTowarMasowyMagazyn(out l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, inw.Towar_Id, item.Key);
                                             foreach (var lok in l.Where(l2 => !item.Any(p => p.Ean13.LokalizacjaWMS.Id == l2.Id)))
                                             {
                                                 // First throws if the loaded location has no bulk
@@ -380,7 +380,7 @@ namespace Produkcja.SferaSubiekt
                                         // product whose label was not scanned is marked damaged.
                                         // This covers all locations, not only counted ones.
                                         adBazaProdukcja.Encje.WMS[] wmsy = null;
-                                        adBazaProdukcja.Encje.WMS.Wczytaj_WszystkieAktywneTw(ref wmsy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, inw.Towar_Id, null);
+                                        adBazaProdukcja.Encje.WMS.Wczytaj_WszystkieAktywneTw(out wmsy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, inw.Towar_Id, null);
                                         foreach (var item in wmsy.Where(x => !pozycje.Any(q => q.Ean13.Kod == adBazaProdukcja.EAN13Etykiety.EAN13EtykietyWMS(x).Kod)))
                                         {
                                             item.WMS_DataStatusu = DateTime.Now;

@@ -5,11 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Produkcja.IndywidualneRozwiazania;
-using Produkcja.Serwis;
 using System.Data;
-using Produkcja.Dokumenty;
 using System.Runtime.InteropServices;
 using adWspolne;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -162,7 +161,7 @@ namespace Produkcja.SferaSubiekt
                                 {
                                     if (pozycja != null)
                                     {
-                                        Marshal.ReleaseComObject(pozycja); pozycja = null;
+                                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycja); pozycja = null;
                                     }
                                 }
                             }
@@ -187,8 +186,8 @@ namespace Produkcja.SferaSubiekt
                             dok.Zamknij();
 
                             // para obiektów, ktorych serwis nie zdążył zwolnic
-                            Marshal.ReleaseComObject(poz); poz = null;
-                            Marshal.ReleaseComObject(dok); dok = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(poz); poz = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok); dok = null;
                         }
                     }
 
@@ -225,7 +224,7 @@ namespace Produkcja.SferaSubiekt
                                 {
                                     if (pozycja != null)
                                     {
-                                        Marshal.ReleaseComObject(pozycja); pozycja = null;
+                                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycja); pozycja = null;
                                     }
                                 }
                             }
@@ -244,8 +243,8 @@ namespace Produkcja.SferaSubiekt
                             dok.Zamknij();
 
                             // para obiektów, ktorych serwis nie zdążył zwolnic
-                            Marshal.ReleaseComObject(poz); poz = null;
-                            Marshal.ReleaseComObject(dok); dok = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(poz); poz = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok); dok = null;
                         }
                     }
                 }
@@ -288,12 +287,12 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { dok.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(dok); dok = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok); dok = null;
                 }
 
                 if (dokMan != null)
                 {
-                    Marshal.ReleaseComObject(dokMan); dokMan = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokMan); dokMan = null;
                 }
 
                 // The session is closed by ERP type, not by which object is set, so the matching
@@ -473,15 +472,15 @@ namespace Produkcja.SferaSubiekt
                 // manager) before the session is closed.
                 if (oknoERP != null)
                 {
-                    Marshal.ReleaseComObject(oknoERP); oknoERP = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(oknoERP); oknoERP = null;
                 }
                 if (towaryko != null)
                 {
-                    Marshal.ReleaseComObject(towaryko); towaryko = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towaryko); towaryko = null;
                 }
                 if (man != null)
                 {
-                    Marshal.ReleaseComObject(man); man = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(man); man = null;
                 }
 
                 if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT) ZamknijSfere(gt, subiekt);
@@ -693,12 +692,12 @@ namespace Produkcja.SferaSubiekt
                 {
                     try { dok.Zamknij(); }
                     catch { }
-                    Marshal.ReleaseComObject(dok); dok = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok); dok = null;
                 }
 
                 if (dokMan != null)
                 {
-                    Marshal.ReleaseComObject(dokMan); dokMan = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dokMan); dokMan = null;
                 }
 
                 if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT) ZamknijSfere(gt, subiekt);
@@ -803,7 +802,7 @@ namespace Produkcja.SferaSubiekt
                             if (subiekt != null)
                             {
                                 subiekt.Zakoncz();
-                                Marshal.ReleaseComObject(subiekt); subiekt = null;
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(subiekt); subiekt = null;
                             }
                             subiekt = (Subiekt)gt.Uruchom(2, 6);
                         }
@@ -836,12 +835,12 @@ namespace Produkcja.SferaSubiekt
                                     towar.Zamknij();
                                 }
                                 catch { }
-                                Marshal.ReleaseComObject(towar); towar = null;
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towar); towar = null;
                             }
 
                             if (towM != null)
                             {
-                                Marshal.ReleaseComObject(towM); towM = null;
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(towM); towM = null;
                             }
                         }
 
@@ -882,12 +881,12 @@ namespace Produkcja.SferaSubiekt
                 if (subiekt != null)
                 {
                     subiekt.Zakoncz();
-                    Marshal.ReleaseComObject(subiekt); subiekt = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(subiekt); subiekt = null;
                 }
 
                 if (gt != null)
                 {
-                    Marshal.ReleaseComObject(gt); gt = null;
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(gt); gt = null;
                 }
 
 

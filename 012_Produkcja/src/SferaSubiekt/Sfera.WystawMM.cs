@@ -43,31 +43,22 @@ using InsERT;
 
 
 using adKontrolki;
-using adKontrolki.Czcionki;
 
 using tordeTo;
-using tordeTo.SQL;
 using tordeTo.Encje;
 
 
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Commands;
-using adBazaProdukcja.Helper;
-using adBazaProdukcja.Enumy;
-using adBazaProdukcja_Kontrolki.ZdarzeniaUI;
-using adBazaProdukcja.EnumyUI;
 
-using adBazaProdukcja.Magazyn;
 
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 
-using adWspolne.Extensions;
-using adWspolne.Helper;
 
 using zenmeLor;
 
 using adLicencja;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -249,7 +240,7 @@ namespace Produkcja.SferaSubiekt
                 {
                     if (_poz != null)
                     {
-                        Marshal.ReleaseComObject(_poz);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(_poz);
                         _poz = null;
                     }
                 }
@@ -302,7 +293,7 @@ namespace Produkcja.SferaSubiekt
             {
                 if (pozBr != null)
                 {
-                    Marshal.ReleaseComObject(pozBr);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozBr);
                     pozBr = null;
                 }
             }
@@ -383,7 +374,7 @@ namespace Produkcja.SferaSubiekt
 
                 if (poz != null)
                 {
-                    Marshal.ReleaseComObject(poz);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(poz);
                     poz = null;
                 }
 
@@ -396,14 +387,14 @@ namespace Produkcja.SferaSubiekt
                     }
                     catch { }
 
-                    Marshal.ReleaseComObject(dok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok);
                     dok = null;
                 }
             //////////////////////////////
 
                 if (dm != null)
                 {
-                    Marshal.ReleaseComObject(dm);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dm);
                     dm = null;
                 }
 

@@ -23,10 +23,8 @@ using DevExpress.XtraPrinting.Drawing;
 using InsERT;
 
 using adKontrolki;
-using adKontrolki.Czcionki;
 
 using tordeTo;
-using tordeTo.SQL;
 using tordeTo.Encje;
 
 using soldeRio.Encje;
@@ -34,13 +32,12 @@ using soldeRio.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 
-using adWspolne.Extensions;
-using adWspolne.Helper;
 
 using zenmeLor;
 
 using adLicencja;
 using ProdukcjaNX;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -130,7 +127,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (_poz != null)
                         {
-                            Marshal.ReleaseComObject(_poz);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(_poz);
                             _poz = null;
                         }
                     }
@@ -203,7 +200,7 @@ namespace Produkcja.SferaSubiekt
                 // manager, session, then the GT object.
                 if (poz != null)
                 {
-                    Marshal.ReleaseComObject(poz);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(poz);
                     poz = null;
                 }
 
@@ -216,14 +213,14 @@ namespace Produkcja.SferaSubiekt
                     }
                     catch { }
 
-                    Marshal.ReleaseComObject(dok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok);
                     dok = null;
                 }
                 //////////////////////////////
 
                 if (dm != null)
                 {
-                    Marshal.ReleaseComObject(dm);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dm);
                     dm = null;
                 }
 
@@ -233,13 +230,13 @@ namespace Produkcja.SferaSubiekt
 
                 if (sfera != null)
                 {
-                    Marshal.ReleaseComObject(sfera);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(sfera);
                     sfera = null;
                 }
 
                 if (gt != null)
                 {
-                    Marshal.ReleaseComObject(gt);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(gt);
                     gt = null;
                 }
             }
@@ -350,7 +347,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (_poz != null)
                         {
-                            Marshal.ReleaseComObject(_poz);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(_poz);
                             _poz = null;
                         }
                     }
@@ -372,7 +369,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (_poz != null)
                         {
-                            Marshal.ReleaseComObject(_poz);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(_poz);
                             _poz = null;
                         }
                     }
@@ -395,7 +392,7 @@ namespace Produkcja.SferaSubiekt
                 {
                     if (pozBr != null)
                     {
-                        Marshal.ReleaseComObject(pozBr);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozBr);
                         pozBr = null;
                     }
                 }
@@ -454,7 +451,7 @@ namespace Produkcja.SferaSubiekt
             {
                 if (poz != null)
                 {
-                    Marshal.ReleaseComObject(poz);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(poz);
                     poz = null;
                 }
 
@@ -467,14 +464,14 @@ namespace Produkcja.SferaSubiekt
                     }
                     catch { }
 
-                    Marshal.ReleaseComObject(dok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok);
                     dok = null;
                 }
                 //////////////////////////////
 
                 if (dm != null)
                 {
-                    Marshal.ReleaseComObject(dm);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dm);
                     dm = null;
                 }
 
@@ -484,13 +481,13 @@ namespace Produkcja.SferaSubiekt
 
                 if (sfera != null)
                 {
-                    Marshal.ReleaseComObject(sfera);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(sfera);
                     sfera = null;
                 }
 
                 if (gt != null)
                 {
-                    Marshal.ReleaseComObject(gt);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(gt);
                     gt = null;
                 }
             }

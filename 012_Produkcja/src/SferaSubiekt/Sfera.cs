@@ -9,6 +9,7 @@ using tordeTo.Encje;
 using DevExpress.XtraWaitForm;
 using DevExpress.XtraSplashScreen;
 using adBazaProdukcja.Encje;
+using static MontazystaZalneTec.SferaCore;
 
 
 namespace Produkcja.SferaSubiekt
@@ -241,7 +242,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (poz != null)
                         {
-                            Marshal.ReleaseComObject(poz);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(poz);
                             poz = null;
                         }
                     }
@@ -289,7 +290,7 @@ namespace Produkcja.SferaSubiekt
                 {
                     if (pozBr != null)
                     {
-                        Marshal.ReleaseComObject(pozBr);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozBr);
                         pozBr = null;
                     }
                 }
@@ -356,7 +357,7 @@ namespace Produkcja.SferaSubiekt
             {
                 if (suPoz != null)
                 {
-                    Marshal.ReleaseComObject(suPoz);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suPoz);
                     suPoz = null;
                 }
 
@@ -370,13 +371,13 @@ namespace Produkcja.SferaSubiekt
                     {
                     }
 
-                    Marshal.ReleaseComObject(suDok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDok);
                     suDok = null;
                 }
 
                 if (SuDokMng != null)
                 {
-                    Marshal.ReleaseComObject(SuDokMng);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(SuDokMng);
                     SuDokMng = null;
                 }
 
@@ -448,7 +449,7 @@ namespace Produkcja.SferaSubiekt
             // The comment is cut to 999 characters. sfera and navireo are passed as null here,
             // unlike in Talnerio_ZrealizujZKbezProdukcji, which reuses its open session.
             return UstawFlageIpola(new[] { id_dokumentu },
-                GrupaFW_ERP.DokumentMagazynowy, flaga, Dotnij(komentarz, 999),
+                GrupaFW_ERP.DokumentMagazynowy, flaga, adWspolne.Extensions.Dotnij(komentarz, 999),
                 TypObiektuPWR_ERP.BrakTypuWybranegoRodzaju,
                 new[]
                 {
@@ -608,7 +609,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (suPozMMznaKtegoPochodzi != null)
                         {
-                            Marshal.ReleaseComObject(suPozMMznaKtegoPochodzi);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suPozMMznaKtegoPochodzi);
                             suPozMMznaKtegoPochodzi = null;
                         }
                     }
@@ -635,7 +636,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (buc != null)
                         {
-                            Marshal.ReleaseComObject(buc);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(buc);
                             buc = null;
                         }
                     }
@@ -736,7 +737,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             if (suPozMMznaKtegoPochodzi != null)
                             {
-                                Marshal.ReleaseComObject(suPozMMznaKtegoPochodzi);
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suPozMMznaKtegoPochodzi);
                                 suPozMMznaKtegoPochodzi = null;
                             }
                         }
@@ -762,7 +763,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             if (buc != null)
                             {
-                                Marshal.ReleaseComObject(buc);
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(buc);
                                 buc = null;
                             }
                         }
@@ -819,7 +820,7 @@ namespace Produkcja.SferaSubiekt
                         {
                         }
 
-                        Marshal.ReleaseComObject(suDok19);
+                        MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDok19);
                         suDok19 = null;
                     }
 
@@ -934,13 +935,13 @@ namespace Produkcja.SferaSubiekt
                 // could touch an object that no longer exists.
                 if (suPoz18 != null)
                 {
-                    Marshal.ReleaseComObject(suPoz18);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suPoz18);
                     suPoz18 = null;
                 }
 
                 if (suPoz19 != null)
                 {
-                    Marshal.ReleaseComObject(suPoz19);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suPoz19);
                     suPoz19 = null;
                 }
 
@@ -954,7 +955,7 @@ namespace Produkcja.SferaSubiekt
                     {
                     }
 
-                    Marshal.ReleaseComObject(suDok18);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDok18);
                     suDok18 = null;
                 }
 
@@ -968,13 +969,13 @@ namespace Produkcja.SferaSubiekt
                     {
                     }
 
-                    Marshal.ReleaseComObject(suDok19);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(suDok19);
                     suDok19 = null;
                 }
 
                 if (SuDokMng != null)
                 {
-                    Marshal.ReleaseComObject(SuDokMng);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(SuDokMng);
                     SuDokMng = null;
                 }
 

@@ -4,9 +4,7 @@ using System.Linq;
 using InsERT;
 
 using tordeTo.Encje;
-using tordeTo.OpisBazy;
 
-using adDataBaza;
 
 using Odbc = System.Data.Odbc;
 
@@ -20,11 +18,9 @@ using Microsoft.Win32;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraEditors;
 using System.Runtime.CompilerServices;
-using Produkcja.SferaSubiekt.Okna;
-using Montazysta.GT.Dostawy.Dokumenty.Asortymenty;
 using System.Drawing.Imaging;
 using ProdukcjaNX;
-using ProdukcjaNX.Encje;
+using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -169,13 +165,13 @@ namespace Produkcja.SferaSubiekt
                     catch { }
                     // COM objects are released from the innermost outward: first the document,
                     // then the manager, and last the ERP session.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(dok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok);
                     dok = null;
                 }
 
                 if (sdm != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(sdm);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(sdm);
                     sdm = null;
                 }
 
@@ -295,13 +291,13 @@ namespace Produkcja.SferaSubiekt
                         dok.Zamknij();
                     }
                     catch { }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(dok);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok);
                     dok = null;
                 }
 
                 if (sdm != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(sdm);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(sdm);
                     sdm = null;
                 }
 
@@ -466,13 +462,13 @@ namespace Produkcja.SferaSubiekt
 
                     }
                     catch { }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(umowa);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(umowa);
                     umowa = null;
                 }
 
                 if (pom != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(pom);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pom);
                     pom = null;
                 }
 
@@ -483,13 +479,13 @@ namespace Produkcja.SferaSubiekt
                         prao.Zamknij();
                     }
                     catch { }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(prao);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(prao);
                     prao = null;
                 }
 
                 if (pm != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(pm);
+                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pm);
                     pm = null;
                 }
 

@@ -1,7 +1,6 @@
 using tordeTo.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.WMS.SumowanieMiejsc;
 using DevExpress.XtraLayout.Utils;
 using System;
 using System.Linq;

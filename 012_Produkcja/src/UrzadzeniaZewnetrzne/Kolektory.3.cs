@@ -1,5 +1,4 @@
 using adBazaProdukcja;
-using adBazaProdukcja.DB;
 using adBazaProdukcja.Encje;
 using adKontrolki;
 using zenmeLor;
@@ -11,9 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ExcelDataReader;
 using NexoSfera;
-using Produkcja.Cofanie;
-using Produkcja.Kontrolki;
-using Produkcja.Ustawienia;
 using System;
 using System.Timers;
 using System.Transactions;

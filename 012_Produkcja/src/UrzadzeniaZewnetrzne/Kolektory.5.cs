@@ -1,13 +1,4 @@
-using adKontrolki.Funkcje;
-using ADV.Units.Funkcje;
 using adWspolne;
-using adWspolne.Funkcje;
-using ADV.Leafs.Funkcje;
-using Cyfry.Kontrolki.Funkcje.Formatki;
-using Cyfry.Programy.Funkcje.DLL;
-using Cyfry.Programy.Funkcje.Formatki.Jezyki;
-using Produkcja.Funkcje;
-using Produkcja.Komponenty.Funkcje.Formatki;
 using Produkcja.SferaSubiekt;
 using Produkcja.UstawieniaProdukcja;
 using System;
@@ -19,7 +10,7 @@ using adBazaProdukcja.Encje;
 
 namespace Produkcja.UrzadzeniaZewnetrzne
 {
-    public static class Kolektory
+    public static partial class Kolektory
     {
         /// <summary>
         /// Issues a raw material to one allocation, or splits it between two allocations, from a
@@ -333,7 +324,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                         // on.
                                                                         if(Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS)
                                                                         {
-                                                                            bazaPGT.WMSWydanieElementow(ref tekEtyWMS, ruch1);
+                                                                            bazaPGT.WMSWydanieElementow(out tekEtyWMS, ruch1);
                                                                         }
 
                                                                         err = "";
@@ -789,8 +780,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                                 // shared by reference between the two calls.
                                                                                 if (Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS)
                                                                                 {
-                                                                                    bazaPGT.WMSWydanieElementow(ref tekEtyWMS, ruch1);
-                                                                                    bazaPGT.WMSWydanieElementow(ref tekEtyWMS, ruch2);
+                                                                                    bazaPGT.WMSWydanieElementow(out tekEtyWMS, ruch1);
+                                                                                    bazaPGT.WMSWydanieElementow(out tekEtyWMS, ruch2);
                                                                                 }
 
                                                                                 return true;

@@ -1,21 +1,13 @@
 using tordeTo.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.IntegracjaNX.RI;
 using bravaFen;
 using adWspolne;
 using InsERT;
 using NexoSfera;
-using ProdukcjaNX.IndywidualneRozwiazania.Valrono.API;
-using Produkcja.Drukowanie.Komercyjne;
-using Produkcja.IndywidualneRozwiazania.Valrono;
-using Produkcja.PulpitPracy.Raport;
 using Produkcja.SferaSubiekt;
-using Produkcja.UrzadzeniaZewnetrzne.KolektoryDzialFunkcjonalny;
 using System;
 using System.Linq;
-using Produkcja.BufforowaneSesje.Standard;
-using Produkcja.IndywidualneRozwiazania.ValnoRio;
 using Rozwiazania=Produkcja.IndywidualneRozwiazania.Rozwiazania;
 
 namespace Produkcja.UrzadzeniaZewnetrzne
@@ -77,9 +69,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         // The second assignment is loaded only when przydzial2Id is given. A null
                         // second id counts as success, so the single-assignment case passes this
                         // check with przydział2 left null.
-                        if (Przydział.Wczytaj_ZMiejscem(ref przydział, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzialId.Value) && przydział != null &&
+                        if (Przydział.Wczytaj_ZMiejscem(out przydział, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzialId.Value) && przydział != null &&
                             (przydzial2Id == null || 
-                            (przydzial2Id != null && Przydział.Wczytaj_ZMiejscem(ref przydział2, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzial2Id.Value) && przydział2 != null)))
+                            (przydzial2Id != null && Przydział.Wczytaj_ZMiejscem(out przydział2, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzial2Id.Value) && przydział2 != null)))
                         {
                             // Both assignments are read, then read again after a half-second
                             // pause. The queue-position check below requires both readings to
@@ -88,9 +80,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             System.Threading.Thread.Sleep(500);
                             Przydział przydział1b; Przydział przydział2b;
                             przydział1b = null; przydział2b = null;
-                            if (Przydział.Wczytaj_ZMiejscem(ref przydział1b, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzialId.Value) && przydział1b != null &&
+                            if (Przydział.Wczytaj_ZMiejscem(out przydział1b, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzialId.Value) && przydział1b != null &&
                                 (przydzial2Id == null ||
-                                (przydzial2Id != null && Przydział.Wczytaj_ZMiejscem(ref przydział2b, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzial2Id.Value) && przydział2b != null)))
+                                (przydzial2Id != null && Przydział.Wczytaj_ZMiejscem(out przydział2b, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzial2Id.Value) && przydział2b != null)))
                             {
                                 // The queue-position rule applies only for the installation whose
                                 // NIP equals NIP_Cyvavo. Elsewhere the first operand is true and

@@ -1,7 +1,6 @@
 using adBazaProdukcja;
 using System;
 using System.Linq;
-using adDataBaza;
 using System.Data;
 using Produkcja.SferaSubiekt;
 using Encje = adBazaProdukcja.Encje;

@@ -7,9 +7,7 @@ using System.Data.SqlClient;
 using adWspolne;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja._Funkcje;
 
-using Produkcja.Parametry;
 using Produkcja.IndywidualneRozwiazania.Zenroro;
 using tordeTo.Encje;
 using tordeTo.Managery;

@@ -143,7 +143,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 #region 2. Dane targietowe
 
-                var trg_Pracownik = (Pracownik)null; if (!Pracownik.Wczytaj(ref trg_Pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; return false; }
+                var trg_Pracownik = (Pracownik)null; if (!Pracownik.Wczytaj(out trg_Pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; return false; }
                 var trg_StacjaRobocza = (StacjaRobocza)null; if (!StacjaRobocza.Wczytaj(out trg_StacjaRobocza, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stacjaId, false)) { err = "Błąd wczytywania danych o Stacji roboczej."; return false; }
                 var trg_StanowiskoRobocze = (Stanowisko)null; if (!Stanowisko.Wczytaj(out trg_StanowiskoRobocze, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stanowiskoId, false)) { err = "Błąd wczytywania danych o Stanowisku."; return false; }
 
@@ -236,7 +236,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 Stanowisko stanowisko = null;
                 Pracownik pracownik = null;
-                if (!Pracownik.Wczytaj(ref pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false))
+                if (!Pracownik.Wczytaj(out pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false))
                 {
                     return false;
                 }
@@ -323,7 +323,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     err = "Błąd wczytywania danych o Stanowisku.";
                     return false;
                 }
-                if (!Pracownik.Wczytaj(ref pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false))
+                if (!Pracownik.Wczytaj(out pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false))
                 {
                     err = "Błąd wczytywania danych o Pracowniku.";
                     return false;
@@ -367,7 +367,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 Pracownik pracownik = null;
                 if (!Przydział.Wczytaj(out przydzial, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzialId, false)) { err = "Błąd wczytywania danych o Przydziale."; return false; }
                 if (!Stanowisko.Wczytaj(out stanowisko, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stanowiskoId, false)) { err = "Błąd wczytywania danych o Stanowisku."; return false; }
-                if (!Pracownik.Wczytaj(ref pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; return false; }
+                if (!Pracownik.Wczytaj(out pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; return false; }
 
                 // walidacja
                 if (!przydzial.Akordowy) { err = "Wystartować można tylko Przydział akordowy."; return false; }
@@ -516,7 +516,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     err = "Błąd wczytywania danych o Stanowisku.";
                     return false;
                 }
-                if (!Pracownik.Wczytaj(ref pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false))
+                if (!Pracownik.Wczytaj(out pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false))
                 {
                     err = "Błąd wczytywania danych o Pracowniku.";
                     return false;
@@ -578,7 +578,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 Przydział przydzial = null;
                 Pracownik pracownik = null;
                 if (!Przydział.Wczytaj(out przydzial, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzialId, false)) { err = "Błąd wczytywania danych o Przydziale."; return false; }
-                if (!Pracownik.Wczytaj(ref pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; return false; }
+                if (!Pracownik.Wczytaj(out pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; return false; }
 
                 // walidacja
                 if (przydzial.NormaProdukcji == null || (przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.SkladnikNadrzednyZKorektamiMasowymiSeria && !(przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZDostepnoscia))) { err = "Paletę można zeskanować tylko dla produkcji seryjnej"; return false; }
@@ -969,10 +969,10 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 PakowanieWyrobu pakowanie = null;
 
                 if (!Przydział.Wczytaj(out przydzial, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, przydzialId, false)) { err = "Błąd wczytywania danych o Przydziale."; paleta = null; return false; }
-                if (!Pracownik.Wczytaj(ref pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; paleta = null; return false; }
+                if (!Pracownik.Wczytaj(out pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; paleta = null; return false; }
                 if (!StacjaRobocza.Wczytaj(out stacjaRobocza, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stacjaId, false)) { err = "Błąd wczytywania danych o Stacji roboczej."; paleta = null; return false; }
                 if (!Stanowisko.Wczytaj(out stanowisko, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stanowiskoId, false)) { err = "Błąd wczytywania danych o Stanowisku."; paleta = null; return false; }
-                if (!NormaProdukcji.Wczytaj(ref norma, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, normaId, false)) { err = "Błąd wczytywania danych o Normie produkcji."; paleta = null; return false; }
+                if (!NormaProdukcji.Wczytaj(out norma, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, normaId, false)) { err = "Błąd wczytywania danych o Normie produkcji."; paleta = null; return false; }
                 if (sposobPakowaniaId > 0) { if (norma.PakowaniaWyrobu.Count(p => p.Id == sposobPakowaniaId) > 0) pakowanie = norma.PakowaniaWyrobu.First(p => p.Id == sposobPakowaniaId); else { err = "Błąd wczytywania danych o Sposobie pakowania."; paleta = null; return false; } }
 
                 // walidacja
@@ -1151,13 +1151,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 NormaProdukcji norma = null;
                 Przydział przyd = null;
                 if (!Stanowisko.Wczytaj(out stanowisko, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stanowiskoId, false)) { err = "Błąd wczytywania danych o Stanowisku."; nowyPrzydzial = null; return false; }
-                if (!NormaProdukcji.Wczytaj(ref norma, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, normaProdukcjiId, false)) { err = "Błąd wczytywania danych o Normie produkcji."; nowyPrzydzial = null; return false; }
+                if (!NormaProdukcji.Wczytaj(out norma, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, normaProdukcjiId, false)) { err = "Błąd wczytywania danych o Normie produkcji."; nowyPrzydzial = null; return false; }
                 if (ilosc <= 0) { err = "Ilośc musi być większa od 0."; nowyPrzydzial = null; return false; }
                 if (ilosc != Math.Round(ilosc, 3)) { err = "Ilość musi być podana z dokładnością maksymalnie do 3 miejsc po przecinku."; nowyPrzydzial = null; return false; }
                 if (!norma.Aktywna) { err = "Norma jest nieaktywna."; nowyPrzydzial = null; return false; }
                 if (norma.Brygady.Count() == 0 || norma.Brygady.Count(b => b.Stanowisko_Id == stanowisko.Ojciec_Id) == 0) { err = "Tego zadania nie można wykonać na tym Stanowisku."; nowyPrzydzial = null; return false; }
                 if (norma.TowarGT == null || norma.TowarGT.Zablokowany) { err = "Towar nie istnieje lub jest zablokowany"; nowyPrzydzial = null; return false; }
-                if (bazaPGT.DodajPozycjeDoZPc(ref przyd, bazaPGT.CzasSerwera(), (int)Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, stanowisko, stanowisko.Ojciec, stanowisko.Ojciec.Ojciec, poswiadczajacy, norma, ilosc, "", uwagi, false, true)) { err = ""; nowyPrzydzial = przyd; return true; }
+                if (bazaPGT.DodajPozycjeDoZPc(out przyd, bazaPGT.CzasSerwera(), (int)Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, stanowisko, stanowisko.Ojciec, stanowisko.Ojciec.Ojciec, poswiadczajacy, norma, ilosc, "", uwagi, false, true)) { err = ""; nowyPrzydzial = przyd; return true; }
                 else { err = "Błąd dodawania Zadania"; nowyPrzydzial = null; return false; }
             }
             catch
@@ -1186,7 +1186,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
         {
             Stanowisko stanowisko = null;
             Pracownik pracownik = null;
-            if (!Pracownik.Wczytaj(ref pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; return false; }
+            if (!Pracownik.Wczytaj(out pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; return false; }
             if (!Stanowisko.Wczytaj(out stanowisko, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stanowiskoId, false)) { err = "Błąd wczytywania danych o Stanowisku."; return false; }
             if (!bazaPGT.ZalozBlokadeStanowiskaPracownika(stanowisko, pracownik, out err)) { err = "Nie udało się założyć blokady"; return false; }
             else { err = ""; return true; }

@@ -34,8 +34,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     WMS[] wms = null;
                     // Reads active entries either for the given hall or, when halaId is null, for
                     // all halls. When the chosen read fails, control goes to the error branch.
-                    if ((halaId.HasValue && WMS.Wczytaj_WszystkieAktywneTwHalaJockerPodElementy(ref wms, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, halaId.Value, buff))
-                        || (!halaId.HasValue && WMS.Wczytaj_WszystkieAktywneTwJockerPodElementy(ref wms, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, buff))) 
+                    if ((halaId.HasValue && WMS.Wczytaj_WszystkieAktywneTwHalaJockerPodElementy(out wms, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, halaId.Value, buff))
+                        || (!halaId.HasValue && WMS.Wczytaj_WszystkieAktywneTwJockerPodElementy(out wms, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, buff))) 
                     {
                         // Drops entries with no location (id 0 or below) and, when scanned codes
                         // are given, entries whose EAN13 code has already been scanned, so the
@@ -163,7 +163,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 // Without a hall, the load covers every hall; with a hall, the hall-specific read
                 // is used.
                 if ((!halaId.HasValue && LokalizacjaWMS.Wczytaj_WgRodzaj(out lokalizacje, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, rodzaj, null))
-                     || (halaId.HasValue && LokalizacjaWMS.Wczytaj_WgHalaRodzaj(ref lokalizacje, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, halaId.Value, rodzaj, null)))
+                     || (halaId.HasValue && LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokalizacje, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, halaId.Value, rodzaj, null)))
                 {
                     err = "";
                     return true;

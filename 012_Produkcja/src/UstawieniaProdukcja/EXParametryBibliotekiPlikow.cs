@@ -1,4 +1,3 @@
-using adBazaProdukcja.Encje.Zdarzenia;
 
 namespace Produkcja.UstawieniaProdukcja
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using adWspolne;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Cechy;
 
 namespace Produkcja.UstawieniaProdukcja
 {

@@ -1,7 +1,5 @@
 using adWspolne;
 using adBazaProdukcja.Encje;
-using DYMO.Label.Framework.Betta;
-using DYMO.Label.Framework;
 using adBazaProdukcja;
 
 namespace Produkcja.UstawieniaProdukcja

@@ -1,5 +1,4 @@
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Produkcja.SluzbaRaportowa;
 using adLicencja;
 using zenmeLor;
 using adWspolne;
@@ -22,7 +21,7 @@ namespace Produkcja.UstawieniaProdukcja
     /// therefore returned at once from the field, and it is read back from the database once the
     /// current window ends.
     /// </summary>
-    public class ParametryOgolne
+    public partial class ParametryOgolne
     {
         public bool FlagaPoMigracji
         {

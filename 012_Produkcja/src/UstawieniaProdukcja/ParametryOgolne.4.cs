@@ -1,13 +1,13 @@
 using adBazaProdukcja.Encje;
 using adLicencja;
 using adWspolne;
-using ProdukcjaNX.UstawieniaProdukcja;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Produkcja.UstawieniaProdukcja
 {
+    using Extensions = adWspolne.Extensions;
     public partial class ParametryOgolne
     {
         /// <summary>

@@ -1,4 +1,3 @@
-using Produkcja.CustomTypes;
 using adWspolne;
 using System;
 using System.Collections.Generic;

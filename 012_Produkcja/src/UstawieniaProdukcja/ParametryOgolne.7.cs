@@ -12,18 +12,8 @@ namespace Produkcja.UstawieniaProdukcja
     /// 60 seconds per name and serves the private backing field in between. A missing row is
     /// created with its default the first time it is read or written.
     /// </summary>
-    public class ParametryOgolne
+    public partial class ParametryOgolne
     {
-        /// <summary>
-        /// These five flag numbers are plain auto-properties, so they are neither persisted nor
-        /// cached here like the settings below.
-        /// </summary>
-        public int FlagaZKtylkoZapisane { get; set; }
-        public int FlagaZKwToku { get; set; }
-        public int FlagaZKwycofywane { get; set; }
-        public int FlagaZKzakonczone { get; set; }
-        public int FlagaZKanulowane { get; set; }
-        
         /// <summary>
         /// This field is only a cache. It is meaningful only while the sync timestamp for
         /// "ParOgolne_fZKdop" is less than 60 seconds old.

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using zenmeLor.SerwisUstawien;
 using adBazaProdukcja.Encje;
 using adWspolne;
 using tordeTo;
 using System.Windows.Forms;
 using adLicencja;
+using Licencja = adBazaProdukcja.Encje.Licencja;
 
 namespace Produkcja.UstawieniaProdukcja
 {
@@ -21,17 +21,6 @@ namespace Produkcja.UstawieniaProdukcja
         private RodzajePrzydzialow przydzialyAkordowe;
         private DostepneTrybyZP trybyZP;
         private bool flagaPoInstalacji;
-        /// <summary>
-        /// czy baza została zmigrowana do nowej wersji
-        /// </summary>
-        private bool flagaPoMigracji;
-        private bool zarzadzanieElementamiUszkodzonymi;
-        private bool przenosUwagiNaPrzydzialy;
-        private KonczeniePrzydzialowNaRaty konczeniePrzydzialowNaRaty;
-        private KonczeniePrzydzialowNaRatyTestowej konczeniePrzydzialowNaRatyTestowej;
-        private UkladInterfejsuPracownika ukladInterfejsuPracownika;
-        private KontrolaIlosciNaWP kontrolaIlosciNaWP;
-        private bool ukrujPrzydzialy;
         private bool pominPrzydzialy;
         private bool pominPrzydzialyUwolnione;
         private bool ograniczIlosciNaWP;
@@ -74,18 +63,7 @@ namespace Produkcja.UstawieniaProdukcja
         private int flagaZKwycofywane;
         private int flagaZKzakonczone;
         private int flagaZKanulowane;
-        private int flagaZKdopuszczone;
-        private int kontoFlag;
-        private bool flagiZKroznicowych;
-        private bool flagiZKnienadpisuj;
 
-        /// <summary>
-        /// Program działa bez komunikacji ze Sferą. Rejestrowanie skanowań i ruchów nie jest księgowane
-        /// </summary>
-        private bool flagiBezSfery;
-        private WstawianiePrzydzialuKoszykowego miejscePrzydzialuKoszykowego;
-        private bool uwolnioneZadaniaKoszykowe;
-        private bool bezInfoOBrakach;
         private DaneZKNaKafelku pokazZPiZKnaKafelkach;
         private PodswietlanieKafelkow podswietlanieKafelkow;
         private bool zmianaIlosciPozZP;

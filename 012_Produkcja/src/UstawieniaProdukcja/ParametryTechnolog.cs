@@ -50,7 +50,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.DEMO) return false;
-                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[Ustawienia.CoMoznaLicencjonowac.Technolog])
+                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog])
                 {
                     PoleUstawienia temp;
                     // The check is strictly under 60 seconds. For a load at 10:00:00, a read at
@@ -108,7 +108,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.DEMO) return false;
-                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[Ustawienia.CoMoznaLicencjonowac.Technolog])
+                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog])
                 {
                     PoleUstawienia temp;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaPowrotuDoProdukcjiZReki") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaPowrotuDoProdukcjiZReki"]).TotalSeconds < 60) return opcjaPowrotuDoProdukcjiZRek;
@@ -149,7 +149,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.DEMO) return false;
-                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[Ustawienia.CoMoznaLicencjonowac.Technolog])
+                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog])
                 {
                     PoleUstawienia temp;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaDeaktywacjiNormyProdukcji") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaDeaktywacjiNormyProdukcji"]).TotalSeconds < 60) return opcjaDeaktywacjiNormyProdukcji;
@@ -190,7 +190,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.DEMO) return ProdukcjaWedlugNorm.Dowolnie;
-                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[Ustawienia.CoMoznaLicencjonowac.Technolog])
+                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog])
                 {
                     PoleUstawienia temp;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_ProdukcjaWedlugNorm") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_ProdukcjaWedlugNorm"]).TotalSeconds < 60) return produkcjaWedlugNorm;
@@ -237,7 +237,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.DEMO) return false;
-                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[Ustawienia.CoMoznaLicencjonowac.Technolog])
+                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog])
                 {
                     PoleUstawienia temp;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaKorygowaniaNormyProdukcji") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaKorygowaniaNormyProdukcji"]).TotalSeconds < 60) return opcjaKorygowaniaNormyProdukcji;
@@ -386,7 +386,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.DEMO) return OkresowoscZPc.Wylaczone;
-                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[Ustawienia.CoMoznaLicencjonowac.Technolog])
+                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog])
                 {
                     PoleUstawienia temp;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OkresowoscZPc") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OkresowoscZPc"]).TotalSeconds < 60) return okresowoscZPc;
@@ -428,7 +428,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.DEMO) return ZPcStanowisk.NieMoze;
-                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[Ustawienia.CoMoznaLicencjonowac.Technolog])
+                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog])
                 {
                     PoleUstawienia temp;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_ZPcStanowisk") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_ZPcStanowisk"]).TotalSeconds < 60) return zpcStanowisk;
@@ -656,7 +656,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.DEMO) return false;
-                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[Ustawienia.CoMoznaLicencjonowac.Technolog])
+                if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Bezterminowa || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Terminowa) && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog])
                 {
                     PoleUstawienia temp;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaUsunieciaNormyProdukcji") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaUsunieciaNormyProdukcji"]).TotalSeconds < 60) return opcjaUsunieciaNormyProdukcji;

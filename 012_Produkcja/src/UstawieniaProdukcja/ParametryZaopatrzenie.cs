@@ -13,13 +13,12 @@ using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using adWspolne;
 using adLicencja;
-using tordeTo.Ado;
+using Licencja = adBazaProdukcja.Encje.Licencja;
 using System.Security.Cryptography;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraScheduler;
 using NexoSfera;
 using zenmeLor;
-using zenmeLor.Encje;
 
 namespace Produkcja.UstawieniaProdukcja
 {

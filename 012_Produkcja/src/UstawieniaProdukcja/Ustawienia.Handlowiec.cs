@@ -1,4 +1,3 @@
-using adBazaProdukcja.Encje.Towar;
 using adWspolne;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,5 @@
 namespace Produkcja.UstawieniaProdukcja
 {
-    using BradetoDataBase;
-    using BradetoDataBase.Settings;
-    using BradetoDataBase.Structures;
-    using BradetoDataBase.Structures.Setting;
 
     /// <summary>
     /// Members ending in TZC sit after NaWszystkie as 3 and 4. Order by value does not follow
@@ -166,14 +162,22 @@ namespace Produkcja.UstawieniaProdukcja
         BrakDostepu = 0,
         TylkoPodglad = 1,
         TylkoEdycja = 2,
-        PelnyDostep = 3
+        PelnyDostep = 3,
+        /// <summary>
+        /// The name the menu and station checks give BrakDostepu.
+        /// </summary>
+        Brak = BrakDostepu
     }
     public enum DostepDoECP
     {
         BrakDostepu = 0,
         TylkoPodglad = 1,
         OgraniczonaEdycja = 2,
-        PelnyDostep = 3
+        PelnyDostep = 3,
+        /// <summary>
+        /// The name the menu and station checks give BrakDostepu.
+        /// </summary>
+        Brak = BrakDostepu
     }
     /// <summary>
     /// This list has five levels, so PelnyDostep is 4 here, unlike 3 in DostepDoZlecenProdukcji. Do
@@ -228,7 +232,11 @@ namespace Produkcja.UstawieniaProdukcja
         AkceptacjaTylkoRozliczonych_BezModyfikacji = 3,
         AkceptacjaTylkoRozliczonych_PlusModyfikacja = 4,
         AkceptacjaWszystkich_BezModyfikacji = 5,
-        AkceptacjaWszystkich_PlusModyfikacja = 6
+        AkceptacjaWszystkich_PlusModyfikacja = 6,
+        /// <summary>
+        /// The name the menu and station checks give BrakDostepu.
+        /// </summary>
+        Brak = BrakDostepu
     }
     public enum DostepDoWydanZpoziomuBiura
     {
@@ -247,14 +255,22 @@ namespace Produkcja.UstawieniaProdukcja
         /// <summary>domyślny</summary>
         BrakDostepu = 0,
         TylkoPodglad = 1,
-        PelnyDostep = 2
+        PelnyDostep = 2,
+        /// <summary>
+        /// The name the menu and station checks give BrakDostepu.
+        /// </summary>
+        Brak = BrakDostepu
     }
 
     public enum DrukowanieEtykiet
     {
         BrakObslugi = 0,
         DomyslnieNie = 1,
-        DomyslnieTak = 2
+        DomyslnieTak = 2,
+        /// <summary>
+        /// The name the menu and station checks give BrakObslugi.
+        /// </summary>
+        Brak = BrakObslugi
     }
     public enum SposobPodejmowaniaZadan
     {
@@ -270,7 +286,19 @@ namespace Produkcja.UstawieniaProdukcja
     {
         TylkoProsty = 0,
         ProstyIkaskadowy,
-        TylkoKaskadowy
+        TylkoKaskadowy,
+        /// <summary>
+        /// Orders have no modes beyond the simple one: the schedule's name for TylkoProsty.
+        /// </summary>
+        Bez = TylkoProsty
+    }
+    /// <summary>
+    /// The names the schedule screens give the DostepneTrybyZP value with no order modes.
+    /// </summary>
+    public static class TrybyZP
+    {
+        public const DostepneTrybyZP Brak = DostepneTrybyZP.TylkoProsty;
+        public const DostepneTrybyZP Niekatywne = DostepneTrybyZP.TylkoProsty;
     }
     public enum EdycjaDokumentowNaZP
     {

@@ -1,7 +1,5 @@
 using tordeTo;
 using adWspolne;
-using Produkcja.Baza;
-using Produkcja.Konfikuracja;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using NexoSfera.Baza.Aplikacja;
 using Produkcja;
 using System;
 using System.ComponentModel;
@@ -13,7 +12,6 @@ using System.Security.Policy;
 using System.Windows.Forms;
 using Produkcja.Interfejs.Pracownicza;
 using Produkcja.Properties;
-using Produkcja.IndywidualneRozwiazania.Montazyst;
 using DevExpress.XtraReports.UI;
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
@@ -286,13 +284,13 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 
                     // Shown only after Print() returns without an exception. A page whose Tag is
                     // not a string prints nothing and shows no message.
-                    Produkcja.Interfejs.Pracownicza.MyMsgBox.PopUpOkej("Drukowanie załącznika", "Drukowanie załącznika", "Drukowanie zostało przekazane do drukarki", "OK");                  
+                    adKontrolki.adMsgBox.PopUpOkej("Drukowanie załącznika", "Drukowanie załącznika", "Drukowanie zostało przekazane do drukarki", "OK");                  
                 }
                 
             }
             catch (Exception ex)
             {
-                Produkcja.Interfejs.Pracownicza.MyMsgBox.PopUpError("Błąd drukowania", "Wystąpił błąd podczas drukowania", ex.Message, "OK");
+                adKontrolki.adMsgBox.PopUpError("Błąd drukowania", "Wystąpił błąd podczas drukowania", ex.Message, "OK");
             }
         }
 

@@ -4,7 +4,6 @@ using adBazaProdukcja.Encje;
 using adKontrolki;
 using zenmeLor;
 using adWspolne;
-using DYMO.Label.Framework;
 using InsERT;
 using MontazystaZalneTec.Baza.Encje;
 using Produkcja.SferaSubiekt;
@@ -56,7 +55,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 {
                     ZlecenieElement[] zls = null;
                     if (
-                        ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref zls, 
+                        ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out zls, 
                             lp_Ids.Where(x=>x!=0).ToArray(), 
                             Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         && zls != null
@@ -148,7 +147,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 else
                 {
                     ZlecenieElement[] zls = null;
-                    if (ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref zls,
+                    if (ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out zls,
                             lp_Ids.Where(x => x != 0).ToArray(),
                             Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         && zls != null
@@ -413,7 +412,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     if (pozycjeZL.Count() > 0)
                     {
                         ZlecenieElement[] pozycjeZPOs = null;
-                        if (ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref pozycjeZPOs,
+                        if (ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out pozycjeZPOs,
                             pozycjeZL.Select(p => p.Id).ToArray(),
                             Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             && pozycjeZPOs != null
@@ -591,7 +590,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         if (System.Windows.Forms.MessageBox.Show("Anulować wybrane pozycje?", "Anulowanie pozycji ZL", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             ZlecenieElement[] pozycjeZPOs = null;
-                            if (ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref pozycjeZPOs,
+                            if (ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out pozycjeZPOs,
                             pozycjeZL.Select(p => p.Id).ToArray(),
                             Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             && pozycjeZPOs != null
@@ -876,7 +875,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
             {
                 lpZL = lp;
 
-                if (ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref elementy, new int[] { lp_Id },
+                if (ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementy, new int[] { lp_Id },
                     Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                     && elementy != null)
                 {
@@ -1143,7 +1142,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             {
                                 if (p != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
+                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(p);
                                     p = null;
                                 }
                             }
@@ -1178,7 +1177,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             {
                                 if (pozycja != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(pozycja);
+                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycja);
                                     pozycja = null;
                                 }
                             }
@@ -1196,7 +1195,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         {
                             if(braki != null)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(braki);
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki);
                                 braki = null;
                             }
                         }
@@ -1237,7 +1236,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             {
                                 if (pozycja != null)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(pozycja);
+                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycja);
                                     pozycja = null;
                                 }
                             }
@@ -1258,12 +1257,12 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     {
                         if(pozycje2 != null)
                         {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(pozycje2);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycje2);
                             pozycje2 = null;
                         }
                         if (pozycje1 != null)
                         {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(pozycje1);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(pozycje1);
                             pozycje1 = null;
                         }
                         if(dok1 != null)
@@ -1276,7 +1275,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             {
 
                             }
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(dok1);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok1);
                             dok1 = null;
                         }
                         if (dok2 != null)
@@ -1289,12 +1288,12 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             {
 
                             }
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(dok2);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dok2);
                             dok2 = null;
                         }
                         if (dm != null)
                         {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(dm);
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(dm);
                             dm = null;
                         }
                     }

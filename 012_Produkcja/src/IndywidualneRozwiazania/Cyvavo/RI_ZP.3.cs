@@ -1,36 +1,16 @@
 using tordeTo.Encje;
-using adBazaGT;
-using adBazaGT.Encje.Filtruj;
-using adBazaGT.Encje.Wczytaj;
-using adBazaNX.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using adWspolne;
-using adWspolne.Enumeracje;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using NexoSfera;
-using Produkcja.Enumeratory;
-using Produkcja.IndywidualneRozwiazania.Cyvavo.Enumeratory;
-using Produkcja.IndywidualneRozwiazania.Cyvavo.Okna;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
-using Produkcja.Interfejs.Logistyka.ZleceniaLogistyczne;
-using Produkcja.Interfejs.Logistyka.ZleceniaLogistycze.Szafy;
-using Produkcja.Interfejs.Okna;
-using Produkcja.Klasy;
-using Produkcja.NX;
-using Produkcja.Raporty;
-using Produkcja.RFID;
-using Produkcja.Ustawienia;
-using Produkcja.Wyglad;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static Produkcja.IndywidualneRozwiazania.Cyvavo.Raporty.DR_KostkaPrzygotowaniaKurierskich;
-using static Produkcja.IndywidualneRozwiazania.Cyvavo.Raporty.DR_KostkaPrzygotowaniaKurierskich_v3;
-using static Produkcja.Interfejs.Logistyka.ZleceniaLogistyczne.Szafy.F_KompletacjaMieszana;
 
 namespace Produkcja.IndywidualneRozwiazania.Cyvavo
 {

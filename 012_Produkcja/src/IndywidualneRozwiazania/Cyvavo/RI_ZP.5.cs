@@ -3,34 +3,18 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using adWspolne;
-using adWspolne.Rozne;
-using adWspolne.XMLSerializer;
-using adWspolne.Akcje;
 using NexoSfera;
 using adKontrolki;
-using Produkcja.Pracownik;
 using adBazaProdukcja.Encje;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using Produkcja.UstawieniaProdukcja;
-using adWspolne.Ustawienia;
 using adKontrolki.Okna;
-using Produkcja.Interfejs.Kierownictwo.Slowniki.Komponenty;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraEditors;
-using adBazaRFID;
 using DevExpress.XtraEditors.Repository;
 using tordeTo.Encje;
-using adKontrolki.Messenger;
-using adKontrolki.Okna.Loggerek;
-using Produkcja.Interfejs.Technologia.Deklaracje;
-using Produkcja.Interfejs.Magazynier.KT;
-using Produkcja.UstawieniaPrezentacji;
 using DevExpress.XtraReports.UI;
-using Produkcja.Interfejs.Operator.OperatorDT;
-using adWspolne.Akcje.Okna;
-using adKontrolki.Okna.Uzytkownik;
-using Interop.InsERT4;
 using bravaFen;
 
 namespace Produkcja.IndywidualneRozwiazania.Cyvavo
@@ -66,7 +50,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     Zlecenie.WczytajDaneOZawieszkach(ref pozycjePoZlecenia, Program.BazaProdukcji, okno.ZleceniaProdukcji_lista.Select(z => z.Id).ToArray());
 
                     ZlecenieElement[] zlElementy = null;
-                    ZlecenieElement.Wczytaj_WgIdsZlecen(ref zlElementy, okno.ZleceniaProdukcji_lista.Select(z => z.Id).ToArray(), Program.BazaProdukcji, Program.BazaKadry, Program.BazaKadry, okno.buffor);
+                    ZlecenieElement.Wczytaj_WgIdsZlecen(out zlElementy, okno.ZleceniaProdukcji_lista.Select(z => z.Id).ToArray(), Program.BazaProdukcji, Program.BazaKadry, Program.BazaKadry, okno.buffor);
 
                     // This dereferences zlElementy before the null check on the next line, so the
                     // loader must return an array, possibly an empty one.

@@ -189,7 +189,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     Zlecenie.WczytajDaneOZawieszkach(ref Ilosci_nalezne_wykonane, Program.BazaProdukcji, okno.ZleceniaProdukcji_lista.Select(z => z.Id).ToArray());
 
                     ZlecenieElement[] ZeszytP4 = null;
-                    ZlecenieElement.Wczytaj_WgIdsZlecen(ref ZeszytP4, okno.ZleceniaProdukcji_lista.Select(z => z.Id).ToArray(), Program.BazaProdukcji, Program.BazaKadry, Program.BazaKadry, okno.buffor);
+                    ZlecenieElement.Wczytaj_WgIdsZlecen(out ZeszytP4, okno.ZleceniaProdukcji_lista.Select(z => z.Id).ToArray(), Program.BazaProdukcji, Program.BazaKadry, Program.BazaKadry, okno.buffor);
                     // Only detail elements are linked to sales document positions, so only they
                     // are used to find logistics and sales documents.
                     ZlecenieElement[] ZeszytP4_1000 = ZeszytP4.Where(q => q.Rodzaj == TypElementuZP.Detal).ToArray();

@@ -4,7 +4,6 @@ using adBazaProdukcja.Encje;
 using adKontrolki;
 using adKontrolki.GridScheme;
 using adWspolne;
-using Produkcja.IndywidualneRozwiazania.Galtanex;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Produkcja;
 using Produkcja.Properties;
-using Produkcja.Ustawienia;
 using adWspolne;
 using tordeTo;
 using tordeTo.Encje;

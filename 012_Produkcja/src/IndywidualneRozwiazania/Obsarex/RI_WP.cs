@@ -99,7 +99,7 @@ namespace Produkcja.IndywidualneRozwiazania.Obsarex
                       // fire again during it.
                       timer.Enabled = false;
 
-                      MyMsgBox.PopUpInfo("Pierwszy pomiar", "Należy dodać pierwszy pomiar",
+                      adKontrolki.adMsgBox.PopUpInfo("Pierwszy pomiar", "Należy dodać pierwszy pomiar",
                         "Należy dodać pierwszy pomiar", "OK");
 
                       // Set before the add-measurement dialog opens.

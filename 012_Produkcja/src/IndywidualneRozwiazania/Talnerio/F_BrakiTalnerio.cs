@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using libMapans;
 using adBazaProdukcja;
 using adWspolne;
-using libCiagiDanych;
-using libDokumenty;
 using tordeTo;
 using adBaza;
 using adBazaProdukcja.Encje;
-using adKolory;
 using System.Drawing;
 
 
@@ -207,7 +203,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                                                                 odrzuty,
                                                                                 surowce,
                                                                                 palety,
-                                                                                ref braki,
+                                                                                out braki,
                                                                                 false) == true) { return DialogResult.OK; }
                 
 

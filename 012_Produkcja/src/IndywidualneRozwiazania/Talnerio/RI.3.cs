@@ -4,15 +4,8 @@ using adBazaProdukcja.Encje;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraWaitForm;
-using Produkcja.CDNKonfig;
 using Produkcja.Interfejs.Kierownictwo;
-using Produkcja.Interfejs.Kierownictwo.Narzedzia;
-using Produkcja.Raporty;
 using Produkcja.SferaSubiekt;
-using Produkcja.SferaSubiekt.Produkcja.Rozliczenia;
-using Produkcja.SferaSubiekt.Produkcja.Rozliczenia.Dokumenty;
-using Produkcja.SferaSubiekt.Produkcja.Rozliczenia.Pozycje;
-using Produkcja.SferaSubiekt.Produkcja.Walidacja;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -145,7 +138,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     if (rezerwacjeZK.Where(p => p.Ilosc > 0).Count() == 0)
                     {
                         ZlecenieElement[] elementyZK = null;
-                        ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
+                        ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                         elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
                         // With no supplier-order elements, the order is marked fully realised by
                         // this production order alone. Otherwise it is full only when every
@@ -203,7 +196,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                             if (zlecenie.Dokumenty[TypDokumentuGT.DokumentMagazynowy].Count(d => d.DokumentGT != null && d.DokumentGT.Odbiorca_Id == ZK.Magazyn_Id && d.DokumentGT.DoDokument_Id == ZK.Id) == 0)
                             {
                                 ZlecenieElement[] elementyZK = null;
-                                ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
+                                ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                                 elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
                                 if (elementyZK.Count() == 0)
                                 {
@@ -220,7 +213,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                             else
                             {
                                 ZlecenieElement[] elementyZK = null;
-                                ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
+                                ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                                 elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
                                 if (elementyZK.Count() == 0)
                                 {
@@ -244,7 +237,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                 if (waznyZK)
                                 {
                                     ZlecenieElement[] elementyZK = null;
-                                    ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
+                                    ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                                     elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
                                     if (elementyZK.Count() == 0)
                                     {
@@ -261,7 +254,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                 else
                                 {
                                     ZlecenieElement[] elementyZK = null;
-                                    ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
+                                    ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                                     elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
                                     if (elementyZK.Count() == 0)
                                     {

@@ -2,7 +2,6 @@ using tordeTo.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using Produkcja;
-using Produkcja.Interfejs.Grafikowe.Zlecenie;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using Produkcja.SferaSubiekt;
 using System;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Produkcja.IndywidualneRozwiazania.Talnerio
 {
-    public class RI
+    public partial class RI
     {
         /// <summary>
         /// Returns whether this company-specific handler applied; ok reports whether order closing

@@ -1,18 +1,14 @@
 using adWspolne;
-using adWspolne.ExtensionMethods;
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraWaitForm;
-using Produkcja.BazyWewnetrzne;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using Produkcja.SferaSubiekt;
-using Produkcja.Ustawienia;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Produkcja.BazyWewnetrzne.Encje;
 using System.Windows.Forms;
 
 namespace Produkcja.IndywidualneRozwiazania.Talnerio

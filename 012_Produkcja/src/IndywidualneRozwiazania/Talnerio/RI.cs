@@ -7,9 +7,7 @@ using DevExpress.XtraPrinting;
 using zenmeLor;
 using adBazaProdukcja.Encje;
 using adBazaProdukcja;
-using adKontrolki.Edycja;
 using tordeTo.Encje;
-using adDataBaza;
 using adKontrolki;
 using Produkcja;
 using Produkcja.Interfejs;
@@ -18,7 +16,6 @@ using Produkcja.Interfejs.Pracownicza;
 using adKontrolki.GridScheme;
 using adWspolne;
 using Produkcja.SferaSubiekt;
-using bravaFen.Controls;
 
 namespace Produkcja.IndywidualneRozwiazania.Talnerio
 {

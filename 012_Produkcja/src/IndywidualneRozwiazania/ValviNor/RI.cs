@@ -1,6 +1,5 @@
 using Produkcja;
 using Produkcja.Properties;
-using Produkcja.Ustawienia;
 using adWspolne;
 using tordeTo;
 using tordeTo.Encje;
@@ -64,7 +63,7 @@ namespace Produkcja.IndywidualneRozwiazania.ValviNor
                 if(pa.TowarGT==null) kod = $"XXXX-{d:yyMMdd}-";
                 else kod = $"{pa.TowarGT.Symbol}-{d:yyMMdd}-";
 
-                if (Paleta.Wczytaj_WgKodDostawyLIKE(ref palety_tempp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, kod))
+                if (Paleta.Wczytaj_WgKodDostawyLIKE(out palety_tempp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, kod))
                 {
                     // The LIKE lookup may return broader matches, so results are kept only if they
                     // really start with the prefix.
@@ -198,7 +197,7 @@ namespace Produkcja.IndywidualneRozwiazania.ValviNor
                                 {
                                     Paleta[] pal_tmp = null;
                                     
-                                    if (Paleta.Wczytaj_WgSeriaId(ref pal_tmp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,item.SeriaId, null))
+                                    if (Paleta.Wczytaj_WgSeriaId(out pal_tmp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,item.SeriaId, null))
                                     {
                                         if (pal_tmp != null)
                                             do_paleta_bii.AddRange(pal_tmp);

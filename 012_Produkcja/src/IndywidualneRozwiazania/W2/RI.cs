@@ -10,7 +10,6 @@ using Produkcja.Interfejs.Pracownicza;
 using Produkcja.SferaSubiekt;
 using System.Linq;
 using System.Windows.Forms;
-using static Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji.W_PrzygotowanieProdukcji;
 
 namespace Produkcja.IndywidualneRozwiazania.W2
 {
@@ -208,7 +207,7 @@ namespace Produkcja.IndywidualneRozwiazania.W2
         if (pracId != null)
         {
           // Row 1 holds the employee's first name, last name and note, read from the given id.
-          Pracownik.Wczytaj(ref pracownik, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracId.Value, false);
+          Pracownik.Wczytaj(out pracownik, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracId.Value, false);
 
           ws.Cells[1, 1] = "Pracownik:";
           ws.Cells[1, 2] = pracownik.Imie;

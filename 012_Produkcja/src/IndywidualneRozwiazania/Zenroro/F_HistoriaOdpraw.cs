@@ -58,7 +58,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             // nothing was read.
             f_odprawy.ZalpamietajUklad();
             OdrzutProdukcji[] od = null;
-            if (OdrzutProdukcji.WczytajWgOkresu(ref od, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, f_odprawy.FiltrDaty1, buffor) && od != null)
+            if (OdrzutProdukcji.WczytajWgOkresu(out od, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, f_odprawy.FiltrDaty1, buffor) && od != null)
             {
                 buffor.ZaladujDokumentyGT(od.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.KoniecProdukcji).Select(x => x.Dokument_Id).ToArray());
 
@@ -89,7 +89,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     // Reads again over the whole span of group times, padded by 2 minutes on each
                     // side, so records near the first and last group are not cut off. For example,
                     // groups at 10:00:00 and 14:30:00 read from 09:58:00 to 14:32:00.
-                    if (OdrzutProdukcji.Wczytaj_WgDatyUtworzeniaOdDo(ref odp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, pgroups.Min(x => x.Item1).AddMinutes(-2), pgroups.Max(x => x.Item1).AddMinutes(+2)) && odp != null)
+                    if (OdrzutProdukcji.Wczytaj_WgDatyUtworzeniaOdDo(out odp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, pgroups.Min(x => x.Item1).AddMinutes(-2), pgroups.Max(x => x.Item1).AddMinutes(+2)) && odp != null)
                     {
                         // Loads all pallets of the widened read in one call, before the loop reads
                         // on.Paleta.
@@ -415,7 +415,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             string msg = null;
             // Opens a Sfera handle with the current user's credentials. On failure, the message is
             // shown and also saved as an open service log entry.
-            if (!SferaNX.UchwytNX(ref msg, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza,
+            if (!SferaNX.UchwytNX(out msg, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza,
                 Program.BazaMagazyn.BazaSQL.autentykcja, Program.BazaMagazyn.BazaSQL.user, Program.BazaMagazyn.BazaSQL.haslo,
                 Guid.Parse(Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT.GUID),
                 Ustawienia.Handler.WybranyUżytkownik.HasloJawne, false, Ustawienia.Handler.ParametryOgolne.NexoGestor))

@@ -8,9 +8,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using adKontrolki.Okna;
 using adWspolne;
-using bravaFen.TagAdapter.Common;
 using bravaFen;
-using bravaFen.ReaderAdapter.Common;
 using adKontrolki.GridScheme;
 
 namespace Produkcja.IndywidualneRozwiazania.Zenroro

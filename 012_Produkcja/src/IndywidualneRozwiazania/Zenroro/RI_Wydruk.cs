@@ -86,7 +86,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 DateTime d = wwzz[0].DataWyst.Value;
                 try
                 {
-                    if (OdrzutProdukcji.WczytajOdrzutyPaletyWgIdsDokumentow(ref oo, _bazaPGT, _bazaPGT.BazaMagazyn, _bazaPGT.BazaKadry, null, wwzz.Select(x => x.Id).ToArray())
+                    if (OdrzutProdukcji.WczytajOdrzutyPaletyWgIdsDokumentow(out oo, _bazaPGT, _bazaPGT.BazaMagazyn, _bazaPGT.BazaKadry, null, wwzz.Select(x => x.Id).ToArray())
                         && oo != null && oo.Count(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDzienny && x.DokumentGT != null) > 0)
                     {
                         d = oo.First(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDzienny && x.DokumentGT != null).DataUtworzenia.Value;
@@ -423,10 +423,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                                 string blad = null;
                                 // Sending is tried twice. Only the second error is logged, and the
                                 // method still returns true.
-                                if (!ProdukcjaNX.SferaNX.WyslijEmaila(ref blad, emaile, temat.Wartosc.NaString(), tresc.Wartosc.NaString(), zalaczniki.ToArray(), zamowienia, tytulDokumentu))
+                                if (!ProdukcjaNX.SferaNX.WyslijEmaila(out blad, emaile, temat.Wartosc.NaString(), tresc.Wartosc.NaString(), zalaczniki.ToArray(), zamowienia, tytulDokumentu))
                                 {
                                     string bladPonowny = null;
-                                    if (!ProdukcjaNX.SferaNX.WyslijEmaila(ref bladPonowny, emaile, temat.Wartosc.NaString(), tresc.Wartosc.NaString(), zalaczniki.ToArray(), zamowienia, tytulDokumentu))
+                                    if (!ProdukcjaNX.SferaNX.WyslijEmaila(out bladPonowny, emaile, temat.Wartosc.NaString(), tresc.Wartosc.NaString(), zalaczniki.ToArray(), zamowienia, tytulDokumentu))
                                     {
                                         new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                                         {
@@ -497,7 +497,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             try
             {
                 OdrzutProdukcji[] oo = null;
-                if (OdrzutProdukcji.WczytajOdrzutyPaletyWgIdsDokumentow(ref oo, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, wwzz.Select(x => x.Id).ToArray()))
+                if (OdrzutProdukcji.WczytajOdrzutyPaletyWgIdsDokumentow(out oo, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, wwzz.Select(x => x.Id).ToArray()))
                 {
                     oo = oo.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDzienny).ToArray();
                     Paleta[] pp = oo.Select(x => x.Paleta).OrderBy(x => x.Id).ToArray();

@@ -1,12 +1,9 @@
 namespace Produkcja.Interfejs.Instalator
 {
     using tordeTo;
-    using adBazaNX;
     using adBazaProdukcja;
-    using adDataBaza;
     using ExcelDataReader;
     using Microsoft.Win32;
-    using BradetoDataBase;
 
     /// <summary>
     /// No member is 0, so default(RodzajBazy) matches neither Nowa nor Dołączona.

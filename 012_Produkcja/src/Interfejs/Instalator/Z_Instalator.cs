@@ -26,7 +26,7 @@ namespace Produkcja.Interfejs.Instalator
         /// <summary>
         /// This is set when leaving the database-choice page and passed on to the install page.
         /// </summary>
-        private adBazaProdukcja.Encje.RodzajBazy RodzajBazy;
+        private RodzajBazy RodzajBazy;
 
         #endregion
 

@@ -3,7 +3,7 @@
   using System.Data;
   using System.Data.SqlClient;
   using System.Windows.Forms;
-  using Ustawienia;
+  using static Produkcja.Ustawienia;
   using System.Diagnostics;
   using Produkcja.Properties;
   namespace Produkcja.Interfejs.Instalator

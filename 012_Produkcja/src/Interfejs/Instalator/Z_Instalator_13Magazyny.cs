@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using adKontrolki.Wiki;
 
 using adLicencja;
 
@@ -76,7 +75,7 @@ namespace Produkcja.Interfejs.Instalator
             else
             {
                 adBazaProdukcja.Encje.Lokalizacja loka = new adBazaProdukcja.Encje.Lokalizacja();
-                adBazaProdukcja.Encje.Lokalizacja.Wczytaj(ref loka, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1, false);
+                adBazaProdukcja.Encje.Lokalizacja.Wczytaj(out loka, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1, false);
 
                 // The settings are read from and saved to hall and location record 1.
                 if (adBazaProdukcja.Encje.Hala.Wczytaj(out var hala, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1, false))

@@ -1,6 +1,5 @@
 using adBazaProdukcja.Encje;
 using DevExpress.XtraEditors;
-using Produkcja.Kasa.Encje;
 using System;
 using System.Collections.Generic;
 

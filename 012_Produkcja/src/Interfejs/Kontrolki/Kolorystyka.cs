@@ -167,7 +167,7 @@ namespace Produkcja.Interfejs.Kontrolki
         {
             // A non-zero flaga_id wins over the passed object: the flag is then loaded from both
             // databases and _flaga is ignored.
-            FlagaWlasna flaga = new FlagaWlasna(); if(flaga_id == 0 ) flaga = _flaga; else FlagaWlasna.Wczytaj(ref flaga, Program.BazaProdukcji, Program.BazaMagazyn, flaga_id);
+            FlagaWlasna flaga = new FlagaWlasna(); if(flaga_id == 0 ) flaga = _flaga; else FlagaWlasna.Wczytaj(out flaga, Program.BazaProdukcji, Program.BazaMagazyn, flaga_id);
             // Preview calls never read or fill the cache, so an edited flag can be shown before
             // its cached image is dropped.
             if (!podglad)

@@ -1,10 +1,8 @@
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using Produkcja.Interfejs.Pracownicza;
-using BradetoDataBase.Structures;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Produkcja.Obsluga.RFID;
 
 namespace Produkcja.Interfejs.Kontrolki
 {

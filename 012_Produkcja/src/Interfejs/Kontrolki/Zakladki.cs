@@ -2,5 +2,4 @@ namespace Produkcja.Interfejs.Kontrolki
 {
     using adBazaProdukcja.Encje;
     using DevExpress.XtraEditors;
-    using Produkcja.Kasa.Encje;
 }

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Interfejs.Narzedzia;
 using Produkcja.Properties;
 using System;
 using System.ComponentModel;

@@ -470,7 +470,7 @@ namespace Produkcja.Interfejs.Pracownicza
             if (!Program.BazaProdukcji.ZalozBlokadeStanowiskaPracownika(z_pracownik.Stanowisko, z_pracownik.f_pracownik.pracownik, out komunikat))
                 {
                 if (komunikat.NaString().Trim().Length > 0)
-                    MyMsgBox.PopUpUwaga("Blokada stanowiska", komunikat);
+                    adKontrolki.adMsgBox.PopUpUwaga("Blokada stanowiska", komunikat, "");
                 CL();
                 }
             else
@@ -575,7 +575,7 @@ namespace Produkcja.Interfejs.Pracownicza
             if (!Program.BazaProdukcji.ZalozBlokadeStanowiskaPracownika(z_pracownik.Stanowisko, z_pracownik.f_pracownik.pracownik, out komunikat))
                 {
                 if(komunikat.NaString().Trim().Length>0)
-                    MyMsgBox.PopUpUwaga("Blokada stanowiska", komunikat);
+                    adKontrolki.adMsgBox.PopUpUwaga("Blokada stanowiska", komunikat, "");
                 }
             else
                 {
@@ -593,7 +593,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         }
                     else
                         {
-                        MyMsgBox.PopUpZakaz("Błąd logowania", "Błędne hasło lub pin. Spróbuj ponownie.");
+                        adKontrolki.adMsgBox.PopUpZakaz("Błąd logowania", "Błędne hasło lub pin. Spróbuj ponownie.", "");
                         f_haslo.Text = "";
                         f_haslo.Focus();
                         }
@@ -954,7 +954,7 @@ namespace Produkcja.Interfejs.Pracownicza
             Encje.Zmiana zmiana = ((Tuple2<Encje.Pracownik, Encje.Zmiana>)((TileItem)sender).Tag).Item2;
             if (zmiana.Id != z_pracownik.Stanowisko.AktualnaZmiana)
                 {
-                if (MyMsgBox.PopUpPytTC("Przekazanie Stanowiska", "Przekazać Stanowisko: " + z_pracownik.Stanowisko.Nazwa + " Pracownikowi: " + pracownik.ToString() + "?",
+                if (adKontrolki.adMsgBox.PopUpPytTC("Przekazanie Stanowiska", "Przekazać Stanowisko: " + z_pracownik.Stanowisko.Nazwa + " Pracownikowi: " + pracownik.ToString() + "?",
                     "Pracownik kończący swoją zmianę powinien przekazać Stanowisko Pracownikowi kolejnej zmiany.", "Przekaż", "Anuluj") == DialogResult.Yes)
                     {
                     using (var fpos = new F_Poswiadczenie())
@@ -977,7 +977,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                 }
                             else
                                 {
-                                MyMsgBox.PopUpZakaz("Przekazywanie Stanowiska", "Nie można Przekazać tego Stanowiska: " + komunikat, "Nie można przekazać Stanowiska innemu Pracownikowi, jeśli na danym Stanowisku są aktywne Przydziały produkcji.");
+                                adKontrolki.adMsgBox.PopUpZakaz("Przekazywanie Stanowiska", "Nie można Przekazać tego Stanowiska: " + komunikat, "Nie można przekazać Stanowiska innemu Pracownikowi, jeśli na danym Stanowisku są aktywne Przydziały produkcji.");
                                 Encje.Stanowisko stanowisko2;
                                 if (Encje.Stanowisko.Wczytaj(out stanowisko2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, z_pracownik.Stanowisko.Id, false))
                                     {

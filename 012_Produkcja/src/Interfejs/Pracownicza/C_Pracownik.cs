@@ -49,7 +49,7 @@ namespace Produkcja.Interfejs.Pracownicza
 			}
 		}
 
-		public Zakladki.Z_Pracownik Zakladka;
+		public Z_Pracownik Zakladka;
 
 		public Przydział wybrany_przydzial;
 
@@ -352,7 +352,7 @@ namespace Produkcja.Interfejs.Pracownicza
 									c_SRprzydzialy1.UstawTabPrzydzialyKolejkowe();
 								if (wybrany_przydzial.Akordowy == true)
 									c_SRprzydzialy1.UstawTabPrzydzialyAkordowe();
-								MyMsgBox.PopUpInfo("Dodawanie zadania", "Dodawanie zadania", "Nowe zadanie zostało dodane do kolejki.", "OK");
+								adKontrolki.adMsgBox.PopUpInfo("Dodawanie zadania", "Dodawanie zadania", "Nowe zadanie zostało dodane do kolejki.", "OK");
 								Czas_do_blokady = Czas_blokady_max;
 								f_timer_s2.Enabled = true;
 								c_SRprzyciski1.TileStart.Enabled = true;
@@ -366,7 +366,7 @@ namespace Produkcja.Interfejs.Pracownicza
 							}
 							else
 							{
-								MyMsgBox.PopUpError("Dodawanie zadania", "Dodawanie zadania", "Błąd dodawania nowego zadania.", "OK");
+								adKontrolki.adMsgBox.PopUpError("Dodawanie zadania", "Dodawanie zadania", "Błąd dodawania nowego zadania.", "OK");
 								Czas_do_blokady = Czas_blokady_max;
 								f_timer_s2.Enabled = true;
 								c_SRprzyciski1.TileStart.Enabled = true;
@@ -744,7 +744,7 @@ namespace Produkcja.Interfejs.Pracownicza
 			{
 				if (wybrany_przydzial.PozycjaZlecenia.TowarGT.Uwagi.Trim().Length > 0)
 				{
-					if (MyMsgBox.PopUpPytTC(wybrany_przydzial.PozycjaZlecenia.TowarGT.Symbol + " - " + wybrany_przydzial.PozycjaZlecenia.TowarGT.Nazwa, "Uwaga na wyrobie", wybrany_przydzial.PozycjaZlecenia.TowarGT.Uwagi, "Tak", "Anuluj") != DialogResult.Yes)
+					if (adKontrolki.adMsgBox.PopUpPytTC(wybrany_przydzial.PozycjaZlecenia.TowarGT.Symbol + " - " + wybrany_przydzial.PozycjaZlecenia.TowarGT.Nazwa, "Uwaga na wyrobie", wybrany_przydzial.PozycjaZlecenia.TowarGT.Uwagi, "Tak", "Anuluj") != DialogResult.Yes)
 					{
 						Czas_do_blokady = Czas_blokady_max;
 						f_timer_s2.Enabled = true;
@@ -767,7 +767,7 @@ namespace Produkcja.Interfejs.Pracownicza
 				if (Ustawienia.Handler.ParametryOgolne.KontrolaWykonywaniaZadanDlaKh ==
 					KontrolaWykonywaniaZadanKh.TylkoInformuj)
 				{
-					if (MyMsgBox.PopUpPytTC("Kontrola kolejności wykonywania zadań", "Kontrola kolejności wykonywania zadań",
+					if (adKontrolki.adMsgBox.PopUpPytTC("Kontrola kolejności wykonywania zadań", "Kontrola kolejności wykonywania zadań",
 						"Na liście dostępnych zadań istnieje zlecenie wykonania tego samego asortymentu dla tego samego kontrahenta. Zalecane jest wykonanie tamtego zadania w pierwszej kolejności.",
 						"Kontynuuj", "Anuluj") != DialogResult.Yes)
 					{
@@ -788,7 +788,7 @@ namespace Produkcja.Interfejs.Pracownicza
 				if (Ustawienia.Handler.ParametryOgolne.KontrolaWykonywaniaZadanDlaKh ==
 					KontrolaWykonywaniaZadanKh.Blokada)
 				{
-					MyMsgBox.PopUpZakaz("Kontrola kolejności wykonywania zadań", "Kontrola kolejności wykonywania zadań",
+					adKontrolki.adMsgBox.PopUpZakaz("Kontrola kolejności wykonywania zadań", "Kontrola kolejności wykonywania zadań",
 						"Na liście dostępnych zadań istnieje zlecenie wykonania tego samego asortymentu dla tego samego kontrahenta. Najpierw należy zakończyć tamto zadanie przed przystapieniem do nowego.",
 						"OK");
 					using (F_Poswiadczenie f_Poswiadczenie = new F_Poswiadczenie())
@@ -814,7 +814,7 @@ namespace Produkcja.Interfejs.Pracownicza
 			// through Uwolnij.
 			if (wybrany_przydzial.PrzyblokowaneUwolnieniem == true)
 			{
-				MyMsgBox.PopUpZakaz("Blokada wykonywania zadań", "Blokada wykonywania zadań", "Wybrane zadanie nie zostało jeszcze dopuszczone przez Brygadzistę lub Kierownika do produkcji", "Kontynuuj");
+				adKontrolki.adMsgBox.PopUpZakaz("Blokada wykonywania zadań", "Blokada wykonywania zadań", "Wybrane zadanie nie zostało jeszcze dopuszczone przez Brygadzistę lub Kierownika do produkcji", "Kontynuuj");
 				Czas_do_blokady = Czas_blokady_max;
 				f_timer_s2.Enabled = true;
 				c_SRprzyciski1.TileStart.Enabled = true;
@@ -846,7 +846,7 @@ namespace Produkcja.Interfejs.Pracownicza
 							{
 								if (przydzialySprawdzenie.Count() > 0)
 								{
-									if (MyMsgBox.PopUpPytTC("Start sparowanego przydziału poza kolejnością", "Start sparowanego przydziału poza kolejnością",
+									if (adKontrolki.adMsgBox.PopUpPytTC("Start sparowanego przydziału poza kolejnością", "Start sparowanego przydziału poza kolejnością",
 										"Obecnie druga osoba z pary pracuje nad innym zadaniem. Aby wystartować ten Przydział poza kolejnością należy uzyskać zgodę Kierownika lub Brygadzisty", "Kontynuuj", "Anuluj") == DialogResult.Yes)
 									{
 										using (F_Poswiadczenie f_Poswiadczenie = new F_Poswiadczenie())
@@ -985,7 +985,7 @@ namespace Produkcja.Interfejs.Pracownicza
 											{
 												if (!przerwa.Zapisz(Program.BazaProdukcji))
 												{
-													MyMsgBox.PopUpError("Błąd zapisu do bazy", "Błąd zapisu przerwy do bazy", "", "OK");
+													adKontrolki.adMsgBox.PopUpError("Błąd zapisu do bazy", "Błąd zapisu przerwy do bazy", "", "OK");
 												}
 											}
 										}
@@ -1006,37 +1006,37 @@ namespace Produkcja.Interfejs.Pracownicza
 									}
 									else
 									{
-										MyMsgBox.PopUpError("Błąd startu przydziału", "Nie udało się wystartować Przydziału", "Być może ten Pracownik aktualnie wykonuje inne zlecenie. Spróbuj ponownie za chwilę.", "OK");
+										adKontrolki.adMsgBox.PopUpError("Błąd startu przydziału", "Nie udało się wystartować Przydziału", "Być może ten Pracownik aktualnie wykonuje inne zlecenie. Spróbuj ponownie za chwilę.", "OK");
 										Odśwież();
 									}
 								}
 								else
 								{
-									MyMsgBox.PopUpError("Błąd startu przydziału", "Nie można wystartować Przydziału", "Nie można wystartować Przydziału, ponieważ ten Pracownik aktualnie wykonuje inne zlecenie.", "OK");
+									adKontrolki.adMsgBox.PopUpError("Błąd startu przydziału", "Nie można wystartować Przydziału", "Nie można wystartować Przydziału, ponieważ ten Pracownik aktualnie wykonuje inne zlecenie.", "OK");
 									Odśwież();
 								}
 							}
 							else
 							{
-								MyMsgBox.PopUpError("Błąd bazy", "Błąd pobierania danych", "Błąd pobierania danych o aktualnie wykonywanym zleceniu przez Pracownika", "OK");
+								adKontrolki.adMsgBox.PopUpError("Błąd bazy", "Błąd pobierania danych", "Błąd pobierania danych o aktualnie wykonywanym zleceniu przez Pracownika", "OK");
 								Odśwież();
 							}
 						}
 						else
 						{
-							MyMsgBox.PopUpUwaga("Blokada startu", "Nie można wystartować zadania", "Nie można wystartować zadania po wymiarze godzin pracownika", "OK");
+							adKontrolki.adMsgBox.PopUpUwaga("Blokada startu", "Nie można wystartować zadania", "Nie można wystartować zadania po wymiarze godzin pracownika", "OK");
 							Odśwież();
 						}
 					}
 					else
 					{
-						MyMsgBox.PopUpUwaga("Brak kalendarza", "Brak kalendarza na dziś", "Pracownik nie ma dzisiaj dnia pracującego", "OK");
+						adKontrolki.adMsgBox.PopUpUwaga("Brak kalendarza", "Brak kalendarza na dziś", "Pracownik nie ma dzisiaj dnia pracującego", "OK");
 						Odśwież();
 					}
 				}
 				else
 				{
-					MyMsgBox.PopUpError("Błąd kalendarza", "Błąd pobierania kalendarza pracy pracownika", "", "OK");
+					adKontrolki.adMsgBox.PopUpError("Błąd kalendarza", "Błąd pobierania kalendarza pracy pracownika", "", "OK");
 					Odśwież();
 				}
 
@@ -1111,7 +1111,7 @@ namespace Produkcja.Interfejs.Pracownicza
 						// The unit shown is the conversion unit when the product's conversion
 						// factor is not 1. Otherwise it is the product's own unit, or "szt." when
 						// there is no product.
-						if (MyMsgBox.PopUpPytTC("Za mało pomiarów", "Za mało pomiarów", string.Format("Dokonano za mało pomiarów. Do tej pory wykonano {0} z {1} (co: {2} {3}). Kontynuować?", wybrany_przydzial.Pomiary.Count(x => x.Aktywny), wybrany_przydzial.NormaProdukcji.SpodziewanychPomiarow(wybrany_przydzial.Ilosc), string.Format("{0:# ##0.000}", wybrany_przydzial.NormaProdukcji.ParametrPomiaru.NaDecimal()), wybrany_przydzial.PozycjaZlecenia.TowarGT != null && wybrany_przydzial.PozycjaZlecenia.TowarGT.PrzelicznikJm != 1 ? wybrany_przydzial.PozycjaZlecenia.TowarGT.JmPrzelicznika : (wybrany_przydzial.PozycjaZlecenia.TowarGT?.Jm ?? "szt.")), "Kontynuuj", "Anuluj") != DialogResult.Yes)
+						if (adKontrolki.adMsgBox.PopUpPytTC("Za mało pomiarów", "Za mało pomiarów", string.Format("Dokonano za mało pomiarów. Do tej pory wykonano {0} z {1} (co: {2} {3}). Kontynuować?", wybrany_przydzial.Pomiary.Count(x => x.Aktywny), wybrany_przydzial.NormaProdukcji.SpodziewanychPomiarow(wybrany_przydzial.Ilosc), string.Format("{0:# ##0.000}", wybrany_przydzial.NormaProdukcji.ParametrPomiaru.NaDecimal()), wybrany_przydzial.PozycjaZlecenia.TowarGT != null && wybrany_przydzial.PozycjaZlecenia.TowarGT.PrzelicznikJm != 1 ? wybrany_przydzial.PozycjaZlecenia.TowarGT.JmPrzelicznika : (wybrany_przydzial.PozycjaZlecenia.TowarGT?.Jm ?? "szt.")), "Kontynuuj", "Anuluj") != DialogResult.Yes)
 						{
 							f_timer_s2.Enabled = true;
 							Program.Pracownik_Glowne.f_timer_3s.Enabled = true;
@@ -1147,7 +1147,7 @@ namespace Produkcja.Interfejs.Pracownicza
 			// supervisor override.
 			if (wybrany_przydzial.OdrzutyProdukcji.Where(o => o.Paleta != null && (o.Paleta.Status != StatusPalety.PobranoBlokada || (o.Paleta.Status == StatusPalety.PobranoBlokada && o.Paleta.PozycjaDokumentu != null))).Count(o => o.RodzajOdrzutu == RodzajOdrzutu.WejscieRezerwolePrzydzialu) > 0)
 			{
-				MyMsgBox.PopUpUwaga("Niepotwierdzone rezerwacje", "Niepotwierdzone rezerwacje", "Przed zakończeniem zadania należy potwierdzić, albo usunąć zarezerwowane " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo10Palety.ToLower() + " na wejściu.", "OK");
+				adKontrolki.adMsgBox.PopUpUwaga("Niepotwierdzone rezerwacje", "Niepotwierdzone rezerwacje", "Przed zakończeniem zadania należy potwierdzić, albo usunąć zarezerwowane " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo10Palety.ToLower() + " na wejściu.", "OK");
 				f_timer_s2.Enabled = true;
 				Program.Pracownik_Glowne.f_timer_3s.Enabled = true;
 				Czas_do_blokady = Czas_blokady_max;
@@ -1170,7 +1170,7 @@ namespace Produkcja.Interfejs.Pracownicza
 					// supervisor's confirmation.
 					if (wybrany_przydzial.OdrzutyProdukcji.Where(o => o.Paleta == null || (o.Paleta != null && o.Paleta.Status != StatusPalety.PobranoBlokada)).Count() == 0)
 					{
-						MyMsgBox.PopUpUwaga("Brak zeskanowanych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " na wejściu", "Brak zeskanowanych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " na wejściu", "Przed zakończeniem zadania należy zeskanowwać " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo7Palety.ToLower() + " na wejściu lub potwierdzić decyzję.", "OK");
+						adKontrolki.adMsgBox.PopUpUwaga("Brak zeskanowanych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " na wejściu", "Brak zeskanowanych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " na wejściu", "Przed zakończeniem zadania należy zeskanowwać " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo7Palety.ToLower() + " na wejściu lub potwierdzić decyzję.", "OK");
 						using (F_Poswiadczenie f_Poswiadczenie = new F_Poswiadczenie())
 						{
 							if (f_Poswiadczenie.ShowDialog(Stanowisko) != DialogResult.OK)
@@ -1245,15 +1245,15 @@ namespace Produkcja.Interfejs.Pracownicza
 							wybrany_przydzial.Sparowany != null && Blokada.ZalozBlokade(out sukcesDrugiego, out Blokada blokadaDrugiego, Program.BazaProdukcji, Program.BazaMagazyn,
 						Program.BazaKadry, TypObiektu.Przydzial, wybrany_przydzial.Sparowany.Id, null, 30) == false)
 						{
-							MyMsgBox.PopUpError("Błąd blokady", "Błąd zakładania blokady na Przydziale produkcji.", "Błąd zakładania blokady na Przydziale produkcji.", "OK");
+							adKontrolki.adMsgBox.PopUpError("Błąd blokady", "Błąd zakładania blokady na Przydziale produkcji.", "Błąd zakładania blokady na Przydziale produkcji.", "OK");
 						}
 						else if (sukces == false)
 						{
-							MyMsgBox.PopUpZakaz("Blokada Przydziału", "Blokada na Przydziale produkcji.", "Blokada na Przydziale produkcji. Ktoś inny właśnie na nim pracuje. Spróbuj ponownie za chwilę.", "OK");
+							adKontrolki.adMsgBox.PopUpZakaz("Blokada Przydziału", "Blokada na Przydziale produkcji.", "Blokada na Przydziale produkcji. Ktoś inny właśnie na nim pracuje. Spróbuj ponownie za chwilę.", "OK");
 						}
 						else if (wybrany_przydzial.Sparowany != null && sukcesDrugiego == false)
 						{
-							MyMsgBox.PopUpZakaz("Blokaza Przydziału sparowanego", "Blokada na sparowanym Przydziale produkcji.", "Blokada na sparowanym Przydziale produkcji. Drugi Pracownik właśnie na nim pracuje. Spróbuj ponownie za chwilę.", "OK");
+							adKontrolki.adMsgBox.PopUpZakaz("Blokaza Przydziału sparowanego", "Blokada na sparowanym Przydziale produkcji.", "Blokada na sparowanym Przydziale produkcji. Drugi Pracownik właśnie na nim pracuje. Spróbuj ponownie za chwilę.", "OK");
 						}
 						else
 						{
@@ -1270,7 +1270,7 @@ namespace Produkcja.Interfejs.Pracownicza
 								if (statusPrzydzialu == StatusPrzydzialu.WTrakcieKoszyka &&
 									wybrany_przydzial.Anulowane == false)
 								{
-									if (MyMsgBox.PopUpPytTN("Wznawianie pracy", "Wznowić wykonywanie poprzedniego Przydziału?",
+									if (adKontrolki.adMsgBox.PopUpPytTN("Wznawianie pracy", "Wznowić wykonywanie poprzedniego Przydziału?",
 										"Na czas zakończenia Przydział został automatycznie spauzowany i można powrócić od razu do dalszej pracy nad nim.",
 										"Wznów", "Nie") == DialogResult.Yes)
 									{
@@ -1291,7 +1291,7 @@ namespace Produkcja.Interfejs.Pracownicza
 							}
 							if (sukceskonczenia != DialogResult.OK && sukceskonczenia != DialogResult.Cancel)
 							{
-								MyMsgBox.PopUpError("Błąd finalizacji", "Błąd finalizacji przydziału", "Wystąpił bliżej nieokreślony błąd podczas zakańczania Przydziału produkcji", "OK");
+								adKontrolki.adMsgBox.PopUpError("Błąd finalizacji", "Błąd finalizacji przydziału", "Wystąpił bliżej nieokreślony błąd podczas zakańczania Przydziału produkcji", "OK");
 								Odśwież();
 							}
 						}
@@ -1339,14 +1339,14 @@ namespace Produkcja.Interfejs.Pracownicza
 				// straight to the refresh below.
 				if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcieAkord || wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WstrzymanyKoszyka)
 				{
-					if (MyMsgBox.PopUpPytTN("Anulowanie startu", "Anulować start zadania?", "Anulowanie startu przywróci Przydział produkcji do stanu 'W kolejce' tak jakby start nigdy nie miał miejsca.", "Tak", "Nie") == DialogResult.Yes)
+					if (adKontrolki.adMsgBox.PopUpPytTN("Anulowanie startu", "Anulować start zadania?", "Anulowanie startu przywróci Przydział produkcji do stanu 'W kolejce' tak jakby start nigdy nie miał miejsca.", "Tak", "Nie") == DialogResult.Yes)
 					{
 						bool excOk = false;
 						if (wybrany_przydzial.Palety.Count() > 0 || wybrany_przydzial.OdrzutyProdukcji.Count() > 0)
 						{
 							// The "No" answer is the "keep" button, so excOk true means the pallet
 							// data is kept.
-							if (MyMsgBox.PopUpPytTN("Usuwanie wprowadzonych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower(), "Usuwanie wprowadzonych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower(), "Usunąć dane o wyprodukowanych i zużytych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo12Paletach.ToLower() + "?", "Nie - zostaw", "Tak - usuń") == DialogResult.No)
+							if (adKontrolki.adMsgBox.PopUpPytTN("Usuwanie wprowadzonych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower(), "Usuwanie wprowadzonych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower(), "Usunąć dane o wyprodukowanych i zużytych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo12Paletach.ToLower() + "?", "Nie - zostaw", "Tak - usuń") == DialogResult.No)
 							{
 								excOk = true;
 							}
@@ -1355,14 +1355,14 @@ namespace Produkcja.Interfejs.Pracownicza
 						if (wybrany_przydzial.Pomiary.Where(x => x.Aktywny).Count() > 0)
 						{
 							// As above, pomiar2 true means the active measurements are kept.
-							if (MyMsgBox.PopUpPytTN("Usuwanie wprowadzonych pomiarów", "Usuwanie wprowadzonych pomiarów", "Usunąć dane o wyprodukowanych pomiarach?", "Nie - zostaw", "Tak - usuń") == DialogResult.No)
+							if (adKontrolki.adMsgBox.PopUpPytTN("Usuwanie wprowadzonych pomiarów", "Usuwanie wprowadzonych pomiarów", "Usunąć dane o wyprodukowanych pomiarach?", "Nie - zostaw", "Tak - usuń") == DialogResult.No)
 							{
 								pomiar2 = true;
 							}
 						}
 						if (Program.BazaProdukcji.AnulujStartPrzydzialu(wybrany_przydzial.Id, excOk, Ustawienia.Handler.ParametryTechnolog.RezerwacjaPalet, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii, pomiar2))
 						{
-							MyMsgBox.PopUpOkej("Anulowanie startu", "Start zadania anulowany", "Start Przydziału produkcji został anulowany. Status powrócił do poprzedniego stanu.", "OK");
+							adKontrolki.adMsgBox.PopUpOkej("Anulowanie startu", "Start zadania anulowany", "Start Przydziału produkcji został anulowany. Status powrócił do poprzedniego stanu.", "OK");
 							// An order left in the Wykonywane status is handed to AnulujZlecenie
 							// with the order's own cancelling user and station. The order is then
 							// checked for full cancellation.
@@ -1374,7 +1374,7 @@ namespace Produkcja.Interfejs.Pracownicza
 						}
 						else
 						{
-							MyMsgBox.PopUpError("Błąd anulowania startu", "Błąd anulowania startu zadania", "Podczas anulowania startu zlecenia wystąpił nieokreślony błąd.", "OK");
+							adKontrolki.adMsgBox.PopUpError("Błąd anulowania startu", "Błąd anulowania startu zadania", "Podczas anulowania startu zlecenia wystąpił nieokreślony błąd.", "OK");
 						}
 					}
 				}
@@ -1497,11 +1497,11 @@ namespace Produkcja.Interfejs.Pracownicza
 						wybrany_przydzial.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Uwonniony;
 						wybrany_przydzial.ZapiszTylkoFlagaUwonienia(Program.BazaProdukcji);
 						Odśwież();
-						MyMsgBox.PopUpOkej("Uwalnianie Przydziału", "Uwolniono Przydział", "", "OK");
+						adKontrolki.adMsgBox.PopUpOkej("Uwalnianie Przydziału", "Uwolniono Przydział", "", "OK");
 					}
 					else
 					{
-						MyMsgBox.PopUpZakaz("Uwalnianie Przydziału", "Uwalnianie przydziału przerwane", "Uwolnienie Przydziału wymaga poświadczenia Brygadzisty lub Kierownika.", "OK");
+						adKontrolki.adMsgBox.PopUpZakaz("Uwalnianie Przydziału", "Uwalnianie przydziału przerwane", "Uwolnienie Przydziału wymaga poświadczenia Brygadzisty lub Kierownika.", "OK");
 					}
 				}
 			}
@@ -1532,12 +1532,12 @@ namespace Produkcja.Interfejs.Pracownicza
 								StatusTrybuPozycjiZlecenia.DlaZleceniaOdblokowana;
 							wybrany_przydzial.PozycjaZlecenia.ZapiszTylkoStatusTrybu(Program.BazaProdukcji);
 							Odśwież();
-							MyMsgBox.PopUpOkej("Zwalnianie blokady", "Zwolniono blokadę na pozycji", "", "OK");
+							adKontrolki.adMsgBox.PopUpOkej("Zwalnianie blokady", "Zwolniono blokadę na pozycji", "", "OK");
 						}
 					}
 					else
 					{
-						MyMsgBox.PopUpZakaz("Zwalnianie blokady", "Zwalnianie blokady przerwane",
+						adKontrolki.adMsgBox.PopUpZakaz("Zwalnianie blokady", "Zwalnianie blokady przerwane",
 							"Zwolnienie blokady wymaga poświadczenia Brygadzisty lub Kierownika.", "OK");
 					}
 				}
@@ -1597,7 +1597,7 @@ namespace Produkcja.Interfejs.Pracownicza
 		{
 			Czas_do_blokady = Czas_blokady_max;
 
-			if (MyMsgBox.PopUpPytTC("Przekazanie Stanowiska", "Potwierdź przekazania Stanowiska", "", "Potwierdzam", "Anuluj") == DialogResult.Yes)
+			if (adKontrolki.adMsgBox.PopUpPytTC("Przekazanie Stanowiska", "Potwierdź przekazania Stanowiska", "", "Potwierdzam", "Anuluj") == DialogResult.Yes)
 			{
 				// The station is reloaded only after a successful handover, and the reloaded copy
 				// is what closes the tab.
@@ -1612,12 +1612,12 @@ namespace Produkcja.Interfejs.Pracownicza
 
 						c_SRraporty1.f_timer_50.Enabled = false;
 						Dispose();
-						((Zakladki.F_Glowne)Zakladka.FindForm()).ZamknijZakladke(stanowiskoPowr);
+						((F_Glowne)Zakladka.FindForm()).ZamknijZakladke(stanowiskoPowr);
 					}
 				}
 				else
 				{
-					MyMsgBox.PopUpZakaz("Przekazywanie Stanowiska", "Nie można Przekazać tego Stanowiska: " + blad, "Nie można przekazać Stanowiska innemu Pracownikowi, jeśli na danym Stanowisku są aktywne Przydziały produkcji.", "OK");
+					adKontrolki.adMsgBox.PopUpZakaz("Przekazywanie Stanowiska", "Nie można Przekazać tego Stanowiska: " + blad, "Nie można przekazać Stanowiska innemu Pracownikowi, jeśli na danym Stanowisku są aktywne Przydziały produkcji.", "OK");
 					Odśwież();
 				}
 			}
@@ -1861,7 +1861,7 @@ namespace Produkcja.Interfejs.Pracownicza
 					f_timer_s2.Enabled = false;
 					Program.Pracownik_Glowne.f_timer_3s.Enabled = false;
 					Application.DoEvents();
-					if (MyMsgBox.PopUpPytTC("Zakończenie zadania", "Zakończenie zadania", "Wyprodukowano już zadaną ilość. Zakończyć aktualne zadanie?",
+					if (adKontrolki.adMsgBox.PopUpPytTC("Zakończenie zadania", "Zakończenie zadania", "Wyprodukowano już zadaną ilość. Zakończyć aktualne zadanie?",
 						"Zakończ", "Wstecz") == DialogResult.Yes)
 					{
 						Stop();

@@ -249,14 +249,14 @@ namespace Produkcja.Interfejs.Pracownicza
             {
                 if (pp.Ilosc <= 0)
                 {
-                    MyMsgBox.PopUpUwaga("Błędna ilość", "Błędna ilość", "Jedna z pozycji zawiera błędną ilość", "OK");
+                    adKontrolki.adMsgBox.PopUpUwaga("Błędna ilość", "Błędna ilość", "Jedna z pozycji zawiera błędną ilość", "OK");
                     return;
                 }
             }
 
             if (paleta.PozycjePalety.Count == 0)
             {
-                MyMsgBox.PopUpUwaga("Brak pozycji", "Brak pozycji", "Nie podano pozycji wytworzonych wyrobów", "OK");
+                adKontrolki.adMsgBox.PopUpUwaga("Brak pozycji", "Brak pozycji", "Nie podano pozycji wytworzonych wyrobów", "OK");
                 return;
             }
 
@@ -266,7 +266,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 // about an incomplete pallet. Exactly 100 asks nothing.
                 if (paleta.SposobPakowania.Pojemnosc < paleta.PozycjePalety.Sum(p => p.Ilosc))
                 {
-                    if (MyMsgBox.PopUpPytTC("Przekroczono pojemność " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo1Palety.ToLower(), "Pojemność " +
+                    if (adKontrolki.adMsgBox.PopUpPytTC("Przekroczono pojemność " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo1Palety.ToLower(), "Pojemność " +
                     Ustawienia.Handler.ParametryMontazysta.nazwenictwo1Palety.ToLower(), "Przekroczono pojemność " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo1Palety.ToLower() + ", kontynuować?", "Tak", "Anuluj") != DialogResult.Yes)
                     {
                         return;
@@ -277,7 +277,7 @@ namespace Produkcja.Interfejs.Pracownicza
             {
                 if (paleta.SposobPakowania.Pojemnosc > paleta.PozycjePalety.Sum(p => p.Ilosc))
                 {
-                    if (MyMsgBox.PopUpPytTC("Niepełna " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower(), "Pojemność " +
+                    if (adKontrolki.adMsgBox.PopUpPytTC("Niepełna " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower(), "Pojemność " +
                     Ustawienia.Handler.ParametryMontazysta.nazwenictwo1Palety.ToLower(), Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta + " jest niepełna, kontynuować?", "Tak", "Anuluj") != DialogResult.Yes)
                     {
                         return;
@@ -531,7 +531,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 {
                     PozycjaPalety pp = (PozycjaPalety)f_pozycje.Rows[f_pozycje.SelectedCells[0].RowIndex].Cells[0].Value;
 
-                    if (MyMsgBox.PopUpPytTC("Usuń dane wykonania", "Usuń dane wykonania", "Usunąć dane wykonania " + pp.TowarGT.Symbol + " - " + pp.TowarGT.Nazwa +
+                    if (adKontrolki.adMsgBox.PopUpPytTC("Usuń dane wykonania", "Usuń dane wykonania", "Usunąć dane wykonania " + pp.TowarGT.Symbol + " - " + pp.TowarGT.Nazwa +
                         " " + string.Format("{0:# ##0.000}", pp.Ilosc) + " " + pp.TowarGT.Jm + ", przez " + pp.Pracownik + "?", "Tak", "Anuluj") == DialogResult.Yes)
                     {
                         if (pp.Id == 0)

@@ -587,19 +587,19 @@ namespace Produkcja.Interfejs.Pracownicza {
                 if (((DevExpress.XtraEditors.TileItem)sender).Tag is adBazaProdukcja.Encje.StacjaRobocza) {
                     adBazaProdukcja.Encje.StacjaRobocza sr = (adBazaProdukcja.Encje.StacjaRobocza)((DevExpress.XtraEditors.TileItem)sender).Tag;
 
-                    if (MyMsgBox.PopUpPytTC("Przekierowanie wydruku", "Przekierować wydruk etykiety?", "W przypadku problemów z lokalną drukarką, wydruk etykiety można przekierować na inną Stację roboczą. Należy potwierdzić decyzję.", "Przekieruj", "Anuluj") == DialogResult.Yes) {
+                    if (adKontrolki.adMsgBox.PopUpPytTC("Przekierowanie wydruku", "Przekierować wydruk etykiety?", "W przypadku problemów z lokalną drukarką, wydruk etykiety można przekierować na inną Stację roboczą. Należy potwierdzić decyzję.", "Przekieruj", "Anuluj") == DialogResult.Yes) {
                         if (wp != null) {
                             wp.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Drukowanie_na_Inna_Stacje;
                             wp.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                             wp.StacjaRoboczaWydruku = sr;
 
                             if (wp.ZapiszTylkoFlagaDrukowaniaIStacjaIlosc()) {
-                                MyMsgBox.PopUpOkej("Wydruk przekierowany", "Przekierowano wydruk etykiety", "Za chwilę Stacja robocza automatycznie wydrukuje etykietę.", "OK");
+                                adKontrolki.adMsgBox.PopUpOkej("Wydruk przekierowany", "Przekierowano wydruk etykiety", "Za chwilę Stacja robocza automatycznie wydrukuje etykietę.", "OK");
                                 // Yes, not OK, tells the caller that the job was handed to another
                                 // station rather than printed here.
                                 DialogResult = DialogResult.Yes;
                             } else
-                                MyMsgBox.PopUpError("Błąd przekierowania", "Błąd przekierowania etykiety", "Wystąpił błąd z przekierowaniem etykiety. Spróbuj ponownie.", "OK");
+                                adKontrolki.adMsgBox.PopUpError("Błąd przekierowania", "Błąd przekierowania etykiety", "Wystąpił błąd z przekierowaniem etykiety. Spróbuj ponownie.", "OK");
                         }
 
                         if (etykiety != null) {
@@ -613,13 +613,13 @@ namespace Produkcja.Interfejs.Pracownicza {
                                 epz.StacjaRoboczaWydruku = sr;
 
                                 if (!epz.ZapiszTylkoFlagaDrukowaniaIStacjaIlosc()) {
-                                    MyMsgBox.PopUpError("Błąd przekierowania", "Błąd przekierowania etykiety", "Wystąpił błąd z przekierowaniem etykiety. Spróbuj ponownie.", "OK");
+                                    adKontrolki.adMsgBox.PopUpError("Błąd przekierowania", "Błąd przekierowania etykiety", "Wystąpił błąd z przekierowaniem etykiety. Spróbuj ponownie.", "OK");
                                     ((DevExpress.XtraEditors.TileItem)sender).Enabled = true;
                                     return;
                                 }
                             }
 
-                            MyMsgBox.PopUpOkej("Wydruk przekierowany", "Przekierowano wydruk etykiety", "Za chwilę Stacja robocza automatycznie wydrukuje etykietę.", "OK");
+                            adKontrolki.adMsgBox.PopUpOkej("Wydruk przekierowany", "Przekierowano wydruk etykiety", "Za chwilę Stacja robocza automatycznie wydrukuje etykietę.", "OK");
                             DialogResult = DialogResult.Yes;
                         }
 
@@ -629,10 +629,10 @@ namespace Produkcja.Interfejs.Pracownicza {
                             pa.StacjaRoboczaWydruku = sr;
 
                             if (pa.ZapiszTylkoFlagaDrukowaniaIStacja()) {
-                                MyMsgBox.PopUpOkej("Wydruk przekierowany", "Przekierowano wydruk etykiety", "Za chwilę Stacja robocza automatycznie wydrukuje etykietę.", "OK");
+                                adKontrolki.adMsgBox.PopUpOkej("Wydruk przekierowany", "Przekierowano wydruk etykiety", "Za chwilę Stacja robocza automatycznie wydrukuje etykietę.", "OK");
                                 DialogResult = DialogResult.Yes;
                             } else
-                                MyMsgBox.PopUpError("Błąd przekierowania", "Błąd przekierowania etykiety", "Wystąpił błąd z przekierowaniem etykiety. Spróbuj ponownie.", "OK");
+                                adKontrolki.adMsgBox.PopUpError("Błąd przekierowania", "Błąd przekierowania etykiety", "Wystąpił błąd z przekierowaniem etykiety. Spróbuj ponownie.", "OK");
                         }
 
                         if (na != null) {
@@ -641,10 +641,10 @@ namespace Produkcja.Interfejs.Pracownicza {
                             na.StacjaRoboczaWydruku = sr;
 
                             if (na.ZapiszTylkoFlagaDrukowaniaIStacja()) {
-                                MyMsgBox.PopUpOkej("Wydruk przekierowany", "Przekierowano wydruk etykiety", "Za chwilę Stacja robocza automatycznie wydrukuje etykietę.", "OK");
+                                adKontrolki.adMsgBox.PopUpOkej("Wydruk przekierowany", "Przekierowano wydruk etykiety", "Za chwilę Stacja robocza automatycznie wydrukuje etykietę.", "OK");
                                 DialogResult = DialogResult.Yes;
                             } else
-                                MyMsgBox.PopUpError("Błąd przekierowania", "Błąd przekierowania etykiety", "Wystąpił błąd z przekierowaniem etykiety. Spróbuj ponownie.", "OK");
+                                adKontrolki.adMsgBox.PopUpError("Błąd przekierowania", "Błąd przekierowania etykiety", "Wystąpił błąd z przekierowaniem etykiety. Spróbuj ponownie.", "OK");
                         }
                     }
                 }

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using adBazaProdukcja.Encje;
 using adWspolne;
 using DevExpress.XtraEditors;
-using bravaFen.RFIDmonitor;
-using Produkcja.Interfejs.WyborPracownikaSR;
 using Produkcja;
 
 namespace Produkcja.Interfejs.Pracownicza

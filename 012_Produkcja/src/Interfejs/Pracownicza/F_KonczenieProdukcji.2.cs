@@ -7,11 +7,9 @@ using soldeRio;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using adKontrolki;
-using adKontrolki.MyControl;
 using adLicencja;
 using Produkcja.IndywidualneRozwiazania;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Ustawienia;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
@@ -34,7 +32,7 @@ namespace Produkcja.Interfejs.Pracownicza
             // A failed load shows an error and aborts before any form is created.
             if (Przydział.Wczytaj(out czyPrzydzial, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_przydzialu) == false)
             {
-                MyMsgBox.PopUpError("Błąd bazy Produkcji", "Błąd wczytywania przydziału", "", "OK");
+                adKontrolki.adMsgBox.PopUpError("Błąd bazy Produkcji", "Błąd wczytywania przydziału", "", "OK");
                 return DialogResult.Abort;
             }
 
@@ -202,7 +200,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         formularz.xtraTabControl1.SelectedTabPage = formularz.xtraTabPage2;
                         formularz.xtraTabPage1.PageEnabled = false;
 
-                        if (UstawieniaProdukcja.Handler.ParametryOgolne.EdycjaCzasowNaWP == UstawieniaProdukcja.EdycjaCzasowNaWP.Brak)
+                        if (Ustawienia.Handler.ParametryOgolne.EdycjaCzasowNaWP == UstawieniaProdukcja.EdycjaCzasowNaWP.Brak)
                         {
                             formularz.f_edytujDS.Enabled = false;
                             formularz.f_edytujDZ.Enabled = false;
@@ -229,7 +227,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     }
                     else
                     {
-                        if (UstawieniaProdukcja.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.DokladnieTyle || UstawieniaProdukcja.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.NieWiecejNiz)
+                        if (Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.DokladnieTyle || Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.NieWiecejNiz)
                         {
                             // DokladnieTyle and NieWiecejNiz cap the quantity at the planned
                             // amount plus the paired one: 10 planned and 4 paired allow up to 14.
@@ -238,7 +236,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             Application.DoEvents();
                         }
 
-                        if (UstawieniaProdukcja.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.DokladnieTyle || UstawieniaProdukcja.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.TyleLubWiecej)
+                        if (Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.DokladnieTyle || Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.TyleLubWiecej)
                         {
                             // DokladnieTyle and TyleLubWiecej set the minimum to the planned
                             // quantity alone, without the paired one.
@@ -259,7 +257,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     }
                     else
                     {
-                        if (UstawieniaProdukcja.Handler.ParametryOgolne.OgraniczIlosciNaWP)
+                        if (Ustawienia.Handler.ParametryOgolne.OgraniczIlosciNaWP)
                         {
                             if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurSkorygowany ||
                                formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ElementTypuPrzygotowanie ||
@@ -287,7 +285,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                     // component's unit factor. It is used only when mass elements
                                     // are on, the mass feature id is non-zero, the component
                                     // carries that feature and the workstation matches.
-                                    if (UstawieniaProdukcja.Handler.ParametryZaopatrzenie.ElementyMasowe && UstawieniaProdukcja.Handler.ParametryZaopatrzenie.CechaMasowaId != 0 && subKorygowany_elementy.SkladnikKompletu.Cechy.Count(r => r.IdCechy == UstawieniaProdukcja.Handler.ParametryZaopatrzenie.CechaMasowaId) > 0 && formularz.przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(subKorygowany_elementy.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
+                                    if (Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe && Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId != 0 && subKorygowany_elementy.SkladnikKompletu.Cechy.Count(r => r.IdCechy == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) > 0 && formularz.przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(subKorygowany_elementy.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
                                         stanZapotrzebowania = formularz.przydzial.StanowiskoPracownika.StanyMagazynowe.Where(r => r.SubiektTowarId == subKorygowany_elementy.SkladnikKompletu_Id).Sum(r => r.ZapotrzebowanieWylicz - r.ZapotrzebowanieWylicz_salda) * subKorygowany_elementy.SkladnikKompletu.PrzelicznikJm;
                                     else
                                         stanZapotrzebowania = (formularz.przydzial.RuchyMagazynowe.Where(r => r.TypRuchuMagazynowego == 4).SelectMany(r => r.PozycjeRuchuMagazynowego).Where(poz => poz.Przeznaczenie == 1 && poz.IdTowaru == subKorygowany_elementy.SkladnikKompletu_Id).Sum(poz => poz.Ilosc) +
@@ -473,7 +471,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     }
 
                     // korekta - w przypadku ograniczenia do sur i zal tylko podwyższamy
-                    if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.LiczZBuforemSilosowym && (UstawieniaProdukcja.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.DowolnaPowyzej || UstawieniaProdukcja.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.TyleLubWiecej))
+                    if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.LiczZBuforemSilosowym && (Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.DowolnaPowyzej || Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.TyleLubWiecej))
                     {
                         // The upward correction takes the lower of the limits that were computed.
                         // With none computed it stays 0 and cannot raise a non-negative quantity.
@@ -503,13 +501,13 @@ namespace Produkcja.Interfejs.Pracownicza
                     if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.Testowy == true)
                     {
                         formularz.f_testNapis.Visible = true;
-                        formularz.f_testNapis.Text = UstawieniaProdukcja.Handler.ParametryTechnolog.NapisNiezdaloTestu + ":";
+                        formularz.f_testNapis.Text = Ustawienia.Handler.ParametryTechnolog.NapisNiezdaloTestu + ":";
 
                         formularz.f_kompletow2_minus.Visible = true;
                         formularz.f_kompletow2.Visible = true;
                         formularz.f_kompletow2_plus.Visible = true;
                         formularz.f_testNapis2.Visible = true;
-                        formularz.f_testNapis2.Text = UstawieniaProdukcja.Handler.ParametryTechnolog.NapisZdaloTest + ":";
+                        formularz.f_testNapis2.Text = Ustawienia.Handler.ParametryTechnolog.NapisZdaloTest + ":";
 
                         formularz.f_kompletow_minus.BackColor = System.Drawing.Color.Green;
                         formularz.f_kompletow_plus.BackColor = System.Drawing.Color.Green;
@@ -550,7 +548,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     formularz.xtraTabPage4.PageVisible = false;
                     formularz.xtraTabPage4.PageEnabled = false;
 
-                    formularz.c_SRpalety1.PokazPrzydzial(formularz.stanowisko, formularz.przydzial, UstawieniaProdukcja.Handler.WybranaStacja, formularz.pracownik);
+                    formularz.c_SRpalety1.PokazPrzydzial(formularz.stanowisko, formularz.przydzial, Ustawienia.Handler.WybranaStacja, formularz.pracownik);
                     // Majster norms take the quantity from the sum of the assignment's pallets,
                     // read after the pallet control has been filled.
                     formularz.f_kompletow.Value = formularz.przydzial.Palety.Sum(r => r.Ilosc);

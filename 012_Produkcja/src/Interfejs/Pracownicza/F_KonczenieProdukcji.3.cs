@@ -1,6 +1,5 @@
 using adBazaProdukcja;
 using adWspolne;
-using adWspolne.ListBindings;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
@@ -225,7 +224,7 @@ namespace Produkcja.Interfejs.Pracownicza
 
             // The final-finish confirmation is asked only when the partial option is visible.
             // Without it, OK finishes straight away.
-            if (!f_okRata.Visible || (f_okRata.Visible && MyMsgBox.PopUpPytTC("Potwierdzenie zakończenia końcowego", "Potwierdzasz zakończenie końcowe?", "Zakończenie Przydziału końcowo skutkuje ostatecznym zamknięciem Przydziału bez opcji powrotu lub kontynuacji pozostałej ilości.", "Potwierdzam", "Anuluj") == DialogResult.Yes))
+            if (!f_okRata.Visible || (f_okRata.Visible && adKontrolki.adMsgBox.PopUpPytTC("Potwierdzenie zakończenia końcowego", "Potwierdzasz zakończenie końcowe?", "Zakończenie Przydziału końcowo skutkuje ostatecznym zamknięciem Przydziału bez opcji powrotu lub kontynuacji pozostałej ilości.", "Potwierdzam", "Anuluj") == DialogResult.Yes))
             {
                 if (f_okRata.Visible)
                 {
@@ -271,7 +270,7 @@ namespace Produkcja.Interfejs.Pracownicza
             f_ok.Enabled = false;
             f_okRata.Enabled = false;
             Application.DoEvents();
-            if (MyMsgBox.PopUpPytTC("Potwierdzenie zakończenia częściowego", "Potwierdzasz zakończenie częściowe?", "Zakończenie Przydziału częściowo skutkuje powstaniem nowego Przydziału różnicowego na pozostałą ilość.", "Potwierdzam", "Anuluj") == DialogResult.Yes)
+            if (adKontrolki.adMsgBox.PopUpPytTC("Potwierdzenie zakończenia częściowego", "Potwierdzasz zakończenie częściowe?", "Zakończenie Przydziału częściowo skutkuje powstaniem nowego Przydziału różnicowego na pozostałą ilość.", "Potwierdzam", "Anuluj") == DialogResult.Yes)
             {
                 // Partial finish creates a new assignment for the remaining quantity.
                 ZakonczPrzydzial(true);

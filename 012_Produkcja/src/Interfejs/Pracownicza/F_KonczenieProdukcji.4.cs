@@ -9,7 +9,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Produkcja.Interfejs.Kierownictwo.ListyZaopatrzenia;
 using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using Produkcja.IndywidualneRozwiazania;
@@ -17,14 +16,8 @@ using Produkcja.IndywidualneRozwiazania.Cyvavo;
 using System.Linq;
 using System.Threading;
 using Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji;
-using Produkcja.Wsporniki;
 using DevExpress.XtraGrid.Views.Grid;
-using Produkcja.Interfejs.Pracownica;
-using Produkcja.Uzupelnienia;
-using Produkcja.Interfejs.Prezentacja;
-using Produkcja.Interfejs.Converter;
 using DevExpress.XtraEditors.Controls;
-using Produkcja.Numeratory;
 using zenmeLor;
 
 namespace Produkcja.Interfejs.Pracownicza
@@ -32,27 +25,6 @@ namespace Produkcja.Interfejs.Pracownicza
     public partial class F_KonczenieProdukcji : Form
     {
 
-        Stanowisko stanowisko;
-        Przydział przydzial;
-        Pracownik pracownik;
-        adKontrolki.adTextBox f_uwagi;
-        Label f_DataRozpoczecia;
-        Label f_dataZakonczenia;
-        public DevExpress.XtraEditors.CheckButton f_aa;
-        DataGridView f_surowce;
-        public CheckButton f_drukEtykiety;
-        public DevExpress.XtraTab.XtraTabControl xtraTabControl2;
-        public DataGridView f_odrzuty;
-        public DevExpress.XtraEditors.SpinEdit f_kompletow;
-        public DevExpress.XtraEditors.SpinEdit f_kompletow2;
-        DevExpress.XtraTab.XtraTabPage xtraTabPage7;
-        DataGridView f_koszty;
-        Button f_zatwierdzKoszty;
-        DataGridViewTextBoxColumn dataGridViewTextBoxColumn10;
-        DataGridViewTextBoxColumn dataGridViewTextBoxColumn12;
-        public DataGridView f_dodatkoweWydroby;
-        ITowarERP komplet;
-        PolaWlasneObiektu polaWlasne;
 
         /// <summary>
         /// Closes the assignment. The checks run in a fixed order, and each refusal returns before
@@ -63,15 +35,15 @@ namespace Produkcja.Interfejs.Pracownicza
 
             // A pink quantity field means the produced quantity has not been confirmed yet.
             if (f_kompletow.BackColor == Color.Pink)
-                MyMsgBox.PopUpZakaz("Brak akceptacji", "Brak akceptacji ilości", "Przed zakończeniem Przydziału należy zatwierdzić wyprodukowaną ilość.", "OK");
+                adKontrolki.adMsgBox.PopUpZakaz("Brak akceptacji", "Brak akceptacji ilości", "Przed zakończeniem Przydziału należy zatwierdzić wyprodukowaną ilość.", "OK");
             else if ((f_zatwierdzKoszty.Enabled) && (f_zatwierdzKoszty.BackColor == Color.FromArgb(255, 255, 192, 192)))
             {
-                MyMsgBox.PopUpZakaz("Brak akceptacji kosztów", "Brak akceptacji kosztów", "Przed zakończeniem Przydziału należy zatwierdzić koszty produkcji.", "OK");
+                adKontrolki.adMsgBox.PopUpZakaz("Brak akceptacji kosztów", "Brak akceptacji kosztów", "Przed zakończeniem Przydziału należy zatwierdzić koszty produkcji.", "OK");
                 // Switches to the cost tab so the worker lands where the confirmation is needed.
                 this.xtraTabControl2.SelectedTabPage = xtraTabPage7;
             }
             else if (Ustawienia.Handler.ParametryOgolne.WymusUwageZniszczen && f_odrzuty.Rows.Cast<DataGridViewRow>().Any(x => (Convert.ToDecimal(x.Cells[3].Value) > 0) && (x.Cells[6].Value.NaString().Trim().Length == 0)))
-                MyMsgBox.PopUpZakaz("Brak akceptacji", "Brak informacji o uszkodzeniach", "Przed zakończeniem przydziału należy podać przyczyny wykazanych elementów uszkodzonych.", "OK");
+                adKontrolki.adMsgBox.PopUpZakaz("Brak akceptacji", "Brak informacji o uszkodzeniach", "Przed zakończeniem przydziału należy podać przyczyny wykazanych elementów uszkodzonych.", "OK");
             else
             {
                 bool blokada;
@@ -94,7 +66,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     int wynik_norma = (int)((wymagany_czas_akord / (wyliczenie_akord_normy > 0 ? wyliczenie_akord_normy : 1)) * 100);
                     // Outside 80..120 the worker must confirm; any other answer cancels the
                     // closing.
-                    if (((wynik_norma < 80) || (wynik_norma > 120)) && (MyMsgBox.PopUpPytTN("Wynik normy", "Wynik normy poza zakresem", "Wynik normy jest poza przedziałem 80%-120%, czy wszystkie dane są poprawne?", "Potwierdzam", "Anuluj") != DialogResult.Yes))
+                    if (((wynik_norma < 80) || (wynik_norma > 120)) && (adKontrolki.adMsgBox.PopUpPytTN("Wynik normy", "Wynik normy poza zakresem", "Wynik normy jest poza przedziałem 80%-120%, czy wszystkie dane są poprawne?", "Potwierdzam", "Anuluj") != DialogResult.Yes))
                         return;
                 }
 
@@ -289,7 +261,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     // damaged pieces.
                     if (przydzial.NormaProdukcji.ParametrPomiaru.NaDecimal() > 0 && przydzial.Pomiary.Count(x => x.Aktywny == true) < przydzial.NormaProdukcji.SpodziewanychPomiarow(f_kompletow.Value + f_kompletow2.Value))
                     {
-                        if (MyMsgBox.PopUpPytTCU("Za mało pomiarów", "Za mało pomiarów", $"Wykonano za mało pomiarów. Do tej pory wprowadzono {przydzial.Pomiary.Count(x => x.Aktywny == true)} z {przydzial.NormaProdukcji.SpodziewanychPomiarow(f_kompletow.Value + f_kompletow2.Value)} (co: {string.Format("{0:# ##0.000}", przydzial.NormaProdukcji.ParametrPomiaru.NaDecimal())} {(przydzial.PozycjaZlecenia.TowarGT.PrzelicznikJm == 1 ? przydzial.PozycjaZlecenia.TowarGT.Jm : przydzial.PozycjaZlecenia.TowarGT.JmPrzelicznika)}). Kontynuować?", "Kontynuuj", "Powrót") == DialogResult.Yes)
+                        if (adKontrolki.adMsgBox.PopUpPytTCostre("Za mało pomiarów", "Za mało pomiarów", $"Wykonano za mało pomiarów. Do tej pory wprowadzono {przydzial.Pomiary.Count(x => x.Aktywny == true)} z {przydzial.NormaProdukcji.SpodziewanychPomiarow(f_kompletow.Value + f_kompletow2.Value)} (co: {string.Format("{0:# ##0.000}", przydzial.NormaProdukcji.ParametrPomiaru.NaDecimal())} {(przydzial.PozycjaZlecenia.TowarGT.PrzelicznikJm == 1 ? przydzial.PozycjaZlecenia.TowarGT.Jm : przydzial.PozycjaZlecenia.TowarGT.JmPrzelicznika)}). Kontynuować?", "Kontynuuj", "Powrót") == DialogResult.Yes)
                         {
                             // Continuing with too few measurements needs the confirmation dialog
                             // to end with OK. Anything else cancels.
@@ -359,7 +331,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             {
                                 if (r_tak_se.CzyWyprodukowanoIOdrzuconoTyleCoWydanoIZwrocono(Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne) == false)
                                 {
-                                    MyMsgBox.PopUpInfo("Rozliczenie elementów", "Rozliczenie podjętych elementów", "Pamiętaj aby rozliczyć teraz pozostałe elementy po produkcji z Magazynierem", "OK");
+                                    adKontrolki.adMsgBox.PopUpInfo("Rozliczenie elementów", "Rozliczenie podjętych elementów", "Pamiętaj aby rozliczyć teraz pozostałe elementy po produkcji z Magazynierem", "OK");
                                 }
                             }
                         }
@@ -443,7 +415,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 }
                 else
                 {
-                    MyMsgBox.PopUpError("Błąd finalizacji", "Błąd finalizacji produkcji", "", "OK");
+                    adKontrolki.adMsgBox.PopUpError("Błąd finalizacji", "Błąd finalizacji produkcji", "", "OK");
                     // Abort tells the caller that nothing was finalized.
                     DialogResult = DialogResult.Abort;
                 }

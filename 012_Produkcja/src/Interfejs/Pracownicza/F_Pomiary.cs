@@ -246,7 +246,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     // as empty when it has no numeric value.
                     if (pw.Rodzaj == RodzajPola.Data && !pwo.WartoscD.HasValue || pw.Rodzaj == RodzajPola.Numer && !pwo.WartoscN.HasValue || pw.Rodzaj == RodzajPola.TextBox && pwo.WartoscS == null || pw.Rodzaj == RodzajPola.TextBox && pwo.WartoscS.NaString().Trim() == "" || pw.Rodzaj == RodzajPola.Check && !pwo.WartoscN.HasValue || pw.Rodzaj == RodzajPola.PolaWlasne && pwo.WpisSQL == null || pw.Rodzaj == RodzajPola.TabelaSQL && pwo.WpisSQL == null || pw.Rodzaj == RodzajPola.TabeleSQLPolaWlasne && pwo.WpisSQL == null || pw.Rodzaj == RodzajPola.Combo_boxSQL && pwo.Wpis == null || pw.Rodzaj == RodzajPola.Combo_boxSelect && pwo.Wpis == null || pw.Rodzaj == RodzajPola.TextBoxWielolinijkowy && pwo.Wpis == null)
                     {
-                        MyMsgBox.PopUpZakaz("Nieuzupełnione pole", "Nieuzupełnione pole: " + pw.Nazwa, "Pole: " + pw.Nazwa + "-" + pw.Opis + " - nie zostało uzupełnione, a jest wymagane do zapisu", "OK");
+                        adKontrolki.adMsgBox.PopUpZakaz("Nieuzupełnione pole", "Nieuzupełnione pole: " + pw.Nazwa, "Pole: " + pw.Nazwa + "-" + pw.Opis + " - nie zostało uzupełnione, a jest wymagane do zapisu", "OK");
                         return;
                     }
 
@@ -264,12 +264,12 @@ namespace Produkcja.Interfejs.Pracownicza
                         if (pw.Par_Min.HasValue && pwo.WartoscN.Value < pw.Par_Min.Value)
                         {
                             ok = false;
-                            if (MyMsgBox.PopUpPytTCU("Wartość spoza zakresu", "Wartość spoza zakresu dla pola: " + pw.Nazwa, "Podana wartość dla pola: " + pw.Nazwa + "-" + pw.Opis + " - jest spoza wymaganego zakresu, potwierdzasz zapis?", "Potwierdzam", "Anuluj") != System.Windows.Forms.DialogResult.Yes) return;
+                            if (adKontrolki.adMsgBox.PopUpPytTCostre("Wartość spoza zakresu", "Wartość spoza zakresu dla pola: " + pw.Nazwa, "Podana wartość dla pola: " + pw.Nazwa + "-" + pw.Opis + " - jest spoza wymaganego zakresu, potwierdzasz zapis?", "Potwierdzam", "Anuluj") != System.Windows.Forms.DialogResult.Yes) return;
                         }
                         if (pw.Par_Max.HasValue && pwo.WartoscN.Value > pw.Par_Max.Value)
                         {
                             ok = false;
-                            if (MyMsgBox.PopUpPytTCU("Wartość spoza zakresu", "Wartość spoza zakresu dla pola: " + pw.Nazwa, "Podana wartość dla pola: " + pw.Nazwa + "-" + pw.Opis + " - jest spoza wymaganego zakresu, potwierdzasz zapis?", "Potwierdzam", "Anuluj") != System.Windows.Forms.DialogResult.Yes) return;
+                            if (adKontrolki.adMsgBox.PopUpPytTCostre("Wartość spoza zakresu", "Wartość spoza zakresu dla pola: " + pw.Nazwa, "Podana wartość dla pola: " + pw.Nazwa + "-" + pw.Opis + " - jest spoza wymaganego zakresu, potwierdzasz zapis?", "Potwierdzam", "Anuluj") != System.Windows.Forms.DialogResult.Yes) return;
                         }
                     }
                     if (pw.Rodzaj == RodzajPola.Check && pwo.WartoscN.HasValue)
@@ -279,12 +279,12 @@ namespace Produkcja.Interfejs.Pracownicza
                         if (pw.Par_TrueWarring && pwo.WartoscN.Value == 1)
                         {
                             ok = false;
-                            if (MyMsgBox.PopUpPytTCU("Wartość niepożądana", "Wartość niepożądana dla pola: " + pw.Nazwa, "Podana wartość dla pola: " + pw.Nazwa + "-" + pw.Opis + " - jest niepożądana, potwierdzasz zapis?", "Potwierdzam", "Anuluj") != System.Windows.Forms.DialogResult.Yes) return;
+                            if (adKontrolki.adMsgBox.PopUpPytTCostre("Wartość niepożądana", "Wartość niepożądana dla pola: " + pw.Nazwa, "Podana wartość dla pola: " + pw.Nazwa + "-" + pw.Opis + " - jest niepożądana, potwierdzasz zapis?", "Potwierdzam", "Anuluj") != System.Windows.Forms.DialogResult.Yes) return;
                         }
                         if (pw.Par_FalseWarring && pwo.WartoscN.Value == 0)
                         {
                             ok = false;
-                            if (MyMsgBox.PopUpPytTCU("Wartość niepożądana", "Wartość niepożądana dla pola: " + pw.Nazwa, "Podana wartość dla pola: " + pw.Nazwa + "-" + pw.Opis + " - jest niepożądana, potwierdzasz zapis?", "Potwierdzam", "Anuluj") != System.Windows.Forms.DialogResult.Yes) return;
+                            if (adKontrolki.adMsgBox.PopUpPytTCostre("Wartość niepożądana", "Wartość niepożądana dla pola: " + pw.Nazwa, "Podana wartość dla pola: " + pw.Nazwa + "-" + pw.Opis + " - jest niepożądana, potwierdzasz zapis?", "Potwierdzam", "Anuluj") != System.Windows.Forms.DialogResult.Yes) return;
                         }
                     }
                 }
@@ -407,7 +407,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 if (co.Length != 0 && co[0] is Z_Pomiar)
                 {
                     Z_Pomiar zpomiar1 = (Z_Pomiar)(co[0]);
-                    if (MyMsgBox.PopUpPytTCU("Usuń pomiar", "Usuń pomiar", "Usunąć pomiar: " + adXtraTabControl1.SelectedTabPage.Text.Replace("\n", " ") + "?", "Tak usuń", "Anuluj") == System.Windows.Forms.DialogResult.Yes)
+                    if (adKontrolki.adMsgBox.PopUpPytTCostre("Usuń pomiar", "Usuń pomiar", "Usunąć pomiar: " + adXtraTabControl1.SelectedTabPage.Text.Replace("\n", " ") + "?", "Tak usuń", "Anuluj") == System.Windows.Forms.DialogResult.Yes)
                     {
                         using (F_Poswiadczenie okno = new F_Poswiadczenie())
                         {

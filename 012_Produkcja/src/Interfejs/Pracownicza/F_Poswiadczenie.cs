@@ -147,7 +147,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 }
                 else
                 {
-                    MyMsgBox.PopUpZakaz("Błąd logowania", "Błędne hasło lub PIN", "Podano błędne hasło lub pin. Spróbuj ponownie.", "OK");
+                    adKontrolki.adMsgBox.PopUpZakaz("Błąd logowania", "Błędne hasło lub PIN", "Podano błędne hasło lub pin. Spróbuj ponownie.", "OK");
                     f_haslo.Text = "";
                     f_haslo.Focus();
                 }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using Produkcja.Dane;
 using adBazaProdukcja;
 
 using adBazaProdukcja.Encje;
@@ -57,7 +56,7 @@ namespace Produkcja.Interfejs.Pracownicza
 
             // Fills f_pracownik.wybrany_przydzial through the ref argument with the station's
             // assignment in progress.
-            Program.BazaProdukcji.PrzydzialStanowiskaWToku(ref f_pracownik.wybrany_przydzial, st);
+            Program.BazaProdukcji.PrzydzialStanowiskaWToku(out f_pracownik.wybrany_przydzial, st);
 
             PokazPinPad(rfid,rfidPracownik);
         }
@@ -225,7 +224,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 Powiadomienie[] wszystkiePowiadomienia = null;
                 // Notices are fetched for the station's assigned worker, who in RFIDZastepczy mode
                 // is not the one logged in.
-                if (Program.BazaProdukcji.PobierzPowiadomieniaPracownika(ref wszystkiePowiadomienia, f_pracownik.Stanowisko.Pracownik_Id))
+                if (Program.BazaProdukcji.PobierzPowiadomieniaPracownika(out wszystkiePowiadomienia, f_pracownik.Stanowisko.Pracownik_Id))
                 {
                     foreach (var powiadomienie in wszystkiePowiadomienia)
                     {

@@ -52,13 +52,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             }
 
             // Only the Coordinator role sees the service tools page.
-            if (rola != Rola.Coordinator)
+            if (rola != Rola.Serwisant)
             {
                 xtraTabPage8.PageVisible = false;
                 xtraTabPage8.PageEnabled = false;
             }
 
-            if (rola == Rola.Supervisor)
+            if (rola == Rola.Kierownik)
             {
                 xtraTabPage2.PageVisible = false;
                 xtraTabPage2.PageEnabled = false;
@@ -73,7 +73,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
                 xtraTabPage9.PageEnabled = false;
             }
 
-            if (rola == Rola.Lider)
+            if (rola == Rola.Brygadzista)
             {
                 xtraTabPage1.PageVisible = false;
                 xtraTabPage1.PageEnabled = false;
@@ -96,7 +96,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
                 xtraTabPage11.PageVisible = false;
                 xtraTabPage11.PageEnabled = false;
             }
-            if (rola == Rola.LiderSerwisu)
+            if (rola == Rola.Analityk)
             {
                 xtraTabPage9.PageVisible = false;
                 xtraTabPage9.PageEnabled = false;

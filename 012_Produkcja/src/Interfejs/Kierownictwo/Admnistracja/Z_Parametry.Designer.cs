@@ -95,7 +95,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             this.adGrupa1.Appearance.Options.UseFont = true;
             this.adGrupa1.CaptionImage = global::Produkcja.Properties.Resources.M_UstawieniaM;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.mdGreen;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa1.Controls.Add(this.xtraTabControl1);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -54,7 +54,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             f_serwisanci_ZaladujListe(null, null);
             f_logi_ZaladujListe(null, null);
 
-            if (_rola != Rola.Admin && rola != Rola.Automat)
+            if (_rola != Rola.Szef && rola != Rola.Serwisant)
             {
                 f_edytuj.Enabled = false;
                 f_dodaj.Enabled = false;
@@ -124,7 +124,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
                 this.f_serwisanci.GridControl.DataSource = null;
                 this.f_serwisanci.GridControl.DataSource = t;
 
-                if (!Ustawienia.Ustawienia.Handler.TrybSerwisowy)
+                if (!Ustawienia.Handler.TrybSerwisowy)
                     this.f_serwisanci.UkryjCalkowicieKolumny(0);
 
                 // Column 6 is "Ostatnie logowanie" and column 7 is "Aktywny".
@@ -159,7 +159,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
                     }
                 }
                 this.f_logi.FiltrDaty1.Visible = true;
-                this.f_logi.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Okres_dzis,true);
+                this.f_logi.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyDzien,true);
                 // Making "today" the default option means resetting the filter returns to today,
                 // not to any date.
                 this.f_logi.FiltrDaty1.OpcjaDomyslna = this.f_logi.FiltrDaty1.WybranaOpcja;
@@ -170,7 +170,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             this.f_logi.ZalpamietajUklad();
 
             // A null filter selection passes a null technician.
-            if (adBazaProdukcja.Encje.LogSerwisowy.WczytajWgSerwisantZOkresu(ref liniiProd, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.f_logi.Filtr1.WybranaOpcja == null ? null : (Serwisant)this.f_logi.Filtr1.WybranaOpcja.Wartosc, this.f_logi.FiltrDaty1, buffor))
+            if (adBazaProdukcja.Encje.LogSerwisowy.WczytajWgSerwisantZOkresu(out liniiProd, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.f_logi.Filtr1.WybranaOpcja == null ? null : (Serwisant)this.f_logi.Filtr1.WybranaOpcja.Wartosc, this.f_logi.FiltrDaty1, buffor))
             {
                 DataTable t = new DataTable();
                 t.Columns.Add("Log", typeof(LogSerwisowy));
@@ -195,7 +195,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
                 this.f_logi.GridControl.DataSource = null;
                 this.f_logi.GridControl.DataSource = t;
 
-                if (!Ustawienia.Ustawienia.Handler.TrybSerwisowy)
+                if (!Ustawienia.Handler.TrybSerwisowy)
                     this.f_logi.UkryjCalkowicieKolumny(0);
 
                 // Column 2 is "Data".
@@ -242,7 +242,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             {
                 // Double-click editing checks the same roles as the buttons, because disabling the
                 // buttons does not stop row clicks.
-                if (rola == Rola.Admin || rola == Rola.Automat)
+                if (rola == Rola.Szef || rola == Rola.Serwisant)
                 {
                     // Only a double click opens the editor.
                     if (e.Clicks == 2)

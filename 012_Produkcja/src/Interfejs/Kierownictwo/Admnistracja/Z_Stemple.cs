@@ -42,7 +42,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             if (f_stemple.FiltryWczytane == false)
             {
                 f_stemple.FiltrDaty1.Visible = true;
-                f_stemple.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.teraz_30_dni);
+                f_stemple.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Ostatnie30Dni);
                 f_stemple.FiltrDaty1.OpcjaDomyslna = f_stemple.FiltrDaty1.WybranaOpcja;
 
                 f_stemple.FiltryWczytane = true;
@@ -86,7 +86,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
 
                 // Column 0 holds the Stempel object itself, so outside service mode it is hidden
                 // completely rather than shown as text.
-                if (Ustawienia.Ustawienia.Handler.TrybSerwisowy == false) f_stemple.UkryjCalkowicieKolumny(0);
+                if (Ustawienia.Handler.TrybSerwisowy == false) f_stemple.UkryjCalkowicieKolumny(0);
                 f_stemple.UstawTypDatyCzasu(3);
                 f_stemple.GridControl.EndUpdate();
             }

@@ -79,7 +79,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             adGrupa1.AppearanceCaption.Options.UseFont = true;
             adGrupa1.CaptionImage = Properties.Resources.M_DostepyM;
             adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Domyslny;
+            adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             adGrupa1.Controls.Add(xtraTabControl1);
             adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -2,7 +2,6 @@ using adBazaProdukcja.Encje;
 using DevExpress.XtraTab;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Ustawienia = Produkcja.Ustawienia.Handler;
 using adLicencja;
 
 namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
@@ -50,7 +49,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             xtraTabControl1_SelectedPageChanged(null, null);
             // The foremen page is hidden when general settings deny foremen access to production
             // results.
-            if (!Ustawienia.ParametryOgolne.DostepBrygadzistowDoWynikowProdukcji)
+            if (!Ustawienia.Handler.ParametryOgolne.DostepBrygadzistowDoWynikowProdukcji)
             {
                 xtraTabPage2.PageEnabled = false;
                 xtraTabPage2.PageVisible = false;
@@ -61,7 +60,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
 
             // The warehouse staff page stays visible only when the mobile warehouse staff licence
             // is held.
-            if (!Ustawienia.Licencje[RodzajPosiadanejLicencji.MobilniMagazynierzy])
+            if (!Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.MobilniMagazynierzy])
             {
                 xtraTabPage4.PageVisible = false;
                 xtraTabPage4.PageEnabled = false;

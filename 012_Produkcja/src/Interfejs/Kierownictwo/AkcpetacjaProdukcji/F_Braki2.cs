@@ -11,8 +11,6 @@ using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using tordeTo;
 using tordeTo.Encje;
-using Ustawienia;
-using Ustawienia.Handler;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
@@ -56,7 +54,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         // stock check still runs if some component carries the bulk feature and
                         // matches the operator's workstation. Otherwise acceptance returns OK with
                         // no dialog.
-                        if (ParametryZaopatrzenie.ElementyMasowe && ParametryZaopatrzenie.CechaMasowaId != 0 && BazaSubiektExt.Skladniki(_przydzial.PozycjaZlecenia.TowarGT, _przydzial.PozycjaZlecenia.NormaProdukcji, _przydzial.Buffor).Where(s => s.SkladnikKompletu.Cechy.Count(c => c.CechaTowaru_Id == ParametryZaopatrzenie.CechaMasowaId) > 0 && _przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(s.SkladnikKompletu_Id, ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne)).Count() > 0)
+                        if (Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe && Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId != 0 && BazaSubiektExt.Skladniki(_przydzial.PozycjaZlecenia.TowarGT, _przydzial.PozycjaZlecenia.NormaProdukcji, _przydzial.Buffor).Where(s => s.SkladnikKompletu.Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) > 0 && _przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(s.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne)).Count() > 0)
                             ;
                         else
                             return DialogResult.OK;
@@ -83,8 +81,8 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // is no production run.
                     if (_przydzial.SprawdzStanyMagazynoweAkceptacji(_przydzial.PozycjaZlecenia.Hala.MagazynWProdukcji_Id, 0, _przydzial.Ilosc, false, false,
                         _przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiem || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiemWyliczaneProporcjonalnieDoIlosci),
-                        true, ParametryZaopatrzenie.ElementyMasowe ? ParametryZaopatrzenie.CechaMasowaId : 0, (ParametryTechnolog.ProdukcjaPaletowa || ParametryTechnolog.ProdukcjaPaletowaAdv) ? ParametryTechnolog.CechaPaletowaId : 0, ParametryMontazysta.KodyDostaw, ParametryMontazysta.KodUniwersalny, ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
-                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), ref wyniki, ParametryZaopatrzenie.IgnorujStanElementowMasowych
+                        true, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId : 0, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
+                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), ref wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
                         ))
                         return DialogResult.OK;
                 }
@@ -92,8 +90,8 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 {
                     if (_przydzial.SprawdzStanyMagazynoweAkceptacji(_przydzial.PozycjaZlecenia.Hala.MagazynWejscia_Id, 0, _przydzial.Ilosc, false, false,
                         _przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiem || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiemWyliczaneProporcjonalnieDoIlosci),
-                        true, ParametryZaopatrzenie.ElementyMasowe ? ParametryZaopatrzenie.CechaMasowaId : 0, (ParametryTechnolog.ProdukcjaPaletowa || ParametryTechnolog.ProdukcjaPaletowaAdv) ? ParametryTechnolog.CechaPaletowaId : 0, ParametryMontazysta.KodyDostaw, ParametryMontazysta.KodUniwersalny, ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
-                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), ref wyniki, ParametryZaopatrzenie.IgnorujStanElementowMasowych
+                        true, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId : 0, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
+                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), ref wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
                         ))
                         return DialogResult.OK;
                 }
@@ -145,7 +143,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 {
                     if (_produkcja.Przydzial.WydanoJuzWszystkieElementy)
                     {
-                        if (ParametryZaopatrzenie.ElementyMasowe && ParametryZaopatrzenie.CechaMasowaId != 0 && BazaSubiektExt.Skladniki(_produkcja.Przydzial.PozycjaZlecenia.TowarGT, _produkcja.Przydzial.PozycjaZlecenia.NormaProdukcji, _produkcja.Buffor).Where(s => s.SkladnikKompletu.Cechy.Count(c => c.CechaTowaru_Id == ParametryZaopatrzenie.CechaMasowaId) > 0 && _produkcja.Przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(s.SkladnikKompletu_Id, ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne)).Count() > 0)
+                        if (Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe && Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId != 0 && BazaSubiektExt.Skladniki(_produkcja.Przydzial.PozycjaZlecenia.TowarGT, _produkcja.Przydzial.PozycjaZlecenia.NormaProdukcji, _produkcja.Buffor).Where(s => s.SkladnikKompletu.Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) > 0 && _produkcja.Przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(s.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne)).Count() > 0)
                             ;
                         else
                             return DialogResult.OK;
@@ -159,8 +157,8 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 BrakiSurowcow[] wyniki = new BrakiSurowcow[0];
                 if (_produkcja.Przydzial.SprawdzStanyMagazynoweAkceptacji(idMagazynu, 0, _produkcja.Ilosc, liczOdrzuty, liczSurowceNieKomplet, liczPaletyNieKomplet, liczMontaz,
-                    ParametryZaopatrzenie.ElementyMasowe ? ParametryZaopatrzenie.CechaMasowaId : 0, (ParametryTechnolog.ProdukcjaPaletowa || ParametryTechnolog.ProdukcjaPaletowaAdv) ? ParametryTechnolog.CechaPaletowaId : 0, ParametryMontazysta.KodyDostaw, ParametryMontazysta.KodUniwersalny, ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
-                    odrzuty, surowce, palety, ref wyniki, ParametryZaopatrzenie.IgnorujStanElementowMasowych
+                    Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId : 0, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
+                    odrzuty, surowce, palety, ref wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
                     ))
                     return DialogResult.OK;
                 foreach (BrakiSurowcow b in wyniki)
@@ -224,7 +222,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 BrakiSurowcow[] wyniki = new BrakiSurowcow[0];
                 if (SprawdzStanyMagazynoweKompletacji(towar, norma,
                     idMagazynu, ilosc, kodDostawy,
-                    ParametryZaopatrzenie.ElementyMasowe ? ParametryZaopatrzenie.CechaMasowaId : 0, ParametryMontazysta.KodyDostaw, ParametryMontazysta.KodUniwersalny,
+                    Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny,
                     out wyniki))
                 {
                     return DialogResult.OK;

@@ -188,7 +188,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // zero. Example: a norm of 3600 s against 4000 s worked gives 90.00% and a
                     // bonus of -00:06:40.
                     f_wpProcent.Value = String.Format("{0:0.00}%", normaSekundy / (rzeczywisteSekundyPracy > 0 ? rzeczywisteSekundyPracy : 1) * 100);
-                    f_wpPremia.Value = Extensions.HHmmss(new TimeSpan(0, 0, 0, (int)(normaSekundy - rzeczywisteSekundyPracy)));
+                    f_wpPremia.Value = adWspolne.Extensions.HHmmss(new TimeSpan(0, 0, 0, (int)(normaSekundy - rzeczywisteSekundyPracy)));
 
                 }
                 else

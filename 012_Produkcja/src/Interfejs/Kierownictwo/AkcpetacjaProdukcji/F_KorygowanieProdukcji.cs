@@ -16,14 +16,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using adWspolne;
 
-using adBazaProdukcja = adBazaProdukcja.Encje;
-using adBazaMagazyn = adBazaMagazyn.Obiekty;
-using adBazaKadry = adBazaKadry.Obiekty;
 using Produkcja.UstawieniaProdukcja;
 using adKontrolki.GridScheme;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
+    using adBazaProdukcja = adBazaProdukcja.Encje;
+
     public partial class F_KorygowanieProdukcji : Form
     {
         public F_KorygowanieProdukcji() { InitializeComponent(); }

@@ -1,13 +1,4 @@
-using adBazaProdukcja = adBaza.Produkcja;
-using tordeTo = ZalvaDor;
-using adDataBaza = AD.BazaDanych;
-using adBazaBLL = adBaza.BLL;
-using adKontrolki = AD.Kontrolki;
-using adKontrolkiADV = AD.Kontrolki.WPF;
-using zenmeLor = AD.Ustawienia;
 using Produkcja.Interfejs.Kontrolki;
-using adKontrolkiADVv2 = AD.WPF.Kontrolki;
-using BibliotekaAD;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -60,7 +51,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // Only inter-warehouse and internal transfer issues are listed, oldest first. The
                 // contractor column is filled only for inter-warehouse transfers.
                 List<tordeTo.Encje.IDokMagRuchERP> list = (from x in this.paleta.DokMagRuch.RuchySerii
-                                                             where x.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM_WydanieMiedzy || x.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM_WydanieWewnetrzne
+                                                             where x.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM || x.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM
                                                              orderby x.PozycjaDokumentu.Magazynowy.DataWyst
                                                              select x).ToList();
                 using (List<tordeTo.Encje.IDokMagRuchERP>.Enumerator enumerator = list.GetEnumerator())
@@ -75,7 +66,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 j.PozycjaDokumentu.Magazynowy,
                             j.PozycjaDokumentu.Magazynowy.NrPelny,
                             j.PozycjaDokumentu.Magazynowy.DataWyst,
-                            j.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM_WydanieMiedzy ? j.PozycjaDokumentu.Magazynowy.Odbiorca.ToString() : "",
+                            j.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM ? j.PozycjaDokumentu.Magazynowy.Odbiorca.ToString() : "",
                             j.PozycjaDokumentu.Magazynowy.DoDokNrPelny,
                             produkcja == null ? "" : (produkcja).Przydzial.Wspolrzedne.Substring(0, (produkcja).Przydzial.Wspolrzedne.Length - 2),
                             j.PozycjaDokumentu.Magazynowy.Uwagi,
@@ -143,7 +134,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 l.DokumentGT,
                             "(rozchód dokumentem)",
                             l.DataUtworzenia,
-                            l.DokumentGT != null && l.DokumentGT.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM_WydanieMiedzy ? l.DokumentGT.Odbiorca.ToString() : "",
+                            l.DokumentGT != null && l.DokumentGT.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM ? l.DokumentGT.Odbiorca.ToString() : "",
                             l.DokumentGT == null ? "":  l.DokumentGT.DoDokNrPelny,
                             l.Przydzial == null ? "" : l.Przydzial.Wspolrzedne.Substring(0, l.Przydzial.Wspolrzedne.Length - 2),
                             l.Uwagi,

@@ -230,7 +230,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             f_rozchody.FiltrDaty1.Size = new System.Drawing.Size(78, 14);
             f_rozchody.FiltrDaty1.TabIndex = 11;
             f_rozchody.FiltrDaty1.Visible = false;
-            f_rozchody.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie;
+            f_rozchody.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             f_rozchody.FiltrDaty2.adGridView = f_rozchody.GridControl;
             f_rozchody.FiltrDaty2.BackColor = System.Drawing.Color.White;
             f_rozchody.FiltrDaty2.Dock = System.Windows.Forms.DockStyle.Left;
@@ -244,7 +244,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             f_rozchody.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             f_rozchody.FiltrDaty2.TabIndex = 12;
             f_rozchody.FiltrDaty2.Visible = false;
-            f_rozchody.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie;
+            f_rozchody.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             f_rozchody.FiltrDaty3.adGridView = f_rozchody.GridControl;
             f_rozchody.FiltrDaty3.BackColor = System.Drawing.Color.White;
             f_rozchody.FiltrDaty3.Dock = System.Windows.Forms.DockStyle.Left;
@@ -258,7 +258,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             f_rozchody.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             f_rozchody.FiltrDaty3.TabIndex = 13;
             f_rozchody.FiltrDaty3.Visible = false;
-            f_rozchody.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie;
+            f_rozchody.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             f_rozchody.FiltrDaty4.adGridView = f_rozchody.GridControl;
             f_rozchody.FiltrDaty4.BackColor = System.Drawing.Color.White;
             f_rozchody.FiltrDaty4.Dock = System.Windows.Forms.DockStyle.Left;
@@ -272,7 +272,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             f_rozchody.FiltrDaty4.Size = new System.Drawing.Size(78, 14);
             f_rozchody.FiltrDaty4.TabIndex = 14;
             f_rozchody.FiltrDaty4.Visible = false;
-            f_rozchody.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie;
+            f_rozchody.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             f_rozchody.FiltrDaty5.adGridView = f_rozchody.GridControl;
             f_rozchody.FiltrDaty5.BackColor = System.Drawing.Color.White;
             f_rozchody.FiltrDaty5.Dock = System.Windows.Forms.DockStyle.Left;
@@ -286,7 +286,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             f_rozchody.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             f_rozchody.FiltrDaty5.TabIndex = 15;
             f_rozchody.FiltrDaty5.Visible = false;
-            f_rozchody.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie;
+            f_rozchody.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             f_rozchody.FiltryWczytane = false;
             f_rozchody.GridButton.FlatAppearance.BorderSize = 0;
             f_rozchody.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -2,17 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Produkcja.Dane;
-using Modul = NexoSfera.Modul;
 using DevExpress.XtraGrid.Views.Grid;
 using Produkcja.Interfejs;
-using Produkcja.Interfejs.Ustawienia;
-using Produkcja.Dane.ERP;
 using DevExpress.XtraReports.UI;
-using MontazystaZalneTec.Dane.Kierownictwo;
 using DevExpress.XtraEditors;
 using System.Linq.Expressions;
-using MontazystaZalneTec.Dane;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {

@@ -1,8 +1,169 @@
 using adKontrolki;
+using adKontrolki.Layout;
+using System.Windows.Forms;
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
     partial class F_Paleta
     {
+        /// <summary>
+        /// Creates the controls and lays out the pallet's header (adGrupa2 with its fields) above the
+        /// tabs and the button row; InitializeComponentPart2..5 set up the rest.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.adGrupa1 = new adGrupa();
+            this.tableLayoutPanel1 = new TableLayoutPanel();
+            this.adXtraTabControl1 = new adXtraTabControl();
+            this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
+            this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
+            this.xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
+            this.tableLayoutPanel2 = new TableLayoutPanel();
+            this.f_numer = new adPoleText2();
+            this.f_symbol = new adPoleText2();
+            this.f_nazwa = new adPoleText2();
+            this.f_dataUtworzenia = new adPoleDate();
+            this.f_raportujacy = new adPoleText2();
+            this.f_uwagi = new adPoleText2();
+            this.f_sposobPakowania = new adPoleText2();
+            this.f_kodDostawy = new adPoleText2();
+            this.f_ilosc = new adPoleText2();
+            this.adGrupa2 = new adGrupa();
+            this.tableLayoutPanel3 = new TableLayoutPanel();
+            this.f_wagaKosztu = new adPoleNumeric();
+            this.f_polaWlasne = new Produkcja.Interfejs.Kontrolki.adPolaWlasne();
+            this.groupControl2 = new adGrupa();
+            this.tableLayoutPanel4 = new TableLayoutPanel();
+            this.f_zlecenie2 = new adPoleText2();
+            this.f_dataRozpoczecia2 = new adPoleDate();
+            this.f_czasNormy2 = new adPoleText2();
+            this.f_wariantNormy2 = new adPoleText2();
+            this.f_pracownik2 = new adPoleText2();
+            this.f_stacjaRobocza = new adPoleText2();
+            this.f_kierownik2 = new adPoleText2();
+            this.f_dataZakonczenia2 = new adPoleDate();
+            this.f_procentNormy2 = new adPoleText2();
+            this.f_rodzajPrzygotowania2 = new adPoleText2();
+            this.f_uwagipracownika2 = new adPoleText2();
+            this.f_hala2 = new adPoleText2();
+            this.f_brygadzista2 = new adPoleText2();
+            this.f_czasPracy2 = new adPoleText2();
+            this.f_premiaCzasowa2 = new adPoleText2();
+            this.f_akordowy2 = new adPoleCheckBox();
+            this.f_magazynierzy2 = new adPoleText2();
+            this.tableLayoutPanel5 = new TableLayoutPanel();
+            this.f_flaga = new adPoleList();
+            this.f_flagaUwaga = new adPoleText2();
+            this.f_produkcja = new TextBox();
+            this.adGrupa4 = new adGrupa();
+            this.adGrupa3 = new adGrupa();
+            this.adGridControl1 = new adKontrolki.GridScheme.adGridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.tableLayoutPanel6 = new TableLayoutPanel();
+            this.f_zapisz = new DevExpress.XtraEditors.SimpleButton();
+            this.xtraTabPage4 = new DevExpress.XtraTab.XtraTabPage();
+            this.f_rozchody = new adKontrolkiADVv2.adGridSchemeAdv();
+            this.adGrupa5 = new adGrupa();
+            this.f_copy = new adKontrolki.GridScheme.adLinkLabel();
+            this.f_paste = new adKontrolki.GridScheme.adLinkLabel();
+            this.SuspendLayout();
+            // 
+            // adGrupa1
+            // 
+            this.adGrupa1.Controls.Add(this.tableLayoutPanel1);
+            this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.adGrupa1.Name = "adGrupa1";
+            this.adGrupa1.Text = "Paleta";
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 1;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Controls.Add(this.adGrupa2, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.adXtraTabControl1, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel6, 0, 2);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 3;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 130F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            // 
+            // adGrupa2
+            // 
+            this.adGrupa2.Controls.Add(this.tableLayoutPanel2);
+            this.adGrupa2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.adGrupa2.Name = "adGrupa2";
+            this.adGrupa2.Text = "Dane palety";
+            // 
+            // tableLayoutPanel2
+            // 
+            this.tableLayoutPanel2.ColumnCount = 3;
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.34F));
+            this.tableLayoutPanel2.Controls.Add(this.f_numer, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.f_symbol, 1, 0);
+            this.tableLayoutPanel2.Controls.Add(this.f_nazwa, 2, 0);
+            this.tableLayoutPanel2.Controls.Add(this.f_dataUtworzenia, 0, 1);
+            this.tableLayoutPanel2.Controls.Add(this.f_raportujacy, 1, 1);
+            this.tableLayoutPanel2.Controls.Add(this.f_ilosc, 2, 1);
+            this.tableLayoutPanel2.Controls.Add(this.f_sposobPakowania, 0, 2);
+            this.tableLayoutPanel2.Controls.Add(this.f_kodDostawy, 1, 2);
+            this.tableLayoutPanel2.Controls.Add(this.f_uwagi, 2, 2);
+            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.tableLayoutPanel2.RowCount = 3;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.f_numer.Caption = "Numer:";
+            this.f_numer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.f_numer.Name = "f_numer";
+            this.f_numer.ReadOnly = true;
+            this.f_symbol.Caption = "Symbol:";
+            this.f_symbol.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.f_symbol.Name = "f_symbol";
+            this.f_symbol.ReadOnly = true;
+            this.f_nazwa.Caption = "Nazwa:";
+            this.f_nazwa.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.f_nazwa.Name = "f_nazwa";
+            this.f_nazwa.ReadOnly = true;
+            this.f_dataUtworzenia.Caption = "Data utworzenia:";
+            this.f_dataUtworzenia.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.f_dataUtworzenia.Name = "f_dataUtworzenia";
+            this.f_dataUtworzenia.ReadOnly = true;
+            this.f_raportujacy.Caption = "Raportujący:";
+            this.f_raportujacy.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.f_raportujacy.Name = "f_raportujacy";
+            this.f_raportujacy.ReadOnly = true;
+            this.f_ilosc.Caption = "Ilość:";
+            this.f_ilosc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.f_ilosc.Name = "f_ilosc";
+            this.f_ilosc.ReadOnly = true;
+            this.f_sposobPakowania.Caption = "Sposób pakowania:";
+            this.f_sposobPakowania.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.f_sposobPakowania.Name = "f_sposobPakowania";
+            this.f_sposobPakowania.ReadOnly = true;
+            this.f_kodDostawy.Caption = "Kod dostawy:";
+            this.f_kodDostawy.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.f_kodDostawy.Name = "f_kodDostawy";
+            this.f_kodDostawy.ReadOnly = true;
+            this.f_uwagi.Caption = "Uwagi:";
+            this.f_uwagi.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.f_uwagi.Name = "f_uwagi";
+            this.f_uwagi.ReadOnly = true;
+            // 
+            // adXtraTabControl1
+            // 
+            this.adXtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.adXtraTabControl1.Name = "adXtraTabControl1";
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+        }
+
         private void InitializeComponentPart2()
         {
             this.adXtraTabControl1.Size = new System.Drawing.Size(1047, 406);

@@ -1,8 +1,5 @@
-using soldeRio.Registry;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Zmienne;
 using adKontrolki;
-using adKontrolki.Enumy;
 using adKontrolki.Layout;
 using System;
 using System.Data;

@@ -1,5 +1,3 @@
-using Produkcja.Classes.SubClasses;
-using Produkcja.Interfejs.Controler.ProcessQueue;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {

@@ -1,9 +1,6 @@
 #region
-using Produkcja.Interfejs.Panele.Producent.ListaProdukcji;
 using InsERT;
 using ProdukcjaNX;
-using ProdukcjaNX.Operacje;
-using ProdukcjaNX.TypyImportowNexo;
 using System;
 using System.Linq;
 #endregion

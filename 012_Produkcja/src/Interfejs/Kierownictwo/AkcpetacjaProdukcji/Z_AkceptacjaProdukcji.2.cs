@@ -9,17 +9,12 @@ using Produkcja.Interfejs.Kontrolki;
 using Produkcja.UstawieniaProdukcja;
 
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Encje.Filtry;
-using adBazaProdukcja.Encje.Pomocnicze;
 
 using tordeTo.Encje;
-using tordeTo.Encje.EncjeProxy;
 
 using adKontrolki;
-using adKontrolki.Lookup;
 using adKontrolki.GridScheme;
 
-using adKontrolki.Serwisy;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {

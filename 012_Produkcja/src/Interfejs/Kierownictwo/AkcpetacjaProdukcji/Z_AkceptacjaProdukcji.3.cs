@@ -102,7 +102,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // the defaults that a filter reset returns to.
                 adGridScheme2.FiltrDaty2.Visible = true; adGridScheme2.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.DniWstecz, true, null, null); adGridScheme2.FiltrDaty2.OpcjaDomyslna = adGridScheme2.FiltrDaty2.WybranaOpcja;
 
-                adGridScheme2.FiltrDaty3.Visible = true; adGridScheme2.FiltrDaty3.UstawWartosc(adFiltrDaty.adRodzajDaty.DziśStala, true, null, null); adGridScheme2.FiltrDaty3.OpcjaDomyslna = adGridScheme2.FiltrDaty3.WybranaOpcja;
+                adGridScheme2.FiltrDaty3.Visible = true; adGridScheme2.FiltrDaty3.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyDzien, true, null, null); adGridScheme2.FiltrDaty3.OpcjaDomyslna = adGridScheme2.FiltrDaty3.WybranaOpcja;
 
                 adGridScheme2.FiltryWczytane = true;
             }
@@ -241,12 +241,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     }
                     else
                     {
-                        zamowienie += string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.PrzesunięcieMiędzmagazynowe].Select(x => x.NrPelny).ToArray());
+                        zamowienie += string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.MM].Select(x => x.NrPelny).ToArray());
                         // The parenthesised list keeps blank originals as empty entries, so two
                         // transfers where only the second has an original give something like "
                         // (,B-3)".
-                        if (p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.PrzesunięcieMiędzmagazynowe].Select(x => x.NrPelnyOryginalu.Trim()).Any(x => x.Length > 0))
-                            zamowienie += " (" + string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.PrzesunięcieMiędzmagazynowe].Select(x => x.NrPelnyOryginalu.Trim()).ToArray()) + ")";
+                        if (p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.MM].Select(x => x.NrPelnyOryginalu.Trim()).Any(x => x.Length > 0))
+                            zamowienie += " (" + string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.MM].Select(x => x.NrPelnyOryginalu.Trim()).ToArray()) + ")";
                     }
 
                     if ( przydzialy == RodzajePrzydzialow.Wszystkie)

@@ -4,23 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using adKontrolki;
-using adKontrolki.Obramowania;
-using adKontrolki.Waits;
 using Produkcja.Interfejs;
-using adKontrolki.Interfejs;
-using adKontrolki.Interfejs.Menu;
-using adKontrolki.Destylizacja;
-using adKontrolki.Enums;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using adKontrolki.GridScheme;
 using NexoSfera;
-using adWspolne.Baza;
 using tordeTo.Encje;
-using tordeTo.Produkcja;
-using Produkcja.Interfejs.Kierownictwo.Arkusze;
-using Produkcja.ProduktySpecjalne.WlaczPrace;
 using Produkcja.Interfejs.Kontrolki;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
@@ -148,15 +138,6 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 {
                 }
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -318,7 +318,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGridScheme1.FiltrDaty1.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(145, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Miesiac;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyMiesiac;
             this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty2.BezDowolna = false;
@@ -333,7 +333,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGridScheme1.FiltrDaty2.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(155, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Miesiac;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyMiesiac;
             this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty3.BezDowolna = false;
@@ -348,7 +348,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGridScheme1.FiltrDaty3.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(151, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Miesiac;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyMiesiac;
             this.adGridScheme1.FiltrDaty4.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty4.BezDowolna = false;
             this.adGridScheme1.FiltrDaty4.Location = new System.Drawing.Point(454, 3);
@@ -361,7 +361,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGridScheme1.FiltrDaty4.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Miesiac;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyMiesiac;
             this.adGridScheme1.FiltrDaty5.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty5.BezDowolna = false;
             this.adGridScheme1.FiltrDaty5.Location = new System.Drawing.Point(584, 3);
@@ -374,7 +374,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGridScheme1.FiltrDaty5.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Miesiac;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyMiesiac;
             this.adGridScheme1.FiltryWczytane = false;
             this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -743,7 +743,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGridScheme2.FiltrDaty1.PrzyszleDaty = false;
             this.adGridScheme2.FiltrDaty1.Size = new System.Drawing.Size(145, 14);
             this.adGridScheme2.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme2.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Miesiac;
+            this.adGridScheme2.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyMiesiac;
             this.adGridScheme2.FiltrDaty2.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme2.FiltrDaty2.BezDowolna = false;
@@ -758,7 +758,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGridScheme2.FiltrDaty2.PrzyszleDaty = false;
             this.adGridScheme2.FiltrDaty2.Size = new System.Drawing.Size(155, 14);
             this.adGridScheme2.FiltrDaty2.TabIndex = 0;
-            this.adGridScheme2.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Miesiac;
+            this.adGridScheme2.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyMiesiac;
             this.adGridScheme2.FiltrDaty3.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme2.FiltrDaty3.BezDowolna = true;
@@ -786,7 +786,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGridScheme2.FiltrDaty4.PrzyszleDaty = false;
             this.adGridScheme2.FiltrDaty4.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme2.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme2.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Miesiac;
+            this.adGridScheme2.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyMiesiac;
             this.adGridScheme2.FiltrDaty5.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty5.BezDowolna = false;
             this.adGridScheme2.FiltrDaty5.Location = new System.Drawing.Point(634, 3);
@@ -799,7 +799,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGridScheme2.FiltrDaty5.PrzyszleDaty = false;
             this.adGridScheme2.FiltrDaty5.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme2.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme2.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Miesiac;
+            this.adGridScheme2.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyMiesiac;
             this.adGridScheme2.FiltryWczytane = false;
             this.adGridScheme2.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme2.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

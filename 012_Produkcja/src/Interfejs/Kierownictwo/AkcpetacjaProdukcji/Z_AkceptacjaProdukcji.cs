@@ -7,14 +7,9 @@ using System.Windows.Forms;
 using adWspolne;
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.Okna;
-using tordeTo.Okna.WyszukiwarkaAdv;
-using tordeTo.Encje.Drukowanie;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Encje.IloscTw;
-using adBazaProdukcja.Encje.Wyszukiwanie;
+using Encje = adBazaProdukcja.Encje;
 using adKontrolki;
-using adKontrolki.DropContainer;
 using adKontrolki.Okna;
 using DevExpress.Utils;
 using NexoSfera;
@@ -23,20 +18,12 @@ using Produkcja.Interfejs.Kontrolki;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using DevExpress.XtraTab;
 using DevExpress.XtraBars;
-using adBazaProdukcja
-.Encje.Komunikaty;
-using Produkcja.Interfejs.Predkcja.ZapotrzebowanieMaterialowe;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using adExcel;
-using Produkcja.Interfejs.Predkcja.RaportyRynwe.RaportyProdukcji;
-using adBazaProdukcja.Encje.Planowanie;
-using Produkcja.Drukowanie.PrzewodnikProdukcyjny;
 using Produkcja.Interfejs.Kierownictwo.Pracownicy;
-using Produkcja.AnalizaDanych;
 using System.Collections.Concurrent;
 using ProdukcjaNX;
 using adKontrolkiADVv2;
@@ -67,8 +54,6 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
         private DevExpress.XtraEditors.SimpleButton f_pokaz2;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage4;
         private Z_Palety z_Palety1;
-
-        private System.ComponentModel.IContainer components = null;
 
         private bool _trybNavireo = false;
         /// <summary>

@@ -444,7 +444,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 				this.groupControl1.AppearanceCaption.Options.UseBackColor = true;
 				this.groupControl1.AppearanceCaption.Options.UseFont = true;
 				this.groupControl1.CaptionImagePadding = new System.Windows.Forms.Padding( -3, -1, 0, 0 );
-				this.groupControl1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+				this.groupControl1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
 				this.groupControl1.Controls.Add( this.tableLayoutPanel1 );
 				this.groupControl1.Cursor = System.Windows.Forms.Cursors.Arrow;
 				this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -288,7 +288,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 							{
 							}
 
-						if ( ProdukcjaNX.SferaNX.UchwytNX( ref blad, Program.BazaMagazyn.BazaSQL.serwer,
+						if ( ProdukcjaNX.SferaNX.UchwytNX( out blad, Program.BazaMagazyn.BazaSQL.serwer,
 														Program.BazaMagazyn.BazaSQL.baza,
 														Program.BazaMagazyn.BazaSQL.autentykcja,
 														Program.BazaMagazyn.BazaSQL.user,

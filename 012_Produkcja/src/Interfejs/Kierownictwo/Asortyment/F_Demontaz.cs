@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using adLicencja;
-using Produkcja.Ustawienia;
+using static Produkcja.Ustawienia;
 
 namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 {

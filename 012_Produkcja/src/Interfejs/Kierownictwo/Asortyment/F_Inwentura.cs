@@ -38,7 +38,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 f.f_uzytkownik.Value = f.Inwentaryzacja.Uzytkownik.ToString();
                 f.f_utworzono.Value = f.Inwentaryzacja.DataUtworzenia;
                 f.f_akceptujacy.Value = f.Inwentaryzacja.Akceptujacy?.ToString() ?? "-";
-                f.f_akceptowano.Value = f.Inwentaryzacja.Status == StatusInwtaryzacji.Zdefiniowana ? DateTime.MinValue : f.Inwentaryzacja.DataAkceptacji;
+                f.f_akceptowano.Value = f.Inwentaryzacja.Status == StatusInwtaryzacji.Aktywna ? DateTime.MinValue : f.Inwentaryzacja.DataAkceptacji;
                 f.f_lokalizacja.Value = f.Inwentaryzacja.LokalizacjaWMS?.Symbol ?? "-";
                 f.f_towar.Value = f.Inwentaryzacja.TowarGT == null ? "" : f.Inwentaryzacja.TowarGT.Symbol + " - " + f.Inwentaryzacja.TowarGT.Nazwa;
                 f.f_uwagi.Value = f.Inwentaryzacja.Uwagi;
@@ -52,7 +52,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
                 // Editing controls are shown only while the count is Zdefiniowana. The designer
                 // hides them, so any other status leaves the window read-only.
-                if (f.Inwentaryzacja.Status == StatusInwtaryzacji.Zdefiniowana)
+                if (f.Inwentaryzacja.Status == StatusInwtaryzacji.Aktywna)
                 {
                     f.f_anuluj.Visible = true;
                     f.f_zakoncz.Visible = true;
@@ -169,7 +169,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             {
                 using (F_WybierzLokalizacjeWMS f = new F_WybierzLokalizacjeWMS())
                 {
-                    if (f.PopUp(0, 0, RodzajLokalizacjiWMS.Regalowa) == DialogResult.OK && f.Value_Lokalizacja != null)
+                    if (f.PopUp(0, 0, RodzajLokalizacjiWMS.PodElementy) == DialogResult.OK && f.Value_Lokalizacja != null)
                     {
                         using (adInputNumericBox ild = new adInputNumericBox())
                         {
@@ -251,7 +251,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                             {
                                 // The hall filter here comes from the count's location. The next
                                 // branch takes it from the count's own Hala_Id.
-                                if (f.PopUp(0, Inwentaryzacja.LokalizacjaWMS.Hala_Id, RodzajLokalizacjiWMS.Magazynowa, RodzajLokalizacjiWMS.Przejsciowa) == DialogResult.OK && f.Value_Lokalizacja != null)
+                                if (f.PopUp(0, Inwentaryzacja.LokalizacjaWMS.Hala_Id, RodzajLokalizacjiWMS.PodElementy, RodzajLokalizacjiWMS.InOut) == DialogResult.OK && f.Value_Lokalizacja != null)
                                 {
                                     using (adInputNumericBox ild = new adInputNumericBox())
                                     {
@@ -295,7 +295,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         {
                             using (F_WybierzLokalizacjeWMS f = new F_WybierzLokalizacjeWMS())
                             {
-                                if (f.PopUp(0, Inwentaryzacja.Hala_Id, RodzajLokalizacjiWMS.Magazynowa, RodzajLokalizacjiWMS.Przejsciowa) == DialogResult.OK && f.Value_Lokalizacja != null)
+                                if (f.PopUp(0, Inwentaryzacja.Hala_Id, RodzajLokalizacjiWMS.PodElementy, RodzajLokalizacjiWMS.InOut) == DialogResult.OK && f.Value_Lokalizacja != null)
                                 {
                                     using (adInputNumericBox ild = new adInputNumericBox())
                                     {

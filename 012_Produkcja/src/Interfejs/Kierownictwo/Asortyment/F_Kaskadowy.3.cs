@@ -1,18 +1,11 @@
 using tordeTo.Encje;
-using DYMO.Label.Framework;
 using adWspolne;
 using MontazystaZalneTec.UI;
 using soldeRio.Encje;
 using soldeRio;
-using Produkcja.BazaDanych;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System;
-using Produkcja.Main.UI;
-using Produkcja.Interfejs.Planista;
-using Produkcja.Main;
-using Produkcja.Main.Raport;
-using Produkcja.BazaDanych.SimpleObjects;
 using System.Linq;
 using zenmeLor;
 using adBazaProdukcja;
@@ -184,18 +177,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             f_rozbijIlosc.Enabled = f_rozbij.Value;
         }
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+
 
 
     }

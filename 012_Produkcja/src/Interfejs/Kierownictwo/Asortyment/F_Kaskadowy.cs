@@ -64,7 +64,6 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         private adKontrolki.Layout.adPoleCheckBox f_rozbij;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn4;
         private List<MontazGT> montaze = null;
-        private System.ComponentModel.IContainer components = null;
 
 
         public F_Kaskadowy()
@@ -452,7 +451,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 // Nexo connects with the warehouse database's SQL connection settings and the
                 // selected user's GUID and plain password. Guid.Parse throws if that GUID text is
                 // not a valid GUID.
-                if (!ProdukcjaNX.SferaNX.UchwytNX(ref err, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza
+                if (!ProdukcjaNX.SferaNX.UchwytNX(out err, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza
                                                                                           , Program.BazaMagazyn.BazaSQL.autentykcja, Program.BazaMagazyn.BazaSQL.user, Program.BazaMagazyn.BazaSQL.haslo,
                                                                                             Guid.Parse(Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT.GUID), Ustawienia.Handler.WybranyUżytkownik.HasloJawne, false, false))
                 {

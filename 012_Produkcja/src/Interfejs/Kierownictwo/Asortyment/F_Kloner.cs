@@ -40,7 +40,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     f.f_lista.Items.Add(new PoleTw { Rodzaj = 3, Nazwa = "Nazwa - " + towar.Nazwa }, wybrane.Contains(3) ? CheckState.Checked : CheckState.Unchecked);
                     f.f_lista.Items.Add(new PoleTw { Rodzaj = 4, Nazwa = "Grupa - " + (towar.GrupaTowaru != null ? towar.GrupaTowaru.Nazwa : "---") }, wybrane.Contains(4) ? CheckState.Checked : CheckState.Unchecked);
                     f.f_lista.Items.Add(new PoleTw { Rodzaj = 5, Nazwa = "Cechy (" + towar.Cechy.Count() + ")" }, wybrane.Contains(5) ? CheckState.Checked : CheckState.Unchecked);
-                    f.f_lista.Items.Add(new PoleTw { Rodzaj = 6, Nazwa = "Składniki (" + adBazaProdukcja.BazaSubiektExt.Skladniki(towar).Count() + ")" }, wybrane.Contains(6) ? CheckState.Checked : CheckState.Unchecked);
+                    f.f_lista.Items.Add(new PoleTw { Rodzaj = 6, Nazwa = "Składniki (" + adBazaProdukcja.BazaSubiektExt.Skladniki(towar, null, null).Count() + ")" }, wybrane.Contains(6) ? CheckState.Checked : CheckState.Unchecked);
                     f.f_lista.Items.Add(new PoleTw { Rodzaj = 7, Nazwa = "Opis - " + towar.Opis }, wybrane.Contains(7) ? CheckState.Checked : CheckState.Unchecked);
                     // Unlike the other items, this one gets no saved state, so the unit of measure
                     // always opens unchecked.

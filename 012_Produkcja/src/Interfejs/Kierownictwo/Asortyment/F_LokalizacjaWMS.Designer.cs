@@ -792,7 +792,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
       this.adGrupa3.AppearanceCaption.Options.UseBackColor = true;
       this.adGrupa3.AppearanceCaption.Options.UseFont = true;
       this.adGrupa3.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-      this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+      this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
       this.adGrupa3.Controls.Add(this.f_przypisane);
       this.adGrupa3.Cursor = System.Windows.Forms.Cursors.Arrow;
       this.adGrupa3.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -1,7 +1,6 @@
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
 using adKontrolki;
-using adKontrolki.Tablice;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using System;
@@ -10,7 +9,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Ustawienia;
 
 namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 {
@@ -119,11 +117,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         if (mag.Id == lokalizacja.Magazyn3_Id) ((ComboBox)f_magazyn3.ValueControl).SelectedIndex = index;
       }
 
-      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.PodElementyMasowe) f_naglowek.Text = "Lokalizacja pod elementy";
-      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.LokalizacjaMasowa) f_naglowek.Text = "Lokalizacja masowa";
-      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.LokalizacjaStanowiskowa) f_naglowek.Text = "Lokalizacja stanowiskowa";
-      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.LokalizacjaOgolna) f_naglowek.Text = "Lokalizacja ogólna";
-      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.PodElementyMasoweZaginione) f_naglowek.Text = "Lokalizacja pod elementy zaginione";
+      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.Masowa) f_naglowek.Text = "Lokalizacja pod elementy";
+      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.Masowa) f_naglowek.Text = "Lokalizacja masowa";
+      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.InOut) f_naglowek.Text = "Lokalizacja stanowiskowa";
+      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.Jocker) f_naglowek.Text = "Lokalizacja ogólna";
+      if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.Zaginelo) f_naglowek.Text = "Lokalizacja pod elementy zaginione";
 
       // The goods tab is shown only when editing an existing bulk location. With only the data
       // page left, the tab header is hidden too.
@@ -140,7 +138,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
       else
       {
         //Ukrwycie możliwości wyboru towarów dla masowych
-        if (lokalizacja.Rodzaj != RodzajLokalizacjiWMS.LokalizacjaMasowa)
+        if (lokalizacja.Rodzaj != RodzajLokalizacjiWMS.Masowa)
         {
           xtraTabPage2.PageEnabled = false;
           xtraTabPage2.PageVisible = false;
@@ -198,14 +196,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
       // The uniqueness checks run only when adding. Editing an existing location skips them.
       if (lokalizacja.Id == 0)
       {
-        if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.LokalizacjaOgolna)
+        if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.Jocker)
         {
           LokalizacjaWMS[] lokWms = null;
 
-          if (LokalizacjaWMS.Wczytaj_WgHala(ref lokWms, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, lokalizacja.Hala_Id, null))
+          if (LokalizacjaWMS.Wczytaj_WgHala(out lokWms, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, lokalizacja.Hala_Id, null))
           {
             //W ramach jednej hali i tego samego magazynu może istnieć tylko jedna lokalizacja ogólna
-            if (lokWms.Any(x => x.Rodzaj == RodzajLokalizacjiWMS.LokalizacjaOgolna && x.Magazyn1_Id == lokalizacja.Magazyn1_Id))
+            if (lokWms.Any(x => x.Rodzaj == RodzajLokalizacjiWMS.Jocker && x.Magazyn1_Id == lokalizacja.Magazyn1_Id))
             {
               MessageBox.Show("Na danej hali i z danym magazynem może istnieć tylko jedna lokalizacja Ogólna", "Błąd dodawania lokalizacji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
               return;
@@ -215,15 +213,15 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
         // Unlike general locations, the store plays no part here. One lost-items location per
         // hall, whatever its stores.
-        if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.PodElementyMasoweZaginione)
+        if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.Zaginelo)
         {
           LokalizacjaWMS[] lokWms = null;
 
-          if (LokalizacjaWMS.Wczytaj_WgHala(ref lokWms, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, lokalizacja.Hala_Id, null))
+          if (LokalizacjaWMS.Wczytaj_WgHala(out lokWms, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, lokalizacja.Hala_Id, null))
           {
             // W ramach jednej hali może istnieć tylko jedna lokalizacja pod elementy zaginione
 
-            if (lokWms.Any(x => x.Rodzaj == RodzajLokalizacjiWMS.PodElementyMasoweZaginione))
+            if (lokWms.Any(x => x.Rodzaj == RodzajLokalizacjiWMS.Zaginelo))
             {
               MessageBox.Show("Na danej hali może istnieć tylko jedna lokalizacja pod elementy zaginione", "Błąd dodawania lokalizacji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
               return;
@@ -268,7 +266,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
           if (nieokreslone != null)
           {
-            foreach (ITowarERP towar in nieokreslone.Where(x => x.Zablokowany == false && (x.Rodzaj == RodzajTowaruERP.Towar || x.Rodzaj == RodzajTowaruERP.Usługa || x.Rodzaj == RodzajTowaruERP.Opakowanie) && !lokalizacja.ElementyMasowe.Any(q => q.Towar_Id == x.Id)).OrderBy(x => x.Symbol))
+            foreach (ITowarERP towar in nieokreslone.Where(x => x.Zablokowany == false && (x.Rodzaj == RodzajTowaruERP.Towar || x.Rodzaj == RodzajTowaruERP.Usluga || x.Rodzaj == RodzajTowaruERP.Opakowanie) && !lokalizacja.ElementyMasowe.Any(q => q.Towar_Id == x.Id)).OrderBy(x => x.Symbol))
             {
               f_nieokreslone.Rows.Add(towar, towar.Symbol, towar.Nazwa);
             }

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using adKontrolki;
 using adKontrolki.GridScheme;
-using adKontrolki.GridScheme.Layout;
 
 using adBazaProdukcja.Encje;
 using DevExpress.XtraPrinting.Native;
@@ -148,10 +147,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             // zero, then hall only, then warehouse only. If the chosen loader returns false, or
             // either id is negative, control falls through to loading every location of the given
             // kinds, without the hall or warehouse limit.
-            if (halaId > 0 && magId > 0 && LokalizacjaWMS.Wczytaj_WgHalaMagazynRodzaje(ref lokalizacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, halaId, magId, rodzaj, rodzaj2)
-                || halaId > 0 && magId == 0 && LokalizacjaWMS.Wczytaj_WgHalaRodzaje(ref lokalizacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, halaId, rodzaj, rodzaj2)
-                || halaId == 0 && magId > 0 && LokalizacjaWMS.Wczytaj_WgMagazynRodzaje(ref lokalizacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, magId,rodzaj, rodzaj2)
-                || LokalizacjaWMS.Wczytaj_WgRodzaje(ref lokalizacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, rodzaj, rodzaj2,null))
+            if (halaId > 0 && magId > 0 && LokalizacjaWMS.Wczytaj_WgHalaMagazynRodzaje(out lokalizacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, halaId, magId, rodzaj, rodzaj2)
+                || halaId > 0 && magId == 0 && LokalizacjaWMS.Wczytaj_WgHalaRodzaje(out lokalizacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, halaId, rodzaj, rodzaj2)
+                || halaId == 0 && magId > 0 && LokalizacjaWMS.Wczytaj_WgMagazynRodzaje(out lokalizacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, magId,rodzaj, rodzaj2)
+                || LokalizacjaWMS.Wczytaj_WgRodzaje(out lokalizacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, rodzaj, rodzaj2,null))
             {
                 // Reached only when some loader succeeded; otherwise the grid keeps whatever it
                 // showed before.

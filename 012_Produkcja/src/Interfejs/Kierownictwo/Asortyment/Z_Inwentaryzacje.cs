@@ -80,8 +80,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
                 // Option 1 keeps stock-takes in progress, option 2 keeps finished or cancelled
                 // ones, and option 0 keeps all of them.
-                if ((int)adGridScheme1.Filtr1.WybranaOpcja?.Wartosc == 1) inw = inw.Where(x => x.Status == StatusInwtaryzacji.WTrakcie).ToArray();
-                if ((int)adGridScheme1.Filtr1.WybranaOpcja?.Wartosc == 2) inw = inw.Where(x => x.Status == StatusInwtaryzacji.Zakonczona || x.Status == StatusInwtaryzacji.Anulowana).ToArray();
+                if ((int)adGridScheme1.Filtr1.WybranaOpcja?.Wartosc == 1) inw = inw.Where(x => x.Status == StatusInwtaryzacji.Aktywna).ToArray();
+                if ((int)adGridScheme1.Filtr1.WybranaOpcja?.Wartosc == 2) inw = inw.Where(x => x.Status == StatusInwtaryzacji.Wykonana || x.Status == StatusInwtaryzacji.Anulowana).ToArray();
 
                 // Rows are listed oldest first by creation date.
                 foreach (var i in inw.OrderBy(x => x.DataUtworzenia))
@@ -95,7 +95,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         i.Status.ToString(),
                         i.DataUtworzenia,
                         i.Uzytkownik.ToString(),
-                        i.Status == StatusInwtaryzacji.WTrakcie ? null : (DateTime?)i.DataAkceptacji,
+                        i.Status == StatusInwtaryzacji.Aktywna ? null : (DateTime?)i.DataAkceptacji,
                         i.Akceptujacy?.ToString() ?? "-",
                         i.LokalizacjaWMS?.Symbol ?? "-",
                         (i.TowarGT == null ? "-" : (i.TowarGT.Symbol + " - " + i.TowarGT.Nazwa)),
@@ -148,7 +148,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             {
                 // The product choice is limited by the bulk feature id from the settings, while
                 // f_InwentaryzacjaProduktu passes 0 there.
-                if (wt.PopUp(RodzajTowaruERP.TowaryIUslugi, 0, false, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId, false, true) == DialogResult.OK && wt.Value_Towar != null)
+                if (wt.PopUp(RodzajTowaruERP.Dowolny, 0, false, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId, false, true) == DialogResult.OK && wt.Value_Towar != null)
                 {
                     // A bulk stock-take passes location 0 and the product id. The location-based
                     // kinds below pass the location id and product 0.
@@ -167,9 +167,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             using (F_WybierzLokalizacjeWMS wt = new F_WybierzLokalizacjeWMS())
             {
-                if (wt.PopUp(0, 0, RodzajLokalizacjiWMS.PoleLokalizacyjne, RodzajLokalizacjiWMS.Polka) == DialogResult.OK && wt.Value_Lokalizacja != null)
+                if (wt.PopUp(0, 0, RodzajLokalizacjiWMS.PodElementy, RodzajLokalizacjiWMS.PodElementy) == DialogResult.OK && wt.Value_Lokalizacja != null)
                 {
-                    if (!Program.BazaProdukcji.WMSInwentaryzajca_Start(out string komunikat, out int _, RodzajInwentaryzacji.PodElementy, Ustawienia.Handler.WybranyUżytkownik.Id, wt.Value_Lokalizacja.Id, 0))
+                    if (!Program.BazaProdukcji.WMSInwentaryzajca_Start(out string komunikat, out int _, RodzajInwentaryzacji.Lokalizacji, Ustawienia.Handler.WybranyUżytkownik.Id, wt.Value_Lokalizacja.Id, 0))
                     {
                         MessageBox.Show("Błąd rozpoczynania inwentaryzacji lokalizacji pod elementy. " + komunikat, "Rozpocznij inwentaryzację pod elementy", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
@@ -183,9 +183,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             using (F_WybierzLokalizacjeWMS wt = new F_WybierzLokalizacjeWMS())
             {
-                if (wt.PopUp(0, 0, RodzajLokalizacjiWMS.Niestandardowa, RodzajLokalizacjiWMS.Dowolny) == DialogResult.OK && wt.Value_Lokalizacja != null)
+                if (wt.PopUp(0, 0, RodzajLokalizacjiWMS.PodElementy, RodzajLokalizacjiWMS.Jocker) == DialogResult.OK && wt.Value_Lokalizacja != null)
                 {
-                    if (!Program.BazaProdukcji.WMSInwentaryzajca_Start(out string komunikat, out int _, RodzajInwentaryzacji.Zaginieta, Ustawienia.Handler.WybranyUżytkownik.Id, wt.Value_Lokalizacja.Id, 0))
+                    if (!Program.BazaProdukcji.WMSInwentaryzajca_Start(out string komunikat, out int _, RodzajInwentaryzacji.Zaginione, Ustawienia.Handler.WybranyUżytkownik.Id, wt.Value_Lokalizacja.Id, 0))
                     {
                         MessageBox.Show("Błąd rozpoczynania inwentaryzacji lokalizacji elementów zaginionych " + komunikat, "Rozpocznij inwentaryzację elementów zaginionych", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
@@ -199,9 +199,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             using (adKontrolkiADVv2.adWybierzTowar wt = new adKontrolkiADVv2.adWybierzTowar())
             {
-                if (wt.PopUp(RodzajTowaruERP.TowaryIUslugi, 0, false, 0, false, true) == DialogResult.OK && wt.Value_Towar != null)
+                if (wt.PopUp(RodzajTowaruERP.Dowolny, 0, false, 0, false, true) == DialogResult.OK && wt.Value_Towar != null)
                 {
-                    if (!Program.BazaProdukcji.WMSInwentaryzajca_Start(out string komunikat, out int _, RodzajInwentaryzacji.DowolnyProdukt, Ustawienia.Handler.WybranyUżytkownik.Id, 0, wt.Value_Towar.Id))
+                    if (!Program.BazaProdukcji.WMSInwentaryzajca_Start(out string komunikat, out int _, RodzajInwentaryzacji.Produktu, Ustawienia.Handler.WybranyUżytkownik.Id, 0, wt.Value_Towar.Id))
                     {
                         MessageBox.Show("Błąd rozpoczynania inwentaryzacji elementu na hali. " + komunikat, "Rozpocznij inwentaryzację elementu na hali", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
-using DYMO.Label.Framework;
 using tordeTo.Encje;
-using tordeTo.Magazyn;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using adKontrolki;
@@ -152,16 +150,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 // DowolnaLokalizacja is both the "(dowolny)" default and the value passed to the
                 // query to mean any kind. The order of the DodajOpcje calls is the order shown in
                 // the drop-down.
-                adFiltrPanelAdv1.Filtr2.WartoscDefault = RodzajLokalizacjiWMS.DowolnaLokalizacja;
-                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.MagazynowaStala), RodzajLokalizacjiWMS.MagazynowaStala));
-                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.MasowaProdukcyjny), RodzajLokalizacjiWMS.MasowaProdukcyjny));
-                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.OgolnaDowolnaZawart), RodzajLokalizacjiWMS.OgolnaDowolnaZawart));
-                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.ProdukcyjnaStala), RodzajLokalizacjiWMS.ProdukcyjnaStala));
-                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.ElementyZaginione), RodzajLokalizacjiWMS.ElementyZaginione));
+                adFiltrPanelAdv1.Filtr2.WartoscDefault = RodzajLokalizacjiWMS.Jocker;
+                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.PodElementy), RodzajLokalizacjiWMS.PodElementy));
+                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.Masowa), RodzajLokalizacjiWMS.Masowa));
+                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.Jocker), RodzajLokalizacjiWMS.Jocker));
+                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.InOut), RodzajLokalizacjiWMS.InOut));
+                adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.Zaginelo), RodzajLokalizacjiWMS.Zaginelo));
 
                 // The "any" option is selected first and then stored as OpcjaDomyslna, so
                 // resetting the filter returns to it rather than to an empty choice.
-                adFiltrPanelAdv1.Filtr2.UstawWartoscEquals(RodzajLokalizacjiWMS.DowolnaLokalizacja);
+                adFiltrPanelAdv1.Filtr2.UstawWartoscEquals(RodzajLokalizacjiWMS.Jocker);
                 adFiltrPanelAdv1.Filtr2.OpcjaDomyslna = adFiltrPanelAdv1.Filtr2.WybranaOpcja;
 
                 adFiltrPanelAdv1.FiltryWczytane = true;
@@ -195,7 +193,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 // When the kind filter has no selection, the query falls back to
                 // DowolnaLokalizacja. If the load returns false, the tree stays empty and no
                 // message is shown.
-                if (Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(ref l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, ((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, (Encje.RodzajLokalizacjiWMS)(adFiltrPanelAdv1.Filtr2.WybranaOpcja?.Wartosc ?? RodzajLokalizacjiWMS.DowolnaLokalizacja), buffor))
+                if (Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, ((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, (Encje.RodzajLokalizacjiWMS)(adFiltrPanelAdv1.Filtr2.WybranaOpcja?.Wartosc ?? RodzajLokalizacjiWMS.Jocker), buffor))
                     foreach (Encje.LokalizacjaWMS o in l)
                     {
                         // The values are placed by column position, so they must follow the order
@@ -245,7 +243,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             if (adFiltrPanelAdv1.Filtr1.WybranaOpcja != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc is Encje.Hala)
             {
-                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.MagazynowaStala);
+                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.PodElementy);
                 adFiltrPanelAdv1_ZaladujListe(null, null);
             }
         }
@@ -258,7 +256,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             if (adFiltrPanelAdv1.Filtr1.WybranaOpcja != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc is Encje.Hala)
             {
-                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.MasowaProdukcyjny);
+                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.Masowa);
                 adFiltrPanelAdv1_ZaladujListe(null, null);
             }
         }
@@ -267,7 +265,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             if (adFiltrPanelAdv1.Filtr1.WybranaOpcja != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc is Encje.Hala)
             {
-                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.ProdukcyjnaStala);
+                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.InOut);
                 adFiltrPanelAdv1_ZaladujListe(null, null);
             }
         }
@@ -276,7 +274,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             if (adFiltrPanelAdv1.Filtr1.WybranaOpcja != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc is Encje.Hala)
             {
-                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.OgolnaDowolnaZawart);
+                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.Jocker);
                 adFiltrPanelAdv1_ZaladujListe(null, null);
             }
         }
@@ -284,7 +282,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             if (adFiltrPanelAdv1.Filtr1.WybranaOpcja != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc != null && adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc is Encje.Hala)
             {
-                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.ElementyZaginione);
+                F_LokalizacjaWMS.PopUp(((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, RodzajLokalizacjiWMS.Zaginelo);
                 adFiltrPanelAdv1_ZaladujListe(null, null);
             }
         }
@@ -313,10 +311,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
                     // A position label opens the production order it belongs to, not the label
                     // itself.
-                    if (o.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycjiZlecenia)
+                    if (o.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycji)
                     {
                         EtykietaPozycjiZlecenia ep;
-                        EtykietaPozycjiZlecenia.Wczytaj(out ep, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, o.WMS_IdObiektu);
+                        EtykietaPozycjiZlecenia.Wczytaj(out ep, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, o.WMS_IdObiektu, false);
                         Interfejs.Kierownictwo.ZleceniaProdukcji.F_Zlecenie.PopUp(ep.PozycjaZlecenia.Zlecenie_Id);
                     }
 
@@ -425,7 +423,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     // Mass locations list the kinds of goods they accept rather than individual
                     // stored items. For that reason the warehouse, quantity and origin cells stay
                     // empty.
-                    if (lwms.Rodzaj == RodzajLokalizacjiWMS.MasowaProdukcyjny)
+                    if (lwms.Rodzaj == RodzajLokalizacjiWMS.Masowa)
                     {
                         foreach (LokalizacjaWMSElement element in lwms.ElementyMasowe)
                         {
@@ -451,9 +449,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         // Fills buffor with one batch per object kind (results, labels, pallets,
                         // stickers) before the loop reads individual items.
                         buffor.ZaladujProdukcje(lwms.Elementy.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.WynikProdukcji).Select(x => x.WMS_IdObiektu).ToArray());
-                        buffor.ZaladujEtykiety(lwms.Elementy.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycjiZlecenia).Select(x => x.WMS_IdObiektu).ToArray());
+                        buffor.ZaladujEtykiety(lwms.Elementy.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycji).Select(x => x.WMS_IdObiektu).ToArray());
                         buffor.ZaladujPalety(lwms.Elementy.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.Paleta).Select(x => x.WMS_IdObiektu).ToArray());
-                        buffor.Zaladujnaklejki(lwms.Elementy.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.Naklejka).Select(x => x.WMS_IdObiektu).ToArray());
+                        buffor.Zaladujnaklejki(lwms.Elementy.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.NaklejkaProsta).Select(x => x.WMS_IdObiektu).ToArray());
 
                         foreach (Encje.WMS wms in lwms.Elementy)
                         {
@@ -503,23 +501,23 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             if (e.Node.Tag != null && e.Node.Tag is LokalizacjaWMS)
             {
                 LokalizacjaWMS wms = (LokalizacjaWMS)e.Node.Tag;
-                if (wms.Rodzaj==RodzajLokalizacjiWMS.MagazynowaStala)
+                if (wms.Rodzaj==RodzajLokalizacjiWMS.PodElementy)
                 {
                     e.Appearance.BackColor = Color.LightGray;
                 }
-                if (wms.Rodzaj == RodzajLokalizacjiWMS.MasowaProdukcyjny)
+                if (wms.Rodzaj == RodzajLokalizacjiWMS.Masowa)
                 {
                     e.Appearance.BackColor = Color.LightBlue;
                 }
-                if (wms.Rodzaj == RodzajLokalizacjiWMS.ProdukcyjnaStala)
+                if (wms.Rodzaj == RodzajLokalizacjiWMS.InOut)
                 {
                     e.Appearance.BackColor = Color.Silver;
                 }
-                if (wms.Rodzaj == RodzajLokalizacjiWMS.OgolnaDowolnaZawart)
+                if (wms.Rodzaj == RodzajLokalizacjiWMS.Jocker)
                 {
                     e.Appearance.BackColor = Color.LightGreen;
                 }
-                if (wms.Rodzaj == RodzajLokalizacjiWMS.ElementyZaginione)
+                if (wms.Rodzaj == RodzajLokalizacjiWMS.Zaginelo)
                 {
                     e.Appearance.BackColor = Color.LightSalmon;
                 }
@@ -632,10 +630,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     if (o.WMS_RodzajObiektu == RodzajObiektuWMS.WynikProdukcji)
                         Interfejs.Kierownictwo.AkcpetacjaProdukcji.F_PodgladProdukcji.PopUp(o.WMS_IdObiektu);
 
-                    if (o.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycjiZlecenia)
+                    if (o.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycji)
                     {
                         EtykietaPozycjiZlecenia ep;
-                        EtykietaPozycjiZlecenia.Wczytaj(out ep, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, o.WMS_IdObiektu);
+                        EtykietaPozycjiZlecenia.Wczytaj(out ep, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, o.WMS_IdObiektu, false);
                         Interfejs.Kierownictwo.ZleceniaProdukcji.F_Zlecenie.PopUp(ep.PozycjaZlecenia.Zlecenie_Id);
                     }
 
@@ -690,13 +688,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
             LokalizacjaWMS[] l = null;
             if (magazyny == null)
-                LokalizacjaWMS.Wczytaj_Wszystkie(ref l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
+                LokalizacjaWMS.Wczytaj_Wszystkie(out l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
             else
-                LokalizacjaWMS.Wczytaj_WgMagazyny(ref l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, magazyny);
+                LokalizacjaWMS.Wczytaj_WgMagazyny(out l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, magazyny);
 
             // At least one active OgolnaDowolnaZawart location is required. When there are
             // several, the first in load order receives the label.
-            if (l.Any(x => x.Rodzaj == RodzajLokalizacjiWMS.OgolnaDowolnaZawart && x.Status == StatusLokalizacjiWMS.Aktywna))
+            if (l.Any(x => x.Rodzaj == RodzajLokalizacjiWMS.Jocker && x.Status == StatusLokalizacjiWMS.Aktywna))
             {
                 using (adInputTextBox i = new adInputTextBox())
                 {
@@ -704,7 +702,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     {
                         string odp;
                         // Whitespace around the scanned code is trimmed before the call.
-                        if (Program.BazaProdukcji.WMSAktywujEtykiete(out odp, i.ResultValue.Trim(), null, l.First(x => x.Rodzaj == RodzajLokalizacjiWMS.OgolnaDowolnaZawart && x.Status == StatusLokalizacjiWMS.Aktywna).Id, Ustawienia.Handler.WybranyUżytkownik.Id, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
+                        if (Program.BazaProdukcji.WMSAktywujEtykiete(out odp, i.ResultValue.Trim(), null, l.First(x => x.Rodzaj == RodzajLokalizacjiWMS.Jocker && x.Status == StatusLokalizacjiWMS.Aktywna).Id, Ustawienia.Handler.WybranyUżytkownik.Id, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
                         {
                             MessageBox.Show("Etykieta została aktywowana", "Aktywacja etykiety", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             adFiltrPanelAdv1_ZaladujListe(null, null);
@@ -736,7 +734,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 {
                     Encje.WMS wms = (Encje.WMS)n.Tag;
                     LokalizacjaWMS[] l = null;
-                    LokalizacjaWMS.Wczytaj_WgRodzajStatus(ref l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, RodzajLokalizacjiWMS.MagazynowaStala, RodzajLokalizacjiWMS.OgolnaDowolnaZawart, StatusLokalizacjiWMS.Aktywna, buffor);
+                    LokalizacjaWMS.Wczytaj_WgRodzajStatus(out l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, RodzajLokalizacjiWMS.PodElementy, RodzajLokalizacjiWMS.Jocker, StatusLokalizacjiWMS.Aktywna, buffor);
                     
                     using (adInputListBox<Encje.Hala> odp = new adInputListBox<Hala>())
                     {
@@ -751,7 +749,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 if(i.ShowDialog("Przenieś etykietę", "Wybierz Lokalizację docelową:", l.Where(x => x.Hala_Id == odp.ResultValue.Id).ToArray(), "(wybierz)") == DialogResult.OK)
                                 {
                                     string errormsg = null;
-                                    if (Program.BazaProdukcji.WMSPrzeniesElement(ref errormsg, wms, i.ResultValue.Id, Ustawienia.Handler.WybranyUżytkownik.Id))
+                                    if (Program.BazaProdukcji.WMSPrzeniesElement(out errormsg, wms, i.ResultValue.Id, Ustawienia.Handler.WybranyUżytkownik.Id, false))
                                     {
                                         MessageBox.Show("Etykieta została przeniesiona", "Przenoszenie etykiety", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         adFiltrPanelAdv1_ZaladujListe(null, null);
@@ -786,7 +784,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     {
                         Interfejs.Kierownictwo.AkcpetacjaProdukcji.F_PodgladProdukcji.WydrukujWP(wms.WMS_WynikProdukcji, wms.WMS_IloscPoczatkowa);
                     }
-                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycjiZlecenia)
+                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycji)
                     {
                         // In print-test mode the hang tag is printed directly with the full label
                         // quantity and the station step is skipped.
@@ -830,7 +828,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                             }
                         }
                     }
-                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.Naklejka)
+                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.NaklejkaProsta)
                     {
                         bool naklejkaObslozonaIndywidualneOrazDrukowana;
                         

@@ -2,14 +2,12 @@ using adKontrolki;
 using adKontrolki.GridScheme;
 using adKontrolki.Okna;
 using adWspolne;
-using adWspolne.WlasneBiblioteki;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList.Nodes;
 using Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using Produkcja.IndywidualneRozwiazania;
-using Produkcja.IndywidualneRozwiazania.WlasneBiblioteki;
 using Produkcja.IndywidualneRozwiazania.Cyvavo;
 using Produkcja.Properties;
 using System;
@@ -24,7 +22,6 @@ using adBazaProdukcja.Encje;
 using zenmeLor;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
-using DYMO.Label.Framework;
 using System.Data;
 using DevExpress.XtraEditors;
 
@@ -93,19 +90,19 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             // options and the user's choices.
             if (!adFiltrPanelAdv1.FiltryWczytane)
             {
-                adFiltrPanelAdv1.Filtr1.NapisDefault = "(dowolny)"; adFiltrPanelAdv1.Filtr1.WartoscDefault = RodzajTowaruERP.DowolnyKiedykolwiek;
-                adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("towar lub komplet", RodzajTowaruERP.TowarLubKomplet, false), false, false);
+                adFiltrPanelAdv1.Filtr1.NapisDefault = "(dowolny)"; adFiltrPanelAdv1.Filtr1.WartoscDefault = RodzajTowaruERP.Dowolny;
+                adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("towar lub komplet", RodzajTowaruERP.TowarLUBKomplet, false), false, false);
                 adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("towar", RodzajTowaruERP.Towar, false), false, false);
                 adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("usługa", RodzajTowaruERP.Usluga, false), false, false);
                 adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("opakowanie", RodzajTowaruERP.Opakowanie, false), false, false);
                 adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("komplet", RodzajTowaruERP.Komplet, false), false, false);
                 adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("surowiec", RodzajTowaruERP.Surowiec, false), false, false);
-                adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najwyższego poziomu", RodzajTowaruERP.KompletNajwPoziomu, false), false, false);
-                adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najniższego poziomu", RodzajTowaruERP.KompletNajnPoziomu, false), false, false);
+                adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najwyższego poziomu", RodzajTowaruERP.KompletNajwyzszegoPoziomu, false), false, false);
+                adFiltrPanelAdv1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najniższego poziomu", RodzajTowaruERP.KompletNajnizszegoPoziomu, false), false, false);
 
                 // Top-level kits are the default kind, and that selection becomes the filter's
                 // default option.
-                adFiltrPanelAdv1.Filtr1.UstawWartoscEquals(RodzajTowaruERP.KompletNajwPoziomu, true);
+                adFiltrPanelAdv1.Filtr1.UstawWartoscEquals(RodzajTowaruERP.KompletNajwyzszegoPoziomu, true);
                 adFiltrPanelAdv1.Filtr1.OpcjaDomyslna = adFiltrPanelAdv1.Filtr1.WybranaOpcja;
 
 
@@ -170,19 +167,19 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
             // idsAktywnychZlecen collects the ids that the product query is limited to. A failed
             // lookup leaves it null.
-            if ((DowolnieTak)adFiltrPanelAdv1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.Tak) { if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(ref idsAktywnychZlecen, false)) idsAktywnychZlecen = null; }
-            if ((DowolnieTak)adFiltrPanelAdv1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.TakTak) { if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(ref idsAktywnychZlecen, true)) idsAktywnychZlecen = null; }
+            if ((DowolnieTak)adFiltrPanelAdv1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.Tak) { if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(out idsAktywnychZlecen, false)) idsAktywnychZlecen = null; }
+            if ((DowolnieTak)adFiltrPanelAdv1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.TakTak) { if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(out idsAktywnychZlecen, true)) idsAktywnychZlecen = null; }
             if ((DowolnieTak)adFiltrPanelAdv1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.OkoloProdukcyjne || (DowolnieTak)adFiltrPanelAdv1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.OkoloProdukcyjneAktywne)
             {
                 Program.BazaProdukcji.WszystkieIdTowarowOkoloProdukcyjnych(out idsAktywnychZlecen, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo);  
             }
             if ((DowolnieTak)adFiltrPanelAdv1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.TylkoWMSowe)
             {
-                if (!Program.BazaProdukcji.IdTowarowWMS(ref idsAktywnychZlecen)) idsAktywnychZlecen = null;
+                if (!Program.BazaProdukcji.IdTowarowWMS(out idsAktywnychZlecen)) idsAktywnychZlecen = null;
             }
             if ((DowolnieTak)adFiltrPanelAdv1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.TylkoWMSoweZeStanem)
             {
-                if (!Program.BazaProdukcji.IdTowarowWMStylkoZeStanem(ref idsAktywnychZlecen, magIds)) idsAktywnychZlecen = null;
+                if (!Program.BazaProdukcji.IdTowarowWMStylkoZeStanem(out idsAktywnychZlecen, magIds)) idsAktywnychZlecen = null;
                 
             }
             // Both the product query and the tracked-stock query must succeed. Otherwise the tree
@@ -193,7 +190,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 (RodzajTowaruERP)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc,
                 adFiltrPanelAdv1.Filtr2.WybranaOpcja != null ? (IGrupaTowaruERP)adFiltrPanelAdv1.Filtr2.WybranaOpcja.Wartosc : null,
                 adFiltrPanelAdv1.Filtr3.WybranaOpcja != null ? (ICechaTowaruERP)adFiltrPanelAdv1.Filtr3.WybranaOpcja.Wartosc : null,
-                null) && WMS.Wczytaj_WszystkieAktywneStanyMagazynowe(ref dic, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, magIds, buffor))
+                null) && WMS.Wczytaj_WszystkieAktywneStanyMagazynowe(out dic, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, magIds, buffor))
             {
 
                 f_tree.Nodes.Clear();
@@ -281,13 +278,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     else
                     {
                         WMS[] dane = null;
-                        WMS.Wczytaj_WszystkieAktywneTwMag(ref dane, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, magIds, buffor);
+                        WMS.Wczytaj_WszystkieAktywneTwMag(out dane, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, magIds, buffor);
                         // Objects are loaded into buffor in one call per kind, before the loop
                         // below builds the rows from them.
-                        buffor.ZaladujProdukcje(dane.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.Produkcja).Select(x => x.WMS_IdObiektu).ToArray());
-                        buffor.ZaladujEtykiety(dane.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.Etykieta).Select(x => x.WMS_IdObiektu).ToArray());
+                        buffor.ZaladujProdukcje(dane.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.WynikProdukcji).Select(x => x.WMS_IdObiektu).ToArray());
+                        buffor.ZaladujEtykiety(dane.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycji).Select(x => x.WMS_IdObiektu).ToArray());
                         buffor.ZaladujPalety(dane.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.Paleta).Select(x => x.WMS_IdObiektu).ToArray());
-                        buffor.Zaladujnaklejki(dane.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.Naklejka).Select(x => x.WMS_IdObiektu).ToArray());
+                        buffor.Zaladujnaklejki(dane.Where(x => x.WMS_RodzajObiektu == RodzajObiektuWMS.NaklejkaProsta).Select(x => x.WMS_IdObiektu).ToArray());
                         foreach (WMS wms in dane)
                         {
                             EAN13Etykiety kod = EAN13Etykiety.EAN13EtykietyWMS(wms);
@@ -348,14 +345,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 if (node != null && node.Tag != null && node.Tag is WMS)
                 {
                     WMS wms = (WMS)node.Tag;
-                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.Produkcja)
+                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.WynikProdukcji)
                     {
                         F_PodgladProdukcji.PopUp(wms.WMS_IdObiektu);
                     }
-                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.Etykieta)
+                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycji)
                     {
                         EtykietaPozycjiZlecenia et;
-                        EtykietaPozycjiZlecenia.Wczytaj(out et, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, wms.WMS_IdObiektu);
+                        EtykietaPozycjiZlecenia.Wczytaj(out et, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, wms.WMS_IdObiektu, false);
                         // A label opens the order that its order line belongs to.
                         F_Zlecenie.PopUp(et.PozycjaZlecenia.Zlecenie_Id);
                     }
@@ -379,14 +376,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 if (node != null && node.Tag != null && node.Tag is WMS)
                 {
                     WMS wms = (WMS)node.Tag;
-                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.Produkcja)
+                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.WynikProdukcji)
                     {
                         F_PodgladProdukcji.PopUp(wms.WMS_IdObiektu);
                     }
-                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.Etykieta)
+                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycji)
                     {
                         EtykietaPozycjiZlecenia et;
-                        EtykietaPozycjiZlecenia.Wczytaj(out et, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, wms.WMS_IdObiektu);
+                        EtykietaPozycjiZlecenia.Wczytaj(out et, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, wms.WMS_IdObiektu, false);
                         F_Zlecenie.PopUp(et.PozycjaZlecenia.Zlecenie_Id);
                     }
                     if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.Paleta)
@@ -432,13 +429,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             if (adFiltrPanelAdv1.Filtr5.WybraneOpcje != null && adFiltrPanelAdv1.Filtr5.WybranaOpcja != null && adFiltrPanelAdv1.Filtr5.WybranaOpcja.Wartosc != null) magIds = adFiltrPanelAdv1.Filtr5.WybraneOpcje.Select(x => (int)x.Wartosc).ToArray();
 
             LokalizacjaWMS[] lokacje = null;
-            if (magIds == null) LokalizacjaWMS.Wczytaj_Wszystkie(ref lokacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
-            else LokalizacjaWMS.Wczytaj_WgMagazyny(ref lokacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, magIds);
+            if (magIds == null) LokalizacjaWMS.Wczytaj_Wszystkie(out lokacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
+            else LokalizacjaWMS.Wczytaj_WgMagazyny(out lokacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, magIds);
 
 
             // Activation needs an active general location among the locations loaded for the
             // selected warehouses, or for all warehouses when none is selected.
-            if (lokacje.Any(x=>x.Rodzaj == RodzajLokalizacjiWMS.LokalizacjaOgolna && x.Status == StatusLokalizacjiWMS.Aktywna))
+            if (lokacje.Any(x=>x.Rodzaj == RodzajLokalizacjiWMS.Jocker && x.Status == StatusLokalizacjiWMS.Aktywna))
             {
                 using (adInputTextBox input = new adInputTextBox())
                 {
@@ -447,7 +444,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         // The scanned code is trimmed. The label goes to the first active general
                         // location in lokacje; with several warehouses selected, the order in
                         // which lokacje comes back decides which one that is.
-                        if (Program.BazaProdukcji.WMSAktywujEtykiete(out string bledy, input.ResultValue.Trim(), null, lokacje.First(x => x.Rodzaj == RodzajLokalizacjiWMS.LokalizacjaOgolna && x.Status == StatusLokalizacjiWMS.Aktywna).Id, Ustawienia.Handler.WybranyUżytkownik.Id, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
+                        if (Program.BazaProdukcji.WMSAktywujEtykiete(out string bledy, input.ResultValue.Trim(), null, lokacje.First(x => x.Rodzaj == RodzajLokalizacjiWMS.Jocker && x.Status == StatusLokalizacjiWMS.Aktywna).Id, Ustawienia.Handler.WybranyUżytkownik.Id, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
                         {
                             MessageBox.Show("Etykieta została aktywowana", "Aktywacja etykiety", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // The scanned label is not tied to the selected row, so the whole list
@@ -476,7 +473,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 {
                     WMS wms = (WMS)node.Tag;
                     LokalizacjaWMS[] lokacje = null;
-                    LokalizacjaWMS.Wczytaj_WgRodzajStatus(ref lokacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, RodzajLokalizacjiWMS.Normalna, RodzajLokalizacjiWMS.LokalizacjaOgolna, StatusLokalizacjiWMS.Aktywna, buffor);
+                    LokalizacjaWMS.Wczytaj_WgRodzajStatus(out lokacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, RodzajLokalizacjiWMS.PodElementy, RodzajLokalizacjiWMS.Jocker, StatusLokalizacjiWMS.Aktywna, buffor);
                     using (adInputListBox<Hala> odp = new adInputListBox<Hala>())
                     {
                         // The current hall comes first, followed by the other halls that have
@@ -492,7 +489,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 if (lok.ShowDialog("Przenieś etykietę", "Wybierz Lokalizację docelową:", lokacje.Where(x => x.Hala_Id == odp.ResultValue.Id).ToArray(), "(wybierz)") == DialogResult.OK)
                                 {
                                     string bledy = null;
-                                    if (Program.BazaProdukcji.WMSPrzeniesElement(ref bledy, wms, lok.ResultValue.Id, Ustawienia.Handler.WybranyUżytkownik.Id))
+                                    if (Program.BazaProdukcji.WMSPrzeniesElement(out bledy, wms, lok.ResultValue.Id, Ustawienia.Handler.WybranyUżytkownik.Id, false))
                                     {
                                         MessageBox.Show("Etykieta została przeniesiona", "Przenoszenie etykiety", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         adFiltrPanelAdv1_ZaladujListe(null, null);
@@ -519,11 +516,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     WMS wms = (WMS)node.Tag;
                     // A production result is printed with its initial quantity, not the remaining
                     // one.
-                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.Produkcja)
+                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.WynikProdukcji)
                     {
                         F_PodgladProdukcji.WydrukujWP(wms.WMS_WynikProdukcji, wms.WMS_IloscPoczatkowa);
                     }
-                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.Etykieta)
+                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.EtykietaPozycji)
                     {
                         // In test mode the hanging label is printed at once through RI_Zawieszki.
                         // Otherwise the job is handed to a chosen station.
@@ -559,7 +556,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         }
                     }
 
-                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.Naklejka)
+                    if (wms.WMS_RodzajObiektu == RodzajObiektuWMS.NaklejkaProsta)
                     {
                         // Rozwiazania.DrukowanieEtykietyTowaru gets the first try. The generic
                         // printing below runs when it returns false or reports handled as false.

@@ -6,13 +6,11 @@ using System.Windows.Forms;
 using Produkcja.Properties;
 
 using adKontrolki.GridScheme;
-using adKontrolki.Help;
 
 using adBazaProdukcja.Encje;
 using tordeTo;
 using tordeTo.Encje;
 
-using adKontrolki.Helper;
 using MontazystaZalneTec.Baza.Encje;
 using MontazystaZalneTec.Baza;
 using adKontrolkiADVv2;
@@ -204,7 +202,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 }
                 this.adGridScheme1.FiltrDaty1.Visible= true; 
                 // The date filter starts at the current month. That selection becomes its default.
-                this.adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.WBiezacymMiesiacu, true,(DateTime?)null,(DateTime?)null);
+                this.adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyMiesiac, true,(DateTime?)null,(DateTime?)null);
                 this.adGridScheme1.FiltrDaty1.OpcjaDomyslna =this.adGridScheme1.FiltrDaty1.WybranaOpcja;
                 this.adGridScheme1.FiltryWczytane = true;
             }

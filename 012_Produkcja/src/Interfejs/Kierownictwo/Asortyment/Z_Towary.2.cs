@@ -17,7 +17,6 @@ using adBazaProdukcja.Encje;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using adLicencja;
 using Produkcja.UstawieniaProdukcja;
-using Produkcja.Narzedzia;
 
 namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 {
@@ -36,18 +35,18 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 adGridScheme1.Filtr1.NapisDefault = "(dowolny)";
                 adGridScheme1.Filtr1.WartoscDefault = default(RodzajTowaruERP);
 
-                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("towar lub komplet", RodzajTowaruERP.TowarLubKomplet), false, false);
+                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("towar lub komplet", RodzajTowaruERP.TowarLUBKomplet), false, false);
                 adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("towar", RodzajTowaruERP.Towar), false, false);
                 adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("usługa", RodzajTowaruERP.Usluga), false, false);
                 adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("opakowanie", RodzajTowaruERP.Opakowanie), false, false);
-                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("komplet", RodzajTowaruERP.KompletRodzaj), false, false);
+                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("komplet", RodzajTowaruERP.Komplet), false, false);
                 adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("surowiec", RodzajTowaruERP.Surowiec), false, false);
-                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("komplet najwyższego poziomu", RodzajTowaruERP.KompletNajwyzszegoPoz), false, false);
-                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("komplet najniższego poziomu", RodzajTowaruERP.KompletNajnizszegoPoz), false, false);
+                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("komplet najwyższego poziomu", RodzajTowaruERP.KompletNajwyzszegoPoziomu), false, false);
+                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("komplet najniższego poziomu", RodzajTowaruERP.KompletNajnizszegoPoziomu), false, false);
 
                 // The highest-level kit is preselected and then stored as the default, so
                 // resetting filters returns to it rather than to "(dowolny)".
-                adGridScheme1.Filtr1.UstawWartoscEquals(RodzajTowaruERP.KompletNajwyzszegoPoz, true);
+                adGridScheme1.Filtr1.UstawWartoscEquals(RodzajTowaruERP.KompletNajwyzszegoPoziomu, true);
                 adGridScheme1.Filtr1.OpcjaDomyslna = adGridScheme1.Filtr1.WybranaOpcja;
 
                 adGridScheme1.ZaladujFiltrGrupTowarow(adGridScheme1.Filtr2);

@@ -6,11 +6,8 @@ using adWspolne;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using Produkcja.Interfejs.Dodatki;
-using Produkcja.Interfejs.Dodatki.BazaDanych;
 using Produkcja.Interfejs.Kierownictwo;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
-using Produkcja.Najczesciej;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -41,11 +38,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     // Filtr5 options Tak and TakTak fill the id list of products already produced;
                     // the boolean argument is the only difference between them. If the call fails,
                     // the list becomes null, and a null list does not limit the load by id.
-                    if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(ref ids, false)) ids = null;
+                    if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(out ids, false)) ids = null;
                 }
                 if ((ZleceniaProdukcji.DowolnieTak)adGridScheme1.Filtr5.WybranaOpcja.Wartosc == ZleceniaProdukcji.DowolnieTak.TakTak)
                 {
-                    if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(ref ids, true)) ids = null;
+                    if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(out ids, true)) ids = null;
                 }
 
                 if ((ZleceniaProdukcji.DowolnieTak)adGridScheme1.Filtr5.WybranaOpcja.Wartosc == ZleceniaProdukcji.DowolnieTak.OkoloProdukcyjne || (ZleceniaProdukcji.DowolnieTak)adGridScheme1.Filtr5.WybranaOpcja.Wartosc == ZleceniaProdukcji.DowolnieTak.OkoloProdukcyjneAktywne)
@@ -61,8 +58,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 // the plain load and does not clear the grid. The id list is passed only when a
                 // Filtr5 option other than Wszystko is selected; otherwise the load is not limited
                 // by id.
-                if (!wyszukiwanieWgKodowKresk || !Program.BazaMagazyn.Towary.PobierzTowaryZeStanamiKodow(out lista, out String komunikat, adGridScheme1.Filtr5.WybranaOpcja != null && (ZleceniaProdukcji.DowolnieTak)adGridScheme1.Filtr5.WybranaOpcja.Wartosc != ZleceniaProdukcji.DowolnieTak.Wszystko ? ids : null, (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja?.Wartosc, (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja?.Wartosc, adGridScheme1.Filtr4.WybranaOpcja != null ? ((IKontrahentERP)adGridScheme1.Filtr4.WybranaOpcja.Wartosc) : null))
-                    zaladowano = Program.BazaMagazyn.Towary.PobierzTowaryZeStanami(out lista, out komunikat, adGridScheme1.Filtr5.WybranaOpcja != null && (ZleceniaProdukcji.DowolnieTak)adGridScheme1.Filtr5.WybranaOpcja.Wartosc != ZleceniaProdukcji.DowolnieTak.Wszystko ? ids : null, (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja?.Wartosc, (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja?.Wartosc, adGridScheme1.Filtr4.WybranaOpcja != null ? ((IKontrahentERP)adGridScheme1.Filtr4.WybranaOpcja.Wartosc) : null);
+                if (!wyszukiwanieWgKodowKresk || !Program.BazaMagazyn.Towary.PobierzTowaryZeStanamiKodow(out lista, out String komunikat, adGridScheme1.Filtr5.WybranaOpcja != null && (ZleceniaProdukcji.DowolnieTak)adGridScheme1.Filtr5.WybranaOpcja.Wartosc != ZleceniaProdukcji.DowolnieTak.Dowolnie ? ids : null, (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja?.Wartosc, (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja?.Wartosc, adGridScheme1.Filtr4.WybranaOpcja != null ? ((IKontrahentERP)adGridScheme1.Filtr4.WybranaOpcja.Wartosc) : null))
+                    zaladowano = Program.BazaMagazyn.Towary.PobierzTowaryZeStanami(out lista, out komunikat, adGridScheme1.Filtr5.WybranaOpcja != null && (ZleceniaProdukcji.DowolnieTak)adGridScheme1.Filtr5.WybranaOpcja.Wartosc != ZleceniaProdukcji.DowolnieTak.Dowolnie ? ids : null, (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja?.Wartosc, (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja?.Wartosc, adGridScheme1.Filtr4.WybranaOpcja != null ? ((IKontrahentERP)adGridScheme1.Filtr4.WybranaOpcja.Wartosc) : null);
                 else
                     zaladowano = true;
 
@@ -90,8 +87,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     Dictionary<Int32, List<Tuple2<Int32, Decimal>>> rezerwacje = new Dictionary<Int32, List<Tuple2<Int32, Decimal>>>();
                     // Reservations are fetched only when supply reservation is enabled. Otherwise
                     // the dictionary stays empty, so each product's reservation sum below is 0.
-                    if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != RezerwacjaZaopatrzeniaERP.Brak)
-                        Program.BazaProdukcji.StanRezerwacjiERPtowaru(ref rezerwacje, lista.Select(x => x.Id).ToArray());
+                    if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
+                        Program.BazaProdukcji.StanRezerwacjiERPtowaru(out rezerwacje, lista.Select(x => x.Id).ToArray(), null);
 
 
                     // Barcodes for all loaded products are fetched in one batch, before any row
@@ -141,7 +138,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         // Any selected Filtr7 option with a non-null Item1 restricts the list to
                         // stock products (TowarMagazynowy). True then keeps only products that
                         // have a norm, and false keeps only products without one.
-                        if (adGridScheme1.Filtr7.WybranaOpcja != null && (adGridScheme1.Filtr7.WybranaOpcja.Wartosc as Tuple<Boolean?>)?.Item1.HasValue == true && t.Rodzaj != RodzajTowaruERP.TowarMagazynowy)
+                        if (adGridScheme1.Filtr7.WybranaOpcja != null && (adGridScheme1.Filtr7.WybranaOpcja.Wartosc as Tuple<Boolean?>)?.Item1.HasValue == true && t.Rodzaj != RodzajTowaruERP.Towar)
                             continue;
                         if (adGridScheme1.Filtr7.WybranaOpcja != null && (adGridScheme1.Filtr7.WybranaOpcja.Wartosc as Tuple<Boolean?>)?.Item1 == true && !normy.ContainsKey(t.Id))
                             continue;
@@ -180,7 +177,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                             // warehouses with positive stock, sorted by symbol. When a product has
                             // no norm, "(dodaj nową)" is shown only for stock products and only to
                             // users with the production module.
-                            dt.Rows.Add(t, t.Rodzaj.ToString(), t.Symbol, t.Nazwa, String.Join("; ", buffor.PodajWszystkieKodyTowaru(t)), t.Opis, t.GrupaTowaru != null ? t.GrupaTowaru.ToString() : "---", String.Join("; ", t.Cechy.OrderBy(c => c.CechaTowaru.Nazwa).Select(c => c.CechaTowaru.Nazwa)), t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Sum(s => s.Stan), Math.Max(Decimal.Zero, t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Sum(s => s.StanRezerwacji) - suma), suma, t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Sum(s => s.Stan - s.StanRezerwacji), "", String.Join("; ", t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Where(x => x.Stan > 0).Select(x => buffor.GetMagazynGT(x.Magazyn_Id).Symbol).OrderBy(x => x)), t.Jm, (t.PodstDostawca != null && t.PodstDostawca.AdresSiedziby != null) ? t.PodstDostawca.AdresSiedziby.Nazwa : "---", t.CzasDostawy, t.Uwagi, normy.ContainsKey(t.Id) ? String.Join("; ", normy[t.Id].OrderBy(x => x.WariantNumer).Select(x => x.ToString()).ToArray()) : ((t.Rodzaj == RodzajTowaruERP.TowarMagazynowy && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.ProdukcjaIZarzadzanieProdukcja)) ? "(dodaj nową)" : ""), t.StanMin, t.StanMaks);
+                            dt.Rows.Add(t, t.Rodzaj.ToString(), t.Symbol, t.Nazwa, String.Join("; ", buffor.PodajWszystkieKodyTowaru(t)), t.Opis, t.GrupaTowaru != null ? t.GrupaTowaru.ToString() : "---", String.Join("; ", t.Cechy.OrderBy(c => c.CechaTowaru.Nazwa).Select(c => c.CechaTowaru.Nazwa)), t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Sum(s => s.Stan), Math.Max(Decimal.Zero, t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Sum(s => s.StanRezerwacji) - suma), suma, t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Sum(s => s.Stan - s.StanRezerwacji), "", String.Join("; ", t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Where(x => x.Stan > 0).Select(x => buffor.GetMagazynGT(x.Magazyn_Id).Symbol).OrderBy(x => x)), t.Jm, (t.PodstDostawca != null && t.PodstDostawca.AdresSiedziby != null) ? t.PodstDostawca.AdresSiedziby.Nazwa : "---", t.CzasDostawy, t.Uwagi, normy.ContainsKey(t.Id) ? String.Join("; ", normy[t.Id].OrderBy(x => x.WariantNumer).Select(x => x.ToString()).ToArray()) : ((t.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.ProdukcjaIZarzadzanieProdukcja)) ? "(dodaj nową)" : ""), t.StanMin, t.StanMaks);
 
                             // The row was just appended, so Rows.Count - 1 addresses it. The
                             // values must be written after Rows.Add.
@@ -223,7 +220,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 // The reservation and availability columns are 0 in delivery-code
                                 // mode, and the delivery-code and warehouse columns are empty
                                 // strings.
-                                dt.Rows.Add(t, t.Rodzaj.ToString(), t.Symbol, t.Nazwa, String.Join("; ", buffor.PodajWszystkieKodyTowaru(t)), t.Opis, t.GrupaTowaru != null ? t.GrupaTowaru.ToString() : "---", String.Join("; ", t.Cechy.OrderBy(c => c.CechaTowaru.Nazwa).Select(c => c.CechaTowaru.Nazwa)), 0M, 0M, 0M, 0M, "", "", t.Jm, (t.PodstDostawca != null && t.PodstDostawca.AdresSiedziby != null) ? t.PodstDostawca.AdresSiedziby.Nazwa : "---", t.CzasDostawy, t.Uwagi, normy.ContainsKey(t.Id) ? String.Join("; ", normy[t.Id].OrderBy(x => x.WariantNumer).Select(x => x.ToString()).ToArray()) : ((t.Rodzaj == RodzajTowaruERP.TowarMagazynowy && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.ProdukcjaIZarzadzanieProdukcja)) ? "(dodaj nową)" : ""), t.StanMin, t.StanMaks);
+                                dt.Rows.Add(t, t.Rodzaj.ToString(), t.Symbol, t.Nazwa, String.Join("; ", buffor.PodajWszystkieKodyTowaru(t)), t.Opis, t.GrupaTowaru != null ? t.GrupaTowaru.ToString() : "---", String.Join("; ", t.Cechy.OrderBy(c => c.CechaTowaru.Nazwa).Select(c => c.CechaTowaru.Nazwa)), 0M, 0M, 0M, 0M, "", "", t.Jm, (t.PodstDostawca != null && t.PodstDostawca.AdresSiedziby != null) ? t.PodstDostawca.AdresSiedziby.Nazwa : "---", t.CzasDostawy, t.Uwagi, normy.ContainsKey(t.Id) ? String.Join("; ", normy[t.Id].OrderBy(x => x.WariantNumer).Select(x => x.ToString()).ToArray()) : ((t.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.ProdukcjaIZarzadzanieProdukcja)) ? "(dodaj nową)" : ""), t.StanMin, t.StanMaks);
 
                                 if (tp != null && tp.NazwaPole1.Length > 0) dt.Rows[dt.Rows.Count - 1]["Pole własne 1: " + tp.NazwaPole1] = t.Pole1;
                                 if (tp != null && tp.NazwaPole2.Length > 0) dt.Rows[dt.Rows.Count - 1]["Pole własne 2: " + tp.NazwaPole2] = t.Pole2;
@@ -256,7 +253,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                     // The warehouse symbol is looked up only for positive stock.
                                     // Given the filter in the list above, that covers every code
                                     // that reaches this point.
-                                    dt.Rows.Add(t, t.Rodzaj.ToString(), t.Symbol, t.Nazwa, String.Join("; ", buffor.PodajWszystkieKodyTowaru(t)), t.Opis, t.GrupaTowaru != null ? t.GrupaTowaru.ToString() : "---", String.Join("; ", t.Cechy.OrderBy(c => c.CechaTowaru.Nazwa).Select(c => c.CechaTowaru.Nazwa)), kd.Stan, 0M, 0M, 0M, kd.KodDostawy, kd.Stan <= 0 ? "" : buffor.GetMagazynGT(kd.Magazyn_Id).Symbol, t.Jm, (t.PodstDostawca != null && t.PodstDostawca.AdresSiedziby != null) ? t.PodstDostawca.AdresSiedziby.Nazwa : "---", t.CzasDostawy, t.Uwagi, normy.ContainsKey(t.Id) ? String.Join("; ", normy[t.Id].OrderBy(x => x.WariantNumer).Select(x => x.ToString()).ToArray()) : ((t.Rodzaj == RodzajTowaruERP.TowarMagazynowy && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.ProdukcjaIZarzadzanieProdukcja)) ? "(dodaj nową)" : ""), t.StanMin, t.StanMaks);
+                                    dt.Rows.Add(t, t.Rodzaj.ToString(), t.Symbol, t.Nazwa, String.Join("; ", buffor.PodajWszystkieKodyTowaru(t)), t.Opis, t.GrupaTowaru != null ? t.GrupaTowaru.ToString() : "---", String.Join("; ", t.Cechy.OrderBy(c => c.CechaTowaru.Nazwa).Select(c => c.CechaTowaru.Nazwa)), kd.Stan, 0M, 0M, 0M, kd.KodDostawy, kd.Stan <= 0 ? "" : buffor.GetMagazynGT(kd.Magazyn_Id).Symbol, t.Jm, (t.PodstDostawca != null && t.PodstDostawca.AdresSiedziby != null) ? t.PodstDostawca.AdresSiedziby.Nazwa : "---", t.CzasDostawy, t.Uwagi, normy.ContainsKey(t.Id) ? String.Join("; ", normy[t.Id].OrderBy(x => x.WariantNumer).Select(x => x.ToString()).ToArray()) : ((t.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.ProdukcjaIZarzadzanieProdukcja)) ? "(dodaj nową)" : ""), t.StanMin, t.StanMaks);
 
                                     if (tp != null && tp.NazwaPole1.Length > 0) dt.Rows[dt.Rows.Count - 1]["Pole własne 1: " + tp.NazwaPole1] = t.Pole1;
                                     if (tp != null && tp.NazwaPole2.Length > 0) dt.Rows[dt.Rows.Count - 1]["Pole własne 2: " + tp.NazwaPole2] = t.Pole2;

@@ -1,4 +1,3 @@
-using DYMO.Label.Framework;
 using System;
 using System.Data;
 using System.Linq;
@@ -6,26 +5,20 @@ using System.Windows.Forms;
 using adLicencja;
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.Narzedzia;
 using soldeRio;
 using soldeRio.Encje;
 using dordaVio;
 using dordaVio.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Narzedzia;
-using adBazaProdukcja.NarzedziaUprawnienia;
-using adDataBaza;
 using adKontrolki;
 using adKontrolki.GridScheme;
-using adKontrolki.GridScheme.Formatowanie;
 using adKontrolki.Okna;
 using adWspolne;
 using adKontrolkiADVv2;
 using ExcelDataReader;
 using MontazystaZalneTec;
 using NexoSfera;
-using Produkcja.Interfejs.Ustawienia.Narzedzia;
 using Produkcja.SferaSubiekt;
 using Produkcja.IndywidualneRozwiazania;
 using DevExpress.XtraScheduler;
@@ -86,7 +79,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 NormaProdukcji[] normy;
                                 // The Count check runs only after a successful load, so normy is
                                 // not read when loading fails.
-                                if (NormaProdukcji.Wczytaj_WgIdTwAktualna(out normy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, wczytajOstatniWariant: true) && (normy.Count() > 0))
+                                if (NormaProdukcji.Wczytaj_WgIdTwAktualna(out normy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, tylkoAktywne: false) && (normy.Count() > 0))
                                 {
                                     // A single norm opens directly. Several norms are listed in
                                     // order of variant number for the user to pick one.
@@ -113,7 +106,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                     // When there is no current norm, a new one (id 0) is offered
                                     // only for own-production items and only to users with the
                                     // Produkcja module.
-                                    if (towar.Rodzaj == RodzajTowaruERP.ProdukowanyWlasny)
+                                    if (towar.Rodzaj == RodzajTowaruERP.Komplet)
                                         if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja))
                                             F_NormaProdukcji.PopUp(0, towar.Id);
                                 }
@@ -341,7 +334,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 WMS_Status = towarERP.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) ? StatusWMS.StanowiMasowa : StatusWMS.WLokalizacji
                             };
                             LokalizacjaWMS[] lokWMS = null;
-                            LokalizacjaWMS.Wczytaj_WgHalaRodzaj(ref lokWMS, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1, RodzajLokalizacjiWMS.BadaniaJakosciPoProdukcji);
+                            LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokWMS, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1, RodzajLokalizacjiWMS.InOut);
                             // Only free locations are taken, and the highest Priorytet wins. If
                             // hall 1 has no free location of this kind, First throws and the outer
                             // catch ends the click with no sticker saved and nothing printed.

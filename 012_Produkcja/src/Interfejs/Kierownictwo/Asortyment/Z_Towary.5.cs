@@ -8,34 +8,15 @@ using System.Windows.Forms;
 using Produkcja.UstawieniaProdukcja;
 using adKontrolki.GridScheme;
 using adKontrolki.Okna;
-using adBazaProdukcja.Gniazda;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Interfejs;
 using adWspolne;
-using SourceGrid;
-using SourceGrid.Cells.Views;
-using zenmeLorAplikacji;
 using adBaza;
-using adBazaProdukcja.Pracownicy;
-using adBazaProdukcja.Zasoby;
-using SourceGrid.Cells;
-using SourceGrid.Cells.Controllers;
-using SourceGrid.Selection;
 using zenmeLor;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
-using SourceGrid.Cells.Editors;
-using adBazaProdukcja.Oprogramowanie;
-using zenmeLorClient;
-using Produkcja.HybrydaOkno;
-using Produkcja.UstawieniaProdukcja.Extensions;
-using Produkcja.Interfejs.Narzedzia;
 using soldeRio;
 using tordeTo.Encje;
 using MontazystaZalneTec;
-using adBazaMagazyn;
-using Produkcja.Interfejs.Kompletacja.NoweHarmonogramy.Uzupelnienia;
-using Produkcja.Interfejs.Kompletacja.NoweHarmonogramy;
 using adKontrolkiADVv2;
 using Produkcja.SferaSubiekt;
 
@@ -48,7 +29,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 			// Opens the management menu only when both the stock card and the current recipe
 			// variants load, erased variants included; otherwise nothing opens and the result is
 			// false.
-			if (Program.BazaMagazyn.Towary.PobierzTowar(out var handlerTw, out var _, towarId) && handlerTw != null && NormaProdukcji.Wczytaj_WgIdTwAktualna(out var ns, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towarId, includeErased: true) && ns != null)
+			if (Program.BazaMagazyn.Towary.PobierzTowar(out var handlerTw, out var _, towarId) && handlerTw != null && NormaProdukcji.Wczytaj_WgIdTwAktualna(out var ns, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towarId, tylkoAktywne: false) && ns != null)
 			{
 				List<Tuple2<string, int, object>> items = new List<Tuple2<string, int, object>>();
 				// A manager whose per-user menu access is anything but full does not get the stock
@@ -185,13 +166,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 							MessageBox.Show("Wybierz komplet źródłowy dla skopiownaia Norm produkcji", "Przenoszenie Norm produkcji", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							using (adWybierzTowar fg4 = new adWybierzTowar())
 							{
-								if (fg4.PopUp(RodzajTowaruERP.Komplet) == DialogResult.OK && fg4.Value_Towar != null)
+								if (fg4.PopUp(RodzajTowaruERP.Komplet, 0, true) == DialogResult.OK && fg4.Value_Towar != null)
 								{
 									// Each current variant of the source kit, erased ones
 									// included, is re-keyed to this item, stamped with the server
 									// time and saved through ZapiszNorme. Variants are saved in
 									// variant-number order.
-									if (NormaProdukcji.Wczytaj_WgIdTwAktualna(out NormaProdukcji[] ns2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, fg4.Value_Towar.Id, includeErased: true))
+									if (NormaProdukcji.Wczytaj_WgIdTwAktualna(out NormaProdukcji[] ns2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, fg4.Value_Towar.Id, tylkoAktywne: false))
 									{
 										foreach (NormaProdukcji n3 in ns2.OrderBy((NormaProdukcji x) => x.WariantNumer))
 										{

@@ -5,7 +5,6 @@ using tordeTo.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 
-using adDataBaza.Zapytania.Sql.Serwer;
 
 
 using DevExpress.XtraEditors;
@@ -29,7 +28,6 @@ using System.Collections.Generic;
 
 using File = System.IO.File;
 
-using ad = adBazaProdukcja.Encje.GenerowanieFaktyczneWielopunktowe;
 
 using adKontrolkiADVv2;
 namespace Produkcja.Interfejs.Kierownictwo.Asortyment
@@ -78,7 +76,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                             NormaProdukcji norma = null;
                             // The template is loaded once and reused as the source for every kit
                             // in the loop.
-                            NormaProdukcji.Wczytaj(ref norma, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, nowy.ResultValue.Id, false);
+                            NormaProdukcji.Wczytaj(out norma, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, nowy.ResultValue.Id, false);
 
                             foreach (ITowarERP txt in txtow)
                             {

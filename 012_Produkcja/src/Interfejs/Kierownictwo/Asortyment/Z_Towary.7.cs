@@ -1,8 +1,3 @@
-using Produkcja.Interfejs.Magazyny.Towary;
-using Produkcja.Logika;
-using Produkcja.Sfera;
-using Produkcja.Ustawienia;
-using Produkcja.Drukowanie;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
@@ -14,12 +9,9 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraConditionalFormatting;
 using tordeTo.Encje;
 using adWspolne;
-using adBazaProdukcja.DataBinder;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Interfejs;
 using adBazaProdukcja;
 using adKontrolki;
-using adKontrolki.Forms;
 
 
 namespace Produkcja.Interfejs.Kierownictwo.Asortyment

@@ -283,7 +283,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(80, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
             this.adGridScheme1.FiltrDaty1.Visible = false;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.bezDowolna;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty2.BezDowolna = false;
@@ -299,7 +299,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(94, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.bezDowolna;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty3.BezDowolna = false;
@@ -315,7 +315,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(90, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.bezDowolna;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty4.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty4.BezDowolna = false;
             this.adGridScheme1.FiltrDaty4.Location = new System.Drawing.Point(267, 3);
@@ -328,7 +328,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             this.adGridScheme1.FiltrDaty4.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(130, 1);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.bezDowolna;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty5.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty5.BezDowolna = false;
             this.adGridScheme1.FiltrDaty5.Location = new System.Drawing.Point(397, 3);
@@ -341,7 +341,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             this.adGridScheme1.FiltrDaty5.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.bezDowolna;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             // 
             // adGridScheme1.GridButton

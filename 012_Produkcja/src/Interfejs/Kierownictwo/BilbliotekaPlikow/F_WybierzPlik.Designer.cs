@@ -70,7 +70,7 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImage = global::Produkcja.Properties.Resources.M_BibliotekaPlikowM;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.SzaryCiemny;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Wyszarzony;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel2);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -179,7 +179,7 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
                  if (this.PlikMgr.Typ == TypObiektuEncji.NormaProdukcji && this.PlikMgr.Obiekt_Id > 0)
                  {
                      NormaProdukcji np = null;
-                     if (NormaProdukcji.Wczytaj(ref np, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.PlikMgr.Obiekt_Id, false))
+                     if (NormaProdukcji.Wczytaj(out np, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.PlikMgr.Obiekt_Id, false))
                      {
                          if (np != null && np.TowarGT != null) t = np.TowarGT;
                      }
@@ -190,7 +190,7 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
                  if (this.PlikMgr.Typ2 == TypObiektuEncji.NormaProdukcji && this.PlikMgr.Obiekt2_Id > 0)
                  {
                      NormaProdukcji np = null;
-                     if (NormaProdukcji.Wczytaj(ref np, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.PlikMgr.Obiekt2_Id, false))
+                     if (NormaProdukcji.Wczytaj(out np, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.PlikMgr.Obiekt2_Id, false))
                      {
                          if (np != null && np.TowarGT != null) t = np.TowarGT;
                      }
@@ -241,20 +241,20 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
              if (Ustawienia.Handler.ParametryBibliotekiPlikow.SciezkaZalacznikowZP.Trim().Length > 0)
              {
                  Zlecenie zp = null;
-                 if (this.PlikMgr.Typ == TypObiektuEncji.Zlecenie && this.PlikMgr.Obiekt_Id > 0)
+                 if (this.PlikMgr.Typ == TypObiektuEncji.ZlecenieProdukcji && this.PlikMgr.Obiekt_Id > 0)
                  {
                      Zlecenie z = null;
-                     if (Zlecenie.Wczytaj(ref z, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.PlikMgr.Obiekt_Id, false))
+                     if (Zlecenie.Wczytaj(out z, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.PlikMgr.Obiekt_Id, false))
                      {
                          if (z != null) zp = z;
                      }
                  }
 
                  // As with norms, Typ2 overwrites the order found from Typ.
-                 if (this.PlikMgr.Typ2 == TypObiektuEncji.Zlecenie && this.PlikMgr.Obiekt2_Id > 0)
+                 if (this.PlikMgr.Typ2 == TypObiektuEncji.ZlecenieProdukcji && this.PlikMgr.Obiekt2_Id > 0)
                  {
                      Zlecenie z = null;
-                     if (Zlecenie.Wczytaj(ref z, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.PlikMgr.Obiekt2_Id, false))
+                     if (Zlecenie.Wczytaj(out z, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, this.PlikMgr.Obiekt2_Id, false))
                      {
                          if (z != null) zp = z;
                      }
@@ -554,7 +554,7 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
                                  if (this.PlikMgr.Obiekt_Id == 0)
                                  {
                                      if (this.PlikMgr.TylkoDolaczPlik(
-                                             ref komunikat,
+                                             out komunikat,
                                              o.ResultValue,
                                              Ustawienia.Handler.WybranyUżytkownik,
                                              of.FileName,
@@ -572,7 +572,7 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
                                  else
                                  {
                                      if (this.plikMgr.WstawIZapiszPlik(
-                                             ref komunikat,
+                                             out komunikat,
                                              o.ResultValue,
                                              Ustawienia.Handler.WybranyUżytkownik,
                                              of.FileName,
@@ -877,7 +877,7 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Purple;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Fioletowy;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel1);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;

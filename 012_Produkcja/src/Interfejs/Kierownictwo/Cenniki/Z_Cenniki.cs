@@ -235,7 +235,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
                 adGridScheme1.FiltrDaty2.Visible = true;
                 // The update date filter starts on a time period, and that choice becomes its
                 // default.
-                adGridScheme1.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.PrzedziałCzasu);
+                adGridScheme1.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.DowolnyOkres);
                 adGridScheme1.FiltrDaty2.OpcjaDomyslna = adGridScheme1.FiltrDaty2.WybranaOpcja;
                 adGridScheme1.FiltryWczytane = true;
             }
@@ -245,7 +245,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
             adGridScheme1.ZalpamietajUklad();
             // An unchosen option or a null value (the "(dowolnego)" entry) means no filter on that
             // user.
-            if (Cennik.Wczytaj_WgSzefaAktualizujacyUtworzoneZaktualizowane(ref czasowki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
+            if (Cennik.Wczytaj_WgSzefaAktualizujacyUtworzoneZaktualizowane(out czasowki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
                 adGridScheme1.Filtr1.WybranaOpcja == null || adGridScheme1.Filtr1.WybranaOpcja.Wartosc == null ? null : (Uzytkownik)adGridScheme1.Filtr1.WybranaOpcja.Wartosc,
                 adGridScheme1.Filtr2.WybranaOpcja == null || adGridScheme1.Filtr2.WybranaOpcja.Wartosc == null ? null : (Uzytkownik)adGridScheme1.Filtr2.WybranaOpcja.Wartosc,
                 adGridScheme1.FiltrDaty1,
@@ -415,7 +415,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
             this.groupControl12.AppearanceCaption.Options.UseFont = true;
             this.groupControl12.CaptionImage = global::Produkcja.Properties.Resources.M_CennikiM;
             this.groupControl12.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl12.CaptionKolor = adKontrolki.ZestawKolorow.Turkusowy;
+            this.groupControl12.CaptionKolor = adKontrolki.ZestawKolorow.Morski_Szefostwo;
             this.groupControl12.Controls.Add(this.adGridScheme1);
             this.groupControl12.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl12.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -518,7 +518,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
             this.adGridScheme1.FiltrDaty1.NapisWartości = "(dowolnym)";
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(191, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // adGridScheme1.FiltrDaty2
             // 
@@ -532,7 +532,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
             this.adGridScheme1.FiltrDaty2.NapisWartości = "(dowolnym)";
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(220, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // adGridScheme1.FiltrDaty3
             // 
@@ -547,7 +547,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             // 
             // adGridScheme1.GridButton

@@ -1,4 +1,4 @@
-using Produkcja.Ustawienia;
+using static Produkcja.Ustawienia;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -58,12 +58,12 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                         adBazaProdukcja.Encje.Bloczek[] bloczki = null;
                         // The load window runs from midnight of the start day to midnight after
                         // the end day, so neighbours on both days are found.
-                        if (f.bloczek != null) adBazaProdukcja.Encje.Bloczek.Wczytaj_WgIdPracownikaDataOD_DO(ref bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _bloczek.Pracownik_Id, _bloczek.Data_Od.Date, _bloczek.Data_Do.Date.AddDays(1));
-                        if (f.przerwa != null) adBazaProdukcja.Encje.Bloczek.Wczytaj_WgIdPracownikaDataOD_DO(ref bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _przerwa.Pracownik_Id, _przerwa.DataOd.Date, _przerwa.DataDo.Date.AddDays(1));
+                        if (f.bloczek != null) adBazaProdukcja.Encje.Bloczek.Wczytaj_WgIdPracownikaDataOD_DO(out bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _bloczek.Pracownik_Id, _bloczek.Data_Od.Date, _bloczek.Data_Do.Date.AddDays(1), null);
+                        if (f.przerwa != null) adBazaProdukcja.Encje.Bloczek.Wczytaj_WgIdPracownikaDataOD_DO(out bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _przerwa.Pracownik_Id, _przerwa.DataOd.Date, _przerwa.DataDo.Date.AddDays(1), null);
 
                         adBazaProdukcja.Encje.Przerwa[] przerwy = null;
-                        if (f.bloczek != null) adBazaProdukcja.Encje.Przerwa.Wczytaj_WgIdPracownikaDataOdDo(out przerwy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _bloczek.Pracownik_Id, _bloczek.Data_Od.Date, _bloczek.Data_Do.Date.AddDays(1));
-                        if (f.przerwa != null) adBazaProdukcja.Encje.Przerwa.Wczytaj_WgIdPracownikaDataOdDo(out przerwy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _przerwa.Pracownik_Id, _przerwa.DataOd.Date, _przerwa.DataDo.Date.AddDays(1));
+                        if (f.bloczek != null) adBazaProdukcja.Encje.Przerwa.Wczytaj_WgIdPracownikaDataOdDo(out przerwy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _bloczek.Pracownik_Id, _bloczek.Data_Od.Date, _bloczek.Data_Do.Date.AddDays(1), null);
+                        if (f.przerwa != null) adBazaProdukcja.Encje.Przerwa.Wczytaj_WgIdPracownikaDataOdDo(out przerwy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _przerwa.Pracownik_Id, _przerwa.DataOd.Date, _przerwa.DataDo.Date.AddDays(1), null);
 
                         DateTime odod = Ustawienia.Handler.CzasNow;
                         DateTime dodo = Ustawienia.Handler.CzasNow;
@@ -156,12 +156,12 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                     // The custom-fields tab is built only when the block type has at least one
                     // active field. Otherwise it is hidden and disabled.
-                    if (f.bloczek != null && Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(adBazaProdukcja.Encje.TypObiektuEncji.Bloczek).Pola.Count(p => p.Aktywne) > 0)
+                    if (f.bloczek != null && Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(adBazaProdukcja.Encje.TypObiektuEncji.BloczekCzasu).Pola.Count(p => p.Aktywne) > 0)
                     {
                         Produkcja.Interfejs.Kontrolki.adPolaWlasne polaWlasne = new Kontrolki.adPolaWlasne();
                         f.xtraTabPage2.Controls.Add(polaWlasne);
                         polaWlasne.Dock = DockStyle.Fill;
-                        polaWlasne.ZaladujPolaWalsne(Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(adBazaProdukcja.Encje.TypObiektuEncji.Bloczek), f.bloczek, f.bloczek.PolaWlasne);
+                        polaWlasne.ZaladujPolaWalsne(Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(adBazaProdukcja.Encje.TypObiektuEncji.BloczekCzasu), f.bloczek, f.bloczek.PolaWlasne);
                     }
                     else
                     {
@@ -359,7 +359,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Oliwkowy;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel2);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -122,7 +122,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
             if (this.f_edytuj.DropDownControl == null)
             {
                 DevExpress.Utils.Menu.DXPopupMenu m = new DevExpress.Utils.Menu.DXPopupMenu();
-                m.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("&Rozbij odcinek", this.f_rozbij_Click, Produkcja.Properties.Resources.edit1));
+                m.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("&Rozbij odcinek", this.f_rozbij_Click, global::Produkcja.Properties.Resources.edit1));
 
                 this.f_edytuj.DropDownControl = m;
             }
@@ -130,7 +130,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
             if (this.f_zamiana.DropDownControl == null)
             {
                 DevExpress.Utils.Menu.DXPopupMenu m = new DevExpress.Utils.Menu.DXPopupMenu();
-                m.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("&Zmień rodzaj przerwy", this.f_zmienRodzajPrzerwy_Click, Produkcja.Properties.Resources.edit1));
+                m.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("&Zmień rodzaj przerwy", this.f_zmienRodzajPrzerwy_Click, global::Produkcja.Properties.Resources.edit1));
 
                 this.f_zamiana.DropDownControl = m;
             }
@@ -155,7 +155,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                 this.f_wstawPrzerwe.Visible = true;
                 
                 (this.f_zamiana.DropDownControl as DevExpress.Utils.Menu.DXPopupMenu)
-                    .Items.Add(new DevExpress.Utils.Menu.DXMenuItem("&Usuń odcinek", this.f_usun_Click, Produkcja.Properties.Resources.delete));
+                    .Items.Add(new DevExpress.Utils.Menu.DXMenuItem("&Usuń odcinek", this.f_usun_Click, global::Produkcja.Properties.Resources.delete));
             }
 
             // The null sender keeps the buffer, which was already cleared above.
@@ -277,7 +277,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                 this.adGridScheme1.Filtr2.OpcjaDomyslna = this.adGridScheme1.Filtr2.WybranaOpcja;
 
                 // filtry dla dat
-                this.adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.OstatnieDwaTygodnie);
+                this.adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Ostatnie30Dni);
                 this.adGridScheme1.FiltrDaty1.OpcjaDomyslna = this.adGridScheme1.FiltrDaty1.WybranaOpcja;
                 this.adGridScheme1.FiltrDaty1.Visible = true;
 
@@ -350,8 +350,8 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                         // ZaladujDane.
                         if (this.adGridScheme1.GridView.Columns.ColumnByFieldName(" " + po.Nazwa) != null)
                         {
-                            if ((po.Rodzaj == RodzajPola.Bajt || po.Rodzaj == RodzajPola.Liczba ||
-                                po.Rodzaj == RodzajPola.Liczba2 || po.Rodzaj == RodzajPola.Liczba3 || po.Rodzaj == RodzajPola.Liczba4) &&
+                            if ((po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.Liczba ||
+                                po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.Liczba) &&
                                 po.Format.Trim() != "")
                             {
                                 this.adGridScheme1.GridView.Columns[" " + po.Nazwa].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
@@ -361,8 +361,8 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                         }
 
                         if (this.adGridScheme1.GridView.Columns.ColumnByFieldName(" " + po.Nazwa) != null &&
-                            (po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.DataCzas ||
-                             po.Rodzaj == RodzajPola.CzasTrwania || po.Rodzaj == RodzajPola.Rejestracja))
+                            (po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.Data ||
+                             po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.Data))
                         {
                             this.adGridScheme1.GridView.Columns[" " + po.Nazwa].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         }
@@ -397,7 +397,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                     // number, with the employee set to null. A Pracownik goes through as the
                     // employee, with the number set to 0. A null value (a letter group node or no
                     // selection) gives null and 0. Any other value type would fail the cast.
-                    Encje.Bloczek.Wczytaj_WgPracownikaDaty(ref bloczki,
+                    Encje.Bloczek.Wczytaj_WgPracownikaDaty(out bloczki,
                         Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
                         !(this.adGridScheme1.Filtr1.WybranaOpcja?.Wartosc != null &&
                             !(this.adGridScheme1.Filtr1.WybranaOpcja?.Wartosc is int)) ? null : (Encje.Pracownik)this.adGridScheme1.Filtr1.WybranaOpcja?.Wartosc,
@@ -409,7 +409,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                 if (this.adGridScheme1.Filtr2.WybranaOpcja != null && (bool?)this.adGridScheme1.Filtr2.WybranaOpcja.Wartosc != true)
                 {
-                    Encje.Przerwa.Wczytaj_WgPracownikaDaty(ref przerwy,
+                    Encje.Przerwa.Wczytaj_WgPracownikaDaty(out przerwy,
                         Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
                         !(this.adGridScheme1.Filtr1.WybranaOpcja?.Wartosc != null &&
                             !(this.adGridScheme1.Filtr1.WybranaOpcja?.Wartosc is int)) ? null : (Encje.Pracownik)this.adGridScheme1.Filtr1.WybranaOpcja?.Wartosc,
@@ -499,19 +499,19 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                     // kinds to string, the date kinds (including CzasTrwania and Rejestracja) to
                     // DateTime, and the numeric kinds to decimal. Kinds not listed get no column,
                     // and ZaladujListe skips them because ColumnByFieldName returns null.
-                    if (po.Rodzaj == RodzajPola.Logiczne)
+                    if (po.Rodzaj == RodzajPola.Haczyk)
                         dr.Columns.Add(" " + po.Nazwa, typeof(bool));
 
-                    if (po.Rodzaj == RodzajPola.Tekst || po.Rodzaj == RodzajPola.KodKreskowy ||
-                        po.Rodzaj == RodzajPola.Hiperłącze || po.Rodzaj == RodzajPola.NotatkaTekstowa)
+                    if (po.Rodzaj == RodzajPola.Tekst || po.Rodzaj == RodzajPola.Tekst ||
+                        po.Rodzaj == RodzajPola.Tekst || po.Rodzaj == RodzajPola.Tekst)
                         dr.Columns.Add(" " + po.Nazwa, typeof(string));
 
-                    if (po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.DataCzas ||
-                       po.Rodzaj == RodzajPola.CzasTrwania || po.Rodzaj == RodzajPola.Rejestracja)
+                    if (po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.Data ||
+                       po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.Data)
                         dr.Columns.Add(" " + po.Nazwa, typeof(DateTime));
 
-                    if (po.Rodzaj == RodzajPola.Bajt || po.Rodzaj == RodzajPola.Liczba ||
-                       po.Rodzaj == RodzajPola.Liczba2 || po.Rodzaj == RodzajPola.Liczba3 || po.Rodzaj == RodzajPola.Liczba4)
+                    if (po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.Liczba ||
+                       po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.Liczba)
                         dr.Columns.Add(" " + po.Nazwa, typeof(decimal));
                 }
 
@@ -542,22 +542,22 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                             // First requires every block's PolaWlasne to contain each active field
                             // index. If one is missing, the whole load ends in the catch and
                             // Tabela is null.
-                            if (po.Rodzaj == RodzajPola.Logiczne &&
+                            if (po.Rodzaj == RodzajPola.Haczyk &&
                                 bl.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN != null)
                                 dr.Rows[dr.Rows.Count - 1][" " + po.Nazwa] = (bl.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN == flPrzerwa);
 
-                            if (po.Rodzaj == RodzajPola.Tekst || po.Rodzaj == RodzajPola.KodKreskowy ||
-                               po.Rodzaj == RodzajPola.Hiperłącze || po.Rodzaj == RodzajPola.NotatkaTekstowa)
+                            if (po.Rodzaj == RodzajPola.Tekst || po.Rodzaj == RodzajPola.Tekst ||
+                               po.Rodzaj == RodzajPola.Tekst || po.Rodzaj == RodzajPola.Tekst)
                                 if (bl.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscS != null)
                                     dr.Rows[dr.Rows.Count - 1][" " + po.Nazwa] = bl.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscS;
 
-                            if (po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.DataCzas ||
-                               po.Rodzaj == RodzajPola.CzasTrwania || po.Rodzaj == RodzajPola.Rejestracja)
+                            if (po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.Data ||
+                               po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.Data)
                                 if (bl.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscD != null)
                                     dr.Rows[dr.Rows.Count - 1][" " + po.Nazwa] = bl.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscD;
 
-                            if (po.Rodzaj == RodzajPola.Bajt || po.Rodzaj == RodzajPola.Liczba ||
-                               po.Rodzaj == RodzajPola.Liczba2 || po.Rodzaj == RodzajPola.Liczba3 || po.Rodzaj == RodzajPola.Liczba4)
+                            if (po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.Liczba ||
+                               po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.Liczba)
                                 if (bl.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN != null)
                                     dr.Rows[dr.Rows.Count - 1][" " + po.Nazwa] = bl.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN;
                         }
@@ -893,7 +893,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                             Encje.Bloczek[] bloczki = new Encje.Bloczek[] { };
                             // The number 0 is passed with an explicit employee, so only that
                             // employee's blocks are considered.
-                            Encje.Bloczek.Wczytaj_WgPracownikaDaty(ref bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
+                            Encje.Bloczek.Wczytaj_WgPracownikaDaty(out bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
                                 przerwa.Pracownik, 0, this.adGridScheme1.FiltrDaty1, this.buffor);
 
                             // The offered assignments come from this employee's blocks inside the
@@ -1077,9 +1077,9 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                             if (row.Row.ItemArray[0] is Encje.Bloczek)
                             {
                                 if (((Encje.Bloczek)row.Row.ItemArray[0]).Przydzial.Produkcja_Id > 0)
-                                    Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji.F_PodgladProdukcji.PopUp(((Encje.Bloczek)row.Row.ItemArray[0]).Przydzial.Produkcja_Id);
+                                    global::Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji.F_PodgladProdukcji.PopUp(((Encje.Bloczek)row.Row.ItemArray[0]).Przydzial.Produkcja_Id);
                                 else
-                                    Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji.F_Zlecenie.PopUp(((Encje.Bloczek)row.Row.ItemArray[0]).Przydzial.PozycjaZlecenia.Zlecenie_Id);
+                                    global::Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji.F_Zlecenie.PopUp(((Encje.Bloczek)row.Row.ItemArray[0]).Przydzial.PozycjaZlecenia.Zlecenie_Id);
                                 
                                 return;
                             }
@@ -1278,7 +1278,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
             this.f_zamiana.Appearance.Options.UseFont = true;
             this.f_zamiana.Dock = System.Windows.Forms.DockStyle.Fill;
             this.f_zamiana.Enabled = false;
-            this.f_zamiana.Image = Produkcja.Properties.Resources.edit1;
+            this.f_zamiana.Image = global::Produkcja.Properties.Resources.edit1;
             this.f_zamiana.Location = new System.Drawing.Point(737, 3);
             this.f_zamiana.Name = "f_zamiana";
             this.f_zamiana.Size = new System.Drawing.Size(224, 43);
@@ -1290,7 +1290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
             this.f_edytuj.Appearance.Options.UseFont = true;
             this.f_edytuj.Dock = System.Windows.Forms.DockStyle.Fill;
             this.f_edytuj.Enabled = false;
-            this.f_edytuj.Image = Produkcja.Properties.Resources.edit1;
+            this.f_edytuj.Image = global::Produkcja.Properties.Resources.edit1;
             this.f_edytuj.Location = new System.Drawing.Point(967, 3);
             this.f_edytuj.Name = "f_edytuj";
             this.f_edytuj.Size = new System.Drawing.Size(224, 43);
@@ -1301,7 +1301,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
             this.f_wstawPrzerwe.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.f_wstawPrzerwe.Appearance.Options.UseFont = true;
             this.f_wstawPrzerwe.Dock = System.Windows.Forms.DockStyle.Right;
-            this.f_wstawPrzerwe.Image = Produkcja.Properties.Resources.Add24;
+            this.f_wstawPrzerwe.Image = global::Produkcja.Properties.Resources.Add24;
             this.f_wstawPrzerwe.Location = new System.Drawing.Point(507, 3);
             this.f_wstawPrzerwe.Name = "f_wstawPrzerwe";
             this.f_wstawPrzerwe.Size = new System.Drawing.Size(224, 43);
@@ -1319,9 +1319,9 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
             this.groupControl9.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.groupControl9.AppearanceCaption.Options.UseBackColor = true;
             this.groupControl9.AppearanceCaption.Options.UseFont = true;
-            this.groupControl9.CaptionImage = Produkcja.Properties.Resources.M_EwidencjaCzasowM;
+            this.groupControl9.CaptionImage = global::Produkcja.Properties.Resources.M_EwidencjaCzasowM;
             this.groupControl9.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl9.CaptionKolor = adKontrolki.ZestawKolorow.Domyslny;
+            this.groupControl9.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.groupControl9.Controls.Add(this.adGridScheme1);
             this.groupControl9.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl9.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -1,8 +1,6 @@
 using adBazaProdukcja.Encje;
 using adLicencja;
 using adWspolne;
-using Produkcja.Algorytmy;
-using Produkcja.Interfejs.DodatkoweFunkcje;
 using Produkcja.Interfejs.Kontrolki;
 using Produkcja.UstawieniaProdukcja;
 using System;

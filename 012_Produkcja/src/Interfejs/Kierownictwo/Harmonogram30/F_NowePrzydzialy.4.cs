@@ -4,18 +4,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using Produkcja.Interfejs.Kierownictwo.AnalizyIKartoteki.PopUp;
-using Produkcja.Interfejs.Kierownictwo.Statystyka.Widoki;
 using adWspolne;
 using System.Data;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
 using adBazaProdukcja.Encje;
-using Produkcja.Interfejs.Narzedzia.PopUp;
-using EncjeKardex=adBazaProdukcja.Encje.Kardex;
-using EncjePozycjaKardex=adBazaProdukcja.Encje.PozycjaKardex;
-using Produkcja.Interfejs.Kierownictwo.Fakturowanie.PowiazaniaDokumentow;
-using ftj=Produkcja.Interfejs.Kierownictwo.Fakturowanie.Towary.ftj_ListaTowarow;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {

@@ -8,16 +8,12 @@ using System.Windows.Forms;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using DevExpress.XtraEditors;
-using adBazaNX.JSON;
 using adWspolne;
-using adWspolne.PDT;
 using zenmeLor;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraGrid.Views.Grid;
-using Produkcja.Interfejs.Kierownictwo.Harmonogram30.Schedullery;
-using Produkcja.Raporty;
 using adKontrolki.Layout;
 using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
@@ -26,11 +22,6 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
     public partial class F_NowePrzydzialy : Form
     {
-        adPoleText2 f_start;
-        adPoleText2 f_praca;
-        adPoleText2 f_stop;
-        adPoleCheckBox f_akordowy;
-
         /// <summary>
         /// Fills the start, end and working-time fields from the assignment's time blocks and, when
         /// it has a paired assignment, from that pair's blocks too.

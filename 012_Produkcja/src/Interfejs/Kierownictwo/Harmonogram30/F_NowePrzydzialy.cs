@@ -77,7 +77,6 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         private System.Windows.Forms.DataGridViewTextBoxColumn Column12;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column13;
 
-        private System.ComponentModel.IContainer components = null;
            
         public F_NowePrzydzialy()
         {

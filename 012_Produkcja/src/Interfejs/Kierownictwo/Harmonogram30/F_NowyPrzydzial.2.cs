@@ -1,7 +1,3 @@
-using Produkcja.AsystentAPI;
-using Produkcja.DAO;
-using Produkcja.DAO.ProdukcjaDAO;
-using Produkcja.Interfejs.Produkcja;
 using System;
 using System.Windows.Forms;
 

@@ -1,9 +1,7 @@
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
-using adBazaNX.Encje;
 using adKontrolki;
 using adWspolne;
-using Produkcja.Wyglad;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -12,8 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using InsERT;
-using MontazystaGT.HandelEksport;
-using MontazystaGT.Ustawienia;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,7 +6,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Ustawienia;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
@@ -82,8 +81,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 // The lock buttons appear only for orders in Normalny mode and for a signed-in
                 // Konsultant or Kierownik. With no user selected they stay hidden.
                 if (f.pozycja.Zlecenie.Tryb == TrybZlecenia.Normalny
-                    && Handler.WybranyUżytkownik != null
-                    && (Handler.WybranyUżytkownik.Rola == Rola.Konsultant || Handler.WybranyUżytkownik.Rola == Rola.Kierownik))
+                    && Ustawienia.Handler.WybranyUżytkownik != null
+                    && (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Konsultant || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik))
                 {
                     f.f_ustawG.Visible = true;
                     f.f_ustawY.Visible = true;

@@ -199,7 +199,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         /// station, p1/p2 replace copies by Id, and cached assignments with SzacowanaDataDo set are
         /// saved.
         /// </summary>
-        public Przydział[] Buffor_przydzialyBrygad(out bool error, int idStanowiskaBrygady, bool odNowa, Przydział p1, Przydział p2)
+        public Przydział[] Buffor_przydzialyBrygad(out bool error, int idStanowiskaBrygady, bool odNowa = false, Przydział p1 = null, Przydział p2 = null)
         {
             if (odNowa && buffor_przydzialyBrygad.ContainsKey(idStanowiskaBrygady)) buffor_przydzialyBrygad.Remove(idStanowiskaBrygady);
             if ((p1 != null || p2 != null) && buffor_przydzialyBrygad.ContainsKey(idStanowiskaBrygady))

@@ -1,7 +1,6 @@
 using adBazaProdukcja.Encje;
 using System;
 using System.Linq;
-using Ustawienia;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
@@ -66,7 +65,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // A creation stand shows its assigned worker even when shifts are on, plus
                         // the last logged-in worker in brackets. The server time and that lookup
                         // are fetched twice per read.
-                        if(!(Handler.ParametryOgolne.Zmianowki) || _Stanowisko.Tryb == TrybStanowiska.StoiskoTworzenia) return (this._Stanowisko.Pracownik == null ? "" : this._Stanowisko.Pracownik + "") + (_Stanowisko.Tryb == TrybStanowiska.StoiskoTworzenia && _Stanowisko.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + _Stanowisko.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) + ")": "");                        
+                        if(!(Ustawienia.Handler.ParametryOgolne.Zmianowki) || _Stanowisko.Tryb == TrybStanowiska.StoiskoTworzenia) return (this._Stanowisko.Pracownik == null ? "" : this._Stanowisko.Pracownik + "") + (_Stanowisko.Tryb == TrybStanowiska.StoiskoTworzenia && _Stanowisko.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + _Stanowisko.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) + ")": "");                        
                         else return string.Join(" >> ", _Stanowisko.PracownicyZmian().Select(p => p + ""));
                     }
                     else
@@ -80,7 +79,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 {
                     // A missing worker on either station leaves an empty slot rather than failing,
                     // e.g. "(para - Kowal + )".
-                    if (!(Handler.ParametryOgolne.Zmianowki)) return "(para - " + (this._ParaStanowisk.Stanowisko1.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko1.Pracownik + "") + " + " + (this._ParaStanowisk.Stanowisko2.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko2.Pracownik + "") + ")";
+                    if (!(Ustawienia.Handler.ParametryOgolne.Zmianowki)) return "(para - " + (this._ParaStanowisk.Stanowisko1.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko1.Pracownik + "") + " + " + (this._ParaStanowisk.Stanowisko2.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko2.Pracownik + "") + ")";
                     else return "(para - " + string.Join(" >> ", this._ParaStanowisk.Stanowisko1.PracownicyZmian().Select(p => p + "")) + " + " + string.Join(" >> ", this._ParaStanowisk.Stanowisko2.PracownicyZmian().Select(p => p + "")) + ")";
                 }
             }
@@ -93,7 +92,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 {
                     if (this._Stanowisko.Rola == Rola.Wykonawstwo)
                     {
-                        if (!(Handler.ParametryOgolne.Zmianowki)) return this._Stanowisko.Nazwa + " - " + (this._Stanowisko.Pracownik == null ? "" : this._Stanowisko.Pracownik + "");
+                        if (!(Ustawienia.Handler.ParametryOgolne.Zmianowki)) return this._Stanowisko.Nazwa + " - " + (this._Stanowisko.Pracownik == null ? "" : this._Stanowisko.Pracownik + "");
                         else return this._Stanowisko.Nazwa + " - " + string.Join(" >> ", _Stanowisko.PracownicyZmian().Select(p => p + ""));
                     }
                     else
@@ -103,7 +102,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 }
                 else
                 {
-                    if (!(Handler.ParametryOgolne.Zmianowki)) return "(para - " + (this._ParaStanowisk.Stanowisko1.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko1.Pracownik + "") + " + " + (this._ParaStanowisk.Stanowisko2.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko2.Pracownik + "") + ")";
+                    if (!(Ustawienia.Handler.ParametryOgolne.Zmianowki)) return "(para - " + (this._ParaStanowisk.Stanowisko1.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko1.Pracownik + "") + " + " + (this._ParaStanowisk.Stanowisko2.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko2.Pracownik + "") + ")";
                     else return "(para - " + string.Join(" >> ", this._ParaStanowisk.Stanowisko1.PracownicyZmian().Select(p => p + "")) + " + " + string.Join(" >> ", this._ParaStanowisk.Stanowisko2.PracownicyZmian().Select(p => p + "")) + ")";
                 }
             }
@@ -115,7 +114,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         {
             get
             {                
-                if (!(Handler.ParametryOgolne.Zmianowki)) return "(para " + this._ParaStanowisk.Nazwa + " - " + (this._ParaStanowisk.Stanowisko1.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko1.Pracownik + "") + " + " + (this._ParaStanowisk.Stanowisko2.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko2.Pracownik + "") + ")";
+                if (!(Ustawienia.Handler.ParametryOgolne.Zmianowki)) return "(para " + this._ParaStanowisk.Nazwa + " - " + (this._ParaStanowisk.Stanowisko1.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko1.Pracownik + "") + " + " + (this._ParaStanowisk.Stanowisko2.Pracownik == null ? "" : this._ParaStanowisk.Stanowisko2.Pracownik + "") + ")";
                 else return "(para " + this._ParaStanowisk.Nazwa + " - " + string.Join(" >> ", this._ParaStanowisk.Stanowisko1.PracownicyZmian().Select(p => p + "")) + " + " + string.Join(" >> ", this._ParaStanowisk.Stanowisko2.PracownicyZmian().Select(p => p + "")) + ")";
             }
         }

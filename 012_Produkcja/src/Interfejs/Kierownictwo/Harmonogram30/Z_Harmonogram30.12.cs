@@ -1,7 +1,5 @@
 using soldeRio;
 using adBazaProdukcja.Encje;
-using Montazysta.Moduly.Kalendarz;
-using Montazysta.Moduly.Magazyn;
 using System;
 using System.Data;
 using System.Linq;
@@ -146,8 +144,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // Stations and brigades are read from different buffers, and only the
                         // station call gets the form. Other roles never reach this point because
                         // of the role check above.
-                        Przydział[] wszystkiePrzydziały = p.StanowiskoPracownika.Rola == Rola.Stanowisko ? generatorBloczkow.Buffor_przydzialyStanowisk(out Zsynchronizowany, p.StanowiskoPracownika.Id, pozostaw: true, NumerPrzesunieciaMiesiac: null, numerStrony: null, form: this.FindForm())
-                            : generatorBloczkow.Buffor_przydzialyBrygad(out Zsynchronizowany, p.StanowiskoPracownika.Id, pozostaw: true, NumerPrzesunieciaMiesiac: null, numerStrony: null);
+                        Przydział[] wszystkiePrzydziały = p.StanowiskoPracownika.Rola == Rola.Stanowisko ? generatorBloczkow.Buffor_przydzialyStanowisk(out Zsynchronizowany, p.StanowiskoPracownika.Id, odNowa: true, p1: null, p2: null, okno: this.FindForm())
+                            : generatorBloczkow.Buffor_przydzialyBrygad(out Zsynchronizowany, p.StanowiskoPracownika.Id, odNowa: true, p1: null, p2: null);
                         foreach (var pz in wszystkiePrzydziały)
                         {
                             // Candidates are other assignments of the same order on the same

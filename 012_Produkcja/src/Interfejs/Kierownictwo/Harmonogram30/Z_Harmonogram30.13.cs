@@ -21,34 +21,14 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Produkcja;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Interfejs.Magazynier;
-using Produkcja.Interfejs.Widok;
-using Produkcja.Interfejs.Widok.Pracownik;
-using Produkcja.Interfejs.Widok.Wspólne;
-using Produkcja.Raporty;
 using Produkcja.UstawieniaProdukcja;
 using Control = System.Windows.Forms.Control;
-using Messagebox = Kontrolki.Messagebox;
 using static adBazaProdukcja.Encje.StatusPrzydzialu;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
     public partial class Z_Harmonogram30 : UserControl, IZakladkaNV
     {
-        /// <summary>
-        /// Each move updates this generator's buffer for the worker's station before that worker's
-        /// branch is redrawn.
-        /// </summary>
-        public GeneratorBloczkow generatorBloczkow;
-        private int czas_do_odswiezenia = 0;
-
-        private PrzydzialyTreeList f_przydzialy;
-
-
-        /// <summary>
-        /// Copied into czas_do_odswiezenia at the start of every move click.
-        /// </summary>
-        private int czas_do_odswiezenia_max = 0;
         /// <summary>
         /// Moves the selected assignment to the end of its worker's queue. Only the first selected
         /// node is used, and only when its Tag is a Przydział. Any other node is ignored.

@@ -1,30 +1,16 @@
 using soldeRio;
-using soldeRio.OpisbazyDanych;
 using adBazaProdukcja.Encje;
-using adDataBaza;
 using adWspolne;
-using adWspolne.Narzedzia;
 using DevExpress.XtraTreeList.Nodes;
-using Produkcja.Bufory;
-using Produkcja.Interfejs.HarmonogramGrupowego;
 using Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Interfejs.Magazyn;
-using Produkcja.Interfejs.UchwytyProdukcja;
-using Produkcja.Interfejs.Wykonania;
 using Produkcja.Properties;
-using Produkcja.Raporty;
-using Produkcja.Raporty.Pulpit;
 using Produkcja.UstawieniaProdukcja;
 using ProdukcjaNX;
-using ProdukcjaNX.RFID.Szablony;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Nexo;
-using static Produkcja.Interfejs.PlanGrupowany.Firma30.Z_PlanGrupowanyFirma_30;
 using adBazaProdukcja;
-using static WersjeProdukcja.Naglowki;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
@@ -62,9 +48,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                         bool no_x;
                         if (pp.StanowiskoPracownika.Rola == Rola.Blachownia)
-                            Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                            this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else
-                            Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, pp.StanowiskoPracownika_Id, true, null, null);
+                            this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, pp.StanowiskoPracownika_Id, true, null, null);
 
                         var brygada3 = f_przydzialy.FocusedNode.ParentNode;
                         // The scroll position is saved before the branch is rebuilt and restored
@@ -102,9 +88,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             {
                                 bool no_x;
                                 if (pp.StanowiskoPracownika.Rola == Rola.Blachownia)
-                                    Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                 else
-                                    Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, pp.StanowiskoPracownika_Id, true, null, null);
+                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, pp.StanowiskoPracownika_Id, true, null, null);
 
                                 var brygada2 = f_przydzialy.FocusedNode.ParentNode;
                                 int topvisible2 = f_przydzialy.TopVisibleNodeIndex;
@@ -175,9 +161,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // current state.
                                 bool no_x;
                                 if (((Przydział)o.Tag).StanowiskoPracownika.Rola == Rola.Blachownia)
-                                    Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                 else
-                                    Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
+                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
 
                                 var brygada = o.ParentNode;
                                 int topvisible = f_przydzialy.TopVisibleNodeIndex;
@@ -201,9 +187,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             {
                                 bool no_x;
                                 if (((Przydział)o.Tag).StanowiskoPracownika.Rola == Rola.Blachownia)
-                                    Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                 else
-                                    Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
+                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
 
                                 var brygada = o.ParentNode;
                                 int topvisible = f_przydzialy.TopVisibleNodeIndex;
@@ -247,9 +233,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     {
                                         bool no_x;
                                         if (stano.Rola == Rola.Blachownia)
-                                            Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm());
+                                            this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm());
                                         else
-                                            Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
+                                            this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
 
                                         var brygada = o.ParentNode;
                                         int topvisible = f_przydzialy.TopVisibleNodeIndex;
@@ -276,8 +262,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                     // assignments are scanned for linked kits.
                                                     Przydział[] buff =
                                                     stano.Rola == Rola.Blachownia ? 
-                                                    Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm()) :
-                                                    Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
+                                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm()) :
+                                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
 
                                                     foreach (var pz in buff)
                                                     {
@@ -383,9 +369,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                             // and the branch that held the edited row.
                                             bool no_x;
                                             if (stano.Rola == Rola.Blachownia)
-                                                Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm());
+                                                this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm());
                                             else
-                                                Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
+                                                this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
 
                                             var brygada = o.ParentNode;
                                             int topvisible = f_przydzialy.TopVisibleNodeIndex;
@@ -403,9 +389,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         // below.
                                         bool no_x2;
                                         if (fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Blachownia)
-                                            Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x2, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                            this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x2, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                         else
-                                            Z_Harmonogram30.generatorBloczkow.Buffor_przydzialyBrygad(out no_x2, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null);
+                                            this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x2, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null);
 
                                         if (stano.Rola == Rola.Blachownia || fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Blachownia)
                                         {
@@ -445,17 +431,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                     // it, e.g. 450 with a resolution of 100 gives 270.
                                                     if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe
                                                         || ((Stanowisko)item.Tag).TrybZadan == TrybZadan.ZtablicyWyklejanejAnkiet)
-                                                         && Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasy.Any(p => p.Item1 == ((Stanowisko)item.Tag).Id)
+                                                         && this.generatorBloczkow.PrzyblizoneCzasy.Any(p => p.Item1 == ((Stanowisko)item.Tag).Id)
                                                          )
                                                         item.SetValue(this.treeListColumn9.AbsoluteIndex, 
-                                                            "(" + Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item2 + 
-                                                            ") Czas około: " + (Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
+                                                            "(" + this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item2 + 
+                                                            ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                     if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe
                                                         && ((Stanowisko)item.Tag).TrybZadan != TrybZadan.ZtablicyWyklejanejAnkiet &&
-                                                        Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(p => p.Item1 == ((Stanowisko)item.Tag).Id))
+                                                        this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(p => p.Item1 == ((Stanowisko)item.Tag).Id))
                                                         item.SetValue(this.treeListColumn9.AbsoluteIndex,
-                                                            "(" + Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item2 +
-                                                            ") Czas około: " + (Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
+                                                            "(" + this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item2 +
+                                                            ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                 }
                                                 // Children are searched only under foreman and
                                                 // operator stations.
@@ -479,17 +465,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                     {
                                                         if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe
                                                             || ((Stanowisko)sub.Tag).TrybZadan == TrybZadan.ZtablicyWyklejanejAnkiet)
-                                                            && Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasy.Any(p => p.Item1 == ((Stanowisko)sub.Tag).Id)
+                                                            && this.generatorBloczkow.PrzyblizoneCzasy.Any(p => p.Item1 == ((Stanowisko)sub.Tag).Id)
                                                             )
                                                             sub.SetValue(this.treeListColumn9.AbsoluteIndex,
-                                                                "(" + Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item2 +
-                                                                ") Czas około: " + (Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
+                                                                "(" + this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item2 +
+                                                                ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                         if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe
                                                             && ((Stanowisko)sub.Tag).TrybZadan != TrybZadan.ZtablicyWyklejanejAnkiet &&
-                                                            Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(p => p.Item1 == ((Stanowisko)sub.Tag).Id))
+                                                            this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(p => p.Item1 == ((Stanowisko)sub.Tag).Id))
                                                             sub.SetValue(this.treeListColumn9.AbsoluteIndex,
-                                                                "(" + Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item2 +
-                                                                ") Czas około: " + (Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
+                                                                "(" + this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item2 +
+                                                                ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                     }
                                                     if (sub.Tag is Stanowisko && (((Stanowisko)sub.Tag).Rola == Rola.Brygadzista || ((Stanowisko)sub.Tag).Rola == Rola.Operator))
                                                     foreach (TreeListNode sub2 in sub.Nodes)//pracownik
@@ -511,17 +497,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                         {
                                                             if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe 
                                                                 || ((Stanowisko)sub2.Tag).TrybZadan == TrybZadan.ZtablicyWyklejanejAnkiet) 
-                                                                && Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasy.Any(p => p.Item1 == ((Stanowisko)sub2.Tag).Id)
+                                                                && this.generatorBloczkow.PrzyblizoneCzasy.Any(p => p.Item1 == ((Stanowisko)sub2.Tag).Id)
                                                                 )
                                                                 sub2.SetValue(this.treeListColumn9.AbsoluteIndex, 
-                                                                "(" + Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item2 + 
-                                                                ") Czas około: " + (Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
+                                                                "(" + this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item2 + 
+                                                                ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                             if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe
                                                                 && ((Stanowisko)sub2.Tag).TrybZadan != TrybZadan.ZtablicyWyklejanejAnkiet &&
-                                                                Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(p => p.Item1 == ((Stanowisko)sub2.Tag).Id))
+                                                                this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(p => p.Item1 == ((Stanowisko)sub2.Tag).Id))
                                                                 sub2.SetValue(this.treeListColumn9.AbsoluteIndex,
-                                                                "(" + Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item2 +
-                                                                ") Czas około: " + (Z_Harmonogram30.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
+                                                                "(" + this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item2 +
+                                                                ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                         }
                                                     }
                                                 }

@@ -9,8 +9,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using Produkcja.Interfejs.Kontrolki;
-using ProdukcjaNX.Interfejs.Zakladki;
-using ProdukcjaNX.Narzedzia;
 using Produkcja.UstawieniaProdukcja;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30

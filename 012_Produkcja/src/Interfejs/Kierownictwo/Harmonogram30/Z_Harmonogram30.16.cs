@@ -2,7 +2,6 @@ using ProdukcjaNX;
 using System;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using Produkcja.Duble;
 using NexoSfera;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -11,26 +10,12 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using adKontrolki;
 using DevExpress.XtraScheduler;
-using Produkcja.Bazy.ERP;
-using Produkcja.Bazy.Produkcja;
-using Produkcja.Duble.Harmonogram;
-using Produkcja.Drzewo;
-using Produkcja.Duble.Przeladunek;
-using Produkcja.Duble.ZlecenieBloczka;
 using Produkcja.Interfejs;
-using Produkcja.Interfejs.Kierownictwo.HarmonogramSterowania;
 using Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Interfejs.Narzedzia.DostepneMaszyny;
-using Produkcja.Interfejs.Narzedzia.DostepneMaszyny.Tryb8;
-using Produkcja.Interfejs.Narzedzia.Magazyn.MagazynNowy;
-using Produkcja.Interfejs.Narzedzia.ZestawieniaLBZGP;
-using Produkcja.Rozliczenia;
-using Produkcja.Nieobecnosci;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Produkcja.Interfejs.Narzedzia.MenadzerRFID;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {

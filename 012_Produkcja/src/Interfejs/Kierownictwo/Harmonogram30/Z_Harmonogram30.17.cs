@@ -6,14 +6,8 @@ using System.Windows.Forms;
 
 using Produkcja.Interfejs.Kierownictwo.Harmonogram30;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Interfejs.Okna;
 using Produkcja.SferaSubiekt;
-using Produkcja.Kalendarz;
-using Produkcja.Maszyny;
-using Produkcja.SkanowanieRFID;
 using Produkcja.UstawieniaProdukcja;
-using Produkcja.MagazynProdukcji;
-using Produkcja.PowiadamianiaWew;
 
 using System.Linq;
 
@@ -27,7 +21,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
 
-using adKontrolki.Drukowanie;
 using adKontrolki;
 
 using adBazaProdukcja.Encje;

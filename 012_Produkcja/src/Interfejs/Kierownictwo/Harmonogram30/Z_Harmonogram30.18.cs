@@ -2,7 +2,6 @@ using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using adKontrolki;
 using DevExpress.XtraTreeList.Nodes;
-using Produkcja.Ustawienia;
 using System;
 using System.Collections.Generic;
 using System.Linq;

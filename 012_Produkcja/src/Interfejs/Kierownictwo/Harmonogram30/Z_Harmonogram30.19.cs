@@ -20,9 +20,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using adDataBaza;
 using Microsoft.Web.WebView2.Core;
-using MontazystaZalneTec.Interfejs.Towary;
 
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
@@ -160,7 +158,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 // DEVELOPMENT_Pelna license. Under that license only prod[0] reaches the dialog.
                 // Because siblings are added first, selecting one item can still open the multi
                 // dialog.
-                if (prod.Count() == 1 || ((Licencja)Ustawienia.Handler.LicencjaProgramu).Rodzaj == RodzajPosiadanejLicencji.DEVELOPMENT_Pelna)
+                if (prod.Count() == 1 || ((adLicencja.Licencja)Ustawienia.Handler.LicencjaProgramu).Rodzaj == RodzajPosiadanejLicencji.DEVELOPMENT_Pelna)
                 {
                     // The dependency check applies only to orders in REALIZACJA mode whose first
                     // item has AnulujP or AnulujOP status.

@@ -1,13 +1,10 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using System.Data;
-using adExceptions;
 using adKontrolki;
 using adKontrolki.GridScheme;
 using adLicencja;
 using adWspolne;
-using adWspolne.Encje;
-using DYMO.Label.Framework;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using System;
@@ -16,20 +13,10 @@ using System.Linq;
 using System.Windows.Forms;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Interfejs.Kontrolki.Excelsior;
-using Produkcja.Interfejs.Kontrolki.Excelsior.Dialogi;
-using Produkcja.Interfejs.Kontrolki.GridScheme;
 using Produkcja.IndywidualneRozwiazania;
-using Produkcja.IntegracjaBiznes;
-using Produkcja.Interfejs.Kontrolki.Naglowek;
-using Produkcja.Raporty;
-using Produkcja.Interfejs.Raporty;
 using Produkcja.UstawieniaProdukcja;
-using adKonfiguracja;
 using adBazaProdukcja.Encje;
-using Produkcja.Interfejs.Operator.frt;
 using soldeRio.Encje;
-using Functions;
 
 
 

@@ -14,24 +14,13 @@ using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Produkcja.Dane.Generator;
-using Produkcja.Dane.Stale;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.NX.RealTime.SignalR.Client;
-using Produkcja.NX.Serwis.DostepProdukcyjny;
-using Produkcja.NX.Serwis.DostepProdukcyjny.DTO;
-using Produkcja.NX.Serwis.DostepProdukcyjny.DTO.Enums;
-using Produkcja.NX.Serwis.DostepProdukcyjny.Models;
-using Produkcja.NX.Serwis.DostepProdukcyjny.Request;
-using Produkcja.NX.Service.KanbanAPI;
 using Produkcja.UstawieniaProdukcja;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DataRow = System.Data.DataRow;
-using Message = tordeTo.Encje._Message;
-using Strings = Produkcja.Parametry.Strings;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {

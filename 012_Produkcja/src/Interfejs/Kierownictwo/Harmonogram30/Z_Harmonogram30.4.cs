@@ -1,45 +1,21 @@
-using soldeRio.Logika;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Interfejs.Okna;
 using adKontrolki;
-using adKontrolki.Desenniki;
 using adKontrolki.GridScheme;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
-using MontazystaZalneTec.Logika;
-using Produkcja.Interfejs.Oferty.Okna;
-using Produkcja.Interfejs.Planowanie.Okna;
-using Produkcja.Interfejs.Robocze.Okna;
-using Produkcja.Raporty.Formatki;
-using Produkcja.Raporty.RaportyZestawien;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using tordeTo.Encje;
-using dordaVio.Logika;
-using dordaVio.Okna;
-using adBazaProdukcja.Interfejs.Okna.Predefiniowane;
-using zenmeLor.Interfejs.Okna;
 using DevExpress.XtraEditors.Repository;
-using NexoSfera.Komunikacja.WinFormSerwer;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Interfejs.Magazyny.Okna;
-using Produkcja.Interfejs.Magazyny.Okna.StanDok;
-using Produkcja.Interfejs.Narzedzia.Okna;
-using Produkcja.Interfejs.RFID.Okna;
-using Produkcja.Interfejs.RFID.Okna.Narzedzia;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
     public partial class Z_Harmonogram30 : UserControl, IZakladkaNV
     {
-        private adKontrolki.GridScheme.adFiltr f_filtrStatus;
-        private adKontrolki.GridScheme.adFiltr f_filtrGrupa;
-        private Kierownictwo.Harmonogram30.ZleceniaTreeList f_zlecenia;
-        private adKontrolki.adCheckEdit f_filtrUkryj;
-
         /// <summary>
         /// Adds one top node per product in pp that passes the filters to tg, then restores the
         /// previous selection and scroll position. The selection is matched by Id, not by

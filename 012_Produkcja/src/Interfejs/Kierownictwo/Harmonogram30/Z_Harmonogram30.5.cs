@@ -20,7 +20,6 @@ using tordeTo.Encje;
 using soldeRio;
 using DevExpress.XtraBars;
 using DevExpress.Utils.Menu;
-using Produkcja.Interfejs.Dialogi;
 using zenmeLor;
 using Produkcja.Interfejs.Kontrolki;
 

@@ -17,19 +17,12 @@ using System.Drawing.Drawing2D;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraBars;
 using bravaFen;
-using Produkcja.ModulyHandlowe;
 using DevExpress.XtraScheduler.Commands;
-using Produkcja.ModulyHandlowe.Client_Manager;
 using System.IO.Ports;
-using Produkcja.BazaProdukcja.Encje;
-using Produkcja.ModulyHandlowe.Client_Manager.Moduly;
-using Produkcja.Ustawienia;
-using Produkcja.Algorytmy;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using soldeRio.Encje;
 using Microsoft.Web.WebView2.Core;
-using Produkcja.BazaMaszyny;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {

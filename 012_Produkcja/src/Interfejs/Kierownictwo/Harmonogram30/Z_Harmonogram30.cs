@@ -19,7 +19,6 @@ using adKontrolki.GridScheme;
 using adBazaProdukcja;
 using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraTreeList.Events;
-using Produkcja.Interfejs.Kierownictwo.Harmonogram30.Okna;
 using DevExpress.XtraTreeList.Columns;
 using Produkcja.UstawieniaProdukcja;
 using Microsoft.Web.WebView2.WinForms;

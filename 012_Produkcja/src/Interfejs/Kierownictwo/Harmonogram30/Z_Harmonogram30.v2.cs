@@ -1,15 +1,10 @@
 using DevExpress.XtraTreeList.Nodes;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Interfejs.Kontrolki.FormularzPojedynczySkładnik;
 using Produkcja.UstawieniaProdukcja;
 using System;
 using System.Windows.Forms;
 using adBazaProdukcja.Encje;
-using adBazaMagazyn.Encje;
 using adWspolne;
-using adBazaNX.Encje;
-using Produkcja.Interfejs.Wydruki.Parametry;
-using Produkcja.Interfejs.Kierownictwo.Harmonogram20;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {

@@ -148,7 +148,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
 
                     // Exception buttons are enabled for every licence except KsięgowaAdERP. Import
                     // also requires the ERPPlus licence.
-                    if (((Licencja)Ustawienia.Handler.LicencjaProgramu).Rodzaj != RodzajPosiadanejLicencji.KsięgowaAdERP)
+                    if (((adLicencja.Licencja)Ustawienia.Handler.LicencjaProgramu).Rodzaj != RodzajPosiadanejLicencji.KsięgowaAdERP)
                     {
                         f.f_dodajWyjatek.Enabled = true;
                         f.f_usun.Enabled = true;

@@ -283,7 +283,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
             this.adGridScheme1.FiltrDaty1.Visible = false;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolnie;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -302,7 +302,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolnie;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -321,7 +321,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolnie;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -337,7 +337,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             this.adGridScheme1.FiltrDaty4.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolnie;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -353,7 +353,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             this.adGridScheme1.FiltrDaty5.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolnie;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             // 
             // 

@@ -55,7 +55,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 Microsoft.Office.Interop.Excel.Worksheet pps = null;
                 Microsoft.Office.Interop.Excel.Worksheet kks = null;
                 f_bledy.Items.Clear();
-                adGrupa2.CaptionKolor = ZestawKolorow.brak;
+                adGrupa2.CaptionKolor = ZestawKolorow.Niebieski;
                 Application.DoEvents();
 
                 // wczytuj
@@ -77,7 +77,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     string[] bledy;
                     if (!NowyPolprodukt.Wczytaj(out bledy, out pp, pps))
                     {
-                        adGrupa2.CaptionKolor = ZestawKolorow.danger;
+                        adGrupa2.CaptionKolor = ZestawKolorow.Czerwony_Kierownik;
                         f_bledy.Items.AddRange(bledy);
                         f_dalej.Enabled = false;
                     }
@@ -93,7 +93,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             {
                                 testpoprawnoscipp = false;
                                 f_bledy.Items.Add("Nowe półprodukty - Błąd symbol: " + pol.Symbol.Trim().ToUpper() + " powtarza się na arkuszu");
-                                adGrupa2.CaptionKolor = ZestawKolorow.danger;
+                                adGrupa2.CaptionKolor = ZestawKolorow.Czerwony_Kierownik;
                                 f_dalej.Enabled = false;
                             }
                         }
@@ -105,7 +105,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     f_bledy.Items.Add("==========================================================");
                     if (!NowyKosz.Wczytaj(out bledy, out kk, kks))
                     {
-                        adGrupa2.CaptionKolor = ZestawKolorow.danger;
+                        adGrupa2.CaptionKolor = ZestawKolorow.Czerwony_Kierownik;
                         f_bledy.Items.AddRange(bledy);
                         f_dalej.Enabled = false;
                     }
@@ -118,7 +118,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             {
                                 testpoprawnosciwg = false;
                                 f_bledy.Items.Add("Nowe wyroby gotowe - Błąd symbol: " + kosz.Symbol.Trim().ToUpper() + " powtarza się na arkuszu");
-                                adGrupa2.CaptionKolor = ZestawKolorow.danger;
+                                adGrupa2.CaptionKolor = ZestawKolorow.Czerwony_Kierownik;
                                 f_dalej.Enabled = false;
                             }
                         }
@@ -135,7 +135,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                         if (kk.Count(k => k.Symbol.Trim().ToUpper() == pol.Symbol.Trim().ToUpper()) > 0)
                         {
                             f_bledy.Items.Add("Nowe półprodukty - Błąd symbol: " + pol.Symbol.Trim().ToUpper() + " powtarza się na arkuszu nowych wyrobów gotowych");
-                            adGrupa2.CaptionKolor = ZestawKolorow.danger;
+                            adGrupa2.CaptionKolor = ZestawKolorow.Czerwony_Kierownik;
                             f_dalej.Enabled = false;
                         }
                     }
@@ -146,7 +146,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                         if (pp.Count(p => p.Symbol.Trim().ToUpper() == kosz.Symbol.Trim().ToUpper()) > 0)
                         {
                             f_bledy.Items.Add("Nowe wyroby gotowe - Błąd symbol: " + kosz.Symbol.Trim().ToUpper() + " powtarza się na arkuszu nowych półproduktów");
-                            adGrupa2.CaptionKolor = ZestawKolorow.danger;
+                            adGrupa2.CaptionKolor = ZestawKolorow.Czerwony_Kierownik;
                             f_dalej.Enabled = false;
                         }
                     }
@@ -207,8 +207,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             Baza.SlownikiWlasne.PobierzSlownikiWlasne(out sw, out blad);
             Baza.CechyTowaru.PobierzCechyTowarow(out ct, out blad);
             Baza.Towary.PobierzTowary(out s,out blad, RodzajTowaruERP.Surowiec, 3);
-            Baza.Towary.PobierzTowary(out kkPP, out blad, RodzajTowaruERP.WyrobGotowy, 15);
-            Baza.Towary.PobierzTowary(out kkWG, out blad, RodzajTowaruERP.WyrobGotowy, 6);
+            Baza.Towary.PobierzTowary(out kkPP, out blad, RodzajTowaruERP.KompletNajwyzszegoPoziomu, 15);
+            Baza.Towary.PobierzTowary(out kkWG, out blad, RodzajTowaruERP.KompletNajwyzszegoPoziomu, 6);
 
             // komponenty
             List<ITowarERP> listaKomponenty = new List<ITowarERP>();

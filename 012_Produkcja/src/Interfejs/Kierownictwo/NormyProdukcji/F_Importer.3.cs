@@ -1,8 +1,6 @@
 using tordeTo.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adKontrolki.Wybor;
-using adWspolne.Tuple;
 using DevExpress.XtraScheduler.Exchange;
 using InsERT;
 using NexoSfera;

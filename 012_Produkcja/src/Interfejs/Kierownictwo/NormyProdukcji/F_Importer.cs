@@ -137,18 +137,18 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 System.IO.File.WriteAllBytes(saveFileDialog.FileName, Resources.Szablon);
 
                 var buf = new adBazaProdukcja.Encje._Buffor(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
-                Program.BazaMagazyn.Towary.PobierzTowary(out ITowarERP[] pp, out string opis, RodzajTowaruERP.Polprodukt, RI_ZP.Cyvavo_GrupaPolprodukty);
-                Program.BazaMagazyn.Towary.PobierzTowary(out ITowarERP[] ww, out opis, RodzajTowaruERP.Polprodukt, RI_ZP.Cyvavo_GrupaKosze);
+                Program.BazaMagazyn.Towary.PobierzTowary(out ITowarERP[] pp, out string opis, RodzajTowaruERP.KompletNajnizszegoPoziomu, RI_ZP.Cyvavo_GrupaPolprodukty);
+                Program.BazaMagazyn.Towary.PobierzTowary(out ITowarERP[] ww, out opis, RodzajTowaruERP.KompletNajnizszegoPoziomu, RI_ZP.Cyvavo_GrupaKosze);
                 // The second basket group is queried only when it differs from the first, and its
                 // results are merged into the basket list.
                 if (RI_ZP.Cyvavo_GrupaKosze2 != RI_ZP.Cyvavo_GrupaKosze)
                 {
-                    Program.BazaMagazyn.Towary.PobierzTowary(out ITowarERP[] ww2, out opis, RodzajTowaruERP.Polprodukt, RI_ZP.Cyvavo_GrupaKosze2);
+                    Program.BazaMagazyn.Towary.PobierzTowary(out ITowarERP[] ww2, out opis, RodzajTowaruERP.KompletNajnizszegoPoziomu, RI_ZP.Cyvavo_GrupaKosze2);
                     ww = ww.Union(ww2).ToArray();
                 }
 
                 adBazaProdukcja.Encje.NormaProdukcji[] g = null;
-                adBazaProdukcja.Encje.NormaProdukcji.Wczytaj_WgAktualna(ref g, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, true, buf);
+                adBazaProdukcja.Encje.NormaProdukcji.Wczytaj_WgAktualna(out g, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, true, buf);
 
                 Program.BazaMagazyn.CechyKontrahenta.PobierzCechyKontrahentow(out ICechaKontrahentaERP[] ck, out opis);
                 Program.BazaMagazyn.SlownikiWlasne.PobierzSlownikiWlasne(out ISlownikWlasnyERP[] sw, out opis);

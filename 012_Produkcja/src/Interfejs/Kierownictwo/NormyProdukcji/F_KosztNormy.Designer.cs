@@ -52,7 +52,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.SzaryZoltyZaznaczonyPomaranczowyMagazyn;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Pomaranczowy;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel1);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -137,7 +137,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             using (adKontrolkiADVv2.adWybierzTowar form = new adKontrolkiADVv2.adWybierzTowar())
             {
                 // Only services can be chosen.
-                if (form.PopUp(tordeTo.Encje.RodzajTowaruERP.Usługa, 0, false, 0, true, false, true) == DialogResult.OK)
+                if (form.PopUp(tordeTo.Encje.RodzajTowaruERP.Usluga, 0, false, 0, true, false, true) == DialogResult.OK)
                 {
                     if (form.Value_Towar != null)
                     {

@@ -44,7 +44,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 // When loading fails, the grid keeps what it showed before, but the layout is
                 // still restored below.
                 if (NormaProdukcji.Wczytaj_WgAktualnaRodzina(out normy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, true,
-                    rodzina.Id, buffor))
+                    rodzina.Id))
                 {
                     DataTable dataTable = new DataTable();
                     dataTable.Columns.Add("Norma", typeof(NormaProdukcji));

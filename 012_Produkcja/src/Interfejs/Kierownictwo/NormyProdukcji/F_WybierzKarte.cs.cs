@@ -61,7 +61,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             adGridScheme1.ZalpamietajUklad();
 
             KartaPomiarowa[] kartySz = null;
-            if (KartaPomiarowa.Wczytaj_WgAktywne(ref kartySz, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, true))
+            if (KartaPomiarowa.Wczytaj_WgAktywne(out kartySz, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, true))
             {
                 DataTable tabela = new DataTable();
 

@@ -235,7 +235,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
             this.adGridScheme1.FiltrDaty1.Visible = false;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -250,7 +250,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -265,7 +265,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -277,7 +277,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty4.NapisWartości = "(dowolny)";
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -289,7 +289,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty5.NapisWartości = "(dowolny)";
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             // 
             // 
@@ -531,7 +531,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.groupControl3.AppearanceCaption.Options.UseBackColor = true;
             this.groupControl3.AppearanceCaption.Options.UseFont = true;
             this.groupControl3.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl3.CaptionKolor = adKontrolki.ZestawKolorow.Granatowy;
+            this.groupControl3.CaptionKolor = adKontrolki.ZestawKolorow.Granatowy_Technolodzy;
             this.groupControl3.Controls.Add(this.tableLayoutPanel1);
             this.groupControl3.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl3.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -92,17 +92,17 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
 
                 if (!tylko_komplety)
                 {
-                    adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.Nieokreślony;
-                    adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(RodzajTowaruERP.Komponent.ToString(), RodzajTowaruERP.Komponent), false, false);
-                    adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(RodzajTowaruERP.Produkt.ToString(), RodzajTowaruERP.Produkt), false, false);
+                    adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.Dowolny;
+                    adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(RodzajTowaruERP.KompletNajnizszegoPoziomu.ToString(), RodzajTowaruERP.KompletNajnizszegoPoziomu), false, false);
+                    adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(RodzajTowaruERP.KompletNajwyzszegoPoziomu.ToString(), RodzajTowaruERP.KompletNajwyzszegoPoziomu), false, false);
                 }
                 else
                 {
-                    adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.KompletTowarów;
+                    adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.Komplet;
                 }
 
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.KompletTowarów), RodzajTowaruERP.KompletTowarów), false, false);
-                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Wszystkie), RodzajTowaruERP.Wszystkie), false, false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Komplet), RodzajTowaruERP.Komplet), false, false);
+                adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Dowolny), RodzajTowaruERP.Dowolny), false, false);
 
                 // This must run after all Filtr1 options exist, so that the caller's kind can be
                 // matched and then stored as the default option.
@@ -136,7 +136,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
 
             // Both the goods and their current norms must load. A missing dictionary entry later
             // means the item has no norms.
-            if (Program.BazaMagazyn.Towary.PobierzTowary(out towary, out s, null, adGridScheme1.Filtr1.WybranaOpcja == null ? RodzajTowaruERP.Nieokreślony : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc,
+            if (Program.BazaMagazyn.Towary.PobierzTowary(out towary, out s, null, adGridScheme1.Filtr1.WybranaOpcja == null ? RodzajTowaruERP.Dowolny : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc,
                   adGridScheme1.Filtr2.WybranaOpcja == null ? null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc, null, null)
                 && towary != null
                 && NormaProdukcji.Wczytaj_WgIdsTwAktualnaPokubelkowane(ref normy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
@@ -169,7 +169,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
 
                     // Once "tak" or "nie" is chosen, every item that is not a KompletTowarów is
                     // dropped, whatever its norms.
-                    if ((adGridScheme1.Filtr4.WybranaOpcja != null && ((bool?)adGridScheme1.Filtr4.WybranaOpcja.Wartosc).HasValue) && towar.Rodzaj != RodzajTowaruERP.KompletTowarów)
+                    if ((adGridScheme1.Filtr4.WybranaOpcja != null && ((bool?)adGridScheme1.Filtr4.WybranaOpcja.Wartosc).HasValue) && towar.Rodzaj != RodzajTowaruERP.Komplet)
                     {
                         continue;
                     }

@@ -1,5 +1,4 @@
 using tordeTo.Encje;
-using soldeRio.Baza.Typowe;
 using soldeRio.Encje;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -1,4 +1,3 @@
-using adBazaProdukcja.Helpers;
 using DevExpress.XtraSplashScreen;
 using Microsoft.Office.Interop.Excel;
 using System;

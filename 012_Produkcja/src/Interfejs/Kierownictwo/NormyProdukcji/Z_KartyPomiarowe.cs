@@ -533,7 +533,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(82, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
             this.adGridScheme1.FiltrDaty1.Visible = false;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // adGridScheme1.FiltrDaty2
             // 
@@ -552,7 +552,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // adGridScheme1.FiltrDaty3
             // 
@@ -571,7 +571,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // adGridScheme1.FiltrDaty4
             // 
@@ -588,7 +588,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(78, 8);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
             this.adGridScheme1.FiltrDaty4.Visible = false;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // adGridScheme1.FiltrDaty5
             // 
@@ -605,7 +605,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
             this.adGridScheme1.FiltrDaty5.Visible = false;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -295,7 +295,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty1.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(134, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.WszystkieDaty;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -314,7 +314,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.WszystkieDaty;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -333,7 +333,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.WszystkieDaty;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -350,7 +350,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(78, 8);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
             this.adGridScheme1.FiltrDaty4.Visible = false;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.WszystkieDaty;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -367,7 +367,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
             this.adGridScheme1.FiltrDaty5.Visible = false;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.WszystkieDaty;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -362,8 +362,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
 
                 adGridScheme1.Filtr4.NapisDefault = "(dowolne)";
                 adGridScheme1.Filtr4.WartoscDefault = null;
-                adGridScheme1.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.TowarZlozony_KompletNieprodukowany), RodzajTowaruERP.TowarZlozony_KompletNieprodukowany));
-                adGridScheme1.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.TowarZlozony_WarstwaInstalacji), RodzajTowaruERP.TowarZlozony_WarstwaInstalacji));
+                adGridScheme1.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.Komplet), RodzajTowaruERP.Komplet));
+                adGridScheme1.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajTowaruERP.GetNapis(RodzajTowaruERP.KompletNajnizszegoPoziomu), RodzajTowaruERP.KompletNajnizszegoPoziomu));
                 adGridScheme1.Filtr4.OpcjaDomyslna = adGridScheme1.Filtr4.WybranaOpcja;
 
                 adGridScheme1.Filtr5.NapisDefault = "(dowolnie)";
@@ -545,7 +545,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                         }
                         else
                         {
-                            Tablica.Rows.Add(new object[] { np, np.Symbol, np.Nazwa, tow == null ? "" : string.Join("; ", buffor.PodajWszystkieKodyTowaru(tow)), tow == null ? "-" : tow.Opis, tow == null || tow.GrupaTowaru == null ? "-" : tow.GrupaTowaru.Nazwa, tow == null ? "" : string.Join("; ", tow.Cechy.OrderBy(c => c.CechaTowaru.Nazwa).Select(c => c.CechaTowaru.Nazwa)), ExRodzajPrzygotowania.GetNapis(np.RodzajPrzygotowania), np.DataUtworzenia, np.ToString(), Extensions.NaString(np.StanMaszyny), np.RodzinaWyrobu == null ? "(brak)" : np.RodzinaWyrobu.Nazwa, np.Aktywna, tow == null ? false : !tow.Zablokowany, kosztyWDanejNormie });
+                            Tablica.Rows.Add(new object[] { np, np.Symbol, np.Nazwa, tow == null ? "" : string.Join("; ", buffor.PodajWszystkieKodyTowaru(tow)), tow == null ? "-" : tow.Opis, tow == null || tow.GrupaTowaru == null ? "-" : tow.GrupaTowaru.Nazwa, tow == null ? "" : string.Join("; ", tow.Cechy.OrderBy(c => c.CechaTowaru.Nazwa).Select(c => c.CechaTowaru.Nazwa)), ExRodzajPrzygotowania.GetNapis(np.RodzajPrzygotowania), np.DataUtworzenia, np.ToString(), adWspolne.Extensions.NaString(np.StanMaszyny), np.RodzinaWyrobu == null ? "(brak)" : np.RodzinaWyrobu.Nazwa, np.Aktywna, tow == null ? false : !tow.Zablokowany, kosztyWDanejNormie });
                         }
                     }
                     adGridScheme1.Tabela = Tablica;

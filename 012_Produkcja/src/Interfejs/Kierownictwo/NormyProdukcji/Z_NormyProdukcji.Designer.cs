@@ -116,7 +116,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.groupControl10.AppearanceCaption.Options.UseFont = true;
             this.groupControl10.CaptionImage = global::Produkcja.Properties.Resources.M_NormyProdukcjiM;
             this.groupControl10.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl10.CaptionKolor = adKontrolki.ZestawKolorow.System;
+            this.groupControl10.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.groupControl10.Controls.Add(this.xtraTabControl2);
             this.groupControl10.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl10.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -394,7 +394,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty1.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty2.BezDowolna = false;
@@ -410,7 +410,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty3.BezDowolna = false;
@@ -426,7 +426,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty4.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty4.BezDowolna = false;
             this.adGridScheme1.FiltrDaty4.Location = new System.Drawing.Point(289, 3);
@@ -439,7 +439,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty4.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty5.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty5.BezDowolna = false;
             this.adGridScheme1.FiltrDaty5.Location = new System.Drawing.Point(367, 3);
@@ -452,7 +452,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty5.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolna;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -415,7 +415,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             // when loading fails. Otherwise the user's column setup would be lost on each reload.
             adGridScheme1.ZalpamietajUklad();
             // A null filter value means any request type or any manager.
-            if (Wspolne.ProsbaONorme.Wczytaj_WgRodzajKierownikData(ref prosbaONorme, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, (Wspolne.RodzajProsby?)adGridScheme1.Filtr2.WybranaOpcja.Wartosc, adGridScheme1.Filtr1.WybranaOpcja == null ? null : (Wspolne.Uzytkownik)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.FiltrDaty1, buffor))
+            if (Wspolne.ProsbaONorme.Wczytaj_WgRodzajKierownikData(out prosbaONorme, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, (Wspolne.RodzajProsby?)adGridScheme1.Filtr2.WybranaOpcja.Wartosc, adGridScheme1.Filtr1.WybranaOpcja == null ? null : (Wspolne.Uzytkownik)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.FiltrDaty1, buffor))
             {
                 DataTable dataTable = new DataTable();
                 // Column 0 carries the entity that the click handlers read through ItemArray[0].

@@ -254,7 +254,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(82, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
             this.adGridScheme1.FiltrDaty1.Visible = false;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Zawsze;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty2.BezDowolna = false;
@@ -270,7 +270,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Zawsze;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty3.BezDowolna = false;
@@ -286,7 +286,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Zawsze;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty4.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty4.BezDowolna = false;
             this.adGridScheme1.FiltrDaty4.Location = new System.Drawing.Point(241, 3);
@@ -300,7 +300,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(78, 8);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
             this.adGridScheme1.FiltrDaty4.Visible = false;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Zawsze;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty5.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty5.BezDowolna = false;
             this.adGridScheme1.FiltrDaty5.Location = new System.Drawing.Point(319, 3);
@@ -314,7 +314,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
             this.adGridScheme1.FiltrDaty5.Visible = false;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Zawsze;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -181,7 +181,7 @@ namespace Produkcja.Interfejs.Kierownictwo.OProgramie
         private void adLabel16_Click(object sender, EventArgs e)
         {
             // Only a user with the Serwis role can open the support partner editor.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Serwis)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Serwisant)
                 F_Opiekun.PopUp();
         }
 

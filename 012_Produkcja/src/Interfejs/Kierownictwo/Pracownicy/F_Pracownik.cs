@@ -45,7 +45,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 if (id == 0)
                     f.id_pr = 0;
                 else
-                    if (Pracownik.Wczytaj(ref p, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id, false))
+                    if (Pracownik.Wczytaj(out p, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id, false))
                     {
                         f.id_pr = id;
                         f.Text = "Pracownik - Edycja";
@@ -86,10 +86,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
 
                         // If the stored kind matches neither value, the list stays on the
                         // placeholder, and saving is refused until a kind is chosen.
-                        if (p.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.HarmonogramPracy)
+                        if (p.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Harmonogram)
                             f.f_rodzajEwidencji.SelectedIndex = 1;
 
-                        if (p.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.BazaKadr)
+                        if (p.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Kadry)
                             f.f_rodzajEwidencji.SelectedIndex = 2;
 
                         f.f_zapisz.Text = "Zapisz pracownika";
@@ -275,7 +275,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             if (!f_aktywny.Checked && id_pr != 0)
             {
                 Stanowisko [] stanowiska = new Stanowisko[0];
-                if (Stanowisko.Wczytaj_WgIdPracownika(ref stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_pr))
+                if (Stanowisko.Wczytaj_WgIdPracownika(out stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_pr))
                     if (stanowiska.Count() > 0)
                     {
                         MessageBox.Show("Nie można dezaktywować Pracownika, ponieważ aktualnie zajmuje on stanowisko: "+stanowiska[0].Nazwa+".", "Niepoprawne dane", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -285,7 +285,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     }
             }
 
-            if (f_rodzajEwidencji.SelectedIndex == 2) //RodzajEwidencjiCzasu.BazaKadr
+            if (f_rodzajEwidencji.SelectedIndex == 2) //RodzajEwidencjiCzasu.Kadry
             {
                 // Exactly one HR record must match the PESEL. No match, several matches or a
                 // failed lookup all lead to the "not found" prompt. Every check in this block only
@@ -348,9 +348,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     DomyslnaStacja = f_stacje.SelectedIndex == 0 ? null : ((StacjaRobocza)f_stacje.SelectedItem),
                     PESEL = f_pesel.Text,
                     HarmonogramPracy = f_rodzajEwidencji.SelectedIndex == 1 ? ((HarmonogramPracy)f_hamronogramy.SelectedItem) : null,
-                    RodzajEwidencjiCzasu = f_rodzajEwidencji.SelectedIndex == 1 ? RodzajEwidencjiCzasu.HarmonogramPracy: RodzajEwidencjiCzasu.BazaKadr,
+                    RodzajEwidencjiCzasu = f_rodzajEwidencji.SelectedIndex == 1 ? RodzajEwidencjiCzasu.Harmonogram: RodzajEwidencjiCzasu.Kadry,
                     RFID = "",
-                    Rodzaj = RodzajPracownika.Pracownik,
+                    Rodzaj = RodzajPracownika.Normalny,
                     Jezyk_Id = 0,
                     Archiwalny = false
                 }.Zapisz(Program.BazaProdukcji, true))
@@ -382,9 +382,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     DomyslnaStacja = f_stacje.SelectedIndex == 0 ? null : ((StacjaRobocza)f_stacje.SelectedItem),
                     PESEL = f_pesel.Text,
                     HarmonogramPracy = f_hamronogramy.SelectedItem as HarmonogramPracy,
-                    RodzajEwidencjiCzasu = f_rodzajEwidencji.SelectedIndex == 1 ? RodzajEwidencjiCzasu.HarmonogramPracy : RodzajEwidencjiCzasu.BazaKadr,
+                    RodzajEwidencjiCzasu = f_rodzajEwidencji.SelectedIndex == 1 ? RodzajEwidencjiCzasu.Harmonogram : RodzajEwidencjiCzasu.Kadry,
                     RFID = "",
-                    Rodzaj = RodzajPracownika.Pracownik,
+                    Rodzaj = RodzajPracownika.Normalny,
                     Jezyk_Id = 0,
                     Archiwalny = false
                 }.Zapisz(Program.BazaProdukcji, true))
@@ -571,7 +571,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
         {
             // The PESEL is checked only in HR database mode. In the other modes any earlier error
             // is cleared.
-            if (f_rodzajEwidencji.SelectedIndex == 2) //RodzajEwidencjiCzasu.BazaKadr
+            if (f_rodzajEwidencji.SelectedIndex == 2) //RodzajEwidencjiCzasu.Kadry
             {
                 if (!f_pesel.Text.IsValidPESEL())
                 {
@@ -596,7 +596,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     if (string.IsNullOrEmpty(f_imię.Text) && string.IsNullOrEmpty(f_nazwisko.Text) && XtraMessageBox.Show("Czy pobrać informację o pracowniku o numerze " + f_pesel.Text.Trim() + "?", Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         Pracownik p = null;
-                        if (Program.BazaProdukcji.DociagnijPracownik(skladnica_id.Value, ref p))
+                        if (Program.BazaProdukcji.DociagnijPracownik(skladnica_id.Value, out p))
                         {
                             f_imię.Text = p.Imie;
                             f_nazwisko.Text = p.Nazwisko;

@@ -83,7 +83,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 f_harmonogram.Error = false;
             // The PESEL checksum applies only to HR-tracked workers, and only when the HR settings
             // enable PESEL control.
-            if (pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.EwidencjaKadrowa && (Ustawienia.Handler.ParametryKadr.KontrolaPESEL && !pracownik.PESEL.IsValidPESEL()))
+            if (pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Kadry && (Ustawienia.Handler.ParametryKadr.KontrolaPESEL && !pracownik.PESEL.IsValidPESEL()))
             {
                 flag = false;
                 f_pesel.Error = true;
@@ -99,7 +99,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             }
             // HR cross-checks only warn. Each one lets the user continue with Yes, and a missing
             // contract or calendar never blocks saving on its own.
-            if (pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.EwidencjaKadrowa)
+            if (pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Kadry)
             {
                 string dane;
                 tordeTo.Encje.IPracownikERP[] pracownicyERP;
@@ -150,7 +150,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 // The loaded position is kept in stanowiska and reused below. Exactly one position
                 // counts as "currently occupied", and a record in that state cannot be
                 // deactivated.
-                if (!pracownik.Aktywny && adBazaProdukcja.Encje.Stanowisko.Wczytaj_WgIdPracownika(ref stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id) && stanowiska.Count() == 1)
+                if (!pracownik.Aktywny && adBazaProdukcja.Encje.Stanowisko.Wczytaj_WgIdPracownika(out stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id) && stanowiska.Count() == 1)
                 {
                     MessageBox.Show("Przed deaktywacją Pracownik musi zwolnić zajmowane przez niego obecnie Stanowisko.", "Błąd deaktywacji Pracownika", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     f_obecneStanowisko.Error = true;
@@ -158,7 +158,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 }
                 f_obecneStanowisko.Error = false;
                 adBazaProdukcja.Encje.Pracownik pprac = null;
-                if (adBazaProdukcja.Encje.Pracownik.Wczytaj(ref pprac, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id, false))
+                if (adBazaProdukcja.Encje.Pracownik.Wczytaj(out pprac, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id, false))
                 {
                     // Time-tracking settings count as changed only if the mode, the schedule or
                     // the PESEL differs from the stored copy. Other edits never reach the
@@ -169,7 +169,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                         {
                             adBazaProdukcja.Encje.Przydział[] przydziały = null;
                             adBazaProdukcja.Encje.Bloczek[] bloczki = null;
-                            if (adBazaProdukcja.Encje.Przydział.Wczytaj_WgStanowiskoPracownikaStatus(ref przydziały, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowiska[0].Id, adBazaProdukcja.Encje.StatusPrzydzialu.Realizacja) && adBazaProdukcja.Encje.Bloczek.Wczytaj_WgIdPracownikaStatusBloczka(ref bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id, adBazaProdukcja.Encje.StatusBloczka.Uruchomiony))
+                            if (adBazaProdukcja.Encje.Przydział.Wczytaj_WgStanowiskoPracownikaStatus(out przydziały, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowiska[0].Id, adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku) && adBazaProdukcja.Encje.Bloczek.Wczytaj_WgIdPracownikaStatusBloczka(ref bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id, adBazaProdukcja.Encje.StatusBloczka.Otwarty))
                             {
                                 // An assignment in Realizacja on the held position, or a block in
                                 // Uruchomiony for this worker, means production time is being
@@ -354,11 +354,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 f_niezalecane.Rows.Clear();
                 // Areas marked for deletion stay in Obszary until saving, so they are filtered out
                 // of the visible lists.
-                foreach (var obszar in pracownik.Obszary.Where(o => !o.DoUsuniecia && o.Rodzaj == adBazaProdukcja.Encje.RodzajObszaru.NiezalecanySkladnik).OrderBy(c => c.NazwaCechy))
+                foreach (var obszar in pracownik.Obszary.Where(o => !o.DoUsuniecia && o.Rodzaj == adBazaProdukcja.Encje.RodzajObszaru.Niezalecany).OrderBy(c => c.NazwaCechy))
                     f_niezalecane.Rows.Add(obszar, obszar.NazwaCechy, obszar.OdDaty);
 
                 f_zalecane.Rows.Clear();
-                foreach (var obszar in pracownik.Obszary.Where(o => !o.DoUsuniecia && o.Rodzaj == adBazaProdukcja.Encje.RodzajObszaru.ZalecanySkladnik).OrderBy(c => c.NazwaCechy))
+                foreach (var obszar in pracownik.Obszary.Where(o => !o.DoUsuniecia && o.Rodzaj == adBazaProdukcja.Encje.RodzajObszaru.Zalecany).OrderBy(c => c.NazwaCechy))
                     f_zalecane.Rows.Add(obszar, obszar.NazwaCechy, obszar.OdDaty);
             }
             if (xtraTabControl1.SelectedTabPage == xtraTabPage4)
@@ -369,7 +369,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 {
                     // Only active individual workers who are not yet members are offered. Teams
                     // and inactive workers can't be added as members.
-                    foreach (var pr in pracownicy.Where(x => x.Aktywny && x.Rodzaj == adBazaProdukcja.Encje.RodzajPracownika.Pracownik && !pracownik.Czlonkowie.Any(q => q.Pracownik_Id == x.Id)).OrderBy(x => x.ToString()))
+                    foreach (var pr in pracownicy.Where(x => x.Aktywny && x.Rodzaj == adBazaProdukcja.Encje.RodzajPracownika.Normalny && !pracownik.Czlonkowie.Any(q => q.Pracownik_Id == x.Id)).OrderBy(x => x.ToString()))
                         f_wolni.Rows.Add(pr, pr.ToString());
                 }
                 f_przypisani.Rows.Clear();
@@ -392,7 +392,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     NazwaCechy = cecha.Nazwa,
                     OdDaty = DateTime.Today,
                     Pracownik = pracownik,
-                    Rodzaj = adBazaProdukcja.Encje.RodzajObszaru.NiezalecanySkladnik
+                    Rodzaj = adBazaProdukcja.Encje.RodzajObszaru.Niezalecany
                 };
                 // A feature already present, for example one earlier marked DoUsuniecia, is reused
                 // and reset instead of added again. This keeps at most one area per feature and
@@ -407,7 +407,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     obszar.DoUsuniecia = false;
                     obszar.NazwaCechy = cecha.Nazwa;
                     obszar.OdDaty = DateTime.Today;
-                    obszar.Rodzaj = adBazaProdukcja.Encje.RodzajObszaru.NiezalecanySkladnik;
+                    obszar.Rodzaj = adBazaProdukcja.Encje.RodzajObszaru.Niezalecany;
                 }
                 // The row is moved between grids by hand rather than rebuilt, so both grids are
                 // re-sorted by name to match the tab's initial order.

@@ -11,11 +11,7 @@ using tordeTo.Encje;
 using adKontrolki.Layout;
 using adKontrolki.Okna;
 
-using Produkcja.Interfejs.Raporty;
-using Produkcja.Interfejs.Raporty.Etykiety;
 
-using bravaFen.RFIDmonitor;
-using Produkcja.Interfejs.Skanowanie;
 
 namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
 {
@@ -141,7 +137,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             // An empty string means no card has been read yet.
             for (int i = 0; i < 30; i++)
             {
-                numer = Handler.GetAPDU();
+                numer = bravaFen.RFIDmonitor.Handler.GetAPDU();
                 if (numer == "")
                     System.Threading.Thread.Sleep(100);
                 else
@@ -174,7 +170,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     Id = 0,
                     DoUsuniecia = false,
                     Pracownik = pra,
-                    Rodzaj = RodzajPrzynaleznosci.Przypisany,
+                    Rodzaj = RodzajPrzynaleznosci.Przynaleznosc,
                     Zespol = pracownik
                 };
 

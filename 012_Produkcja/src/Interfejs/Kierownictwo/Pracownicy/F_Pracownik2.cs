@@ -5,10 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using MontazystaGT.Zebra;
-using MontazystaGT.ObslugaPortow;
-using Produkcja.DowolnyProgram;
-using Produkcja.Interfejs.Produkt;
 
 using adKontrolki;
 using adKontrolki.Layout;
@@ -27,9 +23,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTab;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.API;
-using adMontazystaGT.Logi;
-using adMontazystaGT.Maszyna;
 
 namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
 {
@@ -145,7 +138,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                                   HarmonogramPracy = null,
                                   DomyslnaStacja = null,
                                   RFID = "",
-                                  Rodzaj = _zespol ? RodzajPracownika.Zespol : RodzajPracownika.Pracownik,
+                                  Rodzaj = _zespol ? RodzajPracownika.ZespolWspoldzielony : RodzajPracownika.Normalny,
                                   Jezyk_Id = 0,
                                   Archiwalny = false,
                               };
@@ -177,14 +170,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             {
                 // On a failed read the dialog is never shown and Abort is returned, so callers can
                 // tell a load error from a cancelled edit.
-                if (!Pracownik.Wczytaj(ref f.pracownik, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idPracownika, false))
+                if (!Pracownik.Wczytaj(out f.pracownik, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idPracownika, false))
                 {
                     MessageBox.Show("Błąd wczytywania danych o Pracowniku", "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return DialogResult.Abort;
                 }
                 // The team/worker mode comes from the stored record, so the same dialog edits
                 // either kind.
-                f.zespol = f.pracownik.Rodzaj == RodzajPracownika.Zespol;
+                f.zespol = f.pracownik.Rodzaj == RodzajPracownika.ZespolWspoldzielony;
                 f.UzupelnijPola();
 
                 if (Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Pracownik).Pola.Count(p => p.Aktywne) > 0)
@@ -277,7 +270,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
 
             // The current position is shown only when exactly one workstation is linked to this
             // worker; none, several or a read failure all show "(brak stanowiska)".
-            if (Stanowisko.Wczytaj_WgIdPracownika(ref st, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id) && st.Count() == 1)
+            if (Stanowisko.Wczytaj_WgIdPracownika(out st, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id) && st.Count() == 1)
                 f_obecneStanowisko.Value = st[0].ToString();
             else
                 f_obecneStanowisko.Value = "(brak stanowiska)";
@@ -328,16 +321,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
 
             // Cleared first so the list does not grow if the fields are filled more than once.
             f_rodzajEwidencji.ValueControl.Items.Clear();
-            f_rodzajEwidencji.ValueControl.Items.Add(RodzajEwidencjiCzasu.Pracownicza);
+            f_rodzajEwidencji.ValueControl.Items.Add(RodzajEwidencjiCzasu.Harmonogram);
             f_rodzajEwidencji.ValueControl.SelectedIndex = 0;
             // The "Pracownicza" entry is added and selected first so there is a valid selection
             // even when the stored mode matches neither item; the indexes below depend on this add
             // order.
-            f_rodzajEwidencji.ValueControl.Items.Add(RodzajEwidencjiCzasu.zRCP);
+            f_rodzajEwidencji.ValueControl.Items.Add(RodzajEwidencjiCzasu.Kadry);
             
-            if (pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Pracownicza)
+            if (pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Harmonogram)
                 f_rodzajEwidencji.ValueControl.SelectedIndex = 0;
-            if (pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.zRCP)
+            if (pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Kadry)
                 f_rodzajEwidencji.ValueControl.SelectedIndex = 1;
 
             // Uzupełnianie pola - dostępne harmonogramy pracy

@@ -34,7 +34,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
 
             rola = _rola;
 
-            if (rola == Rola.Monter)
+            if (rola == Rola.Pracownik)
             {
                 this.f_Pr_dodaj.Enabled = false;
                 this.f_Pr_edytuj.Enabled = false;
@@ -74,7 +74,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             {
                 // Disabling the buttons does not block double-click editing, so the lowest role is
                 // checked here as well.
-                if (rola != Rola.Monter)
+                if (rola != Rola.Pracownik)
                 {
                     if (e.Clicks == 2)
                     {

@@ -66,7 +66,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             this.groupControl6.AppearanceCaption.Options.UseFont = true;
             this.groupControl6.CaptionImage = global::Produkcja.Properties.Resources.M_PracownicyM;
             this.groupControl6.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl6.CaptionKolor = adKontrolki.ZestawKolorow.Kolor2;
+            this.groupControl6.CaptionKolor = adKontrolki.ZestawKolorow.Pomaranczowy;
             this.tableLayoutPanel7.SetColumnSpan(this.groupControl6, 2);
             this.groupControl6.Controls.Add(this.xtraTabControl1);
             this.groupControl6.Cursor = System.Windows.Forms.Cursors.Arrow;

@@ -67,16 +67,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     // names. The same " " + Nazwa key is used when filling and formatting. Kinds
                     // outside these lists get no column, and two active fields with the same Nazwa
                     // make Columns.Add throw.
-                    if (poleWlasne.Rodzaj == RodzajPola.PrzelacznikTakNie) poPobraniuPracownikow.Columns.Add(" " + poleWlasne.Nazwa, typeof(bool));
-                    if (poleWlasne.Rodzaj == RodzajPola.Tekst || poleWlasne.Rodzaj == RodzajPola.ZmiennaTekst || poleWlasne.Rodzaj == RodzajPola.TekstPojedynczaLinia || poleWlasne.Rodzaj == RodzajPola.Hiperlacze) poPobraniuPracownikow.Columns.Add(" " + poleWlasne.Nazwa, typeof(string));
-                    if (poleWlasne.Rodzaj == RodzajPola.Data || poleWlasne.Rodzaj == RodzajPola.ZmiennaData || poleWlasne.Rodzaj == RodzajPola.DataIGodzina || poleWlasne.Rodzaj == RodzajPola.ZmiennaDataIGodzina) poPobraniuPracownikow.Columns.Add(" " + poleWlasne.Nazwa, typeof(DateTime));
-                    if (poleWlasne.Rodzaj == RodzajPola.LiczbaCalkowita || poleWlasne.Rodzaj == RodzajPola.ZmiennaLiczbaCalkowita || poleWlasne.Rodzaj == RodzajPola.LiczbaZmiennoprzecinkowa || poleWlasne.Rodzaj == RodzajPola.ZmiennaLiczbaZmiennoprzecinkowa || poleWlasne.Rodzaj == RodzajPola.Decymalne) poPobraniuPracownikow.Columns.Add(" " + poleWlasne.Nazwa, typeof(decimal));
+                    if (poleWlasne.Rodzaj == RodzajPola.Haczyk) poPobraniuPracownikow.Columns.Add(" " + poleWlasne.Nazwa, typeof(bool));
+                    if (poleWlasne.Rodzaj == RodzajPola.Tekst || poleWlasne.Rodzaj == RodzajPola.WynikSQL_Tekst || poleWlasne.Rodzaj == RodzajPola.SlownikSQL_Tekst || poleWlasne.Rodzaj == RodzajPola.SlownikPGT_Tekst) poPobraniuPracownikow.Columns.Add(" " + poleWlasne.Nazwa, typeof(string));
+                    if (poleWlasne.Rodzaj == RodzajPola.Data || poleWlasne.Rodzaj == RodzajPola.WynikSQL_Data || poleWlasne.Rodzaj == RodzajPola.SlownikSQL_Data || poleWlasne.Rodzaj == RodzajPola.SlownikPGT_Data) poPobraniuPracownikow.Columns.Add(" " + poleWlasne.Nazwa, typeof(DateTime));
+                    if (poleWlasne.Rodzaj == RodzajPola.Liczba || poleWlasne.Rodzaj == RodzajPola.WynikSQL_Liczba || poleWlasne.Rodzaj == RodzajPola.SlownikSQL_Liczba || poleWlasne.Rodzaj == RodzajPola.SlownikPGT_Liczba || poleWlasne.Rodzaj == RodzajPola.WynikMath_Liczba) poPobraniuPracownikow.Columns.Add(" " + poleWlasne.Nazwa, typeof(decimal));
                 }
 
                 /*
                  * Pobieram pracowników 
                  */
-                pracownicy = pracownicy.Where(p => p.Rodzaj == RodzajPracownika.PracownikZarzadzany).ToArray();
+                pracownicy = pracownicy.Where(p => p.Rodzaj == RodzajPracownika.Normalny).ToArray();
                 Stanowisko.Wczytaj_Wszystkie(out Stanowisko[] stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor);
                 buffor.ZaladujStacjeRobocze();
                 buffor.ZaladujObszaryPracownikaWgPracownikow(pracownicy.Select(p => p.Id).ToArray());
@@ -84,7 +84,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 buffor.ZaladujPracownikowGT();
                 // Contracts are loaded only for employees tracked by the ERP calendar who have a
                 // PracownikKadr. This is the same condition that gates the contract lookup below.
-                bufforGT.ZaladujUmowyPracownikaWgPracownikow(pracownicy.Where(p => p.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.KalendarzERP).Where(p => p.PracownikKadr != null).Select(p => p.PracownikKadr.Id).ToArray());
+                bufforGT.ZaladujUmowyPracownikaWgPracownikow(pracownicy.Where(p => p.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Kadry).Where(p => p.PracownikKadr != null).Select(p => p.PracownikKadr.Id).ToArray());
                 // This stays after the contract load, since calendar links are loaded by contract
                 // and calendars follow them.
                 bufforGT.ZaladujUmowyKalendarzyWgUmow();
@@ -106,7 +106,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     string umowaNaDzis;
                     string kalendarzNaDzis;
 
-                    if (pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.KalendarzERP)
+                    if (pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Kadry)
                     {
                         if (pracownik.PracownikKadr != null)
                         {
@@ -180,7 +180,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
 
                     // The Autostart column is true only when at least one automatic-break
                     // assignment exists. If the call returns false, the else branch writes false.
-                    if (Przydział.Wczytaj_WgIdPracownikaStatusAutoPauza(out Przydział[] przydzialyAutomatycznejPrzerwy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id, StatusPrzydzialu.AutomatycznaPrzerwa, true))
+                    if (Przydział.Wczytaj_WgIdPracownikaStatusAutoPauza(out Przydział[] przydzialyAutomatycznejPrzerwy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id, StatusPrzydzialu.Spauzowane, true))
                     {
                         // The workstation name is shown only when exactly one workstation lists
                         // this employee in any of its four slots. For example, being Pracownik20
@@ -196,13 +196,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                             /* 4 */ pracownik.Aktywny,
                             /* 5 */ pracownik.Archiwalny,
                             /* 6 */ przydzialyAutomatycznejPrzerwy.Count() > 0 ? true : false,
-                            /* 7 */ pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.KalendarzERP ? "Kadry - kalendarz szczegółowy" : "Harmonogram: " + (pracownik.HarmonogramPracy == null ? "-" : pracownik.HarmonogramPracy.Nazwa),
+                            /* 7 */ pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Kadry ? "Kadry - kalendarz szczegółowy" : "Harmonogram: " + (pracownik.HarmonogramPracy == null ? "-" : pracownik.HarmonogramPracy.Nazwa),
                             /* 8 */ umowaNaDzis,
                             /* 9 */ kalendarzNaDzis,
                             /* 10*/ !pracujeDzisiaj ? "(nie pracuje)" : godzinaRozpoczecia.TimeOfDay.HHmm() + " - " + godzinaZakonczenia.TimeOfDay.HHmm(),
                             /* 11 */ pracownik.Uwaga,
-                            /* 12*/ string.Join("; ", pracownik.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera().Date, RodzajObszaru.Wskazany).Select(o => o.NazwaCechy)),
-                            /* 13*/ string.Join("; ", pracownik.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera().Date, RodzajObszaru.Zabroniony).Select(o => o.NazwaCechy))
+                            /* 12*/ string.Join("; ", pracownik.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera().Date, RodzajObszaru.Zalecany).Select(o => o.NazwaCechy)),
+                            /* 13*/ string.Join("; ", pracownik.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera().Date, RodzajObszaru.Niezalecany).Select(o => o.NazwaCechy))
                         );
                     }
                     else
@@ -217,13 +217,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                             /* 4 */ pracownik.Aktywny,
                             /* 5 */ pracownik.Archiwalny,
                             /* 6 */ false,
-                            /* 7 */ pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.KalendarzERP ? "Kadry - kalendarz szczegółowy" : "Harmonogram: " + (pracownik.HarmonogramPracy == null ? "-" : pracownik.HarmonogramPracy.Nazwa),
+                            /* 7 */ pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Kadry ? "Kadry - kalendarz szczegółowy" : "Harmonogram: " + (pracownik.HarmonogramPracy == null ? "-" : pracownik.HarmonogramPracy.Nazwa),
                             /* 8 */umowaNaDzis,
                             /* 9 */kalendarzNaDzis,
                             /* 10*/ !pracujeDzisiaj ? "(nie pracuje)" : godzinaRozpoczecia.TimeOfDay.HHmm() + " - " + godzinaZakonczenia.TimeOfDay.HHmm(),
                             /* 11 */ pracownik.Uwaga,
-                            /* 12*/ string.Join("; ", pracownik.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera().Date, RodzajObszaru.Wskazany).Select(o => o.NazwaCechy)),
-                            /* 13*/ string.Join("; ", pracownik.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera().Date, RodzajObszaru.Zabroniony).Select(o => o.NazwaCechy))
+                            /* 12*/ string.Join("; ", pracownik.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera().Date, RodzajObszaru.Zalecany).Select(o => o.NazwaCechy)),
+                            /* 13*/ string.Join("; ", pracownik.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera().Date, RodzajObszaru.Niezalecany).Select(o => o.NazwaCechy))
                         );
                     }
                     #endregion
@@ -237,10 +237,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                             // fields lack an active field's Index, and that stops the whole load.
                             // A null value leaves the cell as DBNull, and only WartoscN equal to 1
                             // becomes true.
-                            if (poleWlasne.Rodzaj == RodzajPola.PrzelacznikTakNie && pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscN != null) poPobraniuPracownikow.Rows[poPobraniuPracownikow.Rows.Count - 1][" " + poleWlasne.Nazwa] = pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscN == 1;
-                            if ((poleWlasne.Rodzaj == RodzajPola.Tekst || poleWlasne.Rodzaj == RodzajPola.ZmiennaTekst || poleWlasne.Rodzaj == RodzajPola.TekstPojedynczaLinia || poleWlasne.Rodzaj == RodzajPola.Hiperlacze) && pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscS != null) poPobraniuPracownikow.Rows[poPobraniuPracownikow.Rows.Count - 1][" " + poleWlasne.Nazwa] = pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscS;
-                            if ((poleWlasne.Rodzaj == RodzajPola.Data || poleWlasne.Rodzaj == RodzajPola.ZmiennaData || poleWlasne.Rodzaj == RodzajPola.DataIGodzina || poleWlasne.Rodzaj == RodzajPola.ZmiennaDataIGodzina) && pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscD != null) poPobraniuPracownikow.Rows[poPobraniuPracownikow.Rows.Count - 1][" " + poleWlasne.Nazwa] = pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscD;
-                            if ((poleWlasne.Rodzaj == RodzajPola.LiczbaCalkowita || poleWlasne.Rodzaj == RodzajPola.ZmiennaLiczbaCalkowita || poleWlasne.Rodzaj == RodzajPola.LiczbaZmiennoprzecinkowa || poleWlasne.Rodzaj == RodzajPola.ZmiennaLiczbaZmiennoprzecinkowa || poleWlasne.Rodzaj == RodzajPola.Decymalne) && pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscN != null) poPobraniuPracownikow.Rows[poPobraniuPracownikow.Rows.Count - 1][" " + poleWlasne.Nazwa] = pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscN;
+                            if (poleWlasne.Rodzaj == RodzajPola.Haczyk && pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscN != null) poPobraniuPracownikow.Rows[poPobraniuPracownikow.Rows.Count - 1][" " + poleWlasne.Nazwa] = pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscN == 1;
+                            if ((poleWlasne.Rodzaj == RodzajPola.Tekst || poleWlasne.Rodzaj == RodzajPola.WynikSQL_Tekst || poleWlasne.Rodzaj == RodzajPola.SlownikSQL_Tekst || poleWlasne.Rodzaj == RodzajPola.SlownikPGT_Tekst) && pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscS != null) poPobraniuPracownikow.Rows[poPobraniuPracownikow.Rows.Count - 1][" " + poleWlasne.Nazwa] = pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscS;
+                            if ((poleWlasne.Rodzaj == RodzajPola.Data || poleWlasne.Rodzaj == RodzajPola.WynikSQL_Data || poleWlasne.Rodzaj == RodzajPola.SlownikSQL_Data || poleWlasne.Rodzaj == RodzajPola.SlownikPGT_Data) && pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscD != null) poPobraniuPracownikow.Rows[poPobraniuPracownikow.Rows.Count - 1][" " + poleWlasne.Nazwa] = pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscD;
+                            if ((poleWlasne.Rodzaj == RodzajPola.Liczba || poleWlasne.Rodzaj == RodzajPola.WynikSQL_Liczba || poleWlasne.Rodzaj == RodzajPola.SlownikSQL_Liczba || poleWlasne.Rodzaj == RodzajPola.SlownikPGT_Liczba || poleWlasne.Rodzaj == RodzajPola.WynikMath_Liczba) && pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscN != null) poPobraniuPracownikow.Rows[poPobraniuPracownikow.Rows.Count - 1][" " + poleWlasne.Nazwa] = pracownik.PolaWlasne.Pola.First(p => p.Index == poleWlasne.Index).WartoscN;
                         }
                     }
                 }
@@ -284,14 +284,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     {
                         // A custom number format is applied only when Format is not blank.
                         // Otherwise the column keeps its default format.
-                        if (adGridSchemeAdv1.GridView.Columns.ColumnByFieldName(" " + pw.Nazwa) != null && (pw.Rodzaj == RodzajPola.LiczbaCalkowita || pw.Rodzaj == RodzajPola.ZmiennaLiczbaCalkowita || pw.Rodzaj == RodzajPola.LiczbaZmiennoprzecinkowa || pw.Rodzaj == RodzajPola.ZmiennaLiczbaZmiennoprzecinkowa || pw.Rodzaj == RodzajPola.Decymalne) && pw.Format.Trim() != "")
+                        if (adGridSchemeAdv1.GridView.Columns.ColumnByFieldName(" " + pw.Nazwa) != null && (pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.WynikSQL_Liczba || pw.Rodzaj == RodzajPola.SlownikSQL_Liczba || pw.Rodzaj == RodzajPola.SlownikPGT_Liczba || pw.Rodzaj == RodzajPola.WynikMath_Liczba) && pw.Format.Trim() != "")
                         {
                             adGridSchemeAdv1.GridView.Columns[" " + pw.Nazwa].DisplayFormat.FormatType = FormatType.Custom;
                             adGridSchemeAdv1.GridView.Columns[" " + pw.Nazwa].DisplayFormat.FormatString = pw.Format.Trim();
                             adGridSchemeAdv1.GridView.Columns[" " + pw.Nazwa].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
                         }
 
-                        if (adGridSchemeAdv1.GridView.Columns.ColumnByFieldName(" " + pw.Nazwa) != null && (pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.ZmiennaData || pw.Rodzaj == RodzajPola.DataIGodzina || pw.Rodzaj == RodzajPola.ZmiennaDataIGodzina))
+                        if (adGridSchemeAdv1.GridView.Columns.ColumnByFieldName(" " + pw.Nazwa) != null && (pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.WynikSQL_Data || pw.Rodzaj == RodzajPola.SlownikSQL_Data || pw.Rodzaj == RodzajPola.SlownikPGT_Data))
                         {
                             adGridSchemeAdv1.GridView.Columns[" " + pw.Nazwa].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
 
@@ -345,7 +345,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             try
             {
                 // Restricted operators cannot open the edit dialog by double-clicking a row.
-                if (rola != Rola.Operator_Ograniczony)
+                if (rola != Rola.Analityk)
                 {
                     if (e.Clicks == 2)
                     {

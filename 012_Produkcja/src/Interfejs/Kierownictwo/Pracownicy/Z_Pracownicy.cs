@@ -61,7 +61,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             #region Kontrola uprawnién
             // Montazysta_Stanowisko can only view: autostart, add and edit are locked on both
             // tabs.
-            if (rola == adBazaProdukcja.Encje.Rola.Montazysta_Stanowisko)
+            if (rola == adBazaProdukcja.Encje.Rola.Analityk)
             {
                 f_wylaczAutostart.Enabled = false;
                 f_Pr_dodaj.Enabled = false;
@@ -128,7 +128,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             {
                 // Double-click editing is blocked separately for Montazysta_Stanowisko, because
                 // disabling the buttons does not stop grid clicks.
-                if (rola != adBazaProdukcja.Encje.Rola.Montazysta_Stanowisko)
+                if (rola != adBazaProdukcja.Encje.Rola.Analityk)
                 {
                     if (e.Clicks == 2)
                     {

@@ -15,7 +15,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     adBazaProdukcja.Encje.Pracownik p = (adBazaProdukcja.Encje.Pracownik)w.Row.ItemArray[0];
 
                     adBazaProdukcja.Encje.Przydział[] pp;
-                    if (adBazaProdukcja.Encje.Przydział.Wczytaj_WgIdPracownikaStatusAutoPauza(out pp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, p.Id, adBazaProdukcja.Encje.StatusPrzydzialu.Zewnętrzny, true))
+                    if (adBazaProdukcja.Encje.Przydział.Wczytaj_WgIdPracownikaStatusAutoPauza(out pp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, p.Id, adBazaProdukcja.Encje.StatusPrzydzialu.Spauzowane, true))
                     {
                         if (pp.Count() > 0)
                         {
@@ -86,16 +86,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             foreach (Tuple<int, string> obsz in obszary)
             {
                 DevExpress.XtraTreeList.Nodes.TreeListNode node = f_obszary.Nodes.Add(obsz.Item2, "");
-                foreach (adBazaProdukcja.Encje.Pracownik pr in wszyscy.Where(p => p.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera(false), adBazaProdukcja.Encje.RodzajObszaru.Przydzielalny).Where(o => o.CechaTowaru_Id == obsz.Item1).Count() > 0))
+                foreach (adBazaProdukcja.Encje.Pracownik pr in wszyscy.Where(p => p.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera(false), adBazaProdukcja.Encje.RodzajObszaru.Zalecany).Where(o => o.CechaTowaru_Id == obsz.Item1).Count() > 0))
                 {
                     node.Nodes.Add(pr.ToString(), "");
                 }
             }
 
-            if (wszyscy.Where(p => p.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera(false), adBazaProdukcja.Encje.RodzajObszaru.Przydzielalny).Count() == 0).Count() > 0)
+            if (wszyscy.Where(p => p.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera(false), adBazaProdukcja.Encje.RodzajObszaru.Zalecany).Count() == 0).Count() > 0)
             {
                 DevExpress.XtraTreeList.Nodes.TreeListNode node = f_obszary.Nodes.Add("(brak obszaru)", "");
-                foreach (adBazaProdukcja.Encje.Pracownik pr in wszyscy.Where(p => p.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera(false), adBazaProdukcja.Encje.RodzajObszaru.Przydzielalny).Count() == 0))
+                foreach (adBazaProdukcja.Encje.Pracownik pr in wszyscy.Where(p => p.ObszaryNaDzien(Program.BazaProdukcji.CzasSerwera(false), adBazaProdukcja.Encje.RodzajObszaru.Zalecany).Count() == 0))
                 {
                     node.Nodes.Add(pr.ToString(), "");
                 }

@@ -39,7 +39,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Przerwy
 
             rola = _rola;
 
-            if (rola==Rola.Pracownik_RFID || rola==Rola.OperatorListy_RFID)
+            if (rola==Rola.Pracownik || rola==Rola.Analityk)
             {
                 f_Wy_dodaj.Enabled = false;
                 f_Wy_edytuj.Enabled = false;
@@ -79,7 +79,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Przerwy
             {
                 // Double-click editing is blocked for the same RFID roles whose buttons are
                 // disabled.
-                if (rola != Rola.Pracownik_RFID && rola != Rola.OperatorListy_RFID)
+                if (rola != Rola.Pracownik && rola != Rola.Analityk)
                 {
                     if (e.Clicks == 2)
                     {
@@ -360,7 +360,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Przerwy
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
             this.adGridScheme1.FiltrDaty1.Visible = false;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // 
             // 
@@ -375,7 +375,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Przerwy
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // 
             // 
@@ -390,7 +390,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Przerwy
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             this.adGridScheme1.FiltryWczytane = false;
             // 
             // adGridButton1

@@ -5,30 +5,16 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using tordeTo.Handlery;
 
 using adBazaProdukcja;
-using adBazaProdukcja.Kontrolki;
 using adBazaProdukcja.Encje;
 
-using tordeTo.Kontrolki;
 using tordeTo.Encje;
 
-using adKontrolki.Kontrolki;
-using adDataBaza;
 using System.Data;
-using adDataBaza.Atrybuty;
-using adKontrolki.UstawieniaERP;
 
-using adKontrolki.NarzędziaSQL;
 using adKontrolki.Okna;
-using static Produkcja.Prog;
-using adBazaProdukcja.Ankiety;
-using Produkcja.Interfejs.Kierownictwo.Ogólne;
-using adDataBaza.Tłumaczenia;
 using DevExpress.XtraTab;
-using adDataBaza.Dane;
-using static adBazaProdukcja.l;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {

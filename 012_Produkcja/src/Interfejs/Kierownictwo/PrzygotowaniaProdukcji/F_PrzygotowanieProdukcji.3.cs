@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using adBazaProdukcja.Encje;
-using DYMO.Label.Framework;
 using Produkcja.SferaSubiekt;
 
 

@@ -3,7 +3,6 @@ using adBazaProdukcja;
 using adKontrolki;
 using adWspolne;
 using Produkcja.SferaSubiekt;
-using Produkcja.Ustawienia;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -18,7 +17,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             var towary = new List<Tuple<ITowarERP, decimal>>();
             foreach (var row in (f_podsumowanie as adDoubleRowGridView).SelectedCells.Cast<DataGridViewCell>().Select(x => x.RowIndex).Distinct())
                 towary.Add(new Tuple<ITowarERP, decimal>((ITowarERP)(f_podsumowanie as adDoubleRowGridView).Rows[row].Cells[0].Value, ((f_podsumowanie as adDoubleRowGridView).Rows[row].Cells[Column6.Index].Value).NaDecimal()));
-            if (!Sfera.DrukujEtykietyTowarow(out string Blad, this, Handler.WybranyUżytkownik.UzytkownikGT, towary.Select(x => new Tuple<int, decimal>(x.Item1.Id, x.Item2)).ToArray(), true))
+            if (!Sfera.DrukujEtykietyTowarow(out string Blad, this, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, towary.Select(x => new Tuple<int, decimal>(x.Item1.Id, x.Item2)).ToArray(), true))
                 MessageBox.Show("Błąd drukowania etykiet: " + Blad, "Drukowanie etykiet", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         private void f_drukujWszystkieEtykiety_Click(object sender, EventArgs e)
@@ -26,7 +25,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             var towary = new List<Tuple<ITowarERP, decimal>>();
             foreach (var skl in BazaSubiektExt.SkladnikiPlus(przydzial.PozycjaZlecenia.TowarGT, przydzial.NormaProdukcji, przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.PozycjaKatalogowa && x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.Bonifikata).OrderBy(x => x.SkladnikKompletu.Symbol))
             {
-                if (Handler.ParametryZaopatrzenie.ElementyMasowe && Handler.ParametryZaopatrzenie.CechaMasowaId != 0 && (from c in skl.SkladnikKompletu.Cechy where c.CechaTowaru_Id == Handler.ParametryZaopatrzenie.CechaMasowaId select c).Count() > 0 && przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(skl.SkladnikKompletu_Id, Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
+                if (Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe && Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId != 0 && (from c in skl.SkladnikKompletu.Cechy where c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId select c).Count() > 0 && przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(skl.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
                     continue;
                 towary.Add(new Tuple<ITowarERP, decimal>(skl.SkladnikKompletu, przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm));
             }
@@ -43,7 +42,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         return;
                 }
             }
-            if (!Sfera.DrukujEtykietyTowarow(out string Blad, this, Handler.WybranyUżytkownik.UzytkownikGT, towary.Select(x => new Tuple<int, decimal>(x.Item1.Id, x.Item2)).ToArray(), true))
+            if (!Sfera.DrukujEtykietyTowarow(out string Blad, this, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, towary.Select(x => new Tuple<int, decimal>(x.Item1.Id, x.Item2)).ToArray(), true))
                 MessageBox.Show("Błąd drukowania etykiet: " + Blad, "Drukowanie etykiet", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         #region przeciążenia

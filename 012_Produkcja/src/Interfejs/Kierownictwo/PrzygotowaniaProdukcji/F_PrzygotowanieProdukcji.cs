@@ -6,7 +6,6 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
     using adKontrolki;
     using DevExpress.XtraEditors;
     using NexoSfera;
-	using Produkcja.Interfejs.Komunikaty;
 	using System;
 	using System.Data;
 	using System.Drawing;

@@ -9,7 +9,6 @@ using adKontrolki.Layout;
 using Produkcja.Interfejs.Kontrolki;
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Okna;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {

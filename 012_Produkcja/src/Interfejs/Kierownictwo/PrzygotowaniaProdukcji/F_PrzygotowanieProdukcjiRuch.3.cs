@@ -5,17 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using adKontrolki.Layout;
-using Produkcja.Interfejs.RuchyMagazynowe;
 using tordeTo.Encje;
-using Produkcja.Rezerwacje;
-using Produkcja.Ewidencje;
-using Produkcja.Planowanie.Narzedzia;
-using Produkcja.Rezerwacje.Narzedzia;
 using adBazaProdukcja.Encje;
 using Produkcja.SferaSubiekt;
 using Produkcja.Interfejs.Kontrolki;
 using Produkcja.Interfejs.Kierownictwo.Admnistracja;
-using Produkcja.Interfejs.RuchyMagazynowe.WydaniaWewnetrzne;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {

@@ -72,15 +72,15 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 				{
 					Id = 0,
 					Akceptowal = null,
-					DataAkceptacji = Ustawienia.Ustawienia.Handler.CzasNow,
-					DataUtworzenia = Ustawienia.Ustawienia.Handler.CzasNow,
+					DataAkceptacji = Ustawienia.Handler.CzasNow,
+					DataUtworzenia = Ustawienia.Handler.CzasNow,
 					Id_Dok_MM = 0,
 					PozycjeRuchuMagazynowego = new List<PozycjaRuchuMagazynowego>(),
 					Pracownik = null,
 					Przydzial = _przydzial,
 					Rodzaj = rodzaj,
 					Status = StatusRuchuMagazynowego.Przygotowany,
-					Utowrzyl = Ustawienia.Ustawienia.Handler.WybranyUżytkownik,
+					Utowrzyl = Ustawienia.Handler.WybranyUżytkownik,
 					Uwagi = "",
                     RuchyEtykietWMS = new List<RuchEtykietyWMS>()
                 };
@@ -94,7 +94,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 			tableLayoutPanel1.RowStyles[1].Height = 0;
 
 			//ustawienie widoczności kolumn
-			if (!Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.PokazujMasy)
+			if (!Ustawienia.Handler.ParametryZaopatrzenie.PokazujMasy)
 			{
 				// Both mass columns are hidden when the settings turn masses off. The mass values
 				// are still computed for the rows.
@@ -148,8 +148,8 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					// component's issued quantities.
 					var skladnik = adBazaProdukcja.BazaSubiektExt.Skladniki(Ruch.Przydzial.PozycjaZlecenia.TowarGT, Ruch.Przydzial.NormaProdukcji, Ruch.Buffor)
 						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usługa && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju)
-						.Where(x => !x.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) &&
-							przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(x.SkladnikKompletu_Id, Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
+						.Where(x => !x.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) &&
+							przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(x.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
 						.FirstOrDefault();
 					// With no reference component there is no per-kit quantity to divide by, so
 					// all kit counters fall back to zero.
@@ -202,13 +202,13 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					// With WMS turned on, issues go through scanning. Manual entry is locked: no
 					// "complete" option, no quantity or mass entry, and no stock column for the
 					// production warehouse.
-					if (Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS)
+					if (Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS)
 					{
 						f_skanowanie.Visible = true;
 						f_bezSkanowania.Visible = true;
 						// Only the manager, foreman and technician roles may issue without
 						// scanning.
-						if (Ustawienia.Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Technik)
+						if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Technik)
 						{
 							f_bezSkanowania.Enabled = true;
 						}
@@ -222,7 +222,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// The relaxed WMS mode restores manual entry, and with it the "complete"
 						// option. Issuing without scanning is turned off again for every role,
 						// even if the role check above enabled it.
-						if (Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.ModulWMSrozszczelniony)
+						if (Ustawienia.Handler.ParametryZaopatrzenie.ModulWMSrozszczelniony)
 						{
 							f_calkowicie.Enabled = true;
 							Column13.Visible = true;
@@ -291,8 +291,8 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
 					var skladnik = adBazaProdukcja.BazaSubiektExt.Skladniki(Ruch.Przydzial.PozycjaZlecenia.TowarGT, Ruch.Przydzial.NormaProdukcji, Ruch.Buffor)
 						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usługa && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju)
-						.Where(x => !x.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) &&
-							przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(x.SkladnikKompletu_Id, Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
+						.Where(x => !x.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) &&
+							przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(x.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
 						.FirstOrDefault();
 					if (skladnik != null)
 					{
@@ -360,10 +360,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 				foreach (ISkladnikERP skl in adBazaProdukcja.BazaSubiektExt.SkladnikiPlus(mainTW, _przydzial.NormaProdukcji, _przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usługa && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju).OrderBy(x => x.SkladnikKompletu.Nazwa))
 				{
 					//jeżeli element masowy i taka cecha istnieje, i wybór stanowiskowy tego jeszcze ze składnikiem pasuje TO POMIŃ NIE PRZYGOTOWUJ TEGO
-					if (Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe &&
-						Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId != 0 &&
-						skl.SkladnikKompletu.Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) > 0 &&
-						przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(skl.SkladnikKompletu_Id, Ustawienia.Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
+					if (Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe &&
+						Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId != 0 &&
+						skl.SkladnikKompletu.Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) > 0 &&
+						przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(skl.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
 					{
 						// A skipped component has no row, so none of the colouring or RWN checks
 						// below apply to it.
@@ -376,7 +376,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// Components delivered under delivery codes show stock only for the
 						// order's delivery code, or for the universal code when one is set. An
 						// empty universal code never matches.
-						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 						{
 							// Required quantity for the row: when the norm corrects components by
 							// percentage or universally and production exists, it is the sum of
@@ -465,9 +465,9 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									(_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm +
 									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id) == 1
                                         ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)) * skl.SkladnikKompletu.Masa,
-								      (_przydzial.Hala.MagazynPomocniczy == null ? 0 : skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynPomocniczy_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm),
-								      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWejscia_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
-                                      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWProdukcji_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
+								      (_przydzial.Hala.MagazynPomocniczy == null ? 0 : skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynPomocniczy_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm),
+								      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWejscia_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
+                                      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWProdukcji_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
 								      skl.SkladnikKompletu.Uwagi,
 								      "-",
 								      Ruch.PozycjeRuchuMagazynowego.Count(p => p.Id_tw == skl.SkladnikKompletu_Id) == 1 ?
@@ -599,7 +599,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							// Only the entry warehouse counts for the colour. The auxiliary and
 							// production warehouses shown in the row are ignored.
 							int magId = _przydzial.Hala.MagazynWejscia_Id;
-							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 							{
 								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
                                     ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
@@ -609,7 +609,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc)
-									<= skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == magId && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)
+									<= skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == magId && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)
 									f_elementy.Rows[f_elementy.Rows.Count - 1].DefaultCellStyle.BackColor = Color.FromArgb(255, 245, 240, 195);
 								else
 									f_elementy.Rows[f_elementy.Rows.Count - 1].DefaultCellStyle.BackColor = Color.FromArgb(255, 245, 182, 193);
@@ -660,7 +660,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					// A return counts RW and RWN together as issued.
 					if (rodzaj == RodzajRuchuMagazynowego.PW)
 					{
-						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 						{
 							// Expected return = max(0, issued − accepted PW − (required + all
 							// ZwrotNaStan rejects)). Example: 170 − 0 − (150 + 5) = 15. Unlike the
@@ -720,9 +720,9 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) +
 									(_przydzial.Produkcja == null ? 0 :
                                         _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)))) * skl.SkladnikKompletu.Masa,
-								      (_przydzial.Hala.MagazynPomocniczy == null ? 0 : skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynPomocniczy_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm),
-								      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWejscia_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
-                                      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWProdukcji_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
+								      (_przydzial.Hala.MagazynPomocniczy == null ? 0 : skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynPomocniczy_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm),
+								      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWejscia_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
+                                      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWProdukcji_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
                                       skl.SkladnikKompletu.Uwagi,
 								      "-",
 								      Ruch.PozycjeRuchuMagazynowego.Count(p => p.Id_tw == skl.SkladnikKompletu_Id) == 1 ?
@@ -828,7 +828,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						else
 						{
 							int magId = _przydzial.Hala.MagazynWejscia_Id;
-							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 							{
 								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
                                     ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
@@ -838,7 +838,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc)
-									<= skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == magId && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)
+									<= skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == magId && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)
 									f_elementy.Rows[f_elementy.Rows.Count - 1].DefaultCellStyle.BackColor = Color.FromArgb(255, 245, 240, 195);
 								else
 									f_elementy.Rows[f_elementy.Rows.Count - 1].DefaultCellStyle.BackColor = Color.FromArgb(255, 245, 182, 193);

@@ -2,6 +2,7 @@ using tordeTo.Encje;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using adKontrolki;
+using adWspolne;
 using Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji;
 using System;
 using System.ComponentModel;
@@ -9,7 +10,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Ustawienia;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {
@@ -29,7 +29,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             {
                 using (F_RezerwacjaPalet f = new F_RezerwacjaPalet())
                 {
-                    Handler.ParametryTechnolog.SynchronizacjaSerii(f, false, false);
+                    Ustawienia.Handler.ParametryTechnolog.SynchronizacjaSerii(f, false, false);
 
                     f.buffor = new _Buffor(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                     f.tylkoPodglad = _tylkoPodglad;
@@ -47,13 +47,13 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
                         // Editing needs both a non-preview call and the production-manager module.
                         // Every other case forces read-only and disables both save buttons.
-                        if (!_tylkoPodglad && Handler.WybranyUżytkownik.MaModul(RodzajModulu.kierownikProdukcji))
+                        if (!_tylkoPodglad && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.kierownikProdukcji))
                         {
                             f.tylkoPodglad = false;
 
                             // A false return means the lock call itself failed. A true return with
                             // trwaEdycja false is handled separately below.
-                            if (!Blokada.ZalozBlokade(out bool trwaEdycja, out Blokada info, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, f.przydzial.Id, Handler.WybranyUżytkownik, 60))
+                            if (!Blokada.ZalozBlokade(out bool trwaEdycja, out Blokada info, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, f.przydzial.Id, Ustawienia.Handler.WybranyUżytkownik, 60))
                             {
                                 System.Windows.Forms.MessageBox.Show("Błąd zakładania blokady na przydziale", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return DialogResult.Abort;
@@ -78,8 +78,8 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         }
 
 
-                        f.Text = "Rezerwacja " + Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " pod: " + f.przydzial.ToString();
-                        f.adGrupa1.Text = "Rezerwacja " + Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " pod: " +
+                        f.Text = "Rezerwacja " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " pod: " + f.przydzial.ToString();
+                        f.adGrupa1.Text = "Rezerwacja " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " pod: " +
                             f.przydzial.PozycjaZlecenia.TowarGT.Symbol + " - " + f.przydzial.PozycjaZlecenia.TowarGT.Nazwa + " w ilości: " +
                             f.przydzial.Ilosc.ToString("# ##0.000") + " " + (f.przydzial.PozycjaZlecenia.TowarGT.PrzelicznikJm == 1 ? f.przydzial.PozycjaZlecenia.TowarGT.Jm : f.przydzial.PozycjaZlecenia.TowarGT.JmPrzelicznika);
 
@@ -92,14 +92,14 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             if ((skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar ||
                                 skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Opakowanie ||
                                 skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usługa) &&
-                                skl.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Handler.ParametryTechnolog.CechaPaletowaId))
+                                skl.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId))
                             {
                                 f.WstawZakladkeSklandika(skl);
                             }
                         }
 
 
-                        f.adGrupa3.Text = "Wybrane " + Handler.ParametryMontazysta.nazwenictwo7Palety.ToLower();
+                        f.adGrupa3.Text = "Wybrane " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo7Palety.ToLower();
                         f.adGrupa4.Text = "Podsumowanie";
 
                         // This must run before ZaladujListeWybranych. The custom-field cells are
@@ -120,7 +120,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             }
             catch
             {
-                Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, przydzial_Id, Handler.WybranyUżytkownik);
+                Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, przydzial_Id, Ustawienia.Handler.WybranyUżytkownik);
                 return DialogResult.Abort;
             }
         }
@@ -182,11 +182,11 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         /// </summary>
         private void PrzygotujKolumnyPalet()
         {
-            this.Column4.HeaderText = "Ilość na " + Handler.ParametryMontazysta.nazwenictwo2Palecie.ToLower() + " | Kod dostawy";
+            this.Column4.HeaderText = "Ilość na " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo2Palecie.ToLower() + " | Kod dostawy";
 
-            if (Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Where(p => p.Aktywne).Count() > 0)
+            if (Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Where(p => p.Aktywne).Count() > 0)
             {
-                foreach (PoleWlasne p in Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
+                foreach (PoleWlasne p in Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
                 {
                     DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
                     this.f_in.Columns.Add(c);
@@ -221,16 +221,16 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         o,
                         o.TowarGT.Symbol + " | " + o.TowarGT.Nazwa,
                         (eti == null ? "" : eti.Kod + "\t") + (o.Paleta == null ? "" : o.Paleta_Id.ToString()) + " | " + o.DataUtworzenia.Value.DataTimePL(),
-                        (o.Paleta == null ? "(rozchód z ręki)" : string.Format("{0:# ##0.000}", o.Paleta.IloscDostepnaPrzydzialu(przydzial, Handler.ParametryTechnolog.SledzenieSerii) + o.Ilosc)) + " | " + o.KodDostawy,
+                        (o.Paleta == null ? "(rozchód z ręki)" : string.Format("{0:# ##0.000}", o.Paleta.IloscDostepnaPrzydzialu(przydzial, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii) + o.Ilosc)) + " | " + o.KodDostawy,
                         string.Format("{0:# ##0.000}", o.Ilosc),
-                        (o.Paleta == null ? "" : string.Format("{0:# ##0.000}", o.Paleta.IloscDostepnaPrzydzialu(przydzial, Handler.ParametryTechnolog.SledzenieSerii)))});
+                        (o.Paleta == null ? "" : string.Format("{0:# ##0.000}", o.Paleta.IloscDostepnaPrzydzialu(przydzial, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii)))});
 
                     if (o.Paleta != null)
                     {
                         int pw = this.Column5.Index + 1; // + 1 - pierwsza kolumna pole własne
                         // The filter and order must match PrzygotujKolumnyPalet exactly (active
                         // fields, by Kolejnosc). Otherwise values land under the wrong headers.
-                        foreach (PoleWlasne po in Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
+                        foreach (PoleWlasne po in Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
                         {
                             // First throws when the pallet has no field with this Index, so every
                             // active field must exist on each pallet.
@@ -288,7 +288,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
                 foreach (ISkladnikERP kom in BazaSubiektExt.Skladniki(przydzial.PozycjaZlecenia.TowarGT, przydzial.NormaProdukcji, przydzial.Buffor))
                 {
-                    if (kom.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Handler.ParametryTechnolog.CechaPaletowaId))
+                    if (kom.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId))
                     {
                         NormaProdukcji[] nn;
                         NormaProdukcji.Wczytaj_WgIdsTwAktualna(out nn, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, new int[] { kom.SkladnikKompletu_Id }, true);
@@ -337,7 +337,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         // Packaging without the pallet feature gets the order line's delivery code
                         // in brackets when that code is non-empty. Rows that are not pallet
                         // components leave scanned and reserved empty.
-                        if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Opakowanie && Handler.ParametryMontazysta.KodyDostaw) 
+                        if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Opakowanie && Ustawienia.Handler.ParametryMontazysta.KodyDostaw) 
                         {
                             dt.Rows.Add(new object[] {
                                 kom.SkladnikKompletu,
@@ -389,7 +389,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 this.adGridScheme2.GridControl.GridView.Columns[3].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
                 // A precision of 4 shows the per-set quantity with four decimals. Any other value
                 // shows three.
-                if (Handler.ParametryTechnolog.PrecyzjaSkladnikow == 4)
+                if (Ustawienia.Handler.ParametryTechnolog.PrecyzjaSkladnikow == 4)
                     this.adGridScheme2.GridControl.GridView.Columns[3].DisplayFormat.FormatString = "{0:# ##0.0000}";
                 else
                     this.adGridScheme2.GridControl.GridView.Columns[3].DisplayFormat.FormatString = "{0:# ##0.000}";
@@ -406,7 +406,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     this.adGridScheme2.GridControl.GridView.Columns[6].Width = 60;
                     this.adGridScheme2.GridControl.GridView.Columns[6].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
                     this.adGridScheme2.GridControl.GridView.Columns[6].DisplayFormat.FormatString = "{0:# ##0.000}";
-                    if (Handler.ParametryTechnolog.RezerwacjaPalet)
+                    if (Ustawienia.Handler.ParametryTechnolog.RezerwacjaPalet)
                     {
                         this.adGridScheme2.GridControl.GridView.Columns[7].Width = 60;
                         this.adGridScheme2.GridControl.GridView.Columns[7].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
@@ -464,21 +464,21 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         {
             try
             {
-                if (Handler.ParametryZaopatrzenie.ElementyMasowe && Handler.ParametryZaopatrzenie.CechaMasowaId != 0)
+                if (Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe && Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId != 0)
                 {
                     DataRowView drv = (DataRowView)adGridScheme2.GridView.GetRow(e.RowHandle);
-                    if (((ITowarERP)drv.Row.ItemArray[0]).Cechy.Count(c => c.CechaTowaru_Id == Handler.ParametryZaopatrzenie.CechaMasowaId) > 0 &&
-                         przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(((ITowarERP)drv.Row.ItemArray[0]).Id, Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
+                    if (((ITowarERP)drv.Row.ItemArray[0]).Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) > 0 &&
+                         przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(((ITowarERP)drv.Row.ItemArray[0]).Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
                     {
                         e.Appearance.BackColor = Color.DeepSkyBlue;
                         e.Appearance.BackColor2 = Color.DeepSkyBlue;
                     }
                 }
 
-                if ((Handler.ParametryTechnolog.ProdukcjaPaletowa || Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) && Handler.ParametryTechnolog.CechaPaletowaId != 0)
+                if ((Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) && Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId != 0)
                 {
                     DataRowView drv = (DataRowView)adGridScheme2.GridView.GetRow(e.RowHandle);
-                    if (((ITowarERP)drv.Row.ItemArray[0]).Cechy.Count(c => c.CechaTowaru_Id == Handler.ParametryTechnolog.CechaPaletowaId) > 0)
+                    if (((ITowarERP)drv.Row.ItemArray[0]).Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId) > 0)
                     {
                         // Khaki is the default for pallet components. The three checks below then
                         // overwrite it.
@@ -520,7 +520,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         {
             // przydzial is null when loading never assigned it. The lock release runs in read-only
             // mode too.
-            if (przydzial != null) Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, przydzial.Id, Handler.WybranyUżytkownik);
+            if (przydzial != null) Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, przydzial.Id, Ustawienia.Handler.WybranyUżytkownik);
         }
     }
 }

@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using adBazaProdukcja.Encje;
-using adKontrolki.Moduly;
-using adKontrolki.Okienka;
 using adKontrolki.GridScheme;
 using zenmeLor;
 using adWspolne;

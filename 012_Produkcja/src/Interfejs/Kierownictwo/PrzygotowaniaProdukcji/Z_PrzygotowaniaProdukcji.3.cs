@@ -85,7 +85,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji {
                 adGridScheme3.FiltrDaty1.Visible = true;
                 adGridScheme3.FiltrDaty2.Visible = true;
                 adGridScheme3.FiltrDaty3.Visible = true;
-                adGridScheme3.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.Miesiac);
+                adGridScheme3.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyMiesiac);
                 adGridScheme3.FiltrDaty2.OpcjaDomyslna = adGridScheme3.FiltrDaty2.WybranaOpcja;
                 adGridScheme3.FiltryWczytane = true;
             }

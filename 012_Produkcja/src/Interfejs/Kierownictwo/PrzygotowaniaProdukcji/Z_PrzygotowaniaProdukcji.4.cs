@@ -7,10 +7,7 @@ using adKontrolki.Okna;
 using tordeTo.Encje;
 using System.Drawing.Drawing2D;
 using adWspolne;
-using System.Windows;
 using System.Collections;
-using Produkcja.Interfejs.Magazyn.Wydania;
-using Produkcja.Objekty;
 using DevExpress.XtraGrid.Columns;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji

@@ -346,18 +346,5 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         private void z_ListaPilnychZadan1_Load(object sender, EventArgs e)
         {
         }
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 	}
 }

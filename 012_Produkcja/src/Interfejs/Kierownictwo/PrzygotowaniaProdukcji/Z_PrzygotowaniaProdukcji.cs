@@ -345,6 +345,5 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         private adKontrolkiADVv2.adGridSchemeAdv adGridScheme1;
         private DevExpress.XtraEditors.SimpleButton f_pokaz2;
         private Pracownicy.Z_ListaPilnychZadan z_ListaPilnychZadan1;
-        private System.ComponentModel.IContainer components = null;
     }
 }

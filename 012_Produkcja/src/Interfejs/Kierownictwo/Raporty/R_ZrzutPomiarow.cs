@@ -39,7 +39,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty
             adBazaProdukcja.Encje.Zlecenie z = null;
             try
             {
-                if (adBazaProdukcja.Encje.Zlecenie.Wczytaj(ref z, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, zlecenieId, false))
+                if (adBazaProdukcja.Encje.Zlecenie.Wczytaj(out z, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, zlecenieId, false))
                 {
                     // Only assignments whose production standard has a measurement card are
                     // exported. An order with none of them builds no workbook, and Excel is never
@@ -86,7 +86,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty
                                 // Numeric kinds get their trimmed suffix in parentheses, for
                                 // example "Length (mm)". When the trimmed suffix is empty only the
                                 // name is shown.
-                                ws2.Cells[1, ile] = pol.Nazwa + (((pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Decimal || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikoweN || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.StalaN || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.WyliczaneN || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.PowtarzalneN) && pol.Sufix().Trim() != "") ? " (" + pol.Sufix().Trim() + ")" : "");
+                                ws2.Cells[1, ile] = pol.Nazwa + (((pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Liczba || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikSQL_Liczba || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Liczba || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.WynikMath_Liczba || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Liczba) && pol.Sufix().Trim() != "") ? " (" + pol.Sufix().Trim() + ")" : "");
                                 ws2.Cells[1, ile].Font.Bold = true;
                                 ile++;
                             }
@@ -118,19 +118,19 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty
                                         // already been started.
                                         adBazaProdukcja.Encje.PoleWlasneObiektu pow = po.PolaWlasne.Pola.First(x => x.Index == pol.Index);
 
-                                        if (pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Tekst || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.PowtarzalneS || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.StalaS || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikoweS)
+                                        if (pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Tekst || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Tekst || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Tekst || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikSQL_Tekst)
                                         {
                                             if (pow.WartoscS != null) ws2.Cells[row, ile] = pow.WartoscS.NaString();
                                         }
-                                        if (pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Decimal || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.PowtarzalneN || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.StalaN || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikoweN || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.WyliczaneN)
+                                        if (pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Liczba || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Liczba || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Liczba || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikSQL_Liczba || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.WynikMath_Liczba)
                                         {
                                             if (pow.WartoscN != null) ws2.Cells[row, ile].Value = pow.WartoscN.Value;
                                         }
-                                        if (pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Data || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.PowtarzalneD || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.StalaD || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikoweD)
+                                        if (pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Data || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Data || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Data || pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikSQL_Data)
                                         {
                                             if (pow.WartoscD != null) ws2.Cells[row, ile].Value = pow.WartoscD.Value;
                                         }
-                                        if (pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Logiczny)
+                                        if (pol.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Haczyk)
                                         {
                                             if (pow.WartoscN == 0) ws2.Cells[row, ile] = pol.Par_False;
                                             // The boolean field treats a stored value equal to ws,

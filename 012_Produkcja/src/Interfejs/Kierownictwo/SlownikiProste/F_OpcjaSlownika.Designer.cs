@@ -102,7 +102,7 @@ namespace Produkcja.Interfejs.Kierownictwo.SlownikiProste
             this.f_naglowek.AppearanceCaption.Options.UseBackColor = true;
             this.f_naglowek.AppearanceCaption.Options.UseFont = true;
             this.f_naglowek.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.f_naglowek.CaptionKolor = adKontrolki.ZestawKolorow.Standard;
+            this.f_naglowek.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.f_naglowek.Controls.Add(this.tableLayoutPanel2);
             this.f_naglowek.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_naglowek.Dock = System.Windows.Forms.DockStyle.Fill;

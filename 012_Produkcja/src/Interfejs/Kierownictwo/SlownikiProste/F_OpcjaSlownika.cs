@@ -30,7 +30,7 @@ namespace Produkcja.Interfejs.Kierownictwo.SlownikiProste
 
                     Buffor = null,
                     Rodzaj = rodzaj,
-                    Podtyp = PodtypSlownikaProstego.Brak,
+                    Podtyp = PodtypSlownikaProstego.NONE,
                     Wartosc1 = "",
                     Wartosc2 = "",
                     Wartosc3 = "",
@@ -52,7 +52,7 @@ namespace Produkcja.Interfejs.Kierownictwo.SlownikiProste
         {
             using (F_OpcjaSlownika f = new F_OpcjaSlownika())
             {
-                if (SlownikProsty.Wczytaj(ref f.opcja, Program.BazaProdukcji, idOpcji, false) == false)
+                if (SlownikProsty.Wczytaj(out f.opcja, Program.BazaProdukcji, idOpcji, false) == false)
                 {
                     MessageBox.Show("Błąd wczytywania danych", "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Abort is returned without showing the dialog, so callers can tell a load

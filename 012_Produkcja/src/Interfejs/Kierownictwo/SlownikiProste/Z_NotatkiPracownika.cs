@@ -3,7 +3,6 @@ using adBazaProdukcja.Encje;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Encje;
 using Produkcja.Interfejs.Kierownictwo.SlownikiProste;
 using System;
 using System.Collections.Generic;
@@ -37,7 +36,7 @@ namespace Produkcja.Interfejs.Kierownictwo.SlownikiProste
 
             rola = _rola;
             // Uprawnienia
-            if (rola == Rola.Weryfikator || rola == Rola.Brygadzista)
+            if (rola == Rola.Analityk || rola == Rola.Brygadzista)
             {
                 f_Wy_dodaj.Enabled = false;
                 f_Wy_edytuj.Enabled = false;
@@ -62,7 +61,7 @@ namespace Produkcja.Interfejs.Kierownictwo.SlownikiProste
 
         private void f_Wy_dodaj_Click(object sender, EventArgs e)
         {            
-            if (F_OpcjaSlownika.PopUp(RodzajSlownikaProstego.NotatkaPracownik) == DialogResult.OK)            
+            if (F_OpcjaSlownika.PopUp(RodzajSlownikaProstego.NotatkaPracownika) == DialogResult.OK)            
                 adGridScheme1_ZaladujListe(sender, e);            
         }      
 
@@ -72,7 +71,7 @@ namespace Produkcja.Interfejs.Kierownictwo.SlownikiProste
             {                
                 // Double-click editing repeats the role check, because disabling the buttons does
                 // not stop RowClick from opening the dialog.
-                if (rola != Rola.Weryfikator && rola != Rola.Brygadzista)
+                if (rola != Rola.Analityk && rola != Rola.Brygadzista)
                     if (e.Clicks == 2)
                     {
                         DataRowView dr = (DataRowView)adGridScheme1.GridView.GetRow(e.RowHandle);
@@ -106,7 +105,7 @@ namespace Produkcja.Interfejs.Kierownictwo.SlownikiProste
             adGridScheme1.ZalpamietajUklad();
 
             SlownikProsty[] slowniki;
-            if (SlownikProsty.Wczytaj_WgRodzaju(out slowniki, Program.BazaProdukcji, RodzajSlownikaProstego.NotatkaPracownik))
+            if (SlownikProsty.Wczytaj_WgRodzaju(out slowniki, Program.BazaProdukcji, RodzajSlownikaProstego.NotatkaPracownika))
             {
                 DataTable dataTable = new DataTable();
 

@@ -7,7 +7,6 @@ using System.IO;
 
 using adKontrolki;
 using adKontrolki.GridScheme;
-using Ustawienia;
 
 using adBazaProdukcja.Encje;
 
@@ -39,7 +38,7 @@ namespace Produkcja.Interfejs.Kierownictwo.StacjeRobocze
 
             // Only add, edit and start are disabled for this role; the shortcut button stays
             // enabled.
-            if (rola == Rola.Wirtulany)
+            if (rola == Rola.Analityk)
             {
                 f_Sr_Dodaj.Enabled = false;
                 f_Sr_Edytuj.Enabled = false;
@@ -76,7 +75,7 @@ namespace Produkcja.Interfejs.Kierownictwo.StacjeRobocze
             {
                 // This role ignores double-clicks entirely, so it cannot reach the edit dialog
                 // this way.
-                if (!(rola == Rola.Wirtulany))
+                if (!(rola == Rola.Analityk))
                 {
 
                     if (e.Clicks == 2)

@@ -1,6 +1,4 @@
-using tordeTo.Klasy;
 using adBazaProdukcja.Encje;
-using Produkcja.Klasy;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -8,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using adBazaProdukcja;
-using MontazystaZalneTec.Klasy;
 
 namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 {
@@ -48,7 +45,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
         {
             using (F_ParaStanowisk f = new F_ParaStanowisk())
             {
-                if (!ParaStanowisk.Wczytaj(ref f.para, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idPary, false))
+                if (!ParaStanowisk.Wczytaj(out f.para, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idPary, false))
                 {
                     MessageBox.Show("Błąd wczytywania danych o Parze Stanowisk", "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Returned without showing the dialog, so the caller can tell a load failure
@@ -118,7 +115,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 f_zapisz.Image = Produkcja.Properties.Resources.save_icon;
 
                 // The overview role can open an existing pair but cannot change it or save.
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.PrzegladWsystkiego)
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Analityk)
                 {
                     f_aktywne.ReadOnly = true;
                     f_nazwa.ReadOnly = true;

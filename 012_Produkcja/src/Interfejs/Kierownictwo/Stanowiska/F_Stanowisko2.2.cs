@@ -10,12 +10,9 @@ using adBazaProdukcja.Encje;
 
 using Produkcja.Properties;
 
-using ProdukcjaNX.Interfejs;
-using NexoSfera.Modul.Infokiosk.F3;
 
 using Ustawienia = Produkcja.UstawieniaProdukcja;
 
-using F_Obsluga = Produkcja.SkrotyKlawiszowe.F_ObslugaGlobal;
 #endregion using...
 
 namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
@@ -61,7 +58,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                          // The value is set while the editor is disabled so that loading can be
                          // told apart from a user toggle.
                          f_zespol.Enabled = false;
-                         f_zespol.Value = (stanowisko.Tryb == TrybStanowiska.Zespol) ? true : false;
+                         f_zespol.Value = (stanowisko.Tryb == TrybStanowiska.Wspoldzielone) ? true : false;
                          f_zespol.Enabled = true;
                          #endregion Zespol
 
@@ -352,7 +349,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                               {
                                    f_nadzorca.ValueControl.Items.Clear();
                                    f_nadzorca.ValueControl.Items.Add("(wybierz)");
-                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Administrator || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.ModuleAdministrator)
+                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.ModuleAdministrator)
                                    {
                                         f_nadzorca.ValueControl.SelectedIndex = 0;
                                         Stanowisko[] nz;
@@ -402,7 +399,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                               // Per-shift assignment applies only to single-person stations when
                               // shifts are enabled. In that case the single person field is hidden
                               // and four shift tabs are used instead.
-                              if (Ustawienia.Handler.ParametryOgolne.Zmianowki && stanowisko.Tryb == TrybStanowiska.Jednoosobowe)
+                              if (Ustawienia.Handler.ParametryOgolne.Zmianowki && stanowisko.Tryb == TrybStanowiska.NONE)
                               {
                                    xtraTabControl1.Visible = true;
                                    // Zmiany is read at indexes 0 to 3 no matter what IloscZmian
@@ -535,7 +532,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                                    // On team stations the same field holds a team rather than a
                                    // person.
-                                   if (stanowisko.Tryb == TrybStanowiska.Jednoosobowe) f_osoba.Caption = "Przydzielony Pracownik:";
+                                   if (stanowisko.Tryb == TrybStanowiska.NONE) f_osoba.Caption = "Przydzielony Pracownik:";
                                    else f_osoba.Caption = "Przydzielony Zespół:";
 
                                    Pracownik[] pr;
@@ -554,7 +551,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         // Single-person stations list only regular workers, and
                                         // team stations list only team entries. Inactive employees
                                         // are never offered.
-                                        foreach (Pracownik b in pr.Where(p => p.Aktywny && (stanowisko.Tryb == TrybStanowiska.Jednoosobowe && p.Rodzaj == RodzajPracownika.Pracownik || stanowisko.Tryb == TrybStanowiska.Zespol && p.Rodzaj == RodzajPracownika.Zespol)).OrderBy(x => x.ToString()))
+                                        foreach (Pracownik b in pr.Where(p => p.Aktywny && (stanowisko.Tryb == TrybStanowiska.NONE && p.Rodzaj == RodzajPracownika.Normalny || stanowisko.Tryb == TrybStanowiska.Wspoldzielone && p.Rodzaj == RodzajPracownika.ZespolWspoldzielony)).OrderBy(x => x.ToString()))
                                         {
                                              // Here any station other than this one excludes the
                                              // employee, so an employee held only by the edited
@@ -576,7 +573,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                               {
                                    f_nadzorca.ValueControl.Items.Clear();
                                    f_nadzorca.ValueControl.Items.Add("(wybierz)");
-                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Administrator || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.ModuleAdministrator)
+                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.ModuleAdministrator)
                                    {
                                         f_nadzorca.ValueControl.SelectedIndex = 0;
                                         Stanowisko[] nz;

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Ustawienia;
 
 namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 {
@@ -34,7 +33,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 f_aktywne.Error = false;
                 f_osoba.Error = false;
 
-                if (stanowisko.Rola == Rola.KierownikProdukcji && stanowisko.Użytkownik == null)
+                if (stanowisko.Rola == Rola.Kierownik && stanowisko.Użytkownik == null)
                 {
                     f_aktywne.Error = true;
                     f_osoba.Error = true;
@@ -59,7 +58,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 // Counts user Ids that occur more than once; one such Id is enough to fail.
                 // Example: users with Ids 5, 7 and 5 give one group of count 2, so the check
                 // fails.
-                if ((stanowisko.Rola == Rola.KierownikProdukcji || stanowisko.Rola == Rola.Brygadzista) &&
+                if ((stanowisko.Rola == Rola.Kierownik || stanowisko.Rola == Rola.Brygadzista) &&
                    stanowisko.Uzytkownicy.GroupBy(u => u.Id).Select(u => u.Count()).Count(x => x > 1) > 0)
                 {
                     f_osoba.Error = true;
@@ -151,7 +150,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 f_aktywne.Error = false;
                 f_osoba.Error = false;
 
-                if (stanowisko.Rola == Rola.KierownikProdukcji && stanowisko.Użytkownik != null)
+                if (stanowisko.Rola == Rola.Kierownik && stanowisko.Użytkownik != null)
                 {
                     f_aktywne.Error = true;
                     f_osoba.Error = true;
@@ -339,7 +338,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                         }
                     }
 
-                    if (stanowisko.Rola == Rola.KierownikProdukcji)
+                    if (stanowisko.Rola == Rola.Kierownik)
                     {
                         if (!stanowisko.Aktywne)
                         {
@@ -375,7 +374,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                         }
                     }
 
-                    if (stanowisko.Rola == Rola.KierownikProdukcji)
+                    if (stanowisko.Rola == Rola.Kierownik)
                     {
                         if (!stanowisko.Aktywne)
                         {
@@ -414,7 +413,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
         {
             stanowisko.Aktywne = f_aktywne.Value;
             stanowisko.Nazwa = f_symbol.Value;
-            if (stanowisko.Rola == Rola.KierownikProdukcji || stanowisko.Rola == Rola.Brygadzista)
+            if (stanowisko.Rola == Rola.Kierownik || stanowisko.Rola == Rola.Brygadzista)
             {
                 // Index 0 in each user box is the empty choice. Picked users are packed to the
                 // front without gaps. Example: only boxes 2 and 4 set gives Użytkownik = box 2,
@@ -460,7 +459,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
             }
             if (stanowisko.Rola == Rola.Pracownik)
             {
-                if (Handler.ParametryOgolne.Zmianowki && stanowisko.Tryb == TrybStanowiska.WZmianach)
+                if (Handler.ParametryOgolne.Zmianowki && stanowisko.Tryb == TrybStanowiska.Wspoldzielone)
                 {
                     stanowisko.Pracownik10 = f_pracownik10.ValueControl.SelectedIndex == 0 ? null : ((Item<Pracownik>)f_pracownik10.ValueControl.SelectedItem).Value;
                     stanowisko.Pracownik20 = f_pracownik20.ValueControl.SelectedIndex == 0 ? null : ((Item<Pracownik>)f_pracownik20.ValueControl.SelectedItem).Value;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using adBazaProdukcja.Encje;
-using adKontrolki.Narzedzia;
 using DevExpress.XtraTab;
 using Produkcja.Interfejs.Kierownictwo.Asortyment;
 
@@ -208,7 +207,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
             if (f_zespol.Enabled) {
                 // Switching mode clears all assigned workers, because they were chosen for the
                 // previous mode.
-                stanowisko.Tryb = f_zespol.Value ? TrybStanowiska.Zespolowy : TrybStanowiska.Jednoosobowy;
+                stanowisko.Tryb = f_zespol.Value ? TrybStanowiska.Wspoldzielone : TrybStanowiska.NONE;
                 stanowisko.Pracownik10 = null;
                 stanowisko.Pracownik20 = null;
                 stanowisko.Pracownik30 = null;

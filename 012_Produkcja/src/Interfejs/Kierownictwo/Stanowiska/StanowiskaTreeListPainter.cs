@@ -27,13 +27,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 // for lists and queues.
                 if (!ri.Selected)
                 {
-                    if (s.Rola == adBazaProdukcja.Encje.Rola.ListaStanowisk)
+                    if (s.Rola == adBazaProdukcja.Encje.Rola.Kierownik)
                     {
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor = Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(s.Rola)), 128));
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor2 = ((StyleObjectInfoArgs)ri).Appearance.BackColor;
                     }
 
-                    if (s.Rola == adBazaProdukcja.Encje.Rola.Kolejka)
+                    if (s.Rola == adBazaProdukcja.Encje.Rola.Brygadzista)
                     {
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor = Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(s.Rola)), 128));
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor2 = ((StyleObjectInfoArgs)ri).Appearance.BackColor;
@@ -41,9 +41,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                     // Type rows use the station colour rather than their own role's, brightened
                     // only by 64 so they read darker than list and queue rows.
-                    if (s.Rola == adBazaProdukcja.Encje.Rola.Typ)
+                    if (s.Rola == adBazaProdukcja.Encje.Rola.BezRoli)
                     {
-                        ((StyleObjectInfoArgs)ri).Appearance.BackColor = Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(adBazaProdukcja.Encje.Rola.Stanowisko)), 64));
+                        ((StyleObjectInfoArgs)ri).Appearance.BackColor = Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(adBazaProdukcja.Encje.Rola.Pracownik)), 64));
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor2 = ((StyleObjectInfoArgs)ri).Appearance.BackColor;
                     }
                 }
@@ -51,13 +51,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 {
                     // Selected rows brighten by 144 then darken by 32, so selection stays visible
                     // against the unselected tint.
-                    if (s.Rola == adBazaProdukcja.Encje.Rola.ListaStanowisk)
+                    if (s.Rola == adBazaProdukcja.Encje.Rola.Kierownik)
                     {
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor = Kolorystyka.PrzyciemnijKolor(Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(s.Rola)), 144)), 32);
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor2 = ((StyleObjectInfoArgs)ri).Appearance.BackColor;
                     }
 
-                    if (s.Rola == adBazaProdukcja.Encje.Rola.Kolejka)
+                    if (s.Rola == adBazaProdukcja.Encje.Rola.Brygadzista)
                     {
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor = Kolorystyka.PrzyciemnijKolor(Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(s.Rola)), 144)), 32);
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor2 = ((StyleObjectInfoArgs)ri).Appearance.BackColor;
@@ -65,9 +65,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                     // Type rows when selected brighten by 80 instead of 144, keeping them darker
                     // than selected lists and queues.
-                    if (s.Rola == adBazaProdukcja.Encje.Rola.Typ)
+                    if (s.Rola == adBazaProdukcja.Encje.Rola.BezRoli)
                     {
-                        ((StyleObjectInfoArgs)ri).Appearance.BackColor = Kolorystyka.PrzyciemnijKolor(Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(adBazaProdukcja.Encje.Rola.Stanowisko)), 80)), 32);
+                        ((StyleObjectInfoArgs)ri).Appearance.BackColor = Kolorystyka.PrzyciemnijKolor(Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(adBazaProdukcja.Encje.Rola.Pracownik)), 80)), 32);
                         ((StyleObjectInfoArgs)ri).Appearance.BackColor2 = ((StyleObjectInfoArgs)ri).Appearance.BackColor;
                     }
                 }

@@ -31,7 +31,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
             {
                 adBazaProdukcja.Encje.Stanowisko s = (adBazaProdukcja.Encje.Stanowisko)ri.Node.Tag;
 
-                if(s.Rola==adBazaProdukcja.Encje.Rola.ListaStanowisk|| s.Rola == adBazaProdukcja.Encje.Rola.Kolejka)
+                if(s.Rola==adBazaProdukcja.Encje.Rola.Kierownik|| s.Rola == adBazaProdukcja.Encje.Rola.Brygadzista)
                 {
                     // 18 lines goes with the 9-cell layout; after RemoveAt(2) the later items
                     // shift down, so indexes 3 and 4 then point at the lines that followed.

@@ -96,7 +96,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
             this.groupControl7.AppearanceCaption.Options.UseFont = true;
             this.groupControl7.CaptionImage = global::Produkcja.Properties.Resources.M_StanowiskaM;
             this.groupControl7.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl7.CaptionKolor = adKontrolki.ZestawKolorow.Szara;
+            this.groupControl7.CaptionKolor = adKontrolki.ZestawKolorow.Wyszarzony;
             this.groupControl7.Controls.Add(this.xtraTabControl1);
             this.groupControl7.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl7.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -1,9 +1,9 @@
 using tordeTo;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
+using Encje = adBazaProdukcja.Encje;
 using adKontrolki.Okna;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.Ustawienia;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -35,8 +35,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
             St_rola = _rola;
             // The shift buttons appear only when Zmianowki is on and the role is Administrator,
             // KierownikProdukcji or Brygadzista.
-            if (St_rola == Encje.Rola.Administrator) { if (Ustawienia.Handler.ParametryOgolne.Zmianowki) { f_ustalZmiane.Visible = true; f_zamienZmiany.Visible = true; } }
-            if (St_rola == Encje.Rola.KierownikProdukcji) { f_St_dodaj_kierownika.Enabled = false; if (Ustawienia.Handler.ParametryOgolne.Zmianowki) { f_ustalZmiane.Visible = true; f_zamienZmiany.Visible = true; } }
+            if (St_rola == Encje.Rola.Szef) { if (Ustawienia.Handler.ParametryOgolne.Zmianowki) { f_ustalZmiane.Visible = true; f_zamienZmiany.Visible = true; } }
+            if (St_rola == Encje.Rola.Kierownik) { f_St_dodaj_kierownika.Enabled = false; if (Ustawienia.Handler.ParametryOgolne.Zmianowki) { f_ustalZmiane.Visible = true; f_zamienZmiany.Visible = true; } }
             if (St_rola == Encje.Rola.Brygadzista) { f_St_dodaj_kierownika.Enabled = false; f_St_dodaj_brygadziste.Enabled = false; if (Ustawienia.Handler.ParametryOgolne.Zmianowki) { f_ustalZmiane.Visible = true; f_zamienZmiany.Visible = true; } }
             // Serwisant cannot add or edit stations; double-clicking a row is blocked separately.
             if (St_rola == Encje.Rola.Serwisant)
@@ -123,7 +123,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 // Contracts are loaded only for worker-station employees with GT time recording
                 // and a linked PracownikKadr. The next two steps build on this: calendar contracts
                 // come from these contracts, and calendars come from those.
-                bufforGT.ZaladujUmowyPracownikaWgPracownikow(_stanowiska.Where(st => st.Rola == Encje.Rola.Pracownik && st.Pracownik != null).Select(s => s.Pracownik).Where(p => p.RodzajEwidencjiCzasu == Encje.RodzajEwidencjiCzasu.GT && p.PracownikKadr != null).Select(p => p.PracownikKadr.Id).ToArray());
+                bufforGT.ZaladujUmowyPracownikaWgPracownikow(_stanowiska.Where(st => st.Rola == Encje.Rola.Pracownik && st.Pracownik != null).Select(s => s.Pracownik).Where(p => p.RodzajEwidencjiCzasu == Encje.RodzajEwidencjiCzasu.Kadry && p.PracownikKadr != null).Select(p => p.PracownikKadr.Id).ToArray());
                 bufforGT.ZaladujUmowyKalendarzyWgUmow();
                 bufforGT.ZaladujKalendarze();
 
@@ -132,8 +132,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 // Administrator, Serwisant and Koordynator see every manager with their brigades
                 // and workers. A production manager sees one branch, a foreman sees only his
                 // brigades, and any other role gets an empty tree.
-                if (St_rola == Encje.Rola.Administrator || St_rola == Encje.Rola.Serwisant || St_rola == Encje.Rola.Koordynator)
-                    foreach (Encje.Stanowisko st in _stanowiska.Where(st => st.Rola == Encje.Rola.KierownikProdukcji).OrderBy(s => s.Nazwa))
+                if (St_rola == Encje.Rola.Szef || St_rola == Encje.Rola.Serwisant || St_rola == Encje.Rola.Analityk)
+                    foreach (Encje.Stanowisko st in _stanowiska.Where(st => st.Rola == Encje.Rola.Kierownik).OrderBy(s => s.Nazwa))
                     {
                         // The nine values must follow the column order given to Columns.AddRange:
                         // Stanowisko, Osoba/shift 1, shifts 2–4, Hala, today's hours, Aktywne,
@@ -167,7 +167,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                                 // For a station in Wielu mode, the last worker logged in at server
                                 // time is appended in brackets to the first-shift name.
-                                f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes.Add(new object[] { st3.Nazwa + " - " + (st3.Tryb == Encje.TrybStanowiska.Indywidualnie ? st3.Rola.ToString() : "Zespół"), (st3.Pracownik10 != null ? st3.Pracownik10.ToString() + (st3.Tryb == Encje.TrybStanowiska.Wielu && st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)).ToString() + ")" : "") : "(nie przydzielono)"), (st3.Pracownik20 != null ? st3.Pracownik20.ToString() : "(nie przydzielono)"), (st3.Pracownik30 != null ? st3.Pracownik30.ToString() : "(nie przydzielono)"), (st3.Pracownik40 != null ? st3.Pracownik40.ToString() : "(nie przydzielono)"), ((st3.Pracownik != null && st3.Pracownik.DomyslnaStacja != null) ? st3.Pracownik.DomyslnaStacja.Nazwa : "-"), (jestPracownik ? s_od.ToString("HH:mm") + " - " + s_do.ToString("HH:mm") : "-"), st3.Aktywne, st3.Uwaga }).Tag = st3;
+                                f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes.Add(new object[] { st3.Nazwa + " - " + (st3.Tryb == Encje.TrybStanowiska.NONE ? st3.Rola.ToString() : "Zespół"), (st3.Pracownik10 != null ? st3.Pracownik10.ToString() + (st3.Tryb == Encje.TrybStanowiska.Wspoldzielone && st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)).ToString() + ")" : "") : "(nie przydzielono)"), (st3.Pracownik20 != null ? st3.Pracownik20.ToString() : "(nie przydzielono)"), (st3.Pracownik30 != null ? st3.Pracownik30.ToString() : "(nie przydzielono)"), (st3.Pracownik40 != null ? st3.Pracownik40.ToString() : "(nie przydzielono)"), ((st3.Pracownik != null && st3.Pracownik.DomyslnaStacja != null) ? st3.Pracownik.DomyslnaStacja.Nazwa : "-"), (jestPracownik ? s_od.ToString("HH:mm") + " - " + s_do.ToString("HH:mm") : "-"), st3.Aktywne, st3.Uwaga }).Tag = st3;
                                 f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes.Count - 1].StateImageIndex = 2;
 
                             }
@@ -180,7 +180,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                     }
 
                 // rola kierownik produkcji
-                if (St_rola == Encje.Rola.KierownikProdukcji)
+                if (St_rola == Encje.Rola.Kierownik)
                 {
                     // Only the first station assigned to the user is used as the root, so the user
                     // must hold at least one.
@@ -203,7 +203,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                 st3.Pracownik.PobierzGodzinyPracy(out jestPracownik, out s_od, out s_do, Ustawienia.Handler.CzasNow);
                             }
 
-                            f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes.Add(new object[] { st3.Nazwa + " - " + (st3.Tryb == Encje.TrybStanowiska.Indywidualnie ? st3.Rola.ToString() : "Zespół"), (st3.Pracownik10 != null ? st3.Pracownik10.ToString() + (st3.Tryb == Encje.TrybStanowiska.Wielu && st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)).ToString() + ")" : "") : "(nie przydzielono)"), (st3.Pracownik20 != null ? st3.Pracownik20.ToString() : "(nie przydzielono)"), (st3.Pracownik30 != null ? st3.Pracownik30.ToString() : "(nie przydzielono)"), (st3.Pracownik40 != null ? st3.Pracownik40.ToString() : "(nie przydzielono)"), ((st3.Pracownik != null && st3.Pracownik.DomyslnaStacja != null) ? st3.Pracownik.DomyslnaStacja.Nazwa : "-"), (jestPracownik ? s_od.ToString("HH:mm") + " - " + s_do.ToString("HH:mm") : "-"), st3.Aktywne, st3.Uwaga }).Tag = st3;
+                            f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes.Add(new object[] { st3.Nazwa + " - " + (st3.Tryb == Encje.TrybStanowiska.NONE ? st3.Rola.ToString() : "Zespół"), (st3.Pracownik10 != null ? st3.Pracownik10.ToString() + (st3.Tryb == Encje.TrybStanowiska.Wspoldzielone && st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)).ToString() + ")" : "") : "(nie przydzielono)"), (st3.Pracownik20 != null ? st3.Pracownik20.ToString() : "(nie przydzielono)"), (st3.Pracownik30 != null ? st3.Pracownik30.ToString() : "(nie przydzielono)"), (st3.Pracownik40 != null ? st3.Pracownik40.ToString() : "(nie przydzielono)"), ((st3.Pracownik != null && st3.Pracownik.DomyslnaStacja != null) ? st3.Pracownik.DomyslnaStacja.Nazwa : "-"), (jestPracownik ? s_od.ToString("HH:mm") + " - " + s_do.ToString("HH:mm") : "-"), st3.Aktywne, st3.Uwaga }).Tag = st3;
                             f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes.Count - 1].StateImageIndex = 2;
 
                         }
@@ -232,7 +232,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                 st3.Pracownik.PobierzGodzinyPracy(out jestPracownik, out s_od, out s_do, Ustawienia.Handler.CzasNow);
                             }
 
-                            f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Add(new object[] { st3.Nazwa + " - " + (st3.Tryb == Encje.TrybStanowiska.Indywidualnie ? st3.Rola.ToString() : "Zespół"), (st3.Pracownik10 != null ? st3.Pracownik10.ToString() + (st3.Tryb == Encje.TrybStanowiska.Wielu && st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)).ToString() + ")" : "") : "(nie przydzielono)"), (st3.Pracownik20 != null ? st3.Pracownik20.ToString() : "(nie przydzielono)"), (st3.Pracownik30 != null ? st3.Pracownik30.ToString() : "(nie przydzielono)"), (st3.Pracownik40 != null ? st3.Pracownik40.ToString() : "(nie przydzielono)"), ((st3.Pracownik != null && st3.Pracownik.DomyslnaStacja != null) ? st3.Pracownik.DomyslnaStacja.Nazwa : "-"), (jestPracownik ? s_od.ToString("HH:mm") + " - " + s_do.ToString("HH:mm") : "-"), st3.Aktywne, st3.Uwaga }).Tag = st3;
+                            f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Add(new object[] { st3.Nazwa + " - " + (st3.Tryb == Encje.TrybStanowiska.NONE ? st3.Rola.ToString() : "Zespół"), (st3.Pracownik10 != null ? st3.Pracownik10.ToString() + (st3.Tryb == Encje.TrybStanowiska.Wspoldzielone && st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)).ToString() + ")" : "") : "(nie przydzielono)"), (st3.Pracownik20 != null ? st3.Pracownik20.ToString() : "(nie przydzielono)"), (st3.Pracownik30 != null ? st3.Pracownik30.ToString() : "(nie przydzielono)"), (st3.Pracownik40 != null ? st3.Pracownik40.ToString() : "(nie przydzielono)"), ((st3.Pracownik != null && st3.Pracownik.DomyslnaStacja != null) ? st3.Pracownik.DomyslnaStacja.Nazwa : "-"), (jestPracownik ? s_od.ToString("HH:mm") + " - " + s_do.ToString("HH:mm") : "-"), st3.Aktywne, st3.Uwaga }).Tag = st3;
                             f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].StateImageIndex = 2;
 
                         }
@@ -254,7 +254,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
         private void f_St_dodaj_kierownika_Click(object sender, EventArgs e)
         {
             // The list is refreshed only when the dialog returns OK.
-            if (F_Stanowisko2.PopUp(Encje.Rola.KierownikProdukcji) == DialogResult.OK) { Stanowiska_OdswiezListe(); };
+            if (F_Stanowisko2.PopUp(Encje.Rola.Kierownik) == DialogResult.OK) { Stanowiska_OdswiezListe(); };
         }
 
         private void f_St_dodaj_pracownika_Click(object sender, EventArgs e)
@@ -311,7 +311,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
             if (e.Node.Tag is Encje.Stanowisko)
             {
                 Encje.Stanowisko _stanowisko = (Encje.Stanowisko)e.Node.Tag;
-                if (_stanowisko.Rola == Encje.Rola.KierownikProdukcji)
+                if (_stanowisko.Rola == Encje.Rola.Kierownik)
                 {
                     // Manager and foreman rows use their role colour lightened by 128 at alpha 64.
                     // Inactive stations are darkened by 32.
@@ -464,7 +464,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                     // Only active brigades are offered. A production manager sees those under his
                     // first station, and a foreman sees only his own.
                     _stanowiska = _stanowiska.Where(s => s.Rola == Encje.Rola.Brygadzista && s.Aktywne).ToArray();
-                    if (Ustawienia.Handler.WybranyUżytkownik.Rola == Encje.Rola.KierownikProdukcji) _stanowiska = _stanowiska.Where(s => s.Ojciec_Id == Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id).ToArray();
+                    if (Ustawienia.Handler.WybranyUżytkownik.Rola == Encje.Rola.Kierownik) _stanowiska = _stanowiska.Where(s => s.Ojciec_Id == Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id).ToArray();
                     if (Ustawienia.Handler.WybranyUżytkownik.Rola == Encje.Rola.Brygadzista) _stanowiska = _stanowiska.Where(s => Ustawienia.Handler.WybranyUzytkownikStanowiska(s.Id)).ToArray();
 
                     using (adInputListBox<Encje.Stanowisko> odp = new adInputListBox<Encje.Stanowisko>())

@@ -44,7 +44,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
                 f.f_nazwaSkrocona.Value = _uzytkownik.NazwaSkrocona;
 
 
-                if (_uzytkownik.MaModul(RodzajModulu.ModulMagazyn2))
+                if (_uzytkownik.MaModul(RodzajModulu.Magazynier))
                 {
                     f.f_halaMagazyniera.ValueControl.Items.Clear();
                     Hala[] hale;
@@ -92,7 +92,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
             if (!moge_dalej) return;
             user.NazwaSkrocona = f_nazwaSkrocona.Value;
             // The hall is kept only for users with ModulMagazyn2. Otherwise it is cleared.
-            if (user.MaModul(RodzajModulu.ModulMagazyn2)) user.Hala = (Hala)f_halaMagazyniera.ValueControl.SelectedItem;
+            if (user.MaModul(RodzajModulu.Magazynier)) user.Hala = (Hala)f_halaMagazyniera.ValueControl.SelectedItem;
             else user.Hala = null;
             if (user.Zapisz(Program.BazaProdukcji, true))
             {

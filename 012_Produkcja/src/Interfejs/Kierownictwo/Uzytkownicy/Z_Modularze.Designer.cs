@@ -451,7 +451,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			this.f_grLogistycy.AppearanceCaption.Options.UseFont = true;
 			this.f_grLogistycy.CaptionImage = global::Produkcja.Properties.Resources.collaborator2;
 			this.f_grLogistycy.CaptionImagePadding = new System.Windows.Forms.Padding(-2, 0, 0, 0);
-			this.f_grLogistycy.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+			this.f_grLogistycy.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
 			this.f_grLogistycy.Controls.Add(this.f_logistycy);
 			this.f_grLogistycy.Cursor = System.Windows.Forms.Cursors.Arrow;
 			this.f_grLogistycy.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -25,11 +25,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			String err;
 
 			// Errors are ignored here. A list whose load fails keeps its previous items.
-			ZaladujListe(out err, RodzajModulu.Produkcja);
-			ZaladujListe(out err, RodzajModulu.TechnologiaProdukcji);
-			ZaladujListe(out err, RodzajModulu.MagazynProdukcyjny);
+			ZaladujListe(out err, RodzajModulu.NONE);
+			ZaladujListe(out err, RodzajModulu.Technolog);
+			ZaladujListe(out err, RodzajModulu.Magazynier);
 			ZaladujListe(out err, RodzajModulu.Handlowiec);
-			ZaladujListe(out err, RodzajModulu.Logistyka);
+			ZaladujListe(out err, RodzajModulu.Logistyk);
 
 			// The product admin licence locks all four lists and their buttons whatever other
 			// licences are held. Otherwise each missing licence locks only its own group.
@@ -37,7 +37,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			{
 				if (!Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.MRP_FunkcjaT])
 				{
-					f_grTechnolodzy.CaptionKolor = ZestawKolorow.Szary;
+					f_grTechnolodzy.CaptionKolor = ZestawKolorow.Wyszarzony;
 					f_grTechnolodzy.Enabled = false;
 					f_dodajT.Enabled = false;
 					f_zdejmijT.Enabled = false;
@@ -46,12 +46,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 				// A missing MRP_FunkcjaM licence locks both the warehouse and the logistics group.
 				if (!Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.MRP_FunkcjaM])
 				{
-					f_grMagazynierzy.CaptionKolor = ZestawKolorow.Szary;
+					f_grMagazynierzy.CaptionKolor = ZestawKolorow.Wyszarzony;
 					f_grMagazynierzy.Enabled = false;
 					f_dodajM.Enabled = false;
 					f_zdejmijM.Enabled = false;
 
-					f_grLogistycy.CaptionKolor = ZestawKolorow.Szary;
+					f_grLogistycy.CaptionKolor = ZestawKolorow.Wyszarzony;
 					f_grLogistycy.Enabled = false;
 					f_dodajL.Enabled = false;
 					f_zdejmijL.Enabled = false;
@@ -59,7 +59,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 
 				if (!Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.MRP_Handlowiec])
 				{
-					f_grHandlowcy.CaptionKolor = ZestawKolorow.Szary;
+					f_grHandlowcy.CaptionKolor = ZestawKolorow.Wyszarzony;
 					f_grHandlowcy.Enabled = false;
 					f_dodajH.Enabled = false;
 					f_zdejmijH.Enabled = false;
@@ -67,22 +67,22 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			}
 			else // jesli dostęp do administratora programu
 			{
-				f_grTechnolodzy.CaptionKolor = ZestawKolorow.Szary;
+				f_grTechnolodzy.CaptionKolor = ZestawKolorow.Wyszarzony;
 				f_grTechnolodzy.Enabled = false;
 				f_dodajT.Enabled = false;
 				f_zdejmijT.Enabled = false;
 
-				f_grMagazynierzy.CaptionKolor = ZestawKolorow.Szary;
+				f_grMagazynierzy.CaptionKolor = ZestawKolorow.Wyszarzony;
 				f_grMagazynierzy.Enabled = false;
 				f_dodajM.Enabled = false;
 				f_zdejmijM.Enabled = false;
 
-				f_grLogistycy.CaptionKolor = ZestawKolorow.Szary;
+				f_grLogistycy.CaptionKolor = ZestawKolorow.Wyszarzony;
 				f_grLogistycy.Enabled = false;
 				f_dodajL.Enabled = false;
 				f_zdejmijL.Enabled = false;
 
-				f_grHandlowcy.CaptionKolor = ZestawKolorow.Szary;
+				f_grHandlowcy.CaptionKolor = ZestawKolorow.Wyszarzony;
 				f_grHandlowcy.Enabled = false;
 				f_dodajH.Enabled = false;
 				f_zdejmijH.Enabled = false;
@@ -93,9 +93,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			// buttons, so it never re-enables what a licence check locked.
 			switch (rola)
 			{
-				case Rola.ZarzadProdukcji:
-				case Rola.Handlowy:
-				case Rola.FinansowoKsiegowy:
+				case Rola.Analityk:
+				case Rola.BezRoli:
+				case Rola.BezUprawnien:
 					f_dodajT.Enabled = false;
 					f_zdejmijT.Enabled = false;
 
@@ -111,7 +111,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			}
 
 			// The finance role also loses the warehouse-user edit button.
-			if (rola == Rola.FinansowoKsiegowy)
+			if (rola == Rola.BezUprawnien)
 			{
         simpleButton5.Enabled = false;
       }
@@ -132,7 +132,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 					// IdSub and gets only this module.
 					newUser.Id = 0;
 					newUser.IdSub = user.IdSub;
-					newUser.Rola = Rola.OperatorSet;
+					newUser.Rola = Rola.Pracownik;
 					newUser.Aktywny = true;
 					newUser.Moduly = new List<UzytkownikModuly>() { new UzytkownikModuly(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Modul = modul } };
 					newUser.RFID = "";
@@ -141,7 +141,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 						String err;
 						// The main list is rebuilt from the database before the module list. The
 						// module list is reloaded only if that first load succeeds.
-						if (ZaladujListe(out err, RodzajModulu.Produkcja))
+						if (ZaladujListe(out err, RodzajModulu.NONE))
 						{
 							ZaladujListe(out err, modul);
 						}
@@ -156,14 +156,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 					user.Moduly.Add(new UzytkownikModuly(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Modul = modul, Użytkownik = user });
 					// Granting any module makes the user active again.
 					user.Aktywny = true;
-					if (user.Rola == Rola.Brak) user.Rola = Rola.OperatorSet; // jesli nie jest zdefiniowany to dozwalamy mu na SET
+					if (user.Rola == Rola.BezRoli) user.Rola = Rola.Pracownik; // jesli nie jest zdefiniowany to dozwalamy mu na SET
 					if (user.Zapisz(Program.BazaProdukcji, true))
 					{
 						String err;
-						ZaladujListe(out err, RodzajModulu.Produkcja);
-						ZaladujListe(out err, RodzajModulu.TechnologiaProdukcji);
-						ZaladujListe(out err, RodzajModulu.MagazynProdukcyjny);
-						ZaladujListe(out err, RodzajModulu.Logistyka);
+						ZaladujListe(out err, RodzajModulu.NONE);
+						ZaladujListe(out err, RodzajModulu.Technolog);
+						ZaladujListe(out err, RodzajModulu.Magazynier);
+						ZaladujListe(out err, RodzajModulu.Logistyk);
 						ZaladujListe(out err, RodzajModulu.Handlowiec);
 					}
 					else
@@ -187,15 +187,15 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			{
 				user.Moduly.Remove(user.Moduly.Single(m => m.Modul == modul));
 				// Taking away the warehouse module also clears the user's hall.
-				if (modul == RodzajModulu.MagazynProdukcyjny) user.Hala = null;
+				if (modul == RodzajModulu.Magazynier) user.Hala = null;
 
 				if (user.Zapisz(Program.BazaProdukcji, true))
 				{
 					String err;
-					ZaladujListe(out err, RodzajModulu.Produkcja);
-					ZaladujListe(out err, RodzajModulu.TechnologiaProdukcji);
-					ZaladujListe(out err, RodzajModulu.MagazynProdukcyjny);
-					ZaladujListe(out err, RodzajModulu.Logistyka);
+					ZaladujListe(out err, RodzajModulu.NONE);
+					ZaladujListe(out err, RodzajModulu.Technolog);
+					ZaladujListe(out err, RodzajModulu.Magazynier);
+					ZaladujListe(out err, RodzajModulu.Logistyk);
 					ZaladujListe(out err, RodzajModulu.Handlowiec);
 				}
 				else
@@ -222,7 +222,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			if (Program.BazaProdukcji.PobierzUżytkownikówWszystkich(out users))
 			{
 
-				if (modul == RodzajModulu.Produkcja)
+				if (modul == RodzajModulu.NONE)
 				{
 					f_uzytkownicy.Items.Clear();
 					f_uzytkownicy.Items.AddRange(users.Where(u => u.UzytkownikGT.Status == tordeTo.Encje.StatusUzytkownikaERP.Aktywny).OrderBy(u => u.Nazwisko).ToArray());
@@ -231,13 +231,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 				{
 					users = users.Where(u => u.MaModul(modul)).ToArray();
 
-					if (modul == RodzajModulu.TechnologiaProdukcji)
+					if (modul == RodzajModulu.Technolog)
 					{
 						f_technolodzy.Items.Clear();
 						f_technolodzy.Items.AddRange(users.OrderBy(u => u.Nazwisko).ToArray());
 					}
 
-					if (modul == RodzajModulu.MagazynProdukcyjny)
+					if (modul == RodzajModulu.Magazynier)
 					{
 						f_magazynierzy.Items.Clear();
 						// Warehouse entries are wrapped in Item<Uzytkownik> so the hall name can
@@ -251,7 +251,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 						f_handlowcy.Items.Clear();
 						f_handlowcy.Items.AddRange(users.OrderBy(u => u.Nazwisko).ToArray());
 					}
-					if (modul == RodzajModulu.Logistyka)
+					if (modul == RodzajModulu.Logistyk)
 					{
 						f_logistycy.Items.Clear();
 						f_logistycy.Items.AddRange(users.OrderBy(u => u.Nazwisko).ToArray());
@@ -270,7 +270,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			// Clicking with nothing selected does nothing.
 			if (f_uzytkownicy.SelectedItem != null)
 			{
-				Uzytkownicy_DodajModul((f_uzytkownicy.SelectedItem as Uzytkownik), RodzajModulu.TechnologiaProdukcji);
+				Uzytkownicy_DodajModul((f_uzytkownicy.SelectedItem as Uzytkownik), RodzajModulu.Technolog);
 			}
 		}
 
@@ -278,7 +278,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 		{
 			if (f_technolodzy.SelectedItem != null)
 			{
-				Uzytkownicy_ZabierzModul((f_technolodzy.SelectedItem as Uzytkownik), RodzajModulu.TechnologiaProdukcji);
+				Uzytkownicy_ZabierzModul((f_technolodzy.SelectedItem as Uzytkownik), RodzajModulu.Technolog);
 			}
 		}
 
@@ -312,7 +312,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 						(f_uzytkownicy.SelectedItem as Uzytkownik).Hala = hale[0];
 						(f_uzytkownicy.SelectedItem as Uzytkownik).Zapisz(Program.BazaProdukcji, true);
 
-						Uzytkownicy_DodajModul((f_uzytkownicy.SelectedItem as Uzytkownik), RodzajModulu.MagazynProdukcyjny);
+						Uzytkownicy_DodajModul((f_uzytkownicy.SelectedItem as Uzytkownik), RodzajModulu.Magazynier);
 					}
 					else
 					{
@@ -325,7 +325,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 								(f_uzytkownicy.SelectedItem as Uzytkownik).Hala = f.ResultValue;
 								(f_uzytkownicy.SelectedItem as Uzytkownik).Zapisz(Program.BazaProdukcji, true);
 
-								Uzytkownicy_DodajModul((f_uzytkownicy.SelectedItem as Uzytkownik), RodzajModulu.MagazynProdukcyjny);
+								Uzytkownicy_DodajModul((f_uzytkownicy.SelectedItem as Uzytkownik), RodzajModulu.Magazynier);
 							}
 						}
 					}
@@ -338,7 +338,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 			if (f_magazynierzy.SelectedItem != null)
 			{
 
-				Uzytkownicy_ZabierzModul((f_magazynierzy.SelectedItem as Item<Uzytkownik>).Value, RodzajModulu.MagazynProdukcyjny);
+				Uzytkownicy_ZabierzModul((f_magazynierzy.SelectedItem as Item<Uzytkownik>).Value, RodzajModulu.Magazynier);
 			}
 		}
 
@@ -346,7 +346,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 		{
 			if (f_uzytkownicy.SelectedItem != null)
 			{
-				Uzytkownicy_DodajModul((f_uzytkownicy.SelectedItem as Uzytkownik), RodzajModulu.Logistyka);
+				Uzytkownicy_DodajModul((f_uzytkownicy.SelectedItem as Uzytkownik), RodzajModulu.Logistyk);
 			}
 		}
 
@@ -354,7 +354,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 		{
 			if (f_logistycy.SelectedItem != null)
 			{
-				Uzytkownicy_ZabierzModul((f_logistycy.SelectedItem as Uzytkownik), RodzajModulu.Logistyka);
+				Uzytkownicy_ZabierzModul((f_logistycy.SelectedItem as Uzytkownik), RodzajModulu.Logistyk);
 			}
 		}
 
@@ -367,7 +367,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 				String err;
 				// The list is reloaded after the popup so the shown hall names match what was
 				// saved.
-				ZaladujListe(out err, RodzajModulu.MagazynProdukcyjny);
+				ZaladujListe(out err, RodzajModulu.Magazynier);
 			}
 		}
 

@@ -125,7 +125,7 @@ namespace Produkcja.Interfejs.Kierownictwo.WydaniaNaStanowisko
             this.adGridScheme1.FiltrDaty1.NapisWartości = "(dowolnie)";
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(133, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystko;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty2.Location = new System.Drawing.Point(78, 3);
@@ -137,7 +137,7 @@ namespace Produkcja.Interfejs.Kierownictwo.WydaniaNaStanowisko
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(94, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystko;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty3.Location = new System.Drawing.Point(172, 3);
@@ -149,7 +149,7 @@ namespace Produkcja.Interfejs.Kierownictwo.WydaniaNaStanowisko
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(90, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystko;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -4,7 +4,6 @@ using System.Media;
 
 using NexoSfera;
 
-using adDataBaza;
 using adBazaProdukcja;
 using tordeTo;
 using adKontrolki;

@@ -11,8 +11,6 @@ using adERP = tordeTo;
 using tordeTo;
 using tordeTo.Encje;
 using adGridScheme = adKontrolki.GridScheme.adGridScheme;
-using Produkcja.Interfejs.Magazyn.Towary;
-using Produkcja.Interfejs.Magazyn.Dokumenty;
 
 namespace Produkcja.Interfejs.Kierownictwo.WydaniaNaStanowisko
 {

@@ -18,7 +18,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using Produkcja.Properties;
-using Produkcja.Interfejs.Main;
 using DevExpress.XtraGrid;
 using adKontrolkiADVv2;
 

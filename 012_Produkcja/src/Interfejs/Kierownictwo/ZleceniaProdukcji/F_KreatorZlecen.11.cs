@@ -10,15 +10,11 @@ using DevExpress.XtraSplashScreen;
 using adBazaProdukcja.Encje;
 using adBazaProdukcja;
 using tordeTo.Encje;
-using tordeTo.Narzedzia;
-using adKontrolki.Extensions;
 using adWspolne;
 using System.IO;
 using tordeTo;
 using DevExpress.XtraEditors;
-using adBazaProdukcja.Encje.Narzedzia;
 using Microsoft.Office.Interop.Excel;
-using adWspolne.Security.Aplikacja;
 using DevExpress.XtraPrintingLinks;
 using Excel = Microsoft.Office.Interop.Excel;
 using DataView = System.Data.DataView;
@@ -445,8 +441,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
             try
             {
-            var x1 = (Excel.Application) Activator.CreateInstance(
-                Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            var x1 = new Excel.Application();
             // GetTempFileName creates an empty file. Appending the suffix produces a second path,
             // and the export writes there.
             string plik = Path.GetTempFileName()+"_zrzut.xls";

@@ -1,8 +1,5 @@
 using tordeTo.Encje;
-using tordeTo.Komunikaty;
-using tordeTo.Wspolne.MagazynERP;
 using adWspolne;
-using adWspolne.Delegaty;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -10,7 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using Produkcja.Interfejs.Kierownictwo.Asortyment;
-using Produkcja.Interfejs.PodkladkiKontrolkowe.ProgressBar;
 using Produkcja.IndywidualneRozwiazania;
 using Produkcja.Properties;
 using Produkcja.UstawieniaProdukcja;

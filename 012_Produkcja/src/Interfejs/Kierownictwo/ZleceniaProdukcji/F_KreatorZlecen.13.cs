@@ -1,9 +1,6 @@
 using tordeTo.Encje;
 using adBazaProdukcja;
-using adDataBaza;
 using adKontrolki;
-using ProdukcjaNX.DAO;
-using Produkcja.Interfejs.Kierownictwo.ProgramowaniePracy;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Menu;
 using DevExpress.XtraTreeList.Nodes;

@@ -1,9 +1,6 @@
 using adKontrolki;
 using DevExpress.Utils;
-using Nexo.Baza;
 using NexoSfera;
-using Produkcja.Kontrolki;
-using Produkcja.Wspolne;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -179,7 +179,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         private void ListyMagazynow()
         {
             // -magazyn wyrobów gotowych
-            if (Talnerio.RI.UstawKreatorListaMagazynow(this) == false)
+            if (IndywidualneRozwiazania.Talnerio.RI.UstawKreatorListaMagazynow(this) == false)
             {
                 string blad;
                 IMagazynERP[] magazynyERP;

@@ -24,7 +24,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                             // The item's own custom field overrides the global portion size when
                             // it parses to a positive number; any failure reading it keeps the
                             // global value.
-                            decimal val = Extensions.NaDecimal(nowaPozycja.Towar.PolaWlasne(Ustawienia.Handler.ParametryZaopatrzenie.PolePorcjowanieMasowe));
+                            decimal val = adWspolne.Extensions.NaDecimal(nowaPozycja.Towar.PolaWlasne(Ustawienia.Handler.ParametryZaopatrzenie.PolePorcjowanieMasowe));
                             if (val > 0)
                                 porcjowanieMasowe = val;
                         }

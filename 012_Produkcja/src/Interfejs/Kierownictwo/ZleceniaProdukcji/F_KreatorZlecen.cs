@@ -16,7 +16,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         /// Opens the order wizard modally. Returns Abort when the workstations cannot be loaded and
         /// Cancel when the user declines to choose a manager; otherwise the dialog's own result.
         /// </summary>
-        public static System.Windows.Forms.DialogResult PopUp(bool _symulacja, int[] wybrane = null, bool topMost = false)
+        public static System.Windows.Forms.DialogResult PopUp(bool _symulacja, int[] wybrane = null, bool topMost = false, UstawieniaProdukcja.DostepDoSymulacjiKreatoraZlecen? _poziomDostepu = null)
         {
             System.Windows.Forms.DialogResult wynik;
 
@@ -33,6 +33,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 form.ListaWybranychZK();
 
                 form.symulacja = _symulacja;
+                form.poziomDostepu = _poziomDostepu;
 
                 adBazaProdukcja.Encje.Stanowisko[] stanowiska;
                 if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out stanowiska,

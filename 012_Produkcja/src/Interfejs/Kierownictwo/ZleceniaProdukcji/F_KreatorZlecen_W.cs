@@ -6,13 +6,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Produkcja;
-using Produkcja.Dzialy;
 using Produkcja.IndywidualneRozwiazania;
 using Produkcja.UstawieniaProdukcja;
 using adWspolne;
-using adWspolne.Dane;
 using adKontrolki;
-using adKontrolki.PopupControl.Szablon;
 using adKontrolki.GridScheme;
 using adKontrolkiADVv2;
 using tordeTo;

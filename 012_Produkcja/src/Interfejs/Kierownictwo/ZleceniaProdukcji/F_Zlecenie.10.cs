@@ -1,15 +1,11 @@
 using tordeTo.Encje;
-using tordeTo.Interfejs.ZarzadzanieBaza;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Interfejs.ZarzadzanieBaza;
 using adKontrolki;
 using DevExpress.XtraTreeList.Nodes;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Produkcja.Interfejs.PodgladProdukcji;
-using Ustawienia;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {

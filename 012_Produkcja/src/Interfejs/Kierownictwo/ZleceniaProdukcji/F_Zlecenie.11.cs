@@ -18,7 +18,6 @@ using adKontrolki;
 using bravaFen;
 
 using adWspolne;
-using adWspolne.Interfejs;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji

@@ -27,7 +27,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             {
                 PozycjaZlecenia pozycja = (PozycjaZlecenia)f_pozycje.Rows[f_pozycje.SelectedCells[0].RowIndex].Cells[0].Value;
 
-                using (Okna.adInputNumericBox input = new Okna.adInputNumericBox())
+                using (adKontrolki.Okna.adInputNumericBox input = new adKontrolki.Okna.adInputNumericBox())
 
                 {
                     // The value passed after the current quantity is the smaller of the ordered
@@ -106,7 +106,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             {
                 PozycjaZlecenia pozycja = (PozycjaZlecenia)f_pozycje.Rows[f_pozycje.SelectedCells[0].RowIndex].Cells[0].Value;
 
-                using (Okna.adInputDateBox input = new Okna.adInputDateBox())
+                using (adKontrolki.Okna.adInputDateBox input = new adKontrolki.Okna.adInputDateBox())
 
                 {
                     if (input.ShowDialog("Zmiana terminu realizacji", pozycja.Symbol + " - " + pozycja.Nazwa, pozycja.TerminRealizacji(), default(DateTime?), default(DateTime?)) == DialogResult.OK)
@@ -285,7 +285,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             {
                 PozycjaZlecenia pozycja = (PozycjaZlecenia)f_pozycje.Rows[f_pozycje.SelectedCells[0].RowIndex].Cells[0].Value;
 
-                using (Okna.adInputTextBox input = new Okna.adInputTextBox())
+                using (adKontrolki.Okna.adInputTextBox input = new adKontrolki.Okna.adInputTextBox())
 
                 {
                     if (input.ShowDialog("Notatka", pozycja.Symbol + " - " + pozycja.Nazwa, pozycja.Info, true, false) == DialogResult.OK)

@@ -16,7 +16,6 @@ using ControlTables = DevExpress.XtraEditors.Controls;
 using DTL = DevExpress.XtraTreeList.Localization;
 using DevExpress.XtraWaitForm;
 using Microsoft.Web.WebView2.Core;
-using Produkcja.Date;
 using Produkcja.IndywidualneRozwiazania;
 
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using adBazaProdukcja.Encje;
 using System.Drawing;
 using System.Data.SqlClient;
-using adKontrolkiADV;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {

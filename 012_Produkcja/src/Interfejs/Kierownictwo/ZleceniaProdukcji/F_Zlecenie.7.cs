@@ -1,6 +1,5 @@
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Parametry;
 using adKontrolkiADVv2;
 using adWspolne;
 using Produkcja.Interfejs.Kierownictwo.Asortyment;
@@ -484,7 +483,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
             try
             {
-                Microsoft.Office.Interop.Excel.Application xlApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
                 var workbook = xlApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlSheetType.xlWorksheet);
                 Microsoft.Office.Interop.Excel.Worksheet workSheet = (Microsoft.Office.Interop.Excel.Worksheet)xlApp.ActiveSheet;
                 int iter = 0;

@@ -11,7 +11,6 @@ using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 
 using tordeTo.Encje;
-using tordeTo.DAO;
 
 #endregion
 
@@ -201,8 +200,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // added one of them.
                 f.zlecenie.Dokumenty.Add(TypDokumentuGT.OgolneZamowienie, new List<ZlecenieDokument>());
                 f.zlecenie.Dokumenty.Add(TypDokumentuGT.ZamowienieOdbiorcy, new List<ZlecenieDokument>());
-                f.zlecenie.Dokumenty.Add(TypDokumentuGT.PrzesuniecieMiedzymagazynowe, new List<ZlecenieDokument>());
-                f.zlecenie.Dokumenty.Add(TypDokumentuGT.FakturaZakupu, new List<ZlecenieDokument>());
+                f.zlecenie.Dokumenty.Add(TypDokumentuGT.MM, new List<ZlecenieDokument>());
+                f.zlecenie.Dokumenty.Add(TypDokumentuGT.FZ, new List<ZlecenieDokument>());
 
                 // Takes the message text returned by PobierzTowary; its value is never read here.
                 string pyt;

@@ -1,15 +1,12 @@
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
 using adKontrolki;
-using adKontrolki.GridScheme.Wydruki;
 using adWspolne;
-using adWspolne.Classy.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Produkcja.IndywidualneRozwiazania;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.SerwisProdukcji;
 using Produkcja.UstawieniaProdukcja;
 using System;
 using System.Collections.Generic;

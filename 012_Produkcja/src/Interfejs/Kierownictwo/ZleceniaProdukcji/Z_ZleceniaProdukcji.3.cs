@@ -11,13 +11,9 @@ using adKontrolki;
 using adKontrolki.GridScheme;
 using adBazaProdukcja.Encje;
 using adWspolne;
-using adWspolne.XML;
-using adWspolne.nexo;
-using adWspolne.nexo.AnalitycznaKorektaRW;
 using Produkcja.Interfejs.Kontrolki;
 using adKontrolkiADVv2;
 using System.Data.SqlClient;
-using adWspolne.Json;
 using InsERT;
 using System.Security;
 using System.Security.Cryptography;
@@ -198,19 +194,6 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             {
 
             }
-        }
-
-        /// <summary>
-        /// Releases designer-created components only on an explicit dispose, not during
-        /// finalization.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
     }

@@ -367,9 +367,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty1.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(191, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty2.BezDowolna = false;
@@ -384,9 +384,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty2.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(222, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty3.BezDowolna = false;
@@ -401,9 +401,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty3.PrzyszleDaty = true;
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(151, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme1.FiltrDaty4.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty4.BezDowolna = false;
             this.adGridScheme1.FiltrDaty4.Location = new System.Drawing.Point(567, 3);
@@ -416,9 +416,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty4.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme1.FiltrDaty5.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty5.BezDowolna = false;
             this.adGridScheme1.FiltrDaty5.Location = new System.Drawing.Point(697, 3);
@@ -431,9 +431,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty5.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme1.FiltryWczytane = false;
             this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -743,9 +743,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme2.FiltrDaty1.PrzyszleDaty = false;
             this.adGridScheme2.FiltrDaty1.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme2.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme2.FiltrDaty1.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme2.FiltrDaty1.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme2.FiltrDaty2.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme2.FiltrDaty2.BezDowolna = false;
@@ -760,9 +760,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme2.FiltrDaty2.PrzyszleDaty = false;
             this.adGridScheme2.FiltrDaty2.Size = new System.Drawing.Size(161, 14);
             this.adGridScheme2.FiltrDaty2.TabIndex = 0;
-            this.adGridScheme2.FiltrDaty2.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme2.FiltrDaty2.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme2.FiltrDaty3.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme2.FiltrDaty3.BezDowolna = false;
@@ -777,9 +777,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme2.FiltrDaty3.PrzyszleDaty = true;
             this.adGridScheme2.FiltrDaty3.Size = new System.Drawing.Size(90, 14);
             this.adGridScheme2.FiltrDaty3.TabIndex = 0;
-            this.adGridScheme2.FiltrDaty3.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme2.FiltrDaty3.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme2.FiltrDaty4.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty4.BezDowolna = false;
             this.adGridScheme2.FiltrDaty4.Location = new System.Drawing.Point(384, 3);
@@ -792,9 +792,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme2.FiltrDaty4.PrzyszleDaty = false;
             this.adGridScheme2.FiltrDaty4.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme2.FiltrDaty4.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme2.FiltrDaty4.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme2.FiltrDaty5.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty5.BezDowolna = false;
             this.adGridScheme2.FiltrDaty5.Location = new System.Drawing.Point(462, 3);
@@ -807,9 +807,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme2.FiltrDaty5.PrzyszleDaty = false;
             this.adGridScheme2.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme2.FiltrDaty5.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Bieżący) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Poprzedni)) 
-            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Cały)));
+            this.adGridScheme2.FiltrDaty5.WartoscDefault = ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)(((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)) 
+            | adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)));
             this.adGridScheme2.FiltryWczytane = false;
             this.adGridScheme2.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme2.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1006,8 +1006,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         private System.Windows.Forms.TextBox textBox2;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl2;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
-        private adKontrolkiADVv2.adGridSchemeAdv adGridScheme1;
+        public adKontrolkiADVv2.adGridSchemeAdv adGridScheme1;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
-        private adKontrolkiADVv2.adGridSchemeAdv adGridScheme2;
+        public adKontrolkiADVv2.adGridSchemeAdv adGridScheme2;
     }
 }

@@ -1,6 +1,4 @@
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Logika;
-using adWspolne.Extensions;
 using DevExpress.XtraGrid.Views.Grid;
 using Produkcja.Interfejs.Kontrolki;
 using Produkcja.UstawieniaProdukcja;
@@ -9,8 +7,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Produkcja.Kreator;
-using Produkcja.Kontrolki;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
@@ -25,26 +21,6 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
         #endregion
 
-        #region Kontrolki
-
-        private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
-        private DevExpress.XtraEditors.SimpleButton f_Zp_podglad;
-        private DevExpress.XtraEditors.SimpleButton f_Zp_dodaj;
-        private adKontrolki.adGrupa groupControl12;
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl2;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
-        private System.Windows.Forms.Button button1;
-        private adButton adButton2;
-        private DevExpress.XtraEditors.SimpleButton f_ZP_kreator;
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.TextBox textBox2;
-        public adKontrolkiADVv2.adGridSchemeAdv adGridScheme1;
-        public adKontrolkiADVv2.adGridSchemeAdv adGridScheme2;
-
-        #endregion
 
         #region Właściwości
 

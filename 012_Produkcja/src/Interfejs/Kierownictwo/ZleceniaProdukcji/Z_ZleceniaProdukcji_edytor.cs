@@ -5,14 +5,11 @@ using tordeTo;
 using tordeTo.Encje;
 using Produkcja.Interfejs.Kontrolki;
 using Produkcja.UstawieniaProdukcja;
-using adGrupaMTP;
 using adBazaProdukcja.Encje;
 using Produkcja.SferaSubiekt;
-using adDataBaza;
 using System.Data.SqlClient;
 using Produkcja;
 using ProdukcjaNX;
-using Produkcja.Interfejs.Kadry.ListaObecnosci;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {
@@ -89,7 +86,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                 // Dates default to recent months, and that choice is stored as the default option
                 // for this filter.
-                adGridScheme2.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.OstatnieMiesiace, true, null, null, null);
+                adGridScheme2.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Ostatnie3Miesiace, true, null, null, null);
                 adGridScheme2.FiltrDaty1.OpcjaDomyslna = adGridScheme2.FiltrDaty1.WybranaOpcja;
 
                 adGridScheme2.FiltryWczytane = true;

@@ -367,7 +367,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
             this.adGridScheme1.FiltrDaty1.Visible = false;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.rdWszystkie;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -382,7 +382,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.rdWszystkie;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -397,7 +397,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.rdWszystkie;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -409,7 +409,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty4.NapisWartości = "(dowolny)";
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.rdWszystkie;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             // 
             // 
             // 
@@ -421,7 +421,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGridScheme1.FiltrDaty5.NapisWartości = "(dowolny)";
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.rdWszystkie;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

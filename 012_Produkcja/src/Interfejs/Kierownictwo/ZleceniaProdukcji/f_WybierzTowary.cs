@@ -10,7 +10,6 @@ using adBazaProdukcja.Encje;
 using adWspolne;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Ustawienia = Ustawienia.Handler;
 
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
@@ -72,15 +71,15 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 adGridScheme1.Filtr1.NapisDefault = "(komplet)";
                 adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.Komplet;
                 adGridScheme1.Filtr1.DodajOpcje(
-                    new adKontrolki.GridScheme.FiltrOpcja("komplet najwyższego poziomu", RodzajTowaruERP.Komplet_NajwyzszegoPoziomu, false));
+                    new adKontrolki.GridScheme.FiltrOpcja("komplet najwyższego poziomu", RodzajTowaruERP.KompletNajwyzszegoPoziomu, false));
                 adGridScheme1.Filtr1.DodajOpcje(
-                    new adKontrolki.GridScheme.FiltrOpcja("komplet najniższego poziomu", RodzajTowaruERP.Komplet_NajnizszegoPoziomu, false));
+                    new adKontrolki.GridScheme.FiltrOpcja("komplet najniższego poziomu", RodzajTowaruERP.KompletNajnizszegoPoziomu, false));
                 // The top-level kit option is selected and then made the default.
-                adGridScheme1.Filtr1.UstawWartoscEquals(RodzajTowaruERP.Komplet_NajwyzszegoPoziomu, true);
+                adGridScheme1.Filtr1.UstawWartoscEquals(RodzajTowaruERP.KompletNajwyzszegoPoziomu, true);
                 adGridScheme1.Filtr1.OpcjaDomyslna = adGridScheme1.Filtr1.WybranaOpcja;
                 adGridScheme1.ZaladujFiltrGrupTowarow(adGridScheme1.Filtr2);
                 // The feature CechaMasowaId is left out of the feature filter.
-                adGridScheme1.ZaladujFiltrCechTowarow(adGridScheme1.Filtr3, excludeId: new[] {Ustawienia.ParametryZaopatrzenie.CechaMasowaId});
+                adGridScheme1.ZaladujFiltrCechTowarow(adGridScheme1.Filtr3, excludeId: new[] {Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId});
                 adGridScheme1.Filtr4.NapisDefault = "(suma)";
                 adGridScheme1.Filtr4.WartoscDefault = null;
                 string blad;
@@ -217,7 +216,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                 // at a matching workstation covers demand before any shortfall is
                                 // counted. Single requires exactly one workstation with the
                                 // assignment's workstation id.
-                                if (tw.Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.ParametryZaopatrzenie.CechaMasowaId) > 0 && _stanowiska.Single(s => s.Id == prz.StanowiskoPracownika_Id).CzyPasujeMUElementMasowy(tw.Id, Ustawienia.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
+                                if (tw.Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) > 0 && _stanowiska.Single(s => s.Id == prz.StanowiskoPracownika_Id).CzyPasujeMUElementMasowy(tw.Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
                                 {
                                     if (_stanowiska.Single(s => s.Id == prz.StanowiskoPracownika_Id).StanyMagazynowe.Count(s => s.Id_tw == tw.Id) > 0)
                                     {
@@ -330,7 +329,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             adGridScheme1.GridControl.DataSource = null;
             adGridScheme1.GridControl.DataSource = dt;
             // The tuple column is shown only in service mode.
-            if (Ustawienia.TrybSerwisowy == false)
+            if (Ustawienia.Handler.TrybSerwisowy == false)
                 adGridScheme1.UkryjCalkowicieKolumny(0);
             adGridScheme1.WylaczFiltry(new[] {1, 6, 7, 8, 13},
                 adGridScheme1.Filtr1,

@@ -1,7 +1,4 @@
-using Produkcja.Klasy;
-using Produkcja.Baza;
 using System.Data.SqlClient;
-using Produkcja.Data;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {

@@ -8,7 +8,6 @@ using zenmeLor;
 using adKontrolki;
 using adLicencja;
 using adBazaProdukcja.Encje;
-using Produkcja.Kontrolki.Formatki;
 using Exception = System.Exception;
 
 namespace Produkcja.Interfejs.Pracownicza.EkranZadania

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using adBazaProdukcja.Encje;
 using adWspolne;
 using DevExpress.XtraEditors;
-using Ustawienia;
 
 namespace Produkcja.Interfejs.Pracownicza.EkranZadania
 {

@@ -86,7 +86,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     Przydział _start = null;
                     // If this lookup returns false, no visibility is changed, so the tiles keep
                     // whatever the previous call left.
-                    if (Produkcja.Program.BazaProdukcji.PrzydzialStanowiskaWToku(ref _start, _stanowisko))
+                    if (Produkcja.Program.BazaProdukcji.PrzydzialStanowiskaWToku(out _start, _stanowisko))
                     {
                         // When another assignment on this station is in ZakonczonyStart, every
                         // button for this one is hidden, whatever its own status.
@@ -148,7 +148,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                     f_start.Visible = false; f_zakoncz.Visible = false; f_anuluj.Visible = false; f_pauza.Visible = false;
                                     // Release needs both the licence permission and an assignment
                                     // that is not yet released.
-                                    if (Ustawienia.Handler.Licencje.UprawnienieUwalniania && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
+                                    if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
                                     f_blokada.Visible = false;
                                 }
                             }
@@ -164,7 +164,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     else
                     {
                         f_start.Visible = false; f_zakoncz.Visible = false; f_anuluj.Visible = false; f_pauza.Visible = false;
-                        if (Ustawienia.Handler.Licencje.UprawnienieUwalniania && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
+                        if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
                         f_blokada.Visible = false;
                     }
                 }
@@ -238,7 +238,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                         else
                         {
                             f_start.Visible = false; f_zakoncz.Visible = false; f_anuluj.Visible = false; f_pauza.Visible = false;
-                            if (Ustawienia.Handler.Licencje.UprawnienieUwalniania && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
+                            if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
                             f_blokada.Visible = false;
                         }
                     }
@@ -253,7 +253,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     else
                     {
                         f_start.Visible = false; f_zakoncz.Visible = false; f_anuluj.Visible = false; f_pauza.Visible = false;
-                        if (Ustawienia.Handler.Licencje.UprawnienieUwalniania && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
+                        if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
                         f_blokada.Visible = false;
                     }
                 }

@@ -31,7 +31,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
         }
 
         /// <param name="tylkoPodglad">Jeżeli true, to wszystkie pola wlasne będą w trybie Readonly</param>
-        public void ZaladujPolaWalsne(PolaWlasne _pola, Object _obiekt, PolaWlasneObiektu _dane, Encje.NormaProdukcji _norma = null, bool tylkoPodglad = false)
+        public void ZaladujPolaWalsne(PolaWlasne _pola, Object _obiekt, PolaWlasneObiektu _dane, adBazaProdukcja.Encje.NormaProdukcji _norma = null, bool tylkoPodglad = false)
         {
             // Builds one row per active, visible field, ordered by Kolejnosc. When a norm is
             // given, only fields listed in its PolaDoPomiaru appear. The control is filled from

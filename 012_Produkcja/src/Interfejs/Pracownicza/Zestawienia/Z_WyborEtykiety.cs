@@ -140,8 +140,8 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
             // 00:00 on D-14.
             if (adBazaProdukcja.Encje.Produkcja.Wczytaj_WgDatyFinalizacjiIDruku(ref dane_Prod, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, Program.BazaProdukcji.CzasSerwera(false).Date.AddDays(-14)) &&
             adBazaProdukcja.Encje.EtykietaPozycjiZlecenia.Wczytaj_WgDatyUtworzeniaIDruku(out var dane_EtyZlec, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, Program.BazaProdukcji.CzasSerwera(false).Date.AddDays(-14)) &&
-            adBazaProdukcja.Encje.Paleta.Wczytaj_WgDatyUtworzeniaIDruku(ref dane_Palety, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, Program.BazaProdukcji.CzasSerwera(false).Date.AddDays(-14)) &&
-            adBazaProdukcja.Encje.Naklejka.Wczytaj_WgDatyUtworzeniaIDruku(ref dane_Naklejka, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, Program.BazaProdukcji.CzasSerwera(false).Date.AddDays(-14))) {
+            adBazaProdukcja.Encje.Paleta.Wczytaj_WgDatyUtworzeniaIDruku(out dane_Palety, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, Program.BazaProdukcji.CzasSerwera(false).Date.AddDays(-14)) &&
+            adBazaProdukcja.Encje.Naklejka.Wczytaj_WgDatyUtworzeniaIDruku(out dane_Naklejka, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, Program.BazaProdukcji.CzasSerwera(false).Date.AddDays(-14))) {
                 #endregion
 
                 #region budowa i perparacja tabeli
@@ -486,7 +486,7 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
                         Etykiety_OdswiezListe2();
                     }
                 } else {
-                    MyMsgBox.PopUpInfo("Drukowanie etykiety " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo1Palety.ToLower(),
+                    adKontrolki.adMsgBox.PopUpInfo("Drukowanie etykiety " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo1Palety.ToLower(),
                         Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta + " zużyta",
                         Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta + ": " + WybranaPaleta.NumerPelny + " została już zużyta.", "OK");
                 }

@@ -80,9 +80,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 ((ComboBox)f.f_kolorSymbolu.ValueControl).SelectedIndex = 0;
                 f.f_kolorSymbolu.Enabled = true;
                 f.f_opis.Value = f.fw.Opis;
-                f.f_pokazujNaZP.Value = f.fw.Opcja1 == OpcjeFlagi.Aktywna;
-                f.f_ramkaKafelka.Value = f.fw.Opcja2 == OpcjeFlagi2.Aktywna;
-                f.f_powiadamiaj.Value = f.fw.Opcja3 == OpcjeFlagi3.Aktywna;
+                f.f_pokazujNaZP.Value = f.fw.Opcja1 == OpcjeFlagi.FW_Prz_NaZP;
+                f.f_ramkaKafelka.Value = f.fw.Opcja2 == OpcjeFlagi2.FW_Prz_Ramka;
+                f.f_powiadamiaj.Value = f.fw.Opcja3 == OpcjeFlagi3.FW_Prz_Powiadomienie;
 
                 return f.ShowDialog();
             }
@@ -93,7 +93,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
             using (F_FlagaWlasna f = new F_FlagaWlasna())
             {
                 // fw is still null here and is filled through the ref argument.
-                FlagaWlasna.Wczytaj(ref f.fw, Program.BazaProdukcji, Program.BazaMagazyn, flaga_id, false);
+                FlagaWlasna.Wczytaj(out f.fw, Program.BazaProdukcji, Program.BazaMagazyn, flaga_id, false);
                 f.f_aktywna.Value = f.fw.Aktywna;
                 f.f_domyslna.Value = f.fw.Domyslna;
                 ((ComboBox)f.f_ksztalt.ValueControl).Items.Add("(wybierz)"); // 0
@@ -129,9 +129,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 ((ComboBox)f.f_kolorSymbolu.ValueControl).SelectedIndex = (int)f.fw.KolorZnaku;
                 f.f_kolorSymbolu.Enabled = true;
                 f.f_opis.Value = f.fw.Opis;
-                f.f_pokazujNaZP.Value = f.fw.Opcja1 == OpcjeFlagi.Aktywna;
-                f.f_ramkaKafelka.Value = f.fw.Opcja2 == OpcjeFlagi2.Aktywna;
-                f.f_powiadamiaj.Value = f.fw.Opcja3 == OpcjeFlagi3.Aktywna;
+                f.f_pokazujNaZP.Value = f.fw.Opcja1 == OpcjeFlagi.FW_Prz_NaZP;
+                f.f_ramkaKafelka.Value = f.fw.Opcja2 == OpcjeFlagi2.FW_Prz_Ramka;
+                f.f_powiadamiaj.Value = f.fw.Opcja3 == OpcjeFlagi3.FW_Prz_Powiadomienie;
 
                 // Pokaż podgląd wczytanej flagi
                 f.PodgladFlagi();
@@ -210,9 +210,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
             }
             // The display options are copied before validation, so fw holds them even when the
             // save is refused.
-            fw.Opcja1 = f_pokazujNaZP.Value ? OpcjeFlagi.Aktywna : OpcjeFlagi.Nieaktywna;
-            fw.Opcja2 = f_ramkaKafelka.Value ? OpcjeFlagi2.Aktywna : OpcjeFlagi2.Nieaktywna;
-            fw.Opcja3 = f_powiadamiaj.Value ? OpcjeFlagi3.Aktywna : OpcjeFlagi3.Nieaktywna;
+            fw.Opcja1 = f_pokazujNaZP.Value ? OpcjeFlagi.FW_Prz_NaZP : OpcjeFlagi.NONE;
+            fw.Opcja2 = f_ramkaKafelka.Value ? OpcjeFlagi2.FW_Prz_Ramka : OpcjeFlagi2.NONE;
+            fw.Opcja3 = f_powiadamiaj.Value ? OpcjeFlagi3.FW_Prz_Powiadomienie : OpcjeFlagi3.NONE;
 
             if (
                 fw.KolorKsztaltu != 0 &&

@@ -35,7 +35,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 if (grupaId == 0) f.grupa = new GrupaKosztuNormy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, Aktywna = true, Nazwa = "", Opis = "", Parametr = 0, Jm = "", Buffor = null };
                 else
                 {
-                    if (!GrupaKosztuNormy.Wczytaj(ref f.grupa, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, grupaId, false))
+                    if (!GrupaKosztuNormy.Wczytaj(out f.grupa, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, grupaId, false))
                         return DialogResult.Abort;
                     f.f_zapisz.Image = Properties.Resources.save_icon;
                     f.f_zapisz.Text = "Zapisz grupę";

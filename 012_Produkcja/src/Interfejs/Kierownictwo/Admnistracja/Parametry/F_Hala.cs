@@ -48,7 +48,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 }
                 else
                 {
-                    Hala.Wczytaj(out f.hala, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_hali);
+                    Hala.Wczytaj(out f.hala, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_hali, false);
                 }
 
                 f.f_symbol.Value = f.hala.Symbol;

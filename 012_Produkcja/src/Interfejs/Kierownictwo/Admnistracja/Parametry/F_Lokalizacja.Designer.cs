@@ -38,7 +38,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 {
                     adBazaProdukcja.Encje.Lokalizacja.Wczytaj
                     (
-                        ref f.lokalizacja,
+                        out f.lokalizacja,
                         Program.BazaProdukcji,
                         Program.BazaMagazyn,
                         Program.BazaKadry,

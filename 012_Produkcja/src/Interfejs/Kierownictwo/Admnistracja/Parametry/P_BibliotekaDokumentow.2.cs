@@ -12,10 +12,7 @@ using Microsoft.Web.WebView2.WinForms;
 using soldeRio.Encje;
 using ExcelDataReader;
 using System.Data;
-using dordaVio.Baza;
 using dordaVio.Encje;
-using dordaVio.EncjeSys;
-using dordaVio.LoggerBledow;
 
 namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 {

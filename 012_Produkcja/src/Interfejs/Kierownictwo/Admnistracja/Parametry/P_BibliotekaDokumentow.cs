@@ -12,9 +12,6 @@ using System.Data.SqlClient;
 using System.Xml.Linq;
 using static Produkcja.UstawieniaProdukcja;
 using static adWspolne.Extensions;
-using static adBazaProdukcja.FunkcjeModulu;
-using static adBazaProdukcja.Encje.Udostepnienie.Modul;
-using adWspolne.PopUp;
 
 namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 {

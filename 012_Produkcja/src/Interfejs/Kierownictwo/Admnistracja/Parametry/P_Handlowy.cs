@@ -5,8 +5,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Views.Tree;
 using adKontrolki;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Bufor;
-using adDataBaza;
 using DevExpress.XtraGrid.Columns;
 
 namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
@@ -26,7 +24,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 		{
 			// Roles other than Administrator and Handlowiec can see the crew and norm options but
 			// cannot change them. The boxes still show the saved values.
-			if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Administrator && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Handlowiec)
+			if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Szef && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Kierownik)
 			{
 				f_kreatorBrygada.Enabled = false;
 				f_kreatorNorma.Enabled = false;

@@ -5,11 +5,7 @@ using System.Data.SqlClient;
 using adKontrolki.GridScheme;
 using adKontrolki;
 
-using Rozrachunki.Ustawienia;
 using adBazaProdukcja.Encje;
-using adDataBaza;
-using Produkcja.Standard;
-using Produkcja.Baza;
 using adBazaProdukcja;
 
 namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
@@ -25,7 +21,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
         {
             // Users outside Kadry and Kierownictwo can still see these three values but cannot
             // change them. The remaining controls stay editable for every role.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Kadry && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Kierownictwo)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Szef && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Kierownik)
             {
                 f_wczesniejszyStart.Enabled = false;
                 f_wieluUserow.Enabled = false;

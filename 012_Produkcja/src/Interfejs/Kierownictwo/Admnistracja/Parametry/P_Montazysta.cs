@@ -26,8 +26,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
         {
             // Only Administrator and KierownikProdukcji may edit these settings. For other roles
             // the listed controls are disabled before values are loaded.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Administrator &&
-                Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.KierownikProdukcji)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Szef &&
+                Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Kierownik)
             {
                 f_demontaze.Enabled = false;
                 f_doliczUslugi.Enabled = false;
@@ -249,16 +249,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                     {
                         // The PW combo offers RMPW documents, and both RW combos offer RWKO
                         // documents.
-                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RMPW) f_definiowalnePW.Items.Add(d);
-                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RWKO) f_definiowalneRW.Items.Add(d);
-                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RWKO) f_definiowalneRWo.Items.Add(d);
+                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.PW) f_definiowalnePW.Items.Add(d);
+                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RW) f_definiowalneRW.Items.Add(d);
+                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RW) f_definiowalneRWo.Items.Add(d);
                         // The Id test sits under the same type test as the Add, so Items.Count - 1
                         // is the item just added.
-                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RMPW)
+                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.PW)
                             if (d.Id == Ustawienia.Handler.ParametryMontazysta.DefiniowalnePW) f_definiowalnePW.SelectedIndex = f_definiowalnePW.Items.Count - 1;
-                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RWKO)
+                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RW)
                             if (d.Id == Ustawienia.Handler.ParametryMontazysta.DefiniowalneRW) f_definiowalneRW.SelectedIndex = f_definiowalneRW.Items.Count - 1;
-                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RWKO)
+                        if (d.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.RW)
                             if (d.Id == Ustawienia.Handler.ParametryMontazysta.DefiniowalneRWo) f_definiowalneRWo.SelectedIndex = f_definiowalneRWo.Items.Count - 1;
                     }
                 }
@@ -650,7 +650,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
             {
                 // Only services are offered by the picker. An OK result with no product keeps the
                 // previous service.
-                if (kontrolka.PopUp(tordeTo.Encje.RodzajTowaruERP.Usługa, 0, false, 0, true, false, false) == DialogResult.OK)
+                if (kontrolka.PopUp(tordeTo.Encje.RodzajTowaruERP.Usluga, 0, false, 0, true, false, false) == DialogResult.OK)
                 {
                     if (kontrolka.Value_Towar != null)
                     {

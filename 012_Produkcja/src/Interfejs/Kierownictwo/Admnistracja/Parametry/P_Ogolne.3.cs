@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Produkcja.UstawieniaProdukcja;
 using tordeTo.Encje;
-using Produkcja.Baza;
 using Produkcja.Properties;
 using System.Globalization;
-using adDataBaza;
 
 namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 {

@@ -231,7 +231,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry {
             // f_rodzielczoscNormy, f_rodzajePrzydzialow, f_przyczynyZniszczen and the harmonogram
             // display options, stay editable for everyone. Nothing shown here enables these
             // controls again apart from the loaders.
-            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == adLicencja.RodzajPosiadanejLicencji.LicencjaSfera || (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Kierownik && Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Technolog)) {
+            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == adLicencja.RodzajPosiadanejLicencji.LicencjaSfera || (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Kierownik && Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Technolog_OLD_OLD)) {
                 f_iloscPrzeskokow.Enabled = false;
                 f_iloscPrzeskokowAkordowych.Enabled = false;
                 f_dlugoscPrzerw.Enabled = false;
@@ -283,7 +283,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry {
             }
             // With SubiektGT as the ERP, both the checkbox and its label are hidden so no caption
             // is left without a control.
-            if(Ustawienia.Handler.RodzajERP == zenmeLor.RodzajERP.SubiektGT) {
+            if(Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.SubiektGT) {
                 f_ignorujUprawnienia.Visible = false;
                 adLabel33.Visible = false;
             }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
-using adDataBaza;
 using zenmeLor;
 using DevExpress.XtraBars;
 using adKontrolki;
@@ -39,7 +38,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
 			// Only Administrator and Technolog may change these. For other roles the disabled
 			// combo also keeps its handler from saving.
-			if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Administrator && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Technolog)
+			if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Szef && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Technolog_OLD_OLD)
 			{
 				f_warianty.Enabled = false;
 				f_zReki.Enabled = false;

@@ -40,7 +40,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
             // Must run after the warehouse fill, because that fill re-enables the list.
             Rola rola = Ustawienia.Handler.WybranyUżytkownik.Rola;
-            if (rola != Rola.Administrator && rola != Rola.Serwis)
+            if (rola != Rola.Szef && rola != Rola.Serwisant)
             {
                 f_ikonaSkladnikow.Enabled = false;
                 f_magPomocniczy.Enabled = false;

@@ -48,26 +48,26 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 .Where(p => p.Aktywne)
                 .OrderBy(p => p.Kolejnosc))
             {
-                if (p.Rodzaj == RodzajPola.PoleTekstoweWyboru)
+                if (p.Rodzaj == RodzajPola.Haczyk)
                     dt.Columns.Add(" " + p.Nazwa, typeof(bool));
 
-                if (p.Rodzaj == RodzajPola.PoleTekstowe ||
-                    p.Rodzaj == RodzajPola.PoleTekstoweBogate ||
-                    p.Rodzaj == RodzajPola.PoleTekstoweWieloliniowe ||
-                    p.Rodzaj == RodzajPola.PoleListaRozwijana)
+                if (p.Rodzaj == RodzajPola.Tekst ||
+                    p.Rodzaj == RodzajPola.WynikSQL_Tekst ||
+                    p.Rodzaj == RodzajPola.SlownikSQL_Tekst ||
+                    p.Rodzaj == RodzajPola.SlownikPGT_Tekst)
                     dt.Columns.Add(" " + p.Nazwa, typeof(string));
 
-                if (p.Rodzaj == RodzajPola.PoleData ||
-                    p.Rodzaj == RodzajPola.PoleCzasu ||
-                    p.Rodzaj == RodzajPola.PoleDatyCzas ||
-                    p.Rodzaj == RodzajPola.PoleKalendarzaOkresowe)
+                if (p.Rodzaj == RodzajPola.Data ||
+                    p.Rodzaj == RodzajPola.WynikSQL_Data ||
+                    p.Rodzaj == RodzajPola.SlownikSQL_Data ||
+                    p.Rodzaj == RodzajPola.SlownikPGT_Data)
                     dt.Columns.Add(" " + p.Nazwa, typeof(DateTime));
 
-                if (p.Rodzaj == RodzajPola.PoleLiczby ||
-                    p.Rodzaj == RodzajPola.PoleLiczbyWyboru ||
-                    p.Rodzaj == RodzajPola.PoleReczneWartosci ||
-                    p.Rodzaj == RodzajPola.PoleRaportDynamiczny ||
-                    p.Rodzaj == RodzajPola.PoleGraficzneParametry)
+                if (p.Rodzaj == RodzajPola.Liczba ||
+                    p.Rodzaj == RodzajPola.WynikSQL_Liczba ||
+                    p.Rodzaj == RodzajPola.SlownikSQL_Liczba ||
+                    p.Rodzaj == RodzajPola.SlownikPGT_Liczba ||
+                    p.Rodzaj == RodzajPola.WynikMath_Liczba)
                     dt.Columns.Add(" " + p.Nazwa, typeof(decimal));
             }
 
@@ -84,29 +84,29 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
                 // Every entry must carry a value for the first active field's Index; otherwise
                 // First throws here.
-                if (sort.Rodzaj == RodzajPola.PoleTekstoweWyboru)
+                if (sort.Rodzaj == RodzajPola.Haczyk)
                     obiekty = obiekty.OrderBy(o => o.PolaWlasne.Pola
                             .First(p => p.Index == sort.Index).WartoscN).ToArray();
 
-                if (sort.Rodzaj == RodzajPola.PoleTekstowe ||
-                    sort.Rodzaj == RodzajPola.PoleTekstoweBogate ||
-                    sort.Rodzaj == RodzajPola.PoleTekstoweWieloliniowe ||
-                    sort.Rodzaj == RodzajPola.PoleListaRozwijana)
+                if (sort.Rodzaj == RodzajPola.Tekst ||
+                    sort.Rodzaj == RodzajPola.WynikSQL_Tekst ||
+                    sort.Rodzaj == RodzajPola.SlownikSQL_Tekst ||
+                    sort.Rodzaj == RodzajPola.SlownikPGT_Tekst)
                     obiekty = obiekty.OrderBy(o => o.PolaWlasne.Pola
                             .First(p => p.Index == sort.Index).WartoscS).ToArray();
 
-                if (sort.Rodzaj == RodzajPola.PoleLiczby ||
-                    sort.Rodzaj == RodzajPola.PoleLiczbyWyboru ||
-                    sort.Rodzaj == RodzajPola.PoleReczneWartosci ||
-                    sort.Rodzaj == RodzajPola.PoleRaportDynamiczny ||
-                    sort.Rodzaj == RodzajPola.PoleGraficzneParametry)
+                if (sort.Rodzaj == RodzajPola.Liczba ||
+                    sort.Rodzaj == RodzajPola.WynikSQL_Liczba ||
+                    sort.Rodzaj == RodzajPola.SlownikSQL_Liczba ||
+                    sort.Rodzaj == RodzajPola.SlownikPGT_Liczba ||
+                    sort.Rodzaj == RodzajPola.WynikMath_Liczba)
                     obiekty = obiekty.OrderBy(o => o.PolaWlasne.Pola
                             .First(p => p.Index == sort.Index).WartoscN).ToArray();
 
-                if (sort.Rodzaj == RodzajPola.PoleData ||
-                    sort.Rodzaj == RodzajPola.PoleCzasu ||
-                    sort.Rodzaj == RodzajPola.PoleDatyCzas ||
-                    sort.Rodzaj == RodzajPola.PoleKalendarzaOkresowe)
+                if (sort.Rodzaj == RodzajPola.Data ||
+                    sort.Rodzaj == RodzajPola.WynikSQL_Data ||
+                    sort.Rodzaj == RodzajPola.SlownikSQL_Data ||
+                    sort.Rodzaj == RodzajPola.SlownikPGT_Data)
                     obiekty = obiekty.OrderBy(o => o.PolaWlasne.Pola
                             .First(p => p.Index == sort.Index).WartoscD).ToArray();
             }
@@ -125,29 +125,29 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 .Where(p => p.Aktywne)
                 .OrderBy(p => p.Kolejnosc))
                 {
-                    if (p.Rodzaj == RodzajPola.PoleTekstoweWyboru &&
+                    if (p.Rodzaj == RodzajPola.Haczyk &&
                         o.PolaWlasne.Pola.First(px => px.Index == p.Index).WartoscN != null)
                         dt.Rows[dt.Rows.Count - 1][" " + p.Nazwa] = (o.PolaWlasne.Pola.First(px => px.Index == p.Index).WartoscN == index) ? true : false;
 
-                    if ((p.Rodzaj == RodzajPola.PoleTekstowe ||
-                        p.Rodzaj == RodzajPola.PoleTekstoweBogate ||
-                        p.Rodzaj == RodzajPola.PoleTekstoweWieloliniowe ||
-                        p.Rodzaj == RodzajPola.PoleListaRozwijana) &&
+                    if ((p.Rodzaj == RodzajPola.Tekst ||
+                        p.Rodzaj == RodzajPola.WynikSQL_Tekst ||
+                        p.Rodzaj == RodzajPola.SlownikSQL_Tekst ||
+                        p.Rodzaj == RodzajPola.SlownikPGT_Tekst) &&
                         o.PolaWlasne.Pola.First(px => px.Index == p.Index).WartoscS != null)
                         dt.Rows[dt.Rows.Count - 1][" " + p.Nazwa] = o.PolaWlasne.Pola.First(px => px.Index == p.Index).WartoscS;
 
-                    if ((p.Rodzaj == RodzajPola.PoleData ||
-                        p.Rodzaj == RodzajPola.PoleCzasu ||
-                        p.Rodzaj == RodzajPola.PoleDatyCzas ||
-                        p.Rodzaj == RodzajPola.PoleKalendarzaOkresowe) &&
+                    if ((p.Rodzaj == RodzajPola.Data ||
+                        p.Rodzaj == RodzajPola.WynikSQL_Data ||
+                        p.Rodzaj == RodzajPola.SlownikSQL_Data ||
+                        p.Rodzaj == RodzajPola.SlownikPGT_Data) &&
                         o.PolaWlasne.Pola.First(px => px.Index == p.Index).WartoscD != null)
                         dt.Rows[dt.Rows.Count - 1][" " + p.Nazwa] = o.PolaWlasne.Pola.First(px => px.Index == p.Index).WartoscD;
 
-                    if ((p.Rodzaj == RodzajPola.PoleLiczby ||
-                        p.Rodzaj == RodzajPola.PoleLiczbyWyboru ||
-                        p.Rodzaj == RodzajPola.PoleReczneWartosci ||
-                        p.Rodzaj == RodzajPola.PoleRaportDynamiczny ||
-                        p.Rodzaj == RodzajPola.PoleGraficzneParametry) &&
+                    if ((p.Rodzaj == RodzajPola.Liczba ||
+                        p.Rodzaj == RodzajPola.WynikSQL_Liczba ||
+                        p.Rodzaj == RodzajPola.SlownikSQL_Liczba ||
+                        p.Rodzaj == RodzajPola.SlownikPGT_Liczba ||
+                        p.Rodzaj == RodzajPola.WynikMath_Liczba) &&
                         o.PolaWlasne.Pola.First(px => px.Index == p.Index).WartoscN != null)
                         dt.Rows[dt.Rows.Count - 1][" " + p.Nazwa] =
                             o.PolaWlasne.Pola.First(px => px.Index == p.Index).WartoscN.ValueNaProcent(p.Format);
@@ -176,21 +176,21 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                     // for that field only.
                     adGridSchemeAdv1.PodlinkujKolumne(adGridSchemeAdv1.GridView.Columns[" " + p.Nazwa].AbsoluteIndex);
                     if (adGridSchemeAdv1.GridView.Columns.ColumnByFieldName(" " + p.Nazwa) != null &&
-                       (p.Rodzaj == RodzajPola.PoleLiczby ||
-                            p.Rodzaj == RodzajPola.PoleLiczbyWyboru ||
-                            p.Rodzaj == RodzajPola.PoleReczneWartosci ||
-                            p.Rodzaj == RodzajPola.PoleRaportDynamiczny ||
-                            p.Rodzaj == RodzajPola.PoleGraficzneParametry) && p.Format.Trim() != "")
+                       (p.Rodzaj == RodzajPola.Liczba ||
+                            p.Rodzaj == RodzajPola.WynikSQL_Liczba ||
+                            p.Rodzaj == RodzajPola.SlownikSQL_Liczba ||
+                            p.Rodzaj == RodzajPola.SlownikPGT_Liczba ||
+                            p.Rodzaj == RodzajPola.WynikMath_Liczba) && p.Format.Trim() != "")
                     {
                         adGridSchemeAdv1.GridView.Columns[" " + p.Nazwa].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
                         adGridSchemeAdv1.GridView.Columns[" " + p.Nazwa].DisplayFormat.FormatString = p.Format.Trim();
                         adGridSchemeAdv1.GridView.Columns[" " + p.Nazwa].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                     }
                     if (adGridSchemeAdv1.GridView.Columns.ColumnByFieldName(" " + p.Nazwa) != null &&
-                        (p.Rodzaj == RodzajPola.PoleData ||
-                        p.Rodzaj == RodzajPola.PoleCzasu ||
-                        p.Rodzaj == RodzajPola.PoleDatyCzas ||
-                        p.Rodzaj == RodzajPola.PoleKalendarzaOkresowe))
+                        (p.Rodzaj == RodzajPola.Data ||
+                        p.Rodzaj == RodzajPola.WynikSQL_Data ||
+                        p.Rodzaj == RodzajPola.SlownikSQL_Data ||
+                        p.Rodzaj == RodzajPola.SlownikPGT_Data))
                     {
                         adGridSchemeAdv1.GridView.Columns[" " + p.Nazwa].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                     }

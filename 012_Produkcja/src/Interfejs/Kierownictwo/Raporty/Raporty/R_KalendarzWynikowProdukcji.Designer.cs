@@ -119,7 +119,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.calendar1.Size = new System.Drawing.Size(687, 581);
             this.calendar1.TabIndex = 0;
             this.calendar1.Text = "calendar1";
-            this.calendar1.TimeScale = adKontrolki.Kalendarz.CalendarTimeScale.Minute30;
+            this.calendar1.TimeScale = adKontrolki.Kalendarz.CalendarTimeScale.ThirtyMinutes;
             this.calendar1.TimeScaleUnitHeight = 13;
             this.calendar1.LoadItems += new adKontrolki.Kalendarz.Calendar.CalendarLoadEventHandler(this.calendar1_LoadItems);
             this.calendar1.HighlightedDay += new adKontrolki.Kalendarz.Calendar.HighlightedDayEventHandler(this.calendar1_HighlightedDay);

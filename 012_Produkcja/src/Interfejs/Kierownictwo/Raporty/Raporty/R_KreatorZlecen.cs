@@ -1,12 +1,6 @@
-using adBazaProdukcja.Narzedzia.Datapitsy;
 using adKontrolki;
-using adKontrolki.RtfEditory;
 using adWspolne;
 using DevExpress.XtraEditors;
-using Produkcja.Interfejs.Kierownictwo.Bazy.ZlecenieProdukcyjne;
-using Produkcja.Interfejs.Kierownictwo.ObslugaStatusow;
-using Produkcja.Interfeksj.GaleriaTowarow;
-using Produkcja.Narzedzia;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -61,7 +61,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
         adGridScheme1.FiltrDaty1.Visible = true;
         // The period starts at the current week. That becomes the default at the next line.
-        adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Tydzien, true);
+        adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyTydzien, true);
         adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;
 
         adGridScheme1.FiltryWczytane = true;
@@ -97,7 +97,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
       PozycjaRuchuNaStanowisko[] pozycjeRuchu = null;
       // When loading fails, the grid and its previous rows stay as they were.
-      if(PozycjaRuchuNaStanowisko.Wczytaj_WgStanowiskoRodzajData(ref pozycjeRuchu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, (Stanowisko)adGridScheme1.Filtr1.WybranaOpcja?.Wartosc, (RodzajRuchNaStanowisko?)adGridScheme1.Filtr2.WybranaOpcja?.Wartosc, adGridScheme1.FiltrDaty1))
+      if(PozycjaRuchuNaStanowisko.Wczytaj_WgStanowiskoRodzajData(out pozycjeRuchu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, (Stanowisko)adGridScheme1.Filtr1.WybranaOpcja?.Wartosc, (RodzajRuchNaStanowisko?)adGridScheme1.Filtr2.WybranaOpcja?.Wartosc, adGridScheme1.FiltrDaty1))
       {
         // The related data is bulk-loaded before the row loop so each row is read from the buffer.
         // RuchNaStanowisko must be loaded first, because the later selectors read it.
@@ -306,7 +306,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
       this.adGridScheme1.FiltrDaty1.NapisWartości = "(dowolny)";
       ((Control)(this.adGridScheme1.FiltrDaty1)).Size = new Size(123, 14);
       ((Control)(this.adGridScheme1.FiltrDaty1)).TabIndex = 0;
-      this.adGridScheme1.FiltrDaty1.WartoscDefault = adFiltrDaty.adRodzajDaty.Wszystkie;
+      this.adGridScheme1.FiltrDaty1.WartoscDefault = adFiltrDaty.adRodzajDaty.Dowolny;
       this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
       ((Control)(this.adGridScheme1.FiltrDaty2)).BackColor = Color.White;
       ((Control)(this.adGridScheme1.FiltrDaty2)).Location = new Point(71, 3);
@@ -318,7 +318,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
       ((Control)(this.adGridScheme1.FiltrDaty2)).Size = new Size(78, 14);
       ((Control)(this.adGridScheme1.FiltrDaty2)).TabIndex = 0;
       ((Control)(this.adGridScheme1.FiltrDaty2)).Visible = false;
-      this.adGridScheme1.FiltrDaty2.WartoscDefault = adFiltrDaty.adRodzajDaty.Wszystkie;
+      this.adGridScheme1.FiltrDaty2.WartoscDefault = adFiltrDaty.adRodzajDaty.Dowolny;
       this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
       ((Control)(this.adGridScheme1.FiltrDaty3)).BackColor = Color.White;
       ((Control)(this.adGridScheme1.FiltrDaty3)).Location = new Point(149, 3);
@@ -330,7 +330,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
       ((Control)(this.adGridScheme1.FiltrDaty3)).Size = new Size(78, 14);
       ((Control)(this.adGridScheme1.FiltrDaty3)).TabIndex = 0;
       ((Control)(this.adGridScheme1.FiltrDaty3)).Visible = false;
-      this.adGridScheme1.FiltrDaty3.WartoscDefault = adFiltrDaty.adRodzajDaty.Wszystkie;
+      this.adGridScheme1.FiltrDaty3.WartoscDefault = adFiltrDaty.adRodzajDaty.Dowolny;
       this.adGridScheme1.FiltryWczytane = false;
       this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
       this.adGridScheme1.GridButton.FlatStyle = FlatStyle.Flat;

@@ -88,7 +88,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 //Filtr Daty 1
                 adGridScheme1.FiltrDaty1.Visible = true;
                 // The period defaults to the current year.
-                adGridScheme1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.AktualnyRok, true);
+                adGridScheme1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyRok, true);
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;
                 #endregion
 

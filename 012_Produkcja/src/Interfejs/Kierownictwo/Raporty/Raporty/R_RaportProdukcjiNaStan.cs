@@ -1,7 +1,6 @@
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
 using adKontrolki.GridScheme;
-using adKontrolki.Message;
 using adWspolne;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -71,9 +70,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             if
                 (BazaSubiektExtTalnerio.PobierzPozycjeNietknietychZKwTalnerio(Program.BazaMagazyn.PozycjeDokumentu, out zLPsPNS)
                 &&
-                ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(ref elementySokoramiPNS, zLPsPNS.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
+                ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementySokoramiPNS, zLPsPNS.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                 &&
-                ZlecenieDokument.Wczytaj_WgIdsDokGT(ref zlecaniaSokoramiPNS, zLPsPNS.Select(p => p.Handlowy_Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
+                ZlecenieDokument.Wczytaj_WgIdsDokGT(out zlecaniaSokoramiPNS, zLPsPNS.Select(p => p.Handlowy_Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                 )
             {
                 foreach(var poz in zLPsPNS)
@@ -151,7 +150,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 buffor.ZaladujElementyZleceniaWgZlecen(zlecenia.Select(z => z.Id).ToArray());
                 
                 NormaProdukcji[] normyProdukcji = null;
-                NormaProdukcji.Wczytaj_WgAktualna(ref normyProdukcji, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, true, buffor);
+                NormaProdukcji.Wczytaj_WgAktualna(out normyProdukcji, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, true, buffor);
                 // Products must be in the buffer before the filter below calls GetTowarGT.
                 // Delivery-code data is then loaded only for the norms that survive the filter.
                 buffor.ZaladujTowaryGTFlat(normyProdukcji.Select(n => n.Id_Tw).ToArray());
@@ -181,14 +180,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                             decimal
                                 ilPNS
                                 = poz.Ilosc_Zlecenia
-                                - (zle.Dokumenty[TypDokumentuGT.PrzyjecieMG]
+                                - (zle.Dokumenty[TypDokumentuGT.PW]
                                 .Where(d => d.DokumentGT != null)
                                 .SelectMany(d => d.DokumentGT.PozycjeDokumentu)
                                 .Where(p => p.Towar_Id == poz.IdTw_Sub && p.Opis.Trim() == poz.KodDostawy)
                                 .Sum(p => p.IloscMagazynowa) * poz.TowarGT.PrzelicznikJm);
 
                             ilPNS
-                                += (zle.Dokumenty[TypDokumentuGT.MMWewnetrzny]
+                                += (zle.Dokumenty[TypDokumentuGT.MM]
                                 .Where(d => d.DokumentGT != null && (d.DokumentGT.Magazyn_Id == RI.TalnerioMagMG || d.DokumentGT.Magazyn_Id == RI.TalnerioMagDOD))
                                 .SelectMany(d => d.DokumentGT.PozycjeDokumentu)
                                 .Where(p => p.Towar_Id == poz.IdTw_Sub)
@@ -197,7 +196,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                 .Sum(p => p.Ilosc) * poz.TowarGT.PrzelicznikJm);
 
                             ilPNS
-                                -= (zle.Dokumenty[TypDokumentuGT.MMWewnetrzny]
+                                -= (zle.Dokumenty[TypDokumentuGT.MM]
                                 .Where(d => d.DokumentGT != null && d.DokumentGT.Magazyn_Id == hala.MagazynWejscia_Id && d.DokumentGT.Odbiorca_Id == RI.TalnerioMagMG)
                                 .SelectMany(d => d.DokumentGT.PozycjeDokumentu)
                                 .Where(p => p.Towar_Id == poz.IdTw_Sub && p.NumerSeryjny.Trim() == poz.KodDostawy)
@@ -219,7 +218,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                 .ToArray();
                             elementySokoramiPNS
                                 = elementySokoramiPNS
-                                .Where(x => zle.Dokumenty[TypDokumentuGT.PrzyjecieMG].Where(d => d.DokumentGT != null).Any(q => x.PozycjaDokGT != null && q.Dokument_Id == x.PozycjaDokGT.Handlowy_Id))
+                                .Where(x => zle.Dokumenty[TypDokumentuGT.PW].Where(d => d.DokumentGT != null).Any(q => x.PozycjaDokGT != null && q.Dokument_Id == x.PozycjaDokGT.Handlowy_Id))
                                 .ToArray();
                             ilPNS
                                 += (elementySokoramiPNS.Sum(x => x.Ilosc));

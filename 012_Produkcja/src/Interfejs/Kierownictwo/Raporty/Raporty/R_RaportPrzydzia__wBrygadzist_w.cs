@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 string blad;
                 // Customer options come only from the IDs this call returns. Customers without
                 // AdresSiedziby are skipped because the label uses its Nazwa.
-                if (Program.BazaProdukcji.ListaKontrahentowZP(ref IDs) && (IDs.Count<int>() > 0))
+                if (Program.BazaProdukcji.ListaKontrahentowZP(out IDs) && (IDs.Count<int>() > 0))
                 {
                     bool pobrano = Program.BazaMagazyn.Kontrahenci.PobierzKontrahentow(out kontrahenci, out blad, IDs);
                     if (pobrano)
@@ -126,7 +126,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 adBazaProdukcja.Encje.FlagaWlasna[] flagi;
                 // Flags are added only when loading succeeded and returned an array, and only
                 // active flags marked WidocznaWZleceniu.
-                bool wczytanoFlagi = adBazaProdukcja.Encje.FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, adBazaProdukcja.Encje.TypObiektuEncji.Zlecenie) & (flagi != null);
+                bool wczytanoFlagi = adBazaProdukcja.Encje.FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, adBazaProdukcja.Encje.TypObiektuEncji.ZlecenieProdukcji) & (flagi != null);
                 if (wczytanoFlagi)
                 {
                     foreach (adBazaProdukcja.Encje.FlagaWlasna flagaWlasna in from f in flagi
@@ -141,7 +141,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 this.adGridScheme1.Filtr4.OpcjaDomyslna = this.adGridScheme1.Filtr4.WybranaOpcja;
                 // When flags are turned off for orders, the flag filter is hidden here and column
                 // 1 at 216.
-                if (!(Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.Zlecenie)) && this.adGridScheme1.Filtr4.Visible)
+                if (!(Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.ZlecenieProdukcji)) && this.adGridScheme1.Filtr4.Visible)
                 {
                     this.adGridScheme1.Filtr4.Visible = false;
                 }
@@ -253,7 +253,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // Column 0 holds the entity object and is shown only in service mode.
                     this.adGridScheme1.UkryjCalkowicieKolumny(new int[] { 0 });
                 }
-                if (!(Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.Zlecenie)))
+                if (!(Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.ZlecenieProdukcji)))
                 {
                     this.adGridScheme1.UkryjCalkowicieKolumny(new int[] { 1 });
                 }

@@ -17,7 +17,6 @@ using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using tordeTo.Encje;
 
-using Produkcja.DaneProdukcjaExtensions;
 using Produkcja.Interfejs.Kontrolki;
 
 using DevExpress.XtraGrid.Views.Grid;

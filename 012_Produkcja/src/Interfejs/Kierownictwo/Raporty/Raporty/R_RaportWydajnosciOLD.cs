@@ -1277,7 +1277,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGrupa6.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa6.AppearanceCaption.Options.UseFont = true;
             this.adGrupa6.CaptionImagePadding = new Padding(-3, -1, 0, 0);
-            this.adGrupa6.CaptionKolor = ZestawKolorow.Zielony;
+            this.adGrupa6.CaptionKolor = ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa6.Controls.Add(this.f_pkw);
             this.adGrupa6.Cursor = Cursors.Arrow;
             this.adGrupa6.Dock = DockStyle.Fill;
@@ -1356,7 +1356,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGrupa2.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa2.AppearanceCaption.Options.UseFont = true;
             this.adGrupa2.CaptionImagePadding = new Padding(-3, -1, 0, 0);
-            this.adGrupa2.CaptionKolor = ZestawKolorow.Zielony;
+            this.adGrupa2.CaptionKolor = ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa2.Controls.Add(this.f_pw);
             this.adGrupa2.Cursor = Cursors.Arrow;
             this.adGrupa2.Dock = DockStyle.Fill;
@@ -1435,7 +1435,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGrupa3.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa3.AppearanceCaption.Options.UseFont = true;
             this.adGrupa3.CaptionImagePadding = new Padding(-3, -1, 0, 0);
-            this.adGrupa3.CaptionKolor = ZestawKolorow.Zielony;
+            this.adGrupa3.CaptionKolor = ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa3.Controls.Add(this.f_pj);
             this.adGrupa3.Cursor = Cursors.Arrow;
             this.adGrupa3.Dock = DockStyle.Fill;

@@ -170,7 +170,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                 // The date filter is shown and defaults to all dates.
                 this.adGridScheme1.FiltrDaty1.Visible = true;
-                this.adGridScheme1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie, true);
+                this.adGridScheme1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny, true);
                 this.adGridScheme1.FiltrDaty1.OpcjaDomyslna = this.adGridScheme1.FiltrDaty1.WybranaOpcja;
                 this.adGridScheme1.FiltryWczytane = true;
             }
@@ -342,7 +342,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                 p.RuchMagazynowy.Przydzial.PozycjaZlecenia.Symbol,
                                 p.RuchMagazynowy.Przydzial.PozycjaZlecenia.Nazwa + (p.RuchMagazynowy.Przydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + p.RuchMagazynowy.Przydzial.PozycjaZlecenia.KodDostawy + "]"),
                                 this.buffor.GetTowarGT(p.Id_tw) == null ? "---" : this.buffor.GetTowarGT(p.Id_tw).Symbol,
-                                this.buffor.GetTowarGT(p.Id_tw) == null ? "---" : this.buffor.GetTowarGT(p.Id_tw).Nazwa + (this.buffor.GetTowarGT(p.Id_tw).Rodzaj == tordeTo.Encje.RodzajTowaruERP.WyrobGotowy && p.RuchMagazynowy.Przydzial.PozycjaZlecenia.KodDostawy != "" ? " [" + p.RuchMagazynowy.Przydzial.PozycjaZlecenia.KodDostawy + "]" : ""),
+                                this.buffor.GetTowarGT(p.Id_tw) == null ? "---" : this.buffor.GetTowarGT(p.Id_tw).Nazwa + (this.buffor.GetTowarGT(p.Id_tw).Rodzaj == tordeTo.Encje.RodzajTowaruERP.KompletNajwyzszegoPoziomu && p.RuchMagazynowy.Przydzial.PozycjaZlecenia.KodDostawy != "" ? " [" + p.RuchMagazynowy.Przydzial.PozycjaZlecenia.KodDostawy + "]" : ""),
                                 p.Ilosc,
                                 p.RuchMagazynowy.Pracownik == null ? "-" : p.RuchMagazynowy.Pracownik.ToString(),
                                 p.RuchMagazynowy.Akceptowal == null ? "-" : p.RuchMagazynowy.Akceptowal.ToString(),

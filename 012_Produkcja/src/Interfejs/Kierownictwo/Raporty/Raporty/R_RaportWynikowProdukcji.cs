@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Produkcja.Interfejs.Kontrolki;
-using Ustawienia;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -121,7 +120,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 string blad;
                 // Count runs only when the call succeeded. With no customers, Filtr4 gets no
                 // options and its null default means no customer restriction.
-                if ((Program.BazaProdukcji.ListaKontrahentowZP(ref kz)) && kz.Count() > 0)
+                if ((Program.BazaProdukcji.ListaKontrahentowZP(out kz)) && kz.Count() > 0)
                 {
                     IKontrahentERP[] kontrahenci;
                     if (Program.BazaMagazyn.Kontrahenci.PobierzKontrahentow(out kontrahenci, out blad, kz))
@@ -154,7 +153,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                 adGridScheme1.FiltrDaty1.Visible = true;
 
-                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.JestOkresemUmownym);
+                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.DowolnyOkres);
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;
 
                 // tp stays null if loading fails, and every use below checks for null before

@@ -138,7 +138,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                 adGridScheme1.FiltrDaty1.Visible = true;
                 // The period defaults to a week and that choice becomes the reset target.
-                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Tydzien, true);
+                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyTydzien, true);
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;
 
                 // Pobieram informacje na temat zdefiniowanych parametrów towarów

@@ -54,12 +54,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                 //czynnosci
                 this.adGridScheme1.Filtr1.NapisDefault = "(dowolny)";
-                this.adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.Nieokreślony;
+                this.adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.Dowolny;
                 // The negative casts are pseudo-kinds carried as option values and passed to
                 // PobierzTowaryZeStanami as is.
                 this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("towar lub komplet", ((RodzajTowaruERP)(-3)), false), false, false);
                 this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("towar", RodzajTowaruERP.Towar, false), false, false);
-                this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("usługa", RodzajTowaruERP.Usługa, false), false, false);
+                this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("usługa", RodzajTowaruERP.Usluga, false), false, false);
                 this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("opakowanie", RodzajTowaruERP.Opakowanie, false), false, false);
                 this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("komplet", RodzajTowaruERP.Komplet, false), false, false);
                 this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("surowiec", ((RodzajTowaruERP)(-2)), false), false, false);
@@ -211,7 +211,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     Program.BazaProdukcji.WszystkieIdTowarowOkoloProdukcyjnych(out idOkolo, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo);
                 }
                 ITowarERP[] towary;
-                Program.BazaMagazyn.Towary.PobierzTowaryZeStanami(out towary, out info, idOkolo, adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null ? (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc : RodzajTowaruERP.Nieokreślony, adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null ? (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc : null, adGridScheme1.Filtr3.WybranaOpcja != null && adGridScheme1.Filtr3.WybranaOpcja.Wartosc != null ? (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja.Wartosc : null);
+                Program.BazaMagazyn.Towary.PobierzTowaryZeStanami(out towary, out info, idOkolo, adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null ? (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc : RodzajTowaruERP.Dowolny, adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null ? (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc : null, adGridScheme1.Filtr3.WybranaOpcja != null && adGridScheme1.Filtr3.WybranaOpcja.Wartosc != null ? (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja.Wartosc : null);
                 if (adGridScheme1.Filtr6.WybranaOpcja != null && ((int?)adGridScheme1.Filtr6.WybranaOpcja.Wartosc == 0 || (int?)adGridScheme1.Filtr6.WybranaOpcja.Wartosc == 2))
                 {
                     towary = towary.Where(x => !x.Zablokowany).ToArray();
@@ -246,7 +246,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 }
 
                 //zlecenia
-                Zlecenie.Wczytaj_WgAktywneLubDoAkceptacji(ref wszyZ, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor);
+                Zlecenie.Wczytaj_WgAktywneLubDoAkceptacji(out wszyZ, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor);
                 // Buffer loads depend on each other. Positions must be loaded before assignments,
                 // and assignments before their production runs and warehouse movements. Each step
                 // reads ids from the previous one.
@@ -263,7 +263,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                 //dokumenty
                 IDokumentERP[] dkm;
-                Program.BazaMagazyn.Dokumenty.PobierzDokumentyTypuMagazynuStatusemOdDatyWystWrazZpozycjami(out dkm, out info, TypDokumentuGT.Magazynowy_Zamówienie, StatusDokumentuGT.DoWykonania, Program.BazaProdukcji.CzasSerwera().AddYears(-1).Date, mag == null ? null : mag.Select(m => m.Id).ToArray());
+                Program.BazaMagazyn.Dokumenty.PobierzDokumentyTypuMagazynuStatusemOdDatyWystWrazZpozycjami(out dkm, out info, TypDokumentuGT.ZK, StatusDokumentuGT.Zamówienie_nie_zrealizowane, Program.BazaProdukcji.CzasSerwera().AddYears(-1).Date, mag == null ? null : mag.Select(m => m.Id).ToArray());
                 // The query is bounded by server time, while this refilter uses the local clock.
                 // Only documents issued strictly after today minus one year remain.
                 dkm = dkm.Where(d => d.DataWyst > DateTime.Today.AddYears(-1)).ToArray();

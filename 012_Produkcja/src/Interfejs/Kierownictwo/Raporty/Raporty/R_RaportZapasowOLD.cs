@@ -85,16 +85,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 				}
 
 				adGridScheme1.Filtr1.NapisDefault = "(dowolny)";
-				adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.WszystkoOprócz_Usługa_i_KompletNiemałeno;
-				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("towar lub komplet", RodzajTowaruERP.TowarOrazKomplet, false));
+				adGridScheme1.Filtr1.WartoscDefault = RodzajTowaruERP.TowarLUBKompletLUBopakowanie;
+				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("towar lub komplet", RodzajTowaruERP.TowarLUBKomplet, false));
 				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("towar", RodzajTowaruERP.Towar, false));
-				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("usługa", RodzajTowaruERP.Usługa, false));
+				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("usługa", RodzajTowaruERP.Usluga, false));
 				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("opakowanie", RodzajTowaruERP.Opakowanie, false));
 				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("komplet", RodzajTowaruERP.Komplet, false));
 				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("surowiec", RodzajTowaruERP.Surowiec, false));
-				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najwyższego poziomu", RodzajTowaruERP.KompletMałeńWyższy, false));
-				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najniższego poziomu", RodzajTowaruERP.KompletMałeńNiższy, false));
-				adGridScheme1.Filtr1.UstawWartoscEquals(RodzajTowaruERP.KompletMałeńWyższy, true);
+				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najwyższego poziomu", RodzajTowaruERP.KompletNajwyzszegoPoziomu, false));
+				adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najniższego poziomu", RodzajTowaruERP.KompletNajnizszegoPoziomu, false));
+				adGridScheme1.Filtr1.UstawWartoscEquals(RodzajTowaruERP.KompletNajwyzszegoPoziomu, true);
 				// Taken after UstawWartoscEquals, so the preselected option becomes the one to
 				// reset to.
 				adGridScheme1.Filtr1.OpcjaDomyslna = adGridScheme1.Filtr1.WybranaOpcja;
@@ -169,8 +169,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 					adGridScheme1.Filtr4.MultiWyborOdwroc = true;
 					adGridScheme1.Filtr4.WyczyscOpcje();
 				}
-				foreach (IMagazynERP mag in mags.OrderBy(m => m.Symbol))
-					adGridScheme1.Filtr4.DodajOpcje(new FiltrOpcja(mag.Symbol + " - " + mag.Nazwa, mag, false));
+				foreach (IMagazynERP magazyn in mags.OrderBy(m => m.Symbol))
+					adGridScheme1.Filtr4.DodajOpcje(new FiltrOpcja(magazyn.Symbol + " - " + magazyn.Nazwa, magazyn, false));
 				// Combined warehouse options exist only in single-select mode. Their value is an
 				// array, which is handled when the filter is read.
 				if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo)
@@ -239,7 +239,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 			}
 
 			Program.BazaMagazyn.Towary.PobierzTowaryZeStanami(out tys, out bl, idd,
-									adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null ? ((RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc) : RodzajTowaruERP.WszystkoOprócz_Usługa_i_KompletNiemałeno,
+									adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null ? ((RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc) : RodzajTowaruERP.TowarLUBKompletLUBopakowanie,
 									adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null ? ((IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc) : null,
 									adGridScheme1.Filtr3.WybranaOpcja != null && adGridScheme1.Filtr3.WybranaOpcja.Wartosc != null ? ((ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja.Wartosc) : null);
 
@@ -267,7 +267,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     mag = adGridScheme1.Filtr4.WybraneOpcje.Select(x => (IMagazynERP)x.Wartosc).ToArray();
                 }
             }            
-            Zlecenie.Wczytaj_WgAktywneLubDoAkceptacji(ref zlec, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor);
+            Zlecenie.Wczytaj_WgAktywneLubDoAkceptacji(out zlec, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor);
             // Positions must be in the buffer before Pozycje is read on the next line.
             buffor.ZaladujPozycjaZleceniaWgZlecen(zlec.Select(z => z.Id).ToArray());
             // An order is kept if any position's hall takes from or delivers to a selected
@@ -280,7 +280,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 			buffor.ZaladujNormyProdukcjiPlus(zlec.SelectMany(z => z.Pozycje).Select(p => p.NormaProdukcji_Id).ToArray());
 
 			Program.BazaMagazyn.Dokumenty.PobierzDokumentyTypuMagazynuStatusemOdDatyWystWrazZpozycjami(out dok, out bl,
-				TypDokumentuGT.ZamOdbiorcy, StatusDokumentuGT.W_Realizacji, Program.BazaProdukcji.CzasSerwera().AddYears(-1).Date, mag == null ? null : mag.Select(m => m.Id).ToArray());
+				TypDokumentuGT.ZK, StatusDokumentuGT.Zamówienie_nie_zrealizowane, Program.BazaProdukcji.CzasSerwera().AddYears(-1).Date, mag == null ? null : mag.Select(m => m.Id).ToArray());
 			// The query uses server time. This second pass keeps only documents issued strictly
 			// after the same day one year ago by the client's date.
 			dok = dok.Where(d => d.DataWyst > DateTime.Today.AddYears(-1)).ToArray();

@@ -93,7 +93,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             // other non-null value is cast to Pracownik with 0 as the number. With no selection
             // both are null and 0. When the call returns false, the table and grid keep their
             // previous contents.
-            if (Przydział.Wczytaj_WgPracownikaAktywne(ref przydzialy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, !(adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null && !(adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int)) ? null : (Pracownik)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int ? (int)adGridScheme1.Filtr1.WybranaOpcja.Wartosc : 0, buffor))
+            if (Przydział.Wczytaj_WgPracownikaAktywne(out przydzialy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, !(adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null && !(adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int)) ? null : (Pracownik)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int ? (int)adGridScheme1.Filtr1.WybranaOpcja.Wartosc : 0, buffor))
             {
                 DataTable tabela = new DataTable();
                 // Column order is relied on by index below (0 to 12), and column 0 holds the
@@ -141,7 +141,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                 // Column 0 holds the raw object and is shown only in service mode.
                 if (!Ustawienia.Handler.TrybSerwisowy) adGridScheme1.UkryjCalkowicieKolumny(0);
-                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Przydział)) adGridScheme1.UkryjCalkowicieKolumny(1);
+                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PrzydzialProdukcji)) adGridScheme1.UkryjCalkowicieKolumny(1);
                 // The flag column is fixed at 25 px to fit the 14 px icon drawn at a 2 px offset.
                 adGridScheme1.GridView.Columns[1].MaxWidth = 25;
                 adGridScheme1.GridView.Columns[1].MinWidth = 25;

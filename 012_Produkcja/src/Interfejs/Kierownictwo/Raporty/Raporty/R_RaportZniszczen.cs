@@ -150,7 +150,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             if (!adGridScheme1.FiltryWczytane)
             {
                 adGridScheme1.FiltrDaty1.Visible = true;
-                adGridScheme1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.SprzedaneZOstatniegoMiesiaca, true);
+                adGridScheme1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Ostatnie30Dni, true);
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;
 
                 Produkcja.Interfejs.Kontrolki.Inne.ZaladujFiltrPracownikow(adGridScheme1.Filtr1, -1, buffor);
@@ -183,13 +183,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 // option. Any other option leaves wykazy null.
                 if (adGridScheme1.FiltrDaty1.ZakresDat(out odDnia, out doDnia))
                 {
-                    adBazaProdukcja.Encje.WykazElementow.WczytajWykazyZzakresu(ref wykazy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, odDnia, doDnia, null);
+                    adBazaProdukcja.Encje.WykazElementow.WczytajWykazyZzakresu(out wykazy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, odDnia, doDnia, null);
                 }
                 else
                 {
-                    if ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)adGridScheme1.FiltrDaty1.WybranaOpcja.Wartosc == adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie)
+                    if ((adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty)adGridScheme1.FiltrDaty1.WybranaOpcja.Wartosc == adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny)
                     {
-                        adBazaProdukcja.Encje.WykazElementow.WczytajWszystkie(ref wykazy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
+                        adBazaProdukcja.Encje.WykazElementow.WczytajWszystkie(out wykazy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
                     }
                 }
 
@@ -325,7 +325,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                 && (RodzajPozycjiZnisczonej)adGridScheme1.Filtr2.WybranaOpcja.Wartosc != RodzajPozycjiZnisczonej.TylkoZProdukcji) || (RodzajPozycjiZnisczonej)adGridScheme1.Filtr2.WybranaOpcja.Wartosc == RodzajPozycjiZnisczonej.Wszystkie))
                                 dt.Rows.Add(o, p.Pracownik.ToString(), p.Przydzial.ToString(), p.DataFinalizacji
                                 , p.Przydzial.PozycjaZlecenia.Symbol, p.Przydzial.PozycjaZlecenia.Nazwa + (p.Przydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + p.Przydzial.PozycjaZlecenia.KodDostawy + "]")
-                                , n.Symbol, n.Nazwa + (n.Rodzaj == RodzajTowaruERP.Zestaw && p.Przydzial.PozycjaZlecenia.KodDostawy != "" ? " [" + p.Przydzial.PozycjaZlecenia.KodDostawy + "]" : "")
+                                , n.Symbol, n.Nazwa + (n.Rodzaj == RodzajTowaruERP.Komplet && p.Przydzial.PozycjaZlecenia.KodDostawy != "" ? " [" + p.Przydzial.PozycjaZlecenia.KodDostawy + "]" : "")
                                 , o.Ilosc / n.PrzelicznikJm, n.Jm, cena, cena * o.Ilosc / n.PrzelicznikJm
                                 , dok == null || dok.PozycjeDokumentu.Any(poz => poz.Towar_Id == n.Id) == false ? 0 : dok.PozycjeDokumentu.Where(poz => poz.Towar_Id == n.Id).Sum(x => x.Ilosc)
                                 , dok == null || dok.PozycjeDokumentu.Any(poz => poz.Towar_Id == n.Id) == false ? "-" : dok.PozycjeDokumentu.Where(poz => poz.Towar_Id == n.Id).First().Jm
@@ -347,7 +347,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     {
                         // The quantity is given in the conversion unit: 2 at PrzelicznikJm 6 gives
                         // 12 in JmPrzelicznika, while a converter of 1 keeps Jm.
-                        foreach (IPozycjaDokumentuERP pozRW in w.DokumentGT.PozycjeDokumentu.Where(p => (p.RodzajTowaru == RodzajTowaruERP.Wyrob || p.RodzajTowaru == RodzajTowaruERP.Polwyrob || p.RodzajTowaru == RodzajTowaruERP.Zestaw) && p.Towar != null))
+                        foreach (IPozycjaDokumentuERP pozRW in w.DokumentGT.PozycjeDokumentu.Where(p => (p.RodzajTowaru == RodzajTowaruERP.Komplet || p.RodzajTowaru == RodzajTowaruERP.Komplet || p.RodzajTowaru == RodzajTowaruERP.Komplet) && p.Towar != null))
                         {
                             dt.Rows.Add(pozRW, w.Pracownik.ToString(), "(wykaz elementów)", w.DokumentGT.DataWyst
                                      , "-", "-"
@@ -547,7 +547,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme1.FiltrDaty1.NapisWartości = "(dowolny)";
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(123, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
 
             this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
@@ -560,7 +560,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
 
             this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
@@ -573,7 +573,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystkie;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
 
             this.adGridScheme1.FiltryWczytane = false;
 

@@ -137,7 +137,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 f_nienormowane_view.Columns[0].OptionsColumn.ShowInCustomizationForm = false;
                 f_nienormowane_view.Columns[1].MaxWidth = 25;
                 f_nienormowane_view.Columns[1].MinWidth = 25;
-                if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PRODUKCJA) == false)
+                if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.WynikProdukcji) == false)
                 {
                     f_nienormowane_view.Columns[1].Visible = false;
                     f_nienormowane_view.Columns[1].OptionsColumn.ShowInCustomizationForm = false;
@@ -280,7 +280,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 f_wNauce_view.Columns[0].OptionsColumn.ShowInCustomizationForm = false;
                 f_wNauce_view.Columns[1].MaxWidth = 25;
                 f_wNauce_view.Columns[1].MinWidth = 25;
-                if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PRODUKCJA) == false)
+                if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.WynikProdukcji) == false)
                 {
                     f_wNauce_view.Columns[1].Visible = false;
                     f_wNauce_view.Columns[1].OptionsColumn.ShowInCustomizationForm = false;

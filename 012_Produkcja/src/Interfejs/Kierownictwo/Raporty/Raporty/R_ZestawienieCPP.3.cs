@@ -36,7 +36,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             // The selected option holds either a Pracownik or a plain int. A Pracownik passes its
             // Id as the worker filter and 0 as the second argument; an int passes a null worker id
             // and the int itself. With nothing selected both fall back to null and 0.
-            if (Przerwa.Wczytaj_WgIdPracownikaDataOdDo(ref przerwy, bazaP, bazaM, bazaK, f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && !(f_pracownik.WybranaOpcja.Wartosc is int) ? ((Pracownik)f_pracownik.WybranaOpcja.Wartosc).Id as int? : null, f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && f_pracownik.WybranaOpcja.Wartosc is int ? (int)f_pracownik.WybranaOpcja.Wartosc : 0, f_okres, buffor))
+            if (Przerwa.Wczytaj_WgIdPracownikaDataOdDo(out przerwy, bazaP, bazaM, bazaK, f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && !(f_pracownik.WybranaOpcja.Wartosc is int) ? ((Pracownik)f_pracownik.WybranaOpcja.Wartosc).Id as int? : null, f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && f_pracownik.WybranaOpcja.Wartosc is int ? (int)f_pracownik.WybranaOpcja.Wartosc : 0, f_okres, buffor))
             {
                 przerwy = przerwy.OrderBy(p => p.DataOd).ToArray();
                 sum_przestoje = 0;
@@ -108,7 +108,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             IBazaERP bazaM = Program.BazaMagazyn;
             IBazaERP bazaK = Program.BazaKadry;
             Przerwa[] przerwy = null;
-            if (Przerwa.Wczytaj_WgIdPracownikaDataOdDo(ref przerwy, bazaP, bazaM, bazaK, f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && !(f_pracownik.WybranaOpcja.Wartosc is int) ? ((Pracownik)f_pracownik.WybranaOpcja.Wartosc).Id as int? : null, f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && f_pracownik.WybranaOpcja.Wartosc is int ? (int)f_pracownik.WybranaOpcja.Wartosc : 0, f_okres, buffor))
+            if (Przerwa.Wczytaj_WgIdPracownikaDataOdDo(out przerwy, bazaP, bazaM, bazaK, f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && !(f_pracownik.WybranaOpcja.Wartosc is int) ? ((Pracownik)f_pracownik.WybranaOpcja.Wartosc).Id as int? : null, f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && f_pracownik.WybranaOpcja.Wartosc is int ? (int)f_pracownik.WybranaOpcja.Wartosc : 0, f_okres, buffor))
             {
                 adBazaProdukcja.Encje.Produkcja[] produkcje = null;
                 // The group tables are filled only when both downtimes and production records

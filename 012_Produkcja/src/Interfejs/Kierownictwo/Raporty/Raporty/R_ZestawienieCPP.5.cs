@@ -38,11 +38,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     }
                     catch { }
 
-                    // Excel is started through COM by class id and cast to the interop
-                    // Application. It stays hidden until every sheet is filled. An error anywhere
+                    // Excel is started through the interop Application. It stays hidden until
+                    // every sheet is filled. An error anywhere
                     // below reaches the outer catch and leaves this instance running without being
                     // shown.
-                    Microsoft.Office.Interop.Excel.Application oXL = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(System.Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                    Microsoft.Office.Interop.Excel.Application oXL = new Microsoft.Office.Interop.Excel.Application();
                     // The workbook starts with a single worksheet. Each later Sheets.Add() with no
                     // arguments inserts the new sheet before the active one, so the sheets appear
                     // in reverse order of creation and "Zadania normowane" comes first.

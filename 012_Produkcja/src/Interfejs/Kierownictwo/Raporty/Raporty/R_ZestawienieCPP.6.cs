@@ -1,15 +1,8 @@
 using System.Windows.Forms;
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.Listy;
 using Produkcja;
 using Produkcja.IndywidualneRozwiazania.W2;
-using Produkcja.Narzedzia;
-using Produkcja.Narzedzia.Import;
-using Produkcja.Popupy;
-using DANE = Produkcja.Encje;
-using Enu = Produkcja.Narzedzia.Enumy;
-using woo = Produkcja.Narzedzia.Wspolne.Objetosci_Opakowan;
 
 namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 {

@@ -4,16 +4,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using tordeTo.EventWindow;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Encje.ProfileProdukcji.Wydzialy.NaDrodze;
 using adKontrolki.GridScheme;
 using adWspolne;
-using adWspolne.Objekty;
-using Produkcja.Interfejs.Kierownictwo.Personel;
 using Produkcja.Interfejs.Kontrolki;
-using Ustawienia.Handler;
-using Ustawienia.Loader;
 
 namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 {
@@ -90,7 +84,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 			
 			Inne.ZaladujFiltrPracownikow(f_pracownik, -1, buffor);
 			f_okres.Visible=true;
-			f_okres.UstawWartosc(adFiltrDaty.adRodzajDaty.Pole6miesiecy);
+			f_okres.UstawWartosc(adFiltrDaty.adRodzajDaty.OstatniePolrocze);
 			f_okres.OpcjaDomyslna = f_okres.WybranaOpcja;
 			groupControl8.Zwiniety = true;
 			adGrupa2.Zwiniety = true;
@@ -369,7 +363,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 				f_normowane_view.Columns[0].OptionsColumn.ShowInCustomizationForm = false;
 				f_normowane_view.Columns[1].MaxWidth = 25;
 				f_normowane_view.Columns[1].MinWidth = 25;
-				if (!ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Produkcja))
+				if (!ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.WynikProdukcji))
 				{
 					f_normowane_view.Columns[1].Visible = false;
 					f_normowane_view.Columns[1].OptionsColumn.ShowInCustomizationForm = false;

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
 using adKontrolki;
-using Ustawienia;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -186,7 +185,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 f_nienormowane_view.Columns[0].OptionsColumn.ShowInCustomizationForm = false;
                 f_nienormowane_view.Columns[1].MaxWidth = 25;
                 f_nienormowane_view.Columns[1].MinWidth = 25;
-                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.Produkcja))
+                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.WynikProdukcji))
                 {
                     f_nienormowane_view.Columns[1].Visible = false;
                     f_nienormowane_view.Columns[1].OptionsColumn.ShowInCustomizationForm = false;
@@ -248,7 +247,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 f_nienormowaneAkordowe_view.Columns[0].OptionsColumn.ShowInCustomizationForm = false;
                 f_nienormowaneAkordowe_view.Columns[1].MaxWidth = 25;
                 f_nienormowaneAkordowe_view.Columns[1].MinWidth = 25;
-                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.Produkcja))
+                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.WynikProdukcji))
                 {
                     f_nienormowaneAkordowe_view.Columns[1].Visible = false;
                     f_nienormowaneAkordowe_view.Columns[1].OptionsColumn.ShowInCustomizationForm = false;

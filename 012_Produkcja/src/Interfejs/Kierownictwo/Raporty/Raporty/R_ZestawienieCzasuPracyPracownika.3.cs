@@ -1,4 +1,3 @@
-using adKontrolki.Okno;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
@@ -43,7 +42,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             // 0. No selection gives null and 0. If the load returns false, the grid and header are
             // left as they were.
             if (adBazaProdukcja.Encje.Przerwa.Wczytaj_WgIdPracownikaDataOdDo
-                (ref przerwy,
+                (out przerwy,
                 bazaProdukcji, bazaMagazynu, bazaKadr,
                 (f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && !(f_pracownik.WybranaOpcja.Wartosc is int))
                 ? (int?)((adBazaProdukcja.Encje.Pracownik)f_pracownik.WybranaOpcja.Wartosc).Id
@@ -144,7 +143,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             adBazaProdukcja.Encje.Przerwa[] przerwy = null;
 
             if (adBazaProdukcja.Encje.Przerwa.Wczytaj_WgIdPracownikaDataOdDo
-                (ref przerwy,
+                (out przerwy,
                 bazaProdukcji, bazaMagazynu, bazaKadr,
                 (f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && !(f_pracownik.WybranaOpcja.Wartosc is int))
                 ? (int?)((adBazaProdukcja.Encje.Pracownik)f_pracownik.WybranaOpcja.Wartosc).Id

@@ -1,4 +1,3 @@
-using Produkcja.Interfejs.Kierownictwo.Raporty.Listy;
 using System;
 using System.Data;
 using System.Linq;
@@ -12,6 +11,7 @@ using DevExpress.Utils.Menu;
 using adKontrolki;
 using adBazaProdukcja.Encje;
 using tordeTo;
+using Encje = adBazaProdukcja.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 {
@@ -31,7 +31,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 			{
 				// Breaks are loaded for the same selection and period as the production items. If
 				// either load fails, no label is updated and the previous totals stay on screen.
-				if (Encje.Przerwa.Wczytaj_WgIdPracownikaDataOdDo(ref przerwy, Program.BazaProdukcji, Program.BazaMagazyn,
+				if (Encje.Przerwa.Wczytaj_WgIdPracownikaDataOdDo(out przerwy, Program.BazaProdukcji, Program.BazaMagazyn,
 				Program.BazaKadry, f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && !(f_pracownik.WybranaOpcja.Wartosc is int) ? (int?)((Encje.Pracownik)f_pracownik.WybranaOpcja.Wartosc).Id : null,
 				f_pracownik.WybranaOpcja != null && f_pracownik.WybranaOpcja.Wartosc != null && f_pracownik.WybranaOpcja.Wartosc is int ? (int)f_pracownik.WybranaOpcja.Wartosc : 0, f_okres, buffor))
 				{

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using adWspolne;
 
 
 using DevExpress.Data.Utils;
@@ -16,8 +17,6 @@ using DevExpress.XtraEditors;
 using InsERT;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraWaitForm;
-using adBazaProdukcja.Kody;
-using Produkcja.Dane.Enums;
 
 
 #endregion

@@ -87,7 +87,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty {
 
 			//filtr daty
 			f_okres.Visible = true;
-			f_okres.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Wszystko);
+			f_okres.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny);
 			// Makes "Wszystko" the default option, so resetting the filter returns to the whole
 			// date range.
 			f_okres.OpcjaDomyslna = f_okres.WybranaOpcja;

@@ -8,8 +8,6 @@ using adBazaProdukcja.Encje;
 using tordeTo.Encje;
 using adKontrolki.GridScheme;
 using adWspolne;
-using Produkcja.Dzialanie.Akcje;
-using Produkcja.Dzialanie.Wydajnosc;
 
 namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 {

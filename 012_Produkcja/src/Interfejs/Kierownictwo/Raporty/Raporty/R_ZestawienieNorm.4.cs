@@ -1,7 +1,4 @@
-using tordeTo.Klasy.Zasoby;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Interfejs.Kontrolki;
-using adKontrolki.Glowne;
 using DevExpress.XtraGrid.Views.Base;
 using System;
 using System.Collections.Generic;
@@ -159,7 +156,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 // in CustomDrawCell.
                 adGridScheme2.GridView.Columns[1].MaxWidth = 25;
                 adGridScheme2.GridView.Columns[1].MinWidth = 25;
-                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Przydzial)) adGridScheme2.UkryjCalkowicieKolumny(1);
+                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PrzydzialProdukcji)) adGridScheme2.UkryjCalkowicieKolumny(1);
 
                 // Indices 9 to 14 do not depend on the optional column, so they need no branching.
                 adGridScheme2.UstawTypDatyCzasu(9, 10);

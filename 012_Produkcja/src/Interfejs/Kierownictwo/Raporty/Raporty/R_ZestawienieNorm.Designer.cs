@@ -198,7 +198,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme1.FiltrDaty1.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty1.Size = new System.Drawing.Size(134, 14);
             this.adGridScheme1.FiltrDaty1.TabIndex = 0;
-            this.adGridScheme1.FiltrDaty1.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty1.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty2.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty2.BezDowolna = false;
@@ -214,7 +214,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme1.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty2.TabIndex = 0;
             this.adGridScheme1.FiltrDaty2.Visible = false;
-            this.adGridScheme1.FiltrDaty2.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty2.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty3.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme1.FiltrDaty3.BezDowolna = false;
@@ -230,7 +230,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme1.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme1.FiltrDaty3.TabIndex = 0;
             this.adGridScheme1.FiltrDaty3.Visible = false;
-            this.adGridScheme1.FiltrDaty3.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty3.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty4.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty4.BezDowolna = false;
             this.adGridScheme1.FiltrDaty4.Location = new System.Drawing.Point(293, 3);
@@ -243,7 +243,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme1.FiltrDaty4.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty4.Size = new System.Drawing.Size(130, 8);
             this.adGridScheme1.FiltrDaty4.TabIndex = 14;
-            this.adGridScheme1.FiltrDaty4.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty4.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltrDaty5.adGridView = this.adGridScheme1.GridControl;
             this.adGridScheme1.FiltrDaty5.BezDowolna = false;
             this.adGridScheme1.FiltrDaty5.Location = new System.Drawing.Point(423, 3);
@@ -256,7 +256,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme1.FiltrDaty5.PrzyszleDaty = false;
             this.adGridScheme1.FiltrDaty5.Size = new System.Drawing.Size(130, 14);
             this.adGridScheme1.FiltrDaty5.TabIndex = 15;
-            this.adGridScheme1.FiltrDaty5.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme1.FiltrDaty5.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme1.FiltryWczytane = false;
             this.adGridScheme1.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme1.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -447,7 +447,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGrupa2.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa2.AppearanceCaption.Options.UseFont = true;
             this.adGrupa2.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Turkusowy;
+            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Morski_Szefostwo;
             this.adGrupa2.Controls.Add(this.adGridScheme3);
             this.adGrupa2.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -629,7 +629,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme3.FiltrDaty1.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme3.FiltrDaty1.TabIndex = 11;
             this.adGridScheme3.FiltrDaty1.Visible = false;
-            this.adGridScheme3.FiltrDaty1.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme3.FiltrDaty1.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme3.FiltrDaty2.adGridView = this.adGridScheme3.GridControl;
             this.adGridScheme3.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme3.FiltrDaty2.BezDowolna = false;
@@ -646,7 +646,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme3.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme3.FiltrDaty2.TabIndex = 12;
             this.adGridScheme3.FiltrDaty2.Visible = false;
-            this.adGridScheme3.FiltrDaty2.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme3.FiltrDaty2.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme3.FiltrDaty3.adGridView = this.adGridScheme3.GridControl;
             this.adGridScheme3.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme3.FiltrDaty3.BezDowolna = false;
@@ -663,7 +663,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme3.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme3.FiltrDaty3.TabIndex = 13;
             this.adGridScheme3.FiltrDaty3.Visible = false;
-            this.adGridScheme3.FiltrDaty3.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme3.FiltrDaty3.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme3.FiltrDaty4.adGridView = this.adGridScheme3.GridControl;
             this.adGridScheme3.FiltrDaty4.BackColor = System.Drawing.Color.White;
             this.adGridScheme3.FiltrDaty4.BezDowolna = false;
@@ -680,7 +680,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme3.FiltrDaty4.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme3.FiltrDaty4.TabIndex = 14;
             this.adGridScheme3.FiltrDaty4.Visible = false;
-            this.adGridScheme3.FiltrDaty4.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme3.FiltrDaty4.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme3.FiltrDaty5.adGridView = this.adGridScheme3.GridControl;
             this.adGridScheme3.FiltrDaty5.BackColor = System.Drawing.Color.White;
             this.adGridScheme3.FiltrDaty5.BezDowolna = false;
@@ -697,7 +697,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme3.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme3.FiltrDaty5.TabIndex = 15;
             this.adGridScheme3.FiltrDaty5.Visible = false;
-            this.adGridScheme3.FiltrDaty5.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme3.FiltrDaty5.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme3.FiltryWczytane = false;
             this.adGridScheme3.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme3.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -869,7 +869,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa1.Controls.Add(this.adGridScheme2);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1051,7 +1051,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme2.FiltrDaty1.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty1.TabIndex = 11;
             this.adGridScheme2.FiltrDaty1.Visible = false;
-            this.adGridScheme2.FiltrDaty1.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty1.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme2.FiltrDaty2.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty2.BackColor = System.Drawing.Color.White;
             this.adGridScheme2.FiltrDaty2.BezDowolna = false;
@@ -1068,7 +1068,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme2.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty2.TabIndex = 12;
             this.adGridScheme2.FiltrDaty2.Visible = false;
-            this.adGridScheme2.FiltrDaty2.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty2.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme2.FiltrDaty3.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty3.BackColor = System.Drawing.Color.White;
             this.adGridScheme2.FiltrDaty3.BezDowolna = false;
@@ -1085,7 +1085,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme2.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty3.TabIndex = 13;
             this.adGridScheme2.FiltrDaty3.Visible = false;
-            this.adGridScheme2.FiltrDaty3.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty3.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme2.FiltrDaty4.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty4.BackColor = System.Drawing.Color.White;
             this.adGridScheme2.FiltrDaty4.BezDowolna = false;
@@ -1102,7 +1102,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme2.FiltrDaty4.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty4.TabIndex = 14;
             this.adGridScheme2.FiltrDaty4.Visible = false;
-            this.adGridScheme2.FiltrDaty4.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty4.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme2.FiltrDaty5.adGridView = this.adGridScheme2.GridControl;
             this.adGridScheme2.FiltrDaty5.BackColor = System.Drawing.Color.White;
             this.adGridScheme2.FiltrDaty5.BezDowolna = false;
@@ -1119,7 +1119,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.adGridScheme2.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty5.TabIndex = 15;
             this.adGridScheme2.FiltrDaty5.Visible = false;
-            this.adGridScheme2.FiltrDaty5.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty5.WartoscDefault = global::adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Dowolny;
             this.adGridScheme2.FiltryWczytane = false;
             this.adGridScheme2.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme2.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+using adBazaProdukcja.Encje;
+using adKontrolki.GridScheme;
+
+namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
+{
+    /// <summary>
+    /// Lista użytkowników programu (z bazy ERP i tabeli użytkowników Produkcji) z edycją przez F_Uzytkownik.
+    /// </summary>
+    public partial class Z_Uzytkownicy : UserControl
+    {
+        private Rola rola;
+        private bool tylkoPodstawowi;
+
+        /// <summary>
+        /// Gdy ustawione, lista pokazuje tylko imię, nazwisko, nazwę skróconą i aktywność.
+        /// </summary>
+        public bool TylkoPodstawowi
+        {
+            get { return tylkoPodstawowi; }
+            set { tylkoPodstawowi = value; }
+        }
+
+        public Z_Uzytkownicy()
+        {
+            InitializeComponent();
+        }
+
+        public void Uzytkownicy_Przygotuj(Rola _rola, Dictionary<RodzajModulu, bool> moduly)
+        {
+            rola = _rola;
+            f_uzytkownicy_ZaladujListe(null, null);
+
+            if (rola != Rola.Szef && rola != Rola.Kierownik && rola != Rola.Serwisant)
+                f_edytuj.Enabled = false;
+        }
+
+        private void f_uzytkownicy_ZaladujListe(object sender, EventArgs e)
+        {
+            if (this.f_uzytkownicy.FiltryWczytane == false)
+            {
+                this.f_uzytkownicy.Filtr1.NapisDefault = "(dowolnie)";
+                this.f_uzytkownicy.Filtr1.WartoscDefault = null;
+                this.f_uzytkownicy.Filtr1.DodajOpcje(new FiltrOpcja("tak", true), false, false);
+                this.f_uzytkownicy.Filtr1.DodajOpcje(new FiltrOpcja("nie", false), false, false);
+                this.f_uzytkownicy.FiltryWczytane = true;
+            }
+
+            this.f_uzytkownicy.ZalpamietajUklad();
+
+            Uzytkownik[] users;
+            if (Program.BazaProdukcji.PobierzUżytkownikówWszystkich(out users))
+            {
+                if ((bool?)this.f_uzytkownicy.Filtr1.WybranaOpcja?.Wartosc == true)
+                    users = users.Where(u => u.UzytkownikGT != null && u.UzytkownikGT.Status == tordeTo.Encje.StatusUzytkownikaERP.Aktywny).ToArray();
+                if ((bool?)this.f_uzytkownicy.Filtr1.WybranaOpcja?.Wartosc == false)
+                    users = users.Where(u => u.UzytkownikGT == null || u.UzytkownikGT.Status != tordeTo.Encje.StatusUzytkownikaERP.Aktywny).ToArray();
+
+                DataTable t = new DataTable();
+                // Kolumna 0 niesie encję; obsługa edycji czyta ją z ItemArray[0].
+                t.Columns.Add("Użytkownik", typeof(Uzytkownik));
+                t.Columns.Add("Imię", typeof(string));
+                t.Columns.Add("Nazwisko", typeof(string));
+                t.Columns.Add("Nazwa skrócona", typeof(string));
+                t.Columns.Add("Aktywny", typeof(bool));
+                if (!tylkoPodstawowi)
+                {
+                    t.Columns.Add("Rola", typeof(string));
+                    t.Columns.Add("Karta zbliżeniowa", typeof(string));
+                    t.Columns.Add("PIN", typeof(bool));
+                    t.Columns.Add("Moduły", typeof(string));
+                }
+
+                foreach (Uzytkownik u in users.OrderBy(u => u.Nazwisko).ThenBy(u => u.Imie))
+                {
+                    bool aktywny = u.UzytkownikGT != null && u.UzytkownikGT.Status == tordeTo.Encje.StatusUzytkownikaERP.Aktywny;
+                    if (tylkoPodstawowi)
+                        t.Rows.Add(u, u.Imie, u.Nazwisko, u.NazwaSkrocona, aktywny);
+                    else
+                        t.Rows.Add(u, u.Imie, u.Nazwisko, u.NazwaSkrocona, aktywny, u.Rola.ToString(), u.RFID,
+                            !string.IsNullOrEmpty(u.Pin), u.Moduly == null ? "" : string.Join(", ", u.Moduly.Select(m => m.Modul.ToString())));
+                }
+
+                this.f_uzytkownicy.GridControl.BeginUpdate();
+                this.f_uzytkownicy.GridView.Columns.Clear();
+                this.f_uzytkownicy.GridControl.DataSource = null;
+                this.f_uzytkownicy.GridControl.DataSource = t;
+
+                if (!Ustawienia.Handler.TrybSerwisowy)
+                    this.f_uzytkownicy.UkryjCalkowicieKolumny(0);
+
+                // Kolumna 4 to "Aktywny".
+                this.f_uzytkownicy.WylaczFiltry(new int[] { 4 }, null, this.f_uzytkownicy.Filtr1);
+
+                this.f_uzytkownicy.GridControl.EndUpdate();
+            }
+
+            this.f_uzytkownicy.PrzywrocUklad();
+        }
+
+        private void Edytuj(Uzytkownik u, object sender, EventArgs e)
+        {
+            if (F_Uzytkownik.PopUp(u) == DialogResult.OK)
+                f_uzytkownicy_ZaladujListe(sender, e);
+        }
+
+        private void f_edytuj_Click(object sender, EventArgs e)
+        {
+            if (this.f_uzytkownicy.GridView.SelectedRowsCount > 0)
+            {
+                DataRowView r = (DataRowView)this.f_uzytkownicy.GridView.GetRow(this.f_uzytkownicy.GridView.GetSelectedRows()[0]);
+                Edytuj((Uzytkownik)r.Row.ItemArray[0], sender, e);
+            }
+        }
+
+        private void f_uzytkownicy_GridView_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
+        {
+            // Dwuklik sprawdza te same role co przycisk, bo wyłączony przycisk nie blokuje kliknięć w wiersz.
+            if (f_edytuj.Enabled && e.Clicks == 2)
+            {
+                DataRowView r = (DataRowView)this.f_uzytkownicy.GridView.GetRow(e.RowHandle);
+                if (r != null) Edytuj((Uzytkownik)r.Row.ItemArray[0], sender, e);
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// The program's list field (not shipped under this name): the form field with a caption and a choice
+// list that adKontrolki.Layout.adPoleList already is.
+namespace Produkcja.Interfejs.Kontrolki
+{
+    public class adPoleList : adKontrolki.Layout.adPoleList
+    {
+    }
+}
