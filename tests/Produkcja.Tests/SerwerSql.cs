@@ -44,6 +44,8 @@ namespace Produkcja.Tests
             proces.OutputDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
             proces.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
             proces.Start();
+            // also when a fixture's Dispose is not reached
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Dispose();
             proces.BeginOutputReadLine();
             proces.BeginErrorReadLine();
 
