@@ -37,6 +37,16 @@ namespace adKontrolki
         Granatowy_Magazynierzy = 9,
         Granatowy_Handlowcy =10,
         Granatowy_Logistycy =11,
-        Fioletowy=12
+        Fioletowy=12,
+        // Other names the callers use for the sets above (same values).
+        Niebieskie = Niebieski, Blue = Niebieski, Blekitny = Niebieski, // niebieski
+        Błękitno_zielony = Morski_Szefostwo, // morski: blue-green
+        Czerwony = Czerwony_Kierownik, Kierownik = Czerwony_Kierownik, // czerwony
+        Granatowy = Granatowy_Technolodzy, // the plain navy set
+        Zielony = Zielony_Brygadzista, Zielone = Zielony_Brygadzista, Green = Zielony_Brygadzista, PełnaZieleń = Zielony_Brygadzista, Limonkowy = Zielony_Brygadzista, // the only green set
+        Pomarańczowy = Pomaranczowy, Orange = Pomaranczowy, PomaranczowyCiemny = Pomaranczowy, // pomarańczowy
+        Żółty = Zolty, Żółte = Zolty, ZoltyS = Zolty, // żółty
+        Szary = Wyszarzony, szary = Wyszarzony, Stalowy = Wyszarzony, // szary
+        DelicateImperialViolet = Fioletowy // fioletowy
     }
 }

@@ -670,12 +670,19 @@ namespace DevExpress.XtraEditors
         public bool ActAsDropDown { get; set; }
         public event EventHandler ArrowButtonClick;
         public event EventHandler ShowDropDownControl;
+        ContextMenuStrip shown;
         public void ShowDropDown()
         {
             ShowDropDownControl?.Invoke(this, EventArgs.Empty);
             var p = new Point(0, Height);
-            if (DropDownControl is DevExpress.Utils.Menu.DXPopupMenu m) m.ShowPopup(this, p);
-            else if (DropDownControl is ContextMenuStrip cms) cms.Show(this, p);
+            if (DropDownControl is DevExpress.Utils.Menu.DXPopupMenu m) { shown = m.CreateStrip(); shown.Show(this, p); }
+            else if (DropDownControl is ContextMenuStrip cms) { shown = cms; cms.Show(this, p); }
+        }
+        /// <summary>Closes the drop-down that ShowDropDown opened, if it is still open.</summary>
+        public void HideDropDown()
+        {
+            if (shown != null && !shown.IsDisposed && shown.Visible) shown.Close();
+            shown = null;
         }
         protected override void OnClick(EventArgs e)
         {

@@ -1465,7 +1465,10 @@ namespace tordeTo.Encje
         /// Numbering starts at 1, so 0 is neither FIFO nor LIFO.
         /// </summary>
         FIFO = 1,
-        LIFO = 2
+        LIFO = 2,
+        // Other names the callers use: oldest deliveries first (by date, by creation, from-to) is FIFO.
+        Daty = FIFO, Utworzenia = FIFO, dokDataRosnaco = FIFO, PrzyjmijOD_DO = FIFO,
+        LIFO_Normalnie = LIFO // the plain LIFO order
     }
     /// <summary>
     /// Shares the values of RodzajZapisuERP (1, 2, 4, 8) and adds NieByloZapisu = 0 for the case of
@@ -1666,7 +1669,8 @@ namespace tordeTo.Encje
         Zamówienie_nie_zrealizowane,
         Zamówienie_nie_zrealizowane_bez_rezerwacji,
         Zamówienie_nie_zrealizowane_z_rezerwacją,
-        Zamówienie_zrealizowane
+        Zamówienie_zrealizowane,
+        Zrealizowany = Zamówienie_zrealizowane, ZREALIZOWANE = Zamówienie_zrealizowane // other names the callers use for a realised order
     }
     /// <summary>
     /// Status codes are shared with the database layer, so every member's number is a stored value.
@@ -1900,6 +1904,7 @@ namespace tordeTo.Encje
         Wlasciciel = 6,
         Magazyn = 7,
         Podmiot = 8,
+        MojaFirma = Podmiot, // the own company's address is the Podmiot kind
         Rodzina_pr = 10, // 0x0000000A
         Kh_pracownik_staly = 12, // 0x0000000C
         Kh_pracownik_korespondencja = 13, // 0x0000000D
@@ -1957,7 +1962,8 @@ namespace tordeTo.Encje
         /// <summary>
         /// Shares the value 16 with TypDokumentuGT.ZK.
         /// </summary>
-        DokumentZK = 16 // 0x00000010
+        DokumentZK = 16, // 0x00000010
+        dokumentSprzedazy_Zlecenie = DokumentZK // another name the callers use for the customer-order lock
     }
     public enum TypKategoriiERP
     {
@@ -1979,8 +1985,9 @@ namespace tordeTo.Encje
     public enum TypObiektuFW_ERP
     {
         /// <summary>
-        /// NONE is 0 and is the only member.
+        /// NONE is 0 and is the only kind (Nieznany is another name for it).
         /// </summary>
-        NONE
+        NONE,
+        Nieznany = NONE // another name the callers use for no object kind
     }
 }

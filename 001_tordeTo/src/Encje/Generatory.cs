@@ -102,6 +102,7 @@ namespace tordeTo.Encje
         /// collide with one.
         /// </summary>
         NONE = -99887766,
+        BrakTypuWybranegoRodzaju = NONE, // another name the callers use for no kind
         PrzyjęcieZewnętrzneZVAT = -43,
         PrzyjęcieZewnętrzneAutomatyczne = -42,
         Towar = -14,

@@ -12,7 +12,9 @@ namespace adKontrolki.GridScheme
     {
         public enum adRodzajDaty {NONE = -1,Dowolny,BiezacyDzien,BiezacyTydzien,BiezacyMiesiac,BiezacyKwartal,BiezacyRok,Ostatnie7Dni,Ostatnie30Dni,DowolnyMiesiac,DowolnyOkres,DzienMiesiaca,
                                   OstatniRok,OstatniePolrocze,Ostatnie3Miesiace,PoprzedniDzien,PoprzedniTydzien,PoprzedniMiesiac,PoprzedniKwartal,PoprzedniRok,
-                                  Najblizsze7Dni,Najblizsze30Dni,Najblizsze3Miesiace,NajblizszePolrocze,NajblizszyRok};
+                                  Najblizsze7Dni,Najblizsze30Dni,Najblizsze3Miesiace,NajblizszePolrocze,NajblizszyRok,
+                                  // Other names the callers use for the kinds above (same values).
+                                  Brak = NONE, RokBiezacy = BiezacyRok, Tenmiesiac = BiezacyMiesiac};
 
         private bool bezDowolna = false;
         /// <summary>
