@@ -8,7 +8,6 @@ using adBazaProdukcja.Encje;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 
 using Produkcja.IndywidualneRozwiazania.Talnerio;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {

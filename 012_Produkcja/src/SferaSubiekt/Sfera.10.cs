@@ -13,7 +13,6 @@ using DevExpress.XtraScheduler;
 using System.Runtime.InteropServices;
 using dordaVio.Encje;
 using Produkcja.IndywidualneRozwiazania.Cyvavo;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt {
 	public static partial class Sfera {

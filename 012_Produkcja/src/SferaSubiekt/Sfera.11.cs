@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using InsERT;
-using static MontazystaZalneTec.SferaCore;
 
 
 
@@ -88,7 +87,7 @@ namespace Produkcja.SferaSubiekt
                                 zlecenia.Add(pow.Item2);
                         } //end foreach
 
-                        UstawFlageNaDokumencie(dokZL.Id, "", "", Ustawienia.Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Produkcja.IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_ZK_pw_Zlecenie, String.Join(", ", zlecenia.OrderBy(z => z.Id).Select(z => z.Nazwa).ToArray()), true);
+                        UstawFlageNaDokumencie(dokZL.Id, "", "", Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Produkcja.IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_ZK_pw_Zlecenie, String.Join(", ", zlecenia.OrderBy(z => z.Id).Select(z => z.Nazwa).ToArray()), true);
 
                         #region Okno
                         try
@@ -182,7 +181,7 @@ namespace Produkcja.SferaSubiekt
                     try
                     {
                         // Only Subiekt GT and Navireo can issue the MM.
-                        if (Ustawienia.Ustawienia.Handler.RodzajERP != RodzajERP.Navireo && Ustawienia.Ustawienia.Handler.RodzajERP != RodzajERP.SubiektGT)
+                        if (Ustawienia.Handler.RodzajERP != RodzajERP.Navireo && Ustawienia.Handler.RodzajERP != RodzajERP.SubiektGT)
                         {
                             MessageBox.Show("Brak ERP");
                             przerwij = true;
@@ -201,9 +200,9 @@ namespace Produkcja.SferaSubiekt
                             Type type = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
                             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, type, false, false);
                             DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Proszę czekać...");
-                            if (Ustawienia.Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
+                            if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
                                 DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie Subiekta GT");
-                            if (Ustawienia.Ustawienia.Handler.RodzajERP == RodzajERP.Navireo)
+                            if (Ustawienia.Handler.RodzajERP == RodzajERP.Navireo)
                                 DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie Navireo");
 
                             Application.DoEvents();
@@ -211,7 +210,7 @@ namespace Produkcja.SferaSubiekt
                         catch { }
                         #endregion
 
-                        if (Ustawienia.Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
+                        if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
                         {
                             // Even a failed start is closed, to release whatever part of the
                             // session was created.
@@ -227,7 +226,7 @@ namespace Produkcja.SferaSubiekt
                             }
                             sm = Sfera_Subiekt.SuDokumentyManager;
                         }
-                        if (Ustawienia.Ustawienia.Handler.RodzajERP == RodzajERP.Navireo)
+                        if (Ustawienia.Handler.RodzajERP == RodzajERP.Navireo)
                         {
                             if (!UruchomNavireo(out opis, out Sfera_Navireo, Produkcja.IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_MagazynWyrobowH45, innyUser, wylaczUprawnienia))
                             {
@@ -366,7 +365,7 @@ namespace Produkcja.SferaSubiekt
                                     zlecenia.Add(pow.Item2);                                
                             } //end foreach pozycje ZL
 
-                            UstawFlageNaDokumencie(dokZL.Id, "", "", Ustawienia.Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Produkcja.IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_ZK_pw_Zlecenie, String.Join(", ", zlecenia.OrderBy(z => z.Id).Select(z => z.Nazwa).ToArray()), true);
+                            UstawFlageNaDokumencie(dokZL.Id, "", "", Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Produkcja.IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_ZK_pw_Zlecenie, String.Join(", ", zlecenia.OrderBy(z => z.Id).Select(z => z.Nazwa).ToArray()), true);
 
                             //log serwisowy
                             new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, null)
@@ -467,9 +466,9 @@ namespace Produkcja.SferaSubiekt
                         }                
                         // insGT or the session objects may still be null if start-up failed before
                         // they were assigned.
-                        if (Ustawienia.Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
+                        if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
                             ZamknijSfere(insGT, Sfera_Subiekt);
-                        if (Ustawienia.Ustawienia.Handler.RodzajERP == RodzajERP.Navireo)
+                        if (Ustawienia.Handler.RodzajERP == RodzajERP.Navireo)
                             ZamknijNavireo(Sfera_Navireo);
 
                         #region Okno

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using adKontrolki;
 using DevExpress.XtraSplashScreen;
-using static MontazystaZalneTec.SferaCore;
 
 
 namespace Produkcja.SferaSubiekt

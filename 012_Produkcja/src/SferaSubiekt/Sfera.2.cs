@@ -11,7 +11,6 @@ using adWspolne;
 using DevExpress.XtraSplashScreen;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using Talnerio = Produkcja.IndywidualneRozwiazania.Talnerio;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {

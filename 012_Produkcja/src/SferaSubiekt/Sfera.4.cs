@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using DevExpress.XtraEditors;
 using adWspolne;
 using tordeTo;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -208,9 +207,9 @@ namespace Produkcja.SferaSubiekt
                 if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
                 {
                     // The session is opened as innyUser when one is given; -1 is passed as
-                    // iDBazyOpt.
+                    // id_magazynu.
                     if (!UruchomSfere(out blad, out gt, out subiekt,
-                                iDBazyOpt: -1, innyUser: innyUser))
+                                id_magazynu: -1, innyUser: innyUser))
                     {
                         ZamknijSfere(gt, subiekt);
                         return false;
@@ -320,7 +319,7 @@ namespace Produkcja.SferaSubiekt
                     if(Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
                     {
                         if (!UruchomSfere(out blad, out gt, out subiekt,
-                                    iDBazyOpt: -1, innyUser: innyUser))
+                                    id_magazynu: -1, innyUser: innyUser))
                         {
                             ZamknijSfere(gt, subiekt);
                             return false;
@@ -524,7 +523,7 @@ namespace Produkcja.SferaSubiekt
                     else
                     {
                         if (!UruchomSfere(out blad, out gt, out subiekt,
-                                    iDBazyOpt: -1, innyUser: innyUser))
+                                    id_magazynu: -1, innyUser: innyUser))
                         {
                             ZamknijSfere(gt, subiekt);
                             return false;

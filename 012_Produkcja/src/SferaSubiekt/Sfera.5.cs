@@ -16,7 +16,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -248,10 +247,10 @@ namespace Produkcja.SferaSubiekt
                     }
 
                     if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT || Ustawienia.Handler.RodzajERP == RodzajERP.Navireo)
-                        Montazysta.UsunWrazZDokumentami(montaz, Program.BazaMagazyn, navireo, subiekt, ignorujUprawnienia);
+                        MontazystaZalneTec.Montazysta.UsunWrazZDokumentami(montaz, Program.BazaMagazyn, navireo, subiekt, ignorujUprawnienia);
 
                     if (Ustawienia.Handler.RodzajERP == RodzajERP.Nexo)
-                        Montazysta.UsunWrazZDokumentami(montaz, Program.BazaMagazyn, SferaNX.proxy, ignorujUprawnienia);
+                        MontazystaZalneTec.Montazysta.UsunWrazZDokumentami(montaz, Program.BazaMagazyn, SferaNX.proxy, ignorujUprawnienia);
 
                     return true;
                 }

@@ -7,7 +7,6 @@ using adKontrolki;
 using adKontrolki.Okna;
 using GTA = InsERT;
 using tordeTo;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {

@@ -14,7 +14,6 @@ using DevExpress.XtraBars;
 using NexoSfera;
 using DevExpress.XtraWaitForm;
 using Microsoft.Web.WebView2.Core;
-using static MontazystaZalneTec.SferaCore;
 
 
 namespace Produkcja.SferaSubiekt

@@ -8,7 +8,6 @@ using Produkcja.IndywidualneRozwiazania;
 using System.Data;
 using System.Runtime.InteropServices;
 using adWspolne;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {
@@ -718,7 +717,7 @@ namespace Produkcja.SferaSubiekt
             }
         }
 
-        public static bool UruchomSfere(out string err, out GT gt, out Subiekt subiekt, int id_magazynu, tordeTo.Encje.IUzytkownikERP innyUser = null, bool rezerwujLicencje=true)
+        public static bool UruchomSfere(out string err, out GT gt, out Subiekt subiekt, int id_magazynu = -1, tordeTo.Encje.IUzytkownikERP innyUser = null, bool rezerwujLicencje=true)
         {
             gt = null;
             subiekt = null;

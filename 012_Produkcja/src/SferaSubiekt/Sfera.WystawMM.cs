@@ -58,7 +58,6 @@ using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using zenmeLor;
 
 using adLicencja;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {

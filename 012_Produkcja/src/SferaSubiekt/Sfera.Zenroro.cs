@@ -37,7 +37,6 @@ using zenmeLor;
 
 using adLicencja;
 using ProdukcjaNX;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {

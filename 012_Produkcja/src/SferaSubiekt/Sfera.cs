@@ -9,7 +9,6 @@ using tordeTo.Encje;
 using DevExpress.XtraWaitForm;
 using DevExpress.XtraSplashScreen;
 using adBazaProdukcja.Encje;
-using static MontazystaZalneTec.SferaCore;
 
 
 namespace Produkcja.SferaSubiekt

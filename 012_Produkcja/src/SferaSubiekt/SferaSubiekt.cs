@@ -20,7 +20,6 @@ using DevExpress.XtraEditors;
 using System.Runtime.CompilerServices;
 using System.Drawing.Imaging;
 using ProdukcjaNX;
-using static MontazystaZalneTec.SferaCore;
 
 namespace Produkcja.SferaSubiekt
 {

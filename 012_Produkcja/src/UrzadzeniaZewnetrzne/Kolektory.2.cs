@@ -57,8 +57,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                         // && binds tighter than ||, so exactly one loader runs: the per-hall one
                         // when halaId is given, otherwise the all-halls one.
-                        if (halaId.HasValue && WMS.Wczytaj_WszystkieAktywneTwHala(ref wmss, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, halaId.Value) ||
-                            !halaId.HasValue && WMS.Wczytaj_WszystkieAktywneTw(ref wmss, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId))
+                        if (halaId.HasValue && WMS.Wczytaj_WszystkieAktywneTwHala(out wmss, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, halaId.Value, null) ||
+                            !halaId.HasValue && WMS.Wczytaj_WszystkieAktywneTw(out wmss, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, null))
                         {
                             // Records without a location (id 0 or less) are dropped; the rest are
                             // grouped per location and their remaining quantities summed, e.g. two

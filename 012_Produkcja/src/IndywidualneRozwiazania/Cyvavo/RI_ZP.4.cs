@@ -235,7 +235,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
 
                 if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta].Count > 0)
                 {
-                    if (!soldeRio.CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozZl, zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta][0].Dokument_Id) || pozZl == null)
+                    if (!CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozZl, zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta][0].Dokument_Id) || pozZl == null)
                         new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         {
                             Id = 0,
@@ -407,11 +407,11 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
         {
             // Nothing is written if the logistics line cannot be read. Only the ready quantity and
             // the status are saved.
-            if (soldeRio.CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja PozZl, ZLPZOKP_Id))
+            if (CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja PozZl, ZLPZOKP_Id))
             {
                 PozZl.IloscGotowa = gotowe;
                 PozZl.Status = statusPozycji;
-                soldeRio.CyvavoBazaGTExt.PozycjaZLZapiszTylkoGotoweStatusZablokowano(PozZl);
+                CyvavoBazaGTExt.PozycjaZLZapiszTylkoGotoweStatusZablokowano(PozZl);
             }
         }
 

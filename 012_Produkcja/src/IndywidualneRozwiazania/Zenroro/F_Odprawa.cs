@@ -196,7 +196,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         // object, read back by WybraneWiersze and WybranyWiersz, and indexes 4, 10
                         // and 11 are formatted below.
                         dane.Rows.Add(pa, pa.Id, pa.NumerPelny,
-                            EAN13Etykiety.Etykieta(pa),
+                            adBazaProdukcja.EAN13Etykiety.Etykieta(pa),
                             pa.DataUtworzenia, 
                             pa.Raportujacy,
                             pa.Stanowisko,

@@ -1031,7 +1031,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                                     // Only stamps from the last 72 hours of server time
                                                     // count. The newest Praca or Obecnosc stamp decides
                                                     // the post, which must be active and in PC mode.
-                                                    if (adBazaProdukcja.Encje.Stempel.WczytajWgPracownikaZOkresu(out st, Program.BazaProdukcji, pp[0], Program.BazaProdukcji.CzasSerwera().AddHours(-72)))
+                                                    if (adBazaProdukcja.Encje.Stempel.WczytajWgPracownikaZOkresu(out st, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pp[0], Program.BazaProdukcji.CzasSerwera().AddHours(-72), null))
                                                         if (st != null)
                                                         {
                                                             if (st.Count(t => t.Rodzaj == adBazaProdukcja.Encje.RodzajStempa.Praca ||

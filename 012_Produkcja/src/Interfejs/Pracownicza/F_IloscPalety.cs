@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using adBazaProdukcja.Encje;
 using adWspolne;
 using DevExpress.XtraEditors;
+using bravaFen;
 using Produkcja;
 
 namespace Produkcja.Interfejs.Pracownicza

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Produkcja.Interfejs.Pracownicza.EkranZadania;
 using adBazaProdukcja.Encje;
 using Encje = adBazaProdukcja.Encje;
+using Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji;
 
 namespace Produkcja.Interfejs.Pracownicza
 {

@@ -38,8 +38,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             else if (uprawnienia != null && uprawnienia.Length > 0)
             {
                 IUprawnienieERP[] wszystkie;
-                IUzytkownik_UprawnienieERP[] posiadane;
-                IUzytkownik_UprawnienieMagazynuERP[] posiadaneMag;
+                IUzytkownik_UprawnienieERP[] posiadane = null;
+                IUzytkownik_UprawnienieMagazynuERP[] posiadaneMag = null;
                 if (!Program.BazaMagazyn.Uprawnienia.PobierzUprawnienia(out wszystkie, out err)
                     || !Program.BazaMagazyn.Uzytkownik_Uprawnienia.PobierzUzytkownik_Uprawnienia(out posiadane, out err, konto)
                     || !Program.BazaMagazyn.Uzytkownik_UprawnieniaMagazynu.PobierzUzytkownik_UprawnieniaMagazynu(out posiadaneMag, out err, konto))

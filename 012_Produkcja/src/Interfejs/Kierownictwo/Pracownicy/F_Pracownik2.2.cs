@@ -169,7 +169,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                         {
                             adBazaProdukcja.Encje.Przydział[] przydziały = null;
                             adBazaProdukcja.Encje.Bloczek[] bloczki = null;
-                            if (adBazaProdukcja.Encje.Przydział.Wczytaj_WgStanowiskoPracownikaStatus(out przydziały, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowiska[0].Id, adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku) && adBazaProdukcja.Encje.Bloczek.Wczytaj_WgIdPracownikaStatusBloczka(ref bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id, adBazaProdukcja.Encje.StatusBloczka.Otwarty))
+                            if (adBazaProdukcja.Encje.Przydział.Wczytaj_WgStanowiskoPracownikaStatus(out przydziały, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowiska[0].Id, adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku) && adBazaProdukcja.Encje.Bloczek.Wczytaj_WgIdPracownikaStatusBloczka(out bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id, adBazaProdukcja.Encje.StatusBloczka.Otwarty))
                             {
                                 // An assignment in Realizacja on the held position, or a block in
                                 // Uruchomiony for this worker, means production time is being

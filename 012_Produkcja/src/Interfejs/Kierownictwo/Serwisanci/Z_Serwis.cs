@@ -284,7 +284,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Serwisanci
             WzorWydruku.Wczytaj_Wszystkie(out wzory, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
             // First() throws InvalidOperationException when no Zebra template for a pallet without
             // product exists. The throw comes before the Id dialog is shown.
-            WzorWydruku wzor = wzory.Where(w => w.Rodzaj == RodzajWzoruWydruku.Etykieta__Zebra && w.TypObiektu == TypObiektu.Etykietka_palety_bez_towaru).First();
+            WzorWydruku wzor = wzory.Where(w => w.Rodzaj == RodzajWzoruWydruku.ZEBRA && w.TypObiektu == TypObiektu.Paleta).First();
 
             adBazaProdukcja.Encje.StacjaRobocza staR;
             adBazaProdukcja.Encje.StacjaRobocza.Wczytaj(out staR, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1, false);

@@ -349,7 +349,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                               {
                                    f_nadzorca.ValueControl.Items.Clear();
                                    f_nadzorca.ValueControl.Items.Add("(wybierz)");
-                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.ModuleAdministrator)
+                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Serwisant)
                                    {
                                         f_nadzorca.ValueControl.SelectedIndex = 0;
                                         Stanowisko[] nz;
@@ -442,7 +442,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                              // station, or if their first station is this one. The
                                              // sor array is reused by ref across every call in the
                                              // loop.
-                                             if (Stanowisko.Wczytaj_WgIdPracownika(ref sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && (sor.Count() == 0 || sor[0].Id == stanowisko.Id))
+                                             if (Stanowisko.Wczytaj_WgIdPracownika(out sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && (sor.Count() == 0 || sor[0].Id == stanowisko.Id))
                                              {
                                                   // The current assignee was already added at index 1,
                                                   // so they are skipped here to avoid listing them
@@ -466,7 +466,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         }
                                          foreach (Pracownik b in ps.Where(p => p.Aktywny).OrderBy(x => x.ToString()))
                                         {
-                                             if (Stanowisko.Wczytaj_WgIdPracownika(ref sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && (sor.Count() == 0 || sor[0].Id == stanowisko.Id))
+                                             if (Stanowisko.Wczytaj_WgIdPracownika(out sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && (sor.Count() == 0 || sor[0].Id == stanowisko.Id))
                                              {
                                                   if (b.Id != stanowisko.Pracownik20_Id)
                                                   {
@@ -487,7 +487,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         }
                                          foreach (Pracownik b in ps.Where(p => p.Aktywny).OrderBy(x => x.ToString()))
                                         {
-                                             if (Stanowisko.Wczytaj_WgIdPracownika(ref sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && (sor.Count() == 0 || sor[0].Id == stanowisko.Id))
+                                             if (Stanowisko.Wczytaj_WgIdPracownika(out sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && (sor.Count() == 0 || sor[0].Id == stanowisko.Id))
                                              {
                                                   if (b.Id != stanowisko.Pracownik30_Id)
                                                   {
@@ -508,7 +508,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         }
                                          foreach (Pracownik b in ps.Where(p => p.Aktywny).OrderBy(x => x.ToString()))
                                         {
-                                             if (Stanowisko.Wczytaj_WgIdPracownika(ref sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && (sor.Count() == 0 || sor[0].Id == stanowisko.Id))
+                                             if (Stanowisko.Wczytaj_WgIdPracownika(out sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && (sor.Count() == 0 || sor[0].Id == stanowisko.Id))
                                              {
                                                   if (b.Id != stanowisko.Pracownik40_Id)
                                                   {
@@ -557,7 +557,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                              // employee, so an employee held only by the edited
                                              // station stays available. The current Pracownik is
                                              // skipped because they were added above.
-                                             if ((stanowisko.Pracownik == null || b.Id != stanowisko.Pracownik.Id) && Stanowisko.Wczytaj_WgIdPracownika(ref sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && sor.Count(s => s.Id != stanowisko.Id) == 0) 
+                                             if ((stanowisko.Pracownik == null || b.Id != stanowisko.Pracownik.Id) && Stanowisko.Wczytaj_WgIdPracownika(out sor, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, b.Id) && sor.Count(s => s.Id != stanowisko.Id) == 0) 
                                                   f_osoba.ValueControl.Items.Add(new adKontrolki.Item<Pracownik>(b, b.ToStringZUwaga())); 
                                         }
                                    } 
@@ -573,7 +573,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                               {
                                    f_nadzorca.ValueControl.Items.Clear();
                                    f_nadzorca.ValueControl.Items.Add("(wybierz)");
-                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.ModuleAdministrator)
+                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Serwisant)
                                    {
                                         f_nadzorca.ValueControl.SelectedIndex = 0;
                                         Stanowisko[] nz;
@@ -629,7 +629,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                               // The fact-registration field is shown only when a reporting period
                               // is configured, but its items are filled either way.
-                              if (Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc != DateRange.Brak) f_ZPcStanowiska.Visible = true;
+                              if (Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc != UstawieniaProdukcja.OkresowoscZPc.Wylaczone) f_ZPcStanowiska.Visible = true;
                               // The editor is disabled while its items and selection are rebuilt
                               // and re-enabled afterwards. A handler that checks Enabled can then
                               // tell loading apart from a user choice.
@@ -650,7 +650,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                               // The task mode field is shown only when all assignment kinds are
                               // allowed, but it is filled either way.
-                              if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == Ustawienia.RodzajePrzydzialow.Wszystkie) f_trybZadan.Visible = true;
+                              if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.Wszystkie) f_trybZadan.Visible = true;
                               // Disabled during the rebuild for the same reason as the
                               // fact-registration editor above.
                               f_trybZadan.Enabled = false;
@@ -688,7 +688,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                          // manager or foreman viewing a station of their own role, and for a
                          // foreman viewing a manager station. Locking means the fields become
                          // read-only and saving is disabled.
-                         if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Magazynier || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && stanowisko.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista && stanowisko.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista && stanowisko.Rola == Rola.Kierownik)
+                         if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Analityk || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && stanowisko.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista && stanowisko.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista && stanowisko.Rola == Rola.Kierownik)
                          {
                               f_aktywne.ReadOnly = true;
                               f_symbol.ReadOnly = true;

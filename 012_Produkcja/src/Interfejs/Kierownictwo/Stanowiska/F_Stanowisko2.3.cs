@@ -79,14 +79,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                 // Without shifts only the single worker field is checked; in shift mode the four
                 // shift fields below take its place.
-                if (stanowisko.Rola == Rola.Pracownik && !Handler.ParametryOgolne.Zmianowki && stanowisko.Pracownik == null)
+                if (stanowisko.Rola == Rola.Pracownik && !Ustawienia.Handler.ParametryOgolne.Zmianowki && stanowisko.Pracownik == null)
                 {
                     f_aktywne.Error = true;
                     f_osoba.Error = true;
                     walidacja = false;
                 }
 
-                if (stanowisko.Rola == Rola.Pracownik && Handler.ParametryOgolne.Zmianowki)
+                if (stanowisko.Rola == Rola.Pracownik && Ustawienia.Handler.ParametryOgolne.Zmianowki)
                 {
                     f_pracownik10.Error = false;
                     f_pracownik20.Error = false;
@@ -169,14 +169,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 }
                 else f_nadzorca.Error = false;
 
-                if (stanowisko.Rola == Rola.Pracownik && !Handler.ParametryOgolne.Zmianowki && stanowisko.Pracownik != null)
+                if (stanowisko.Rola == Rola.Pracownik && !Ustawienia.Handler.ParametryOgolne.Zmianowki && stanowisko.Pracownik != null)
                 {
                     f_aktywne.Error = true;
                     f_osoba.Error = true;
                     walidacja = false;
                 }
 
-                if (stanowisko.Rola == Rola.Pracownik && Handler.ParametryOgolne.Zmianowki)
+                if (stanowisko.Rola == Rola.Pracownik && Ustawienia.Handler.ParametryOgolne.Zmianowki)
                 {
                     f_pracownik10.Error = false;
                     f_pracownik20.Error = false;
@@ -274,9 +274,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                 // allocations waiting for quality control and open blocks all
                                 // count as work in progress. Blocks are looked up by the stored
                                 // worker, not the new one.
-                                if (Przydział.Wczytaj_WgStanowiskoPracownikaStatus(ref przydz, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko.Id, StatusPrzydzialu.RozpoczetoWykonywanie) &&
-                                    Przydział.Wczytaj_WgStanowiskoPracownikaStatus(ref przydz2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko.Id, StatusPrzydzialu.JakosciowaOczekujaca) &&
-                                    Bloczek.Wczytaj_WgIdPracownikaStatusBloczka(ref bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stan.Pracownik_Id, StatusBloczka.WToku))
+                                if (Przydział.Wczytaj_WgStanowiskoPracownikaStatus(out przydz, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko.Id, StatusPrzydzialu.W_tolku) &&
+                                    Przydział.Wczytaj_WgStanowiskoPracownikaStatus(out przydz2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko.Id, StatusPrzydzialu.Spauzowane) &&
+                                    Bloczek.Wczytaj_WgIdPracownikaStatusBloczka(out bloczki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stan.Pracownik_Id, StatusBloczka.Otwarty))
                                 {
                                     if (przydz.Count() > 0 || przydz2.Count() > 0 || bloczki.Count() > 0)
                                     {
@@ -294,7 +294,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                         {
                             // Deactivating a worker station is refused while it still has active
                             // allocations; a failed load lets the deactivation through.
-                            if (Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(ref przydz0, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko.Id, null))
+                            if (Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out przydz0, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko.Id, null))
                             {
                                 if (przydz0.Length > 0)
                                 {
@@ -312,7 +312,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                         // the station.
                         if (!stanowisko.Aktywne || !stanowisko.Koszykowa)
                         {
-                            if (Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(ref przydz, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko.Id, null))
+                            if (Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out przydz, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko.Id, null))
                             {
                                 if (przydz.Length > 0)
                                 {
@@ -327,7 +327,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                     {
                         if (!stanowisko.Aktywne)
                         {
-                            if (PozycjaZlecenia.Wczytaj_WgStatusNieanulowaneStanowiskaBrygadzisty(ref poz, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, StatusZlecenia.Otwarte, stanowisko.Id))
+                            if (PozycjaZlecenia.Wczytaj_Wszystkie(out poz, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) && (poz = poz.Where(p => p.Stanowisko_Id == stanowisko.Id && !p.Anulowana && p.Zlecenie != null && p.Zlecenie.StatusZlecenia == StatusZlecenia.Aktywne).ToArray()) != null)
                             {
                                 if (poz.Count() > 0)
                                 {
@@ -342,11 +342,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                     {
                         if (!stanowisko.Aktywne)
                         {
-                            if (Zlecenie.Wczytaj_WgAktywneiWycofaneZapisaneKierownika(ref zlec, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko, null))
+                            if (Zlecenie.Wczytaj_Wszystkie(out zlec, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) && (zlec = zlec.Where(z => z.Stanowisko_Id == stanowisko.Id).ToArray()) != null)
                             {
-                                // Only open or completed orders block deactivation of a manager
+                                // Only active or withdrawn orders block deactivation of a manager
                                 // station; orders in other states returned by the load do not.
-                                if (zlec.Count(z => z.StatusZlecenia == StatusZlecenia.Otwarte || z.StatusZlecenia == StatusZlecenia.Zrealizowane) > 0)
+                                if (zlec.Count(z => z.StatusZlecenia == StatusZlecenia.Aktywne || z.StatusZlecenia == StatusZlecenia.Wycofywane) > 0)
                                 {
                                     MessageBox.Show("Nie można deaktywować Stanowiska Kierownika kiedy ma on aktywne Zlecenia produkcji.", "Błąd deaktywacji stanowiska Kierownika", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return false;
@@ -459,7 +459,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
             }
             if (stanowisko.Rola == Rola.Pracownik)
             {
-                if (Handler.ParametryOgolne.Zmianowki && stanowisko.Tryb == TrybStanowiska.Wspoldzielone)
+                if (Ustawienia.Handler.ParametryOgolne.Zmianowki && stanowisko.Tryb == TrybStanowiska.Wspoldzielone)
                 {
                     stanowisko.Pracownik10 = f_pracownik10.ValueControl.SelectedIndex == 0 ? null : ((Item<Pracownik>)f_pracownik10.ValueControl.SelectedItem).Value;
                     stanowisko.Pracownik20 = f_pracownik20.ValueControl.SelectedIndex == 0 ? null : ((Item<Pracownik>)f_pracownik20.ValueControl.SelectedItem).Value;
@@ -484,7 +484,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                         if (stanowisko.PracownikZmiany(stanowisko.AktualnaZmiana) == null)
                         {
                             string b;
-                            if (!Program.BazaProdukcji.OddajStanowisko(out b, stanowisko.Id, Handler.ParametryOgolne.IloscZmian, Handler.ParametryOgolne.Zmiany, -1, true))
+                            if (!Program.BazaProdukcji.OddajStanowisko(out b, stanowisko.Id, Ustawienia.Handler.ParametryOgolne.IloscZmian, Ustawienia.Handler.ParametryOgolne.Zmiany, -1, true))
                             {
                                 MessageBox.Show("Stanowisko " + stanowisko + " " + b, "Oddawanie Stanowiska", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
@@ -516,7 +516,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 if (f_trybZadan.Visible)
                     stanowisko.TrybZadan = (TrybZadan)f_trybZadan.ValueControl.SelectedIndex;
                 else
-                    stanowisko.TrybZadan = TrybZadan.ZKartyOperacji;
+                    stanowisko.TrybZadan = TrybZadan.DOWOLNE;
             }
             else
             {

@@ -10,9 +10,6 @@ using Produkcja.Interfejs.Kierownictwo.Asortyment;
 
 namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
     public partial class F_Stanowisko2 : Form {
-        private DataGridView f_neutralne;
-        private DataGridView f_niezalecane;
-        private DataGridView f_zalecane;
 
         
         /// <summary>
@@ -22,14 +19,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
         /// </summary>
         private void PokazOsoby() {
             // This role uses only the first worker slot.
-            if (stanowisko.Rola == Rola.WydzialNzKolejki) {
+            if (stanowisko.Rola == Rola.Kierownik) {
                 f_osoba2.Visible = false;
                 f_osoba3.Visible = false;
                 f_osoba4.Visible = false;
                 f_osoba5.Visible = false;
                 tableLayoutPanel2.RowStyles[tableLayoutPanel2.GetRow(panel2)].Height = 25;
             }
-            if (stanowisko.Rola == Rola.StanowiskoNzKolejki || stanowisko.Rola == Rola.StanowiskoNZ) {
+            if (stanowisko.Rola == Rola.Brygadzista || stanowisko.Rola == Rola.Brygadzista) {
                 // A choice in slot 4 or 5 shows all five slots, even if earlier slots are empty.
                 if (f_osoba4.ValueControl.SelectedIndex > 0 || f_osoba5.ValueControl.SelectedIndex > 0) {
                     f_osoba2.Visible = true;
@@ -95,11 +92,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
                         f_neutralne.Rows.Add(new object[] { towarERP, towarERP.Symbol, towarERP.Nazwa });
                     }
                     f_niezalecane.Rows.Clear();
-                    foreach (StanowiskoElementMasowy el in stanowisko.ElementyMasowe.Where(f => f.Rodzaj == RodzajZapotrzebowania.WybrakowanyNZ)) {
+                    foreach (StanowiskoElementMasowy el in stanowisko.ElementyMasowe.Where(f => f.Rodzaj == RodzajZapotrzebowania.Niepotrzeny)) {
                         f_niezalecane.Rows.Add(new object[] { el, el.TowarGT.Symbol, el.TowarGT.Nazwa });
                     }
                     f_zalecane.Rows.Clear();
-                    foreach (StanowiskoElementMasowy el in stanowisko.ElementyMasowe.Where(f => f.Rodzaj == RodzajZapotrzebowania.ZalecanyMasowy)) {
+                    foreach (StanowiskoElementMasowy el in stanowisko.ElementyMasowe.Where(f => f.Rodzaj == RodzajZapotrzebowania.Potrzebny)) {
                         f_zalecane.Rows.Add(new object[] { el, el.TowarGT.Symbol, el.TowarGT.Nazwa });
                     }
 
@@ -118,7 +115,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
                     TowarGT = towarERP,
                     DoUsuniecia = false,
                     Stanowisko = stanowisko,
-                    Rodzaj = RodzajZapotrzebowania.WybrakowanyNZ
+                    Rodzaj = RodzajZapotrzebowania.Niepotrzeny
                 };
                 // Only one element per item is kept. An existing one, for example one flagged for
                 // deletion earlier, is reused and reset instead of adding a duplicate. Single
@@ -128,7 +125,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
                 else {
                     stanowiskoElementMasowy = stanowisko.ElementyMasowe.Single(o => o.Id_tw == stanowiskoElementMasowy.Id_tw);
                     stanowiskoElementMasowy.DoUsuniecia = false;
-                    stanowiskoElementMasowy.Rodzaj = RodzajZapotrzebowania.WybrakowanyNZ;
+                    stanowiskoElementMasowy.Rodzaj = RodzajZapotrzebowania.Niepotrzeny;
                 }
                 // The selected row is removed before sorting, so SelectedRows[0] is still the row
                 // that was acted on.
@@ -165,7 +162,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
                     TowarGT = towarERP,
                     DoUsuniecia = false,
                     Stanowisko = stanowisko,
-                    Rodzaj = RodzajZapotrzebowania.ZalecanyMasowy
+                    Rodzaj = RodzajZapotrzebowania.Potrzebny
                 };
                 // Only one element per item is kept, as in f_addNZ_Click; a reused element
                 // switches to the recommended kind.
@@ -174,7 +171,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
                 else {
                     stanowiskoElementMasowy = stanowisko.ElementyMasowe.Single(o => o.Id_tw == stanowiskoElementMasowy.Id_tw);
                     stanowiskoElementMasowy.DoUsuniecia = false;
-                    stanowiskoElementMasowy.Rodzaj = RodzajZapotrzebowania.ZalecanyMasowy;
+                    stanowiskoElementMasowy.Rodzaj = RodzajZapotrzebowania.Potrzebny;
                 }
                 f_neutralne.Rows.Remove(f_neutralne.SelectedRows[0]);
                 f_neutralne.Sort(f_neutralne.Columns[1], ListSortDirection.Ascending);
@@ -229,7 +226,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
             using (F_WybierzLokalizacjeWMS form = new F_WybierzLokalizacjeWMS()) {
                 // A queue workstation picks from its own hall's input warehouse. Any other role
                 // uses its parent's hall, so Ojciec must be set.
-                if (form.PopUp((stanowisko.Rola == Rola.StanowiskoNzKolejki ? stanowisko.Hala.MagazynWejscia_Id : stanowisko.Ojciec.Hala.MagazynWejscia_Id), (stanowisko.Rola == Rola.StanowiskoNzKolejki ? stanowisko.Hala_Id : stanowisko.Ojciec.Hala_Id), RodzajLokalizacjiWMS.Produkcja) == System.Windows.Forms.DialogResult.OK && form.Value_Lokalizacja != null) {
+                if (form.PopUp((stanowisko.Rola == Rola.Brygadzista ? stanowisko.Hala.MagazynWejscia_Id : stanowisko.Ojciec.Hala.MagazynWejscia_Id), (stanowisko.Rola == Rola.Brygadzista ? stanowisko.Hala_Id : stanowisko.Ojciec.Hala_Id), RodzajLokalizacjiWMS.InOut) == System.Windows.Forms.DialogResult.OK && form.Value_Lokalizacja != null) {
                     stanowisko.LokalizacjaWMSwejscia = form.Value_Lokalizacja;
                     f_lokalizacjaIN.Value = form.Value_Lokalizacja.Symbol + " " + form.Value_Lokalizacja.Nazwa;
                 } else {
@@ -242,7 +239,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
         private void f_lokalizacjaOUT_ValueControl_DoubleClick(object sender, EventArgs e) {
             using (F_WybierzLokalizacjeWMS form = new F_WybierzLokalizacjeWMS()) {
                 // Same hall rule as for the input location, using the output warehouse.
-                if (form.PopUp((stanowisko.Rola == Rola.StanowiskoNzKolejki ? stanowisko.Hala.MagazynWyjscia_Id : stanowisko.Ojciec.Hala.MagazynWyjscia_Id), (stanowisko.Rola == Rola.StanowiskoNzKolejki ? stanowisko.Hala_Id : stanowisko.Ojciec.Hala_Id), RodzajLokalizacjiWMS.Produkcja) == System.Windows.Forms.DialogResult.OK && form.Value_Lokalizacja != null) {
+                if (form.PopUp((stanowisko.Rola == Rola.Brygadzista ? stanowisko.Hala.MagazynWyjscia_Id : stanowisko.Ojciec.Hala.MagazynWyjscia_Id), (stanowisko.Rola == Rola.Brygadzista ? stanowisko.Hala_Id : stanowisko.Ojciec.Hala_Id), RodzajLokalizacjiWMS.InOut) == System.Windows.Forms.DialogResult.OK && form.Value_Lokalizacja != null) {
                     stanowisko.LokalizacjaWMSwyjscia = form.Value_Lokalizacja;
                     f_lokalizacjaOUT.Value = form.Value_Lokalizacja.Symbol + " " + form.Value_Lokalizacja.Nazwa;
                 } else {

@@ -137,7 +137,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 // Set explicitly so a new record never counts as having started active.
                 f.poczatkowoAktywne = false;
 
-                if (rodzajStanowiska == Rola.Produkcyjne)
+                if (rodzajStanowiska == Rola.Brygadzista)
                 {
                     adBazaProdukcja.Encje.Hala h;
 
@@ -151,7 +151,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                 // The basket option is offered only for production stations, and not under a test
                 // licence.
-                if (rodzajStanowiska == Rola.Produkcyjne && Ustawienia.Handler.LicencjaProgramu.Rodzaj!=adLicencja.RodzajPosiadanejLicencji.Testowa)
+                if (rodzajStanowiska == Rola.Brygadzista && Ustawienia.Handler.LicencjaProgramu.Rodzaj!=adLicencja.RodzajPosiadanejLicencji.Testowa)
                 {
                     f.f_koszykowa.Visible = true;
                     // Row 5 holds the basket checkbox. A height of 0 collapses the row instead of
@@ -173,7 +173,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                 // For a new record Id is always 0 here, so this tab is always hidden. The
                 // supply-role and bulk-item checks only matter in the edit path.
-                if (f.stanowisko.Id == 0 || rodzajStanowiska != Rola.Zaopatrzenie)
+                if (f.stanowisko.Id == 0 || rodzajStanowiska != Rola.Pracownik)
                 {
                     f.xtraTabPage6.PageVisible = false;
                     f.xtraTabPage6.PageEnabled = false;
@@ -187,7 +187,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 // && binds tighter than ||, so this reads as Id == 0 || (neither supply nor
                 // production), the same as the bracketed form in the edit path. For a new record
                 // the tab is always hidden.
-                if (f.stanowisko.Id == 0 || rodzajStanowiska != Rola.Zaopatrzenie && rodzajStanowiska != Rola.Produkcyjne)
+                if (f.stanowisko.Id == 0 || rodzajStanowiska != Rola.Pracownik && rodzajStanowiska != Rola.Brygadzista)
                 {
                     f.xtraTabPage7.PageVisible = false;
                     f.xtraTabPage7.PageEnabled = false;
@@ -220,7 +220,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                         f.f_lokalizacjaOUT.Value = f.stanowisko.LokalizacjaWMSwyjscia.Symbol + " " + f.stanowisko.LokalizacjaWMSwyjscia.Nazwa;
                 }
 
-                if (rodzajStanowiska == Rola.Zaopatrzenie)
+                if (rodzajStanowiska == Rola.Pracownik)
                 {
                     // The team checkbox is only ever made visible here, never hidden, so for other
                     // roles or when shared stations are off it keeps its designer state.
@@ -252,7 +252,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                 #region Inicjalizacja kontrolek
 
-                if (f.stanowisko.Rola == Rola.Produkcyjne && Ustawienia.Handler.LicencjaProgramu.Rodzaj != adLicencja.RodzajPosiadanejLicencji.Testowa)
+                if (f.stanowisko.Rola == Rola.Brygadzista && Ustawienia.Handler.LicencjaProgramu.Rodzaj != adLicencja.RodzajPosiadanejLicencji.Testowa)
                 {
                     f.f_koszykowa.Visible = true;
                     // Same row 5 sizing and OddRow pairing as in the create path. Keep both paths
@@ -272,7 +272,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                 // The bulk-items tab is shown only for saved supply records, and only when bulk
                 // items are enabled.
-                if (f.stanowisko.Id == 0 || f.stanowisko.Rola != Rola.Zaopatrzenie)
+                if (f.stanowisko.Id == 0 || f.stanowisko.Rola != Rola.Pracownik)
                 {
                     f.xtraTabPage6.PageVisible = false;
                     f.xtraTabPage6.PageEnabled = false;
@@ -285,7 +285,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                 // The location tab is shown only for saved supply or production records, and only
                 // when the WMS module is enabled.
-                if (f.stanowisko.Id == 0 || (f.stanowisko.Rola != Rola.Zaopatrzenie && f.stanowisko.Rola != Rola.Produkcyjne))
+                if (f.stanowisko.Id == 0 || (f.stanowisko.Rola != Rola.Pracownik && f.stanowisko.Rola != Rola.Brygadzista))
                 {
                     f.xtraTabPage7.PageVisible = false;
                     f.xtraTabPage7.PageEnabled = false;
@@ -313,7 +313,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                         f.f_lokalizacjaOUT.Value = f.stanowisko.LokalizacjaWMSwyjscia.Symbol + " " + f.stanowisko.LokalizacjaWMSwyjscia.Nazwa;
                 }
 
-                if (f.stanowisko.Rola == Rola.Zaopatrzenie)
+                if (f.stanowisko.Rola == Rola.Pracownik)
                 {
                     if (Ustawienia.Handler.ParametryKadr.StanowiskaWspoldzielone)
                     {
@@ -323,7 +323,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
                 // Deletion is offered only to developer users, and only when editing an existing
                 // record. The create path never shows this button.
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Programista)
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Serwisant)
                 {
                     f.f_usun.Visible = true;
                     f.f_usun.Enabled = true;

@@ -197,7 +197,7 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
                             try {
                                 // Items in the two basket product groups are skipped and never
                                 // shown in this branch.
-                                if (buffor.GetTowarGT(w.Id_tw).GrupaTowaru_Id == Cyvavo.RI_ZP.Cyvavo_GrupaKosze || buffor.GetTowarGT(w.Id_tw).GrupaTowaru_Id == Cyvavo.RI_ZP.Cyvavo_GrupaKosze2)
+                                if (buffor.GetTowarGT(w.Id_tw).GrupaTowaru_Id == IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_GrupaKosze || buffor.GetTowarGT(w.Id_tw).GrupaTowaru_Id == IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_GrupaKosze2)
                                     continue;
                                 // Any exception while building a row, for example a product not
                                 // found in the cache, drops only that row. Both quantity columns

@@ -163,7 +163,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
         private void f_dodajPwWynikuProdukcji_Click(object sender, EventArgs e)
         {
-            if (F_PoleWlasne.PopUp(TypObiektuEncji.WynikProdukcji_Zadanie, null, null) == DialogResult.OK)
+            if (F_PoleWlasne.PopUp(TypObiektuEncji.WynikProdukcji, null, null) == DialogResult.OK)
             {
             }
             // The list is reloaded whatever the dialog returns.
@@ -175,7 +175,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
             if (f_pwWynikiProdukcji.SelectedCells.Count > 0)
             {
                 // The dialog gets the field's Index, not the grid row number.
-                if (F_PoleWlasne.PopUp(TypObiektuEncji.WynikProdukcji_Zadanie, (f_pwWynikiProdukcji.Rows[f_pwWynikiProdukcji.SelectedCells[0].RowIndex].Cells[0].Value as PoleWlasne).Index, null, null) == DialogResult.OK)
+                if (F_PoleWlasne.PopUp(TypObiektuEncji.WynikProdukcji, (f_pwWynikiProdukcji.Rows[f_pwWynikiProdukcji.SelectedCells[0].RowIndex].Cells[0].Value as PoleWlasne).Index, null, null) == DialogResult.OK)
                 {
                 }
                 ZaladujListePolWlasnychWynikowProdukcji();
@@ -193,7 +193,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 if (e.ColumnIndex == Column9.Index)
                 {
                     PolaWlasne pws;
-                    if (PolaWlasne.Wczytaj_WgTypObiekt(out pws, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.WynikProdukcji_Zadanie))
+                    if (PolaWlasne.Wczytaj_WgTypObiekt(out pws, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.WynikProdukcji))
                     {
                         // The row holds the object loaded when the grid was filled, so the field
                         // is looked up again by Index in the fresh list. First throws if that
@@ -222,7 +222,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 if (e.ColumnIndex == Column11.Index)
                 {
                     PolaWlasne pws;
-                    if (PolaWlasne.Wczytaj_WgTypObiekt(out pws, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.WynikProdukcji_Zadanie))
+                    if (PolaWlasne.Wczytaj_WgTypObiekt(out pws, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.WynikProdukcji))
                     {
                         p = pws.Pola.First(x => x.Index == p.Index);
                         // This mirrors the move up: the nearest larger Kolejnosc is the neighbour
@@ -245,7 +245,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
         
         void f_dodajPwBloczkuCzasu_Click(object sender, EventArgs e)
         {
-            if (F_PoleWlasne.PopUp(TypObiektuEncji.PrzydzialAkord, null, null) == DialogResult.OK)
+            if (F_PoleWlasne.PopUp(TypObiektuEncji.BloczekCzasu, null, null) == DialogResult.OK)
             {
 
             }
@@ -266,7 +266,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                     tabControl2.TabPages.Add(tabPage5);
                 f_pwBloczkiCzasow.Rows.Clear();
                 PolaWlasne pwp;
-                if (PolaWlasne.Wczytaj_WgTypObiekt(out pwp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.PrzydzialAkord))
+                if (PolaWlasne.Wczytaj_WgTypObiekt(out pwp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.BloczekCzasu))
                 {
                     // Cell 0 holds the field object itself; the edit and arrow handlers read it
                     // back from there.
@@ -290,7 +290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
         {
             if (f_pwBloczkiCzasow.SelectedCells.Count > 0)
             {
-                if (F_PoleWlasne.PopUp(TypObiektuEncji.PrzydzialAkord, (f_pwBloczkiCzasow.Rows[f_pwBloczkiCzasow.SelectedCells[0].RowIndex].Cells[0].Value as PoleWlasne).Index, null, null) == DialogResult.OK)
+                if (F_PoleWlasne.PopUp(TypObiektuEncji.BloczekCzasu, (f_pwBloczkiCzasow.Rows[f_pwBloczkiCzasow.SelectedCells[0].RowIndex].Cells[0].Value as PoleWlasne).Index, null, null) == DialogResult.OK)
                 {
                 }
                 ZaladujListePolWlasnychBloczkowCzasow();
@@ -305,7 +305,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 if (e.ColumnIndex == dataGridViewButtonColumn1.Index)
                 {
                     PolaWlasne pws;
-                    if (PolaWlasne.Wczytaj_WgTypObiekt(out pws, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.PrzydzialAkord))
+                    if (PolaWlasne.Wczytaj_WgTypObiekt(out pws, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.BloczekCzasu))
                     {
                         p = pws.Pola.First(x => x.Index == p.Index);
                         // Unlike the grid, which lists only active fields, the neighbour search
@@ -326,7 +326,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 if (e.ColumnIndex == dataGridViewButtonColumn2.Index)
                 {
                     PolaWlasne pws;
-                    if (PolaWlasne.Wczytaj_WgTypObiekt(out pws, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.PrzydzialAkord))
+                    if (PolaWlasne.Wczytaj_WgTypObiekt(out pws, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.BloczekCzasu))
                     {
                         p = pws.Pola.First(x => x.Index == p.Index);
                         var a = pws.Pola.Where(x => x.Index != p.Index && x.Kolejnosc > p.Kolejnosc).OrderBy(x => x.Kolejnosc).FirstOrDefault();

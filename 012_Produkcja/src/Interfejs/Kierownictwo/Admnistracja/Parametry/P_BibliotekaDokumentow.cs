@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using System.Data.SqlClient;
 using System.Xml.Linq;
-using static Produkcja.UstawieniaProdukcja;
 using static adWspolne.Extensions;
 
 namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
@@ -80,7 +79,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
             if (WzorWydruku.Wczytaj_Wszystkie(out var w2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
             {
-                foreach (WzorWydruku wz in w2.Where(w => w.TypObiektu == TypObiektu.Palety).OrderBy(w => w.Nazwa))
+                foreach (WzorWydruku wz in w2.Where(w => w.TypObiektu == TypObiektu.Paleta).OrderBy(w => w.Nazwa))
                 {
                     f_wzorEtykietPAL.Items.Add(wz);
                     if (Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyPAL != null && wz.Id == Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyPAL.Id) f_wzorEtykietPAL.SelectedIndex = f_wzorEtykietPAL.Items.Count - 1;
@@ -95,7 +94,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
             if (WzorWydruku.Wczytaj_Wszystkie(out var w3, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
             {
-                foreach (WzorWydruku wz in w3.Where(w => w.TypObiektu == TypObiektu.Paczka).OrderBy(w => w.Nazwa))
+                foreach (WzorWydruku wz in w3.Where(w => w.TypObiektu == TypObiektu.Naklejka).OrderBy(w => w.Nazwa))
                 {
                     f_drukowanieNaklejki.Items.Add(wz);
                     if (Ustawienia.Handler.ParametryBibliotekiPlikow.WzorNaklejki != null && wz.Id == Ustawienia.Handler.ParametryBibliotekiPlikow.WzorNaklejki.Id) f_drukowanieNaklejki.SelectedIndex = f_drukowanieNaklejki.Items.Count - 1;
@@ -149,7 +148,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
             if (WzorWydruku.Wczytaj_Wszystkie(out var w4, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
             {
-                foreach (WzorWydruku wz in w4.Where(w => w.TypObiektu == TypObiektu.Translacja).OrderBy(w => w.Nazwa))
+                foreach (WzorWydruku wz in w4.Where(w => w.TypObiektu == TypObiektu.TransformataDokumentu).OrderBy(w => w.Nazwa))
                 {
                     f_translacjaDokumentów.Items.Add(wz);
                     if (Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaPodgladuDokumentu != null && wz.Id == Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaPodgladuDokumentu.Id) f_translacjaDokumentów.SelectedIndex = f_translacjaDokumentów.Items.Count - 1;
@@ -164,7 +163,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
             if (WzorWydruku.Wczytaj_Wszystkie(out var w5, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
             {
-                foreach (WzorWydruku wz in w5.Where(w => w.TypObiektu == TypObiektu.ZrodloDanych).OrderBy(w => w.Nazwa))
+                foreach (WzorWydruku wz in w5.Where(w => w.TypObiektu == TypObiektu.ZrodloDanychDokumentu).OrderBy(w => w.Nazwa))
                 {
                     f_zrodloDokumentu.Items.Add(wz);
                     if (Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanychDokumentu != null && wz.Id == Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanychDokumentu.Id) f_zrodloDokumentu.SelectedIndex = f_zrodloDokumentu.Items.Count - 1;
@@ -179,7 +178,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
             if (WzorWydruku.Wczytaj_Wszystkie(out var w6, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
             {
-                foreach (WzorWydruku wz in w6.Where(w => w.TypObiektu == TypObiektu.KartaProdukcji).OrderBy(w => w.Nazwa))
+                foreach (WzorWydruku wz in w6.Where(w => w.TypObiektu == TypObiektu.Przydzial).OrderBy(w => w.Nazwa))
                 {
                     f_drukKartProdukcji.Items.Add(wz);
                     if (Ustawienia.Handler.ParametryBibliotekiPlikow.WzorKartyProdukcji != null && wz.Id == Ustawienia.Handler.ParametryBibliotekiPlikow.WzorKartyProdukcji.Id) f_drukKartProdukcji.SelectedIndex = f_drukKartProdukcji.Items.Count - 1;
@@ -194,7 +193,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
             if (WzorWydruku.Wczytaj_Wszystkie(out var w7, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
             {
-                foreach (WzorWydruku wz in w7.Where(w => w.TypObiektu == TypObiektu.LokalizacjaNaklejki).OrderBy(w => w.Nazwa))
+                foreach (WzorWydruku wz in w7.Where(w => w.TypObiektu == TypObiektu.Lokalizacja).OrderBy(w => w.Nazwa))
                 {
                     f_drukowanieLokalizacji.Items.Add(wz);
                     if (Ustawienia.Handler.ParametryBibliotekiPlikow.WzorLokalizacji != null && wz.Id == Ustawienia.Handler.ParametryBibliotekiPlikow.WzorLokalizacji.Id) f_drukowanieLokalizacji.SelectedIndex = f_drukowanieLokalizacji.Items.Count - 1;
@@ -286,7 +285,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
         {
             if (f_pwPalety.SelectedCells.Count > 0)
             {
-                if (F_PoleWlasne.PopUp(TypObiektuEncji.PaletaZlecenia, ((PoleWlasne)f_pwPalety.Rows[f_pwPalety.SelectedCells[0].RowIndex].Cells[0].Value).Index, null) == DialogResult.OK)
+                if (F_PoleWlasne.PopUp(TypObiektuEncji.Paleta, ((PoleWlasne)f_pwPalety.Rows[f_pwPalety.SelectedCells[0].RowIndex].Cells[0].Value).Index, null) == DialogResult.OK)
                 {
 
                 }
@@ -388,7 +387,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
                 if (e.ColumnIndex == dataGridViewButtonColumn1.Index)
                 {
-                    if (PolaWlasne.Wczytaj_WgTypObiekt(out var pola, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.PaletaZlecenia))
+                    if (PolaWlasne.Wczytaj_WgTypObiekt(out var pola, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.Paleta))
                     {
                         pole = pola.Pola.First(p => p.Index == pole.Index);
 
@@ -410,7 +409,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 }
                 if (e.ColumnIndex == dataGridViewButtonColumn2.Index)
                 {
-                    if (PolaWlasne.Wczytaj_WgTypObiekt(out var pola, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.PaletaZlecenia))
+                    if (PolaWlasne.Wczytaj_WgTypObiekt(out var pola, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.Paleta))
                     {
                         pole = pola.Pola.First(p => p.Index == pole.Index);
 

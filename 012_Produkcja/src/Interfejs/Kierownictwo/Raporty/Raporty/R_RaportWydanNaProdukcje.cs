@@ -134,10 +134,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             {
                 this.adGridScheme1.Filtr1.NapisDefault = "(dowolnego)";
                 this.adGridScheme1.Filtr1.WartoscDefault = null;
-                this.adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("wydanie na produkcję", adBazaPro.Encje.RodzajRuchuMagazynowego.WydanieWyrobuNaProdukcje, false), false);
-                this.adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("przyjęcie z produkcji", adBazaPro.Encje.RodzajRuchuMagazynowego.PrzyjecieWyrobuZProdukcji, false), false);
-                this.adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("wydanie nadmiarowe na produkcję", adBazaPro.Encje.RodzajRuchuMagazynowego.WydanieNadmiaruNaProdukcje, false), false);
-                this.adGridScheme1.Filtr1.UstawWartoscEquals(adBazaPro.Encje.RodzajRuchuMagazynowego.WydanieWyrobuNaProdukcje, true);
+                this.adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("wydanie na produkcję", adBazaPro.Encje.RodzajRuchuMagazynowego.WydanieNaProdukcję, false), false);
+                this.adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("przyjęcie z produkcji", adBazaPro.Encje.RodzajRuchuMagazynowego.PrzyjęcieZProdukcji, false), false);
+                this.adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("wydanie nadmiarowe na produkcję", adBazaPro.Encje.RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję, false), false);
+                this.adGridScheme1.Filtr1.UstawWartoscEquals(adBazaPro.Encje.RodzajRuchuMagazynowego.WydanieNaProdukcję, true);
                 // OpcjaDomyslna copies whatever option is currently selected, so it has to come
                 // after UstawWartoscEquals. The default kind becomes issue to production.
                 this.adGridScheme1.Filtr1.OpcjaDomyslna = this.adGridScheme1.Filtr1.WybranaOpcja;

@@ -361,9 +361,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                     if ((poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.na_zlecenie || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.na_zlecenie_bez_niewniosku || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.na_zlecenie_na_technologii || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.bez_producenta)) ||
                                         (poz.NormaProdukcji == null && (poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.na_zlecenie || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.na_zlecenie_bez_niewniosku || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.na_zlecenie_na_technologii || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.bez_producenta)))
                                     {
-                                        przychody = prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjecieZProdukcji || r.Rodzaj == RodzajRuchuMagazynowego.PrzyjecieZOdwolania)
+                                        przychody = prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji || r.Rodzaj == RodzajRuchuMagazynowego.PrzyjecieZOdwolania)
                                             .SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc);
-                                        przychody -= prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RozchodDoProdukcji)
+                                        przychody -= prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję)
                                             .SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc);
                                     }
 
