@@ -418,9 +418,9 @@ namespace adBazaProdukcja
         /// <summary>
         /// Lists active notifications for the workstation. When moje is true it takes the ones
         /// addressed to this workstation; otherwise it takes the ones for other workstations that
-        /// are older than five minutes.
+        /// are older than five minutes. Without moje, a station reads its own.
         /// </summary>
-        public bool PobierzPowiadomienia(out Powiadomienie[] powiadomienia, StacjaRobocza stacja, bool moje)
+        public bool PobierzPowiadomienia(out Powiadomienie[] powiadomienia, StacjaRobocza stacja, bool moje = true)
         {
             try
             {

@@ -19,6 +19,14 @@ namespace adBazaProdukcja
         public bool TrybSerwisowy { get; private set; }
         public IBazaERP BazaMagazyn { get; private set; }
         public IBazaERP BazaKadry { get; private set; }
+
+        /// <summary>
+        /// The components production uses for a product under a norm (BazaSubiektExt.Skladniki).
+        /// </summary>
+        public ISkladnikERP[] SkladnikiProd(ITowarERP tw, NormaProdukcji norma, _Buffor buffor)
+        {
+            return BazaSubiektExt.Skladniki(tw, norma, buffor);
+        }
         bool? polskieZnaki = null;
         public bool PolskieZnaki
         {

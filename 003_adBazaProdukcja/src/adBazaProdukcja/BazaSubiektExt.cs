@@ -57,7 +57,7 @@ namespace adBazaProdukcja
         /// products are preloaded in one batch and the result is stored in SkladnikiTowaruNormy. A
         /// null product yields an empty array.
         /// </summary>
-        public static ISkladnikERP[] Skladniki(this ITowarERP tw, NormaProdukcji norma, _Buffor buffor)
+        public static ISkladnikERP[] Skladniki(this ITowarERP tw, NormaProdukcji norma, _Buffor buffor = null)
         {
             if (tw == null) return new ISkladnikERP[0];
 

@@ -19,6 +19,15 @@ namespace adBazaProdukcja
         #region Synchronizacja z buforem
 
         /// <summary>
+        /// Synchronises the reservations of the given kits (towIds) for every active order: the
+        /// form the warehouse movements call it in, by name.
+        /// </summary>
+        public bool SynchronizujRezerwacjeDoERP(bool rezerwujKomplety, int[] kompletyId, bool rezerwujSurowce, bool pominCechyMagazynowe, int cechaMasowaId, bool stanowiskaNeutralne)
+        {
+            return SynchronizujRezerwacjeDoERP(0, null, kompletyId, rezerwujKomplety, rezerwujSurowce, pominCechyMagazynowe, cechaMasowaId, stanowiskaNeutralne, false, false);
+        }
+
+        /// <summary>
         /// Synchronizuje rezerwacje z buforem
         /// </summary>
         /// <param name="zlecenieId">gdy podane, zsynchronizuj rezerwacje tylko dla surowców tego zlecenia; jesli nie podane, wszystkie aktywne zlecenia</param>
@@ -31,10 +40,15 @@ namespace adBazaProdukcja
         /// <param name="usunRezerwacje">pozostawia tylko aktualny stan rezerwacji, bez zapotrzebowania produkcji</param>
         /// <param name="ignorujMasowki">czy zapotrzebowanie elementow masowych liczyc osobno dla magazynu w produkcji</param>
         /// <returns>czy sukces</returns>
-        public bool SynchronizujRezerwacjeDoERP(int zlecenieId, int[] pozycjaIds, int[] towIds, bool komplety, bool surowce, bool pelnaSynchronizacja, int cechaMasowaId, bool masoweNautralne
-            , bool usunRezerwacje
-            , bool ignorujMasowki
+        /// <remarks>The parameters carry the names the callers pass them by; the body reads them
+        /// under the names documented above.</remarks>
+        public bool SynchronizujRezerwacjeDoERP(int zlecenieId, int[] pozycjaIds, int[] towIds, bool rezerwuj, bool usunSkladniki, bool zwrocRzeczywiste, int magazyn, bool MasoweStanowiskaNietykalne
+            , bool strategiaRezerwacji
+            , bool IgnorujStanMasowych
         ) {
+            bool komplety = rezerwuj, surowce = usunSkladniki, pelnaSynchronizacja = zwrocRzeczywiste, masoweNautralne = MasoweStanowiskaNietykalne,
+                usunRezerwacje = strategiaRezerwacji, ignorujMasowki = IgnorujStanMasowych;
+            int cechaMasowaId = magazyn;
             try
             {
                 _Buffor bufor = new _Buffor(this, BazaMagazyn, BazaKadry);

@@ -2,8 +2,7 @@
 // P_BibliotekaPlikow-style parameter tabs, the order, pallet and workstation screens, the document
 // preview). Like the other Parametry* classes, each value is one PoleUstawienia row, named
 // "ParBiblioteki_...", in the production database, read again at most once a minute; a template is kept
-// as the id of its WzorWydruku. The label-printing methods the screens also call (DrukujEtykiete...,
-// DrukujKarteProdukcyjna, DrukujZebra, SendStringToPrinter, SprawdzDrukarke) are not written yet.
+// as the id of its WzorWydruku. The printing methods are in ParametryBibliotekiPlikow.Drukowanie.cs.
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
@@ -13,7 +12,7 @@ using adWspolne;
 
 namespace Produkcja.UstawieniaProdukcja
 {
-    public class ParametryBibliotekiPlikow
+    public partial class ParametryBibliotekiPlikow
     {
         /// <summary>
         /// A printer installed on this computer; Name as the print dialogs list it.

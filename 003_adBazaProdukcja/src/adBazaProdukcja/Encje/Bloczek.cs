@@ -80,6 +80,14 @@ namespace adBazaProdukcja.Encje
 
         public DateTime Data_Od { get; set; }
         public DateTime Data_Do { get; set; }
+
+        /// <summary>
+        /// The block's length in seconds.
+        /// </summary>
+        public double IloscCzasu()
+        {
+            return (Data_Do - Data_Od).TotalSeconds;
+        }
         public StatusBloczka Status { get; set; }
         public int Pracownik_Id { get; private set; }
 

@@ -74,6 +74,8 @@ namespace adBazaProdukcja.Encje
             }
         }
         public int Stanowisko_Id { get; private set; }
+        // Another name the callers use for Stanowisko_Id.
+        public int IdStanowisko => Stanowisko_Id;
         public virtual Stanowisko Stanowisko
         {
             get

@@ -10,6 +10,7 @@ namespace adBazaProdukcja.Encje
         Sygnalizator = 2,
         Kolumny=3,
         SygnalizatoryAut = 4,
-        WieżeSygnalizacyjne=5
+        WieżeSygnalizacyjne=5,
+        WIEZE_SYGNALIZACYJNE=WieżeSygnalizacyjne // another spelling the callers use
     }
 }

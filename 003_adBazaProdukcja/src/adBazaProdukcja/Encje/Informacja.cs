@@ -141,7 +141,7 @@ namespace adBazaProdukcja.Encje
         /// Returns true only when exactly one row matches; no row, a null table or any exception
         /// gives false with encja set to null.
         /// </summary>
-        public static bool Wczytaj(out Informacja encja, BazaProdukcji bazaProdukcji, int id, bool wczytywanie_kaskadowe)
+        public static bool Wczytaj(out Informacja encja, BazaProdukcji bazaProdukcji, int id, bool wczytywanie_kaskadowe = false)
         {
             try
             {

@@ -1263,7 +1263,7 @@ namespace adBazaProdukcja.Encje
             }
         }
 
-        public static bool Wczytaj_WgIds(out Naklejka[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int[] ids, _Buffor buffor)
+        public static bool Wczytaj_WgIds(out Naklejka[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int[] ids, _Buffor buffor = null)
         {
             try
             {

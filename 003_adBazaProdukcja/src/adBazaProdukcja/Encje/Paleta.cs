@@ -880,7 +880,7 @@ namespace adBazaProdukcja.Encje
         /// Available = remaining - reserved, never below zero. Example: remaining 50 with reserved
         /// 15 gives 35. Remaining 10 with reserved 15 gives 0.
         /// </summary>
-        public decimal IloscDostepna(bool serie, int? magId)
+        public decimal IloscDostepna(bool serie, int? magId = null)
         {
             return Math.Max(0, IloscPozostalaBezDokNULL(serie, magId) - IloscZarezerwowana(magId));
         }
@@ -1750,7 +1750,7 @@ namespace adBazaProdukcja.Encje
         /// exception all give false with encja null. With wczytywanie_kaskadowe a position load
         /// failure also gives false, but encja is still set.
         /// </summary>
-        public static bool Wczytaj(out Paleta encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe)
+        public static bool Wczytaj(out Paleta encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe = false)
         {
             try
             {
@@ -2188,7 +2188,7 @@ namespace adBazaProdukcja.Encje
         /// Null or empty ids give an empty array and true. Batches of 10000 ids, and any failed
         /// batch returns false with no partial result.
         /// </summary>
-        public static bool Wczytaj_WgIds(out Paleta[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int[] ids, _Buffor buffor)
+        public static bool Wczytaj_WgIds(out Paleta[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int[] ids, _Buffor buffor = null)
         {
             if (ids == null || ids.Count() == 0)
             {

@@ -35,6 +35,8 @@ namespace adBazaProdukcja.Encje
         public string Format { get; set; }
         public string Parametr {get;set;}
         public WidocznoscPola Widocznosc { get; set; }
+        // An active field shown somewhere.
+        public bool Widoczne => Aktywne && Widocznosc != WidocznoscPola.Nigdzie;
         public string Grupa { get; set; }
         public string Parametr2 { get; set; }
         //PARAMETRY LICZBOWE

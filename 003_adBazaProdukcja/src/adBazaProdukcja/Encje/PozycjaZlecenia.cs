@@ -45,6 +45,9 @@ namespace adBazaProdukcja.Encje
         public int Id { get; set; }
         public int Zlecenie_Id { get; private set; }
         public int IdTw_Sub { get; set; }
+        // Other names the callers use for IdTw_Sub, the product's ERP id.
+        public int TowarID => IdTw_Sub;
+        public int Towar_Id => IdTw_Sub;
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
         public decimal Ilosc_Zlecenia { get; set; }
@@ -671,6 +674,42 @@ namespace adBazaProdukcja.Encje
             return true;
         }
 
+        /// <summary>
+        /// The positions of the given foreman's station (all when null) in orders created and due
+        /// in the two filters' ranges. On success encje is replaced by the result.
+        /// </summary>
+        public static bool Wczytaj_WgBrygadzistyUtworzoneTerminem(ref PozycjaZlecenia[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, Stanowisko brygadzista, adKontrolki.GridScheme.adFiltrDaty utworzone, adKontrolki.GridScheme.adFiltrDaty termin, _Buffor buffor)
+        {
+            try
+            {
+                List<SqlParameter> parametry = new List<SqlParameter>();
+                string warunek = " (1=1) ";
+                if (brygadzista != null)
+                {
+                    warunek += " AND p.Stanowisko_Id = @Stanowisko_Id";
+                    parametry.Add(new SqlParameter("@Stanowisko_Id", brygadzista.Id));
+                }
+                foreach (var f in new[] { Tuple.Create(utworzone, "DataUtworzenia"), Tuple.Create(termin, "Termin") })
+                {
+                    if (f.Item1 == null || f.Item1.WybranaOpcja == null) continue;
+                    warunek += " AND " + f.Item1.WarunekSQLZakresieDat(out SqlParameter[] prm, "z." + f.Item2, f.Item2);
+                    parametry.AddRange(prm);
+                }
+                if (!Wczytaj_Zapytanie(out PozycjaZlecenia[] wynik, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
+                        SELECT p.*
+                        FROM _produkcjaGT_PozycjaZlecenia p
+                        INNER JOIN _produkcjaGT_Zlecenie z ON z.Id = p.Zlecenie_Id
+                        WHERE " + warunek, parametry.ToArray()))
+                    return false;
+                encje = wynik;
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
         public static bool Wczytaj_WgIds(out PozycjaZlecenia[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor, int[] ids)
         {
             return Wczytaj_WgKolumnaIds(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, "Id", ids);
@@ -737,6 +776,15 @@ namespace adBazaProdukcja.Encje
         public decimal Przypisano
         {
             get { return Przydziały == null ? 0 : Przydziały.Sum(p => p.Ilosc); }
+        }
+
+        /// <summary>
+        /// The order's name and this line's place among its lines by Id, in the form the
+        /// assignments' Wspolrzedne start with: "Z1//Poz 3//".
+        /// </summary>
+        public string Wspolrzedne
+        {
+            get { return Zlecenie.Nazwa + "//Poz " + Zlecenie.Pozycje.Count(p => p.Id <= Id) + "//"; }
         }
 
         /// <summary>

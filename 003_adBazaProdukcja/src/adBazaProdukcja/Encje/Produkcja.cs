@@ -1231,7 +1231,7 @@ namespace adBazaProdukcja.Encje
         {
             SqlParameter[] prm;
             List<SqlParameter> parametry = new List<SqlParameter>();
-            string warunek = filtr_daty.WarunekSQLZakresieDat(out prm, "q.DataFinalizacji");
+            string warunek = filtr_daty.WarunekSQLZakresieDat(out prm, "q.DataFinalizacji", "DataFinalizacji");
             if (prm != null) parametry.AddRange(prm);
             if (idPracownika.HasValue)
             {
@@ -1250,6 +1250,39 @@ namespace adBazaProdukcja.Encje
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Results of one worker (all when null; wszyscy 1 active workers, 2 inactive ones)
+        /// finalised in the period, only for orders of the given customer when one is given.
+        /// </summary>
+        public static bool Wczytaj_WgPracownikaKontrahentZPzOkresu(out Produkcja[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, Pracownik pracownik, int wszyscy, IKontrahentERP kontrahent, adKontrolki.GridScheme.adFiltrDaty okres, _Buffor buffor)
+        {
+            encje = null;
+            SqlParameter[] prm;
+            List<SqlParameter> parametry = new List<SqlParameter>();
+            string warunek = okres.WarunekSQLZakresieDat(out prm, "q.DataFinalizacji", "DataFinalizacji");
+            if (prm != null) parametry.AddRange(prm);
+            if (pracownik != null)
+            {
+                warunek += " AND q.Pracownik_Id = @Pracownik_Id";
+                parametry.Add(new SqlParameter("@Pracownik_Id", pracownik.Id));
+            }
+            if (wszyscy == 1) warunek += " AND p.Aktywny = 1";
+            if (wszyscy == 2) warunek += " AND p.Aktywny = 0";
+            if (kontrahent != null)
+            {
+                warunek += @" AND EXISTS (SELECT 1 FROM _produkcjaGT_Przydzial prz
+                        INNER JOIN _produkcjaGT_PozycjaZlecenia pz ON pz.Id = prz.PozycjaZlecenia_Id
+                        INNER JOIN _produkcjaGT_Zlecenie z ON z.Id = pz.Zlecenie_Id
+                        WHERE prz.Id = q.Przydzial_Id AND z.Kontrahent_Id = @Kontrahent_Id)";
+                parametry.Add(new SqlParameter("@Kontrahent_Id", kontrahent.Id));
+            }
+            return Wczytaj_Zapytanie(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
+                        SELECT q.*
+                        FROM _produkcjaGT_Produkcja q
+                        LEFT OUTER JOIN _produkcjaGT_Pracownik p ON p.Id = q.Pracownik_Id
+                        WHERE " + warunek, parametry.ToArray());
         }
 
         /// <summary>

@@ -716,6 +716,15 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
+        /// The active assignments of a workstation, read through the production database's own
+        /// ERP links.
+        /// </summary>
+        public static bool Wczytaj_WgStanowiskoPracownika(out Przydział[] encje, BazaProdukcji bazaProdukcji, int stanowiskoPracownikaId)
+        {
+            return Wczytaj_WgStanowiskoPracownikaAktywne(out encje, bazaProdukcji, bazaProdukcji.BazaMagazyn, bazaProdukcji.BazaKadry, stanowiskoPracownikaId);
+        }
+
+        /// <summary>
         /// Loads the assignments of a workstation that are active in either mode: in progress,
         /// paused, queued, to prepare or partly prepared, plus the four piecework statuses. No
         /// piecework paused status is queried here.

@@ -7,6 +7,7 @@ namespace adBazaProdukcja.Encje
     {
         WydanieNaProdukcję=1,
         WydanieNadmiaroweNaProdukcję=2,
-        PrzyjęcieZProdukcji=3
+        PrzyjęcieZProdukcji=3,
+        PrzyjecieZProdukcji=PrzyjęcieZProdukcji // another spelling the callers use
     }
 }

@@ -375,6 +375,26 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
+        /// Deletes the movement together with its lines, in one transaction: either all go or none.
+        /// Rows that still point at them elsewhere make it fail and return false.
+        /// </summary>
+        public static bool Usun(BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id)
+        {
+            try
+            {
+                Odpowiedz odp = new Odpowiedz();
+                return bazaProdukcji.Baza.Transakcja(new Zapytanie[] {
+                    new Zapytanie(@"DELETE FROM _produkcjaGT_PozycjaRuchuMagazynowego WHERE RuchMagazynowy_Id = @id", new SqlParameter[] { new SqlParameter("@id", id) }, false, false)
+                    ,new Zapytanie(@"DELETE FROM _produkcjaGT_RuchMagazynowy WHERE Id = @id", new SqlParameter[] { new SqlParameter("@id", id) }, false, false)
+                }, System.Data.IsolationLevel.Serializable, "Produkcja", odp);
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// True when the query ran, whether or not a row with that id existed.
         /// </summary>
         public static bool Usun(BazaProdukcji bazaProdukcji, int id)
@@ -497,7 +517,7 @@ namespace adBazaProdukcja.Encje
         {
             SqlParameter[] prm;
             List<SqlParameter> lista = new List<SqlParameter>();
-            string warunek = filtr_daty.WarunekSQLZakresieDat(out prm, "r.DataUtworzenia");
+            string warunek = filtr_daty.WarunekSQLZakresieDat(out prm, "r.DataUtworzenia", "DataUtworzenia");
             if (prm != null) lista.AddRange(prm);
             if (rodzaj.HasValue) { warunek += " AND r.Rodzaj = @Rodzaj"; lista.Add(new SqlParameter("@Rodzaj", (int)rodzaj.Value)); }
             if (idPracownika.HasValue) { warunek += " AND r.Pracownik_Id = @Pracownik_Id"; lista.Add(new SqlParameter("@Pracownik_Id", idPracownika.Value)); }

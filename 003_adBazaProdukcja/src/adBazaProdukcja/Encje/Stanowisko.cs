@@ -79,6 +79,23 @@ namespace adBazaProdukcja.Encje
         }
 
         public bool Aktywne { get; set; }
+        // Other names the callers use: Dostepne for Aktywne, IdStanowisko for Id.
+        public bool Dostepne => Aktywne;
+        public int IdStanowisko => Id;
+
+        /// <summary>
+        /// True when the given station is this one's parent (Ojciec): a team's station under its
+        /// manager's, a worker's station under its team's (Przelozony, the callers' other name).
+        /// </summary>
+        public bool NadrzednyNaStanowisku(Stanowisko stanowisko)
+        {
+            return stanowisko != null && Ojciec_Id == stanowisko.Id;
+        }
+
+        public bool Przelozony(Stanowisko stanowisko)
+        {
+            return NadrzednyNaStanowisku(stanowisko);
+        }
         /// <summary>
         /// Ten user slots follow, each a copy of this one. A slot is empty when its _Id is 0.
         /// </summary>

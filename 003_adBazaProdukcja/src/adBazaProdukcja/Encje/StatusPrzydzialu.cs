@@ -36,6 +36,17 @@ namespace adBazaProdukcja.Encje
         NiewymaganyKolejkowy=W_kolejce,
         Niewymagany=Akord_W_kolejce,
         Zakończony=Zakończone,
-        ZakończonyWAK=Zakończone
+        ZakończonyWAK=Zakończone,
+
+        // More names the callers use: in progress, paused, queued, finished, cancelled, deleted.
+        W_Toku=W_tolku,
+        WToku=W_tolku,
+        Przerwa=Spauzowane,
+        WKolejce=W_kolejce,
+        Zakonczony=Zakończone,
+        Zakonczono=Zakończone,
+        WTrakcie=W_tolku,
+        Anulowany=ZakonczonyAnulowany,
+        Usunięty=Usuniety
     }
 }

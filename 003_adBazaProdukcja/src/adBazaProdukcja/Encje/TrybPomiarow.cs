@@ -5,6 +5,7 @@ namespace adBazaProdukcja.Encje
     /// </summary>
     public enum TrybPomiarow
     {
-        BRAK=0
+        BRAK=0,
+        Brak=BRAK // another spelling the callers use
     }
 }

@@ -19,6 +19,13 @@ namespace adBazaProdukcja.Encje
         { get; set; }
 
         /// <summary>
+        /// No template: what a setting, norm or packing way without one holds (Nieznany), and what
+        /// the caller then passes on to print with (BRAK).
+        /// </summary>
+        public static readonly WzorWydruku Nieznany = null;
+        public static readonly WzorWydruku BRAK = null;
+
+        /// <summary>
         /// The buffer is optional. Without it, the linked file header is read straight from the
         /// database.
         /// </summary>

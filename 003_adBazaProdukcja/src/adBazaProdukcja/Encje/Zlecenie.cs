@@ -649,6 +649,28 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
+        /// Deletes the order together with its documents, elements and positions, in one transaction: either all go or none.
+        /// Rows that still point at them elsewhere make it fail and return false.
+        /// </summary>
+        public static bool Usun(BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id)
+        {
+            try
+            {
+                Odpowiedz odp = new Odpowiedz();
+                return bazaProdukcji.Baza.Transakcja(new Zapytanie[] {
+                    new Zapytanie(@"DELETE FROM _produkcjaGT_ZlecenieDokument WHERE Zlecenie_Id = @id", new SqlParameter[] { new SqlParameter("@id", id) }, false, false)
+                    ,new Zapytanie(@"DELETE FROM _produkcjaGT_ZlecenieElement WHERE Zlecenie_Id = @id", new SqlParameter[] { new SqlParameter("@id", id) }, false, false)
+                    ,new Zapytanie(@"DELETE FROM _produkcjaGT_PozycjaZlecenia WHERE Zlecenie_Id = @id", new SqlParameter[] { new SqlParameter("@id", id) }, false, false)
+                    ,new Zapytanie(@"DELETE FROM _produkcjaGT_Zlecenie WHERE Id = @id", new SqlParameter[] { new SqlParameter("@id", id) }, false, false)
+                }, System.Data.IsolationLevel.Serializable, "Produkcja", odp);
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// True when the query ran, whether or not a row with that id existed.
         /// </summary>
         public static bool Usun(BazaProdukcji bazaProdukcji, int id)
@@ -921,6 +943,87 @@ namespace adBazaProdukcja.Encje
                 return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// The manager's list of open orders: active, being withdrawn or only saved when no status
+        /// is given, else that status; of the given manager station, created, accepted and due in
+        /// the filters' ranges, in the given mode and for the given customer (each when given).
+        /// On success encje is replaced by the result; a failed load leaves it as it was.
+        /// </summary>
+        public static bool Wczytaj_WgStatusuKierownikaUtworzoneTermin_AktywneiWycofaneZapisane(ref Zlecenie[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, StatusZlecenia? status, Stanowisko stanowisko, adKontrolki.GridScheme.adFiltrDaty utworzone, adKontrolki.GridScheme.adFiltrDaty zaakceptowane, adKontrolki.GridScheme.adFiltrDaty termin, TrybZlecenia? tryb, IKontrahentERP kontrahent, _Buffor buffor)
+        {
+            return Wczytaj_WgFiltrowListy(ref encje, bazaProdukcji, bazaMagazyn, bazaKadry, status.HasValue ? new[] { status.Value } : new[] { StatusZlecenia.Aktywne, StatusZlecenia.Wycofywane, StatusZlecenia.TylkoZapisane },
+                "Stanowisko_Id", stanowisko == null ? 0 : stanowisko.Id, utworzone, zaakceptowane, termin, tryb, kontrahent, buffor);
+        }
+
+        /// <summary>
+        /// The history list: cancelled or finished orders when no status is given, else that
+        /// status; created by the given manager, with the same other filters as the open list.
+        /// </summary>
+        public static bool Wczytaj_WgStatusuKierownikaUtworzoneTermin_AnulowaneiZakonczone(ref Zlecenie[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, StatusZlecenia? status, Uzytkownik kierownik, adKontrolki.GridScheme.adFiltrDaty utworzone, adKontrolki.GridScheme.adFiltrDaty zaakceptowane, adKontrolki.GridScheme.adFiltrDaty termin, TrybZlecenia? tryb, IKontrahentERP kontrahent, _Buffor buffor)
+        {
+            return Wczytaj_WgFiltrowListy(ref encje, bazaProdukcji, bazaMagazyn, bazaKadry, status.HasValue ? new[] { status.Value } : new[] { StatusZlecenia.AnulowaneZakonczone, StatusZlecenia.Zakonczone },
+                "Uzytkownik_Id", kierownik == null ? 0 : kierownik.Id, utworzone, zaakceptowane, termin, tryb, kontrahent, buffor);
+        }
+
+        /// <summary>
+        /// Orders with a position of the product made by a norm of the given variant that has an
+        /// assignment still in the queue: the orders a changed norm can still be applied to.
+        /// </summary>
+        public static bool Wczytaj_WgIdTwOrazZPrzydzialemWKolejce(out Zlecenie[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int idTw, int wariantNumer)
+        {
+            return Wczytaj_Zapytanie(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, null, @"
+                        SELECT z.*
+                        FROM _produkcjaGT_Zlecenie z
+                        WHERE EXISTS (SELECT 1 FROM _produkcjaGT_PozycjaZlecenia p
+                            INNER JOIN _produkcjaGT_Norma n ON n.Id = p.NormaProdukcji_Id
+                            INNER JOIN _produkcjaGT_Przydzial prz ON prz.PozycjaZlecenia_Id = p.Id
+                            WHERE p.Zlecenie_Id = z.Id AND p.IdTw_Sub = @IdTw AND n.WariantNumer = @WariantNumer
+                                AND prz.StatusPrzydzialu IN (@W_kolejce, @Akord_W_kolejce))",
+                        new SqlParameter("@IdTw", idTw), new SqlParameter("@WariantNumer", wariantNumer),
+                        new SqlParameter("@W_kolejce", (int)StatusPrzydzialu.W_kolejce), new SqlParameter("@Akord_W_kolejce", (int)StatusPrzydzialu.Akord_W_kolejce));
+        }
+
+        private static bool Wczytaj_WgFiltrowListy(ref Zlecenie[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, StatusZlecenia[] statusy, string kolumnaKierownika, int kierownikId, adKontrolki.GridScheme.adFiltrDaty utworzone, adKontrolki.GridScheme.adFiltrDaty zaakceptowane, adKontrolki.GridScheme.adFiltrDaty termin, TrybZlecenia? tryb, IKontrahentERP kontrahent, _Buffor buffor)
+        {
+            try
+            {
+                List<SqlParameter> parametry = statusy.Select((x, i) => new SqlParameter("@Status" + i, (int)x)).ToList();
+                string warunek = "StatusZlecenia IN (" + String.Join(", ", parametry.Select(p => p.ParameterName)) + ")";
+                if (kierownikId != 0)
+                {
+                    warunek += " AND " + kolumnaKierownika + " = @Kierownik";
+                    parametry.Add(new SqlParameter("@Kierownik", kierownikId));
+                }
+                if (tryb.HasValue)
+                {
+                    warunek += " AND Tryb = @Tryb";
+                    parametry.Add(new SqlParameter("@Tryb", (int)tryb.Value));
+                }
+                if (kontrahent != null)
+                {
+                    warunek += " AND Kontrahent_Id = @Kontrahent_Id";
+                    parametry.Add(new SqlParameter("@Kontrahent_Id", kontrahent.Id));
+                }
+                foreach (var f in new[] { Tuple.Create(utworzone, "DataUtworzenia"), Tuple.Create(zaakceptowane, "DataAkceptacji"), Tuple.Create(termin, "Termin") })
+                {
+                    if (f.Item1 == null || f.Item1.WybranaOpcja == null) continue;
+                    warunek += " AND " + f.Item1.WarunekSQLZakresieDat(out SqlParameter[] prm, f.Item2);
+                    parametry.AddRange(prm);
+                }
+                if (!Wczytaj_Zapytanie(out Zlecenie[] wynik, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
+                        SELECT *
+                        FROM _produkcjaGT_Zlecenie
+                        WHERE " + warunek, parametry.ToArray()))
+                    return false;
+                encje = wynik;
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         public override string ToString()

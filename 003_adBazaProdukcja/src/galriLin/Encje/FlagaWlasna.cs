@@ -211,7 +211,7 @@ namespace adBazaProdukcja.Encje
         /// Loads one record by Id. It returns true only when exactly one row comes back. No row, a
         /// null result or an exception all give false with encja set to null.
         /// </summary>
-        static public bool Wczytaj(out FlagaWlasna encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, int id, bool wczytywanie_kaskadowe)
+        static public bool Wczytaj(out FlagaWlasna encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, int id, bool wczytywanie_kaskadowe = false)
             {
             try
                 {

@@ -264,7 +264,7 @@ namespace adBazaProdukcja.Encje
         /// <para>Czy wczytywać obiekty podrzędne.</para>
         /// </param>
         /// <returns>Czy udało się wczytać.</returns>
-        public static bool Wczytaj(out SlownikObiektow encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe)
+        public static bool Wczytaj(out SlownikObiektow encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, int id, bool wczytywanie_kaskadowe = false)
         {
             try
             {

@@ -51,7 +51,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
                 xtraTabPage11.PageEnabled = false;
             }
 
-            // Only the Coordinator role sees the service tools page.
+            // Only the Serwisant role sees the service tools page.
             if (rola != Rola.Serwisant)
             {
                 xtraTabPage8.PageVisible = false;

@@ -158,7 +158,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 BrakiSurowcow[] wyniki = new BrakiSurowcow[0];
                 if (_produkcja.Przydzial.SprawdzStanyMagazynoweAkceptacji(idMagazynu, 0, _produkcja.Ilosc, liczOdrzuty, liczSurowceNieKomplet, liczPaletyNieKomplet, liczMontaz,
                     Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId : 0, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
-                    odrzuty, surowce, palety, ref wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
+                    odrzuty, surowce, palety, out wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
                     ))
                     return DialogResult.OK;
                 foreach (BrakiSurowcow b in wyniki)

@@ -79,7 +79,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             using (var f = new F_KorygowanieProdukcji())
             {
 
-                adBazaProdukcja.PozycjaZlecenia.Wczytaj(ref f.pozycja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,_pozycja.Id, false);
+                adBazaProdukcja.PozycjaZlecenia.Wczytaj(out f.pozycja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,_pozycja.Id, false);
                 adBazaProdukcja.Pracownik.Wczytaj_Wszystkie(out f.pracownicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
                 // Keeps active workers plus anyone already recorded on a result of this line, so
                 // an existing result whose worker has since gone inactive can still be shown and

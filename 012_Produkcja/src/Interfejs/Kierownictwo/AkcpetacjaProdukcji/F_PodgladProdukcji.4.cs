@@ -67,7 +67,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         doDaty = doDaty.Date.AddDays(1);
                     }
 
-                    Bloczek.Wczytaj_WgIdPracownikaDataOD_DO(ref bloczki2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, produkcja.Pracownik_Id, od, doDaty, null);
+                    Bloczek.Wczytaj_WgIdPracownikaDataOD_DO(out bloczki2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, produkcja.Pracownik_Id, od, doDaty, null);
                     // The period query also returns this job's own blocks, since they fall inside
                     // the same range; they are removed here by Id so each block appears once,
                     // labelled as this job.

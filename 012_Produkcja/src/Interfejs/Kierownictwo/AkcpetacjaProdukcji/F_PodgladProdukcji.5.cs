@@ -448,7 +448,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                         // assembly and its documents are removed. A removal that
                                         // fails is only written to the service log, so ERP
                                         // documents may remain while Montaz is cleared.
-                                        if (!Program.BazaProdukcji.PowiazPaletyDoPozycjiDokumentuPW(ref B, produkcja.Palety.ToArray(), produkcja.Id_Dok_PW))
+                                        if (!Program.BazaProdukcji.PowiazPaletyDoPozycjiDokumentuPW(out B, produkcja.Palety.ToArray(), produkcja.Id_Dok_PW))
                                         {
                                             if (produkcja.Montaz != null)
                                             {

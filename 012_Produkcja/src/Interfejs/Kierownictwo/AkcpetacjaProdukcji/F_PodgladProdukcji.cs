@@ -762,7 +762,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             // norm removes produced raw materials.
                             if (!pwForm && (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.DodawajWyliczonaRlkSurowca_UsuwajProdukowaneSurowce || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.Dynamiczne_UsuwajProdukowaneSurowce)))
                             {
-                                if (!Program.BazaProdukcji.PowiazPaletyDoPozycjiDokumentuPW(ref bPZ, produkcja.Palety.ToArray(), produkcja.Id_Dok_PW))
+                                if (!Program.BazaProdukcji.PowiazPaletyDoPozycjiDokumentuPW(out bPZ, produkcja.Palety.ToArray(), produkcja.Id_Dok_PW))
                                 {
                                     produkcja.Akceptujacy = null;
                                     produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.ToSa;

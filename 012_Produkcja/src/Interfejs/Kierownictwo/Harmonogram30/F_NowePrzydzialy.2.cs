@@ -103,7 +103,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // belong to the same team. An empty input list throws here. The kept stations are
             // child workstations with a worker, plus the team itself when it is a basket team.
             stanowiska = stanowiska.Where(s => (s.Pracownik != null && s.Ojciec != null && s.Ojciec_Id == _pozycje[0].Stanowisko_Id) || (s.Rola == Rola.Brygada && s.Koszykowa && s.Id == _pozycje[0].Stanowisko_Id)).ToArray();
-            ParaStanowisk.Wczytaj_WgIdBrygady(ref pary, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _pozycje[0].Stanowisko_Id, generatorBloczkow.buffor);
+            ParaStanowisk.Wczytaj_WgIdBrygady(out pary, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _pozycje[0].Stanowisko_Id, generatorBloczkow.buffor);
             pary = pary.Where(p => p.AktywneStanowiska).ToArray();
 
             if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoKolejkowe)

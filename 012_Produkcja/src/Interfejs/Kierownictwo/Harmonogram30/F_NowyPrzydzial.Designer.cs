@@ -97,7 +97,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             generatorBloczkow = _generatorBloczkow;
             Stanowisko.Wczytaj_Wszystkie(out stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, generatorBloczkow.buffor);
             stanowiska = stanowiska.Where(s => (s.Pracownik != null && s.Ojciec != null && s.Ojciec_Id == poz.Stanowisko_Id) || (s.Rola == Rola.Brygada && s.Koszykowa && s.Id == poz.Stanowisko_Id)).ToArray();
-            ParaStanowisk.Wczytaj_WgIdBrygady(ref pary, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, poz.Stanowisko_Id, generatorBloczkow.buffor);
+            ParaStanowisk.Wczytaj_WgIdBrygady(out pary, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, poz.Stanowisko_Id, generatorBloczkow.buffor);
             pary = pary.Where(p => p.AktywneStanowiska).ToArray();
             f_uwagiZlecenia.Value = poz.Zlecenie.Info ?? "";
             f_uwaga.Value = poz.Info ?? "";

@@ -34,7 +34,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     return DialogResult.OK;
                 }
                 f.buffor = new _Buffor(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
-                if (!PozycjaZlecenia.Wczytaj(ref f.pozycja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_pozycji, false))
+                if (!PozycjaZlecenia.Wczytaj(out f.pozycja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_pozycji, false))
                 {
                     MessageBox.Show("Błąd wczytywania danych o Pozycji zlecenia", "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return DialogResult.Abort;

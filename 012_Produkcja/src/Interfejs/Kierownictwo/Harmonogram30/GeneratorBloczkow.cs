@@ -48,11 +48,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (buffor_stanowiska == null)
             {
                 if (uzytkownik.Rola == Rola.KierownikProdukcji || uzytkownik.Rola == Rola.Operator || uzytkownik.Rola == Rola.Brygadzista || uzytkownik.Rola == Rola.Gos)
-                    Program.BazaProdukcji.PobierzStanowiskaDlaSzefa2(ref buffor_stanowiska);
+                    Program.BazaProdukcji.PobierzStanowiskaDlaSzefa2(out buffor_stanowiska);
                 if (uzytkownik.Rola == Rola.Kierownik)
-                    Program.BazaProdukcji.PobierzStanowiskaDlaKierownika2(ref buffor_stanowiska, stanowisko.Id);
+                    Program.BazaProdukcji.PobierzStanowiskaDlaKierownika2(out buffor_stanowiska, stanowisko.Id);
                 if (uzytkownik.Rola == Rola.Stanowisko)
-                    Program.BazaProdukcji.PobierzStanowiskaDlaBrygadzisty2(ref buffor_stanowiska, stanowisko.Id);
+                    Program.BazaProdukcji.PobierzStanowiskaDlaBrygadzisty2(out buffor_stanowiska, stanowisko.Id);
             }
             return buffor_stanowiska;
         }
@@ -147,7 +147,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 }
 
                 Przydział[] przydzialy = null;
-                Przydział.Wczytaj_WgStanowiskoPracownikaAktywneZPozycjami(ref przydzialy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idStanowiskaPracownika, buffor);
+                Przydział.Wczytaj_WgStanowiskoPracownikaAktywneZPozycjami(out przydzialy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idStanowiskaPracownika, buffor);
                 // Cached before estimation. The Ptlowany loops below read the assignments back
                 // from the cache.
                 buffor_przydzialyStanowisk.Add(idStanowiskaPracownika, new List<Przydział>(przydzialy));
@@ -213,7 +213,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (!buffor_przydzialyBrygad.ContainsKey(idStanowiskaBrygady))
             {
                 Przydział[] przydzialy = null;
-                Przydział.Wczytaj_WgStanowiskoPracownikaAktywneZPozycjami(ref przydzialy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idStanowiskaBrygady, null);
+                Przydział.Wczytaj_WgStanowiskoPracownikaAktywneZPozycjami(out przydzialy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idStanowiskaBrygady, null);
                 buffor_przydzialyBrygad.Add(idStanowiskaBrygady, new List<Przydział>(przydzialy));
             }
             Program.BazaProdukcji.ZapiszTylkoEstymacjePrzydzialow(buffor_przydzialyBrygad[idStanowiskaBrygady].Where(x => x.SzacowanaDataDo.HasValue || x.SzacowanaDataDo.HasValue).ToArray());
@@ -232,7 +232,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 if (!buffor_pracownik.ContainsKey(idPracownika))
                 {
-                    Pracownik.Wczytaj(ref pracownik, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idPracownika, false);
+                    Pracownik.Wczytaj(out pracownik, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, idPracownika, false);
                     buffor_pracownik.Add(pracownik.Id, pracownik);
                 }
                 return buffor_pracownik[idPracownika];
@@ -284,7 +284,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 if (przyblizoneCzasyKolejkowe == null)
                 {
-                    Przydział.Wczytaj_PrzewidywalneCzasyKolejkowe(ref przyblizoneCzasyKolejkowe, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji);
+                    Przydział.Wczytaj_PrzewidywalneCzasyKolejkowe(out przyblizoneCzasyKolejkowe, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji);
                 }
                 return przyblizoneCzasyKolejkowe;
             }
@@ -298,7 +298,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 if (przewidywalneCzasyKolejkowe == null)
                 {
-                    Przydział.Wczytaj_PrzewidywalneCzasyKolejkowe(ref przewidywalneCzasyKolejkowe, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
+                    Przydział.Wczytaj_PrzewidywalneCzasyKolejkowe(out przewidywalneCzasyKolejkowe, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                 }
                 return przewidywalneCzasyKolejkowe;
             }

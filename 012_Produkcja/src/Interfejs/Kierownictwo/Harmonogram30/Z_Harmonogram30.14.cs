@@ -338,7 +338,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                                                             // only when ElementyMasowe is on, otherwise 0. pz is
                                                                                             // the buffered state before the change and prz2 the
                                                                                             // state after it.
-                                                                                            if (Program.BazaProdukcji.EdytujPrzydzial(ref komunikat, pz, prz2,
+                                                                                            if (Program.BazaProdukcji.EdytujPrzydzial(out komunikat, pz, prz2,
                                                                                                     Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ?
                                                                                                     Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0,
                                                                                                     Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,

@@ -91,7 +91,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             bool b;
                             // Only the ids of the selected assignments of this one station are
                             // passed. The last argument is the machine-state direction.
-                            b = Program.BazaProdukcji.PosortujPrzydzialyStanowiskaWgTowarow(ref tenSamTowar, Przydzialy[0].StanowiskoPracownika_Id,
+                            b = Program.BazaProdukcji.PosortujPrzydzialyStanowiskaWgTowarow(out tenSamTowar, Przydzialy[0].StanowiskoPracownika_Id,
                                 Przydzialy.Select(p => p.Id).ToArray(),
                                 f.ResultValue.NaString() == "Rosnący");
 

@@ -47,7 +47,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
                     return DialogResult.Abort;
                 }
 
-                if (HarmonogramPracy.Wczytaj(ref f.harmonogramGlowny, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, harmonogramPracy_Id, false))
+                if (HarmonogramPracy.Wczytaj(out f.harmonogramGlowny, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, harmonogramPracy_Id, false))
                 {
                     // The newest version can be edited only if its start date is after today.
                     if (edycja && f.harmonogramGlowny.HarmonogramPracy_NajnowszaWersja().ObowiazujeOd.Date <= DateTime.Today)
@@ -333,7 +333,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             {
                 // The index maps to DayOfWeek through (i + 1) % 7: i = 0 gives Monday (1) and i =
                 // 6 gives 7 % 7 = 0, Sunday. All seven days are checked, starting from Monday.
-                harmonogramEdytowany.DaneODniuTygodnia(ref pracujacy, ref pracaOd, ref pracaDo, (DayOfWeek)((i + 1) % 7));
+                harmonogramEdytowany.DaneODniuTygodnia(out pracujacy, out pracaOd, out pracaDo, (DayOfWeek)((i + 1) % 7));
 
                 if (pracujacy)
                 {

@@ -75,7 +75,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
                         e.Style.ForeColor = Color.DarkGray;
                     }
                     // Only the working-day flag d is used here; g and h are filled but ignored.
-                    harmonogramPracy.DaneODniuTygodnia(ref d, ref g, ref h, e.Date.DayOfWeek);
+                    harmonogramPracy.DaneODniuTygodnia(out d, out g, out h, e.Date.DayOfWeek);
                     // An active exception for the date overrides the weekday rule. If several
                     // match, only the first is used.
                     if (harmonogramPracy.GlownyHarmonogrampracy.WyjatkiPracy.Count(w => w.NaDzien == e.Date.Date && w.Aktywny) == 0)

@@ -59,7 +59,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
 
             rola = _rola;
             #region Kontrola uprawnién
-            // Montazysta_Stanowisko can only view: autostart, add and edit are locked on both
+            // Analityk can only view: autostart, add and edit are locked on both
             // tabs.
             if (rola == adBazaProdukcja.Encje.Rola.Analityk)
             {
@@ -126,7 +126,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
         {
             try
             {
-                // Double-click editing is blocked separately for Montazysta_Stanowisko, because
+                // Double-click editing is blocked separately for Analityk, because
                 // disabling the buttons does not stop grid clicks.
                 if (rola != adBazaProdukcja.Encje.Rola.Analityk)
                 {

@@ -69,7 +69,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             Inwentaryzacja[] inwentaryzacja = null;
                             // Active stocktakings are queried for each label's goods. Any single
                             // hit stops the whole issue.
-                            Inwentaryzacja.Wczytaj_WgStatusTw(ref inwentaryzacja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, StatusInwtaryzacji.Aktywna, r.Ean13.WMS.WMS_TowarId);
+                            Inwentaryzacja.Wczytaj_WgStatusTw(out inwentaryzacja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, StatusInwtaryzacji.Aktywna, r.Ean13.WMS.WMS_TowarId);
                             if (inwentaryzacja.Any())
                             {
                                 MessageBox.Show("Nie można wykonać wydania ponieważ trwa inwentaryzacja towaru " + r.Ean13.Towar.Symbol + "-" + r.Ean13.Towar.Nazwa, "Błędna etykieta",
@@ -142,9 +142,9 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             // WyWewn is booked in WMS as an issue and PrModelowa as a receipt.
                             // Other movement kinds make no WMS call.
                             if (Ruch.Rodzaj == adBazaProdukcja.Encje.RodzajRuchuMagazynowego.WyWewn)
-                                Program.BazaProdukcji.WMSWydanieElementow(ref blad, this.Ruch);
+                                Program.BazaProdukcji.WMSWydanieElementow(out blad, this.Ruch);
                             if (Ruch.Rodzaj == adBazaProdukcja.Encje.RodzajRuchuMagazynowego.PrModelowa)
-                                Program.BazaProdukcji.WMSPrzyjecieElementow(ref blad, this.Ruch);
+                                Program.BazaProdukcji.WMSPrzyjecieElementow(out blad, this.Ruch);
                         }
 
                         MessageBox.Show("Zapisano zmiany", "Zapis zmian", MessageBoxButtons.OK, MessageBoxIcon.Information);

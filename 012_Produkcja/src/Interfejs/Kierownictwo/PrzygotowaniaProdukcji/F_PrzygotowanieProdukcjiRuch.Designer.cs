@@ -31,7 +31,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         private adKontrolki.Layout.adPoleNumeric f_juzWrocilo;
         private adKontrolki.Layout.adPoleNumeric f_terazPrzygotowano;
         private TextBox f_uwagi;
-        public DevExpress.XtraEditors.SimpleButton f_calkowicie;
+        public DevExpress.XtraEditors.DropDownButton f_calkowicie;
         private DevExpress.XtraEditors.SimpleButton f_skanowanie;
         private DevExpress.XtraEditors.SimpleButton f_bezSkanowania;
         private DevExpress.XtraEditors.SimpleButton f_anuluj;
@@ -72,7 +72,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             this.f_juzWrocilo = new adKontrolki.Layout.adPoleNumeric();
             this.f_terazPrzygotowano = new adKontrolki.Layout.adPoleNumeric();
             this.f_uwagi = new TextBox();
-            this.f_calkowicie = new DevExpress.XtraEditors.SimpleButton();
+            this.f_calkowicie = new DevExpress.XtraEditors.DropDownButton();
             this.f_skanowanie = new DevExpress.XtraEditors.SimpleButton();
             this.f_bezSkanowania = new DevExpress.XtraEditors.SimpleButton();
             this.f_anuluj = new DevExpress.XtraEditors.SimpleButton();

@@ -33,8 +33,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
             if (buffor == null) buffor = new Encje._Buffor(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
             if (bufforGT == null) bufforGT = Program.BazaKadry.NowyBuffor(Program.BazaKadry);
             St_rola = _rola;
-            // The shift buttons appear only when Zmianowki is on and the role is Administrator,
-            // KierownikProdukcji or Brygadzista.
+            // The shift buttons appear only when Zmianowki is on and the role is Szef,
+            // Kierownik or Brygadzista.
             if (St_rola == Encje.Rola.Szef) { if (Ustawienia.Handler.ParametryOgolne.Zmianowki) { f_ustalZmiane.Visible = true; f_zamienZmiany.Visible = true; } }
             if (St_rola == Encje.Rola.Kierownik) { f_St_dodaj_kierownika.Enabled = false; if (Ustawienia.Handler.ParametryOgolne.Zmianowki) { f_ustalZmiane.Visible = true; f_zamienZmiany.Visible = true; } }
             if (St_rola == Encje.Rola.Brygadzista) { f_St_dodaj_kierownika.Enabled = false; f_St_dodaj_brygadziste.Enabled = false; if (Ustawienia.Handler.ParametryOgolne.Zmianowki) { f_ustalZmiane.Visible = true; f_zamienZmiany.Visible = true; } }
@@ -129,7 +129,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
 
 
 
-                // Administrator, Serwisant and Koordynator see every manager with their brigades
+                // Szef, Serwisant and Analityk see every manager with their brigades
                 // and workers. A production manager sees one branch, a foreman sees only his
                 // brigades, and any other role gets an empty tree.
                 if (St_rola == Encje.Rola.Szef || St_rola == Encje.Rola.Serwisant || St_rola == Encje.Rola.Analityk)
@@ -165,7 +165,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                     st3.Pracownik.PobierzGodzinyPracy(out jestPracownik, out s_od, out s_do, Ustawienia.Handler.CzasNow);
                                 }
 
-                                // For a station in Wielu mode, the last worker logged in at server
+                                // For a station in Wspoldzielone mode, the last worker logged in at server
                                 // time is appended in brackets to the first-shift name.
                                 f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes.Add(new object[] { st3.Nazwa + " - " + (st3.Tryb == Encje.TrybStanowiska.NONE ? st3.Rola.ToString() : "Zespół"), (st3.Pracownik10 != null ? st3.Pracownik10.ToString() + (st3.Tryb == Encje.TrybStanowiska.Wspoldzielone && st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + st3.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)).ToString() + ")" : "") : "(nie przydzielono)"), (st3.Pracownik20 != null ? st3.Pracownik20.ToString() : "(nie przydzielono)"), (st3.Pracownik30 != null ? st3.Pracownik30.ToString() : "(nie przydzielono)"), (st3.Pracownik40 != null ? st3.Pracownik40.ToString() : "(nie przydzielono)"), ((st3.Pracownik != null && st3.Pracownik.DomyslnaStacja != null) ? st3.Pracownik.DomyslnaStacja.Nazwa : "-"), (jestPracownik ? s_od.ToString("HH:mm") + " - " + s_do.ToString("HH:mm") : "-"), st3.Aktywne, st3.Uwaga }).Tag = st3;
                                 f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes[f_St_tree.Nodes[f_St_tree.Nodes.Count - 1].Nodes.Count - 1].Nodes.Count - 1].StateImageIndex = 2;

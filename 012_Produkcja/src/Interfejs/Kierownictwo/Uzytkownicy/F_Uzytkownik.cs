@@ -91,7 +91,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
             }
             if (!moge_dalej) return;
             user.NazwaSkrocona = f_nazwaSkrocona.Value;
-            // The hall is kept only for users with ModulMagazyn2. Otherwise it is cleared.
+            // The hall is kept only for users with the Magazynier module. Otherwise it is cleared.
             if (user.MaModul(RodzajModulu.Magazynier)) user.Hala = (Hala)f_halaMagazyniera.ValueControl.SelectedItem;
             else user.Hala = null;
             if (user.Zapisz(Program.BazaProdukcji, true))

@@ -103,12 +103,12 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // false and true match the "at least once" and "more than once" options. On
                 // failure tw_ids is set to null, which is also what the fetch receives under
                 // "(dowolnie)". The array is kept in the field between reloads.
-                if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(ref tw_ids, false))
+                if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(out tw_ids, false))
                     tw_ids = null; 
             }
             if ((DowolnieTak)adGridScheme1.Filtr3.WybranaOpcja.Wartosc == DowolnieTak.TakTak)
             {
-                if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(ref tw_ids, true))
+                if (!Program.BazaProdukcji.IdTowarowJuzProdukowanych(out tw_ids, true))
                     tw_ids = null; 
             }
             Hala hala;

@@ -279,7 +279,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // the read is not retried.
                 if (!zleceniaDokumentu.ContainsKey(dok.Id))
                 {
-                    if (adBazaProdukcja.Encje.Zlecenie.Wczytaj_WgIdDokumentu(ref zlecenie,
+                    if (adBazaProdukcja.Encje.Zlecenie.Wczytaj_WgIdDokumentu(out zlecenie,
                         Program.BazaProdukcji,Program.BazaMagazyn,Program.BazaKadry, dok.Id))
                         zleceniaDokumentu.Add(dok.Id, zlecenie);
                     else
@@ -289,7 +289,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 if (!powiazaniaDokumentu.ContainsKey(dok.Id))
                 {
                     if (adBazaProdukcja.Encje.ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT
-                        (ref zlecElementy, dok.PozycjeDokumentu.Select(p => p.Id).ToArray(),
+                        (out zlecElementy, dok.PozycjeDokumentu.Select(p => p.Id).ToArray(),
                         Program.BazaProdukcji,Program.BazaMagazyn,
                         Program.BazaKadry))
                         powiazaniaDokumentu.Add(dok.Id, zlecElementy);

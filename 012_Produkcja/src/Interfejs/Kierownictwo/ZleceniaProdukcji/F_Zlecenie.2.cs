@@ -48,7 +48,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
             using (F_Zlecenie form = new F_Zlecenie())
             {
-                if (Zlecenie.Wczytaj(ref zlecenie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_zlecenia, false))
+                if (Zlecenie.Wczytaj(out zlecenie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_zlecenia, false))
                 {
                     // The buffer shares the three database connections used to load the order.
                     form.buffor = new _Buffor(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);

@@ -55,7 +55,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                 int[] gt = null;
 
-                if (Program.BazaProdukcji.ListaKontrahentowZP(ref gt) && gt.Count() > 0)
+                if (Program.BazaProdukcji.ListaKontrahentowZP(out gt) && gt.Count() > 0)
                 {
                     tordeTo.Encje.IKontrahentERP[] kh;
                     string blad;

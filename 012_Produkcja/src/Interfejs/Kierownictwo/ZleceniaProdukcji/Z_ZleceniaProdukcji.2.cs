@@ -83,7 +83,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // Customers are only offered when the production database reports at least one
                 // customer id on orders; a failed lookup leaves the customer filter with just its
                 // default.
-                if (Program.BazaProdukcji.ListaKontrahentowZP(ref KontrahenciZP) && KontrahenciZP.Count() > 0)
+                if (Program.BazaProdukcji.ListaKontrahentowZP(out KontrahenciZP) && KontrahenciZP.Count() > 0)
                 {
                     IKontrahentERP[] Kontrahenci;
                     string Komunikat2;

@@ -66,7 +66,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // stays empty if the ID list is empty or the ERP lookup fails. Customers with no
                 // head-office address are skipped because the option text is taken from that
                 // address.
-                if (Program.BazaProdukcji.ListaKontrahentowZP(ref KontrahenciIDs) && KontrahenciIDs.Count() > 0)
+                if (Program.BazaProdukcji.ListaKontrahentowZP(out KontrahenciIDs) && KontrahenciIDs.Count() > 0)
                     if (Program.BazaMagazyn.Kontrahenci.PobierzKontrahentow(out IKontrahentERP[] Kontrahenci, out string blad, KontrahenciIDs))
                         foreach (IKontrahentERP k in Kontrahenci.Where(k => k.AdresSiedziby != null))
                             adGridScheme2.Filtr3.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(k.AdresSiedziby.Nazwa, k, false), false, false);

@@ -138,7 +138,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             buffor.ZaladujTowaryGTplus(towary.Select(q => q.Id).ToArray());
             // Null means all warehouses are summed.
             var mag = adGridScheme1.Filtr4.WybranaOpcja == null || adGridScheme1.Filtr4.WybranaOpcja.Wartosc == null ? (IMagazynERP)null : (IMagazynERP)adGridScheme1.Filtr4.WybranaOpcja.Wartosc;
-            Zlecenie.Wczytaj_WgAktywneLubDoAkceptacji(ref zlecenia, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor);
+            Zlecenie.Wczytaj_WgAktywneLubDoAkceptacji(out zlecenia, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor);
 
             buffor.ZaladujPozycjaZleceniaWgZlecen(zlecenia.Select(z => z.Id).ToArray());
             // With a warehouse chosen, only orders with at least one item whose input or output

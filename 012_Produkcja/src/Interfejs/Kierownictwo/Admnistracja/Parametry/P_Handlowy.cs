@@ -22,7 +22,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 		/// </summary>
 		public void Przygotuj()
 		{
-			// Roles other than Administrator and Handlowiec can see the crew and norm options but
+			// Roles other than Szef and Kierownik can see the crew and norm options but
 			// cannot change them. The boxes still show the saved values.
 			if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Szef && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Kierownik)
 			{

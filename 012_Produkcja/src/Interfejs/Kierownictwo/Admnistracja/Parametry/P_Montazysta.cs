@@ -24,7 +24,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
         /// </summary>
         public void Przygotuj()
         {
-            // Only Administrator and KierownikProdukcji may edit these settings. For other roles
+            // Only Szef and Kierownik may edit these settings. For other roles
             // the listed controls are disabled before values are loaded.
             if (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Szef &&
                 Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Kierownik)

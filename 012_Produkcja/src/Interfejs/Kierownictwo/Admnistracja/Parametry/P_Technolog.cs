@@ -36,7 +36,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 			f_produkcjaWgNP.SelectedIndex = (int)Ustawienia.Handler.ParametryTechnolog.ProdukcjaWedlugNorm;
 			f_produkcjaWgNP.Enabled = true;
 
-			// Only Administrator and Technolog may change these. For other roles the disabled
+			// Only Szef and Technolog_OLD_OLD may change these. For other roles the disabled
 			// combo also keeps its handler from saving.
 			if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Szef && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Technolog_OLD_OLD)
 			{
