@@ -31,17 +31,6 @@ namespace Produkcja.Tests
         [Fact]
         public void RW_na_odrzuty_osobnym_dokumentem_jest_w_nexo()
         {
-            // dordaVio reads nexo kind 2 as goods (TowarNX.RodzajNXnaGT, TowaryNXMgr's filters); the shared seed
-            // gives its two parts kind 1, so they are set to goods here.
-            using (var sql = new SqlConnection(serwer.Polaczenie(SerwerNexo.Baza)))
-            using (var cmd = new SqlCommand("UPDATE [ModelDanychContainer].[Asortymenty] SET Rodzaj_Id = @rodzaj WHERE Id IN (@blat, @noga)", sql))
-            {
-                cmd.Parameters.AddWithValue("@rodzaj", 2);
-                cmd.Parameters.AddWithValue("@blat", 1);
-                cmd.Parameters.AddWithValue("@noga", 2);
-                sql.Open();
-                cmd.ExecuteNonQuery();
-            }
             var bp = new BazaProdukcji(Guid.NewGuid().ToString(), nexo, nexo);
             Assert.True(nexo.Towary.PobierzTowar(out ITowarERP blat, out string err, 1), err);
             Assert.True(nexo.Towary.PobierzTowar(out ITowarERP noga, out err, 2), err);

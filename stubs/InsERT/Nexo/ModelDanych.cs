@@ -65,8 +65,8 @@ namespace InsERT.Moria.ModelDanych
         public JednostkaMiaryAsortymentu PodstawowaJednostkaMiaryAsortymentu =>
             PodstawowaJmId.HasValue ? Kontekst.Znajdz<JednostkaMiaryAsortymentu>(PodstawowaJmId.Value) : JednostkiMiar.FirstOrDefault();
         public JednostkaMiaryAsortymentu JednostkaSprzedazy => PodstawowaJednostkaMiaryAsortymentu;
-        /// <summary>Usługi i opłaty nie mają stanów magazynowych.</summary>
-        internal bool Magazynowy => Rodzaj_Id != 2 && Rodzaj_Id != 16;
+        /// <summary>Usługi (rodzaje 1 i 8, jak w zapytaniach dordaVio) nie mają stanów magazynowych.</summary>
+        internal bool Magazynowy => Rodzaj_Id != 1 && Rodzaj_Id != 8;
     }
 
     public class Magazyn : Encja
@@ -269,8 +269,10 @@ namespace InsERT.Moria.ModelDanych
         }
 
         /// <summary>Koszt magazynowy wydanych towarów (bez opakowań, usług i opłat).</summary>
-        public decimal KosztMagazynowyTowarowWydanych => Pozycje.Where(p => p.AsortymentAktualny != null && p.AsortymentAktualny.Rodzaj_Id != 4 && p.AsortymentAktualny.Magazynowy).Sum(p => p.KosztMagazynowy);
-        public decimal KosztMagazynowyOpakowanWydanych => Pozycje.Where(p => p.AsortymentAktualny != null && p.AsortymentAktualny.Rodzaj_Id == 4).Sum(p => p.KosztMagazynowy);
+        public decimal KosztMagazynowyTowarowWydanych => Pozycje.Where(p => p.AsortymentAktualny != null && !Opakowanie(p.AsortymentAktualny) && p.AsortymentAktualny.Magazynowy).Sum(p => p.KosztMagazynowy);
+        public decimal KosztMagazynowyOpakowanWydanych => Pozycje.Where(p => p.AsortymentAktualny != null && Opakowanie(p.AsortymentAktualny)).Sum(p => p.KosztMagazynowy);
+        /// <summary>Opakowania: rodzaje 3, 5, 6 i 7, jak w zapytaniach dordaVio.</summary>
+        static bool Opakowanie(Asortyment a) => a.Rodzaj_Id == 3 || a.Rodzaj_Id == 5 || a.Rodzaj_Id == 6 || a.Rodzaj_Id == 7;
 
         internal override IEnumerable<Encja> Podrzedne => Pozycje;
 

@@ -84,7 +84,7 @@ namespace InsERT.Moria.Asortymenty
     internal sealed class SzablonyAsortymentu : ISzablonyAsortymentu, ISzablonyAsortymentuDaneDomyslne
     {
         public ISzablonyAsortymentuDaneDomyslne DaneDomyslne => this;
-        public SzablonAsortymentu Towar => new SzablonAsortymentu { Nazwa = "Towar", Rodzaj_Id = 1, SymbolJednostki = "szt." };
+        public SzablonAsortymentu Towar => new SzablonAsortymentu { Nazwa = "Towar", Rodzaj_Id = 2, SymbolJednostki = "szt." };
     }
 
     /// <summary>Kartoteka asortymentu: zapis do Asortymenty i JednostkiMiarAsortymentow.</summary>

@@ -20,9 +20,9 @@ INSERT INTO GrupyAsortymentu (Id, Nazwa, IsInRecycleBin) VALUES (1, N'Podstawowa
 INSERT INTO GrupyAsortymentu (Id, Nazwa, IsInRecycleBin) VALUES (2, N'Wyroby gotowe', 0)
 INSERT INTO CechyAsortymentu (Id, Nazwa, IsInRecycleBin) VALUES (1, N'Produkcja', 0)
 
-INSERT INTO Asortymenty (Id, Symbol, Nazwa, Opis, Uwagi, PKWiU, PelnaCharakterystyka, Rodzaj_Id, Grupa_Id, StawkaVatSprzedaz_Id, StawkaVatKupno_Id, IsInRecycleBin) VALUES (1, N'BLAT-01', N'Blat dębowy 120x60', N'', N'', N'', N'', 1, 1, '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', 0)
-INSERT INTO Asortymenty (Id, Symbol, Nazwa, Opis, Uwagi, PKWiU, PelnaCharakterystyka, Rodzaj_Id, Grupa_Id, StawkaVatSprzedaz_Id, StawkaVatKupno_Id, IsInRecycleBin) VALUES (2, N'NOGA-01', N'Noga stalowa 72 cm', N'', N'', N'', N'', 1, 1, '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', 0)
-INSERT INTO Asortymenty (Id, Symbol, Nazwa, Opis, Uwagi, PKWiU, PelnaCharakterystyka, Rodzaj_Id, Grupa_Id, StawkaVatSprzedaz_Id, StawkaVatKupno_Id, IsInRecycleBin) VALUES (3, N'STOL-01', N'Stół dębowy 120x60', N'', N'', N'', N'', 3, 2, '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', 0)
+INSERT INTO Asortymenty (Id, Symbol, Nazwa, Opis, Uwagi, PKWiU, PelnaCharakterystyka, Rodzaj_Id, Grupa_Id, StawkaVatSprzedaz_Id, StawkaVatKupno_Id, IsInRecycleBin) VALUES (1, N'BLAT-01', N'Blat dębowy 120x60', N'', N'', N'', N'', 2, 1, '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', 0)
+INSERT INTO Asortymenty (Id, Symbol, Nazwa, Opis, Uwagi, PKWiU, PelnaCharakterystyka, Rodzaj_Id, Grupa_Id, StawkaVatSprzedaz_Id, StawkaVatKupno_Id, IsInRecycleBin) VALUES (2, N'NOGA-01', N'Noga stalowa 72 cm', N'', N'', N'', N'', 2, 1, '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', 0)
+INSERT INTO Asortymenty (Id, Symbol, Nazwa, Opis, Uwagi, PKWiU, PelnaCharakterystyka, Rodzaj_Id, Grupa_Id, StawkaVatSprzedaz_Id, StawkaVatKupno_Id, IsInRecycleBin) VALUES (3, N'STOL-01', N'Stół dębowy 120x60', N'', N'', N'', N'', 4, 2, '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', '8F0C2D4A-1B3E-4A5C-9D6E-7F8091A2B323', 0)
 INSERT INTO CechyAsortymentuAsortyment (Asortymenty_Id, Cechy_Id) VALUES (3, 1)
 INSERT INTO Asortymenty_PolaWlasneAsortyment (Id, PoleWlasne1) VALUES (3, N'')
 
