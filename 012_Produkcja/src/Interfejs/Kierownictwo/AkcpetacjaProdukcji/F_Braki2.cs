@@ -290,7 +290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // Components with no linked item or with zero quantity are skipped.
                 if (skl.SkladnikKompletu == null || skl.Ilosc == 0)
                     continue;
-                else if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Zwykly || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.UslugaZIlosciowa || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
+                else if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.UslugaZIlosciowa || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
                 {
                     if (skl.SkladnikKompletu == null || skl.Ilosc == 0)
                         continue;
@@ -305,7 +305,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 ISkladnikERP skl = skladniki[i];
                 if (skl.SkladnikKompletu == null || skl.Ilosc == 0)
                     continue;
-                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Zwykly || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.UslugaZIlosciowa || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
+                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.UslugaZIlosciowa || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
                 {
                     if (skl.SkladnikKompletu == null || skl.Ilosc == 0)
                         continue;
@@ -321,7 +321,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // matched by Id and kodDostawy, and all others by Id alone, so the entry added
                     // just above is the one found. Need accumulates across repeated component
                     // rows, while WkomplecieSzt keeps the value from the first row.
-                    if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Zwykly && kodyDostaw)
+                    if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && kodyDostaw)
                         braki.SingleOrDefault(b => b.Towar.Id == skl.SkladnikKompletu_Id && b.KodDostawy == kodDostawy).PotrzebaSzt += iloscSprawdzana * skl.Ilosc / (towar.PrzelicznikJm) * skl.SkladnikKompletu.PrzelicznikJm;
                     else
                         braki.SingleOrDefault(b => b.Towar.Id == skl.SkladnikKompletu_Id).PotrzebaSzt += iloscSprawdzana * skl.Ilosc / (towar.PrzelicznikJm) * skl.SkladnikKompletu.PrzelicznikJm;
@@ -350,7 +350,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // that feature.
             if (cechaMasowaId != 0 && tw.Cechy.Count(c => c.CechaTowaru_Id == cechaMasowaId) > 0)
                 jestMasa = true;
-            if (tw.Rodzaj == RodzajTowaruERP.Zwykly && kodyDostaw)
+            if (tw.Rodzaj == RodzajTowaruERP.Towar && kodyDostaw)
             {
                 // An entry is added only once per key, so later calls for the same key change
                 // nothing.

@@ -156,8 +156,8 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.f_rozchody.GridControl.DataSource = dataTable;
             if (!(Ustawienia.Handler.TrybSerwisowy))
                 this.f_rozchody.UkryjCalkowicieKolumny(new int[] { 0 });
-            this.f_rozchody.PodlinkujKolumne(new int[] { 1 });
-            this.f_rozchody.PodlinkujKolumne(new int[] { 4 });
+            this.f_rozchody.PodlinkujKolumne(1);
+            this.f_rozchody.PodlinkujKolumne(4);
             this.f_rozchody.UstawTypDaty(new int[] { 2 });
             this.f_rozchody.UstawTypDecimal(new int[] { 10 });
             this.f_rozchody.UstawSumatorWStopce(new int[] { 10 });

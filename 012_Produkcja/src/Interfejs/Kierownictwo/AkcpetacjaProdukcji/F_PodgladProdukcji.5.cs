@@ -371,7 +371,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         // is not started.
                         if (Uzytkownik.Wczytaj_Wszystkich(out uzyts, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) && uzyts != null && uzyts.Where(u => u.IdSub == kontoAWP.Id).Count() > 0)
                         {
-                            if(!ProdukcjaNX.SferaNX.UchwytNX(ref B, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza, Program.BazaMagazyn.BazaSQL.autentykcja, Program.BazaMagazyn.BazaSQL.user, Program.BazaMagazyn.BazaSQL.haslo, Guid.Parse(uzyts.Where(u => u.IdSub == kontoAWP.Id).First().UzytkownikGT.GUID), uzyts.Where(u => u.IdSub == kontoAWP.Id).First().HasloJawne, false, Ustawienia.Handler.ParametryOgolne.NexoGestor))
+                            if(!ProdukcjaNX.SferaNX.UchwytNX(out B, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza, Program.BazaMagazyn.BazaSQL.autentykcja, Program.BazaMagazyn.BazaSQL.user, Program.BazaMagazyn.BazaSQL.haslo, Guid.Parse(uzyts.Where(u => u.IdSub == kontoAWP.Id).First().UzytkownikGT.GUID), uzyts.Where(u => u.IdSub == kontoAWP.Id).First().HasloJawne, false, Ustawienia.Handler.ParametryOgolne.NexoGestor))
                             {
                                 NieUruchomionoSfery = false;
                                 if (okno != null)

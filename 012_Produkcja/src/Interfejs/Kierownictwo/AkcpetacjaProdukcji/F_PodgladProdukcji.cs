@@ -676,7 +676,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 {
                     // Opens nexo using the production database connection settings and the user's
                     // ERP GUID. new Guid throws if UzytkownikGT.GUID is not a valid GUID string.
-                    if (!ProdukcjaNX.SferaNX.UchwytNX(ref bPZ, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza, Program.BazaMagazyn.BazaSQL.autentykcja, Program.BazaMagazyn.BazaSQL.user, Program.BazaMagazyn.BazaSQL.haslo, new System.Guid(Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT.GUID), Ustawienia.Handler.WybranyUżytkownik.HasloJawne, false, Ustawienia.Handler.ParametryOgolne.NexoGestor))
+                    if (!ProdukcjaNX.SferaNX.UchwytNX(out bPZ, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza, Program.BazaMagazyn.BazaSQL.autentykcja, Program.BazaMagazyn.BazaSQL.user, Program.BazaMagazyn.BazaSQL.haslo, new System.Guid(Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT.GUID), Ustawienia.Handler.WybranyUżytkownik.HasloJawne, false, Ustawienia.Handler.ParametryOgolne.NexoGestor))
                     {
                         sferaok = false;
                         try

@@ -216,8 +216,8 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         // With no direct document link, every sales order of the job is listed,
                         // joined with commas. Their original numbers are added in one bracket if
                         // any of them is non-blank.
-                        dok += string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.Zamowienie].Select(x => x.NrPelny));
-                        if (p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.Zamowienie].Select(x => x.NrPelnyOryginalu.Trim()).Any(x => x.Length > 0)) dok += " (" + string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.Zamowienie].Select(x => x.NrPelnyOryginalu.Trim())) + ")";
+                        dok += string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.NrPelny));
+                        if (p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.NrPelnyOryginalu.Trim()).Any(x => x.Length > 0)) dok += " (" + string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.NrPelnyOryginalu.Trim())) + ")";
                     }
 
                     // This branch has no Akordowy value. The argument list must match the column

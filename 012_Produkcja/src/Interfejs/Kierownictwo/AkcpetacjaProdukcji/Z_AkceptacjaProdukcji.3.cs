@@ -1,7 +1,7 @@
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
 using adKontrolki.GridScheme;
-using static Produkcja.UstawieniaProdukcja;
+using Produkcja.UstawieniaProdukcja;
 using System;
 using System.Data;
 using System.Drawing.Imaging;

@@ -15,6 +15,7 @@ using DevExpress.Utils;
 using NexoSfera;
 using adKontrolki.GridScheme;
 using Produkcja.Interfejs.Kontrolki;
+using Produkcja.UstawieniaProdukcja;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using DevExpress.XtraTab;
 using DevExpress.XtraBars;
@@ -231,7 +232,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             if (stan.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu != null && stan.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu.Handlowy != null)
                                 zamowienie_lw.Add(stan.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu.Handlowy);
                             else
-                                zamowienie_lw.AddRange(stan.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.Zamowienie_od_odbiorcy].Select(x => x.DokumentGT));
+                                zamowienie_lw.AddRange(stan.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.DokumentGT));
                             
 
                             // Entries may be null, so every count and pick skips nulls. With no
@@ -322,7 +323,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             if (stan.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu != null && stan.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu.Handlowy != null)
                                 zamowienie_lw.Add(stan.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu.Handlowy);
                             else
-                                zamowienie_lw.AddRange(stan.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.Zamowienie_od_odbiorcy].Select(x => x.DokumentGT));
+                                zamowienie_lw.AddRange(stan.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.DokumentGT));
 
 
                             if (zamowienie_lw.Any(x => x != null))

@@ -679,7 +679,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
 								// The loop condition sums all blocks, including the stretched
 								// active one. It stops once total block time reaches the norm.
-								while (przydzial.Bloczki.Sum(b=>b.Data_Do.Subtract(b.Data_Od).TotalSeconds)<ile)
+								while ((decimal)przydzial.Bloczki.Sum(b=>b.Data_Do.Subtract(b.Data_Od).TotalSeconds)<ile)
 								{
 									while (true)
 									{
@@ -760,7 +760,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 }
                             }
                             int zabezpieczenie = 0;
-                            while (przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds) < ile)
+                            while ((decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds) < ile)
                             {
                                 while (true)
                                 {
@@ -965,7 +965,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 						}
 					}
 					int zabezp = 0;
-					while (przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds) < ile)
+					while ((decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds) < ile)
 					{
 						while (true)
 						{

@@ -177,7 +177,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         /// process restarts.
         /// </summary>
         static bool? pokazujMasy = null;
-        static Produkcja.UstawieniaProdukcja.RodzajePrzydzialow pokazujRodzaje = Produkcja.UstawieniaProdukcja.RodzajePrzydzialow.NONE;
+        static global::Produkcja.UstawieniaProdukcja.RodzajePrzydzialow pokazujRodzaje = global::Produkcja.UstawieniaProdukcja.RodzajePrzydzialow.NONE;
 
         public PrzydzialyTreeListViewInfo(TreeList fTreeList) : base(fTreeList)
         {

@@ -418,7 +418,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         /// <summary>
         /// Counts czas_do_odswiezenia down on each tick and refreshes the schedule bars when it
         /// reaches zero. The discrepancy popup is one-shot: the flag is cleared on the next tick,
-        /// and the popup shows only when deadline management is not Wyłączone.
+        /// and the popup shows only when deadline management is not switched off (Brak).
         /// </summary>
         private void timer_1s_Tick(object sender, EventArgs e)
         {
@@ -431,7 +431,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 this.czas_do_odswiezenia = this.czas_do_odswiezenia_max;
             }
 
-            if (pokazRozbieznosci && Ustawienia.Handler.ParametryOgolne.ZarzadzanieTerminami != UstawieniaProdukcja.ZarzadzanieTerminami.Wyłączone)
+            if (pokazRozbieznosci && Ustawienia.Handler.ParametryOgolne.ZarzadzanieTerminami != UstawieniaProdukcja.PoziomZarzadzanieTerminami.Brak)
             {
                 pokazRozbieznosci = false;
                 F_ZmienioneTerminy.PopUp(false);

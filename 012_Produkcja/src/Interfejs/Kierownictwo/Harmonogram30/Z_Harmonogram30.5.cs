@@ -22,6 +22,7 @@ using DevExpress.XtraBars;
 using DevExpress.Utils.Menu;
 using zenmeLor;
 using Produkcja.Interfejs.Kontrolki;
+using Produkcja.UstawieniaProdukcja;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {

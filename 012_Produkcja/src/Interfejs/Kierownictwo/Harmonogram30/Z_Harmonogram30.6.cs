@@ -16,6 +16,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using NexoSfera;
 using Produkcja.Interfejs.Kontrolki;
+using Produkcja.UstawieniaProdukcja;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

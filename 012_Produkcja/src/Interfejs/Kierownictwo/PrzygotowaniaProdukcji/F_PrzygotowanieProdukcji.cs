@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							// When delivery codes are enabled, trade goods count only stock
 							// carrying the order line's delivery code, both at the workstation and
 							// in the warehouses. Other items count all stock of the item.
-							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarHandlowy && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 							{
 								// Required quantity = assignment quantity × component quantity ÷
 								// the set's unit factor × the component's unit factor. For
@@ -243,7 +243,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// only Zatwierdzony (approved) movements. A trailing "*" means at least
 						// one movement of that kind is still Tworzony and holds a positive
 						// quantity of this item.
-						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarHandlowy && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 						{
 							// Planned use comes from the WydaneLaczne records when the norm
 							// corrects components (Korygowanie or BezWygenerowania) and a
@@ -493,7 +493,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									// Only the input warehouse is considered here, never the
 									// auxiliary one.
 									int magId = przydzial.Hala.MagazynWejscia_Id;
-									if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarHandlowy && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+									if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 									{
 										// This shortfall uses the assignment quantity, not the
 										// production quantity, and subtracts issues only, not
@@ -528,7 +528,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									// Same rule as the branch with a production, since the
 									// shortfall here also uses the assignment quantity.
 									int magId = przydzial.Hala.MagazynWejscia_Id;
-									if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarHandlowy && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+									if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 									{
 										if (przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm -
 	   przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)

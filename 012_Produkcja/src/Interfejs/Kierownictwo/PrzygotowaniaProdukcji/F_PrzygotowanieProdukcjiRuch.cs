@@ -147,7 +147,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					// feature, and matches the workstation rule. Kit counts are derived from this
 					// component's issued quantities.
 					var skladnik = adBazaProdukcja.BazaSubiektExt.Skladniki(Ruch.Przydzial.PozycjaZlecenia.TowarGT, Ruch.Przydzial.NormaProdukcji, Ruch.Buffor)
-						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usługa && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju)
+						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju)
 						.Where(x => !x.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) &&
 							przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(x.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
 						.FirstOrDefault();
@@ -290,7 +290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					tableLayoutPanel1.RowStyles[1].Height = 27;
 
 					var skladnik = adBazaProdukcja.BazaSubiektExt.Skladniki(Ruch.Przydzial.PozycjaZlecenia.TowarGT, Ruch.Przydzial.NormaProdukcji, Ruch.Buffor)
-						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usługa && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju)
+						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju)
 						.Where(x => !x.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) &&
 							przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(x.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
 						.FirstOrDefault();
@@ -357,7 +357,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 				// SkladnikiPlus is used here, while the reference component above comes from
 				// Skladniki. Rows are sorted by component name. Services and components without a
 				// kind never get a row.
-				foreach (ISkladnikERP skl in adBazaProdukcja.BazaSubiektExt.SkladnikiPlus(mainTW, _przydzial.NormaProdukcji, _przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usługa && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju).OrderBy(x => x.SkladnikKompletu.Nazwa))
+				foreach (ISkladnikERP skl in adBazaProdukcja.BazaSubiektExt.SkladnikiPlus(mainTW, _przydzial.NormaProdukcji, _przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju).OrderBy(x => x.SkladnikKompletu.Nazwa))
 				{
 					//jeżeli element masowy i taka cecha istnieje, i wybór stanowiskowy tego jeszcze ze składnikiem pasuje TO POMIŃ NIE PRZYGOTOWUJ TEGO
 					if (Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe &&

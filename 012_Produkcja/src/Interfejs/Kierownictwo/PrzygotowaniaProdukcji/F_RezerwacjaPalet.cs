@@ -91,7 +91,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         {
                             if ((skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar ||
                                 skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Opakowanie ||
-                                skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usługa) &&
+                                skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usluga) &&
                                 skl.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId))
                             {
                                 f.WstawZakladkeSklandika(skl);

@@ -122,7 +122,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 {
                     // Service components use per-delivery-code stock only when the delivery-code
                     // setting is on. Every other component sums plain stock per warehouse.
-                    if (item.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usługa && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                    if (item.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usluga && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                     {
 
                         fr_magazynywszystkieDataTable.Rows.Add(
@@ -266,7 +266,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     // Only goods, products and services are coloured, red when the requirement
                     // exceeds stock and green otherwise. Rows of any other kind keep the grid's
                     // own colours.
-                    if ((wawNa > wawAkk) && (towar.Rodzaj == RodzajTowaruERP.Towar || towar.Rodzaj == RodzajTowaruERP.Produkt || towar.Rodzaj == RodzajTowaruERP.Usługa))
+                    if ((wawNa > wawAkk) && (towar.Rodzaj == RodzajTowaruERP.Towar || towar.Rodzaj == RodzajTowaruERP.Produkt || towar.Rodzaj == RodzajTowaruERP.Usluga))
                     {
                         // An incoming back colour of exactly this grey gets a darker shade, and
                         // any other colour gets the plain one. This keeps the two kinds of rows
@@ -282,7 +282,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             e.Appearance.BackColor2 = Color.Pink;
                         }
                     }
-                    if ((wawNa <= wawAkk) && (towar.Rodzaj == RodzajTowaruERP.Towar || towar.Rodzaj == RodzajTowaruERP.Produkt || towar.Rodzaj == RodzajTowaruERP.Usługa))
+                    if ((wawNa <= wawAkk) && (towar.Rodzaj == RodzajTowaruERP.Towar || towar.Rodzaj == RodzajTowaruERP.Produkt || towar.Rodzaj == RodzajTowaruERP.Usluga))
                     {
                         if (e.Appearance.BackColor == Color.FromArgb(255, 240, 240, 240))
                         {

@@ -189,7 +189,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             !przydzial.Akordowy && przydzial.Bloczki.Count > 0 ? przydzial.Bloczki.OrderBy(b => b.Data_Od).First().Data_Od : (przydzial.Produkcja == null ? DateTime.MinValue : przydzial.Produkcja.DataFinalizacji),
                             (przydzial.Produkcja == null ? DateTime.MinValue : przydzial.Produkcja.DataFinalizacji),
                             przydzial.PozycjaZlecenia.Zlecenie.Nazwa,
-                            string.Join(", ", przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamówienieOdKlienta].Select(d => d.NrPelny + (d.NrPelnyOryginalu.Trim().Length > 0 ? " (" + d.NrPelnyOryginalu.Trim() + ")" : ""))),
+                            string.Join(", ", przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Select(d => d.NrPelny + (d.NrPelnyOryginalu.Trim().Length > 0 ? " (" + d.NrPelnyOryginalu.Trim() + ")" : ""))),
                             (przydzial.StatusPrzydzialu != StatusPrzydzialu.Oczekuje && przydzial.StatusPrzydzialu != StatusPrzydzialu.DostepneMaterialy),
                             (przydzial.WydanoJuzWszystkieElementy ? "Całkowite" : przydzial.StatusPrzydzialu == StatusPrzydzialu.Oczekuje || przydzial.StatusPrzydzialu == StatusPrzydzialu.DostepneMaterialy ? "Brak wydań" : "Częściowe"),
                             ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu),

@@ -67,20 +67,20 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             // If there is exactly one customer order, it is previewed directly. If
                             // its DokumentGT is null, nothing opens, but the handler still
                             // returns.
-                            if (z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Count() == 1)
+                            if (z.Dokumenty[TypDokumentuGT.ZK].Count() == 1)
                             {
-                                if (z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy][0].DokumentGT != null)
-                                    adKontrolkiADVv2.adPodgladDokumentu.PopUp(z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy][0].Dokument_Id,
+                                if (z.Dokumenty[TypDokumentuGT.ZK][0].DokumentGT != null)
+                                    adKontrolkiADVv2.adPodgladDokumentu.PopUp(z.Dokumenty[TypDokumentuGT.ZK][0].Dokument_Id,
                                         "Podgląd dokumentu", adKontrolkiADVv2.KontrolkiADVv2.BazaSubiekt.BazaSQL, (Ustawienia.Handler.RodzajERP == RodzajERP.Nexo
                                             ? Program.BazaMagazyn
                                             : null), null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                 return;
                             }
-                            else if (z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Count() > 0)
+                            else if (z.Dokumenty[TypDokumentuGT.ZK].Count() > 0)
                             {
                                 using (adInputListBox<Tuple2<String, IDokumentERP>> okno = new adInputListBox<Tuple2<String, IDokumentERP>>())
                                     if (okno.ShowDialog("Wybór dokumentu", "Wybierz dokument:",
-                                        z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Where(d => d.DokumentGT != null).Select(d =>
+                                        z.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Select(d =>
                                             new Tuple2<String, IDokumentERP>(d.DokumentGT.NrPelny + (d.DokumentGT.NrPelnyOryg.Trim() == "" ? "" : " (" + d.DokumentGT.NrPelnyOryg.Trim() + ")"),
                                                 d.DokumentGT)).ToArray(), "(wybierz)", null) == DialogResult.OK && (Object)okno.ResultValue != null)
                                         adKontrolkiADVv2.adPodgladDokumentu.PopUp(((IEncja)okno.ResultValue.Item2).Id, "Podgląd dokumentu", adKontrolkiADVv2.KontrolkiADVv2.BazaSubiekt.BazaSQL, (Ustawienia.Handler.RodzajERP == RodzajERP.Nexo
@@ -154,20 +154,20 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         {
                             var z = ((Przydział)rowView.Row.ItemArray[0]).PozycjaZlecenia.Zlecenie;
 
-                            if (z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Count() == 1)
+                            if (z.Dokumenty[TypDokumentuGT.ZK].Count() == 1)
                             {
-                                if (z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy][0].DokumentGT != null)
-                                    adKontrolkiADVv2.adPodgladDokumentu.PopUp(z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy][0].Dokument_Id,
+                                if (z.Dokumenty[TypDokumentuGT.ZK][0].DokumentGT != null)
+                                    adKontrolkiADVv2.adPodgladDokumentu.PopUp(z.Dokumenty[TypDokumentuGT.ZK][0].Dokument_Id,
                                         "Podgląd dokumentu", adKontrolkiADVv2.KontrolkiADVv2.BazaSubiekt.BazaSQL, (Ustawienia.Handler.RodzajERP == RodzajERP.Nexo
                                             ? Program.BazaMagazyn
                                             : null), null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                 return;
                             }
-                            else if (z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Count() > 0)
+                            else if (z.Dokumenty[TypDokumentuGT.ZK].Count() > 0)
                             {
                                 using (adInputListBox<Tuple2<String, IDokumentERP>> okno = new adInputListBox<Tuple2<String, IDokumentERP>>())
                                     if (okno.ShowDialog("Wybór dokumentu", "Wybierz dokument:",
-                                        z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Where(d => d.DokumentGT != null).Select(d =>
+                                        z.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Select(d =>
                                             new Tuple2<String, IDokumentERP>(d.DokumentGT.NrPelny + (d.DokumentGT.NrPelnyOryg.Trim() == "" ? "" : " (" + d.DokumentGT.NrPelnyOryg.Trim() + ")"), d.DokumentGT)).ToArray(), "(wybierz)", null) == DialogResult.OK && (Object)okno.ResultValue != null)
                                         adKontrolkiADVv2.adPodgladDokumentu.PopUp(((IEncja)okno.ResultValue.Item2).Id, "Podgląd dokumentu", adKontrolkiADVv2.KontrolkiADVv2.BazaSubiekt.BazaSQL, (Ustawienia.Handler.RodzajERP == RodzajERP.Nexo
                                             ? Program.BazaMagazyn
@@ -229,20 +229,20 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         {
                             var z = ((Przydział)rowView.Row.ItemArray[0]).PozycjaZlecenia.Zlecenie;
 
-                            if (z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Count() == 1)
+                            if (z.Dokumenty[TypDokumentuGT.ZK].Count() == 1)
                             {
-                                if (z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy][0].DokumentGT != null)
-                                    adKontrolkiADVv2.adPodgladDokumentu.PopUp(z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy][0].Dokument_Id,
+                                if (z.Dokumenty[TypDokumentuGT.ZK][0].DokumentGT != null)
+                                    adKontrolkiADVv2.adPodgladDokumentu.PopUp(z.Dokumenty[TypDokumentuGT.ZK][0].Dokument_Id,
                                         "Podgląd dokumentu", adKontrolkiADVv2.KontrolkiADVv2.BazaSubiekt.BazaSQL, (Ustawienia.Handler.RodzajERP == RodzajERP.Nexo
                                             ? Program.BazaMagazyn
                                             : null), null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                 return;
                             }
-                            else if (z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Count() > 0)
+                            else if (z.Dokumenty[TypDokumentuGT.ZK].Count() > 0)
                             {
                                 using (adInputListBox<Tuple2<String, IDokumentERP>> okno = new adInputListBox<Tuple2<String, IDokumentERP>>())
                                     if (okno.ShowDialog("Wybór dokumentu", "Wybierz dokument:",
-                                        z.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Where(d => d.DokumentGT != null).Select(d =>
+                                        z.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Select(d =>
                                             new Tuple2<String, IDokumentERP>(d.DokumentGT.NrPelny + (d.DokumentGT.NrPelnyOryg.Trim() == "" ? "" : " (" + d.DokumentGT.NrPelnyOryg.Trim() + ")"), d.DokumentGT)).ToArray(), "(wybierz)", null) == DialogResult.OK && (Object)okno.ResultValue != null)
                                         adKontrolkiADVv2.adPodgladDokumentu.PopUp(((IEncja)okno.ResultValue.Item2).Id, "Podgląd dokumentu", adKontrolkiADVv2.KontrolkiADVv2.BazaSubiekt.BazaSQL, (Ustawienia.Handler.RodzajERP == RodzajERP.Nexo
                                             ? Program.BazaMagazyn

@@ -281,7 +281,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         p.Brygadzista,                        
                         p.PozycjaZlecenia.Zlecenie.Użytkownik,
                         p.PozycjaZlecenia.Zlecenie.Nazwa,
-                        string.Join(", ", p.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Select(
+                        string.Join(", ", p.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(
                             d => $"{d.NrPelny}{(d.NrPelnyOryginalu.Trim().Length > 0 ? $" ({d.NrPelnyOryginalu.Trim()})" : "")}")),
                         Convert.ToBoolean((p.StatusPrzydzialu == StatusPrzydzialu.ZaplanowanoCzęściowo || p.StatusPrzydzialu == StatusPrzydzialu.ZaplanowanoCałkowicie) ? 0 : 1),
                         p.WydanoJuzWszystkieElementy ? "Całkowite" : (p.StatusPrzydzialu == StatusPrzydzialu.ZaplanowanoCzęściowo || p.StatusPrzydzialu == StatusPrzydzialu.ZaplanowanoCałkowicie) ? "Brak wydań" : "Częściowe",

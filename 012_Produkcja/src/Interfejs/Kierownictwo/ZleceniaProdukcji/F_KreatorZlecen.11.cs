@@ -108,7 +108,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                     e.Appearance.BackColor = Color.LightSkyBlue;
                                     e.Appearance.BackColor2 = Color.LightSkyBlue;
                                 }
-                                if (((ITowarERP)(e.Node.Tag)).Rodzaj == RodzajTowaruERP.Klasyczny ||
+                                if (((ITowarERP)(e.Node.Tag)).Rodzaj == RodzajTowaruERP.Towar ||
                                     ((ITowarERP)(e.Node.Tag)).Rodzaj == RodzajTowaruERP.Robocizna)
                                 {
                                     e.Appearance.BackColor = Color.LightSteelBlue;
@@ -345,7 +345,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // Classic and labour quantities are summed per item Id across the whole tree. For
                 // example, 2 and 3 of the same item give 5.
                 if (tn.GetValue(treeListColumn10).NaDecimal() > 0
-                    && (((ITowarERP) (tn.Tag)).Rodzaj == RodzajTowaruERP.Klasyczny ||
+                    && (((ITowarERP) (tn.Tag)).Rodzaj == RodzajTowaruERP.Towar ||
                         ((ITowarERP) (tn.Tag)).Rodzaj == RodzajTowaruERP.Robocizna))
                 {
                     if (!Elementy.ContainsKey(tw.Id))

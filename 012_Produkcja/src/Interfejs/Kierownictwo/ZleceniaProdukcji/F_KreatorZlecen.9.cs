@@ -227,7 +227,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         {
             foreach (var t in ttnn)
             {
-                if (t.Tag != null && t.Tag is ITowarERP && ((ITowarERP)t.Tag).Rodzaj != RodzajTowaruERP.Usługa)
+                if (t.Tag != null && t.Tag is ITowarERP && ((ITowarERP)t.Tag).Rodzaj != RodzajTowaruERP.Usluga)
                 {
                     var tw = (ITowarERP)t.Tag;
 

@@ -53,5 +53,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         {
             return PopUp(false, null, false, _poziomDostepu);
         }
+
+        /// <summary>The wizard as a user without simulation access opens it; the orders it creates are real ones.</summary>
+        public static DialogResult PopUp()
+        {
+            return PopUp(false);
+        }
     }
 }

@@ -340,7 +340,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             nodePoz.Tag = "niekomplet";
                         }
                     }
-                    else if (poz.RodzajTowaru == RodzajTowaruERP.Usługa || poz.RodzajTowaru == RodzajTowaruERP.Usluga_jednorazowa)
+                    else if (poz.RodzajTowaru == RodzajTowaruERP.Usluga || poz.RodzajTowaru == RodzajTowaruERP.Usluga_jednorazowa)
                     {
                         if (poz.Towar == null)
                         {

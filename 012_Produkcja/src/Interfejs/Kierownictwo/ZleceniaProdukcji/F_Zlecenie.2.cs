@@ -134,9 +134,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // "A" with documents "ZO/1" (original "X-5") and "ZO/2" gives the title
                     // "Zlecenie produkcji: A - ZO/1, ZO/2 ". An empty original number adds
                     // only a trailing space.
-                    if (form.zlecenie.Dokumenty[TypDokumentuGT.Zamówienie_Odbiorcy].Where(x => x.DokumentGT != null).Count() > 0)
+                    if (form.zlecenie.Dokumenty[TypDokumentuGT.ZK].Where(x => x.DokumentGT != null).Count() > 0)
                     {
-                        form.Text += " - " + string.Join(", ", form.zlecenie.Dokumenty[TypDokumentuGT.Zamówienie_Odbiorcy]
+                        form.Text += " - " + string.Join(", ", form.zlecenie.Dokumenty[TypDokumentuGT.ZK]
                                                              .Where(x => x.DokumentGT != null)
                                                              .OrderBy(x => x.Dokument_Id)
                                                              .Select(x => x.DokumentGT.NrPelny + " " + (x.DokumentGT.NrPelnyOryg.Trim().Length > 0 ? "(" + x.DokumentGT.NrPelnyOryg.Trim() + ")" : "")));

@@ -87,7 +87,7 @@ public partial class F_Zlecenie : Form
 					// Only towar, kompletujący and usługa elements go onto the ZD; other kinds
 					// grouped under this supplier are left off. uprawnionyDoMagazynu is non-null
 					// here because the same condition forced a warehouse choice earlier.
-					if (Sfera.WystawZDNaElementy(out idWystawionegoDokumentu, zlecenie.Nazwa, towarKontrahenta.Key, zlecenie.Dokumenty[TypDokumentuGT.ZDok].Select(x => x.DokumentGT).ToArray(), towarKontrahenta.Value.Where(x => x.TowarGT.Rodzaj == RodzajTowaruERP.TowarKompletujacy || x.TowarGT.Rodzaj == RodzajTowaruERP.Towar || x.TowarGT.Rodzaj == RodzajTowaruERP.Usluga).ToDictionary(x => x.Towar_Id, x => x.Ilosc), true, uprawnionyDoMagazynu.Id))
+					if (Sfera.WystawZDNaElementy(out idWystawionegoDokumentu, zlecenie.Nazwa, towarKontrahenta.Key, zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.DokumentGT).ToArray(), towarKontrahenta.Value.Where(x => x.TowarGT.Rodzaj == RodzajTowaruERP.TowarKompletujacy || x.TowarGT.Rodzaj == RodzajTowaruERP.Towar || x.TowarGT.Rodzaj == RodzajTowaruERP.Usluga).ToDictionary(x => x.Towar_Id, x => x.Ilosc), true, uprawnionyDoMagazynu.Id))
 					{
 						idDokumentowZD.Add(idWystawionegoDokumentu);
 					}
@@ -105,7 +105,7 @@ public partial class F_Zlecenie : Form
 				{
 					// Links each issued ZD to the order so they are saved with it; Id = 0 marks a
 					// new link row.
-					zlecenie.Dokumenty[TypDokumentuGT.ZProdEaD].Add(new adBazaProdukcja.Encje.ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, (adBazaProdukcja.Encje._Buffor)null) { Id = 0, Typ = TypDokumentuGT.ZProdEaD, Dokument_Id = idDokumentu, Zlecenie = zlecenie });
+					zlecenie.Dokumenty[TypDokumentuGT.ZD].Add(new adBazaProdukcja.Encje.ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, (adBazaProdukcja.Encje._Buffor)null) { Id = 0, Typ = TypDokumentuGT.ZD, Dokument_Id = idDokumentu, Zlecenie = zlecenie });
 				}
 			}
 

@@ -198,8 +198,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // These four keys must exist before documents are added below, because later code
                 // indexes Dokumenty by type. Add throws if PolaNowegoZleceniaProdukcji has already
                 // added one of them.
-                f.zlecenie.Dokumenty.Add(TypDokumentuGT.OgolneZamowienie, new List<ZlecenieDokument>());
-                f.zlecenie.Dokumenty.Add(TypDokumentuGT.ZamowienieOdbiorcy, new List<ZlecenieDokument>());
+                f.zlecenie.Dokumenty.Add(TypDokumentuGT.ZK, new List<ZlecenieDokument>());
+                f.zlecenie.Dokumenty.Add(TypDokumentuGT.ZD, new List<ZlecenieDokument>());
                 f.zlecenie.Dokumenty.Add(TypDokumentuGT.MM, new List<ZlecenieDokument>());
                 f.zlecenie.Dokumenty.Add(TypDokumentuGT.FZ, new List<ZlecenieDokument>());
 
@@ -212,7 +212,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 {
                     foreach (IDokumentERP d in _dokumentyZK)
                     {
-                        f.zlecenie.Dokumenty[TypDokumentuGT.OgolneZamowienie].Add(
+                        f.zlecenie.Dokumenty[TypDokumentuGT.ZK].Add(
                            new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                            {
                                Id = 0,

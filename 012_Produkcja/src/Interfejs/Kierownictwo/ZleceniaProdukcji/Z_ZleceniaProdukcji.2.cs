@@ -158,7 +158,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     tabela.Rows.Add(
                         Zlecenie, Zlecenie.DataUtworzenia, Zlecenie.DataAkceptacji, Zlecenie.Nazwa, Zlecenie.Info, Zlecenie.Termin, Zlecenie.StatusZlecenia.ToString(), Zlecenie.Tryb.ToString(),
                         Zlecenie.Stanowisko.Rola != Rola.Brygadzista || Zlecenie.Stanowisko.Ojciec == null || Zlecenie.Stanowisko.Ojciec.Użytkownik == null ? Zlecenie.Użytkownik.ToString() : (Zlecenie.Użytkownik.ToString() + " (" + Zlecenie.Stanowisko.Ojciec.Użytkownik.ToString() + ")"),
-                        Zlecenie.Kontrahent_Id == 0 || buffor.GetKontrahentGT(Zlecenie.Kontrahent_Id) == null ? "(brak)" : buffor.GetKontrahentGT(Zlecenie.Kontrahent_Id).ToString(), String.Join(", ", Zlecenie.Dokumenty[TypDokumentuGT.ZamowienieOdbiorcy].Select(d => (String.Format("{0}{1}", d.NrPelny, d.NrPelnyOryginalu.Trim().Length > 0 ? " (" + d.NrPelnyOryginalu.Trim() + ")" : "")))),
+                        Zlecenie.Kontrahent_Id == 0 || buffor.GetKontrahentGT(Zlecenie.Kontrahent_Id) == null ? "(brak)" : buffor.GetKontrahentGT(Zlecenie.Kontrahent_Id).ToString(), String.Join(", ", Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(d => (String.Format("{0}{1}", d.NrPelny, d.NrPelnyOryginalu.Trim().Length > 0 ? " (" + d.NrPelnyOryginalu.Trim() + ")" : "")))),
                         Zlecenie.SzacowanyPostepProcentowySQL(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji) * 100, (Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ? (gotowe.ContainsKey(Zlecenie.Id) ? gotowe[Zlecenie.Id] : 0) * 100 : Zlecenie.SzacowanyPostepProcentowyGotoweSQL(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji) * 100)
                     );
 

@@ -50,15 +50,15 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         // falls through to the editor below.
                         if (e.Column.FieldName == "Na podstawie")
                         {
-                            if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie].Count() == 1)
+                            if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Count() == 1)
                             {
                                 // With exactly one linked order, the handler returns even when it
                                 // has no DokumentGT, so neither a preview nor the editor opens.
-                                if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie][0].DokumentGT != null)
-                                    adPodgladDokumentu.PopUp(zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie][0].Dokument_Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
+                                if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK][0].DokumentGT != null)
+                                    adPodgladDokumentu.PopUp(zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK][0].Dokument_Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                 return;
                             }
-                            else if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie].Count() > 0)
+                            else if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Count() > 0)
                             {
                                 using (var f = new adInputListBox<Tuple2<string, tordeTo.Encje.IDokumentERP>>())
                                 {
@@ -66,7 +66,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                     // is the full number, plus the original number in parentheses
                                     // when that is not blank after trimming, e.g. "ZK 12" and "Z
                                     // 5" give "ZK 12 (Z 5)".
-                                    if (f.ShowDialog("Wybór dokumentu", "Wybierz dokument:", zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie].Where(d => d.DokumentGT != null).Select(d => new Tuple2<string, tordeTo.Encje.IDokumentERP>(d.DokumentGT.NrPelny + (d.DokumentGT.NrPelnyOryg.Trim() == "" ? "" : " (" + d.DokumentGT.NrPelnyOryg.Trim() + ")"), d.DokumentGT)).ToArray(), "(wybierz)", null) == DialogResult.OK)
+                                    if (f.ShowDialog("Wybór dokumentu", "Wybierz dokument:", zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Select(d => new Tuple2<string, tordeTo.Encje.IDokumentERP>(d.DokumentGT.NrPelny + (d.DokumentGT.NrPelnyOryg.Trim() == "" ? "" : " (" + d.DokumentGT.NrPelnyOryg.Trim() + ")"), d.DokumentGT)).ToArray(), "(wybierz)", null) == DialogResult.OK)
                                         if (f.ResultValue != null)
                                             adPodgladDokumentu.PopUp((int)f.ResultValue.Item2.Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                     // The handler returns whether the user picks, cancels or
@@ -142,17 +142,17 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                         if (e.Column.FieldName == "Na podstawie")
                         {
-                            if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie].Count() == 1)
+                            if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Count() == 1)
                             {
-                                if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie][0].DokumentGT != null)
-                                    adPodgladDokumentu.PopUp(zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie][0].Dokument_Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
+                                if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK][0].DokumentGT != null)
+                                    adPodgladDokumentu.PopUp(zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK][0].Dokument_Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                 return;
                             }
-                            else if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie].Count() > 0)
+                            else if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Count() > 0)
                             {
                                 using (var f = new adInputListBox<Tuple2<string, tordeTo.Encje.IDokumentERP>>())
                                 {
-                                    if (f.ShowDialog("Wybór dokumentu", "Wybierz dokument:", zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.Zamowienie].Where(d => d.DokumentGT != null).Select(d => new Tuple2<string, tordeTo.Encje.IDokumentERP>(d.DokumentGT.NrPelny + (d.DokumentGT.NrPelnyOryg.Trim() == "" ? "" : " (" + d.DokumentGT.NrPelnyOryg.Trim() + ")"), d.DokumentGT)).ToArray(), "(wybierz)", null) == DialogResult.OK)
+                                    if (f.ShowDialog("Wybór dokumentu", "Wybierz dokument:", zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Select(d => new Tuple2<string, tordeTo.Encje.IDokumentERP>(d.DokumentGT.NrPelny + (d.DokumentGT.NrPelnyOryg.Trim() == "" ? "" : " (" + d.DokumentGT.NrPelnyOryg.Trim() + ")"), d.DokumentGT)).ToArray(), "(wybierz)", null) == DialogResult.OK)
                                         if (f.ResultValue != null)
                                             adPodgladDokumentu.PopUp((int)f.ResultValue.Item2.Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                     return;
