@@ -1,11 +1,13 @@
 -- Stand-in ERP schema (Subiekt GT / Navireo database): only the tables and columns that the
--- program's SQL uses, types judged from the column names. Load: --load NAME=erp/SubiektGT.schema.sql,erp/SubiektGT.seed.sql
+-- program's SQL uses, types judged from the column names
+-- and, where the code reads a column through a converter (NaInt, NaBoolean ...), from that use; each table's key
+-- column comes first, the one spIdentyfikator numbers. Load: --load NAME=erp/gt/SubiektGT.schema.sql,erp/gt/SubiektGT.seed.sql
 
 CREATE TABLE [dbo].[tw__Towar](
+    [tw_Id] int NULL,
     [tw_CzasDostawy] int NULL,
     [tw_DostSymbol] nvarchar(50) NULL,
     [tw_Glebokosc] decimal(19,4) NULL,
-    [tw_Id] int NULL,
     [tw_IdGrupa] int NULL,
     [tw_IdPodstDostawca] int NULL,
     [tw_IdVatSp] int NULL,
@@ -40,6 +42,7 @@ CREATE TABLE [dbo].[tw__Towar](
 )
 
 CREATE TABLE [dbo].[dok__Dokument](
+    [dok_Id] int NULL,
     [dok_AdresDostawyAdreshId] int NULL,
     [dok_CenyKurs] decimal(19,4) NULL,
     [dok_CenyPoziom] int NULL,
@@ -52,7 +55,6 @@ CREATE TABLE [dbo].[dok__Dokument](
     [dok_DoDokDataWyst] datetime NULL,
     [dok_DoDokId] int NULL,
     [dok_DoDokNrPelny] nvarchar(30) NULL,
-    [dok_Id] int NULL,
     [dok_JestRuchMag] bit NULL,
     [dok_JestTylkoDoOdczytu] bit NULL,
     [dok_KartaId] int NULL,
@@ -82,7 +84,7 @@ CREATE TABLE [dbo].[dok__Dokument](
     [dok_Podtytul] nvarchar(255) NULL,
     [dok_RodzajOperacjiVat] int NULL,
     [dok_Status] int NULL,
-    [dok_StatusBlok] int NULL,
+    [dok_StatusBlok] bit NULL,
     [dok_StatusEx] int NULL,
     [dok_StatusFiskal] int NULL,
     [dok_StatusKsieg] int NULL,
@@ -94,7 +96,7 @@ CREATE TABLE [dbo].[dok__Dokument](
     [dok_UwagiExt] nvarchar(max) NULL,
     [dok_VenderoData] datetime NULL,
     [dok_VenderoId] int NULL,
-    [dok_VenderoStatus] nvarchar(255) NULL,
+    [dok_VenderoStatus] int NULL,
     [dok_VenderoSymbol] nvarchar(50) NULL,
     [dok_Waluta] nvarchar(3) NULL,
     [dok_WalutaKurs] decimal(19,4) NULL,
@@ -117,7 +119,8 @@ CREATE TABLE [dbo].[tw_Komplet](
 )
 
 CREATE TABLE [dbo].[dok_Pozycja](
-    [ob_Akcyza] decimal(19,4) NULL,
+    [ob_Id] int NULL,
+    [ob_Akcyza] bit NULL,
     [ob_AkcyzaKwota] decimal(19,4) NULL,
     [ob_AkcyzaWartosc] decimal(19,4) NULL,
     [ob_CenaBrutto] decimal(19,4) NULL,
@@ -130,7 +133,6 @@ CREATE TABLE [dbo].[dok_Pozycja](
     [ob_DokHanLp] int NULL,
     [ob_DokMagId] int NULL,
     [ob_DokMagLp] int NULL,
-    [ob_Id] int NULL,
     [ob_Ilosc] decimal(19,4) NULL,
     [ob_IloscMag] decimal(19,4) NULL,
     [ob_Jm] nvarchar(20) NULL,
@@ -143,7 +145,7 @@ CREATE TABLE [dbo].[dok_Pozycja](
     [ob_Status] int NULL,
     [ob_Termin] datetime NULL,
     [ob_TowId] int NULL,
-    [ob_TowRodzaj] nvarchar(255) NULL,
+    [ob_TowRodzaj] int NULL,
     [ob_VatId] int NULL,
     [ob_VatProc] decimal(19,4) NULL,
     [ob_WartBrutto] decimal(19,4) NULL,
@@ -155,10 +157,10 @@ CREATE TABLE [dbo].[dok_Pozycja](
 )
 
 CREATE TABLE [dbo].[dok_MagRuch](
+    [mr_Id] int NULL,
     [mr_Cena] decimal(19,4) NULL,
     [mr_Data] datetime NULL,
     [mr_DoId] int NULL,
-    [mr_Id] int NULL,
     [mr_Ilosc] decimal(19,4) NULL,
     [mr_MagId] int NULL,
     [mr_PozId] int NULL,
@@ -171,12 +173,12 @@ CREATE TABLE [dbo].[dok_MagRuch](
 CREATE TABLE [dbo].[sl_GrupaTw](
     [grt_Id] int NULL,
     [grt_Nazwa] nvarchar(255) NULL,
-    [grt_NrAnalityka] nvarchar(20) NULL
+    [grt_NrAnalityka] nvarchar(20) NOT NULL DEFAULT N''
 )
 
 CREATE TABLE [dbo].[kh__Kontrahent](
-    [kh_EMail] nvarchar(255) NULL,
     [kh_Id] int NULL,
+    [kh_EMail] nvarchar(255) NULL,
     [kh_IdGrupa] int NULL,
     [kh_Imie] nvarchar(255) NULL,
     [kh_Jednorazowy] bit NULL,
@@ -211,10 +213,10 @@ CREATE TABLE [dbo].[tw_Stan](
 )
 
 CREATE TABLE [dbo].[adr__Ewid](
+    [adr_Id] int NULL,
     [adr_Adres] nvarchar(255) NULL,
     [adr_Faks] nvarchar(255) NULL,
     [adr_Gmina] nvarchar(255) NULL,
-    [adr_Id] int NULL,
     [adr_IdGminy] int NULL,
     [adr_IdObiektu] int NULL,
     [adr_IdPanstwo] int NULL,
@@ -236,6 +238,7 @@ CREATE TABLE [dbo].[adr__Ewid](
 )
 
 CREATE TABLE [dbo].[pw_Dane](
+    [pwd_Id] int NULL,
     [pwd_Data01] datetime NULL,
     [pwd_Data02] datetime NULL,
     [pwd_Data03] datetime NULL,
@@ -266,7 +269,6 @@ CREATE TABLE [dbo].[pw_Dane](
     [pwd_Flaga08] bit NULL,
     [pwd_Flaga09] bit NULL,
     [pwd_Flaga10] bit NULL,
-    [pwd_Id] int NULL,
     [pwd_IdObiektu] int NULL,
     [pwd_IdPozycji] int NULL,
     [pwd_Kwota01] decimal(19,4) NULL,
@@ -320,11 +322,11 @@ CREATE TABLE [dbo].[tw_ZdjecieTw](
 )
 
 CREATE TABLE [dbo].[adr_Historia](
+    [adrh_Id] int NULL,
     [adrh_Adres] nvarchar(255) NULL,
     [adrh_DataZmiany] datetime NULL,
     [adrh_Faks] nvarchar(255) NULL,
     [adrh_Gmina] nvarchar(255) NULL,
-    [adrh_Id] int NULL,
     [adrh_IdAdresu] int NULL,
     [adrh_IdGminy] int NULL,
     [adrh_IdPanstwo] int NULL,
@@ -347,8 +349,8 @@ CREATE TABLE [dbo].[adr_Historia](
 )
 
 CREATE TABLE [dbo].[sl_Magazyn](
-    [mag_Glowny] bit NULL,
     [mag_Id] int NULL,
+    [mag_Glowny] bit NULL,
     [mag_Nazwa] nvarchar(255) NULL,
     [mag_Opis] nvarchar(max) NULL,
     [mag_POS] bit NULL,
@@ -357,8 +359,8 @@ CREATE TABLE [dbo].[sl_Magazyn](
 )
 
 CREATE TABLE [dbo].[dok_Vat](
-    [vt_DokId] int NULL,
     [vt_Id] int NULL,
+    [vt_DokId] int NULL,
     [vt_VatId] int NULL,
     [vt_VatProc] decimal(19,4) NULL,
     [vt_WartBrutto] decimal(19,4) NULL,
@@ -367,21 +369,21 @@ CREATE TABLE [dbo].[dok_Vat](
 )
 
 CREATE TABLE [dbo].[pd_Uzytkownik](
+    [uz_Id] int NULL,
     [uz_EMail] nvarchar(255) NULL,
     [uz_Haslo] nvarchar(255) NULL,
-    [uz_Id] int NULL,
     [uz_Identyfikator] nvarchar(50) NULL,
     [uz_IdPracownika] int NULL,
     [uz_Imie] nvarchar(255) NULL,
     [uz_Nazwisko] nvarchar(255) NULL,
-    [uz_Status] int NULL
+    [uz_Status] bit NULL
 )
 
 CREATE TABLE [dbo].[plb_Umowa](
+    [up_Id] int NULL,
     [up_DataDo] datetime NULL,
     [up_DataOd] datetime NULL,
     [up_DataRozwiazania] datetime NULL,
-    [up_Id] int NULL,
     [up_IdPracownika] int NULL,
     [up_Numer] nvarchar(50) NULL,
     [up_PowodRozwiazaniaId] int NULL,
@@ -389,10 +391,10 @@ CREATE TABLE [dbo].[plb_Umowa](
 )
 
 CREATE TABLE [dbo].[plb_UmowaKalendarz](
+    [uk_Id] int NULL,
     [uk_DataDo] datetime NULL,
     [uk_DataOd] datetime NULL,
     [uk_DodatekZaNadgodzinyPo] int NULL,
-    [uk_Id] int NULL,
     [uk_IdKalendarza] int NULL,
     [uk_IdUmowy] int NULL,
     [uk_WymiarDobowy] decimal(19,4) NULL,
@@ -401,8 +403,8 @@ CREATE TABLE [dbo].[plb_UmowaKalendarz](
 )
 
 CREATE TABLE [dbo].[pr_Pracownik](
-    [pr_Aktywny] bit NULL,
     [pr_Id] int NULL,
+    [pr_Aktywny] bit NULL,
     [pr_IdGrupy] int NULL,
     [pr_Imie] nvarchar(255) NULL,
     [pr_Imie2] nvarchar(255) NULL,
@@ -443,17 +445,17 @@ CREATE TABLE [dbo].[tw_Parametr](
 )
 
 CREATE TABLE [dbo].[adr_Email](
-    [am_Email] nvarchar(255) NULL,
     [am_Id] int NULL,
+    [am_Email] nvarchar(255) NULL,
     [am_IdAdres] int NULL,
     [am_Podstawowy] bit NULL,
     [am_Rodzaj] int NULL
 )
 
 CREATE TABLE [dbo].[dok_DokumentDefiniowalny](
+    [dd_Id] int NULL,
     [dd_DokPodtyp] int NULL,
     [dd_DokTyp] int NULL,
-    [dd_Id] int NULL,
     [dd_Nazwa] nvarchar(255) NULL,
     [dd_Skrot] nvarchar(20) NULL,
     [dd_WzwId] int NULL
@@ -468,7 +470,7 @@ CREATE TABLE [dbo].[ecp_Absencja](
     [ecpa_MiesSkladZmienne] decimal(19,4) NULL,
     [ecpa_NrChoroby] nvarchar(20) NULL,
     [ecpa_NrZwolnienia] nvarchar(20) NULL,
-    [ecpa_OpisAbsencji] nvarchar(max) NULL,
+    [ecpa_OpisAbsencji] int NULL,
     [ecpa_Pierwotnie3xx] bit NULL,
     [ecpa_PodstawaUrlWych] decimal(19,4) NULL,
     [ecpa_Procent] decimal(19,4) NULL,
@@ -479,17 +481,17 @@ CREATE TABLE [dbo].[ecp_Absencja](
 )
 
 CREATE TABLE [dbo].[ecp_Godzina](
-    [ecpg_Do] datetime NULL,
     [ecpg_Id] int NULL,
+    [ecpg_Do] int NULL,
     [ecpg_IdZapis] int NULL,
-    [ecpg_Od] datetime NULL,
+    [ecpg_Od] int NULL,
     [ecpg_PoraDnia] int NULL
 )
 
 CREATE TABLE [dbo].[ecp__Zapis](
+    [ecp_Id] int NULL,
     [ecp_Data] datetime NULL,
     [ecp_DataDo] datetime NULL,
-    [ecp_Id] int NULL,
     [ecp_IdPrac] int NULL,
     [ecp_Korekta] bit NULL,
     [ecp_KorektaIdRozliczajacejWyplaty] int NULL,
@@ -502,9 +504,9 @@ CREATE TABLE [dbo].[ecp__Zapis](
 )
 
 CREATE TABLE [dbo].[fl__Flagi](
-    [flg_Domyslna] bit NULL,
-    [flg_DomyslnyKomentarz] bit NULL,
     [flg_Id] int NULL,
+    [flg_Domyslna] bit NULL,
+    [flg_DomyslnyKomentarz] nvarchar(255) NULL,
     [flg_IdGrupy] int NULL,
     [flg_IdUprNadaj] int NULL,
     [flg_IdUprZdejmij] int NULL,
@@ -515,7 +517,7 @@ CREATE TABLE [dbo].[fl__Flagi](
 CREATE TABLE [dbo].[ins_blokada](
     [counter] int NULL,
     [locktime] datetime NULL,
-    [obextra] nvarchar(255) NULL,
+    [obextra] int NULL,
     [obid] int NULL,
     [obtype] int NULL,
     [username] nvarchar(255) NULL,
@@ -570,8 +572,8 @@ CREATE TABLE [dbo].[sl_GrupaKh](
 )
 
 CREATE TABLE [dbo].[sl_KalendWyjatek](
-    [slw_Data] datetime NULL,
     [slw_Id] int NULL,
+    [slw_Data] datetime NULL,
     [slw_IdKalend] int NULL,
     [slw_IleDzienne] decimal(19,4) NULL,
     [slw_IleNocne] decimal(19,4) NULL,
@@ -581,8 +583,8 @@ CREATE TABLE [dbo].[sl_KalendWyjatek](
 )
 
 CREATE TABLE [dbo].[sl_Waluta](
-    [wl_Aktywna] bit NULL,
     [wl_Id] int NULL,
+    [wl_Aktywna] bit NULL,
     [wl_LiczbaJednostek] decimal(19,4) NULL,
     [wl_Nazwa] nvarchar(255) NULL,
     [wl_Symbol] nvarchar(3) NULL
@@ -595,9 +597,9 @@ CREATE TABLE [dbo].[sl_Wlasny](
 )
 
 CREATE TABLE [dbo].[tr__Transakcja](
+    [tr_Id] int NULL,
     [tr_DataUtworzenia] datetime NULL,
     [tr_Etap] int NULL,
-    [tr_Id] int NULL,
     [tr_Klient] int NULL,
     [tr_MaObsluzyc] int NULL,
     [tr_Nazwa] nvarchar(255) NULL,
@@ -625,18 +627,18 @@ CREATE TABLE [dbo].[fl_Wartosc](
 )
 
 CREATE TABLE [dbo].[gt_Transformacja](
-    [gtt_DefinicjaId] int NULL,
     [gtt_Id] int NULL,
+    [gtt_DefinicjaId] int NULL,
     [gtt_Transformacja] nvarchar(max) NULL
 )
 
 CREATE TABLE [dbo].[pd_Uprawnienie](
-    [upr_Checked] bit NULL,
     [upr_Id] int NULL,
+    [upr_Checked] bit NULL,
     [upr_Magazynowe] bit NULL,
     [upr_Modul] nvarchar(255) NULL,
     [upr_Nazwa] nvarchar(255) NULL,
-    [upr_Program] nvarchar(255) NULL
+    [upr_Program] int NULL
 )
 
 CREATE TABLE [dbo].[pd_UzytkUpraw](
@@ -653,8 +655,8 @@ CREATE TABLE [dbo].[pk_KartotekaPozycja](
 )
 
 CREATE TABLE [dbo].[plb_UmowaWyjatekCzasuPracy](
-    [uwcp_Data] datetime NULL,
     [uwcp_Id] int NULL,
+    [uwcp_Data] datetime NULL,
     [uwcp_IdUmowy] int NULL,
     [uwcp_IleDzienne] decimal(19,4) NULL,
     [uwcp_IleNocne] decimal(19,4) NULL,
@@ -664,10 +666,10 @@ CREATE TABLE [dbo].[plb_UmowaWyjatekCzasuPracy](
 )
 
 CREATE TABLE [dbo].[plb_UmowaWyjatekCzasuPracyOkres](
-    [uwg_Do] datetime NULL,
     [uwg_Id] int NULL,
+    [uwg_Do] int NULL,
     [uwg_IdWyj] int NULL,
-    [uwg_Od] datetime NULL,
+    [uwg_Od] int NULL,
     [uwg_PoraDnia] int NULL
 )
 
@@ -717,18 +719,18 @@ CREATE TABLE [dbo].[sl_KalendDzien](
 )
 
 CREATE TABLE [dbo].[sl_KalendGodzina](
-    [slg_Do] datetime NULL,
     [slg_Id] int NULL,
+    [slg_Do] int NULL,
     [slg_IdDzien] int NULL,
-    [slg_Od] datetime NULL,
+    [slg_Od] int NULL,
     [slg_PoraDnia] int NULL
 )
 
 CREATE TABLE [dbo].[sl_KalendWyjGodzina](
-    [slwg_Do] datetime NULL,
     [slwg_Id] int NULL,
+    [slwg_Do] int NULL,
     [slwg_IdWyj] int NULL,
-    [slwg_Od] datetime NULL,
+    [slwg_Od] int NULL,
     [slwg_PoraDnia] int NULL
 )
 
@@ -746,8 +748,8 @@ CREATE TABLE [dbo].[sl_Kategoria](
 )
 
 CREATE TABLE [dbo].[sl_KategoriaDokumentu](
-    [kd_Domyslna] bit NULL,
     [kd_Id] int NULL,
+    [kd_Domyslna] bit NULL,
     [kd_Nazwa] nvarchar(255) NULL,
     [kd_Opis] nvarchar(max) NULL
 )
@@ -764,8 +766,8 @@ CREATE TABLE [dbo].[sl_OpisAbsencji](
 )
 
 CREATE TABLE [dbo].[sl_Panstwo](
-    [pa_CzlonekUE] bit NULL,
     [pa_Id] int NULL,
+    [pa_CzlonekUE] bit NULL,
     [pa_KodPanstwaUE] nvarchar(5) NULL,
     [pa_Nazwa] nvarchar(255) NULL
 )
@@ -776,15 +778,15 @@ CREATE TABLE [dbo].[sl_PrzyczynaKorekty](
 )
 
 CREATE TABLE [dbo].[sl_StawkaVAT](
+    [vat_Id] int NULL,
     [vat_CzySystemowa] bit NULL,
     [vat_CzyWidoczna] bit NULL,
-    [vat_Id] int NULL,
     [vat_Nazwa] nvarchar(255) NULL,
-    [vat_PozDomyslna] nvarchar(255) NULL,
-    [vat_PozRR] nvarchar(255) NULL,
-    [vat_PozSprzedaz] nvarchar(255) NULL,
-    [vat_Pozycja] nvarchar(255) NULL,
-    [vat_PozZakup] nvarchar(255) NULL,
+    [vat_PozDomyslna] int NULL,
+    [vat_PozRR] int NULL,
+    [vat_PozSprzedaz] int NULL,
+    [vat_Pozycja] int NULL,
+    [vat_PozZakup] int NULL,
     [vat_Rodzaj] int NULL,
     [vat_Stawka] decimal(10,2) NULL,
     [vat_Symbol] nvarchar(50) NULL
@@ -803,13 +805,13 @@ CREATE TABLE [dbo].[vwDokMagWart](
 )
 
 CREATE TABLE [dbo].[zlp__Zlecenie](
+    [zlpz_Id] int NULL,
     [zlpz_Analityka] nvarchar(255) NULL,
     [zlpz_DataPlanowanegoRozpoczeciaZlecenia] datetime NULL,
     [zlpz_DataPlanowanegoZakonczeniaZlecenia] datetime NULL,
     [zlpz_DataRejestracjiZlecenia] datetime NULL,
     [zlpz_DataRzeczywistegoRozpoczeciaZlecenia] datetime NULL,
     [zlpz_DataRzeczywistegoZakonczeniaZlecenia] datetime NULL,
-    [zlpz_Id] int NULL,
     [zlpz_IdKontrahenta] int NULL,
     [zlpz_Nazwa] nvarchar(255) NULL,
     [zlpz_NumerZlecenia] nvarchar(255) NULL,
@@ -824,11 +826,11 @@ CREATE TABLE [dbo].[zst_EwidProfil](
 )
 
 CREATE TABLE [dbo].[zst__Ewid](
+    [zst_Id] int NULL,
     [zst_DataUzycia] datetime NULL,
     [zst_Dll] nvarchar(max) NULL,
-    [zst_Id] int NULL,
     [zst_IdKategorii] int NULL,
-    [zst_Ikona] varbinary(max) NULL,
+    [zst_Ikona] int NULL,
     [zst_Nazwa] nvarchar(255) NULL,
     [zst_Opis] nvarchar(max) NULL,
     [zst_ProgFlagi] int NULL,
@@ -836,12 +838,12 @@ CREATE TABLE [dbo].[zst__Ewid](
     [zst_Tresc] nvarchar(max) NULL,
     [zst_TrescDefiniowalne] nvarchar(max) NULL,
     [zst_Typ] int NULL,
-    [zst_User] int NULL
+    [zst_User] bit NULL
 )
 
 CREATE TABLE [dbo].[gt_Definicja](
-    [gtd_Definicja] nvarchar(max) NULL,
-    [gtd_Id] int NULL
+    [gtd_Id] int NULL,
+    [gtd_Definicja] nvarchar(max) NULL
 )
 
 CREATE TABLE [dbo].[kh_AdresyDostawy](
@@ -878,9 +880,9 @@ CREATE TABLE [dbo].[pr_CechaPr](
 )
 
 CREATE TABLE [dbo].[rb__RachBankowy](
-    [rb_Bank] nvarchar(255) NULL,
-    [rb_IBAN] nvarchar(255) NULL,
     [rb_Id] int NULL,
+    [rb_Bank] nvarchar(255) NULL,
+    [rb_IBAN] bit NULL,
     [rb_IdObiektu] int NULL,
     [rb_IdWaluty] int NULL,
     [rb_Nazwa] nvarchar(255) NULL,
@@ -895,6 +897,7 @@ CREATE TABLE [dbo].[sl_MagazynProfil](
 )
 
 CREATE TABLE [dbo].[tw_Cena](
+    [tc_Id] int NULL,
     [tc_BankKursuWaluty] int NULL,
     [tc_CenaBrutto0] decimal(19,4) NULL,
     [tc_CenaBrutto1] decimal(19,4) NULL,
@@ -922,7 +925,6 @@ CREATE TABLE [dbo].[tw_Cena](
     [tc_CenaNettoWaluta2] decimal(19,4) NULL,
     [tc_CenaWalutaNarzut] decimal(19,4) NULL,
     [tc_DataKursuWaluty] datetime NULL,
-    [tc_Id] int NULL,
     [tc_IdTowar] int NULL,
     [tc_IdWaluta0] nvarchar(3) NULL,
     [tc_IdWaluta1] nvarchar(3) NULL,
@@ -966,7 +968,7 @@ CREATE TABLE [dbo].[tw_Cena](
     [tc_Narzut7] decimal(19,4) NULL,
     [tc_Narzut8] decimal(19,4) NULL,
     [tc_Narzut9] decimal(19,4) NULL,
-    [tc_PodstawaKC] nvarchar(255) NULL,
+    [tc_PodstawaKC] int NULL,
     [tc_WalutaId] nvarchar(3) NULL,
     [tc_WalutaJedn] int NULL,
     [tc_WalutaKurs] decimal(19,4) NULL,
@@ -983,16 +985,16 @@ CREATE TABLE [dbo].[tw_Cena](
 )
 
 CREATE TABLE [dbo].[tw_JednMiary](
-    [jm_DlaNaklejek] bit NULL,
     [jm_Id] int NULL,
+    [jm_DlaNaklejek] bit NULL,
     [jm_IdJednMiary] nvarchar(10) NULL,
     [jm_IdTowar] int NULL,
     [jm_Przelicznik] decimal(19,4) NULL
 )
 
 CREATE TABLE [dbo].[tw_Towar](
-    [tw_Charakter] nvarchar(max) NULL,
-    [tw_Id] int NULL
+    [tw_Id] int NULL,
+    [tw_Charakter] nvarchar(max) NULL
 )
 
 CREATE TABLE [dbo].[_Syvazo_Monter_Demontaze](
@@ -1011,8 +1013,8 @@ CREATE TABLE [dbo].[__LogistykGT_ZlecenieLogistyczne](
 )
 
 CREATE TABLE [dbo].[__LogistykGT_ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja](
-    [lp_Anulowana] bit NULL,
     [lp_Id] int NULL,
+    [lp_Anulowana] bit NULL,
     [lp_Ilosc] decimal(19,4) NULL,
     [lp_IloscGotowa] decimal(19,4) NULL,
     [lp_IloscMag] decimal(19,4) NULL,
@@ -1030,8 +1032,8 @@ CREATE TABLE [dbo].[__LogistykGT_ZlecenieLogistycznePozycjaZamowienieOdKlientaPo
 )
 
 CREATE TABLE [dbo].[__LogistykGT_ZlecenieTransportowe](
-    [lt_DataWyjazdu] datetime NULL,
     [lt_Id] int NULL,
+    [lt_DataWyjazdu] datetime NULL,
     [lt_NumerPelny] nvarchar(50) NULL
 )
 

@@ -1,5 +1,5 @@
 -- Stand-in ERP seed data (Subiekt GT / Navireo database) for tries: a warehouse, VAT rates, goods,
--- one kit with its parts, stock, prices, a customer with an address, an order and a receipt,
+-- one kit with its parts, stock, prices, the own company, a customer with its addresses, an order and a receipt,
 -- users and employees. Made up for the stand-in; loaded after SubiektGT.schema.sql.
 
 EXEC sp_addextendedproperty @name = N'inspdm', @value = 'true'
@@ -66,11 +66,9 @@ INSERT INTO kh__Kontrahent (kh_Id, kh_Symbol, kh_Rodzaj, kh_IdGrupa, kh_Osoba, k
 INSERT INTO kh__Kontrahent (kh_Id, kh_Symbol, kh_Rodzaj, kh_IdGrupa, kh_Osoba, kh_Jednorazowy, kh_Zablokowany, kh_EMail, kh_WWW, kh_REGON, kh_Uwagi, kh_Imie, kh_Nazwisko, kh_Kontakt)
     VALUES (2, N'DREWPOL', 2, 1, 0, 0, 0, N'handel@drewpol.example', N'', N'', N'', N'', N'', N'')
 INSERT INTO adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_Poczta, adr_NIP, adr_Telefon, adr_IdPanstwo, adr_IdWojewodztwo, adr_Adres)
-    VALUES (1, 1, 1, N'MEBLEX', N'Meblex sp. z o.o.', N'Meblex spółka z ograniczoną odpowiedzialnością', N'Leśna', N'5', N'', N'00-950', N'Warszawa', N'Warszawa', N'5260000000', N'22 000 00 00', 1, 7, N'Leśna 5')
+    VALUES (1, 1, 1, N'MEBLEX', N'Meblex sp. z o.o.', N'Meblex spółka z ograniczoną odpowiedzialnością', N'Leśna', N'5', N'', N'00-950', N'Warszawa', N'Warszawa', N'5260000005', N'22 000 00 00', 1, 7, N'Leśna 5')
 INSERT INTO adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_Poczta, adr_NIP, adr_Telefon, adr_IdPanstwo, adr_IdWojewodztwo, adr_Adres)
-    VALUES (2, 2, 1, N'DREWPOL', N'Drewpol', N'Drewpol s.c.', N'Tartaczna', N'12', N'', N'30-001', N'Kraków', N'Kraków', N'6760000000', N'', 1, 6, N'Tartaczna 12')
-INSERT INTO adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_Poczta, adr_NIP, adr_Telefon, adr_IdPanstwo, adr_IdWojewodztwo, adr_Adres)
-    VALUES (3, 1, 8, N'STOLMAR', N'Stolmar sp. z o.o.', N'Stolmar spółka z ograniczoną odpowiedzialnością', N'Fabryczna', N'1', N'', N'00-001', N'Warszawa', N'Warszawa', N'5260250274', N'22 111 11 11', 1, 7, N'Fabryczna 1')
+    VALUES (2, 2, 1, N'DREWPOL', N'Drewpol', N'Drewpol s.c.', N'Tartaczna', N'12', N'', N'30-001', N'Kraków', N'Kraków', N'6760000003', N'', 1, 6, N'Tartaczna 12')
 INSERT INTO sl_Panstwo (pa_Id, pa_Nazwa, pa_KodPanstwaUE, pa_CzlonekUE) VALUES (1, N'Polska', N'PL', 1)
 INSERT INTO sl_Wojewodztwo (woj_Id, woj_Nazwa) VALUES (6, N'małopolskie')
 INSERT INTO sl_Wojewodztwo (woj_Id, woj_Nazwa) VALUES (7, N'mazowieckie')
@@ -98,3 +96,19 @@ INSERT INTO vwDokMagWart (mw_PozId, mw_SeriaId, mw_Data, mw_Cena) VALUES (2, 1, 
 INSERT INTO fl__Flagi (flg_Id, flg_IdGrupy, flg_Numer, flg_Text, flg_Domyslna, flg_DomyslnyKomentarz, flg_IdUprNadaj, flg_IdUprZdejmij) VALUES (1, 1, 1, N'Do produkcji', 0, 0, NULL, NULL)
 INSERT INTO fl__Flagi (flg_Id, flg_IdGrupy, flg_Numer, flg_Text, flg_Domyslna, flg_DomyslnyKomentarz, flg_IdUprNadaj, flg_IdUprZdejmij) VALUES (2, 1, 2, N'W produkcji', 0, 0, NULL, NULL)
 INSERT INTO fl__Flagi (flg_Id, flg_IdGrupy, flg_Numer, flg_Text, flg_Domyslna, flg_DomyslnyKomentarz, flg_IdUprNadaj, flg_IdUprZdejmij) VALUES (3, 1, 3, N'Wyprodukowane', 0, 0, NULL, NULL)
+
+-- own company (the subject's address, type 8) with a valid tax id
+INSERT INTO adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_Poczta, adr_NIP, adr_Telefon, adr_IdPanstwo, adr_IdWojewodztwo, adr_Adres)
+    VALUES (3, 1, 8, N'STOLARNIA', N'Stolarnia Próbna', N'Stolarnia Próbna spółka z ograniczoną odpowiedzialnością', N'Fabryczna', N'1', N'', N'05-500', N'Piaseczno', N'Piaseczno', N'1234567802', N'22 100 10 10', 1, 7, N'Fabryczna 1')
+
+-- the customer's delivery address (type 11), also listed among its delivery addresses
+INSERT INTO adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_Poczta, adr_NIP, adr_Telefon, adr_IdPanstwo, adr_IdWojewodztwo, adr_Adres)
+    VALUES (4, 1, 11, N'MEBLEX', N'Meblex magazyn', N'Meblex spółka z ograniczoną odpowiedzialnością - magazyn', N'Składowa', N'9', N'', N'05-500', N'Piaseczno', N'Piaseczno', N'5260000005', N'', 1, 7, N'Składowa 9')
+INSERT INTO adr_Historia (adrh_Id, adrh_IdAdresu, adrh_IdWersja, adrh_DataZmiany, adrh_Symbol, adrh_Nazwa, adrh_NazwaPelna, adrh_Ulica, adrh_NrDomu, adrh_NrLokalu, adrh_Kod, adrh_Miejscowosc, adrh_Poczta, adrh_NIP, adrh_IdPanstwo, adrh_IdWojewodztwo, adrh_Adres)
+    VALUES (1, 4, 1, '2024-01-02 00:00:00.000', N'MEBLEX', N'Meblex magazyn', N'Meblex spółka z ograniczoną odpowiedzialnością - magazyn', N'Składowa', N'9', N'', N'05-500', N'Piaseczno', N'Piaseczno', N'5260000005', 1, 7, N'Składowa 9')
+INSERT INTO kh_AdresyDostawy (adk_Id, adk_IdKhnt, adk_IdAdresuHist) VALUES (1, 1, 1)
+
+-- a second position of the customer order: a spare table top
+INSERT INTO dok_Pozycja (ob_Id, ob_DokHanId, ob_DokHanLp, ob_DokMagId, ob_DokMagLp, ob_TowId, ob_TowRodzaj, ob_Ilosc, ob_IloscMag, ob_Jm, ob_CenaNetto, ob_CenaBrutto, ob_WartNetto, ob_WartBrutto, ob_WartVat, ob_VatId, ob_VatProc, ob_MagId, ob_Status, ob_Znak, ob_Opis, ob_Rabat)
+    VALUES (3, 1, 2, NULL, NULL, 1, 1, 1, 1, N'szt.', 320, 393.6, 320, 393.6, 73.6, 100001, 23, 1, 1, -1, N'', 0)
+UPDATE dok__Dokument SET dok_WartNetto = 2118, dok_WartVat = 487.14, dok_WartBrutto = 2605.14 WHERE dok_Id = 1

@@ -1,0 +1,104 @@
+using System.Linq;
+using soldeRio;
+using tordeTo.Encje;
+using Xunit;
+
+namespace Produkcja.Tests
+{
+    /// <summary>The Subiekt GT database of the SQL Server stand-in (erp/SubiektGT.*), one per test class.</summary>
+    public class SerwerGT : SerwerSql
+    {
+        public SerwerGT() : base("GT=stubs/SqlServer/erp/SubiektGT.schema.sql,stubs/SqlServer/erp/SubiektGT.seed.sql") { }
+
+        public BazaSubiektaGT Polacz(string baza)
+        {
+            var b = new BazaSubiektaGT();
+            string err;
+            Assert.True(b.PolaczZBazaSubiekta(Polaczenie(baza), out err, false, false), err);
+            return b;
+        }
+    }
+
+    /// <summary>BazaSubiektaGT's managers on the GT stand-in database.</summary>
+    public class SoldeRioTests : IClassFixture<SerwerGT>
+    {
+        readonly SerwerGT serwer;
+        readonly BazaSubiektaGT baza;
+
+        public SoldeRioTests(SerwerGT serwer)
+        {
+            this.serwer = serwer;
+            baza = serwer.Polacz("GT");
+        }
+
+        [Fact]
+        public void Towar_ze_stanami_magazynowymi()
+        {
+            ITowarERP towar;
+            string err;
+            Assert.True(baza.Towary.PobierzTowar(out towar, out err, 1), err);
+            Assert.Equal("BLAT-01", towar.Symbol);
+            Assert.Equal(40m, towar.StanyMagazynowe.Single(s => s.Magazyn_Id == 1).Stan);
+        }
+
+        [Fact]
+        public void Zamowienie_od_klienta_z_pozycjami()
+        {
+            IDokumentERP dok;
+            string err;
+            Assert.True(baza.Dokumenty.PobierzDokument(out dok, out err, 1), err);
+            Assert.Equal(TypDokumentuGT.ZK, dok.TypDokumentuGT);
+            Assert.Equal(new[] { "STOL-01", "BLAT-01" }, dok.PozycjeDokumentu.OrderBy(p => p.Id).Select(p => p.Towar.Symbol).ToArray());
+        }
+
+        [Fact]
+        public void Adresy_kontrahenta()
+        {
+            IKontrahentERP kh;
+            string err;
+            Assert.True(baza.Kontrahenci.PobierzKontrahenta(out kh, out err, 1), err);
+            Assert.Equal("Warszawa", kh.AdresSiedziby.Miejscowosc);
+            Assert.Equal("Piaseczno", kh.AdresDostawy.Miejscowosc);
+        }
+
+        [Fact]
+        public void Cena_towaru_z_ostatniej_dostawy()
+        {
+            decimal cena;
+            Assert.True(baza.PobierzCeneTowaru(2, out cena));
+            Assert.Equal(25m, cena);
+        }
+
+        [Fact]
+        public void Parowanie_dokumentow_w_obie_strony()
+        {
+            IDokumentERP pz, zk;
+            string err;
+            Assert.True(baza.DoParujDokument(2, 1));
+            Assert.True(baza.Dokumenty.PobierzDokument(out pz, out err, 2), err);
+            Assert.True(baza.Dokumenty.PobierzDokument(out zk, out err, 1), err);
+            Assert.Equal("ZK 1/2024", pz.DoDokNrPelny);
+            Assert.Equal("PZ 1/2024", zk.DoDokNrPelny);
+        }
+
+        [Fact]
+        public void Brak_towaru_o_podanym_id()
+        {
+            ITowarERP towar;
+            string err;
+            Assert.False(baza.Towary.PobierzTowar(out towar, out err, 999));
+            Assert.Null(towar);
+            Assert.Equal("PobierzTowar(999): dt.Rows.Count != 1", err);
+        }
+
+        [Fact]
+        public void Blad_zapytania_w_bazie_bez_tabel_GT()
+        {
+            ITowarERP towar;
+            string err;
+            Assert.False(serwer.Polacz("master").Towary.PobierzTowar(out towar, out err, 1));
+            Assert.Null(towar);
+            Assert.Equal("PobierzTowar(1): dt == null", err);
+        }
+    }
+}
