@@ -38,7 +38,7 @@ namespace Produkcja.Tests
             Assert.True(Baza.BazaGT.Uzytkownicy.PobierzUzytkownika(out Operator, out err, 1), err);
             Assert.True(SferaCore.UruchomSfere(out err, out Gt, out Subiekt, Magazyn, Polaczenie("Subiekt"), Operator, false), err);
 
-            // 10 table tops and 100 screws come in (the seed holds 100 legs in a delivery already).
+            // 10 table tops and 100 screws come in (the seed holds 40 tops, 100 legs and 3000 screws in deliveries).
             var pw = Subiekt.SuDokumentyManager.DodajPW();
             foreach (var (towar, ilosc, wartosc) in new[] { (Blat, 10m, 2000m), (Wkret, 100m, 5m) })
             {
@@ -170,8 +170,8 @@ namespace Produkcja.Tests
             int montaze = serwer.Licz("SELECT COUNT(*) FROM _montazystaGT_Montaz");
             int dokumenty = serwer.Licz("SELECT COUNT(*) FROM dok__Dokument");
 
-            // 20 tables need 20 tops; at most 10 are in stock.
-            Assert.False(serwer.Montuj(out string err, out MontazGT montaz, 20m));
+            // 60 tables need 60 tops; at most 50 are in stock.
+            Assert.False(serwer.Montuj(out string err, out MontazGT montaz, 60m));
 
             Assert.Null(montaz);
             Assert.Contains("Brak", err);

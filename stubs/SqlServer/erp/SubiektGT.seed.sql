@@ -91,6 +91,17 @@ INSERT INTO dok_Pozycja (ob_Id, ob_DokHanId, ob_DokHanLp, ob_DokMagId, ob_DokMag
 INSERT INTO dok_MagRuch (mr_Id, mr_DoId, mr_PozId, mr_TowId, mr_MagId, mr_SeriaId, mr_Data, mr_Ilosc, mr_Pozostalo, mr_Cena, mr_Termin)
     VALUES (1, 2, 2, 2, 1, 1, '2024-02-20 00:00:00.000', 100, 100, 25, NULL)
 INSERT INTO vwDokMagWart (mw_PozId, mw_SeriaId, mw_Data, mw_Cena) VALUES (2, 1, '2024-02-20 00:00:00.000', 25)
+-- the same receipt brings the tops and screws that the stock rows (tw_Stan) hold, as delivery lots
+INSERT INTO dok_Pozycja (ob_Id, ob_DokHanId, ob_DokHanLp, ob_DokMagId, ob_DokMagLp, ob_TowId, ob_TowRodzaj, ob_Ilosc, ob_IloscMag, ob_Jm, ob_CenaNetto, ob_CenaBrutto, ob_WartNetto, ob_WartBrutto, ob_WartVat, ob_VatId, ob_VatProc, ob_MagId, ob_Status, ob_Znak, ob_Opis, ob_Rabat)
+    VALUES (10, 2, 2, 2, 2, 1, 1, 40, 40, N'szt.', 200, 246, 8000, 9840, 1840, 100001, 23, 1, 1, 1, N'', 0)
+INSERT INTO dok_Pozycja (ob_Id, ob_DokHanId, ob_DokHanLp, ob_DokMagId, ob_DokMagLp, ob_TowId, ob_TowRodzaj, ob_Ilosc, ob_IloscMag, ob_Jm, ob_CenaNetto, ob_CenaBrutto, ob_WartNetto, ob_WartBrutto, ob_WartVat, ob_VatId, ob_VatProc, ob_MagId, ob_Status, ob_Znak, ob_Opis, ob_Rabat)
+    VALUES (11, 2, 3, 2, 3, 3, 1, 3000, 3000, N'szt.', 0.05, 0.0615, 150, 184.5, 34.5, 100001, 23, 1, 1, 1, N'', 0)
+INSERT INTO dok_MagRuch (mr_Id, mr_DoId, mr_PozId, mr_TowId, mr_MagId, mr_SeriaId, mr_Data, mr_Ilosc, mr_Pozostalo, mr_Cena, mr_Termin)
+    VALUES (2, 2, 10, 1, 1, 2, '2024-02-20 00:00:00.000', 40, 40, 200, NULL)
+INSERT INTO dok_MagRuch (mr_Id, mr_DoId, mr_PozId, mr_TowId, mr_MagId, mr_SeriaId, mr_Data, mr_Ilosc, mr_Pozostalo, mr_Cena, mr_Termin)
+    VALUES (3, 2, 11, 3, 1, 3, '2024-02-20 00:00:00.000', 3000, 3000, 0.05, NULL)
+INSERT INTO vwDokMagWart (mw_PozId, mw_SeriaId, mw_Data, mw_Cena) VALUES (10, 2, '2024-02-20 00:00:00.000', 200)
+INSERT INTO vwDokMagWart (mw_PozId, mw_SeriaId, mw_Data, mw_Cena) VALUES (11, 3, '2024-02-20 00:00:00.000', 0.05)
 
 -- own flags of documents (group 1)
 INSERT INTO fl__Flagi (flg_Id, flg_IdGrupy, flg_Numer, flg_Text, flg_Domyslna, flg_DomyslnyKomentarz, flg_IdUprNadaj, flg_IdUprZdejmij) VALUES (1, 1, 1, N'Do produkcji', 0, 0, NULL, NULL)
