@@ -27,7 +27,11 @@ namespace Produkcja.UstawieniaProdukcja
     public enum KonczeniePrzydzialowNaRatyTestowej
     {
         Standardowo = 0,
-        WliczajTylkoIloscOkej = 1
+        WliczajTylkoIloscOkej = 1,
+        /// <summary>
+        /// Good and second-grade units together are compared with the plan.
+        /// </summary>
+        WliczajWszystko = 2
     }
     public enum KorygowanieWP
     {
@@ -107,7 +111,12 @@ namespace Produkcja.UstawieniaProdukcja
         /// therefore not a ranking.
         /// </summary>
         Wszystkie = 1,
-        TylkoAkordowe = 2
+        TylkoAkordowe = 2,
+        /// <summary>
+        /// Other names the callers use for TylkoKolejkowe: no piece-rate assignments.
+        /// </summary>
+        Bez = TylkoKolejkowe,
+        Niekatywne = TylkoKolejkowe
     }
     public enum UkladInterfejsuPracownika
     {
@@ -376,12 +385,19 @@ namespace Produkcja.UstawieniaProdukcja
     public enum SortowanieKafelkowPracownikow
     {
         Stanowisko = 0,
-        Pracownik = 1
+        Pracownik = 1,
+        WgStanowisk = Stanowisko // another name the callers use
     }
     public enum SortowanieHarmonogramu
     {
         NazwiskoImie = 0,
-        NazwaStanowiska = 1
+        NazwaStanowiska = 1,
+        /// <summary>
+        /// Other names the callers use for NazwiskoImie: by the employees (operators) of a workstation.
+        /// </summary>
+        WgPracownika = NazwiskoImie,
+        WgPracownikow = NazwiskoImie,
+        WgOperatora = NazwiskoImie
     }
     /// <summary>
     /// The values combine as flags would: 3 covers both 1 (ZO for raw materials) and 2 (MM for
@@ -404,7 +420,16 @@ namespace Produkcja.UstawieniaProdukcja
         ///<summary>
         ///tworzony jest ZO dla surowców i MM na komplety/wyroby półprodukcyjne
         ///</summary>
-        KompletySurowce = 3
+        KompletySurowce = 3,
+        /// <summary>
+        /// Other names the callers use for Brak: nothing is reserved by a document.
+        /// </summary>
+        Nie = Brak,
+        BrakRezerwacji = Brak,
+        BezRezerwacji = Brak,
+        NieRezerwuj = Brak,
+        NieRezerwujIgnoruj = Brak,
+        BrakAutomatu = Brak
     }
     public enum RodzajRozbijaniaPozycji
     {

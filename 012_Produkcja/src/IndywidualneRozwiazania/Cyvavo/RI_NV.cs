@@ -70,7 +70,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         }
                         foreach (var z in zestaw)
                         {
-                            if(CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozycjeTeZetkowe, z.Elementy.Where(e=>e.Rodzaj == RodzajElementuZlecenia.RI_1000).Select(e=>e.PozycjaDokGT_Id).ToArray())
+                            if(CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozycjeTeZetkowe, z.Elementy.Where(e=>e.Rodzaj == RodzajElementu.RI1000).Select(e=>e.PozycjaDokGT_Id).ToArray())
                                 && pozycjeTeZetkowe != null
                                 && pozycjeTeZetkowe.Count() > 0)
                             {
@@ -160,7 +160,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         }
                         foreach (var z in zestaw)
                         {
-                            if (CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozycjeTeZetkowe, z.Elementy.Where(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000).Select(e => e.PozycjaDokGT_Id).ToArray())
+                            if (CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozycjeTeZetkowe, z.Elementy.Where(e => e.Rodzaj == RodzajElementu.RI1000).Select(e => e.PozycjaDokGT_Id).ToArray())
                                 && pozycjeTeZetkowe != null
                                 && pozycjeTeZetkowe.Count() > 0)
                             {
@@ -416,9 +416,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             pozycjeZL.Select(p => p.Id).ToArray(),
                             Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             && pozycjeZPOs != null
-                            && pozycjeZPOs.Count(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000) == pozycjeZL.Count())
+                            && pozycjeZPOs.Count(e => e.Rodzaj == RodzajElementu.RI1000) == pozycjeZL.Count())
                         {
-                            pozycjeZPOs = pozycjeZPOs.Where(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000).ToArray();
+                            pozycjeZPOs = pozycjeZPOs.Where(e => e.Rodzaj == RodzajElementu.RI1000).ToArray();
                             if (F_BrakiDotowarowania.PopUp(pozycjeZL) == DialogResult.OK)
                             {
                                 //dotowaruj
@@ -594,15 +594,15 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             pozycjeZL.Select(p => p.Id).ToArray(),
                             Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             && pozycjeZPOs != null
-                            && pozycjeZPOs.Count(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000) == pozycjeZL.Count())
+                            && pozycjeZPOs.Count(e => e.Rodzaj == RodzajElementu.RI1000) == pozycjeZL.Count())
                             {
                                 
                                 foreach (var lp in pozycjeZL)
                                 {
                                     var ilosc = lp.IloscGotowa.NaDecimal();
-                                    var ri1000 = pozycjeZPOs.First(z => z.PozycjaDokGT_Id == lp.Id && z.Rodzaj == RodzajElementuZlecenia.RI_1000);
+                                    var ri1000 = pozycjeZPOs.First(z => z.PozycjaDokGT_Id == lp.Id && z.Rodzaj == RodzajElementu.RI1000);
                                     ZlecenieElement ri1001 = null;
-                                    if (pozycjeZPOs.Count(z => z.PozycjaDokGT_Id == lp.Id && z.Rodzaj == RodzajElementuZlecenia.RI_1001) > 0) ri1001 = pozycjeZPOs.First(z => z.PozycjaDokGT_Id == lp.Id && z.Rodzaj == RodzajElementuZlecenia.RI_1001);
+                                    if (pozycjeZPOs.Count(z => z.PozycjaDokGT_Id == lp.Id && z.Rodzaj == RodzajElementu.RI1001) > 0) ri1001 = pozycjeZPOs.First(z => z.PozycjaDokGT_Id == lp.Id && z.Rodzaj == RodzajElementu.RI1001);
                                     PozycjaZlecenia ri1000_zetka = null;
                                     // An item on the production order is chosen for cancelling
                                     // only when the order is approved. The item must have the same
@@ -881,7 +881,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 {
                     // With no RI_1000 element, detaching is always allowed, whatever the ready
                     // quantity is. The caller then moves any ready stock back itself.
-                    if(elementy.Count(e=>e.Rodzaj == RodzajElementuZlecenia.RI_1000) == 0)
+                    if(elementy.Count(e=>e.Rodzaj == RodzajElementu.RI1000) == 0)
                     {
                         if(lp.IloscGotowa > 0)
                         {
@@ -900,40 +900,40 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     }
                     else
                     {
-                        if(elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000).Zrealizowano == 0)
+                        if(elementy.First(e => e.Rodzaj == RodzajElementu.RI1000).Zrealizowano == 0)
                         {
                             err = "";
-                            ri1000 = elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000);
-                            ri1001 = elementy.Count(e => e.Rodzaj == RodzajElementuZlecenia.RI_1001) == 0 ? null : elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1001);
+                            ri1000 = elementy.First(e => e.Rodzaj == RodzajElementu.RI1000);
+                            ri1001 = elementy.Count(e => e.Rodzaj == RodzajElementu.RI1001) == 0 ? null : elementy.First(e => e.Rodzaj == RodzajElementu.RI1001);
                             return true;
                         }
                         else
                         {
-                            if(elementy.Count(e=>e.Rodzaj == RodzajElementuZlecenia.RI_1001) > 0)
+                            if(elementy.Count(e=>e.Rodzaj == RodzajElementu.RI1001) > 0)
                             {
                                 // RI_1000 and RI_1001 with equal realised amounts (for example 4
                                 // and 4) count as a finished hand-over that can be reversed.
                                 // Unequal amounts (for example 4 and 2) block detaching.
-                                if (elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000).Zrealizowano == 
-                                    elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1001).Zrealizowano)
+                                if (elementy.First(e => e.Rodzaj == RodzajElementu.RI1000).Zrealizowano == 
+                                    elementy.First(e => e.Rodzaj == RodzajElementu.RI1001).Zrealizowano)
                                 {
                                     err = "";
-                                    ri1000 = elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000);
-                                    ri1001 = elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1001);
+                                    ri1000 = elementy.First(e => e.Rodzaj == RodzajElementu.RI1000);
+                                    ri1001 = elementy.First(e => e.Rodzaj == RodzajElementu.RI1001);
                                     return true;
                                 }
                                 else
                                 {
                                     err = "Nie można odłączyć tej pozycji, ponieważ jest ona w trakcie realizacji na ZP.";
-                                    ri1000 = elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000);
-                                    ri1001 = elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1001);
+                                    ri1000 = elementy.First(e => e.Rodzaj == RodzajElementu.RI1000);
+                                    ri1001 = elementy.First(e => e.Rodzaj == RodzajElementu.RI1001);
                                     return false;
                                 }
                             }
                             else
                             {
                                 err = "Nie można odłączyć tej pozycji, ponieważ jest ona w trakcie realizacji na ZP.";
-                                ri1000 = elementy.First(e => e.Rodzaj == RodzajElementuZlecenia.RI_1000);
+                                ri1000 = elementy.First(e => e.Rodzaj == RodzajElementu.RI1000);
                                 ri1001 = null;
                                 return false;
                             }
@@ -976,7 +976,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     {
                         // A basket with no RI_1000 element for its product is not tied to any
                         // order line, so it is cancelled like any other item.
-                        if (pozycja.Zlecenie.Elementy.Count(e => e.Towar_Id == pozycja.IdTw_Sub && e.Rodzaj == RodzajElementuZlecenia.RI_1000) == 0)
+                        if (pozycja.Zlecenie.Elementy.Count(e => e.Towar_Id == pozycja.IdTw_Sub && e.Rodzaj == RodzajElementu.RI1000) == 0)
                         {
                             if (MessageBox.Show("Anulować pozycję: " + pozycja.Symbol + ", " + pozycja.Nazwa + "?", "Anulowanie pozycji", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
@@ -1008,7 +1008,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         }
                         else
                         {
-                            if (CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozycjeTeZetkowe, pozycja.Zlecenie.Elementy.Where(e => e.Towar_Id == pozycja.IdTw_Sub && e.Rodzaj == RodzajElementuZlecenia.RI_1000).Select(p => p.PozycjaDokGT_Id).ToArray())
+                            if (CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozycjeTeZetkowe, pozycja.Zlecenie.Elementy.Where(e => e.Towar_Id == pozycja.IdTw_Sub && e.Rodzaj == RodzajElementu.RI1000).Select(p => p.PozycjaDokGT_Id).ToArray())
                                 && pozycjeTeZetkowe != null
                                 && pozycjeTeZetkowe.Count() > 0
                                 && Program.BazaMagazyn.Dokumenty.PobierzDokumenty(out IDokumentERP[] zamsODKl, pozycjeTeZetkowe.Select(p => p.ZlecenieLogistyczneId).ToArray(), out string err)

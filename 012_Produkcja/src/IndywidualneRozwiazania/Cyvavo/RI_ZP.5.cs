@@ -54,9 +54,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
 
                     // This dereferences zlElementy before the null check on the next line, so the
                     // loader must return an array, possibly an empty one.
-                    var pozycje1000 = zlElementy.Where(q => q.Rodzaj == TypeZlecenieElement.RI_1000).ToArray();
+                    var pozycje1000 = zlElementy.Where(q => q.Rodzaj == RodzajElementu.RI1000).ToArray();
                     ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozycjeZaTrans = null;
-                    if (zlElementy != null) CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out pozycjeZaTrans, zlElementy.Where(q => q.Rodzaj == TypeZlecenieElement.RI_1000).Select(q => q.PozycjaDokGT_Id).ToArray());
+                    if (zlElementy != null) CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out pozycjeZaTrans, zlElementy.Where(q => q.Rodzaj == RodzajElementu.RI1000).Select(q => q.PozycjaDokGT_Id).ToArray());
 
                     // Customer orders and logistic orders share one id list, and Union drops
                     // duplicates, so the buffer loads each document once.

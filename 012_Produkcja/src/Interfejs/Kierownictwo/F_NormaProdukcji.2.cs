@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Mask;
 using tordeTo.Encje;
 using adBazaProdukcja.Encje;
 using adBazaProdukcja;
-using adDataBaza;
 using NexoSfera;
 using Produkcja.Interfejs.Kierownictwo.NormyProdukcji;
 using soldeRio.Encje;

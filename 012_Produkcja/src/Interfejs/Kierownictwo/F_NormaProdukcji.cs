@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using adBazaProdukcja.Encje;
-using adControls;
 using tordeTo.Encje;
 using soldeRio.Encje;
 using adLicencja;
 using adWspolne;
-using adWspolne.Komunikaty;
 using DevExpress.XtraEditors.Repository;
 using adKontrolki;
 using DevExpress.XtraTreeList.Nodes;
@@ -17,6 +15,7 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTreeList;
 using Microsoft.Web.WebView2.Core;
 using Produkcja.IndywidualneRozwiazania;
+using DrukowanieEtykietWP = Produkcja.UstawieniaProdukcja.DrukowanieEtykiet; // the name this form gives the setting's type
 
 namespace Produkcja.Interfejs.Kierownictwo
 {

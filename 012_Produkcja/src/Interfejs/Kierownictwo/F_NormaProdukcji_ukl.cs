@@ -2,15 +2,10 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using adWspolne.Helpers;
 
 using tordeTo;
 using tordeTo.Encje;
-using tordeTo.Helpers;
-using tordeTo.Interfejs.Kontrolki;
-using tordeTo.Kontrolki;
 
-using tordeTo.Interfejs.Helpers;
 
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;

@@ -1,6 +1,5 @@
 using soldeRio;
 using adLicencja;
-using Produkcja.Interfejs.Narzedzia;
 using System;
 using System.Collections.Generic;
 using System.Data;

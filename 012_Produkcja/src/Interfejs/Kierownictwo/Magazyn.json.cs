@@ -6,9 +6,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTreeList.Columns;
 using Produkcja.Interfejs.Kierownictwo.Raporty;
-using Produkcja.Interfejs.Kierownictwo.Statystyki;
 using Produkcja.UstawieniaProdukcja;
-using BradetoDataBase.Structures;
 using System.Windows.Forms;
 
 
