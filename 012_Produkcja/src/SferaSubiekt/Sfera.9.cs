@@ -44,11 +44,11 @@ namespace Produkcja.SferaSubiekt
                         DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, splashFormType, false, false);
                         DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Proszę czekać...");
 
-                        if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.SubiektGT)
+                        if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.SubiektGT)
                         {
                             DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie Subiekta GT");
                         }
-                        if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.Navireo)
+                        if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.Navireo)
                         {
                             DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie Navireo");
                         }
@@ -62,7 +62,7 @@ namespace Produkcja.SferaSubiekt
                     //do nothing
                 }
                 //uruchom serwis zaczytaj z sejsowych subiektGT i Navireo!!
-                if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.SubiektGT)
+                if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.SubiektGT)
                 {
                     if (!UruchomSfere(out err, out gt, out subiekt, -1, innyUser))
                     {
@@ -74,7 +74,7 @@ namespace Produkcja.SferaSubiekt
 
                     dokMan = subiekt.SuDokumentyManager;
                 }
-                if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.Navireo)
+                if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.Navireo)
                 {
                     if (!UruchomNavireo(out err, out nav, -1, innyUser))
                     {
@@ -350,11 +350,11 @@ namespace Produkcja.SferaSubiekt
                     DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, splashFormType, false, false);
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Proszę czekać...");
 
-                    if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.SubiektGT)
+                    if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.SubiektGT)
                     {
                         DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie Subiekta GT");
                     }
-                    if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.Navireo)
+                    if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.Navireo)
                     {
                         DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie Navireo");
                     }
@@ -393,7 +393,7 @@ namespace Produkcja.SferaSubiekt
                 }
 
                 //uruchom serwis zaczytaj z sejsowych subiektGT i Navireo!!
-                if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.SubiektGT)
+                if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.SubiektGT)
                 {
                     if (!UruchomSfere(out err, out gt, out subiekt, -1, innyUser))
                     {
@@ -405,7 +405,7 @@ namespace Produkcja.SferaSubiekt
                     man = subiekt.TowaryManager;
                     towaryko = man.OtworzKolekcje(select);
                 }
-                if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.Navireo)
+                if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.Navireo)
                 {
                     if (!UruchomNavireo(out err, out nav, -1, innyUser))
                     {
@@ -545,11 +545,11 @@ namespace Produkcja.SferaSubiekt
                     DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, splashFormType, false, false);
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Proszę czekać...");
 
-                    if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.SubiektGT)
+                    if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.SubiektGT)
                     {
                         DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie Subiekta GT");
                     }
-                    if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.Navireo)
+                    if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.Navireo)
                     {
                         DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie Navireo");
                     }
@@ -564,7 +564,7 @@ namespace Produkcja.SferaSubiekt
 
 
                 //uruchom serwis zaczytaj z sejsowych subiektGT i Navireo!!
-                if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.SubiektGT)
+                if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.SubiektGT)
                 {
                     // Unlike the other methods, the requested warehouse is passed into startup, so
                     // the session opens already set to it.
@@ -578,7 +578,7 @@ namespace Produkcja.SferaSubiekt
 
                     dokMan = subiekt.SuDokumentyManager;
                 }
-                if (Ustawienia.Handler.RodzajERP == Ustawienia.RodzajERP.Navireo)
+                if (Ustawienia.Handler.RodzajERP == Produkcja.RodzajERP.Navireo)
                 {
                     if (!UruchomNavireo(out err, out nav, magId, innyUser))
                     {

@@ -105,6 +105,9 @@ namespace InsERT
         public void Usun() => dokument.Pozycje.Lista.Remove(this);
     }
 
+    /// <summary>Document statuses as dok_Status stores them (the project's StatusDokumentuGT numbering: 3 = deferred, waiting).</summary>
+    public enum SubiektDokumentStatusEnum { sdsOczekujacy = 3 }
+
     public class SuDokument
     {
         internal readonly SesjaGT Sesja;
@@ -141,7 +144,9 @@ namespace InsERT
         public int MagazynNadawczyId { get; set; }
         public int MagazynOdbiorczyId { get; set; }
         public int PoziomCenyId { get; set; }
-        public int StatusDokumentu { get; set; }
+        private int statusDokumentu;
+        /// <summary>dok_Status. Callers assign either the number or a SubiektDokumentStatusEnum member, as the COM property takes both.</summary>
+        public object StatusDokumentu { get => statusDokumentu; set => statusDokumentu = Convert.ToInt32(value); }
         public string FlagaNazwa { get; set; }
         public string FlagaKomentarz { get; set; }
         public SuPozycje Pozycje { get; }

@@ -116,6 +116,9 @@ namespace InsERT
         }
     }
 
+    /// <summary>Card kinds as tw_Rodzaj stores them (the values the Dodaj* calls above create).</summary>
+    public enum Rodzaj { Towar = 1, Usluga = 2, Opakowanie = 4, Komplet = 8, Oplata = 16 }
+
     public class Towar
     {
         private readonly SesjaGT sesja;
@@ -124,11 +127,11 @@ namespace InsERT
         internal Towar(SesjaGT sesja, int rodzaj)
         {
             this.sesja = sesja;
-            Rodzaj = rodzaj;
+            Rodzaj = (Rodzaj)rodzaj;
         }
 
         public int Identyfikator { get; private set; }
-        public int Rodzaj { get; private set; }
+        public Rodzaj Rodzaj { get; private set; }
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
         public string Opis { get; set; }
@@ -192,7 +195,7 @@ namespace InsERT
             sesja.Sprawdz();
             if (string.IsNullOrWhiteSpace(Symbol)) throw new InvalidOperationException("Symbol towaru nie może być pusty.");
             if (string.IsNullOrWhiteSpace(Nazwa)) throw new InvalidOperationException("Nazwa towaru nie może być pusta.");
-            if (Rodzaj == 8 && Skladniki.Liczba == 0) throw new InvalidOperationException("Komplet musi mieć składniki.");
+            if (Rodzaj == Rodzaj.Komplet && Skladniki.Liczba == 0) throw new InvalidOperationException("Komplet musi mieć składniki.");
             var baza = sesja.Baza;
             baza.Transakcja((c, t) =>
             {
@@ -202,7 +205,7 @@ namespace InsERT
                     if (Convert.ToInt32(baza.Skalar(c, t, "SELECT COUNT(*) FROM tw__Towar WHERE tw_Symbol = @s", BazaGT.P("@s", Symbol))) > 0)
                         throw new InvalidOperationException("Towar o symbolu " + Symbol + " już istnieje.");
                     Identyfikator = baza.NastepneId(c, t, "tw__Towar", "tw_Id");
-                    baza.Wstaw(c, t, "tw__Towar", new Dictionary<string, object> { ["tw_Id"] = Identyfikator, ["tw_Rodzaj"] = Rodzaj, ["tw_Zablokowany"] = false, ["tw_SklepInternet"] = false });
+                    baza.Wstaw(c, t, "tw__Towar", new Dictionary<string, object> { ["tw_Id"] = Identyfikator, ["tw_Rodzaj"] = (int)Rodzaj, ["tw_Zablokowany"] = false, ["tw_SklepInternet"] = false });
                 }
                 baza.Zmien(c, t, "tw__Towar", "tw_Id", Identyfikator, new Dictionary<string, object>
                 {

@@ -31,7 +31,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             foreach (var poz in d.PozycjeDokumentu.Where(x => x.IloscMagazynowa > 0))
                             {
                                 // Sprawdzanie czy pozycja nie jest oznaczona w załącznikach ZL jako nietypowa
-                                if (pp.Count(x => x.IdPozycjiDokumentuMagazynowegoGT == poz.Id && x.Towar == poz.Towar.Kod) == 0 || !pp.First(x => x.IdPozycjiDokumentuMagazynowegoGT == poz.Id && x.Towar == poz.Towar.Kod).Nietypowa)
+                                if (pp.Count(x => x.ZleceniePozycjaId == poz.Id && x.Towar == poz.Towar.Kod) == 0 || !pp.First(x => x.ZleceniePozycjaId == poz.Id && x.Towar == poz.Towar.Kod).Nietypowa)
                                 {
                                     ssi = true;
                                     // Sprawdzanie czy jest wystarczająca ilość na magazynie
@@ -192,7 +192,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             foreach (tordeTo.Encje.IPozycjaDokumentuERP poz in dokument.PozycjeDokumentu.Where(x => x.IloscMagazynowa > 0))
                             {
                                 // Jeżeli pozycja pochodzi z załącznika i jest nietypowa - pomijam
-                                if (pp != null && (pp == null || pp.Count(x => x.IdPozycjiDokumentuMagazynowegoGT == poz.Id && x.Towar == poz.Towar.Kod) == 0) || (pp != null && pp.Count(x => x.IdPozycjiDokumentuMagazynowegoGT == poz.Id && x.Towar == poz.Towar.Kod) > 0 && !pp.First(x => x.IdPozycjiDokumentuMagazynowegoGT == poz.Id && x.Towar == poz.Towar.Kod).Nietypowa))
+                                if (pp != null && (pp == null || pp.Count(x => x.ZleceniePozycjaId == poz.Id && x.Towar == poz.Towar.Kod) == 0) || (pp != null && pp.Count(x => x.ZleceniePozycjaId == poz.Id && x.Towar == poz.Towar.Kod) > 0 && !pp.First(x => x.ZleceniePozycjaId == poz.Id && x.Towar == poz.Towar.Kod).Nietypowa))
                                 {
                                     // Przechodze przez wszystkie zlecenia produkcyjne
                                     foreach (adBazaProdukcja.Encje.Zlecenie zle in zlecenia)

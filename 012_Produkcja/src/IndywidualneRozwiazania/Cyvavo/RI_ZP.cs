@@ -53,7 +53,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
                     wynik = true;
 
                     //pozycje logistyczne z produkcji
-                    if (Filtr4.WybranaOpcja != null && Filtr4.WybranaOpcja.Wartosc == 2) {
+                    if (Filtr4.WybranaOpcja != null && Convert.ToInt32(Filtr4.WybranaOpcja.Wartosc) == 2) {
                         if (CyvavoBazaGTExt.PobierzPozycjeZL(
                             Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pp, zk.Id)) {
                             
@@ -66,7 +66,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
 
 
                     //pozycje logistyczne z logistyki do produkcji
-                    if (Filtr4.WybranaOpcja != null && Filtr4.WybranaOpcja.Wartosc == 1) {
+                    if (Filtr4.WybranaOpcja != null && Convert.ToInt32(Filtr4.WybranaOpcja.Wartosc) == 1) {
                         if (CyvavoBazaGTExt.PobierzPozycjeZL(
                             Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pp, zk.Id)) {
 
@@ -355,7 +355,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo ) {
 
                 //pozycje logistyczne z logistyki do produkcji 
-                if (filtr.WybranaOpcja != null && filtr.WybranaOpcja.Wartosc == 1) {
+                if (filtr.WybranaOpcja != null && Convert.ToInt32(filtr.WybranaOpcja.Wartosc) == 1) {
 
                     // Filter option 1 means "logistic items from logistics to production": ok =
                     // true when this ZL has no unblocked item left. The list is filled by
@@ -371,7 +371,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
                 }
 
                 //pozycje logistyczne z produkcji 
-                if (filtr.WybranaOpcja != null && filtr.WybranaOpcja.Wartosc == 2) {
+                if (filtr.WybranaOpcja != null && Convert.ToInt32(filtr.WybranaOpcja.Wartosc) == 2) {
 
                     if (ZLpozPZLzabl != null && ZLpozPZLzabl.Where(z => z.Item1 == dok.Id //identyfikator docelowy z uwagami - ZL
                         && z.Item4 == false).Count() > 0)  //Lp_Zablokowane - czy pozycja jest w produkcji 

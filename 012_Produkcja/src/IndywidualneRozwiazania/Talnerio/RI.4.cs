@@ -312,7 +312,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     new adWspolne.Tuple2<string, object>(PoleWlasneZKoMM3, mms3)
                 }, user, true, null, null);
         }
-        public static void OdswiezFlagiDzieciom(bool glowne, IDokumentERP zk, /*tylko numer*/ string zlecenieNazwa, string flaga, int flagaNr, string komentarzPoczatek, tordeTo.Encje.IUzytkownikERP user)
+        public static void OdswiezFlagiDzieciom(bool zK, IDokumentERP zk, /*tylko numer*/ string zlecenieNazwa, string flagaZK, int flagaZKnr, string komentarz, tordeTo.Encje.IUzytkownikERP uzytkownikERP)
         {
             // Clearing the cached sub-documents forces a reload, so an MM just added to this order
             // is included in the list.
@@ -320,7 +320,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
             // All external issue sub-documents of the order, sorted by id, joined as "nr, nr". The
             // same list is appended to the comment and split into the MM fields.
             var mmki = String.Join(", ", zk.PodDokumenty.Where(d => d.TypDokumentuGT == TypDokumentuGT.WydanieZewn).OrderBy(d => d.Id).Select(d => d.NrPelny));
-            var komentarz = komentarzPoczatek + mmki;
+            komentarz += mmki;
 
             var mmkWithoutYear = (mmki.Replace("MM ", "").Replace(", ", ",")
                 .Replace("/2018", "/18")
@@ -359,13 +359,13 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
             // and fields.
             posdokiZK.AddRange(zk.PodDokumentyRekurencja(TypDokumentuGT.ZamowienieOdbiorcy));
 
-            Produkcja.SferaSubiekt.Sfera.UstawFlageIpola(posdokiZK.Where(d => !(d.FlagiWlasne != null && d.FlagiWlasne.Komentarz == komentarz && d.FlagiWlasne.Numer == flagaNr && d.PolaRozszerzone != null && d.PolaRozszerzone.Tekst01 == zlecenieNazwa && d.PolaRozszerzone.Tekst02 == mmki)).Select(d => d.Id).ToArray(), GrupaFW_ERP.Dokumenty, flaga, komentarz, TypObiektuPWR_ERP.Zlecenia, new adWspolne.Tuple2<string, object>[]
+            Produkcja.SferaSubiekt.Sfera.UstawFlageIpola(posdokiZK.Where(d => !(d.FlagiWlasne != null && d.FlagiWlasne.Komentarz == komentarz && d.FlagiWlasne.Numer == flagaZKnr && d.PolaRozszerzone != null && d.PolaRozszerzone.Tekst01 == zlecenieNazwa && d.PolaRozszerzone.Tekst02 == mmki)).Select(d => d.Id).ToArray(), GrupaFW_ERP.Dokumenty, flagaZK, komentarz, TypObiektuPWR_ERP.Zlecenia, new adWspolne.Tuple2<string, object>[]
                 {
                     new adWspolne.Tuple2<string, object>(PoleWlasneZKoZP, zlecenieNazwa),//tylko numer?
                     new adWspolne.Tuple2<string, object>(PoleWlasneZKoMM, mms1),
                     new adWspolne.Tuple2<string, object>(PoleWlasneZKoMM2, mms2),
                     new adWspolne.Tuple2<string, object>(PoleWlasneZKoMM3, mms3)
-                }, user, true, null, null);
+                }, uzytkownikERP, true, null, null);
         }
     }
 }

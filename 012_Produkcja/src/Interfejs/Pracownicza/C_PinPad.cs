@@ -850,7 +850,7 @@ namespace Produkcja.Interfejs.Pracownicza
         private TileItem WstawWspolpracownika(Encje.Pracownik pracownik, bool wybrany)
             {
             TileItem t = new TileItem();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Interfejs.F_Glowne));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_Glowne));
             this.f_pracownicy.Groups[0].Items.Add(t);
             t.AppearanceItem.Normal.BackColor = System.Drawing.Color.FromArgb(192, 64, 0);
             t.AppearanceItem.Normal.BackColor2 = System.Drawing.Color.FromArgb(255, 128, 0);
@@ -893,7 +893,7 @@ namespace Produkcja.Interfejs.Pracownicza
         private TileItem WstawPracownika(Encje.Pracownik pracownik, Encje.Zmiana zmiana)
             {
             TileItem t = new TileItem();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Interfejs.F_Glowne));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_Glowne));
             this.f_pracownicy.Groups[0].Items.Add(t);
             t.AppearanceItem.Normal.BackColor = System.Drawing.Color.FromArgb(192, 64, 0);
             t.AppearanceItem.Normal.BackColor2 = System.Drawing.Color.FromArgb(255, 128, 0);

@@ -59,8 +59,8 @@ namespace Produkcja.Interfejs.Pracownicza
             // a printer name.
             if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != adLicencja.RodzajPosiadanejLicencji.NX &&
             Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Etykieta] &&
-            (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != adBazaProdukcja.Encje.DrukujEtykieteWP.Nie ||
-                Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietNAK != adBazaProdukcja.Encje.DrukujEtykieteNAK.Nie) &&
+            (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.Brak ||
+                Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietNAK != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.Brak) &&
             Ustawienia.Handler.WybranaStacja.DrukarkaEtykiet.Length > 0)
             {
                 f_zak_drukowanie.Visible = true;

@@ -341,19 +341,19 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
             // The cast follows pola.TypObiektu, so obiekt must be of the matching entity type. For
             // any other type nothing is recalculated.
             if (pola.TypObiektu == TypObiektuEncji.Pracownik)
-                ((Encje.Pracownik)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii );
+                ((adBazaProdukcja.Encje.Pracownik)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii );
 
             if (pola.TypObiektu == TypObiektuEncji.Paleta)
-                ((Encje.Paleta)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
+                ((adBazaProdukcja.Encje.Paleta)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
 
             if (pola.TypObiektu == TypObiektuEncji.ObiektSlownika)
                 ((ObiektWlasny)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
 
             if (pola.TypObiektu == TypObiektuEncji.Bloczek)
-                ((Encje.Bloczek)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
+                ((adBazaProdukcja.Encje.Bloczek)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
 
             if (pola.TypObiektu == TypObiektuEncji.Pomiar)
-                ((Encje.Pomiar)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
+                ((adBazaProdukcja.Encje.Pomiar)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
         }
 
         public void PrzeladujPolaObliczane()
