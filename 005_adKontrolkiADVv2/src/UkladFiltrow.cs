@@ -62,17 +62,17 @@ namespace adKontrolkiADVv2
         public DateTime FiltrDaty5M2 { get; set; }
         public int FiltrDaty5Dzien { get; set; }
 
-        /// <summary>
-        /// Maps one row to an entity. The optional prefix is added to every column name, for rows
-        /// whose columns carry a prefix. Every column listed must exist in the row, or the indexer
-        /// throws; on an unmigrated table that exception reaches the caller's catch.
-        /// </summary>
         // The adWspolne conversions are extension methods, which "using static" does not bring in
         // as plain calls.
         private static int NaInt(object o) { return o.NaInt(); }
         private static string NaString(object o) { return o.NaString(); }
         private static DateTime NaDate(object o) { return o.NaDate(); }
 
+        /// <summary>
+        /// Maps one row to an entity. The optional prefix is added to every column name, for rows
+        /// whose columns carry a prefix. Every column listed must exist in the row, or the indexer
+        /// throws; on an unmigrated table that exception reaches the caller's catch.
+        /// </summary>
         private static UkladFiltrow EncjaZRow(DataRow dr, adBaza.MSSQL SQL, string prefix = "")
         {
             // _SQL is already set by the constructor, so the initializer assigns it a second time.
