@@ -110,7 +110,8 @@ namespace adKontrolki.GridScheme
             }
             // Text width plus 20 leaves room for the 13-pixel arrow; never below 1. Set only when it
             // changes, as setting the width repaints the label.
-            if (Width != Math.Max(textWidth + 20 - textWidthRoznica, 1)) Width = Math.Max(textWidth + 20 - textWidthRoznica, 1);
+            int szerokosc = Math.Max(textWidth + 20 - textWidthRoznica, 1);
+            if (Width != szerokosc) Width = szerokosc;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -118,7 +119,8 @@ namespace adKontrolki.GridScheme
             base.OnPaint(e);
 
             textWidth = (int)e.Graphics.MeasureString(this.Text, Font).Width;
-            if (Width != Math.Max(textWidth + 20 - textWidthRoznica, 1)) Width = Math.Max(textWidth + 20 - textWidthRoznica, 1);
+            int szerokosc = Math.Max(textWidth + 20 - textWidthRoznica, 1);
+            if (Width != szerokosc) Width = szerokosc;
         }
 
         protected override void OnTextChanged(EventArgs e)
