@@ -13,7 +13,7 @@ namespace Produkcja.Tests
     public class SerwerSql : IDisposable
     {
         /// <summary>Repository root: the folder above bin/ that holds stubs/.</summary>
-        public static readonly string Repo = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
+        public static readonly string Repo = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(SerwerSql).Assembly.Location), ".."));
 
         public int Port { get; }
         readonly string dane = Path.Combine(Path.GetTempPath(), "serwersql-" + Guid.NewGuid().ToString("N"));
