@@ -47,6 +47,11 @@ namespace adKontrolki
         Pomarańczowy = Pomaranczowy, Orange = Pomaranczowy, PomaranczowyCiemny = Pomaranczowy, // pomarańczowy
         Żółty = Zolty, Żółte = Zolty, ZoltyS = Zolty, // żółty
         Szary = Wyszarzony, szary = Wyszarzony, Stalowy = Wyszarzony, // szary
-        DelicateImperialViolet = Fioletowy // fioletowy
+        DelicateImperialViolet = Fioletowy, // fioletowy
+
+        Oliwkowy = Zolty, // żółty: its caption is olive
+        Ciemny = Zielony_Brygadzista, Czarny = Zielony_Brygadzista, kolor_czarny = Zielony_Brygadzista, // the darkest caption (0, 64, 0)
+        Color2 = Niebieski, PoleTekstowe = Niebieski, Tematyczny = Niebieski, // the plain default set
+        Color5 = Pomaranczowy, RYO = Pomaranczowy // the red-orange warning caption (elements not all issued)
     }
 }

@@ -95,7 +95,7 @@ namespace adKontrolkiADVv2
         }
         #endregion
         #region wstawianie cech towarowych do filtrów
-        public static void ZaladujFiltrCechTowarow(adKontrolki.GridScheme.adFiltr filtr, int[] idCech = null, int[] bolds = null)
+        public static void ZaladujFiltrCechTowarow(adKontrolki.GridScheme.adFiltr filtr, int[] idCech = null, int[] bolds = null, int[] excludeId = null)
         {
             // A null bolds is replaced by an empty array so the Contains checks below need no null
             // test.
@@ -104,7 +104,8 @@ namespace adKontrolkiADVv2
             ICechaTowaruERP[] cechyTowarow;
             if (BazaSubiekt.CechyTowaru.PobierzCechyTowarow(out cechyTowarow, out komunikat))
             {
-                cechyTowarow = cechyTowarow.Where(x => x.Nazwa.Length > 0).ToArray();
+                // Features listed in excludeId are left out of the filter.
+                cechyTowarow = cechyTowarow.Where(x => x.Nazwa.Length > 0 && (excludeId == null || !excludeId.Contains(x.Id))).ToArray();
                 filtr.NapisDefault = "(dowolnej)";
                 filtr.WartoscDefault = null;
                 IFiltrOpcja[] fo;

@@ -179,9 +179,9 @@ namespace adKontrolkiADVv2
         /// <summary>
         /// Null arrays are passed on unchanged as the default.
         /// </summary>
-        public void ZaladujFiltrCechTowarow(adFiltr filtr, int[] idCech = null, int[] bolds = null)
+        public void ZaladujFiltrCechTowarow(adFiltr filtr, int[] idCech = null, int[] bolds = null, int[] excludeId = null)
         {
-            KontrolkiADVv2.ZaladujFiltrCechTowarow(filtr, idCech, bolds);
+            KontrolkiADVv2.ZaladujFiltrCechTowarow(filtr, idCech, bolds, excludeId);
         }
     }
 }

@@ -359,9 +359,17 @@ public class adGridSchemeAdv : adKontrolki.GridScheme.adGridScheme
 			KontrolkiADVv2.ZaladujFiltrGrupTowarow(filtr, idGrupy);
 		}
 
-		public void ZaladujFiltrCechTowarow(adKontrolki.GridScheme.adFiltr filtr, int[] idCech = null, int[] bolds = null)
+		/// <summary>
+		/// As below with one feature shown in bold.
+		/// </summary>
+		public void ZaladujFiltrCechTowarow(adKontrolki.GridScheme.adFiltr filtr, int[] idCech, int bold)
 		{
-            KontrolkiADVv2.ZaladujFiltrCechTowarow(filtr, idCech, bolds);
+			ZaladujFiltrCechTowarow(filtr, idCech, new[] { bold });
+		}
+
+		public void ZaladujFiltrCechTowarow(adKontrolki.GridScheme.adFiltr filtr, int[] idCech = null, int[] bolds = null, int[] excludeId = null)
+		{
+            KontrolkiADVv2.ZaladujFiltrCechTowarow(filtr, idCech, bolds, excludeId);
         }
     }
 }

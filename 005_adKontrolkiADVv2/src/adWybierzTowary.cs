@@ -48,7 +48,7 @@ namespace adKontrolkiADVv2
         /// Sets all state before ShowDialog. The list loads in Shown, so filter visibility is fixed
         /// here. When both _tylko_komplety and _stany are set, the caption ends as "Stany towarów".
         /// </summary>
-        public DialogResult PopUp(RodzajTowaruERP _rodzaj, int _grupa_Id, bool _tylko_komplety, bool _stany = false, bool _aktualneStany = false, bool _rozbijKody = false, Tuple2<int, string>[] _pokolorowane = null, ITowarERP[] juzWybrane = null, bool _tezUslugi = false, int _cecha_Id = 0, int _cechaMasowa_Id = 0)
+        public DialogResult PopUp(RodzajTowaruERP _rodzaj, int _grupa_Id, bool _tylko_komplety = false, bool _stany = false, bool _aktualneStany = false, bool _rozbijKody = false, Tuple2<int, string>[] _pokolorowane = null, ITowarERP[] juzWybrane = null, bool _tezUslugi = false, int _cecha_Id = 0, int _cechaMasowa_Id = 0)
         {
             rodzaj_default = _rodzaj;
             grupa_id_default = _grupa_Id;

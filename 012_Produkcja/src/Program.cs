@@ -264,7 +264,7 @@ namespace Produkcja
           Application.DoEvents();
 
           Polaczenie polaczenie = null;
-          Polaczenie.Wczytaj(ref polaczenie, BazaProdukcji, RodzajPolaczenia.Magazyn, false);
+          Polaczenie.Wczytaj(out polaczenie, BazaProdukcji, RodzajPolaczenia.Magazyn, false);
           while (true)
           {
             if (polaczenie != null && polaczenie.ConnectionString.SprawdzConnectionString(false))
@@ -307,7 +307,7 @@ namespace Produkcja
           }
 
           PoleUstawienia pu = null;
-          if (PoleUstawienia.WczytajWgNazwa(ref pu, BazaProdukcji, "ParOgolne_RodzajERP") && pu != null && pu.Wartosc.NaInt() == 3)
+          if (PoleUstawienia.WczytajWgNazwa(out pu, BazaProdukcji, "ParOgolne_RodzajERP") && pu != null && pu.Wartosc.NaInt() == 3)
             BazaMagazyn.PolaczZBazaSubiekta(polaczenie.ConnectionString, out Komunikat, false, false);
           else
             BazaMagazyn.PolaczZBazaSubiekta(polaczenie.ConnectionString, out Komunikat, true, false);
@@ -561,7 +561,7 @@ namespace Produkcja
             Application.DoEvents();
             {
               Polaczenie polaczenieKadry = null;
-              Polaczenie.Wczytaj(ref polaczenieKadry, BazaProdukcji, RodzajPolaczenia.Kadry, false);
+              Polaczenie.Wczytaj(out polaczenieKadry, BazaProdukcji, RodzajPolaczenia.Kadry, false);
               while (true)
               {
                 if (polaczenieKadry != null && polaczenieKadry.ConnectionString.SprawdzConnectionString(false))
@@ -603,7 +603,7 @@ namespace Produkcja
               }
 
               PoleUstawienia puKadry = null;
-              if (PoleUstawienia.WczytajWgNazwa(ref puKadry, BazaProdukcji, "ParOgolne_RodzajERP") && puKadry != null && puKadry.Wartosc.NaInt() == 3)
+              if (PoleUstawienia.WczytajWgNazwa(out puKadry, BazaProdukcji, "ParOgolne_RodzajERP") && puKadry != null && puKadry.Wartosc.NaInt() == 3)
                 BazaKadry.PolaczZBazaSubiekta(polaczenieKadry.ConnectionString, out Komunikat, false, false);
               else
                 BazaKadry.PolaczZBazaSubiekta(polaczenieKadry.ConnectionString, out Komunikat, true, false);
@@ -614,7 +614,7 @@ namespace Produkcja
             // Skoro nie ma kadr to w kadry wpisujemy połączenie z magazynu
 
             Polaczenie polaczenie2 = null;
-            Polaczenie.Wczytaj(ref polaczenie2, BazaProdukcji, RodzajPolaczenia.Kadry, false);
+            Polaczenie.Wczytaj(out polaczenie2, BazaProdukcji, RodzajPolaczenia.Kadry, false);
 
             polaczenie2.ConnectionString = polaczenie.ConnectionString;
             polaczenie2.Zapisz(BazaProdukcji, true);

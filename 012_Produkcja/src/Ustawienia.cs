@@ -111,7 +111,7 @@ namespace Produkcja
         // Licencja
         public tordeTo.Encje.IAdresERP Licencja_Firma { get; private set; }
         public adBazaProdukcja.Encje.Licencja LicencjaProgramu { get; private set; }
-        public Dictionary<RodzajPosiadanejLicencji, bool> Licencje { get; private set; }
+        public LicencjeProgramu Licencje { get; private set; } = new LicencjeProgramu();
         public Dictionary<RodzajPosiadanejLicencji, int> LicencjeIlosci { get; private set; }
         public adBazaProdukcja.Encje.Opiekun Opiekun
         {
@@ -179,7 +179,7 @@ namespace Produkcja
                 if (rodzajERP == RodzajERP.NONE)
                 {
                     adBazaProdukcja.Encje.PoleUstawienia p = null;
-                    if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(ref p, Program.BazaProdukcji, "ParOgolne_RodzajERP"))
+                    if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out p, Program.BazaProdukcji, "ParOgolne_RodzajERP"))
                     {
                         try
                         {
@@ -311,7 +311,7 @@ namespace Produkcja
                     err = "Brak licencji";
                     return false;
                 }
-                Licencje = new Dictionary<RodzajPosiadanejLicencji, bool>();
+                Licencje = new LicencjeProgramu();
                 LicencjeIlosci = new Dictionary<RodzajPosiadanejLicencji, int>();
                 RodzajPosiadanejLicencji[] lic_k = new RodzajPosiadanejLicencji[]
                 { RodzajPosiadanejLicencji.Premium, RodzajPosiadanejLicencji.Standard, RodzajPosiadanejLicencji.GTRafaela,
@@ -773,7 +773,7 @@ namespace Produkcja
                             var name = ((XElement)nodes).Name.ToString();
                             var value = ((XElement)nodes).Value;
                             adBazaProdukcja.Encje.PoleUstawienia p = null;
-                            if (adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(ref p, Program.BazaProdukcji, name))
+                            if (adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out p, Program.BazaProdukcji, name))
                             {
                                 if (p != null)
                                 {
@@ -886,6 +886,33 @@ namespace Produkcja
             catch
             {
                 return false;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The licences the program holds, by kind; a kind that WczytajLicencje did not read is not held. The settings
+    /// also look a module's licence up by the module's number ((byte)RodzajModulu): the licence of that module.
+    /// </summary>
+    public class LicencjeProgramu : Dictionary<RodzajPosiadanejLicencji, bool>
+    {
+        public new bool this[RodzajPosiadanejLicencji rodzaj]
+        {
+            get { return TryGetValue(rodzaj, out bool wartosc) && wartosc; }
+            set { base[rodzaj] = value; }
+        }
+
+        public bool this[byte modul]
+        {
+            get
+            {
+                switch ((RodzajModulu)modul)
+                {
+                    case RodzajModulu.Technolog: return this[RodzajPosiadanejLicencji.Technolog];
+                    case RodzajModulu.Magazynier: return this[RodzajPosiadanejLicencji.Magazynierzy];
+                    case RodzajModulu.Handlowiec: return this[RodzajPosiadanejLicencji.Handlowiec];
+                    default: return false;
+                }
             }
         }
     }

@@ -180,8 +180,10 @@ namespace DevExpress.Utils
         }
         public void SetToolTip(Control c, string text) => tip.SetToolTip(c, text);
         public void ShowHint(string text) => ShowHint(text, Cursor.Position);
-        public void ShowHint(string text, Point screenPoint)
+        public void ShowHint(string text, Point screenPoint) => ShowHint(text, "", screenPoint);
+        public void ShowHint(string text, string title, Point screenPoint)
         {
+            tip.ToolTipTitle = title ?? "";
             var f = Form.ActiveForm;
             if (f != null) tip.Show(text, f, f.PointToClient(screenPoint), tip.AutoPopDelay > 0 ? tip.AutoPopDelay : 5000);
         }

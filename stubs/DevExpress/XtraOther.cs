@@ -425,6 +425,7 @@ namespace DevExpress.XtraSplashScreen
         public Type ActiveSplashFormTypeInfo { get; set; }
         public bool IsSplashFormVisible => form != null && !form.IsDisposed && form.Visible;
         public static void ShowForm(Type formType) => ShowForm(null, formType, false, false, false);
+        public static void ShowForm(Type formType, bool useFadeIn, bool useFadeOut) => ShowForm(null, formType, useFadeIn, useFadeOut, false);
         public static void ShowForm(Control parent, Type formType) => ShowForm(parent, formType, false, false, false);
         public static void ShowForm(Control parent, Type formType, bool useFadeIn, bool useFadeOut) => ShowForm(parent, formType, useFadeIn, useFadeOut, false);
         public static void ShowForm(Control parent, Type formType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)

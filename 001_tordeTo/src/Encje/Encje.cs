@@ -388,6 +388,12 @@ namespace tordeTo.Encje
         /// wymagane - symbol towaru 
         /// </summary>
         string Symbol { get; set; }
+        // Other names the callers use: Kod for Symbol, TwrId and twr_IdTwr for Id, BD for
+        // PolaRozszerzone (the product's own record of extended fields, null when it has none).
+        string Kod { get; }
+        int TwrId { get; }
+        int twr_IdTwr { get; }
+        IPolaWlasneRozszerzoneERP BD { get; }
         /// <summary>
         /// opcjonalna - nazwa towaru
         /// </summary>
@@ -667,6 +673,11 @@ namespace tordeTo.Encje
         /// <param name="przeladuj">Parametr określa czy przeładować dane</param>
         /// <returns>Funkcja zwraca tablicę stanów magazynowych towaru</returns>
         IStanMagazynowyERP[] StanyMagazynoweNaDzien(System.DateTime data, bool przeladuj);
+        /// <summary>
+        /// Whether the product lies in the area (obszar) with this id: areas are product features
+        /// (CechaTowaru_Id), so the product is in every area whose feature it carries.
+        /// </summary>
+        bool JestNaSciezceElementu(int idObszaru);
         #endregion
 
     }
@@ -1628,7 +1639,25 @@ namespace tordeTo.Encje
         Opakowanie = 4,
         Komplet = 8,
         Oplata = 16,
-        Koszty = 0x000003E8
+        Koszty = 0x000003E8,
+
+        // Other names the callers use for goods (tw_Rodzaj 1), among them goods that carry delivery codes.
+        Towary = Towar, TowarInny = Towar, Materialy = Towar, Pozostale = Towar, TowarKompletujacy = Towar, y = Towar,
+        ElementMasowy = Towar, TowarDostarczany = Towar, TowarSprowadzany = Towar, towarKodyDostawy = Towar, UslugaSpedycyjnaWystawialna = Towar,
+        // Other names the callers use for services (2), labour among them.
+        Usługa = Usluga, u = Usluga, UsługaMag = Usluga, UslugaOgolna = Usluga, Usluga_jednorazowa = Usluga, UslugaZIlosciowa = Usluga,
+        Robocizna = Usluga, RobociznaUslugi = Usluga, Usługa_procesu = Usluga, PozycjaKatalogowa = Usluga,
+        // Other names the callers use for returnable packaging (4).
+        h = Opakowanie,
+        // Other names the callers use for kits (8): products, semi-products and their versions.
+        KompletERP = Komplet, KompletKomponentow = Komplet, KompletProduktow = Komplet, KZ = Komplet, a = Komplet,
+        Produkt = Komplet, ProduktA = Komplet, ProduktB = Komplet, Wyrób = Komplet, Wersja = Komplet,
+        Polprodukt = Komplet, Półprodukt = Komplet, PolprodukcyjnySurowiec = Komplet,
+        // Other names the callers use for fees and other non-stock items (16), skipped beside services.
+        TowarWirtualny = Oplata, BrakRodzaju = Oplata, Bonifikata = Oplata, Usługa_zewnętrzna = Oplata, UslugaRealizowanaPowNieprodukcyjny = Oplata,
+        // Other names the callers use for the filters: any kind, and the components of kits.
+        Nieznany = Dowolny, WszystkieTowary = Dowolny, WszystkoPrócz = Dowolny, TowarUslugaUsluga_BezmagazynowaTransportowa = Dowolny,
+        Kompletacyjny = Surowiec
     }
     public enum RodzajUmowyERP
     {
@@ -1670,7 +1699,11 @@ namespace tordeTo.Encje
         Zamówienie_nie_zrealizowane_bez_rezerwacji,
         Zamówienie_nie_zrealizowane_z_rezerwacją,
         Zamówienie_zrealizowane,
-        Zrealizowany = Zamówienie_zrealizowane, ZREALIZOWANE = Zamówienie_zrealizowane // other names the callers use for a realised order
+        Zrealizowany = Zamówienie_zrealizowane, ZREALIZOWANE = Zamówienie_zrealizowane, // other names the callers use for a realised order
+
+        /// <summary>A printed document: no ERP status code of its own, so the next free number.</summary>
+        Wydrukowany = 9,
+        OczekujacyNaPrzyjecie = Zamówienie_nie_zrealizowane // another name the callers use for an order not yet received
     }
     /// <summary>
     /// Status codes are shared with the database layer, so every member's number is a stored value.
@@ -1941,7 +1974,24 @@ namespace tordeTo.Encje
         FM = 62, // 0x0000003E
         KFM = 67, // 0x00000043
         ZM = 72, // 0x00000048
-        FP = 10000 // 0x00002710
+        FP = 10000, // 0x00002710
+
+        /// <summary>
+        /// A reservation document the order keeps (Cyvavo): no ERP code of its own, so a number beside FP
+        /// that no ERP type uses.
+        /// </summary>
+        Rezerwacja = 10001,
+        // Other names the callers use for the ERP types above.
+        None = NONE,
+        ZamowienieOdKlienta = ZK, ZamowienieOdbiorcy = ZK, ZamówienieOdbiorcy = ZK, dokZK = ZK,
+        ProdukcjaRaportBRW = ZK, ZastosowanyArkuszZlecenia = ZK, DowolnyDokumentSzczegolyPozycji = ZK, KT = ZK, ZlecenieMPK = ZK,
+        ZamówienieDoDostawcy = ZD,
+        PrzyjecieZewnetrzne = PZ, PrzychodZewnetrzny = PZ,
+        WydanieZewn = WZ, WydanieZewnetrzne = WZ, WydanieZewnętrzne = WZ,
+        Przychod = PW, ZlecenieProdukcjiPrzychod = PW,
+        Rozchod = RW, RozchódWewnętrzny = RW, WydanieWewnetrzne = RW,
+        ZlecenieProdukcji = ZW,
+        DokumentMagazynowy = MM, dokMM = MM, MMPrzesuniecieMiedzymagazynowe = MM, MMWyprodukowanie = MM
     }
     /// <summary>
     /// Values 6 and 7 have no member, and no member is 0, so default(TypGminyERP) is not a named

@@ -115,8 +115,11 @@ namespace tordeTo.Encje
         Uzytkownik = -139,
         Pozycja_zamówienia_do_dostawcy = -128,
         Pozycja_zamówienia_od_klienta = -129,
-        Pozycja_faktury_VAT_zakupu = -96
+        Pozycja_faktury_VAT_zakupu = -96,
 
+        // Other names the callers use for the customer order's custom fields.
+        Dokumenty = Zamówienie_od_klienta,
+        Zlecenia = Zamówienie_od_klienta
     }
 
     #endregion

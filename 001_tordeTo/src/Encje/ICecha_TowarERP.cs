@@ -9,5 +9,9 @@ namespace tordeTo.Encje
         ITowarERP Towar { get; set; }
         int CechaTowaru_Id { get; }
         ICechaTowaruERP CechaTowaru { get; set; }
+
+        // Other names the callers use: IdCechy for CechaTowaru_Id, Nazwa for the feature's name.
+        int IdCechy { get; }
+        string Nazwa { get; }
     }
 }

@@ -26,6 +26,8 @@ namespace tordeTo.Encje
         DateTime? Data10 { get; set; }
 
         int? Liczba01 { get; set; }
+        // Other name the callers use for Liczba01: the object's label number (metka).
+        int? Metka { get; }
         int? Liczba02 { get; set; }
         int? Liczba03 { get; set; }
         int? Liczba04 { get; set; }

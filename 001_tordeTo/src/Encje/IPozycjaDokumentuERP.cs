@@ -14,6 +14,14 @@ namespace tordeTo.Encje
         IPozycjaDokumentuERP NaPozycji { get; set; }
 
         int Handlowy_Id { get; }
+        // Other names the callers use: Dokument_Id for Handlowy_Id, Ruchy for DokMagRuchy.
+        int Dokument_Id { get; }
+        IDokMagRuchERP[] Ruchy { get; }
+        /// <summary>
+        /// Whether the line is cancelled. No ERP column marks a document line cancelled, so it is
+        /// false as read and set only by the caller that cancels the line.
+        /// </summary>
+        bool CzyAnulowana { get; set; }
         IDokumentERP Handlowy { get; set; }
 
         int Magazynowy_Id  { get; }
@@ -110,6 +118,10 @@ namespace tordeTo.Encje
         object Tag2 { get; set; }
         bool BoolTag { get; set; }
         bool BoolTag2 { get; set; }
+        /// <summary>
+        /// Id of the object held in Tag2 (the station chosen for the line); 0 when Tag2 is empty.
+        /// </summary>
+        int Tag2_StanowiskoId { get; }
 
         decimal DecimalTag { get; set; }
         decimal DecimalTag2 { get; set; }

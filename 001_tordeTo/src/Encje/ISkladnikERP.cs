@@ -12,6 +12,8 @@ namespace tordeTo.Encje
 
         int SkladnikKompletu_Id { get; }
         ITowarERP SkladnikKompletu { get; set; }
+        // Other name the callers use for SkladnikKompletu_Id.
+        int SkladnikKompletuID { get; }
 
         decimal Ilosc { get; set; }
 

@@ -79,6 +79,9 @@ namespace soldeRio.Encje
 		}
 		#endregion
 
+		public int IdCechy { get { return CechaTowaru_Id; } }
+		public string Nazwa { get { return CechaTowaru == null ? "" : CechaTowaru.Nazwa; } }
+
 		#region Konstruktor
 		public Cecha_TowarGT(IBazaERP erp, int _Towar_Id, int _Cecha_Id)
 			: base(erp)

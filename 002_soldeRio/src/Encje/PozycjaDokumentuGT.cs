@@ -53,6 +53,10 @@ namespace soldeRio.Encje
         public StatusPozycjiERP StatusPozycji { get; set; }
 
         public int Handlowy_Id { get; private set; }
+        public int Dokument_Id => Handlowy_Id;
+        public IDokMagRuchERP[] Ruchy => DokMagRuchy;
+        public bool CzyAnulowana { get; set; }
+        public int Tag2_StanowiskoId => Tag2 == null ? 0 : Convert.ToInt32(Tag2.GetType().GetProperty("Id")?.GetValue(Tag2) ?? 0);
         IDokumentERP handlowy;
         public IDokumentERP Handlowy
         {

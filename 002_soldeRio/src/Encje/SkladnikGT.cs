@@ -52,6 +52,7 @@ namespace soldeRio.Encje {
         /// Id obiektu Składnik kompletu.
         /// </summary>
         public int SkladnikKompletu_Id { get; private set; }
+        public int SkladnikKompletuID => SkladnikKompletu_Id;
         /// <summary>
         /// Obiekt Składnik kompletu.
         /// </summary>

@@ -82,6 +82,12 @@ namespace soldeRio.Encje {
         /// Number of items currently in stock - store level.
         /// </summary>
         public decimal Stan { get; set; }
+        public decimal StanMagazynowy => Stan;
+        public decimal IloscWybrana => Stan;
+        public int GrupaMagazynowa_Id => Magazyn_Id;
+        public int StanowiskoLNID => Magazyn_Id;
+        public decimal ZapotrzebowanieWylicz => Stan;
+        public decimal ZapotrzebowanieWylicz_salda => StanRezerwacji;
         /// <summary>
         /// Minimum store quantity level of the goods in question.
         /// </summary>

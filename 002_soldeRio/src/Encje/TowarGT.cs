@@ -22,6 +22,11 @@ namespace soldeRio.Encje
         public override int Id { get; set; }
 
         public string Symbol { get; set; }
+        public string Kod => Symbol;
+        public int TwrId => Id;
+        public int twr_IdTwr => Id;
+        public IPolaWlasneRozszerzoneERP BD => PolaRozszerzone;
+        public bool JestNaSciezceElementu(int idObszaru) => Cechy != null && Cechy.Any(c => c.IdCechy == idObszaru);
 
         public string Nazwa { get; set; }
 
@@ -985,6 +990,13 @@ namespace soldeRio.Encje
             VatZak_Id = _VatZak_Id;
 
             this.polaWlasneBuffor = new Dictionary<string, string>();
+        }
+
+        /// <summary>
+        /// A blank goods item (no group, supplier or VAT rates), as the norm templates use it.
+        /// </summary>
+        public TowarGT(IBazaERP erp) : this(erp, 0, 0, 0, 0)
+        {
         }
 
         public static ITowarERP EncjaZRow(DataRow r, IBazaERP bazaSubiekta)

@@ -35,6 +35,23 @@ namespace adBazaProdukcja
         NaklejkiKProcesu = NaklejkaWP,
         Zawieszki = Zawieszka,
         Naklejka = NaklejkaProsta,
-        Lokalizacja = LokalizacjaWMS
+        Lokalizacja = LokalizacjaWMS,
+
+        /// <summary>
+        /// Other names the callers use: pallet labels, the label of warehouse stock (the hanging label),
+        /// the one-off flat label, and the label kinds that carry stock in WMS.
+        /// </summary>
+        EtykietaPalety = Paleta,
+        paleta = Paleta,
+        EtykietaZarzadzaniemagazynem = Zawieszka,
+        EtykietaZarządzaniemagazynem = Zawieszka,
+        EtykietyZarzadzaniemagazynem = Zawieszka,
+        EtykietyZarządzaniemagazynem = Zawieszka,
+        J_JednoorazowaZReki = TowarPlaski,
+        TowarWMS = Zawieszka,
+        Kontener = Paleta,
+        CFV = TowarPlaski,
+        MasaTaraProdukt = NaklejkaWP,
+        ElementZamienny = NaklejkaProsta
     }
 }

@@ -290,8 +290,10 @@ namespace adKontrolki.GridScheme
             this.ResumeLayout();
         }
 
-        public void DodajOpcje(IFiltrOpcja nowa_opcja, bool grupa = false, bool _bold = false, int _addIndex = -1)
+        public void DodajOpcje(IFiltrOpcja nowa_opcja, bool grupa = false, bool _bold = false, int _addIndex = -1, bool zagniezdzanie = false)
         {
+            // zagniezdzanie is the callers' other name for grupa: the option heads nested sub-options.
+            grupa |= zagniezdzanie;
             this.SuspendLayout();
             // Same placeholder and invert item setup as in the array overload.
             if (Opcje.Count == 0)

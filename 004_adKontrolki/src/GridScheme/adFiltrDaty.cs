@@ -14,7 +14,8 @@ namespace adKontrolki.GridScheme
                                   OstatniRok,OstatniePolrocze,Ostatnie3Miesiace,PoprzedniDzien,PoprzedniTydzien,PoprzedniMiesiac,PoprzedniKwartal,PoprzedniRok,
                                   Najblizsze7Dni,Najblizsze30Dni,Najblizsze3Miesiace,NajblizszePolrocze,NajblizszyRok,
                                   // Other names the callers use for the kinds above (same values).
-                                  Brak = NONE, RokBiezacy = BiezacyRok, Tenmiesiac = BiezacyMiesiac};
+                                  Brak = NONE, RokBiezacy = BiezacyRok, Tenmiesiac = BiezacyMiesiac,
+                                  DniWstecz = Ostatnie7Dni, Ostatnie = Ostatnie30Dni, NiedzielaStala = BiezacyTydzien};
 
         private bool bezDowolna = false;
         /// <summary>

@@ -913,8 +913,11 @@ namespace adKontrolki.GridScheme
             item.DisplayFormat = prefix + format;
             GridView.GroupSummary.Add(item);
         } 
-        public void WylaczFiltry(int[] kolumny, params adFiltr[] filtry)
+        public void WylaczFiltry(int[] constWlaczFiltrDlaKolumn, params adFiltr[] WlaczoneFiltry)
         {
+            // The parameters carry the names the callers give them.
+            int[] kolumny = constWlaczFiltrDlaKolumn;
+            adFiltr[] filtry = WlaczoneFiltry;
             // kolumny and filtry are parallel. Grid filtering is switched off for those columns,
             // and each column is bound to its adFiltr; the first binding for a column wins. A null
             // filter still registers the column, which keeps it out of the Alt-click filter.

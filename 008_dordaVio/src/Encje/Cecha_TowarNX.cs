@@ -108,6 +108,9 @@ namespace dordaVio.Encje
             }
         }
         
+        public int IdCechy { get { return CechaTowaru_Id; } }
+        public string Nazwa { get { return CechaTowaru == null ? "" : CechaTowaru.Nazwa; } }
+
         /// <summary>
         /// _Cecha_Id is stored as CechaTowaru_Id. Nothing is fetched until a property is read.
         /// </summary>

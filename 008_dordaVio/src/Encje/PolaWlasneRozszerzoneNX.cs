@@ -42,6 +42,7 @@ namespace dordaVio.Encje
         /// saved back as a database NULL.
         /// </summary>
         public int? Liczba01{ get; set; }
+        public int? Metka => Liczba01;
         public int? Liczba02{ get; set; }
         public int? Liczba03{ get; set; }
         public int? Liczba04{ get; set; }

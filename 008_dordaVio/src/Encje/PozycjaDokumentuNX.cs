@@ -72,6 +72,10 @@ namespace dordaVio.Encje
         public StatusPozycjiERP StatusPozycji { get; set; }
 
         public int Handlowy_Id { get; private set; }
+        public int Dokument_Id => Handlowy_Id;
+        public IDokMagRuchERP[] Ruchy => DokMagRuchy;
+        public bool CzyAnulowana { get; set; }
+        public int Tag2_StanowiskoId => Tag2 == null ? 0 : Convert.ToInt32(Tag2.GetType().GetProperty("Id")?.GetValue(Tag2) ?? 0);
         /// <summary>
         /// Dokument handlowy, który powoduje powstanie dokumentu magazynowego
         /// </summary>

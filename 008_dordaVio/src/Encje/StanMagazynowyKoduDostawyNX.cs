@@ -80,6 +80,10 @@ namespace dordaVio.Encje {
         /// Stan magazynowy w poszczególnych kodach dostaw.
         /// </summary>
         public decimal Stan { get; set; }
+        public int StanowiskoLNID => Magazyn_Id;
+        public decimal ZapotrzebowanieWylicz => Stan;
+        // Stock per delivery code keeps no reservations.
+        public decimal ZapotrzebowanieWylicz_salda => 0m;
         /// <summary>
         /// Kod dostawy, którego dotyczy stan.
         /// </summary>

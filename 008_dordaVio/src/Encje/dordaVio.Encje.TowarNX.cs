@@ -16,6 +16,11 @@ namespace dordaVio.Encje
     {
         public override int Id { get; set; }
         public string Symbol { get; set; }
+        public string Kod => Symbol;
+        public int TwrId => Id;
+        public int twr_IdTwr => Id;
+        public IPolaWlasneRozszerzoneERP BD => PolaRozszerzone;
+        public bool JestNaSciezceElementu(int idObszaru) => Cechy != null && Cechy.Any(c => c.IdCechy == idObszaru);
         public string Nazwa { get; set; }
         public string Opis { get; set; }
         private IGrupaTowaruERP grupaTowaru = null;

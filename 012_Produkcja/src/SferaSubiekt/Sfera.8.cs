@@ -251,7 +251,7 @@ namespace Produkcja.SferaSubiekt
                                         // of kind Zaginiona in the same hall. When the hall has no
                                         // such location, this move and its logs are skipped, but
                                         // the scanned items are still moved.
-                                        adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(ref lokInw, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, inw.LokalizacjaWMS.Hala_Id, adBazaProdukcja.Encje.RodzajLokalizacjiWMS.Zaginiona, null);
+                                        adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokInw, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, inw.LokalizacjaWMS.Hala_Id, adBazaProdukcja.Encje.RodzajLokalizacjiWMS.Zaginiona, null);
                                         adBazaProdukcja.Encje.LokalizacjaWMS lokInwentura = lokInw.FirstOrDefault();
                                         if (lokInwentura != null)
                                         {

@@ -735,7 +735,7 @@ namespace Produkcja.SferaSubiekt
                 adBazaProdukcja.Encje.Polaczenie dbpol = null;
                 // Without a stored connection, the method returns false with err set. The GT
                 // object has already been created at this point and is not released here.
-                if (!(adBazaProdukcja.Encje.Polaczenie.Wczytaj(ref dbpol, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Sfera_SubiektGT, false)))
+                if (!(adBazaProdukcja.Encje.Polaczenie.Wczytaj(out dbpol, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Sfera_SubiektGT, false)))
                 {
                     err = " PobierzPolaczenie() ";
                     subiekt = null;

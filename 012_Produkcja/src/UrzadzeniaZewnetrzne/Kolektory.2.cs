@@ -30,7 +30,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     // summed quantity.
                     if (towar.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
                     {
-                        if (LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(ref lokalizacjeElem, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, RodzajElementuLokalizacjiWMS.Towar))
+                        if (LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(out lokalizacjeElem, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, RodzajElementuLokalizacjiWMS.Towar))
                         {
 
                             // A null halaId means every hall. In both cases the order is highest
@@ -116,7 +116,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                     if (towar.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
                     {
-                        if (LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(ref lokalizacjeElem, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, RodzajElementuLokalizacjiWMS.Towar))
+                        if (LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(out lokalizacjeElem, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, RodzajElementuLokalizacjiWMS.Towar))
                         {
 
                             // A location belongs to the warehouse if any of its three warehouse
@@ -138,7 +138,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                         WMS[] wmss = null;
 
-                        if (WMS.Wczytaj_WszystkieAktywneTwMag(ref wmss, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, magazynId))
+                        if (WMS.Wczytaj_WszystkieAktywneTwMag(out wmss, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, magazynId))
                         {
                             // Same grouping and summing as the per-hall variant. Records without a
                             // location are dropped and remaining quantities are summed per

@@ -140,7 +140,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         // This lookup uses the global Program databases, not the
                                         // bazaPGT passed in. It is filtered to stocktakings in
                                         // progress for the label's item.
-                                        Inwentaryzacja.Wczytaj_WgStatusTw(ref inwentaryzacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 
+                                        Inwentaryzacja.Wczytaj_WgStatusTw(out inwentaryzacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 
                                                                             StatusInwtaryzacji.InwentaryzacjaTowarów, etykieta.WMS.WMS_TowarId);
 
                                         // Any open item stocktaking for the label's item blocks

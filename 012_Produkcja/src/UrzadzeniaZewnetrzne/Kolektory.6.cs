@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using adWspolne;
 
 namespace Produkcja.UrzadzeniaZewnetrzne
 {
@@ -536,7 +537,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                     // saved with no location change.
                                                     if (Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS)
                                                     {
-                                                        adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(ref lokalizacjeWMS
+                                                        adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokalizacjeWMS
                                                                         , Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry
                                                                         , IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_H4S
                                                                         , adBazaProdukcja.Encje.RodzajLokalizacjiWMS.Regal

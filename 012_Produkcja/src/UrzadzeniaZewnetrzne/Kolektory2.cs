@@ -869,9 +869,15 @@ namespace Produkcja.UrzadzeniaZewnetrzne
         /// <param name="err">String do wypełnienia z błędem podczas wykonywania metody</param>
         /// <param name="kodKreskowy">EAN Palety</param>                
         /// <param name="LUBidPalety">Id Palety</param>  
+        /// <param name="przydzialId">Przydział, na który księgowany jest rozchód (0: bez przydziału)</param>
+        /// <param name="bazaMagazyn">Baza magazynowa dla wczytywanych encji (null: ta z bazaPGT)</param>
+        /// <param name="bazaKadry">Baza kadrowa dla wczytywanych encji (null: ta z bazaPGT)</param>
         /// <returns>Jeżeli wystąpił błąd podczas wykonywania metody zwracany jest false. W przypadku powedenia zwracany jest true</returns>               
-        public static bool Kolektory2_RozchodPalety(BazaProdukcji bazaPGT, out string err, adBazaProdukcja.Encje.Uzytkownik magazynier, decimal iloscZabrana, int dokWZid, string kodKreskowy, int LUBidPalety = 0)
+        public static bool Kolektory2_RozchodPalety(BazaProdukcji bazaPGT, out string err, adBazaProdukcja.Encje.Uzytkownik magazynier, decimal iloscZabrana, int dokWZid, string kodKreskowy, int LUBidPalety = 0,
+            int przydzialId = 0, tordeTo.IBazaERP bazaMagazyn = null, tordeTo.IBazaERP bazaKadry = null)
         {
+            bazaMagazyn = bazaMagazyn ?? bazaPGT.BazaMagazyn;
+            bazaKadry = bazaKadry ?? bazaPGT.BazaKadry;
             try
             {
                 Paleta pal = null;
@@ -882,7 +888,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         EAN13Etykiety e13 = new EAN13Etykiety(kodKreskowy.Trim().OczyscIntegera(), bazaPGT);
                         if (e13.Rodzaj == RodzajEtykiety.paleta)
                         {
-                            if (Paleta.Wczytaj(out pal, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, e13.Paleta_IdPalety.NaInt(), false))
+                            if (Paleta.Wczytaj(out pal, bazaPGT, bazaMagazyn, bazaKadry, e13.Paleta_IdPalety.NaInt(), false))
                             {
                             }
                             else
@@ -901,7 +907,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     }
                     else
                     {
-                        if (Paleta.Wczytaj(out pal, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, LUBidPalety, false))
+                        if (Paleta.Wczytaj(out pal, bazaPGT, bazaMagazyn, bazaKadry, LUBidPalety, false))
                         {
                         }
                         else
@@ -918,12 +924,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         // The WZ is loaded by id from the warehouse base. If it is missing,
                         // nothing is recorded and err from the load is replaced with a fixed
                         // message.
-                        if (bazaPGT.BazaMagazyn.Dokumenty.PobierzDokument(out wz, out err, dokWZid))
+                        if (bazaMagazyn.Dokumenty.PobierzDokument(out wz, out err, dokWZid))
                         {
                             // The issue is stored as an OdrzutProdukcji of kind PaletaRozchód.
                             // Uwagi combines the WZ number with the warehouse worker so the
                             // booking can be traced.
-                            OdrzutProdukcji rejestr = new OdrzutProdukcji(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                            Przydział przydzial = null;
+                            if (przydzialId != 0) Przydział.Wczytaj(out przydzial, bazaPGT, bazaMagazyn, bazaKadry, przydzialId);
+                            OdrzutProdukcji rejestr = new OdrzutProdukcji(bazaPGT, bazaMagazyn, bazaKadry)
                             {
                                 Id = 0,
                                 Buffor = null,
@@ -934,7 +942,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 KodDostawy = "",
                                 Paleta = pal,
                                 Produkcja = null,
-                                Przydzial = null,
+                                Przydzial = przydzial,
                                 Raportujacy = null,
                                 RodzajOdrzutu = RodzajOdrzutu.PaletaRozchód,
                                 TowarGT = pal.TowarGT,
@@ -951,7 +959,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 // single relation. Pallets without an assignment are never linked.
                                 if (pal.Przydzial != null && !pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.WydanieZewnętrzne].Any(d => d.Dokument_Id == dokWZid))
                                 {
-                                    ZlecenieDokument dokRel = new ZlecenieDokument(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                                    ZlecenieDokument dokRel = new ZlecenieDokument(bazaPGT, bazaMagazyn, bazaKadry)
                                     {
                                         Id = 0,
                                         DokumentGT = wz,

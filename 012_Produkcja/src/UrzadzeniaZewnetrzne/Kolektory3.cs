@@ -334,7 +334,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (przydzial.StatusPrzydzialu != StatusPrzydzialu.Zatrzymany && przydzial.StatusPrzydzialu != StatusPrzydzialu.WdrozenieDoWykonania && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakonczny && przydzial.StatusPrzydzialu != StatusPrzydzialu.Wdrozony && przydzial.StatusPrzydzialu != StatusPrzydzialu.WToku && przydzial.StatusPrzydzialu != StatusPrzydzialu.ZatrzymanyIWdrozony) { err = "Przydział ma zły status."; return false; }
                 if (!stanowisko.Aktywne) { err = "Stanowisko jest nieaktywne."; return false; }
                 if (!pracownik.Aktywny) { err = "Pracownik jest nieaktywny."; return false; }
-                Blokada blok;
+                Bloczek blok;
                 if (bazaPGT.WystartujPrzydzial(out blok, przydzial.Id, przydzial.Akordowy, stanowisko, stanowisko.Pracownik, Ustawienia.Handler.ParametryOgolne.IloscPrzeskokowUPracownika))
                 {
                     err = "";

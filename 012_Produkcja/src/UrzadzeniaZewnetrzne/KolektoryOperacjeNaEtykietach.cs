@@ -204,7 +204,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     // installations, the given hall is used.
                     if (bazaPGT.BazaMagazyn.Towary.PobierzTowar(out ITowarERP towarERP, out err, ean.Towar_IdTowaru.NaInt())
                        && towarERP != null
-                       && LokalizacjaWMS.Wczytaj_WgHalaRodzaj(ref lokalizacje, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo ? (towarERP.GrupaTowaru_Id == IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_GrupaKosze ? 5 : 4) : halaId, RodzajLokalizacjiWMS.PodProdukcje, null)
+                       && LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokalizacje, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo ? (towarERP.GrupaTowaru_Id == IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_GrupaKosze ? 5 : 4) : halaId, RodzajLokalizacjiWMS.PodProdukcje, null)
                        && StacjaRobocza.Wczytaj_Wszystkie(out StacjaRobocza[] sr, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null)
                        )
                     {

@@ -37,7 +37,11 @@ namespace Produkcja.UstawieniaProdukcja
     {
         Brak = 0,
         Korygowanie = 1,
-        KorygowanieZrozbijaniem = 2
+        KorygowanieZrozbijaniem = 2,
+        /// <summary>
+        /// The name the acceptance screen gives Brak.
+        /// </summary>
+        Nie = Brak
     }
     /// <summary>
     /// Wylaczone is 0, so an unset periodicity means off.
@@ -121,7 +125,11 @@ namespace Produkcja.UstawieniaProdukcja
     public enum UkladInterfejsuPracownika
     {
         Pionowy = 0,
-        Poziomy = 1
+        Poziomy = 1,
+        /// <summary>
+        /// The name the station screen gives Pionowy (the vertical layout, widened to the right).
+        /// </summary>
+        PionowyPoszerzranyOPrawo = Pionowy
     }
     /// <summary>
     /// Brak is 0 and is the default. Values 1 to 3 add stricter quantity checks on WP.
@@ -144,7 +152,11 @@ namespace Produkcja.UstawieniaProdukcja
         /// <summary>
         /// Zatwierdzić (i zapisać wyrób OK) można dopiero wtedy, gdy dla ZP wykonano wyroby OK w ilości takiej jaka się na nie zgłosiło - pracownik może wyprodukować więcej ale po zrealizowaniu przydziału dla tego ZP nie da się tworzyć kolejnych przydziałów o bieżącym WP 
         /// </summary>
-        TyleLubWiecej = 3
+        TyleLubWiecej = 3,
+        /// <summary>
+        /// The name the finishing of production gives TyleLubWiecej (any quantity from the planned one up).
+        /// </summary>
+        DowolnaPowyzej = TyleLubWiecej
     }
     /// <summary>
     /// Brak is 0, so an unset filter shows all workers.
@@ -198,7 +210,19 @@ namespace Produkcja.UstawieniaProdukcja
         TylkoPodglad = 1,
         TylkoEdycja = 2,
         EdycjaUsuwanie = 3,
-        PelnyDostep = 4
+        PelnyDostep = 4,
+        /// <summary>
+        /// Brygadzista: tylko własny harmonogram (widok płaski jego stanowiska).
+        /// </summary>
+        Własny = 5,
+        /// <summary>
+        /// Produkcja: stanowiska przypisane użytkownikowi zamiast stanowisk jego hali.
+        /// </summary>
+        PoStanowiskach = 6,
+        /// <summary>
+        /// The name the manager's schedule gives the lowest level that allows editing (TylkoEdycja).
+        /// </summary>
+        ChciałbymEdytować = TylkoEdycja
     }
     /// <summary>
     /// PelnyDostep is 2 here. The same name has a different value in each Dostep enum.
@@ -276,6 +300,10 @@ namespace Produkcja.UstawieniaProdukcja
         BrakObslugi = 0,
         DomyslnieNie = 1,
         DomyslnieTak = 2,
+        /// <summary>
+        /// Etykiety drukuje kolejka wydruków w bazie danych, nie stacja zaraz po zakończeniu produkcji.
+        /// </summary>
+        Przez_bazę_danych = 3,
         /// <summary>
         /// The name the menu and station checks give BrakObslugi.
         /// </summary>

@@ -9,8 +9,12 @@ namespace adBazaProdukcja.Encje
         SAP = 1,
         SSWiN = 2,
         ST= 3,
-        AUT = 4
+        AUT = 4,
 
-
+        // Other names the callers use: the offer sheets of template A (SAP, SSWiN, ST) and of template B (AUT).
+        PN = SAP,
+        ESPRIT = SSWiN,
+        AKCESORIA = ST,
+        PRZEMYSLOWE = AUT
     }
 }

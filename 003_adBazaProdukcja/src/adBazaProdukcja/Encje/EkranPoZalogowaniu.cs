@@ -6,7 +6,8 @@ namespace adBazaProdukcja.Encje
     public enum EkranPoZalogowaniu
     {
         Zadanie = 0,
-        WyborZadania = 1
+        WyborZadania = 1,
 
+        CalyEkranZadania = WyborZadania // another name the callers use: the task choice opens expanded after login
     }
 }

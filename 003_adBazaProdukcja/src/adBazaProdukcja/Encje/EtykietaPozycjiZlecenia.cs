@@ -1412,6 +1412,14 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
+        /// As below, with the production database's own ERP databases and no buffer.
+        /// </summary>
+        public static bool Wczytaj_WgDrukowania(out EtykietaPozycjiZlecenia[] encje, BazaProdukcji bazaProdukcji, FlagaDrukowania flaga, int stacjaId)
+        {
+            return Wczytaj_WgDrukowania(out encje, bazaProdukcji, bazaProdukcji.BazaMagazyn, bazaProdukcji.BazaKadry, null, flaga, stacjaId);
+        }
+
+        /// <summary>
         /// Matches the flag and the station exactly. A station id of 0 never matches a NULL column,
         /// because SQL equality with NULL is not true.
         /// </summary>

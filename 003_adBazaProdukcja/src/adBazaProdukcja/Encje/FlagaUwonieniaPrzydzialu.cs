@@ -14,6 +14,20 @@ namespace adBazaProdukcja.Encje
         Brak=NormalnyTryb,
         Ręcznie_Zablokowany=NormalnyTryb,
         Uwolniony=UwolnionyZKolejki,
-        Ręcznie_Uwolniony=UwolnionyZKolejki
+        Ręcznie_Uwolniony=UwolnionyZKolejki,
+        NieUwolniony=NormalnyTryb,
+        Nieuwolniony=NormalnyTryb,
+        Standardowy=NormalnyTryb,
+        NieOdebrany=NormalnyTryb,
+        Obecny=NormalnyTryb,
+        Uwolniona=UwolnionyZKolejki,
+        Uwoniony=UwolnionyZKolejki,
+        Uwonniony=UwolnionyZKolejki,
+        Uwniony=UwolnionyZKolejki,
+        DoUwolnienia=UwolnionyZKolejki,
+        Odebrany=UwolnionyZKolejki,
+        Nieobecny=UwolnionyZKolejki,
+        Tak=UwolnionyZKolejki,
+        PROGRAM=UwolnionyZKolejki
     }
 }

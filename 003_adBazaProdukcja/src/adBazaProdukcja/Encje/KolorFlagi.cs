@@ -13,6 +13,12 @@ namespace adBazaProdukcja.Encje
         Rozowy=5,
         Blekit=6,
         Czarny=7,        
-        Bialy=8
+        Bialy=8,
+
+        // Other names the callers use for the colours above.
+        Maginetowy=Rozowy,
+        Turkusowy=Blekit,
+        Heban=Czarny,
+        Mleczny=Bialy
     }
 }

@@ -8,6 +8,11 @@ namespace adBazaProdukcja.Encje
         NONE=0,
         Flaga=1,
         Box=2,
-        Circle=3
+        Circle=3,
+
+        // Other names the callers use for the shapes above.
+        Sztandar=Flaga,
+        Kostka=Box,
+        Kolo=Circle
     }
 }

@@ -1352,6 +1352,14 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
+        /// As below, with the production database's own ERP databases and no buffer.
+        /// </summary>
+        public static bool Wczytaj_WgDrukowania(out Naklejka[] encje, BazaProdukcji bazaProdukcji, FlagaDrukowania flaga, int stacjaId)
+        {
+            return Wczytaj_WgDrukowania(out encje, bazaProdukcji, bazaProdukcji.BazaMagazyn, bazaProdukcji.BazaKadry, null, flaga, stacjaId);
+        }
+
+        /// <summary>
         /// StacjaRoboczaWydruku_Id is compared with '=', and a label without a print station is
         /// stored as NULL. Passing 0 therefore never matches any row.
         /// </summary>

@@ -6,6 +6,8 @@ namespace adBazaProdukcja.Encje
     public enum OpcjeFlagi
     {
         NONE=0,
-        FW_Prz_NaZP = 1
+        FW_Prz_NaZP = 1,
+
+        WidocznaWZleceniu = FW_Prz_NaZP // another name the callers use: the flag shows on the production order
     }
 }

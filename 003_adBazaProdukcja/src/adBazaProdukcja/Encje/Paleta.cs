@@ -2858,6 +2858,14 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
+        /// As below, with the production database's own ERP databases and no buffer.
+        /// </summary>
+        public static bool Wczytaj_WgDrukowania(out Paleta[] encje, BazaProdukcji bazaProdukcji, FlagaDrukowania flaga, int stacjaId)
+        {
+            return Wczytaj_WgDrukowania(out encje, bazaProdukcji, bazaProdukcji.BazaMagazyn, bazaProdukcji.BazaKadry, null, flaga, stacjaId);
+        }
+
+        /// <summary>
         /// Pallets with the given print flag queued for one workstation.
         /// </summary>
         public static bool Wczytaj_WgDrukowania(out Paleta[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor, FlagaDrukowania flaga, int stacjaId)

@@ -158,7 +158,7 @@ namespace adBazaProdukcja.Encje
         /// <param name="rodzaj">Rodzaj połączenia, używany do wyszukania encji w bazie danych.</param>
         /// <param name="wczytywanie_kaskadowe">Parametr odpowiedzialny za wczytywanie dalszych relacji encji.</param>
         /// <returns>True - powodzenie, False w przeciwnym przypadku.</returns>
-        public static bool Wczytaj(out Polaczenie encja, BazaProdukcji bazaProdukcji, RodzajPolaczenia rodzaj, bool wczytywanie_kaskadowe)
+        public static bool Wczytaj(out Polaczenie encja, BazaProdukcji bazaProdukcji, RodzajPolaczenia rodzaj, bool wczytywanie_kaskadowe = false)
         {
             try
             {

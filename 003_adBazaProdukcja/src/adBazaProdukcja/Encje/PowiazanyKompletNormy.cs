@@ -107,6 +107,10 @@ namespace adBazaProdukcja.Encje
 
         public RodzajPowiazania RodzajPowiazania { get; set; }
         public decimal WartoscPowiazania { get; set; }
+        /// <summary>
+        /// The station the linked set is made on: its norm's default brigade (null without one).
+        /// </summary>
+        public Stanowisko Stanowisko => Norma == null ? null : Norma.DomyslnaBrygada;
         #endregion
 
         /// <summary>

@@ -37,8 +37,15 @@ namespace adBazaProdukcja.Encje
         public int Id { get; set; }
         public int RuchMagazynowy_Id { get; private set; }
         public int Id_tw { get; set; }
+        // Other name the callers use for Id_tw.
+        public int IdTowaru => Id_tw;
         public decimal Ilosc { get; set; }
         public int? Id_twZamiennik { get; set; }
+        /// <summary>
+        /// What the line is for: 1 for production, 4 for rejects. The table keeps no purpose, so a
+        /// line read from it is for production; a caller that builds a line for rejects sets 4.
+        /// </summary>
+        public int Przeznaczenie { get; set; } = 1;
 
         public RuchMagazynowy RuchMagazynowy
         {

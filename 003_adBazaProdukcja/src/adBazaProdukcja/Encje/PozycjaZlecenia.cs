@@ -48,9 +48,16 @@ namespace adBazaProdukcja.Encje
         // Other names the callers use for IdTw_Sub, the product's ERP id.
         public int TowarID => IdTw_Sub;
         public int Towar_Id => IdTw_Sub;
+        // Other names the callers use for TowarGT, the product, and for Id.
+        public ITowarERP Wyrob => TowarGT;
+        public ITowarERP Towar => TowarGT;
+        public int pozycjaIdent => Id;
         public string Symbol { get; set; }
         public string Nazwa { get; set; }
         public decimal Ilosc_Zlecenia { get; set; }
+        // Other names the callers use for Ilosc_Zlecenia, the ordered quantity.
+        public decimal Ilosc => Ilosc_Zlecenia;
+        public decimal IloscWymagana => Ilosc_Zlecenia;
         public decimal Ilosc_Magazyn { get; set; }
         public decimal Ilosc_Dostepne { get; set; }
         public decimal Ilosc_Produkcja { get; set; }
@@ -69,6 +76,19 @@ namespace adBazaProdukcja.Encje
         public int FlagaWlasna_Id { get; private set; }
         public string FlagaWlasnaUwaga { get; set; }
         public int DoPozycjaDokumentu_Id { get; private set; }
+        // Other name the callers use for DoPozycjaDokumentu_Id, the linked position of the external
+        // (customer order) document; Dokument_Id is that document's id.
+        public int PozycjaDokZewnetrznego_Id => DoPozycjaDokumentu_Id;
+        public int Dokument_Id => DoPozycjaDokumentu == null ? 0 : DoPozycjaDokumentu.Handlowy_Id;
+        /// <summary>
+        /// A position linked to a document position counts as such an element (PodpietaPozycja),
+        /// any other as a produced one.
+        /// </summary>
+        public RodzajElementu rodzaj => DoPozycjaDokumentu_Id != 0 ? RodzajElementu.PodpietaPozycja : RodzajElementu.ProdukowanaPozycja;
+        /// <summary>
+        /// To be produced: not cancelled and with an ordered quantity.
+        /// </summary>
+        public bool CzyProdukowac => !Anulowana && Ilosc_Zlecenia > 0;
         public int DoPozycjaZlecenia_Id { get; set; }
         public DateTime? TerminPozycji { get; set; }
         public string ModyfikatorSkladnikow { get; set; }
@@ -616,6 +636,53 @@ namespace adBazaProdukcja.Encje
 
             encja = null;
             return false;
+        }
+
+        /// <summary>
+        /// The schedule's list of a brigade leader: positions not cancelled of orders in the given
+        /// status, led by the given station (all when null), each as (order name, due date - the
+        /// position's, else the order's -, position, ordered quantity, quantity assigned to
+        /// assignments not removed, quantity produced by them). On success encje is replaced.
+        /// </summary>
+        public static bool Wczytaj_WgStatusNieanulowaneStanowiskaBrygadzisty(ref Tuple<string, DateTime, PozycjaZlecenia, decimal, decimal, decimal>[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, StatusZlecenia status, Stanowisko stanowiskoBrygadzisty)
+        {
+            try
+            {
+                List<SqlParameter> parametry = new List<SqlParameter> { new SqlParameter("@StatusZlecenia", (int)status), new SqlParameter("@Usuniety", (int)StatusPrzydzialu.Usuniety) };
+                string warunek = "z.StatusZlecenia = @StatusZlecenia AND pz.Anulowana = 0";
+                if (stanowiskoBrygadzisty != null)
+                {
+                    warunek += " AND pz.Stanowisko_Id = @Stanowisko_Id";
+                    parametry.Add(new SqlParameter("@Stanowisko_Id", stanowiskoBrygadzisty.Id));
+                }
+                using (DataTable dt = bazaProdukcji.Baza.Zapytanie(@"
+                        SELECT pz.*, z.Nazwa AS zl_Nazwa, ISNULL(pz.TerminPozycji, z.Termin) AS zl_Termin,
+                            (SELECT ISNULL(SUM(prz.Ilosc), 0) FROM _produkcjaGT_Przydzial prz
+                                WHERE prz.PozycjaZlecenia_Id = pz.Id AND prz.StatusPrzydzialu <> @Usuniety) AS zl_Przydzielono,
+                            (SELECT ISNULL(SUM(pro.Ilosc), 0) FROM _produkcjaGT_Produkcja pro
+                                INNER JOIN _produkcjaGT_Przydzial prz ON prz.Id = pro.Przydzial_Id
+                                WHERE prz.PozycjaZlecenia_Id = pz.Id AND prz.StatusPrzydzialu <> @Usuniety) AS zl_Wyprodukowano
+                        FROM _produkcjaGT_PozycjaZlecenia pz
+                        INNER JOIN _produkcjaGT_Zlecenie z ON z.Id = pz.Zlecenie_Id
+                        WHERE " + warunek, parametry.ToArray(), null, null, 30))
+                {
+                    if (dt == null)
+                        return false;
+                    List<Tuple<string, DateTime, PozycjaZlecenia, decimal, decimal, decimal>> lista = new List<Tuple<string, DateTime, PozycjaZlecenia, decimal, decimal, decimal>>();
+                    foreach (DataRow dr in dt.Rows)
+                    {
+                        PozycjaZlecenia e = EncjaZRow(dr, bazaProdukcji, bazaMagazyn, bazaKadry);
+                        lista.Add(new Tuple<string, DateTime, PozycjaZlecenia, decimal, decimal, decimal>(dr["zl_Nazwa"].NaString(), dr["zl_Termin"].NaDate(), e,
+                            e.Ilosc_Zlecenia, dr["zl_Przydzielono"].NaDecimal(), dr["zl_Wyprodukowano"].NaDecimal()));
+                    }
+                    encje = lista.ToArray();
+                    return true;
+                }
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         /// <summary>

@@ -651,6 +651,22 @@ namespace adBazaProdukcja.Encje
                         WHERE Aktywny = 1 AND LTRIM(RTRIM(RFID)) = @RFID", new SqlParameter("@RFID", (rfid ?? "").Trim()));
         }
 
+        /// <summary>
+        /// Active workers of the given kind whose RFID card matches (trimmed).
+        /// </summary>
+        public static bool Wczytaj_WgRFIDaktywny(out Pracownik[] encje, BazaProdukcji bazaProdukcji, string rfid, RodzajPracownika rodzaj, _Buffor buffor = null)
+        {
+            return Wczytaj_WgRFIDaktywny(out encje, bazaProdukcji, bazaProdukcji.BazaMagazyn, bazaProdukcji.BazaKadry, buffor, rfid, rodzaj);
+        }
+
+        public static bool Wczytaj_WgRFIDaktywny(out Pracownik[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor, string rfid, RodzajPracownika rodzaj)
+        {
+            return Wczytaj_Zapytanie(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
+                        SELECT *
+                        FROM _produkcjaGT_Pracownik
+                        WHERE Aktywny = 1 AND LTRIM(RTRIM(RFID)) = @RFID AND Rodzaj = @Rodzaj", new SqlParameter("@RFID", (rfid ?? "").Trim()), new SqlParameter("@Rodzaj", (int)rodzaj));
+        }
+
         public string _ImieNazwisko { get { return (Imie + " " + Nazwisko).Trim(); } }
 
         public override string ToString()

@@ -1254,9 +1254,11 @@ namespace adBazaProdukcja.Encje
 
         /// <summary>
         /// Results of one worker (all when null; wszyscy 1 active workers, 2 inactive ones)
-        /// finalised in the period, only for orders of the given customer when one is given.
+        /// finalised in the period, only for orders of the given customer when one is given;
+        /// with tylkoTestowe only results made by a test norm, with zOdrzutami each result with its
+        /// rejects read.
         /// </summary>
-        public static bool Wczytaj_WgPracownikaKontrahentZPzOkresu(out Produkcja[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, Pracownik pracownik, int wszyscy, IKontrahentERP kontrahent, adKontrolki.GridScheme.adFiltrDaty okres, _Buffor buffor)
+        public static bool Wczytaj_WgPracownikaKontrahentZPzOkresu(out Produkcja[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, Pracownik pracownik, int wszyscy, IKontrahentERP kontrahent, adKontrolki.GridScheme.adFiltrDaty okres, _Buffor buffor, bool tylkoTestowe = false, bool zOdrzutami = false)
         {
             encje = null;
             SqlParameter[] prm;
@@ -1278,11 +1280,122 @@ namespace adBazaProdukcja.Encje
                         WHERE prz.Id = q.Przydzial_Id AND z.Kontrahent_Id = @Kontrahent_Id)";
                 parametry.Add(new SqlParameter("@Kontrahent_Id", kontrahent.Id));
             }
-            return Wczytaj_Zapytanie(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
+            if (tylkoTestowe)
+                warunek += @" AND EXISTS (SELECT 1 FROM _produkcjaGT_Przydzial prz
+                        INNER JOIN _produkcjaGT_Norma n ON n.Id = prz.NormaProdukcji_Id
+                        WHERE prz.Id = q.Przydzial_Id AND n.Testowy = 1)";
+            if (!Wczytaj_Zapytanie(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
                         SELECT q.*
                         FROM _produkcjaGT_Produkcja q
                         LEFT OUTER JOIN _produkcjaGT_Pracownik p ON p.Id = q.Pracownik_Id
-                        WHERE " + warunek, parametry.ToArray());
+                        WHERE " + warunek, parametry.ToArray()))
+                return false;
+            if (zOdrzutami)
+                foreach (var e in encje)
+                    OdrzutProdukcji.WczytajOdrzutyProdukcji(e, bazaProdukcji, bazaMagazyn, bazaKadry);
+            return true;
+        }
+
+        /// <summary>
+        /// As Wczytaj_WgPracownikaKontrahentZPzOkresu, only results made by a test norm.
+        /// </summary>
+        public static bool Wczytaj_WgTestowePracownikaKontrahentZPzOkresu(out Produkcja[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, Pracownik pracownik, int wszyscy, IKontrahentERP kontrahent, adKontrolki.GridScheme.adFiltrDaty okres, _Buffor buffor)
+        {
+            return Wczytaj_WgPracownikaKontrahentZPzOkresu(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, pracownik, wszyscy, kontrahent, okres, buffor, true, false);
+        }
+
+        /// <summary>
+        /// The acceptance list: results in the given status of one worker (all when null;
+        /// wszyscy 1 active workers, 2 inactive ones), of order positions led by the given
+        /// brigade-leader station, of orders of the given manager station, started (the
+        /// assignment's DataStartu), finished (DataFinalizacji) and due (the position's date, else
+        /// the order's) in the filters' ranges. On success encje is replaced by the result.
+        /// </summary>
+        public static bool Wczytaj_WgPracownikaBrygadzistyKierownikaDataRozpoczeciaDataZakonczeniaTermin(ref Produkcja[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, StatusProdukcji status, Pracownik pracownik, int wszyscy, Stanowisko brygadzista, Stanowisko kierownik, adKontrolki.GridScheme.adFiltrDaty dataRozpoczecia, adKontrolki.GridScheme.adFiltrDaty dataZakonczenia, adKontrolki.GridScheme.adFiltrDaty termin, _Buffor buffor)
+        {
+            List<SqlParameter> parametry = new List<SqlParameter> { new SqlParameter("@StatusProdukcji", (int)status) };
+            string warunek = "q.StatusProdukcji = @StatusProdukcji";
+            if (brygadzista != null)
+            {
+                warunek += " AND pz.Stanowisko_Id = @Brygadzista";
+                parametry.Add(new SqlParameter("@Brygadzista", brygadzista.Id));
+            }
+            if (kierownik != null)
+            {
+                warunek += " AND z.Stanowisko_Id = @Kierownik";
+                parametry.Add(new SqlParameter("@Kierownik", kierownik.Id));
+            }
+            return Wczytaj_WgFiltrowAkceptacji(ref encje, bazaProdukcji, bazaMagazyn, bazaKadry, warunek, parametry, pracownik, wszyscy,
+                new[] { Tuple.Create(dataRozpoczecia, "prz.DataStartu", "DataStartu"), Tuple.Create(dataZakonczenia, "q.DataFinalizacji", "DataFinalizacji"), Tuple.Create(termin, "ISNULL(pz.TerminPozycji, z.Termin)", "Termin") }, buffor);
+        }
+
+        /// <summary>
+        /// The accepted-results list: results in the given status of one worker (as above), of
+        /// orders of the given manager, of assignments of the given brigade leader, accepted by
+        /// the given user (each when given), started, finished and accepted (DataAkceptacji) in the
+        /// filters' ranges. On success encje is replaced by the result.
+        /// </summary>
+        public static bool Wczytaj_WgPracownikaBrygadzistyKierownikaAkceptujacegoDataRozpoczeciaDataZakonczeniaAkceptacja(ref Produkcja[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, StatusProdukcji status, Pracownik pracownik, int wszyscy, Uzytkownik kierownik, Uzytkownik brygadzista, Uzytkownik akceptujacy, adKontrolki.GridScheme.adFiltrDaty dataRozpoczecia, adKontrolki.GridScheme.adFiltrDaty dataZakonczenia, adKontrolki.GridScheme.adFiltrDaty akceptacja, _Buffor buffor)
+        {
+            List<SqlParameter> parametry = new List<SqlParameter> { new SqlParameter("@StatusProdukcji", (int)status) };
+            string warunek = "q.StatusProdukcji = @StatusProdukcji";
+            if (kierownik != null)
+            {
+                warunek += " AND z.Uzytkownik_Id = @Kierownik";
+                parametry.Add(new SqlParameter("@Kierownik", kierownik.Id));
+            }
+            if (brygadzista != null)
+            {
+                warunek += " AND prz.Brygadzista_Id = @Brygadzista";
+                parametry.Add(new SqlParameter("@Brygadzista", brygadzista.Id));
+            }
+            if (akceptujacy != null)
+            {
+                warunek += " AND q.Akceptujacy_Id = @Akceptujacy";
+                parametry.Add(new SqlParameter("@Akceptujacy", akceptujacy.Id));
+            }
+            return Wczytaj_WgFiltrowAkceptacji(ref encje, bazaProdukcji, bazaMagazyn, bazaKadry, warunek, parametry, pracownik, wszyscy,
+                new[] { Tuple.Create(dataRozpoczecia, "prz.DataStartu", "DataStartu"), Tuple.Create(dataZakonczenia, "q.DataFinalizacji", "DataFinalizacji"), Tuple.Create(akceptacja, "q.DataAkceptacji", "DataAkceptacji") }, buffor);
+        }
+
+        /// <summary>
+        /// Shared part of the acceptance lists: adds the worker condition and each date filter
+        /// (expression, parameter name) that has a choice, and reads the results with their
+        /// assignment, order position and order joined.
+        /// </summary>
+        private static bool Wczytaj_WgFiltrowAkceptacji(ref Produkcja[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, string warunek, List<SqlParameter> parametry, Pracownik pracownik, int wszyscy, Tuple<adKontrolki.GridScheme.adFiltrDaty, string, string>[] daty, _Buffor buffor)
+        {
+            try
+            {
+                if (pracownik != null)
+                {
+                    warunek += " AND q.Pracownik_Id = @Pracownik_Id";
+                    parametry.Add(new SqlParameter("@Pracownik_Id", pracownik.Id));
+                }
+                if (wszyscy == 1) warunek += " AND p.Aktywny = 1";
+                if (wszyscy == 2) warunek += " AND p.Aktywny = 0";
+                foreach (var f in daty)
+                {
+                    if (f.Item1 == null || f.Item1.WybranaOpcja == null) continue;
+                    warunek += " AND " + f.Item1.WarunekSQLZakresieDat(out SqlParameter[] prm, f.Item2, f.Item3);
+                    parametry.AddRange(prm);
+                }
+                if (!Wczytaj_Zapytanie(out Produkcja[] wynik, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
+                        SELECT q.*
+                        FROM _produkcjaGT_Produkcja q
+                        LEFT OUTER JOIN _produkcjaGT_Przydzial prz ON prz.Id = q.Przydzial_Id
+                        LEFT OUTER JOIN _produkcjaGT_PozycjaZlecenia pz ON pz.Id = prz.PozycjaZlecenia_Id
+                        LEFT OUTER JOIN _produkcjaGT_Zlecenie z ON z.Id = pz.Zlecenie_Id
+                        LEFT OUTER JOIN _produkcjaGT_Pracownik p ON p.Id = q.Pracownik_Id
+                        WHERE " + warunek, parametry.ToArray()))
+                    return false;
+                encje = wynik;
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         /// <summary>

@@ -91,6 +91,65 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
+        /// The piecework counterpart of Wczytaj_PrzewidywalneCzasyKolejkowe: per workstation the
+        /// number of open piecework assignments (waiting, in preparation or running) and their
+        /// remaining minutes by the norm, where a running one has used the minutes since its
+        /// DataStartu. Replaces stILEminut on success.
+        /// </summary>
+        /// <param name="stILEminut">Id stanowiska, ILość, czas w minutach</param>
+        public static bool Wczytaj_PrzewidywalneCzasy(ref Tuple2<int, int, Decimal>[] stILEminut, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, Decimal rozdzielczoscNormy)
+        {
+            try
+            {
+                string sql = @"
+                    SELECT s.Id, COUNT(T.Id) AS Ile, ISNULL(SUM(IIF(T.Czas-T.Minelo < 0, 0, T.Czas-T.Minelo)), 0) AS Minut
+                    FROM _produkcjaGT_Stanowisko s
+                    LEFT OUTER JOIN
+                    (
+                    SELECT p.Id, p.StanowiskoPracownika_Id,
+                    CASE WHEN p.NormaProdukcji_Id IS NULL
+                    THEN pz.Czas_z_reki * p.Ilosc / @rozdzielczosc
+                    ELSE
+                    (
+                        CASE WHEN LEN(n.StanMaszyny) > 0
+                        THEN (n.CzasSprzatania + (SUM(pn.Czas) * p.Ilosc / @rozdzielczosc))
+                        ELSE (n.CzasSzykowania + n.CzasSprzatania + (SUM(pn.Czas) * p.Ilosc / @rozdzielczosc))
+                        END
+                    )
+                    END AS Czas,
+                    IIF(p.StatusPrzydzialu = @W_toku, DATEDIFF(minute, p.DataStartu, GETDATE()), 0) AS Minelo
+                    FROM _produkcjaGT_Przydzial p
+                    LEFT OUTER JOIN _produkcjaGT_PozycjaZlecenia pz ON pz.Id = p.PozycjaZlecenia_Id
+                    LEFT OUTER JOIN _produkcjaGT_Norma n ON n.Id = p.NormaProdukcji_Id
+                    LEFT OUTER JOIN _produkcjaGT_PozycjaNormy pn ON pn.Norma_Id = n.Id
+                    WHERE p.StatusPrzydzialu IN (@W_kolejce, @W_toku, @DoPrzygotowania, @PrzygotowaneCzesciowo)
+                    GROUP BY p.Id, p.StanowiskoPracownika_Id, p.Ilosc, p.NormaProdukcji_Id, pz.Czas_z_reki, n.StanMaszyny, n.CzasSzykowania, n.CzasSprzatania, p.StatusPrzydzialu, p.DataStartu
+                    ) T ON T.StanowiskoPracownika_Id = s.Id
+                    GROUP BY s.Id";
+
+                using (DataTable wynik = bazaProdukcji.Baza.Zapytanie(sql,
+                    new System.Data.SqlClient.SqlParameter("@rozdzielczosc", rozdzielczoscNormy),
+                    new System.Data.SqlClient.SqlParameter("@W_kolejce", (int)StatusPrzydzialu.Akord_W_kolejce),
+                    new System.Data.SqlClient.SqlParameter("@W_toku", (int)StatusPrzydzialu.Akord_W_toku),
+                    new System.Data.SqlClient.SqlParameter("@DoPrzygotowania", (int)StatusPrzydzialu.Akord_DoPrzygotowania),
+                    new System.Data.SqlClient.SqlParameter("@PrzygotowaneCzesciowo", (int)StatusPrzydzialu.Akord_PrzygotowaneCzesciowo)))
+                {
+                    if (wynik == null)
+                        return false;
+                    List<Tuple2<int, int, Decimal>> lista = new List<Tuple2<int, int, Decimal>>();
+                    foreach (DataRow item in wynik.Rows)
+                        lista.Add(new Tuple2<int, int, Decimal>(item["Id"].NaInt(), item["Ile"].NaInt(), item["Minut"].NaDecimal()));
+                    stILEminut = lista.ToArray();
+                    return true;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Wczytuje przewidywane wartości czasowe w kolejce produkcji podzielone na stanowiska
         /// </summary>
         /// <param name="stILEdaty">Id stanowiska, ILość, data od, data do</param>
@@ -392,7 +451,7 @@ namespace adBazaProdukcja.Encje
         /// <summary>
         /// Zwraca czas na podstawie podanej ilości w sekundach
         /// </summary>
-        public int CzasSekundyWgNormy(Decimal inna_ilosc, Decimal rozdzielczosc, string stanMaszyny)
+        public int CzasSekundyWgNormy(Decimal inna_ilosc, Decimal rozdzielczosc, string stanMaszyny = "")
         {
             // Same rule as the quantity-based overload, but for a caller-supplied quantity, for
             // example a partial amount.

@@ -303,6 +303,10 @@ namespace adBazaProdukcja.Encje
         }
 
         public Boolean Akordowy { get; set; }
+        /// <summary>
+        /// Confirmed: the work is finished and reported (Zakończone).
+        /// </summary>
+        public bool Potwierdzony => StatusPrzydzialu == StatusPrzydzialu.Zakończone;
         public DateTime DataStartu { get; set; }
         public int FlagaWlasna_Id { get; private set; }
 

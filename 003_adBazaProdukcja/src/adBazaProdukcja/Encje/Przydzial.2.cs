@@ -672,5 +672,87 @@ namespace adBazaProdukcja.Encje
                 return false;
             }
         }
+
+        /// <summary>
+        /// The preparation lists: assignments whose production is in the given status (an
+        /// assignment with no production yet passes any status; all when null), on a station of
+        /// the given worker in any of its four shift slots (pracownik) or on his current shift
+        /// (pracownikZmiany), of order positions led by the given brigade-leader station, of
+        /// orders of the given manager station (each when given), without removed and cancelled
+        /// ones when tylkoNieusuniete is set, started (DataStartu), finished (the production's
+        /// DataFinalizacji) and due (the position's date, else the order's) in the filters'
+        /// ranges. On success encje is replaced by the result.
+        /// </summary>
+        public static bool Wczytaj_WgPracownikaBrygadzistyKierownikaDataRozpoczeciaDataZakonczeniaTermin(ref Przydział[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry,
+            StatusProdukcji? status, Pracownik pracownik, Pracownik pracownikZmiany, Stanowisko brygadzista, Stanowisko kierownik, bool tylkoNieusuniete,
+            adKontrolki.GridScheme.adFiltrDaty dataRozpoczecia, adKontrolki.GridScheme.adFiltrDaty dataZakonczenia, adKontrolki.GridScheme.adFiltrDaty termin, _Buffor buffor)
+        {
+            try
+            {
+                List<SqlParameter> parametry = new List<SqlParameter>();
+                string warunek = " (1=1) ";
+                if (status.HasValue)
+                {
+                    warunek += " AND (pro.Id IS NULL OR pro.StatusProdukcji = @StatusProdukcji)";
+                    parametry.Add(new SqlParameter("@StatusProdukcji", (int)status.Value));
+                }
+                if (pracownik != null)
+                {
+                    warunek += " AND (st.Pracownik_Id = @Pracownik_Id OR st.Pracownik20_Id = @Pracownik_Id OR st.Pracownik30_Id = @Pracownik_Id OR st.Pracownik40_Id = @Pracownik_Id)";
+                    parametry.Add(new SqlParameter("@Pracownik_Id", pracownik.Id));
+                }
+                if (pracownikZmiany != null)
+                {
+                    warunek += " AND ((st.AktualnaZmiana = 1 AND st.Pracownik20_Id = @PracownikZmiany_Id) OR (st.AktualnaZmiana = 2 AND st.Pracownik30_Id = @PracownikZmiany_Id) OR (st.AktualnaZmiana = 3 AND st.Pracownik40_Id = @PracownikZmiany_Id) OR (st.AktualnaZmiana NOT IN (1, 2, 3) AND st.Pracownik_Id = @PracownikZmiany_Id))";
+                    parametry.Add(new SqlParameter("@PracownikZmiany_Id", pracownikZmiany.Id));
+                }
+                if (brygadzista != null)
+                {
+                    warunek += " AND pz.Stanowisko_Id = @Brygadzista";
+                    parametry.Add(new SqlParameter("@Brygadzista", brygadzista.Id));
+                }
+                if (kierownik != null)
+                {
+                    warunek += " AND z.Stanowisko_Id = @Kierownik";
+                    parametry.Add(new SqlParameter("@Kierownik", kierownik.Id));
+                }
+                if (tylkoNieusuniete)
+                {
+                    warunek += " AND pr.StatusPrzydzialu <> @Usuniety AND pr.Anulowane = 0";
+                    parametry.Add(new SqlParameter("@Usuniety", (int)StatusPrzydzialu.Usuniety));
+                }
+                foreach (var f in new[] { Tuple.Create(dataRozpoczecia, "pr.DataStartu", "DataStartu"), Tuple.Create(dataZakonczenia, "pro.DataFinalizacji", "DataFinalizacji"), Tuple.Create(termin, "ISNULL(pz.TerminPozycji, z.Termin)", "Termin") })
+                {
+                    if (f.Item1 == null || f.Item1.WybranaOpcja == null) continue;
+                    warunek += " AND " + f.Item1.WarunekSQLZakresieDat(out SqlParameter[] prm, f.Item2, f.Item3);
+                    parametry.AddRange(prm);
+                }
+                using (DataTable dane = bazaProdukcji.Baza.Zapytanie(@"
+                        SELECT pr.*
+                        FROM _produkcjaGT_Przydzial pr
+                        LEFT OUTER JOIN _produkcjaGT_Produkcja pro ON pro.Id = pr.Produkcja_Id
+                        LEFT OUTER JOIN _produkcjaGT_Stanowisko st ON st.Id = pr.StanowiskoPracownika_Id
+                        LEFT OUTER JOIN _produkcjaGT_PozycjaZlecenia pz ON pz.Id = pr.PozycjaZlecenia_Id
+                        LEFT OUTER JOIN _produkcjaGT_Zlecenie z ON z.Id = pz.Zlecenie_Id
+                        WHERE " + warunek, parametry.ToArray()))
+                {
+                    if (dane == null)
+                        return false;
+                    List<Przydział> lista = new List<Przydział>();
+                    foreach (DataRow wiersz in dane.Rows)
+                    {
+                        Przydział pr = Przydział.EncjaZRow(wiersz, bazaProdukcji, bazaMagazyn, bazaKadry, "");
+                        pr.Buffor = buffor;
+                        lista.Add(pr);
+                    }
+                    encje = lista.ToArray();
+                    return true;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+        }
     }
 }

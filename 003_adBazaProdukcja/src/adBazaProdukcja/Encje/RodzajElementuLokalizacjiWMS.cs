@@ -5,6 +5,13 @@ namespace adBazaProdukcja.Encje
     /// </summary>
     public enum RodzajElementuLokalizacjiWMS
     {
-        Masowy=1
+        Masowy=1,
+
+        // Other names the callers use for a bulk item held in a location's ElementyMasowe.
+        ElementyMasowe=Masowy,
+        NaOneKgProdukcyjneMasowoObiegowe=Masowy,
+        Towar=Masowy,
+        TowarMasowy=Masowy,
+        TowarWMS=Masowy
     }
 }

@@ -6,6 +6,14 @@ namespace adBazaProdukcja.Encje
     public enum RodzajEwidencjiCzasu
     {
         Harmonogram=0,
-        Kadry=1
+        Kadry=1,
+
+        // Other names the callers use: hours from the company calendar (HarmonogramPracy), or from the HR
+        // records (Pracownik.PobierzGodzinyPracy).
+        Czas_pracy=Harmonogram,
+        Zmianowa=Harmonogram,
+        Pracownik=Harmonogram,
+        Wejscia_wyjscia=Kadry,
+        Czasowa=Kadry
    }
 }

@@ -5,6 +5,12 @@ namespace adBazaProdukcja.Encje
     /// </summary>
     public enum RodzajKorygowaniaEx
     {
-        NONE=0
+        NONE=0,
+
+        // Other names the callers use for a new norm's default.
+        BezKorygowania = NONE,
+        Jak_Operacje = NONE,
+        NiezdefiniowaneDlaMag = NONE,
+        Tylko_wyrob = NONE
     }
 }

@@ -6,6 +6,10 @@ namespace adBazaProdukcja.Encje
     public enum RodzajPalety
     {
         Magazynowa=1,
-        Wyjsciowa=2
+        Wyjsciowa=2,
+
+        // Other names the callers use for the output pallet of production.
+        MPP=Wyjsciowa,
+        PowstalaZProdukcji=Wyjsciowa
     }
 }

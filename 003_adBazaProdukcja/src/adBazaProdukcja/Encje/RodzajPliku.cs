@@ -8,6 +8,8 @@ namespace adBazaProdukcja.Encje
         NONE = 0,
         Graficzny = 1,
 
-        Instalator = 2
+        Instalator = 2,
+
+        Plik = Instalator // another name the callers use for the stored setup file
     }
 }

@@ -6,6 +6,8 @@ namespace adBazaProdukcja.Encje
     public enum RodzajPomiaru
     {
         NONE=0,
-        Zprodukcji = 1
+        Zprodukcji = 1,
+
+        Pomiar = Zprodukcji // another name the callers use for a measurement taken in production
     }
 }

@@ -6,7 +6,12 @@ namespace adBazaProdukcja.Encje
     public enum RodzajPracownika
     {
         Normalny=0,
-        ZespolWspoldzielony=1
-        
+        ZespolWspoldzielony=1,
+
+        // Other names the callers use for an individual worker.
+        Pracownik=Normalny,
+        Produkcyjny=Normalny,
+        Wewnetrzny=Normalny,
+        ProdukcjaPneumatyczna=Normalny
     }
 }

@@ -6,6 +6,13 @@ namespace adBazaProdukcja.Encje
     public enum RodzajProsby
     {
         Utworzenie = 1,
-        Aktualizacja=2
+        Aktualizacja=2,
+
+        // Other names the callers use: a request to make a norm, and one to change it.
+        UtworzNorme=Utworzenie,
+        Nowa=Utworzenie,
+        Norma=Utworzenie,
+        EdytujNorme=Aktualizacja,
+        NorUst=Aktualizacja
     }
 }

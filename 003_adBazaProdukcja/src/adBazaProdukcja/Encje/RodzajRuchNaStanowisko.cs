@@ -8,6 +8,16 @@ namespace adBazaProdukcja.Encje
         Ogolny=0, // no particular kind: a filter over every kind
         RuchNaStanowisko=1,
         RuchZeStanowiska=2,
-        RozchodzWewnetrzny=4
+        RozchodzWewnetrzny=4,
+
+        // Other names the callers use: an issue to the station, a receipt back from it, and a
+        // consumption at the station.
+        Wydanie=RuchNaStanowisko,
+        Wejście=RuchNaStanowisko,
+        Przyjecie=RuchZeStanowiska,
+        Przyjęcie=RuchZeStanowiska,
+        WydajNadmiar=RozchodzWewnetrzny,
+        InnyRozchodZeStanowiska=RozchodzWewnetrzny,
+        Rozchód_z_procesu_produkcji=RozchodzWewnetrzny
     }
 }

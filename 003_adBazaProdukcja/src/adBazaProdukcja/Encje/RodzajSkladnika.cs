@@ -5,7 +5,10 @@ namespace adBazaProdukcja.Encje
     /// </summary>
     public enum RodzajSkladnika
     {
-        Zwykly=0
-        
+        Zwykly=0,
+
+        // Other names the callers use for an ordinary component.
+        Podstawowy=Zwykly,
+        Wszystkie=Zwykly
     }
 }

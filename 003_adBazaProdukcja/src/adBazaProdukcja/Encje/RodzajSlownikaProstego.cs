@@ -6,7 +6,8 @@ namespace adBazaProdukcja.Encje
     public enum RodzajSlownikaProstego
     {
         NONE = 0,
-        NotatkaPracownika = 1
+        NotatkaPracownika = 1,
 
+        NotatkaZlecenia = 2 // notes for production orders
     }
 }

@@ -9,10 +9,12 @@ namespace adBazaProdukcja.Encje
         LABEL_DYMO=1,        
         ZEBRA=2,
         LABEL_DYMO_CONNECT=11,
-        A4=22
+        A4=22,
 
-
-
-
+        // Other names the callers use: the DYMO label, the Zebra (ZPL) label, and the sheet printout.
+        Label=LABEL_DYMO,
+        EtykietaDYMO=LABEL_DYMO,
+        Etykieta_ZPLv2=ZEBRA,
+        Wydruk=A4
     }
 }

@@ -40,6 +40,8 @@ namespace adBazaProdukcja.Encje
         public int Id { get; set; }
         public int Przydzial_Id { get; private set; }
         public RodzajRuchuMagazynowego Rodzaj { get; set; }
+        // Other name the callers use: the kind as its stored number.
+        public int TypRuchuMagazynowego => (int)Rodzaj;
         public StatusRuchuMagazynowego Status { get; set; }
         public int Pracownik_Id { get; private set; }
         public int Utowrzyl_Id { get; private set; }

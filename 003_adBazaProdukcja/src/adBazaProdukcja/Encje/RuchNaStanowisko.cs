@@ -581,6 +581,37 @@ namespace adBazaProdukcja.Encje
             return Wstaw(uzytkownik, dokumentId, nrPelny, -1);
         }
 
+        /// <summary>
+        /// The outflow of a finished production from its station's stock of mass elements (goods
+        /// with the feature cechaMasowaId, 0 meaning any, that the station keeps by
+        /// CzyPasujeMUElementMasowy): with zeSkladnikow the norm's components for the produced
+        /// quantity (components that are themselves kits only with zPolproduktow), plus the given
+        /// rejects, plus the warehouse rejects unless bezOdrzutowMagazynowych. The lines (with the
+        /// rejects' delivery codes when kodyDostaw) are taken off the station's stock and the
+        /// movement saved; with nothing to take nothing is saved.
+        /// </summary>
+        public bool WstawRozchodProdukcjiZeStanowiska(Uzytkownik uzytkownik, bool zeSkladnikow, Produkcja produkcja, bool zPolproduktow, OdrzutProdukcji[] odrzuty,
+            bool bezOdrzutowMagazynowych, OdrzutProdukcji[] odrzutyMagazynowe, bool kodyDostaw, int cechaMasowaId, bool neutralne)
+        {
+            List<Tuple<ITowarERP, decimal, string>> zuzycie = new List<Tuple<ITowarERP, decimal, string>>();
+            if (zeSkladnikow && produkcja.TowarGT != null)
+                foreach (ISkladnikERP s in BazaSubiektExt.Skladniki(produkcja.TowarGT, produkcja.Przydzial.NormaProdukcji, Buffor)
+                    .Where(s => s.SkladnikKompletu != null && (zPolproduktow || s.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Komplet)))
+                    zuzycie.Add(new Tuple<ITowarERP, decimal, string>(s.SkladnikKompletu, s.Ilosc * produkcja.Ilosc / produkcja.TowarGT.PrzelicznikJm * s.SkladnikKompletu.PrzelicznikJm, ""));
+            foreach (OdrzutProdukcji o in (odrzuty ?? new OdrzutProdukcji[0]).Concat(bezOdrzutowMagazynowych || odrzutyMagazynowe == null ? new OdrzutProdukcji[0] : odrzutyMagazynowe))
+                if (o.TowarGT != null)
+                    zuzycie.Add(new Tuple<ITowarERP, decimal, string>(o.TowarGT, o.Ilosc, kodyDostaw ? o.KodDostawy ?? "" : ""));
+
+            PozycjeRuchuNaStanowisko = zuzycie
+                .Where(z => z.Item2 > 0 && (cechaMasowaId == 0 || z.Item1.Cechy.Any(c => c.CechaTowaru_Id == cechaMasowaId)) && Stanowisko.CzyPasujeMUElementMasowy(z.Item1.Id, neutralne))
+                .GroupBy(z => new { z.Item1.Id, z.Item3 })
+                .Select(g => new PozycjaRuchuNaStanowisko(bazaProdukcji, bazaMagazyn, bazaKadry, Buffor) { Id = 0, Id_tw = g.Key.Id, KodDostawy = g.Key.Item3, Ilosc = g.Sum(z => z.Item2) })
+                .ToList();
+            if (PozycjeRuchuNaStanowisko.Count == 0)
+                return true;
+            return Wstaw(uzytkownik, 0, NrPelny, -1);
+        }
+
         public override string ToString()
         {
             return ExRodzajRuchNaStanowisko.GetNapis(Rodzaj) + (NrPelny != null && NrPelny.Length > 0 ? " " + NrPelny : "");

@@ -63,7 +63,15 @@ namespace adBazaProdukcja.Encje
             }
         }	
         public int Id_tw { get; set; }		
+        // Other name the callers use for Id_tw (the Subiekt goods id).
+        public int SubiektTowarId => Id_tw;
         public decimal Ilosc { get; set; }		
+        /// <summary>
+        /// The stock a demand is worked out from, and the part of it already settled: the station's
+        /// quantity is kept net of what was settled, so that part is 0.
+        /// </summary>
+        public decimal ZapotrzebowanieWylicz => Ilosc;
+        public decimal ZapotrzebowanieWylicz_salda => 0m;
         public string KodDostawy { get; set; }		//nvarchar(max)
 
         #endregion

@@ -532,6 +532,10 @@ namespace adBazaProdukcja.Encje
         }
 
         public string Uwaga { get; set; }
+        /// <summary>
+        /// The station as the lists show it (ToString); the callers sort the stations' menus by it.
+        /// </summary>
+        public string Opis => ToString();
         public int Hala_Id { get; private set; }
         Hala hala = null;
         public Hala Hala 
@@ -555,6 +559,47 @@ namespace adBazaProdukcja.Encje
                 hala = value;
                 Hala_Id = value == null ? 0 : value.Id;
             } 
+        }
+        /// <summary>
+        /// The station's second hall: the hall of the station above it (a brigade's department),
+        /// or its own hall when it has no parent.
+        /// </summary>
+        public Hala Hala2 => Ojciec != null && Ojciec.Hala != null ? Ojciec.Hala : Hala;
+        /// <summary>
+        /// The department (Wydzial) the station belongs to: the nearest station above it with the
+        /// manager role; null when there is none.
+        /// </summary>
+        public Stanowisko Wydzial
+        {
+            get
+            {
+                for (Stanowisko s = Ojciec; s != null && s != this; s = s.Ojciec)
+                    if (s.Rola == Rola.Kierownik) return s;
+                return null;
+            }
+        }
+        /// <summary>
+        /// Id of the ERP warehouse that holds the station's stock: its hall's production warehouse
+        /// (0 without a hall); the ERP stock rows carry it as StanowiskoLNID.
+        /// </summary>
+        public int GetPracowniczaLNID => Hala == null ? 0 : Hala.MagazynWProdukcji_Id;
+        int? indeksAsortyment = null;
+        /// <summary>
+        /// The product (ERP id) of the station's latest order position; 0 when it has none.
+        /// </summary>
+        public int Indeks_Asortyment
+        {
+            get
+            {
+                if (indeksAsortyment == null)
+                    using (DataTable tabela = bazaProdukcji.Baza.Zapytanie(@"
+                        SELECT TOP 1 IdTw_Sub
+                        FROM _produkcjaGT_PozycjaZlecenia
+                        WHERE Stanowisko_Id = @id
+                        ORDER BY Id DESC", new SqlParameter[] { new SqlParameter("@id", Id) }))
+                        indeksAsortyment = tabela != null && tabela.Rows.Count == 1 ? tabela.Rows[0]["IdTw_Sub"].NaInt2() : 0;
+                return indeksAsortyment.Value;
+            }
         }
 
         /// <summary>

@@ -6,6 +6,8 @@ namespace adBazaProdukcja.Encje
     public enum StatusPomiaru
     {
         NONE = 0,
-        Nowy = 1
+        Nowy = 1,
+
+        ZRejestratora = Nowy // another name the callers use for a newly recorded measurement
     }
 }

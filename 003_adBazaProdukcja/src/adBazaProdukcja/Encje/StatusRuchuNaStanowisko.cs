@@ -6,6 +6,12 @@ namespace adBazaProdukcja.Encje
     public enum StatusRuchuNaStanowisko
     {
         TylkoZapisane=1,
-        Zaakceptowane=2
+        Zaakceptowane=2,
+
+        // Other names the callers use: a movement saved and not yet accepted, and one accepted.
+        Nowy=TylkoZapisane,
+        Utworzony=TylkoZapisane,
+        Zatwierdzony=Zaakceptowane,
+        Zrealizowany=Zaakceptowane
     }
 }

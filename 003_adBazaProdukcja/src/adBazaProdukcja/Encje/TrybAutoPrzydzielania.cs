@@ -11,9 +11,25 @@ namespace adBazaProdukcja.Encje
         WedlugTerminu=3,
         WedlugMaszyny=4,
 
+        /// <summary>Further modes the norm form, the importer and the customer solutions set.</summary>
+        Rownomiernie=5,
+        WgObciazenia=6,
+        WgPriorytetu=7,
+        Ktem16mm=8,
+        NajwiekszyKtem=9,
+        Plasko=10,
+        Zakatny=11,
+        Objetosc=12,
+        Plan=13,
+
         /// <summary>
         /// The name the callers use for "none set", which is the default.
         /// </summary>
-        Brak=Domyslnie
+        Brak=Domyslnie,
+        /// <summary>Other names the callers use: the default mode, and appending in turn at the queue's end.</summary>
+        Domyslny=Domyslnie,
+        Normalny=Domyslnie,
+        Kolejno=NaKoniec,
+        Aut_Sekwencyjnie=NaKoniec
     }
 }

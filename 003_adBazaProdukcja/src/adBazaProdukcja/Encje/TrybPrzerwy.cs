@@ -6,7 +6,8 @@ namespace adBazaProdukcja.Encje
     public enum TrybPrzerwy
     {
         Standard=0,
-        Jednorazowa=1
+        Jednorazowa=1,
 
+        Niezatwierdzone=Standard // another name the callers use for the standard break kind
     }
 }

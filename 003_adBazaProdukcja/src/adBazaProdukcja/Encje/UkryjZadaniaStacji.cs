@@ -9,6 +9,13 @@ namespace adBazaProdukcja.Encje
         DomyslnieUkryj=1,
         DomyslniePokaz=2,
         DomyslnieUkryjDuze=3,
-        DomyslniePokazDuze=4        
+        DomyslniePokazDuze=4,
+
+        // Other names the callers use: no hide button; hidden by default, shown as the list or as the
+        // expanded task choice; shown by default and expanded when shown.
+        NigdyNieBedaPokazane=BezOpcjiUkrywania,
+        TylkoPrzyRozwinieciuWyboru=DomyslnieUkryj,
+        TylkoWEkranieWyborZadan=DomyslnieUkryjDuze,
+        ZawszeUkryjAlePokazywaneWEkranieWyborZadan=DomyslniePokazDuze
     }
 }

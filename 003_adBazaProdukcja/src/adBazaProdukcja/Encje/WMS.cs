@@ -1038,7 +1038,7 @@ namespace adBazaProdukcja.Encje
             IBazaERP bazaMagazyn,
             IBazaERP bazaKadry,
             int twId, int magId,
-            _Buffor buffor)
+            _Buffor buffor = null)
         {
             // Active records of one product in one ERP warehouse. Both filters are applied in
             // every branch.

@@ -6,7 +6,11 @@ namespace adBazaProdukcja.Encje
     public enum WidocznoscKosztuNormy
     {
         WidocznyNaSR=1,
-        NiewidocznyNaSR=2
-        
+        NiewidocznyNaSR=2,
+
+        // Other names the callers use: shown or not on the worker's station (SR).
+        WidocznyDlaPracownika=WidocznyNaSR,
+        WidocznyPanelPracownika=WidocznyNaSR,
+        NiewidocznyDlaPracownika=NiewidocznyNaSR
     }
 }

@@ -12,6 +12,27 @@ namespace adBazaProdukcja.Encje
         Listy=4,
         SR=5,
         WP=6,
-        Nigdzie=7
+        Nigdzie=7,
+
+        /// <summary>Visibilities by who the field is for, which the workstation's forms test.</summary>
+        TylkoProgramista=8,
+        Technolog=9,
+        ProgramistaTechnolog=10,
+        Menadżerskie=11,
+        Montażysty=12,
+        Dotykowe=13,
+        DostepDlaUprawnionych=14,
+        Draft=15,
+        TylkoDoOdczytu=16,
+
+        /// <summary>Visibilities of a measurement card's fields (F_Pomiary).</summary>
+        PomiarWidocznyUzupelnialny=17,
+        PomiarWidocznyTylkoDoPodgladu=18,
+        PomiarUkrytyPomocniczy=19,
+        PomiarSumaKontrolna=20,
+
+        /// <summary>Other names the callers use: visible everywhere, hidden everywhere.</summary>
+        Widoczne=Wszedzie,
+        Ukryte=Nigdzie
     }
 }

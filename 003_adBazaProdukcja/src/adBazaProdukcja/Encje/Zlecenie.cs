@@ -60,6 +60,10 @@ namespace adBazaProdukcja.Encje
         public string PrzyczynaAnulowania { get; set; }
         public TrybZlecenia Tryb { get; set; }
         public int Kontrahent_Id { get; private set; }
+        // Other names the callers use: the order's dictionary ids (ZmienneSlownikowe) are its own
+        // fields, and KontrahentGT_Id is Kontrahent_Id.
+        public Zlecenie ZmienneSlownikowe => this;
+        public int KontrahentGT_Id => Kontrahent_Id;
         public int StanowiskoAkceptujacy_Id { get; private set; }
         public int Akceptujacy_Id { get; private set; }
         public DateTime DataAkceptacji { get; set; }
@@ -866,6 +870,218 @@ namespace adBazaProdukcja.Encje
         {
             Dictionary<int, decimal> postepy = bazaProdukcji.PostepyGotoweZlecenSQL(new[] { Id });
             return postepy != null && postepy.ContainsKey(Id) ? postepy[Id] : 0;
+        }
+
+        /// <summary>
+        /// Active orders with a position not cancelled of the goods of any of the given document
+        /// lines (those with a positive required quantity), which can take part of that quantity.
+        /// Replaces encje on success.
+        /// </summary>
+        public static bool Wczytaj_WgAktywneZPozycjami(ref Zlecenie[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, Tuple<IPozycjaDokumentuERP, decimal>[] wymagane, _Buffor buffor)
+        {
+            int[] towary = (wymagane ?? new Tuple<IPozycjaDokumentuERP, decimal>[0]).Where(w => w.Item2 > 0).Select(w => w.Item1.Towar_Id).Distinct().ToArray();
+            if (towary.Length == 0)
+            {
+                encje = new Zlecenie[0];
+                return true;
+            }
+            List<SqlParameter> parametry = towary.Select((x, i) => new SqlParameter("@tw" + i, x)).ToList();
+            string lista = String.Join(", ", parametry.Select(p => p.ParameterName));
+            parametry.Add(new SqlParameter("@Aktywne", (int)StatusZlecenia.Aktywne));
+            if (!Wczytaj_Zapytanie(out Zlecenie[] wynik, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, @"
+                        SELECT z.*
+                        FROM _produkcjaGT_Zlecenie z
+                        WHERE z.StatusZlecenia = @Aktywne AND EXISTS (SELECT 1 FROM _produkcjaGT_PozycjaZlecenia p
+                            WHERE p.Zlecenie_Id = z.Id AND p.Anulowana = 0 AND p.IdTw_Sub IN (" + lista + "))", parametry.ToArray()))
+                return false;
+            encje = wynik;
+            return true;
+        }
+
+        /// <summary>
+        /// Label (package) check data of the given orders: one (order Id, labels made for its
+        /// positions, labels of those already checked - any status but waiting for the check or
+        /// sent back for repair) per order that has labels. Replaces dane on success.
+        /// </summary>
+        public static bool WczytajDaneOZawieszkach(ref Tuple2<int, int, int>[] dane, BazaProdukcji bazaProdukcji, int[] idsZlecen)
+        {
+            List<Tuple2<int, int, int>> wynik = new List<Tuple2<int, int, int>>();
+            try
+            {
+                foreach (int[] czesc in (idsZlecen ?? new int[0]).Distinct().ToArray().Pagination(2000))
+                {
+                    List<SqlParameter> parametry = czesc.Select((x, i) => new SqlParameter("@id" + i, x)).ToList();
+                    string lista = String.Join(", ", parametry.Select(p => p.ParameterName));
+                    parametry.Add(new SqlParameter("@CzekaNaKontroleJakosci", (int)StatusEtykietaPozycjiZlecenia.CzekaNaKontroleJakosci));
+                    parametry.Add(new SqlParameter("@CofnieteDoNaprawy", (int)StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy));
+                    using (DataTable dt = bazaProdukcji.Baza.Zapytanie(@"
+                        SELECT pz.Zlecenie_Id, COUNT(e.Id) AS Nalezne,
+                            SUM(CASE WHEN e.Status IN (@CzekaNaKontroleJakosci, @CofnieteDoNaprawy) THEN 0 ELSE 1 END) AS Wykonane
+                        FROM _produkcjaGT_EtykietaPozycjiZlecenia e
+                        INNER JOIN _produkcjaGT_PozycjaZlecenia pz ON pz.Id = e.PozycjaZlecenia_Id
+                        WHERE pz.Zlecenie_Id IN (" + lista + @")
+                        GROUP BY pz.Zlecenie_Id", parametry.ToArray()))
+                    {
+                        if (dt == null)
+                            return false;
+                        foreach (DataRow dr in dt.Rows)
+                            wynik.Add(new Tuple2<int, int, int>(dr["Zlecenie_Id"].NaInt(), dr["Nalezne"].NaInt(), dr["Wykonane"].NaInt()));
+                    }
+                }
+                dane = wynik.ToArray();
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// For the given customer-order lines, the orders that realise them: one (line Id, order
+        /// name) per position not cancelled that is made for the line (DoPozycjaDokumentu_Id).
+        /// </summary>
+        public static bool WczytajDaneOrealizacjipozycjiZK(out Tuple2<int, string>[] doId, BazaProdukcji bazaProdukcji, int[] idsPozycji)
+        {
+            List<Tuple2<int, string>> wynik = new List<Tuple2<int, string>>();
+            try
+            {
+                foreach (int[] czesc in (idsPozycji ?? new int[0]).Distinct().ToArray().Pagination(2000))
+                {
+                    SqlParameter[] parametry = czesc.Select((x, i) => new SqlParameter("@id" + i, x)).ToArray();
+                    using (DataTable dt = bazaProdukcji.Baza.Zapytanie(@"
+                        SELECT pz.DoPozycjaDokumentu_Id, z.Nazwa
+                        FROM _produkcjaGT_PozycjaZlecenia pz
+                        INNER JOIN _produkcjaGT_Zlecenie z ON z.Id = pz.Zlecenie_Id
+                        WHERE pz.Anulowana = 0 AND pz.DoPozycjaDokumentu_Id IN (" + String.Join(", ", parametry.Select(p => p.ParameterName)) + ")", parametry))
+                    {
+                        if (dt == null)
+                        {
+                            doId = null;
+                            return false;
+                        }
+                        foreach (DataRow dr in dt.Rows)
+                            wynik.Add(new Tuple2<int, string>(dr["DoPozycjaDokumentu_Id"].NaInt(), dr["Nazwa"].NaString()));
+                    }
+                }
+                doId = wynik.ToArray();
+                return true;
+            }
+            catch
+            {
+                doId = null;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Recomputes the mode status of each position that is not cancelled. In a simple order
+        /// every position is ProstyNONE. In a cascade order a position whose produced quantity
+        /// (productions of its finished assignments) reaches the ordered one is KaskadowyGotowy;
+        /// one whose sub-positions (NadPozycjaZlecenia_Id) are all ready is KaskadowyMozliwy; any
+        /// other is KaskadowyCzekajacy. A position set by hand to another status keeps it. With
+        /// zapisz each changed status is saved.
+        /// </summary>
+        public void OdswiezTryb(bool zapisz = false)
+        {
+            if (Pozycje == null)
+                return;
+            StatusTrybuPozycjiZlecenia[] wyliczane = { StatusTrybuPozycjiZlecenia.ProstyNONE, StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy, StatusTrybuPozycjiZlecenia.KaskadowyMozliwy, StatusTrybuPozycjiZlecenia.KaskadowyGotowy };
+            Func<PozycjaZlecenia, bool> gotowa = p => p.Przydziały != null && p.Przydziały
+                .Where(prz => prz.Produkcja != null && (prz.StatusPrzydzialu == StatusPrzydzialu.Zakończone || prz.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany))
+                .Sum(prz => prz.Produkcja.Ilosc) >= p.Ilosc_Zlecenia;
+            foreach (PozycjaZlecenia poz in Pozycje.Where(p => !p.Anulowana && wyliczane.Contains(p.StatusTrybu)).ToArray())
+            {
+                StatusTrybuPozycjiZlecenia nowy;
+                if (Tryb != TrybZlecenia.Kaskadowy)
+                    nowy = StatusTrybuPozycjiZlecenia.ProstyNONE;
+                else if (gotowa(poz))
+                    nowy = StatusTrybuPozycjiZlecenia.KaskadowyGotowy;
+                else if (Pozycje.Where(p => !p.Anulowana && p.Id != poz.Id && p.NadPozycjaZlecenia_Id == poz.Id).All(gotowa))
+                    nowy = StatusTrybuPozycjiZlecenia.KaskadowyMozliwy;
+                else
+                    nowy = StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy;
+                if (poz.StatusTrybu == nowy)
+                    continue;
+                poz.StatusTrybu = nowy;
+                if (zapisz)
+                    poz.ZapiszTylkoStatusTrybu(bazaProdukcji);
+            }
+        }
+
+        /// <summary>
+        /// Estimated progress per order position (key: position Id), in norm seconds: Item1 the
+        /// time of its assignments that are not removed, Item2 the part of it already done (each
+        /// assignment's SzacowanyPostepProcentowy times its time), Item3 the time of the ordered
+        /// quantity not assigned yet, at the assignments' average time per unit.
+        /// </summary>
+        public Dictionary<int, Tuple<decimal, decimal, decimal>> SzczaowanePostepyProcentowePozycjiSQL(decimal rozdzielczosc)
+        {
+            Dictionary<int, Tuple<decimal, decimal, decimal>> wynik = new Dictionary<int, Tuple<decimal, decimal, decimal>>();
+            if (Pozycje == null)
+                return wynik;
+            foreach (PozycjaZlecenia poz in Pozycje.Where(p => !p.Anulowana && p.Przydziały != null))
+            {
+                var przydzialy = poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Usuniety).ToArray();
+                decimal czas = przydzialy.Sum(p => (decimal)p.CzasSekundyWgNormy(rozdzielczosc, ""));
+                decimal wykonano = przydzialy.Sum(p => p.SzacowanyPostepProcentowy(rozdzielczosc, "") * p.CzasSekundyWgNormy(rozdzielczosc, ""));
+                decimal przydzielono = przydzialy.Sum(p => p.Ilosc);
+                decimal pozostalo = przydzielono > 0 && poz.Ilosc_Zlecenia > przydzielono ? (poz.Ilosc_Zlecenia - przydzielono) * czas / przydzielono : 0;
+                wynik[poz.Id] = new Tuple<decimal, decimal, decimal>(czas, wykonano, pozostalo);
+            }
+            return wynik;
+        }
+
+        /// <summary>
+        /// Ready quantities per order position (key: position Id), counted as the production
+        /// monitor counts them (PostepyGotoweZlecenSQL): Item1 the assigned quantity, Item2 the
+        /// ready quantity, Item3 the ordered quantity not assigned yet.
+        /// </summary>
+        public Dictionary<int, Tuple<decimal, decimal, decimal>> SzczaowanePostepyProcentoweGotowePozycjiSQL(decimal rozdzielczosc)
+        {
+            Dictionary<int, Tuple<decimal, decimal, decimal>> wynik = new Dictionary<int, Tuple<decimal, decimal, decimal>>();
+            try
+            {
+                using (DataTable dt = bazaProdukcji.Baza.Zapytanie(@"
+                    SELECT T.Id, MAX(T.Ilosc_Zlecenia) AS Ilosc_Zlecenia, SUM(T.przIlosc) AS Przydzielono,
+                        SUM(CASE
+                            WHEN T.StatusPrzydzialu = 4 OR T.StatusPrzydzialu = 5 THEN T.proIlosc
+                            WHEN T.StatusPrzydzialu <> 6 AND T.KorygowanieSkladnikow = 3 THEN T.sumaPalet
+                            ELSE 0
+                        END) AS Ilosc_Gotowa
+                    FROM
+                    (
+                        SELECT pz.Id, ISNULL(pz.Ilosc_Zlecenia,0) AS Ilosc_Zlecenia,
+                            CASE WHEN prz.StatusPrzydzialu = 6 THEN 0 ELSE ISNULL(prz.Ilosc,0) END AS przIlosc,
+                            ISNULL(pro.Ilosc,0) AS proIlosc, ISNULL(P.SumaPalet,0) AS sumaPalet, prz.StatusPrzydzialu, nor.KorygowanieSkladnikow
+                        FROM _produkcjaGT_PozycjaZlecenia pz
+                        LEFT OUTER JOIN _produkcjaGT_Przydzial prz ON prz.PozycjaZlecenia_Id = pz.Id
+                        LEFT OUTER JOIN _produkcjaGT_Produkcja pro ON pro.Przydzial_Id = prz.Id
+                        LEFT OUTER JOIN
+                        (
+                            SELECT pal.Przydzial_Id, SUM(pal.Ilosc) AS SumaPalet FROM _produkcjaGT_Paleta pal
+                            GROUP BY pal.Przydzial_Id
+                        ) P ON P.Przydzial_Id = prz.Id
+                        LEFT OUTER JOIN _produkcjaGT_Norma nor ON nor.Id = prz.NormaProdukcji_Id
+                        WHERE pz.Zlecenie_Id = @Zlecenie_Id
+                    ) T
+                    GROUP BY T.Id", new SqlParameter[] { new SqlParameter("@Zlecenie_Id", Id) }, 10))
+                {
+                    if (dt == null)
+                        return null;
+                    foreach (DataRow dr in dt.Rows)
+                    {
+                        decimal przydzielono = dr["Przydzielono"].NaDecimal();
+                        decimal zlecono = dr["Ilosc_Zlecenia"].NaDecimal();
+                        wynik[dr["Id"].NaInt()] = new Tuple<decimal, decimal, decimal>(przydzielono, dr["Ilosc_Gotowa"].NaDecimal(), zlecono > przydzielono ? zlecono - przydzielono : 0);
+                    }
+                }
+                return wynik;
+            }
+            catch
+            {
+                return null;
+            }
         }
 
         public static bool Wczytaj_Wszystkie(out Zlecenie[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, _Buffor buffor = null)

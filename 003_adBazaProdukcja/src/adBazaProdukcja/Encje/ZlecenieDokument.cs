@@ -161,6 +161,25 @@ namespace adBazaProdukcja.Encje
         /// </summary>
         public bool DoUsuniecia { get; set; }
 
+        /// <summary>
+        /// The document's name: the letters its full number starts with ("ZL" for "ZL 12/2024").
+        /// </summary>
+        public string Nazwa => new string((NrPelny ?? "").TakeWhile(char.IsLetter).ToArray());
+        /// <summary>
+        /// The document's gross total; 0 when the document can't be read.
+        /// </summary>
+        public decimal LacznaWartosc => DokumentGT == null ? 0m : DokumentGT.WartBrutto;
+        /// <summary>
+        /// The document's positions; empty when the document can't be read.
+        /// </summary>
+        public IPozycjaDokumentuERP[] PozycjeDokumentu => DokumentGT == null || DokumentGT.PozycjeDokumentu == null ? new IPozycjaDokumentuERP[0] : DokumentGT.PozycjeDokumentu;
+        public IPozycjaDokumentuERP[] Pozycje => PozycjeDokumentu;
+        /// <summary>
+        /// Direction of a transfer (MM) as the int of RodzajDokMagRuchuERP: the sign of its positions
+        /// (Przychod 1, Rozchod -1), 0 (NONE) with no positions.
+        /// </summary>
+        public int RodzajDokumentuMMint => PozycjeDokumentu.Length == 0 ? (int)RodzajDokMagRuchuERP.NONE : (int)PozycjeDokumentu[0].Znak;
+
         #endregion
 
         /// <summary>

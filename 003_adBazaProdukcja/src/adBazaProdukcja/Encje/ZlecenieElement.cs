@@ -103,6 +103,11 @@ namespace adBazaProdukcja.Encje
         }
         public decimal Ilosc { get; set; }
         public RodzajElementu Rodzaj { get; set; }
+        /// <summary>
+        /// The kind of the element that carries an order's basic product line (the 1000 kind, linked
+        /// to a logistics-order line through PozycjaDokGT_Id).
+        /// </summary>
+        public const RodzajElementu RodzajElementu_ProduktPodstawowy = RodzajElementu.RI1000;
         public string KodDostawy { get; set; }
         public bool DoUsuniecia { get; set; }
 
@@ -135,6 +140,15 @@ namespace adBazaProdukcja.Encje
             }
         }
         public decimal Zrealizowano { get; set; }
+
+        /// <summary>
+        /// The order's position for the same product (the element holds stock for it); null when
+        /// the order has none. Its id and mode are what the callers read as the element's
+        /// PozycjaZlecenia_Id and Status.
+        /// </summary>
+        public PozycjaZlecenia PozycjaZlecenia => Zlecenie == null || Zlecenie.Pozycje == null ? null : Zlecenie.Pozycje.FirstOrDefault(p => p.IdTw_Sub == Towar_Id);
+        public int PozycjaZlecenia_Id => PozycjaZlecenia == null ? 0 : PozycjaZlecenia.Id;
+        public StatusTrybuPozycjiZlecenia? Status => PozycjaZlecenia?.StatusTrybu;
 
 
 

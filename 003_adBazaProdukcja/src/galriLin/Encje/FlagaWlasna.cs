@@ -23,7 +23,7 @@ namespace adBazaProdukcja.Encje
         /// The database handles are only stored here. Later calls that are not given a database use
         /// them, so they must be set before saving or loading.
         /// </summary>
-        public FlagaWlasna(BazaProdukcji _bazaProdukcji, IBazaERP _bazaMagazyn, _Buffor _buffor = null)
+        public FlagaWlasna(BazaProdukcji _bazaProdukcji = null, IBazaERP _bazaMagazyn = null, _Buffor _buffor = null)
         {
              Buffor = _buffor;
             bazaProdukcji = _bazaProdukcji;

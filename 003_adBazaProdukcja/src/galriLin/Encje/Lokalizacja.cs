@@ -30,7 +30,7 @@ namespace adBazaProdukcja.Encje
         /// <summary>
         /// The same database triple is handed on to the halls when they are loaded.
         /// </summary>
-        public Lokalizacja(BazaProdukcji _bazaProdukcji, tordeTo.IBazaERP _bazaMagazyn, tordeTo.IBazaERP _bazaKadry = null, _Buffor _buffor = null)
+        public Lokalizacja(BazaProdukcji _bazaProdukcji = null, tordeTo.IBazaERP _bazaMagazyn = null, tordeTo.IBazaERP _bazaKadry = null, _Buffor _buffor = null)
         {
             Buffor = _buffor;
             bazaProdukcji = _bazaProdukcji;

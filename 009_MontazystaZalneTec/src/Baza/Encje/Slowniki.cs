@@ -35,7 +35,9 @@ namespace MontazystaZalneTec.Baza.Encje
         ProdukcjaMontazReczny = 2,
         KompletacjaPLUS = 3,
         MagazynierGT = 4,
-        Kaskadowy = 5
+        Kaskadowy = 5,
+        // Other name the callers use: p for Produkcja.
+        p = Produkcja
     }
     #endregion
 

@@ -199,7 +199,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                     {
                                         var ilZlecenia = zle.Pozycje.Where(x => x.Wyrob.Kod == poz.Towar.Kod).Sum(x => x.Ilosc);
                                         var ilScanowan = zle.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta].Where(x => x.Nazwa == "ZL").SelectMany(x => x.PozycjeDokumentu).Where(x => x.Towar.Kod == poz.Towar.Kod).Sum(x => x.IloscMagazynowa);
-                                        var ilPalet = zle.Elementy.Where(x => x.Typ == adBazaProdukcja.Encje.ZlecenieElementTyp.Paleta).Sum(x => x.Ilosc);
+                                        var ilPalet = zle.Elementy.Where(x => x.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.Paleta).Sum(x => x.Ilosc);
                                         var ilEtykiet = zle.Pozycje.Where(x => x.Wyrob.Kod == poz.Towar.Kod).SelectMany(x => x.Etykiety).Sum(x => x.Ilosc);
 
                                         // Capacity left on the production order for this product:

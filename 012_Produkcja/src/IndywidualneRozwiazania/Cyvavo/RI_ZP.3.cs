@@ -284,7 +284,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 {
                     ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozZL;
 
-                    if (CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out pozZL, zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementuZlecenia.Magazynowe).Select(e => e.PozycjaDokGT_Id).ToArray()) && pozZL != null && pozZL.Count() > 0)
+                    if (CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out pozZL, zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.RI1000).Select(e => e.PozycjaDokGT_Id).ToArray()) && pozZL != null && pozZL.Count() > 0)
                     {
                         IDokumentERP[] zalZL;
                         string nrWewDokumentow;

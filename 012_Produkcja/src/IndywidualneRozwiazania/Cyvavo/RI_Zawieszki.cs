@@ -66,7 +66,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 001 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(Program.BazaProdukcji);
 
             Polaczenie pol = default(Polaczenie);
-            if (!Polaczenie.Wczytaj(ref pol, bPGT, RodzajPolaczenia.SubiektGT, false))
+            if (!Polaczenie.Wczytaj(out pol, bPGT, RodzajPolaczenia.SubiektGT, false))
                 new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 002 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(Program.BazaProdukcji);
 
             if (!bGT.PolaczZBazaSubiekta(pol.ConnectionString, out conn_string_out, false, false))
@@ -85,12 +85,12 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 // first, filling each up to its ordered quantity.
                 decimal ile_pozostalo = prod.Ilosc;
                 var zl_pp = new ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[0];
-                CyvavoBazaGTExt.PobierzPozycjeZL(bGT, out zl_pp, prod.Przydzial.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == ZlecenieElementRodzaj.ZamówienieOdKlienta).Select(e => e.PozycjaDokGT_Id).ToArray());
+                CyvavoBazaGTExt.PobierzPozycjeZL(bGT, out zl_pp, prod.Przydzial.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.RI1000).Select(e => e.PozycjaDokGT_Id).ToArray());
                 bGT.Dokumenty.PobierzDokumenty(out zl, zl_pp.Select(p => p.ZlecenieLogistyczneId).ToArray(), out conn_string_out);
                 // Elements with no logistic position, or whose document is not loaded, sort last
                 // via DateTime.MaxValue. This assumes every loaded document has a
                 // TerminRealizacji, since .Value throws when it is null.
-                foreach (var e in prod.Przydzial.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == ZlecenieElementRodzaj.ZamówienieOdKlienta).OrderBy(e => zl_pp.Count(p => p.Id == e.PozycjaDokGT_Id) == 0 || zl.Count(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId) == 0 ? DateTime.MaxValue : zl.First(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId).TerminRealizacji.Value))
+                foreach (var e in prod.Przydzial.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.RI1000).OrderBy(e => zl_pp.Count(p => p.Id == e.PozycjaDokGT_Id) == 0 || zl.Count(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId) == 0 ? DateTime.MaxValue : zl.First(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId).TerminRealizacji.Value))
                     if (e.Towar_Id == prod.Id_tw && e.Ilosc > 0 && e.Zrealizowano < e.Ilosc)
                     {
                         // Only the first element that takes quantity decides the target logistic
@@ -139,12 +139,12 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 decimal ile_pozostalo = zawieszka.Ilosc;
 
                 var zl_pp = new ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[0];
-                CyvavoBazaGTExt.PobierzPozycjeZL(bPGT.BazaMagazyn, out zl_pp, zawieszka.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == ZlecenieElementRodzaj.ZamówienieOdKlienta).Select(e => e.PozycjaDokGT_Id).ToArray());
+                CyvavoBazaGTExt.PobierzPozycjeZL(bPGT.BazaMagazyn, out zl_pp, zawieszka.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.RI1000).Select(e => e.PozycjaDokGT_Id).ToArray());
                 IDokumentERP[] zl;
                 string blad;
                 bPGT.BazaMagazyn.Dokumenty.PobierzDokumenty(out zl, zl_pp.Select(p => p.ZlecenieLogistyczneId).ToArray(), out blad);
 
-                foreach (var e in zawieszka.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == ZlecenieElementRodzaj.ZamówienieOdKlienta).OrderBy(e => zl_pp.Count(p => p.Id == e.PozycjaDokGT_Id) == 0 || zl.Count(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId) == 0 ? DateTime.MaxValue : zl.First(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId).TerminRealizacji.Value))
+                foreach (var e in zawieszka.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.RI1000).OrderBy(e => zl_pp.Count(p => p.Id == e.PozycjaDokGT_Id) == 0 || zl.Count(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId) == 0 ? DateTime.MaxValue : zl.First(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId).TerminRealizacji.Value))
                     if (e.Towar_Id == zawieszka.Towar_Id && zl_pp.Count(p => p.Id == e.PozycjaDokGT_Id) > 0)
                     {
                         var poz = zl_pp.First(p => p.Id == e.PozycjaDokGT_Id);
@@ -209,12 +209,12 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 decimal ile_pozostalo = zawieszka.Ilosc;
 
                 var zl_pp = new ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[0];
-                CyvavoBazaGTExt.PobierzPozycjeZL(bPGT.BazaMagazyn, out zl_pp, zawieszka.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == ZlecenieElementRodzaj.ZamówienieOdKlienta).Select(e => e.PozycjaDokGT_Id).ToArray());
+                CyvavoBazaGTExt.PobierzPozycjeZL(bPGT.BazaMagazyn, out zl_pp, zawieszka.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.RI1000).Select(e => e.PozycjaDokGT_Id).ToArray());
                 IDokumentERP[] zl;
                 string blad;
                 bPGT.BazaMagazyn.Dokumenty.PobierzDokumenty(out zl, zl_pp.Select(p => p.ZlecenieLogistyczneId).ToArray(), out blad);
 
-                foreach (var e in zawieszka.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == ZlecenieElementRodzaj.ZamówienieOdKlienta).OrderBy(e => zl_pp.Count(p => p.Id == e.PozycjaDokGT_Id) == 0 || zl.Count(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId) == 0 ? DateTime.MaxValue : zl.First(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId).TerminRealizacji.Value))
+                foreach (var e in zawieszka.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.RI1000).OrderBy(e => zl_pp.Count(p => p.Id == e.PozycjaDokGT_Id) == 0 || zl.Count(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId) == 0 ? DateTime.MaxValue : zl.First(z => z.Id == zl_pp.First(p => p.Id == e.PozycjaDokGT_Id).ZlecenieLogistyczneId).TerminRealizacji.Value))
                     if (e.Towar_Id == zawieszka.Towar_Id && zl_pp.Count(p => p.Id == e.PozycjaDokGT_Id) > 0)
                     {
                         var poz = zl_pp.First(p => p.Id == e.PozycjaDokGT_Id);
@@ -494,8 +494,10 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
         /// printer for the duration of the run. The previous default is read first and restored in
         /// finally, even when an early return false stops the loop.
         /// </summary>
-        public static bool DrukujEtykiete(out bool przekierowano, EtykietaPozycjiZlecenia[] ee, StacjaRobocza stacja, BazaProdukcji bPGT, bool oryginalna, bool ponownyWydruk)
+        public static bool DrukujEtykiete(out bool przekierowano, EtykietaPozycjiZlecenia[] ee, StacjaRobocza stacja, BazaProdukcji bPGT = null, bool oryginalna = true, bool ponownyWydruk = false)
         {
+            // The station's print queue passes no database: the program's own is used.
+            bPGT = bPGT ?? Program.BazaProdukcji;
             string drukarka = "Godex ZX420i";
             if (Ustawienia.Handler.ParametryOgolne.TrybTestowaniaWydrukow) drukarka = "Microsoft Print to PDF";
             string def;
@@ -993,7 +995,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 LokalizacjaWMS[] ll = null;
                 // Baskets are placed in the H5S hall of warehouse H45, everything else in H5G of
                 // spare warehouse H5. The active rack with the highest priority is chosen.
-                LokalizacjaWMS.Wczytaj_WgHalaMagazynRodzaj(ref ll, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2 ? RI_ZP.Cyvavo_H5S : RI_ZP.Cyvavo_H5G, tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2 ? RI_ZP.Cyvavo_MagazynWyrobowH45 : RI_ZP.Cyvavo_MagazynZapasowH5, RodzajLokalizacjiWMS.Regał);
+                LokalizacjaWMS.Wczytaj_WgHalaMagazynRodzaj(out ll, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2 ? RI_ZP.Cyvavo_H5S : RI_ZP.Cyvavo_H5G, tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2 ? RI_ZP.Cyvavo_MagazynWyrobowH45 : RI_ZP.Cyvavo_MagazynZapasowH5, RodzajLokalizacjiWMS.Regał);
                 var l = ll.Where(x => x.Status == StatusLokalizacjiWMS.Aktywna).OrderByDescending(x => x.Priorytet).FirstOrDefault();
 
                 if (l == null)

@@ -8,6 +8,7 @@ using tordeTo;
 using adBaza;
 using adBazaProdukcja.Encje;
 using System.Drawing;
+using zKolory = adKontrolki.ZestawKolorow;
 
 
 
@@ -100,7 +101,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                                                                 null,
                                                                                 null,
                                                                                 _przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.SurowiecZJednegoWydaniaNieKompletny || o.RodzajOdrzutu == RodzajOdrzutu.OdrzutMaterialowy).ToArray(),
-                                                                                ref braki,
+                                                                                out braki,
                                                                                 false) == true) { return DialogResult.OK; }
                 }
                 else
@@ -120,7 +121,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                                                                 null,
                                                                                 null,
                                                                                 _przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.SurowiecZJednegoWydaniaNieKompletny || o.RodzajOdrzutu == RodzajOdrzutu.OdrzutMaterialowy).ToArray(),
-                                                                                ref braki,
+                                                                                out braki,
                                                                                 false) == true) { return DialogResult.OK; }
                 }
 

@@ -63,14 +63,14 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 						// Transfers into this order add to what it can hand out, and transfers out
 						// subtract from it.
 						dost_calk += zle.Dokumenty[TypDokumentuGT.MM]
-							.Where(d => d.RodzajDokumentuMMint == (int)RodzajDokumentuMM.Przyjecie)
+							.Where(d => d.RodzajDokumentuMMint == (int)RodzajDokMagRuchuERP.Przychod)
 							.SelectMany(d => d.Pozycje)
 							.Where(p => p.Towar.TwrId == pz.TowarGT.TwrId)
 							.SelectMany(p => p.Ruchy)
 							.Where(r => r.Towar.TwrId == pz.TowarGT.TwrId)
 							.Sum(r => r.Ilosc) * pz.TowarGT.PrzelicznikJm;
 						dost_calk -= zle.Dokumenty[TypDokumentuGT.MM]
-							.Where(d => d.RodzajDokumentuMMint == (int)RodzajDokumentuMM.Rozchod)
+							.Where(d => d.RodzajDokumentuMMint == (int)RodzajDokMagRuchuERP.Rozchod)
 							.SelectMany(d => d.Pozycje)
 							.Where(p => p.Towar.TwrId == pz.TowarGT.TwrId)
 							.Sum(p => p.Ilosc) * pz.TowarGT.PrzelicznikJm;

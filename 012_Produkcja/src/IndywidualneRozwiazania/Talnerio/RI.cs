@@ -292,12 +292,12 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // The cap starts at the requested quantity plus the paired allocation's quantity.
                 // Each held position below can only lower it.
                 decimal min = ilosc + (przydzial.Sparowany == null ? 0 : przydzial.Sparowany.Ilosc);
-                if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.PoKompletach && przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(p => p.Status == StatusElementu.Potwierdzony) > 0)
+                if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.PoKompletach && przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(p => p.StatusTrybu == StatusTrybuPozycjiZlecenia.Potwierdzona) > 0)
                     min *= 1000;//BO CHODZI O OSTATNIE 2 WYCINANIA
-                foreach (var poz in przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Where(z => z.IloscWymagana > 0 && z.Status == StatusElementu.Wstrzymany))
+                foreach (var poz in przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Where(z => z.IloscWymagana > 0 && z.StatusTrybu == StatusTrybuPozycjiZlecenia.Wstrzymany))
                 {
                     decimal ilePotrzebaProdukcji = poz.Przydziały.Where(pr => pr.Potwierdzony == false).Sum(pr => pr.Ilosc);
-                    decimal ileMaNaStanie = przydzial.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Status == StatusElementu.Wstrzymany && e.PozycjaZlecenia_Id == poz.Id).Sum(e => e.Ilosc);
+                    decimal ileMaNaStanie = przydzial.PozycjaZlecenia.Zlecenie.Elementy.Where(e => e.Status == StatusTrybuPozycjiZlecenia.Wstrzymany && e.PozycjaZlecenia_Id == poz.Id).Sum(e => e.Ilosc);
                     // The amount that can be split off is the position's unconfirmed allocations
                     // plus its held elements, divided by the component quantity per unit. For
                     // example, (10 + 2) / (4 / 1 * 1) = 3. A component quantity of zero or less

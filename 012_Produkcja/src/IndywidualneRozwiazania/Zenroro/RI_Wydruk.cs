@@ -248,10 +248,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             // The report is bound first to the type, so its fields resolve against
                             // the RIDrukDokument schema, and only then to the filled instance.
                             BindingSource bind = new BindingSource();
-                            bind.BeginInit();
+                            ((System.ComponentModel.ISupportInitialize)bind).BeginInit();
                             bind.DataSource = typeof(RIDrukDokument);
                             rep.DataSource = bind;
-                            bind.EndInit();
+                            ((System.ComponentModel.ISupportInitialize)bind).EndInit();
                             bind.DataSource = dokument;
 
                             DevExpress.XtraReports.UI.ReportPrintTool printTool = new DevExpress.XtraReports.UI.ReportPrintTool(rep);

@@ -1,27 +1,15 @@
 using tordeTo.Encje;
 using adBazaProdukcja;
 using Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji;
-using Produkcja.Interfejs.Kierownictwo.CzasPracy;
-using Produkcja.Interfejs.Kierownictwo.FlotaSamochodowa;
-using Produkcja.Interfejs.Kierownictwo.Magazyny;
-using Produkcja.Interfejs.Kierownictwo.MagazynyBufory;
-using Produkcja.Interfejs.Kierownictwo.Magazyny.Logistyka;
 using Produkcja.Interfejs.Kierownictwo.NormyProdukcji;
-using Produkcja.Interfejs.Kierownictwo.Pakowanie;
-using Produkcja.Interfejs.Kierownictwo.WynikiProdukcji;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
-using Produkcja.Interfejs.Magazyny;
 using Produkcja.SferaSubiekt;
 using Produkcja.UstawieniaProdukcja;
-using tordeTo.Encje.Cechy;
 using adBazaProdukcja.Encje;
 using adKontrolki;
 using adKontrolki.Okna;
 using adKontrolkiADVv2;
 using adWspolne;
-using adWspolne.Efekty;
-using adWspolne.Narzedzia;
-using adWspolne.Okna;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
@@ -31,13 +19,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using adWspolne.Debugowanie;
-using adWspolne.GUI;
-using adWspolne.Models;
 using Microsoft.Web.WebView2.Core;
-using Produkcja.ApiPortalMocy.Modele;
-using Produkcja.ApiPortalMocy;
-using Produkcja.ApiPortalMocy.Zapytania;
 using Microsoft.Web.WebView2.WinForms;
 using System.Collections.Concurrent;
 using soldeRio.Encje;
@@ -277,13 +259,13 @@ namespace Produkcja.Interfejs.Kierownictwo
                                     // lower case, so the text is lowered to match. When several
                                     // pallets match, the first one returned is opened.
                                     Paleta[] palety = null;
-                                    if (Paleta.Wczytaj_WgNumerPelnyLower(ref palety, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, zapytanie.ToLower()) && palety.Count() > 0)
+                                    if (Paleta.Wczytaj_WgNumerPelnyLower(out palety, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, zapytanie.ToLower()) && palety.Count() > 0)
                                     {
                                         F_Paleta.PopUp(palety[0].Id);
                                         return true;
                                     }
                                     Paleta[] palety2 = null;
-                                    if (Paleta.Wczytaj_WgKodDostawyLower(ref palety2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, zapytanie.ToLower()) && palety2.Count() > 0)
+                                    if (Paleta.Wczytaj_WgKodDostawyLower(out palety2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, zapytanie.ToLower()) && palety2.Count() > 0)
                                     {
                                         F_Paleta.PopUp(palety2[0].Id);
                                         return true;
@@ -309,7 +291,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                                         if (zapytanie.StartsWith("SN "))
                                             id = zapytanie.Substring(3).Trim();
                                         Paleta[] p = null;
-                                        if (id.Length > 0 && Paleta.Wczytaj_WgKodDostawyLower(ref p, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, id.ToLower()) && p != null && p.Count() > 0)
+                                        if (id.Length > 0 && Paleta.Wczytaj_WgKodDostawyLower(out p, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, id.ToLower()) && p != null && p.Count() > 0)
                                         {
                                             F_Paleta.PopUp(p.First().Id);
                                             return true;

@@ -1,7 +1,6 @@
 using adWspolne;
 using Microsoft.Web.WebView2.WinForms;
 using Produkcja.Interfejs.Kierownictwo.Harmonogram30;
-using Produkcja.Interfejs.UC;
 using ProdukcjaNX;
 using System;
 using System.Collections.Generic;
@@ -55,6 +54,20 @@ namespace Produkcja.Interfejs.Kierownictwo
             // The side menu height follows the tab layout and is resynced on resize and after
             // unlocking.
             this.menuBoczne1.Height = this.f_glowne_tab.Height;
+        }
+
+        /// <summary>
+        /// On the first showing, a role for which UstawWygladPodRole opened no section (no menu button is
+        /// marked) starts on the company overview page.
+        /// </summary>
+        private void F_Glowne_Shown(object sender, EventArgs e)
+        {
+            if (this.pokazOkienkaPowitalne && !this.menuPrzyciskow1.przyciski.Any(p => p.Wybrany))
+            {
+                this.f_Pod.PageEnabled = true;
+                this.xtraTabControl1.SelectedTabPage = this.f_Pod;
+            }
+            this.pokazOkienkaPowitalne = false;
         }
 
         /// <summary>

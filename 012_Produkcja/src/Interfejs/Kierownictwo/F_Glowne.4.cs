@@ -5,7 +5,6 @@ using Produkcja.Interfejs.Kierownictwo.Admnistracja;
 using Produkcja.Interfejs.Kierownictwo.Asortyment;
 using Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow;
 using Produkcja.Interfejs.Kierownictwo.Cenniki;
-using Produkcja.Interfejs.Kierownictwo.Dashboard;
 using Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu;
 using Produkcja.Interfejs.Kierownictwo.Harmonogram30;
 using Produkcja.Interfejs.Kierownictwo.NormyProdukcji;

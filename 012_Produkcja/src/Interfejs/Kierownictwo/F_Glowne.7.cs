@@ -1,14 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using tordeTo.Data;
 using adBazaProdukcja.Encje;
-using adBazaProdukcja.Komunikaty;
-using adBazaProdukcja.OgolnaBaza;
-using adDataBaza;
-using adDataBaza.Uprawnienia;
 using adKontrolki;
-using adKontrolki.SelektorTypyDeklaracji;
 using adWspolne;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -20,26 +14,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraScheduler;
 using ExcelDataReader;
-using MontazystaZalneTec.Dokument;
 using NexoSfera;
-using Produkcja.Interfejs.Formaty;
-using Produkcja.Interfejs.Formatki;
-using Produkcja.Interfejs.Formatki.Inne;
-using Produkcja.Interfejs.Formatki.ListyWyboru;
-using Produkcja.Interfejs.Formatki.RFID;
-using Produkcja.Interfejs.Formatki.Raporty;
-using Produkcja.Interfejs.Formatki.Sortowanie;
-using Produkcja.Interfejs.Formatki.StacjeRobocze;
-using Produkcja.Interfejs.Formatki.ZlecenieProdukcji;
 using Produkcja.Interfejs.Kierownictwo;
 using Produkcja.Interfejs.Kierownictwo.Asortyment;
-using Produkcja.Interfejs.Kierownictwo.Produkcja;
-using Produkcja.Interfejs.Kierownictwo.ZP;
 using Produkcja.Interfejs.Kontrolki;
-using Produkcja.PakietyWiedzy;
-using ProdukcjaNX.Edytowalne;
-using ProdukcjaNX.Formatki;
-using Ustawienia.Kontrolki;
 
 namespace Produkcja.Interfejs.Kierownictwo
 {

@@ -166,7 +166,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                             normy = normy.Where(n => n.Aktualna).ToArray();
                             if (normy.Count() > 1)
                             {
-                                using (adKontrolki.Okna.adInputListCheckBox<NormaProdukcji> iib = new Okna.adInputListCheckBox<NormaProdukcji>())
+                                using (adKontrolki.Okna.adInputListCheckBox<NormaProdukcji> iib = new adKontrolki.Okna.adInputListCheckBox<NormaProdukcji>())
                                 {
                                     if (iib.ShowDialog("Wybór wariantu dla kompletu: " + t.Nazwa, "Wybierz wariant normy:", normy.OrderBy(n => n.WariantNumer).ToArray(), "", null, "Warianty podkompletów:", "wybierz ten wariant dla wszystkich podkompletów") == DialogResult.OK)
                                     {
@@ -307,7 +307,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // Outside template mode an independent copy of the chosen norm is fetched. In
                 // template mode the form's own Norma object is used directly, so edits land on it.
                 if (!szablon)
-                    Program.BazaProdukcji.PobierzKopieNormyProdukcji(ref n2, 0, Norma.Id, true);
+                    Program.BazaProdukcji.PobierzKopieNormyProdukcji(out n2, 0, Norma.Id, true);
                 else
                     n2 = Norma;
                 // A null copy means there is no stored norm yet, so the unsaved Norma is used as
@@ -366,7 +366,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                         if (normy.Count(x => x.Aktywna) == 0)
                         {
                             NormaProdukcji n3 = null;
-                            if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(ref n3, 0, normy.OrderBy(x => x.WariantNumer).First().Id, true))
+                            if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(out n3, 0, normy.OrderBy(x => x.WariantNumer).First().Id, true))
                             {
                                 TwId_na_Norma.Add(k.Id, n3);
                             }
@@ -376,7 +376,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                             if (normy.Count(x => x.Aktywna) == 1)
                             {
                                 NormaProdukcji n4 = null;
-                                if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(ref n4, 0, normy.Where(x => x.Aktywna).First().Id, true))
+                                if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(out n4, 0, normy.Where(x => x.Aktywna).First().Id, true))
                                 {
                                     TwId_na_Norma.Add(k.Id, n4);
                                 }
@@ -388,12 +388,12 @@ namespace Produkcja.Interfejs.Kierownictwo
                                 // default was set earlier.
                                 if (!normy.Any(x => x.Aktywna && x.WariantNumer == domyslnyWariantLadowania))
                                 {
-                                    using (adKontrolki.Okna.adInputListCheckBox<NormaProdukcji> iib = new Okna.adInputListCheckBox<NormaProdukcji>())
+                                    using (adKontrolki.Okna.adInputListCheckBox<NormaProdukcji> iib = new adKontrolki.Okna.adInputListCheckBox<NormaProdukcji>())
                                     {
                                         if (iib.ShowDialog("Wybór wariantu dla kompletu: " + k.Nazwa, "Wybierz wariant normy:", normy.OrderBy(n => n.WariantNumer).ToArray(), "", null, "Warianty podkompletów:", "wybierz ten wariant dla wszystkich podkompletów") == DialogResult.OK)
                                         {
                                             NormaProdukcji n5 = null;
-                                            if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(ref n5, 0, iib.ResultListValue.Id, true))
+                                            if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(out n5, 0, iib.ResultListValue.Id, true))
                                             {
                                                 TwId_na_Norma.Add(k.Id, n5);
                                                 if (iib.ResultBoolValue)
@@ -407,7 +407,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                                 else
                                 {
                                     NormaProdukcji n6 = null;
-                                    if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(ref n6, 0, normy.Where(x => x.Aktywna && x.WariantNumer == domyslnyWariantLadowania).First().Id, true))
+                                    if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(out n6, 0, normy.Where(x => x.Aktywna && x.WariantNumer == domyslnyWariantLadowania).First().Id, true))
                                     {
                                         TwId_na_Norma.Add(k.Id, n6);
                                     }
@@ -420,7 +420,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                         // With zero or one current norm, the copy is fetched by product Id instead
                         // of norm Id.
                         NormaProdukcji n8 = null;
-                        if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(ref n8, k.Id, 0, true))
+                        if (Program.BazaProdukcji.PobierzKopieNormyProdukcji(out n8, k.Id, 0, true))
                         {
                             TwId_na_Norma.Add(k.Id, n8);
                         }

@@ -16,8 +16,8 @@ namespace Produkcja.Interfejs.Kierownictwo
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
 
-            ((DevExpress.XtraEditors.XtraScrollableControl)adGrupa2).Appearance.Options.UseBackColor = true;
-            ((DevExpress.XtraEditors.XtraScrollableControl)adGrupa2).Appearance.Options.UseFont = true;
+            ((DevExpress.XtraEditors.GroupControl)adGrupa2).Appearance.Options.UseBackColor = true;
+            ((DevExpress.XtraEditors.GroupControl)adGrupa2).Appearance.Options.UseFont = true;
             ((DevExpress.XtraEditors.GroupControl)adGrupa2).AppearanceCaption.BackColor = Color.SteelBlue;
             ((DevExpress.XtraEditors.GroupControl)adGrupa2).AppearanceCaption.BackColor2 = Color.DeepSkyBlue;
             ((DevExpress.XtraEditors.GroupControl)adGrupa2).AppearanceCaption.Font = new Font("Tahoma", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
@@ -30,8 +30,8 @@ namespace Produkcja.Interfejs.Kierownictwo
             ((Control)adGrupa2).Dock = DockStyle.Fill;
             adGrupa2.HasloWiki = "";
             ((Control)adGrupa2).Location = new Point(3, 3);
-            ((DevExpress.XtraEditors.XtraScrollableControl)adGrupa2).LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
-            ((DevExpress.XtraEditors.XtraScrollableControl)adGrupa2).LookAndFeel.UseDefaultLookAndFeel = false;
+            ((DevExpress.XtraEditors.GroupControl)adGrupa2).LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
+            ((DevExpress.XtraEditors.GroupControl)adGrupa2).LookAndFeel.UseDefaultLookAndFeel = false;
             ((Control)adGrupa2).Name = "adGrupa2";
             ((Control)adGrupa2).Size = new Size(606, 294);
             ((Control)adGrupa2).TabIndex = 1;

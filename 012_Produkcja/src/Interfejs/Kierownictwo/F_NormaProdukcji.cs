@@ -21,13 +21,79 @@ namespace Produkcja.Interfejs.Kierownictwo
 {
 	public partial class F_NormaProdukcji : Form
 	{
+		/// <summary>The norm being edited (a copy of the stored one, or a new or template norm).</summary>
+		public NormaProdukcji Norma;
+		/// <summary>The norm edited for each goods item of the kit tree, by the item's id.</summary>
+		public Dictionary<int, NormaProdukcji> TwId_na_Norma = new Dictionary<int, NormaProdukcji>();
+		/// <summary>The goods item chosen in the kit tree, whose norm the tabs show.</summary>
+		public ITowarERP Wybrany;
+		bool tylko_podglad;
+		bool szablon;
+		bool jedenPoziom;
+		int id_normy_oryginal;
+		/// <summary>The variant chosen for all sub-kits in the variant dialog; 0 while none is chosen.</summary>
+		int domyslnyWariantLadowania;
+		int licznikWykrywaniaPetli;
+		int limitLicznika = 100;
+		bool wykrytoPetle;
+
+		public F_NormaProdukcji()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Opens an empty norm: with _szablon a new template, otherwise a new norm whose kit is picked
+		/// first with "Wybierz komplet".
+		/// </summary>
+		public static DialogResult PopUp(bool _szablon)
+		{
+			using (var f = new F_NormaProdukcji())
+			{
+				f.szablon = _szablon;
+				if (Ustawienia.Handler.WybranyUżytkownik is null || !Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja))
+					f.tylko_podglad = true;
+				f.Norma = new NormaProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
+				{
+					Id = 0,
+					Aktualna = false,
+					DataUtworzenia = Ustawienia.Handler.CzasNow,
+					DataDeaktywacji = Ustawienia.Handler.CzasNow,
+					PozycjeNormy = new List<PozycjaNormy>(),
+					PakowaniaWyrobu = new List<PakowanieWyrobu>(),
+					SkladnikiNormy = new List<SkladnikNormy>(),
+					KosztyNormy = new List<KosztNormy>(),
+					PowiazaneKomplety = new List<PowiazanyKompletNormy>(),
+					Użytkownik = Ustawienia.Handler.WybranyUżytkownik,
+					Aktywna = true,
+					WariantNumer = 1,
+					WariantNazwa = "Podstawowy",
+					Symbol = "",
+					Nazwa = "",
+					WagaKosztu = 100,
+					MnoznikUslugi = 1.0M,
+					IloscEtykiet = 1,
+					ParametrPomiaru = ""
+				};
+				if (_szablon)
+				{
+					f.Norma.Zmiany = true;
+					f.UstawWWszystkoPodSzablony();
+					f.f_szczegoly.Enabled = true;
+				}
+				else
+					f.xtraTabPage3.PageVisible = false;
+				return f.ShowDialog();
+			}
+		}
+
 		/// <summary>
 		/// Opens the norm dialog in one of two modes: _id_tw == 0 edits an existing norm or
 		/// template identified by _id; any other _id_tw starts a new norm for that stock item.
 		/// Returns Abort when the norm, the item or the older norms cannot be loaded, otherwise the
 		/// dialog result.
 		/// </summary>
-		public static DialogResult PopUp(int _id, int _id_tw, bool _szablon = false, bool _jedenPoziom = false)
+		public static DialogResult PopUp(int _id, int _id_tw = 0, bool _szablon = false, bool _jedenPoziom = false)
 		{
 			// The form is disposed when this method returns, so callers must read everything they
 			// need through the DialogResult or shared state, not through the form.
@@ -107,7 +173,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 					// fetched as a copy, so edits made in the dialog do not touch the stored norm
 					// until it is saved. Each side of the || is false in the other mode, so
 					// exactly one loader runs.
-					if ((_szablon ? false : Program.BazaProdukcji.PobierzKopieNormyProdukcji(ref f.Norma, 0, _id, true)) || (_szablon ? NormaProdukcji.Wczytaj(ref f.Norma, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _id, false) : false))
+					if ((_szablon ? false : Program.BazaProdukcji.PobierzKopieNormyProdukcji(out f.Norma, 0, _id, true)) || (_szablon ? NormaProdukcji.Wczytaj(out f.Norma, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _id, false) : false))
 					{
 						// Keeps the id of the norm the copy was made from, because the copy itself
 						// has a separate identity.
@@ -275,7 +341,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 							// The periodicity control is only ever shown here and never hidden, so
 							// its default visibility in the designer applies when this setting is
 							// Brak.
-							if (Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc != RejestracjaFaktow.Brak)
+							if (Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc != UstawieniaProdukcja.OkresowoscZPc.Wylaczone)
 							{
 								f.f_ZPc.Visible = true;
 							}
@@ -513,7 +579,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 						f.f_autoPrzydzielanie.Visible = false;
 					}
 
-					if (Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc != RejestracjaFaktow.Brak)
+					if (Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc != UstawieniaProdukcja.OkresowoscZPc.Wylaczone)
 					{
 						f.f_ZPc.Visible = true;
 					}

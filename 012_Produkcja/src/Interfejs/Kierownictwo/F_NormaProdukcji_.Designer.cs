@@ -7,6 +7,7 @@ namespace Produkcja.Interfejs.Kierownictwo
         /// </summary>
         private void InitializeComponentPart1()
         {
+            // The event handlers of these controls are attached in InitializeComponentPart3, which sets them up again.
             this.adButton11 = new Kontrolki.adButton(this.components);
             this.adButton12 = new Kontrolki.adButton(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
@@ -102,7 +103,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_subSkladnik.Name = "f_subSkladnik";
             this.f_subSkladnik.Size = new System.Drawing.Size(145, 34);
             this.f_subSkladnik.TabIndex = 4;
-            this.f_subSkladnik.Click += new System.EventHandler(this.f_subSkladnik_Click);
             // 
             // f_addSkladnik
             // 
@@ -114,7 +114,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_addSkladnik.Name = "f_addSkladnik";
             this.f_addSkladnik.Size = new System.Drawing.Size(145, 34);
             this.f_addSkladnik.TabIndex = 3;
-            this.f_addSkladnik.Click += new System.EventHandler(this.f_addSkladnik_Click);
             // 
             // f_montazBezRWodrzutow
             // 
@@ -147,7 +146,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_montazBezRWodrzutow.ValueControl.Properties.Caption = "(tworzy RW na odrzuty)";
             this.f_montazBezRWodrzutow.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_montazBezRWodrzutow.ValueControl.TabIndex = 2;
-            this.f_montazBezRWodrzutow.ValueControl.EditValueChanged += new System.EventHandler(this.f_montazBezRWodrzutow_ValueControl_EditValueChanged);
             // 
             // f_montazBezPW
             // 
@@ -180,7 +178,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_montazBezPW.ValueControl.Properties.Caption = "(tworzy PW)";
             this.f_montazBezPW.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_montazBezPW.ValueControl.TabIndex = 2;
-            this.f_montazBezPW.ValueControl.EditValueChanged += new System.EventHandler(this.f_montazBezPW_ValueControl_EditValueChanged);
             // 
             // f_montazBezRW
             // 
@@ -213,7 +210,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_montazBezRW.ValueControl.Properties.Caption = "(tworzy RW)";
             this.f_montazBezRW.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_montazBezRW.ValueControl.TabIndex = 2;
-            this.f_montazBezRW.ValueControl.EditValueChanged += new System.EventHandler(this.f_montazBezRW_ValueControl_EditValueChanged);
             // 
             // f_skladniki
             // 
@@ -233,13 +229,11 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_skladniki.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.f_skladniki.Size = new System.Drawing.Size(614, 260);
             this.f_skladniki.TabIndex = 2;
-            this.f_skladniki.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.f_skladniki_CellValueChanged);
-            this.f_skladniki.EnabledChanged += new System.EventHandler(this.f_skladniki_EnabledChanged);
             // 
             // column1
             // 
-            this.column1.ColumnHeaderCell.Style.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            this.column1.ColumnHeaderCell.Style.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.column1.HeaderCell.Style.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.column1.HeaderCell.Style.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.column1.HeaderText = "Skl";
             this.column1.Name = "column1";
             this.column1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -275,14 +269,13 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_alternatywneSkladniki.ValueControl.Properties.Caption = "(według składników kompletu)";
             this.f_alternatywneSkladniki.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_alternatywneSkladniki.ValueControl.TabIndex = 2;
-            this.f_alternatywneSkladniki.ValueControl.EditValueChanged += new System.EventHandler(this.f_alternatywneSkladniki_ValueControl_EditValueChanged);
             // 
             // f_korygowanieSkladnikow
             // 
             this.f_korygowanieSkladnikow.BackColor = System.Drawing.SystemColors.ControlDark;
             this.f_korygowanieSkladnikow.Caption = "Korygowanie zużytych składników:";
             this.f_korygowanieSkladnikow.CaptionControl.AutoSize = true;
-            this.f_korygowanieSkladnikow.CaptionControl.BackColor = Produkcja.Global.ZawszeActive;
+            this.f_korygowanieSkladnikow.CaptionControl.BackColor = System.Drawing.Color.FromArgb(245, 245, 245);
             this.f_korygowanieSkladnikow.CaptionControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.f_korygowanieSkladnikow.CaptionControl.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.f_korygowanieSkladnikow.CaptionControl.ForeColor = System.Drawing.Color.Black;
@@ -315,7 +308,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_korygowanieSkladnikow.ValueControl.Name = "adList1";
             this.f_korygowanieSkladnikow.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_korygowanieSkladnikow.ValueControl.TabIndex = 2;
-            this.f_korygowanieSkladnikow.ValueControl.SelectedIndexChanged += new System.EventHandler(this.f_korygowanieSkladnikow_ValueControl_SelectedIndexChanged);
             this.f_korygowanieSkladnikow.ValueDisabledControl.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_korygowanieSkladnikow.ValueDisabledControl.Error = false;
             this.f_korygowanieSkladnikow.ValueDisabledControl.LinkMode = false;
@@ -367,7 +359,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_kategoriaRW.ValueControl.Name = "adList1";
             this.f_kategoriaRW.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_kategoriaRW.ValueControl.TabIndex = 2;
-            this.f_kategoriaRW.ValueControl.SelectedIndexChanged += new System.EventHandler(this.adPoleList1_ValueControl_SelectedIndexChanged_1);
             this.f_kategoriaRW.ValueDisabledControl.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_kategoriaRW.ValueDisabledControl.Error = false;
             this.f_kategoriaRW.ValueDisabledControl.LinkMode = false;
@@ -420,7 +411,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_kategoriaPW.ValueControl.Name = "adList1";
             this.f_kategoriaPW.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_kategoriaPW.ValueControl.TabIndex = 2;
-            this.f_kategoriaPW.ValueControl.SelectedIndexChanged += new System.EventHandler(this.adPoleList2_ValueControl_SelectedIndexChanged);
             this.f_kategoriaPW.ValueDisabledControl.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_kategoriaPW.ValueDisabledControl.Error = false;
             this.f_kategoriaPW.ValueDisabledControl.LinkMode = false;
@@ -473,7 +463,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_kategoriaRWo.ValueControl.Name = "adList1";
             this.f_kategoriaRWo.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_kategoriaRWo.ValueControl.TabIndex = 2;
-            this.f_kategoriaRWo.ValueControl.SelectedIndexChanged += new System.EventHandler(this.adPoleList3_ValueControl_SelectedIndexChanged);
             this.f_kategoriaRWo.ValueDisabledControl.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_kategoriaRWo.ValueDisabledControl.Error = false;
             this.f_kategoriaRWo.ValueDisabledControl.LinkMode = false;
@@ -526,7 +515,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_definiowalnyRW.ValueControl.Name = "adList1";
             this.f_definiowalnyRW.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_definiowalnyRW.ValueControl.TabIndex = 2;
-            this.f_definiowalnyRW.ValueControl.SelectedIndexChanged += new System.EventHandler(this.adPoleList4_ValueControl_SelectedIndexChanged);
             this.f_definiowalnyRW.ValueDisabledControl.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_definiowalnyRW.ValueDisabledControl.Error = false;
             this.f_definiowalnyRW.ValueDisabledControl.LinkMode = false;
@@ -579,7 +567,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_definiowalnyPW.ValueControl.Name = "adList1";
             this.f_definiowalnyPW.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_definiowalnyPW.ValueControl.TabIndex = 2;
-            this.f_definiowalnyPW.ValueControl.SelectedIndexChanged += new System.EventHandler(this.adPoleList5_ValueControl_SelectedIndexChanged);
             this.f_definiowalnyPW.ValueDisabledControl.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_definiowalnyPW.ValueDisabledControl.Error = false;
             this.f_definiowalnyPW.ValueDisabledControl.LinkMode = false;
@@ -632,7 +619,6 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.f_definiowalnyRWo.ValueControl.Name = "adList1";
             this.f_definiowalnyRWo.ValueControl.Size = new System.Drawing.Size(354, 21);
             this.f_definiowalnyRWo.ValueControl.TabIndex = 2;
-            this.f_definiowalnyRWo.ValueControl.SelectedIndexChanged += new System.EventHandler(this.adPoleList6_ValueControl_SelectedIndexChanged);
             this.f_definiowalnyRWo.ValueDisabledControl.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_definiowalnyRWo.ValueDisabledControl.Error = false;
             this.f_definiowalnyRWo.ValueDisabledControl.LinkMode = false;
@@ -677,13 +663,13 @@ namespace Produkcja.Interfejs.Kierownictwo
         private Kontrolki.adPoleList f_kategoriaRWo;
         private Kontrolki.adPoleList f_definiowalnyRW;
         private Kontrolki.adPoleList f_definiowalnyPW;
-        private Kontrolki.adPoleList f_korygowanieSkladnikow;
-        private Kontrolki.adPoleCheckBox f_alternatywneSkladniki;
-        private Kontrolki.adPoleCheckBox f_montazBezRW;
+        public Kontrolki.adPoleList f_korygowanieSkladnikow;
+        public Kontrolki.adPoleCheckBox f_alternatywneSkladniki;
+        public Kontrolki.adPoleCheckBox f_montazBezRW;
         private System.Windows.Forms.DataGridView f_skladniki;
         private System.Windows.Forms.DataGridViewTextBoxColumn column1;
-        private Kontrolki.adPoleCheckBox f_montazBezPW;
-        private Kontrolki.adPoleCheckBox f_montazBezRWodrzutow;
+        public Kontrolki.adPoleCheckBox f_montazBezPW;
+        public Kontrolki.adPoleCheckBox f_montazBezRWodrzutow;
         private DevExpress.XtraEditors.SimpleButton f_subSkladnik;
         private Kontrolki.adPole f_usluga;
         #endregion

@@ -163,14 +163,14 @@ namespace Produkcja.Interfejs.Kontrolki
         static Bitmap fwBox = Resources.fwBox;
         static Bitmap fwCircle = Resources.fwCircle;
 
-        public static Bitmap ZwrocBitmapeFlagi(FlagaWlasna _flaga, bool podglad = false, int flaga_id = 0)
+        public static Bitmap ZwrocBitmapeFlagi(FlagaWlasna _flaga, bool podglad = false, int flaga_id = 0, bool isDark = false)
         {
             // A non-zero flaga_id wins over the passed object: the flag is then loaded from both
             // databases and _flaga is ignored.
             FlagaWlasna flaga = new FlagaWlasna(); if(flaga_id == 0 ) flaga = _flaga; else FlagaWlasna.Wczytaj(out flaga, Program.BazaProdukcji, Program.BazaMagazyn, flaga_id);
             // Preview calls never read or fill the cache, so an edited flag can be shown before
-            // its cached image is dropped.
-            if (!podglad)
+            // its cached image is dropped. Nor do the ones for a dark background (isDark).
+            if (!podglad && !isDark)
             {
                 if (flagi == null)
                     flagi = new Dictionary<int, Bitmap>();
@@ -220,7 +220,8 @@ namespace Produkcja.Interfejs.Kontrolki
                     if (flaga.Znak != "")
                     {
                         string onic = flaga.Znak;
-                        Brush szczo = Brushes.Black;
+                        // On a dark background (isDark) the default sign colour is white instead of black.
+                        Brush szczo = isDark ? Brushes.White : Brushes.Black;
                         if (flaga.KolorZnaku == KolorFlagi.Czerwony) szczo = Brushes.Red;
                         if (flaga.KolorZnaku == KolorFlagi.Zielony) szczo = Brushes.Green;
                         if (flaga.KolorZnaku == KolorFlagi.Niebieski) szczo = Brushes.Blue;
@@ -237,7 +238,7 @@ namespace Produkcja.Interfejs.Kontrolki
             }
 
             // Id 0 is never cached, so a flag without an id is redrawn on every call.
-            if (flaga.Id != 0 && !podglad)
+            if (flaga.Id != 0 && !podglad && !isDark)
             {
                 // Preview calls and id 0 skip this block, so a flagi that is still null is never
                 // reached here.

@@ -73,7 +73,7 @@ namespace Produkcja.Interfejs.Pracownicza {
                 bGT = new dordaVio.BazaSubiektaNX();
 
             else
-                bGT = new BazaSubiektaGT();
+                bGT = new soldeRio.BazaSubiektaGT();
 
             // Each dialog builds its own database objects. A new Guid string is passed on every
             // call.

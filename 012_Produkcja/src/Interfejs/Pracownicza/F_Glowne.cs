@@ -193,7 +193,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             break;
                         }
             if (Ustawienia.Handler.ParametryOgolne.PowiadomieniaAnulowanychZP == UstawieniaProdukcja.PowiadomieniaAnulowanychZadan.Wszystkie)
-                if (Program.BazaProdukcji.PobierzPowiadomienia(out powiadomienia, true))
+                if (Program.BazaProdukcji.PobierzPowiadomienia(out powiadomienia, Ustawienia.Handler.WybranaStacja, false))
                     foreach (adBazaProdukcja.Encje.Powiadomienie p in powiadomienia)
                         if (!pokazane_powiadomienia.ContainsKey(p.Id))
                         {

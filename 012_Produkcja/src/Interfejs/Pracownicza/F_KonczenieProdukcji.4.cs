@@ -304,7 +304,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     // The custom condition can force printing even when the license or checkbox
                     // conditions are not met.
                     Rozwiazania.WP_WarunekDrukowania(out faakowacik, wynik_produkcji);
-                    if (((Ustawienia.Handler.LicencjaProgramu.Rodzaj != adLicencja.RodzajPosiadanejLicencji.Jednostanowiskowa) && (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Etykiety_WP]) && (f_drukEtykiety.Checked) && (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != RodzajDrukowania.Przez_bazę_danych)) || faakowacik)
+                    if (((Ustawienia.Handler.LicencjaProgramu.Rodzaj != adLicencja.RodzajPosiadanejLicencji.Jednostanowiskowa) && (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Etykiety_WP]) && (f_drukEtykiety.Checked) && (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.Przez_bazę_danych)) || faakowacik)
                     {
                         th = new Thread(() => Drukowanie(wynik_produkcji));
                         // STA is needed because the printing code opens Windows Forms dialogs.

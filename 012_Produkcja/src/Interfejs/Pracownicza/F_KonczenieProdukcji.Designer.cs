@@ -4,6 +4,7 @@
 // figures (queue work / piecework) beside them, the tabs with components, rejects, extra components, pallets,
 // costs, extra products and custom fields below, and the OK / partial OK / cancel tiles at the bottom. Grid
 // columns follow the indexes the code uses: object, name, "-", quantity, "+", unit, note.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 

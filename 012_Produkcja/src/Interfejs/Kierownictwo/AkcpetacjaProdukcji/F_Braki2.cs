@@ -82,7 +82,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     if (_przydzial.SprawdzStanyMagazynoweAkceptacji(_przydzial.PozycjaZlecenia.Hala.MagazynWProdukcji_Id, 0, _przydzial.Ilosc, false, false,
                         _przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiem || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiemWyliczaneProporcjonalnieDoIlosci),
                         true, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId : 0, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
-                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), ref wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
+                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), out wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
                         ))
                         return DialogResult.OK;
                 }
@@ -91,7 +91,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     if (_przydzial.SprawdzStanyMagazynoweAkceptacji(_przydzial.PozycjaZlecenia.Hala.MagazynWejscia_Id, 0, _przydzial.Ilosc, false, false,
                         _przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiem || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiemWyliczaneProporcjonalnieDoIlosci),
                         true, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId : 0, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
-                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), ref wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
+                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), out wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
                         ))
                         return DialogResult.OK;
                 }

@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using adWspolne;
+using adBazaProdukcja.Encje;
 
 using Produkcja.UstawieniaProdukcja;
 using adKontrolki.GridScheme;

@@ -17,6 +17,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
         private void InitializeComponent()
         {
+            this.groupControl12 = new DevExpress.XtraEditors.GroupControl();
             this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
             this.z_Towary1 = new Z_Towary();
@@ -30,6 +31,15 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             this.z_Montazownia1 = new Z_Montazownia();
             this.xtraTabControl1.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // groupControl12
+            // 
+            this.groupControl12.Controls.Add(this.xtraTabControl1);
+            this.groupControl12.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControl12.Location = new System.Drawing.Point(0, 0);
+            this.groupControl12.Name = "groupControl12";
+            this.groupControl12.Size = new System.Drawing.Size(627, 519);
+            this.groupControl12.Text = "Asortyment";
             // 
             // xtraTabControl1
             // 
@@ -124,7 +134,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             // 
             // Z_Asortyment
             // 
-            this.Controls.Add(this.xtraTabControl1);
+            this.Controls.Add(this.groupControl12);
             this.Name = "Z_Asortyment";
             this.Size = new System.Drawing.Size(627, 519);
             this.xtraTabControl1.ResumeLayout(false);
@@ -133,6 +143,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
         #endregion
 
+        public DevExpress.XtraEditors.GroupControl groupControl12;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
         private Z_Towary z_Towary1;

@@ -263,7 +263,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     if (towar.Cechy.Any(x=>x.CechaTowaru_Id== Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
                     {
                         LokalizacjaWMSElement[] loc = null;
-                        LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(ref loc, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, RodzajElementuLokalizacjiWMS.TowarWMS, null);
+                        LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(out loc, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, RodzajElementuLokalizacjiWMS.TowarWMS, null);
                         // A storage place counts when any of its three warehouse slots is among
                         // the selected warehouses. A null magIds lets every place through.
                         foreach (LokalizacjaWMSElement lok in loc.Where(x=> magIds == null || magIds.Contains(x.LokalizacjaWMS.Magazyn1_Id) || magIds.Contains(x.LokalizacjaWMS.Magazyn2_Id) || magIds.Contains(x.LokalizacjaWMS.Magazyn3_Id)))

@@ -84,7 +84,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 					{
 						if (fg.ResultValue.Item2 == 1)
 						{
-							Sfera.EdytujTowar(out var _, ((ITowarERP)fg.ResultValue.Item3).Id, f.FindForm(), forceOpenRoleStanowisko: false);
+							Sfera.EdytujTowar(out var _, ((ITowarERP)fg.ResultValue.Item3).Id, f.FindForm());
 							return true;
 						}
 						if (fg.ResultValue.Item2 == 2)

@@ -89,13 +89,13 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
                 if (zamrozony) return;
                 // A click on the button while open closes the list; the same click must not reopen it.
                 zamknietoNadPrzyciskiem = RectangleToScreen(button1.Bounds).Contains(Cursor.Position);
-                ZamknijListe();
+                CloseDropDown();
             };
-            dropContainer.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) ZamknijListe(); };
+            dropContainer.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) CloseDropDown(); };
             dropContainer.FormClosing += (s, e) =>
             {
                 // The container is reused: a user close only hides it.
-                if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; ZamknijListe(); }
+                if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; CloseDropDown(); }
             };
             Size = anchorSize;
         }
@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
         {
             if (zamknietoNadPrzyciskiem) { zamknietoNadPrzyciskiem = false; return; }
             if (dropContainer == null) return;
-            if (dropContainer.Visible) { ZamknijListe(); return; }
+            if (dropContainer.Visible) { CloseDropDown(); return; }
 
             Point p = button1.PointToScreen(new Point(0, button1.Height));
             if (DockSide == eDockSide.Right)
@@ -133,7 +133,10 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
             if (dropContainer != null && dropContainer.Visible) dropContainer.Activate();
         }
 
-        private void ZamknijListe()
+        /// <summary>
+        /// Zamyka część rozwijaną, jeśli jest otwarta (także z zewnątrz, np. przy blokadzie stacji).
+        /// </summary>
+        public void CloseDropDown()
         {
             if (dropContainer != null && dropContainer.Visible) dropContainer.Hide();
         }

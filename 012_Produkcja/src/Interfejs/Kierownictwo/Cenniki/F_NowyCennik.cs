@@ -28,6 +28,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
             f_nazwa.Text = cennik.Nazwa;
             Text = cennik.Id == 0 ? "Nowy cennik" : "Cennik: " + cennik.Nazwa;
             PokazPozycje();
+            // The offer exports (simpleButton1, simpleButton2) are shown only for the clients that have them.
+            IndywidualneRozwiazania.W2.RI.CennikiExport(this);
         }
 
         public static DialogResult PopUp()
@@ -124,6 +126,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
                 return;
             }
             DialogResult = DialogResult.OK;
+        }
+
+        private void simpleButton1_Click(object sender, EventArgs e)
+        {
+            OfertaExcel.WystawA(cennik.Pozycje.ToArray());
+        }
+
+        private void simpleButton2_Click(object sender, EventArgs e)
+        {
+            OfertaExcel.WystawB(cennik.Pozycje.ToArray());
         }
 
         private void f_anuluj_Click(object sender, EventArgs e)

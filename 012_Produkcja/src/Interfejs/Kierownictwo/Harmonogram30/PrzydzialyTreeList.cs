@@ -188,7 +188,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (!pokazujMasy.HasValue) pokazujMasy = Ustawienia.Handler.ParametryOgolne.PokazMaseNaHarmonogramie;
             // NONE doubles as "not read yet", so a stored value of NONE is read again on every
             // row.
-            if (pokazujRodzaje == Produkcja.UstawieniaProdukcja.RodzajePrzydzialow.NONE) pokazujRodzaje = Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe;
+            if (pokazujRodzaje == UstawieniaProdukcja.RodzajePrzydzialow.NONE) pokazujRodzaje = Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe;
 
             // The base builds the default cells and grid lines first; everything below rearranges
             // its result.
@@ -274,7 +274,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         cl.EditorViewInfo.Bounds = r3;
                         // Same condition as at the rebuild below; both must stay identical so the
                         // widened cell 5 is the one that replaces cell 2.
-                        if (!(pokazujRodzaje != Produkcja.UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && stanowisko.TrybZadan != TrybZadan.Akordowo) || adWspolne.Extensions.NaString(c05.Value).Contains("Czas około"))
+                        if (!(pokazujRodzaje != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && stanowisko.TrybZadan != TrybZadan.Akordowo) || adWspolne.Extensions.NaString(c05.Value).Contains("Czas około"))
                         {
                             Rectangle r2 = new Rectangle(c02.Bounds.Location, new Size(c05.Bounds.Right - c02.Bounds.Left, c02.Bounds.Height));
                             c05.CalcViewInfo(GInfo.Graphics, Point.Empty, r2);
@@ -290,7 +290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         ri.Lines.Add(l00);
                         ri.Cells.Add(c01);
                         ri.Lines.Add(l01);
-                        if (!(pokazujRodzaje != Produkcja.UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && stanowisko.TrybZadan != TrybZadan.Akordowo) || adWspolne.Extensions.NaString(c05.Value).Contains("Czas około"))
+                        if (!(pokazujRodzaje != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && stanowisko.TrybZadan != TrybZadan.Akordowo) || adWspolne.Extensions.NaString(c05.Value).Contains("Czas około"))
                         {
                             ri.Cells.Add(c05);
                             ri.Lines.Add(l05);

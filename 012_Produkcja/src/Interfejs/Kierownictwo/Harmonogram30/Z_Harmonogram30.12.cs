@@ -130,7 +130,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 string komunikat;
                 // Linked kits and the paired assignment are considered only after this deletion
                 // succeeds. If it fails, nothing else is touched.
-                if (!Program.BazaProdukcji.ZabierzPrzydzial(out komunikat, p.Id, Ustawienia.Handler.WybranyUżytkownik, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii, wlaczTransakcje: true))
+                if (!Program.BazaProdukcji.ZabierzPrzydzial(out komunikat, p.Id, Ustawienia.Handler.WybranyUżytkownik, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii, true))
                 {
                     MessageBox.Show("Usunięcie przydziału nie jest możliwe. " + komunikat, Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }

@@ -114,7 +114,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     else
                     {
                         // Any other status ends the click with no move and no message.
-                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany || ((Przydział)n.Tag).StatusPrzydzialu == Zaplanowany2 || ((Przydział)n.Tag).StatusPrzydzialu == NaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == NaMaszynieWSkanowaniu || ((Przydział)n.Tag).StatusPrzydzialu == WkoleNaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == Przerwany) //zaplanowany lub bieżący
+                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany2 || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynieWSkanowaniu || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.WkoleNaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Przerwany) //zaplanowany lub bieżący
                         {
                             Przydział x;
                             Przydział z;
@@ -225,7 +225,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     }
                     else
                     {
-                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany || ((Przydział)n.Tag).StatusPrzydzialu == Zaplanowany2 || ((Przydział)n.Tag).StatusPrzydzialu == NaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == NaMaszynieWSkanowaniu || ((Przydział)n.Tag).StatusPrzydzialu == WkoleNaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == Przerwany) //zaplanowany lub bieżący
+                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany2 || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynieWSkanowaniu || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.WkoleNaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Przerwany) //zaplanowany lub bieżący
                         {
                             bool alt = ModifierKeys.HasFlag(Keys.Alt);
 
@@ -349,7 +349,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     }
                     else
                     {
-                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany || ((Przydział)n.Tag).StatusPrzydzialu == Zaplanowany2 || ((Przydział)n.Tag).StatusPrzydzialu == NaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == NaMaszynieWSkanowaniu || ((Przydział)n.Tag).StatusPrzydzialu == WkoleNaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == Przerwany) //zaplanowany lub bieżący
+                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany2 || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynieWSkanowaniu || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.WkoleNaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Przerwany) //zaplanowany lub bieżący
                         {
                             bool alt = ModifierKeys.HasFlag(Keys.Alt);
 

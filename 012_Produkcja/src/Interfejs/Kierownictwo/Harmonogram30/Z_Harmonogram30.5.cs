@@ -73,7 +73,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // the one selected.
                         if (zaznaczenie != null && o.Item1.Id == zaznaczenie.Id)
                             fnode = x7;
-                        if (Ustawienia.Handler.ParametryOgolne.TrybyZP != TrybyZPPozycji.Brak)
+                        if (Ustawienia.Handler.ParametryOgolne.TrybyZP != TrybyZP.Brak)
                         {
                             if (o.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.Ostatnia)
                                 x7.StateImageIndex = 0;

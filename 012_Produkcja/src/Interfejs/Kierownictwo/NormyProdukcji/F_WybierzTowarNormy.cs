@@ -32,7 +32,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
         {
         }
 
-        public DialogResult PopUp(RodzajTowaruERP _rodzaj, int _grupa_Id, bool _tylko_komplety, bool _tylko_normy)
+        public DialogResult PopUp(RodzajTowaruERP _rodzaj, int _grupa_Id = 0, bool _tylko_komplety = false, bool _tylko_normy = false)
         {
             rodzaj_default = _rodzaj;
             grupa_id_default = _grupa_Id;

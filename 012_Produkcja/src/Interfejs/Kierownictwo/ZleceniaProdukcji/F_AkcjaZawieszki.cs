@@ -246,7 +246,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                         // Aktywny.
                         if (ean.WMS.WMS_Status == adBazaProdukcja.Encje.StatusWMS.Aktywny) {
                             adBazaProdukcja.Encje.LokalizacjaWMS[] lok = null;
-                            adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(ref lok, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Produkcja.IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_H4S, adBazaProdukcja.Encje.RodzajLokalizacjiWMS.Magazyn, null);
+                            adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lok, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Produkcja.IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_H4S, adBazaProdukcja.Encje.RodzajLokalizacjiWMS.Magazyn, null);
                             // && binds tighter than ||, so this keeps two alternatives: a Cel of 0
                             // keeps locations whose Magazyn1_Id is Cyvavo_MagazynWyrobowH45, and a
                             // positive Cel keeps those in Cyvavo_MagazynOdprawH45. A negative Cel

@@ -47,11 +47,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
         /// <summary>
         /// The wizard as a manager opens it, with the simulation access of the user; the orders it
-        /// creates are real ones.
+        /// creates are real ones unless _symulacja (the reports' order wizard) asks for a simulation.
         /// </summary>
-        public static DialogResult PopUp(UstawieniaProdukcja.DostepDoSymulacjiKreatoraZlecen _poziomDostepu)
+        public static DialogResult PopUp(UstawieniaProdukcja.DostepDoSymulacjiKreatoraZlecen _poziomDostepu, bool _symulacja = false)
         {
-            return PopUp(false, null, false, _poziomDostepu);
+            return PopUp(_symulacja, null, false, _poziomDostepu);
         }
 
         /// <summary>The wizard as a user without simulation access opens it; the orders it creates are real ones.</summary>

@@ -72,7 +72,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 int indexAdd = f_pozycje.Rows.Add(new object[] {
                           poz,
                          !Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PozycjaZlecenia) || poz.FlagaWlasna == null ? Produkcja.Properties.Resources.brakFlagi : Kolorystyka.ZwrocBitmapeFlagi(poz.FlagaWlasna, isDark: false),
-                          Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie != ParametryKadr.AutomatycznePrzydzielanie.Nie && (poz.NormaProdukcji != null && poz.NormaProdukcji.AutoPrzydzielanie != false || Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNabrygade || Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNa1stanowisko),
+                          Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie != ParametryKadr.AutomatycznePrzydzielanie.Nie && (poz.NormaProdukcji != null && poz.NormaProdukcji.AutoPrzydzielanie != RodzajAutoPrzydzielania.NiePrzydzialaj || Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNabrygade || Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNa1stanowisko),
                           IndywidualneRozwiazania.Talnerio.RI.NazwaPozycjiZleceniaProdukcji(poz),
                           null,
                           null,

@@ -92,8 +92,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         {
             this.f_pozycje.Rows[r].Cells[this.Column17.Index].Value =
                 Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.Nie ? false :
-                poz.NormaProdukcji == null || poz.NormaProdukcji.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.Nie ?
-                (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNabrygade || Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNa1stanowisko) : poz.NormaProdukcji.AutoPrzydzielanie != ParametryKadr.AutomatycznePrzydzielanie.Nie;
+                poz.NormaProdukcji == null || poz.NormaProdukcji.AutoPrzydzielanie == RodzajAutoPrzydzielania.NiePrzydzialaj ?
+                (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNabrygade || Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNa1stanowisko) : poz.NormaProdukcji.AutoPrzydzielanie != RodzajAutoPrzydzielania.NiePrzydzialaj;
         }
 
         /// <summary>

@@ -175,7 +175,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             WstawDokument(zd);
 
                             if (zlecenie.Id > 0)
-                                zd.Zapisz(dodajHistorie: false);
+                                zd.Zapisz();
                         }
                         else
                         {

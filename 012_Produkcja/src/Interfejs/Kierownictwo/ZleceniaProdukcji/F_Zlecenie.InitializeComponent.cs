@@ -42,7 +42,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         private adKontrolki.Layout.adPoleText2 f_numer;
         private adKontrolki.Layout.adPoleDate f_termin;
         private adKontrolki.Layout.adPoleList f_kontrahent;
-        private adKontrolki.Layout.adPoleList f_tryb;
+        public adKontrolki.Layout.adPoleList f_tryb;
         private adKontrolki.Layout.adPoleText2 f_status;
         private adKontrolki.Layout.adPoleNumeric f_postep;
         private adKontrolki.Layout.adPoleText2 f_utworzone;
@@ -59,10 +59,10 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage7;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage4;
+        public DevExpress.XtraTab.XtraTabPage xtraTabPage4;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage6;
         private System.Windows.Forms.DataGridView f_pozycje;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
+        public System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewImageColumn Column16;
         private System.Windows.Forms.DataGridViewCheckBoxColumn Column17;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column8;
@@ -95,7 +95,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         private System.Windows.Forms.DataGridViewTextBoxColumn kompletyRezerwacjiColumn5;
         private System.Windows.Forms.DataGridViewTextBoxColumn kompletyRezerwacjiColumn6;
         private System.Windows.Forms.DataGridViewTextBoxColumn kompletyRezerwacjiColumn7;
-        private System.Windows.Forms.DataGridView f_dokumenty;
+        public System.Windows.Forms.DataGridView f_dokumenty;
         private System.Windows.Forms.DataGridViewTextBoxColumn dokumentyColumn1;
         private System.Windows.Forms.DataGridViewTextBoxColumn dokumentyColumn2;
         private System.Windows.Forms.DataGridViewTextBoxColumn dokumentyColumn3;
@@ -155,9 +155,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         private DevExpress.XtraEditors.SimpleButton f_usunDokument;
         private DevExpress.XtraEditors.SimpleButton f_pomiary;
         private DevExpress.XtraEditors.SimpleButton f_zrzutDoExcela;
-        private DevExpress.XtraEditors.SimpleButton f_anulujZlecenie;
+        public DevExpress.XtraEditors.SimpleButton f_anulujZlecenie;
         private DevExpress.XtraEditors.SimpleButton f_aktualizacja;
-        private DevExpress.XtraEditors.SimpleButton f_tylkoZapisz;
+        public DevExpress.XtraEditors.SimpleButton f_tylkoZapisz;
         private DevExpress.XtraEditors.SimpleButton f_akceptuj;
 
         private void InitializeComponent()

@@ -129,10 +129,10 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
             // When no kind is selected, this falls back to RodzajTowaruERP.Komplet.
             Program.BazaMagazyn.Towary.PobierzTowaryZeStanami(out var towary, out _,
-                kategorie:       null,
+                idsTw:           null,
                 rodzaj:          adGridScheme1.Filtr1.WybranaOpcja == null || adGridScheme1.Filtr1.WybranaOpcja.Wartosc == null ? RodzajTowaruERP.Komplet : (RodzajTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc,
-                grupaTowarow:    adGridScheme1.Filtr2.WybranaOpcja == null || adGridScheme1.Filtr2.WybranaOpcja.Wartosc == null ? (IGrupaTowaruERP)null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc,
-                cechaTowarow:    adGridScheme1.Filtr3.WybranaOpcja == null || adGridScheme1.Filtr3.WybranaOpcja.Wartosc == null ? (ICechaTowaruERP)null : (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja.Wartosc
+                grupaTw:         adGridScheme1.Filtr2.WybranaOpcja == null || adGridScheme1.Filtr2.WybranaOpcja.Wartosc == null ? (IGrupaTowaruERP)null : (IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc,
+                cechaTw:         adGridScheme1.Filtr3.WybranaOpcja == null || adGridScheme1.Filtr3.WybranaOpcja.Wartosc == null ? (ICechaTowaruERP)null : (ICechaTowaruERP)adGridScheme1.Filtr3.WybranaOpcja.Wartosc
             );
 
             buffor.ZaladujTowaryGTplus(towary.Select(q => q.Id).ToArray());

@@ -346,7 +346,7 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
 
                     #region  naklejki
 
-                    if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietNAK != Ustawienia.DrukowanieEtykietNAK.Nie_drukuję) {
+                    if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietNAK != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.Brak) {
                         foreach (var w in dane_Naklejka.Where(w =>
                                     (f_filtr.Text.Length > 0 && (buffor.GetTowarGT(w.Id_tw)?.Nazwa ?? "").ToLower().Contains(f_filtr.Text.ToLower())) ||
                                     (f_filtr.Text.Length > 0 && (buffor.GetTowarGT(w.Id_tw)?.Symbol ?? "").ToLower().Contains(f_filtr.Text.ToLower())) ||

@@ -27,7 +27,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
             ZaladujListePolWlasnychWynikowProdukcji();
             ZaladujListePolWlasnychBloczkowCzasow();
 
-            string[] napisyDrukowania = { "Brak obsługi", "Domyślnie nie", "Domyślnie tak" };
+            string[] napisyDrukowania = { "Brak obsługi", "Domyślnie nie", "Domyślnie tak", "Przez bazę danych" };
             f_drukEtykietWP.Enabled = false;
             f_drukEtykietWP.Items.Clear();
             f_drukEtykietWP.Items.AddRange(napisyDrukowania);

@@ -264,7 +264,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 					// Standard time is computed for good plus damaged pieces, so damaged output
 					// still earns standard time. The machine state at start is passed because the
 					// standard depends on it.
-					decimal _sczasNr = (decimal)e.Przydzial.CzasSekundyWgNormy(e.Ilosc + e.IloscUszkodzonych, ParametryOgolne.RozdzielczoscNormyProdukcji, e.Przydzial.StanMaszynyPrzyStarcie);
+					decimal _sczasNr = (decimal)e.Przydzial.CzasSekundyWgNormy(e.Ilosc + e.IloscUszkodzonych, Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, e.Przydzial.StanMaszynyPrzyStarcie);
 					wynik += _sczasWn;
 					wynik2 += _sczasNr;
 
@@ -363,7 +363,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 				f_normowane_view.Columns[0].OptionsColumn.ShowInCustomizationForm = false;
 				f_normowane_view.Columns[1].MaxWidth = 25;
 				f_normowane_view.Columns[1].MinWidth = 25;
-				if (!ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.WynikProdukcji))
+				if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.WynikProdukcji))
 				{
 					f_normowane_view.Columns[1].Visible = false;
 					f_normowane_view.Columns[1].OptionsColumn.ShowInCustomizationForm = false;

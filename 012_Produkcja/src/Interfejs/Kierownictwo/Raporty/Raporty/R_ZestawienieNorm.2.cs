@@ -83,8 +83,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             // All six loads are chained with &&; if any one fails, the grid is left as it was and
             // no rows are rebuilt, but the layout is still restored below.
             if (adBazaProdukcja.Encje.NormaProdukcji.Wczytaj_WgUtworzoneAktualne(out adBazaProdukcja.Encje.NormaProdukcji[] normy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
-                datyUtworzenia: adGridScheme1.FiltrDaty1, Buffor: buffor) && adBazaProdukcja.Encje.ProsbaONorme.Wczytaj_WgIdTwRodzaj(ref prosby, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
-                idTw: normy.Select(n => n.Id_Tw).ToArray(), rodzaj: adBazaProdukcja.Encje.RodzajProsby.Norma, Buffor: buffor) && adBazaProdukcja.Encje.Produkcja.Wczytaj_WgIdNormy(ref przydzialyKolejkowe, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
+                datyUtworzenia: adGridScheme1.FiltrDaty1, Buffor: buffor) && adBazaProdukcja.Encje.ProsbaONorme.Wczytaj_WgIdTwRodzaj(out prosby, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
+                idsTw: normy.Select(n => n.Id_Tw).ToArray(), rodzaj: adBazaProdukcja.Encje.RodzajProsby.Norma, buffor: buffor) && adBazaProdukcja.Encje.Produkcja.Wczytaj_WgIdNormy(ref przydzialyKolejkowe, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
                 idNormy: normy.Select(n => n.Id).ToArray(), Buffor: buffor) && adBazaProdukcja.Encje.Produkcja.Wczytaj_WgIdNormyAkordy(ref przydzialyAkordowe, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
                 idNormy: normy.Select(n => n.Id).ToArray(), Buffor: buffor) && adBazaProdukcja.Encje.NormaProdukcji.Wczytaj_CzasyPotrzebneSekundNaSzt(ref czasy, Program.BazaProdukcji, Program.BazaMagazyn,
                 idNormy: normy.Select(n => n.Id).ToArray(), procenty: Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, badanaIlosc: badanaIlosc) && adBazaProdukcja.Encje.NormaProdukcji.Wczytaj_CzasyPotrzebneSekundNaSztBezSzykowania(ref czasyBezSzykowania, Program.BazaProdukcji, Program.BazaMagazyn,
