@@ -1363,3 +1363,18 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public bool HasErrors => false;
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>Two panels with a splitter; SplitterPosition is the width of Panel1.</summary>
+    public class SplitContainerControl : System.Windows.Forms.SplitContainer
+    {
+        SplitPanelVisibility panelVisibility;
+        public int SplitterPosition { get => SplitterDistance; set => SplitterDistance = value; }
+        public SplitPanelVisibility PanelVisibility
+        {
+            get => panelVisibility;
+            set { panelVisibility = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
+        }
+    }
+}
