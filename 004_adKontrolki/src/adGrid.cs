@@ -40,16 +40,12 @@ namespace adKontrolki
         Fioletowy=12,
         // Other names the callers use for the sets above (same values).
         Niebieskie = Niebieski, Blue = Niebieski, Blekitny = Niebieski, // niebieski
-        Błękitno_zielony = Morski_Szefostwo, // morski: blue-green
         Czerwony = Czerwony_Kierownik, Kierownik = Czerwony_Kierownik, // czerwony
-        Granatowy = Granatowy_Technolodzy, // the plain navy set
         Zielony = Zielony_Brygadzista, Zielone = Zielony_Brygadzista, Green = Zielony_Brygadzista, PełnaZieleń = Zielony_Brygadzista, Limonkowy = Zielony_Brygadzista, // the only green set
         Pomarańczowy = Pomaranczowy, Orange = Pomaranczowy, PomaranczowyCiemny = Pomaranczowy, // pomarańczowy
         Żółty = Zolty, Żółte = Zolty, ZoltyS = Zolty, // żółty
         Szary = Wyszarzony, szary = Wyszarzony, Stalowy = Wyszarzony, // szary
-        DelicateImperialViolet = Fioletowy, // fioletowy
 
-        Oliwkowy = Zolty, // żółty: its caption is olive
         Ciemny = Zielony_Brygadzista, Czarny = Zielony_Brygadzista, kolor_czarny = Zielony_Brygadzista, // the darkest caption (0, 64, 0)
         Color2 = Niebieski, PoleTekstowe = Niebieski, Tematyczny = Niebieski, // the plain default set
         Color5 = Pomaranczowy, RYO = Pomaranczowy // the red-orange warning caption (elements not all issued)

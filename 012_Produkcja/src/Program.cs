@@ -517,7 +517,7 @@ namespace Produkcja
                       NadPoleUstawienia = null,
                       Nazwa = "Powiadomienie_WitajWNowejWersji",
                       PodPola = new List<PoleUstawienia>(),
-                      Rodzaj = RodzajPolaUstawien.BoolTakNie,
+                      Rodzaj = RodzajPolaUstawien.ZwyklePole,
                       Użytkownik = u,
                       Wartosc = "1",
                     }.Zapisz(BazaProdukcji, true);

@@ -136,7 +136,7 @@ namespace Produkcja
                     {
                         if (s.Count() > 0)
                         {
-                            if (s[0].Rola == adBazaProdukcja.Encje.Rola.Przedstawiciel)
+                            if (s[0].Rola == adBazaProdukcja.Encje.Rola.Kierownik)
                             {
                                 wybranyUzytkownikStanowisko = s;
                             }
@@ -221,7 +221,7 @@ namespace Produkcja
                                             NadPoleUstawienia = null,
                                             Nazwa = "ParOgolne_RodzajERP",
                                             PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Parametr,
+                                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                                             Wartosc = ((int)rodzajERP).ToString(),
                                             Użytkownik = null,
                                         };
@@ -296,7 +296,7 @@ namespace Produkcja
         }
         public bool WczytajLicencje(out string err)
         {
-            if (!Program.BazaMagazyn.Adresy.PobierzAdresy_WgTyp(out tordeTo.Encje.IAdresERP[] a, out err, tordeTo.Encje.TypAdresuERP.MojaFirma)
+            if (!Program.BazaMagazyn.Adresy.PobierzAdresy_WgTyp(out tordeTo.Encje.IAdresERP[] a, out err, tordeTo.Encje.TypAdresuERP.Podmiot)
                 || a.Count() == 0)
             {
                 err = "Błąd wczytywania danych o podmiocie";
@@ -690,7 +690,7 @@ namespace Produkcja
             {
                 foreach (var p1 in p)
                 {
-                    if (p1.StatusPrzydzialu == StatusPrzydzialu.Aktywny)
+                    if (p1.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
                     {
                         Program.BazaProdukcji.SpauzujPrzydzial(p1.Id, false, Handler.CzasNow);
                     }
@@ -790,7 +790,7 @@ namespace Produkcja
                                     NadPoleUstawienia = null,
                                     Nazwa = name,
                                     PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Parametr,
+                                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                                     Użytkownik = null,
                                     Wartosc = value
                                 };
@@ -839,7 +839,7 @@ namespace Produkcja
                                         Haslo = "P@$$w0rd",
                                         OryginalnaNazwa = "PGT_setup_" + wersjaPliku + ".exe",
                                         OstatnioOtwierany = bazaPGT.CzasSerwera(false),
-                                        Rodzaj = adBazaProdukcja.Encje.RodzajPliku.Plik,
+                                        Rodzaj = adBazaProdukcja.Encje.RodzajPliku.Instalator,
                                         UtworzonyPrzez = null,
                                         WielkoscKB = ((decimal)fileInfo.Length / 1024),
 

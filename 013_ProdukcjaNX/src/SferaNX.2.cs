@@ -31,7 +31,7 @@ namespace ProdukcjaNX {
                 if (!(uwagi.Length < 500))
                     uwagi = uwagi.Substring(0, 499);
 
-                if (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.OsobnyDokument && o.Ilosc > 0).Count() == 0) {
+                if (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Ilosc > 0).Count() == 0) {
 
                     // With no qualifying rejects the stored document id is reset to 0 and the call
                     // still counts as success.
@@ -41,7 +41,7 @@ namespace ProdukcjaNX {
 
                 List<Tuple2<int, int, decimal, string>> listaRWOdrzut = new List<Tuple2<int, int, decimal, string>>();
 
-                foreach(OdrzutProdukcji item in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.OsobnyDokument && o.Ilosc > 0)) {
+                foreach(OdrzutProdukcji item in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Ilosc > 0)) {
                     // Converts the reject quantity to base units by dividing by the unit ratio,
                     // e.g. 12 with a ratio of 4 gives 3; a null TowarGT divides by 1.
                     var ilosc = (item.Ilosc / ((item.TowarGT == null) ? (decimal)1 : item.TowarGT.PrzelicznikJm));

@@ -41,7 +41,7 @@ namespace Produkcja.Tests
                 Przydzial = przydzial,
                 OdrzutyProdukcji = new List<OdrzutProdukcji>
                 {
-                    new OdrzutProdukcji(bp, nexo, nexo) { TowarGT = blat, Ilosc = 2, Uwagi = "Pęknięty blat", RodzajOdrzutu = RodzajOdrzutu.OsobnyDokument },
+                    new OdrzutProdukcji(bp, nexo, nexo) { TowarGT = blat, Ilosc = 2, Uwagi = "Pęknięty blat", RodzajOdrzutu = RodzajOdrzutu.ElementUszkodzony },
                     new OdrzutProdukcji(bp, nexo, nexo) { TowarGT = noga, Ilosc = 4, Uwagi = "", RodzajOdrzutu = RodzajOdrzutu.Surowiec },
                 },
             };

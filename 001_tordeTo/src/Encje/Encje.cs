@@ -1477,9 +1477,6 @@ namespace tordeTo.Encje
         /// </summary>
         FIFO = 1,
         LIFO = 2,
-        // Other names the callers use: oldest deliveries first (by date, by creation, from-to) is FIFO.
-        Daty = FIFO, Utworzenia = FIFO, dokDataRosnaco = FIFO, PrzyjmijOD_DO = FIFO,
-        LIFO_Normalnie = LIFO // the plain LIFO order
     }
     /// <summary>
     /// Shares the values of RodzajZapisuERP (1, 2, 4, 8) and adds NieByloZapisu = 0 for the case of
@@ -1640,24 +1637,6 @@ namespace tordeTo.Encje
         Komplet = 8,
         Oplata = 16,
         Koszty = 0x000003E8,
-
-        // Other names the callers use for goods (tw_Rodzaj 1), among them goods that carry delivery codes.
-        Towary = Towar, TowarInny = Towar, Materialy = Towar, Pozostale = Towar, TowarKompletujacy = Towar, y = Towar,
-        ElementMasowy = Towar, TowarDostarczany = Towar, TowarSprowadzany = Towar, towarKodyDostawy = Towar, UslugaSpedycyjnaWystawialna = Towar,
-        // Other names the callers use for services (2), labour among them.
-        Usługa = Usluga, u = Usluga, UsługaMag = Usluga, UslugaOgolna = Usluga, Usluga_jednorazowa = Usluga, UslugaZIlosciowa = Usluga,
-        Robocizna = Usluga, RobociznaUslugi = Usluga, Usługa_procesu = Usluga, PozycjaKatalogowa = Usluga,
-        // Other names the callers use for returnable packaging (4).
-        h = Opakowanie,
-        // Other names the callers use for kits (8): products, semi-products and their versions.
-        KompletERP = Komplet, KompletKomponentow = Komplet, KompletProduktow = Komplet, KZ = Komplet, a = Komplet,
-        Produkt = Komplet, ProduktA = Komplet, ProduktB = Komplet, Wyrób = Komplet, Wersja = Komplet,
-        Polprodukt = Komplet, Półprodukt = Komplet, PolprodukcyjnySurowiec = Komplet,
-        // Other names the callers use for fees and other non-stock items (16), skipped beside services.
-        TowarWirtualny = Oplata, BrakRodzaju = Oplata, Bonifikata = Oplata, Usługa_zewnętrzna = Oplata, UslugaRealizowanaPowNieprodukcyjny = Oplata,
-        // Other names the callers use for the filters: any kind, and the components of kits.
-        Nieznany = Dowolny, WszystkieTowary = Dowolny, WszystkoPrócz = Dowolny, TowarUslugaUsluga_BezmagazynowaTransportowa = Dowolny,
-        Kompletacyjny = Surowiec
     }
     public enum RodzajUmowyERP
     {
@@ -1703,7 +1682,6 @@ namespace tordeTo.Encje
 
         /// <summary>A printed document: no ERP status code of its own, so the next free number.</summary>
         Wydrukowany = 9,
-        OczekujacyNaPrzyjecie = Zamówienie_nie_zrealizowane // another name the callers use for an order not yet received
     }
     /// <summary>
     /// Status codes are shared with the database layer, so every member's number is a stored value.
@@ -1937,7 +1915,6 @@ namespace tordeTo.Encje
         Wlasciciel = 6,
         Magazyn = 7,
         Podmiot = 8,
-        MojaFirma = Podmiot, // the own company's address is the Podmiot kind
         Rodzina_pr = 10, // 0x0000000A
         Kh_pracownik_staly = 12, // 0x0000000C
         Kh_pracownik_korespondencja = 13, // 0x0000000D
@@ -1981,17 +1958,6 @@ namespace tordeTo.Encje
         /// that no ERP type uses.
         /// </summary>
         Rezerwacja = 10001,
-        // Other names the callers use for the ERP types above.
-        None = NONE,
-        ZamowienieOdKlienta = ZK, ZamowienieOdbiorcy = ZK, ZamówienieOdbiorcy = ZK, dokZK = ZK,
-        ProdukcjaRaportBRW = ZK, ZastosowanyArkuszZlecenia = ZK, DowolnyDokumentSzczegolyPozycji = ZK, KT = ZK, ZlecenieMPK = ZK,
-        ZamówienieDoDostawcy = ZD,
-        PrzyjecieZewnetrzne = PZ, PrzychodZewnetrzny = PZ,
-        WydanieZewn = WZ, WydanieZewnetrzne = WZ, WydanieZewnętrzne = WZ,
-        Przychod = PW, ZlecenieProdukcjiPrzychod = PW,
-        Rozchod = RW, RozchódWewnętrzny = RW, WydanieWewnetrzne = RW,
-        ZlecenieProdukcji = ZW,
-        DokumentMagazynowy = MM, dokMM = MM, MMPrzesuniecieMiedzymagazynowe = MM, MMWyprodukowanie = MM
     }
     /// <summary>
     /// Values 6 and 7 have no member, and no member is 0, so default(TypGminyERP) is not a named
@@ -2013,7 +1979,6 @@ namespace tordeTo.Encje
         /// Shares the value 16 with TypDokumentuGT.ZK.
         /// </summary>
         DokumentZK = 16, // 0x00000010
-        dokumentSprzedazy_Zlecenie = DokumentZK // another name the callers use for the customer-order lock
     }
     public enum TypKategoriiERP
     {
@@ -2038,6 +2003,5 @@ namespace tordeTo.Encje
         /// NONE is 0 and is the only kind (Nieznany is another name for it).
         /// </summary>
         NONE,
-        Nieznany = NONE // another name the callers use for no object kind
     }
 }

@@ -102,7 +102,6 @@ namespace tordeTo.Encje
         /// collide with one.
         /// </summary>
         NONE = -99887766,
-        BrakTypuWybranegoRodzaju = NONE, // another name the callers use for no kind
         PrzyjęcieZewnętrzneZVAT = -43,
         PrzyjęcieZewnętrzneAutomatyczne = -42,
         Towar = -14,
@@ -116,10 +115,6 @@ namespace tordeTo.Encje
         Pozycja_zamówienia_do_dostawcy = -128,
         Pozycja_zamówienia_od_klienta = -129,
         Pozycja_faktury_VAT_zakupu = -96,
-
-        // Other names the callers use for the customer order's custom fields.
-        Dokumenty = Zamówienie_od_klienta,
-        Zlecenia = Zamówienie_od_klienta
     }
 
     #endregion

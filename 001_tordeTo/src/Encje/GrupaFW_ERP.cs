@@ -12,10 +12,5 @@ namespace tordeTo.Encje
         Dokumenty = 1,
         GrupaSprzedaży = 2,
         Zlecenie_Produkcji = 3,
-
-        DokumentyHandlowe = Dokumenty,
-        DokumentyMagazynowe = Dokumenty,
-        DokumentMagazynowy = Dokumenty,
-        ZK = Dokumenty
     }
 }

@@ -15,19 +15,5 @@ namespace tordeTo.Encje
         SubiektGT = 1,
         SubiektQuattro = 2,
         SubiektNexo = 3,
-
-        GT = SubiektGT,
-        MSSQL = SubiektGT,
-        etAssistEliteGT = SubiektGT,
-
-        Navireo = SubiektQuattro,
-        SubiektZalneTec = SubiektQuattro,
-        SQLLite = SubiektQuattro,
-        etAssistBusinessGT = SubiektQuattro,
-
-        NX = SubiektNexo,
-        SubiektNX = SubiektNexo,
-        etNexo = SubiektNexo,
-        XmlNEXO = SubiektNexo
     }
 }

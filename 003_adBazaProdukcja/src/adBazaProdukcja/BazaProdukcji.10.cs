@@ -210,8 +210,8 @@ namespace adBazaProdukcja
 						// either the norm or the manual setting. Otherwise it starts as finished.
 						// A null norm with the manual setting NieWymaga gives a finished status.
 						PrzydzialRozliczenieRat.StatusPrzydzialu = ((ten.NormaProdukcji != null || ten.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.NieWymaga) && (ten.NormaProdukcji == null || ten.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.NieWymaga))
-							? ((ten.Akordowy) ? StatusPrzydzialu.PrzydzialWAK : StatusPrzydzialu.Przydzial)
-							: ((ten.Akordowy) ? StatusPrzydzialu.ZakończonyWAK : StatusPrzydzialu.Zakończony);
+							? ((ten.Akordowy) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.DoPrzygotowania)
+							: ((ten.Akordowy) ? StatusPrzydzialu.Zakończone : StatusPrzydzialu.Zakończone);
 						PrzydzialRozliczenieRat.WydanoJuzWszystkieElementy = false;
 						PrzydzialRozliczenieRat.FlagaWlasna = ten.FlagaWlasna;
 						PrzydzialRozliczenieRat.FlagaWlasnaUwaga = ten.FlagaWlasnaUwaga;

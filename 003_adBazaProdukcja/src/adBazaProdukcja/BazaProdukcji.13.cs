@@ -29,11 +29,11 @@ namespace adBazaProdukcja
                     // counted from midnight of server time.
                     if (BazaMagazyn.Dokumenty.PobierzDokumentyMagazynowe(out IDokumentERP[] ery, out String tytul1, typDokumentu: TypDokumentuGT.RW,
                         magazyn: null, uzytkownikGT: null, idTw: null,
-                        dataWyst_min: BazaMagazyn.CzasSerwera(false).Date.AddDays(BazaMagazyn.RodzajERP == RodzajBazyERP.GT ? -1 : -7)) && ery != null)
+                        dataWyst_min: BazaMagazyn.CzasSerwera(false).Date.AddDays(BazaMagazyn.RodzajERP == RodzajBazyERP.SubiektGT ? -1 : -7)) && ery != null)
                     {
                         if (BazaMagazyn.Dokumenty.PobierzDokumentyMagazynowe(out IDokumentERP[] rew, out String tytul2, typDokumentu: TypDokumentuGT.PW,
                             magazyn: null, uzytkownikGT: null, idTw: null,
-                            dataWyst_min: BazaMagazyn.CzasSerwera(false).Date.AddDays(BazaMagazyn.RodzajERP == RodzajBazyERP.GT ? -1 : -7)) && rew != null)
+                            dataWyst_min: BazaMagazyn.CzasSerwera(false).Date.AddDays(BazaMagazyn.RodzajERP == RodzajBazyERP.SubiektGT ? -1 : -7)) && rew != null)
                         {
                             // Existing log entries are read for all found documents at once, so
                             // each document is checked against memory instead of one query per
@@ -347,7 +347,7 @@ namespace adBazaProdukcja
                                         {
                                             //Musi być pierwszy dmr serii (przy magazynowych błąd przy producentach - podpinało całą ilość pod pierwszy kod i tworzyło błędne etykiety).
                                             //Wiem, że to co pod by było pod wszystkimi wpisami, ale w innych przypadkach podpinało pod pierwszą serię a ilość na palecie jest inna.
-                                            if (((IEncja)poz.DokMagRuchy[0]).Id == poz.DokMagRuchy[0].SeriaId || (BazaMagazyn.RodzajERP == RodzajBazyERP.NX && poz.DokMagRuchy[0].PoczatekSerii != null && ((IEncja)poz.DokMagRuchy[0]).Id == ((IEncja)poz.DokMagRuchy[0].PoczatekSerii).Id))
+                                            if (((IEncja)poz.DokMagRuchy[0]).Id == poz.DokMagRuchy[0].SeriaId || (BazaMagazyn.RodzajERP == RodzajBazyERP.SubiektNexo && poz.DokMagRuchy[0].PoczatekSerii != null && ((IEncja)poz.DokMagRuchy[0]).Id == ((IEncja)poz.DokMagRuchy[0].PoczatekSerii).Id))
                                             {
                                                 if (sledzeniePartii)
                                                 {

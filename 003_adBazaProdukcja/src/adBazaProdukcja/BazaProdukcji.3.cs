@@ -57,7 +57,7 @@ namespace adBazaProdukcja
                     // A norm's own auto-assign kind overrides the caller's setting, unless it is
                     // Brak.
                     RodzajAutoPrzydzielania rap = rap_ustawienia;
-                    if (poz.NormaProdukcji != null && poz.NormaProdukcji.AutoPrzydzielanie != RodzajAutoPrzydzielania.Brak)
+                    if (poz.NormaProdukcji != null && poz.NormaProdukcji.AutoPrzydzielanie != RodzajAutoPrzydzielania.Domyslnie)
                         rap = poz.NormaProdukcji.AutoPrzydzielanie;
                     Przydział prz = null;
                     // Crew assignment applies only to basket (Koszykowa) stations. Otherwise prz
@@ -78,7 +78,7 @@ namespace adBazaProdukcja
                             Czas_z_reki = poz.Czas_z_reki,
                             DataStartu = System.DateTime.Now,
                             DodatkoweInfo = przenoscUwagi == false ? "" : poz.Info,
-                            FlagaUwonienia = (flagaUwlonienia == false ? FlagaUwonieniaPrzydzialu.Brak : (poz.DomyslnieUwolniony ? FlagaUwonieniaPrzydzialu.Uwolniony : FlagaUwonieniaPrzydzialu.Brak)),
+                            FlagaUwonienia = (flagaUwlonienia == false ? FlagaUwonieniaPrzydzialu.NormalnyTryb : (poz.DomyslnieUwolniony ? FlagaUwonieniaPrzydzialu.UwolnionyZKolejki : FlagaUwonieniaPrzydzialu.NormalnyTryb)),
                             FlagaWlasna = poz.FlagaWlasna != null ? flgWlasne.Where(f => f.Id == poz.FlagaWlasna_Id).FirstOrDefault() : flgWlasne.Where(f => f.Domyslna).FirstOrDefault(),
                             FlagaWlasnaUwaga = poz.FlagaWlasna != null ? poz.FlagaWlasnaUwaga : "",
                             Ilosc = poz.Ilosc_Zlecenia - poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Usuniety).Sum(p => p.Ilosc),
@@ -90,7 +90,7 @@ namespace adBazaProdukcja
                             RodzajPrzygotowania_z_reki = poz.NormaProdukcji != null ? poz.NormaProdukcji.RodzajPrzygotowania : poz.RodzajPrzygotowania_z_reki,
                             RuchyMagazynowe = new List<RuchMagazynowy>(),
                             StanowiskoPracownika = poz.Stanowisko,
-                            StatusPrzydzialu = (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? (akord ? StatusPrzydzialu.Wymagany : StatusPrzydzialu.WymaganyKolejkowy) : (akord ? StatusPrzydzialu.Niewymagany : StatusPrzydzialu.NiewymaganyKolejkowy),
+                            StatusPrzydzialu = (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? (akord ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.DoPrzygotowania) : (akord ? StatusPrzydzialu.Akord_W_kolejce : StatusPrzydzialu.W_kolejce),
                             WydanoJuzWszystkieElementy = false,
                             Hala = poz.Hala,
                             Sparowany = null,
@@ -124,7 +124,7 @@ namespace adBazaProdukcja
                                 Czas_z_reki = poz.Czas_z_reki,
                                 DataStartu = System.DateTime.Now,
                                 DodatkoweInfo = przenoscUwagi == false ? "" : poz.Info,
-                                FlagaUwonienia = (flagaUwlonienia == false ? FlagaUwonieniaPrzydzialu.Brak : (poz.DomyslnieUwolniony ? FlagaUwonieniaPrzydzialu.Uwolniony : FlagaUwonieniaPrzydzialu.Brak)),
+                                FlagaUwonienia = (flagaUwlonienia == false ? FlagaUwonieniaPrzydzialu.NormalnyTryb : (poz.DomyslnieUwolniony ? FlagaUwonieniaPrzydzialu.UwolnionyZKolejki : FlagaUwonieniaPrzydzialu.NormalnyTryb)),
                                 FlagaWlasna = poz.FlagaWlasna != null ? flgWlasne.Where(f => f.Id == poz.FlagaWlasna_Id).FirstOrDefault() : flgWlasne.Where(f => f.Domyslna).FirstOrDefault(),
                                 FlagaWlasnaUwaga = poz.FlagaWlasna != null ? poz.FlagaWlasnaUwaga : "",
                                 Ilosc = poz.Ilosc_Zlecenia - poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Usuniety).Sum(p => p.Ilosc),
@@ -136,7 +136,7 @@ namespace adBazaProdukcja
                                 RodzajPrzygotowania_z_reki = poz.NormaProdukcji != null ? poz.NormaProdukcji.RodzajPrzygotowania : poz.RodzajPrzygotowania_z_reki,
                                 RuchyMagazynowe = new List<RuchMagazynowy>(),
                                 StanowiskoPracownika = stanowiska.OrderBy(s => s.Id).First(),
-                                StatusPrzydzialu = (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? (akord ? StatusPrzydzialu.Wymagany : StatusPrzydzialu.WymaganyKolejkowy) : (akord ? StatusPrzydzialu.Niewymagany : StatusPrzydzialu.NiewymaganyKolejkowy),
+                                StatusPrzydzialu = (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? (akord ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.DoPrzygotowania) : (akord ? StatusPrzydzialu.Akord_W_kolejce : StatusPrzydzialu.W_kolejce),
                                 WydanoJuzWszystkieElementy = false,
                                 Hala = poz.Hala,
                                 Sparowany = null,
@@ -158,9 +158,9 @@ namespace adBazaProdukcja
                         // When the norm defines its own placement mode (not Brak), it replaces all
                         // three caller defaults at once. Na3miejsce maps to placement at the
                         // start, and then the other two flags are false.
-                        bool naPoczatek = (poz.NormaProdukcji != null && poz.NormaProdukcji.TrybPrzydzielania != TrybAutoPrzydzielania.Brak) ? (poz.NormaProdukcji.TrybPrzydzielania == TrybAutoPrzydzielania.Na3miejsce): domyslnieNaPoczatek;
-                        bool wgTerminu = (poz.NormaProdukcji != null && poz.NormaProdukcji.TrybPrzydzielania != TrybAutoPrzydzielania.Brak) ? poz.NormaProdukcji.TrybPrzydzielania == TrybAutoPrzydzielania.WedlugTerminu : domyslnieWgTerminu;
-                        bool wgMaszyny = (poz.NormaProdukcji != null && poz.NormaProdukcji.TrybPrzydzielania != TrybAutoPrzydzielania.Brak) ? poz.NormaProdukcji.TrybPrzydzielania == TrybAutoPrzydzielania.WedlugMaszyny : domyslnieWgMaszyny;
+                        bool naPoczatek = (poz.NormaProdukcji != null && poz.NormaProdukcji.TrybPrzydzielania != TrybAutoPrzydzielania.Domyslnie) ? (poz.NormaProdukcji.TrybPrzydzielania == TrybAutoPrzydzielania.Na3miejsce): domyslnieNaPoczatek;
+                        bool wgTerminu = (poz.NormaProdukcji != null && poz.NormaProdukcji.TrybPrzydzielania != TrybAutoPrzydzielania.Domyslnie) ? poz.NormaProdukcji.TrybPrzydzielania == TrybAutoPrzydzielania.WedlugTerminu : domyslnieWgTerminu;
+                        bool wgMaszyny = (poz.NormaProdukcji != null && poz.NormaProdukcji.TrybPrzydzielania != TrybAutoPrzydzielania.Domyslnie) ? poz.NormaProdukcji.TrybPrzydzielania == TrybAutoPrzydzielania.WedlugMaszyny : domyslnieWgMaszyny;
                         // Placing by due date always starts from the front of the queue, because
                         // the later walk only moves forward from there.
                         WstawNowyPrzydzial(prz, wgTerminu ? true : naPoczatek, wgTerminu, wgMaszyny, false);

@@ -167,7 +167,7 @@ namespace adBazaProdukcja
                         Brygadzista = poswiadczajacy == null ? stanowiskoBr.Uzytkownicy[0] : poswiadczajacy,
                         FlagaWlasna = null,
                         FlagaWlasnaUwaga = "",
-                        FlagaUwonienia = (uwolniony ? FlagaUwonieniaPrzydzialu.Ręcznie_Uwolniony : FlagaUwonieniaPrzydzialu.Ręcznie_Zablokowany),
+                        FlagaUwonienia = (uwolniony ? FlagaUwonieniaPrzydzialu.UwolnionyZKolejki : FlagaUwonieniaPrzydzialu.NormalnyTryb),
                         Akordowy = akordowy,
                         Anulowane = false,
                         AutoPauza = false,

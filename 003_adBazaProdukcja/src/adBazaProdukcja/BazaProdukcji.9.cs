@@ -175,7 +175,7 @@ namespace adBazaProdukcja
                                         StanowiskoPracownika = przyd_.StanowiskoPracownika,
                                         StatusPrzydzialu = ((przyd_.NormaProdukcji == null && przyd_.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NieWymaga) ||
                                                 (przyd_.NormaProdukcji != null && przyd_.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NieWymaga))
-                                                ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.DoWykonania,
+                                                ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
                                         WydanoJuzWszystkieElementy = false,
                                         FlagaWlasna = przyd_.FlagaWlasna,
                                         FlagaWlasnaUwaga = przyd_.FlagaWlasnaUwaga,
@@ -469,7 +469,7 @@ namespace adBazaProdukcja
                                         StanowiskoPracownika = przyd_.StanowiskoPracownika,
                                         StatusPrzydzialu = ((przyd_.NormaProdukcji == null && przyd_.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NieWymaga) ||
                                                             (przyd_.NormaProdukcji != null && przyd_.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NieWymaga))
-                                                            ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_DoWykonania,
+                                                            ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce,
                                         WydanoJuzWszystkieElementy = false,
                                         FlagaWlasna = przyd_.FlagaWlasna,
                                         FlagaWlasnaUwaga = przyd_.FlagaWlasnaUwaga,

@@ -137,7 +137,7 @@ namespace adBazaProdukcja
 				}
 				// A location stocktake is allowed only on Pod_element and Jocker locations.
 				// Zaginione has its own location kind, Zaginelo.
-				if(lokFilia.Rodzaj != RodzajLokalizacjiWMS.Pod_element && lokFilia.Rodzaj != RodzajLokalizacjiWMS.Jocker)
+				if(lokFilia.Rodzaj != RodzajLokalizacjiWMS.PodElementy && lokFilia.Rodzaj != RodzajLokalizacjiWMS.Jocker)
 				{
 					err = "Inwentaryzacja na lokalizacji może być wykonana tylko na lokalizacji pod elementy i na lokalizacji ogólnej.";
 					return false;
@@ -480,7 +480,7 @@ namespace adBazaProdukcja
 						tempTeksty.Add("Błąd: Błąd wczytywania danych o zeskanowanej lokalizacji");
 						czyWszystkoGra = false;
 					}
-					if(pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.Pod_element && pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.Jocker)
+					if(pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.PodElementy && pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.Jocker)
 					{
 						tempTeksty.Add("Błąd: Zeskanowana Lokalizacja nie jest Lokalizacją pod elementy albo Ogólną");
 						czyWszystkoGra = false;
@@ -545,7 +545,7 @@ namespace adBazaProdukcja
 						tempTeksty.Add("Błąd: Błąd wczytywania danych o zeskanowanej lokalizacji");
 						czyWszystkoGra = false;
 					}
-					if(pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.Pod_element && pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.Jocker)
+					if(pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.PodElementy && pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.Jocker)
 					{
 						tempTeksty.Add("Błąd: Zeskanowana Lokalizacja nie jest Lokalizacją Pod elementy albo Ogólną");
 						czyWszystkoGra = false;

@@ -28,7 +28,7 @@ namespace adBazaProdukcja
                 return false;
             }
 
-            if (ean == null || ean.WMS == null || (ean.WMS.WMS_Status != StatusWMS.Brak && ean.WMS.WMS_Status != StatusWMS.Usunieta && ean.WMS.WMS_Status != StatusWMS.WydanieZewnetrzne))
+            if (ean == null || ean.WMS == null || (ean.WMS.WMS_Status != StatusWMS.Nieaktywny && ean.WMS.WMS_Status != StatusWMS.Usunieta && ean.WMS.WMS_Status != StatusWMS.WydanieZewnetrzne))
             {
                 err = "Zlikwidować można tylko aktywną etkietę";
                 return false;
@@ -75,7 +75,7 @@ namespace adBazaProdukcja
             }
             // The target must be active and of kind Ogolny or Jocker. The more specific messages
             // for Inwentura or Nieaktywna replace the general one.
-            if (lokalizacja.Status != StatusLokalizacjiWMS.Aktywna || (lokalizacja.Rodzaj != RodzajLokalizacjiWMS.Ogolny && lokalizacja.Rodzaj != RodzajLokalizacjiWMS.Jocker))
+            if (lokalizacja.Status != StatusLokalizacjiWMS.Aktywna || (lokalizacja.Rodzaj != RodzajLokalizacjiWMS.PodElementy && lokalizacja.Rodzaj != RodzajLokalizacjiWMS.Jocker))
             {
                 err = "Lokalizacja musi być lokalizacją Pod elementy lub typu Ogólnego";
                 if (lokalizacja.Status == StatusLokalizacjiWMS.Inwentura)
@@ -205,7 +205,7 @@ namespace adBazaProdukcja
             }
 
             //czy lokalizacje aktywne
-            if (wms.WMS_LokalizacjaWMS.Status != StatusLokalizacjiWMS.Aktywna || lokalizacjaNowa.Status != StatusLokalizacjiWMS.Aktywna || (lokalizacjaNowa.Rodzaj != RodzajLokalizacjiWMS.Ogolny && lokalizacjaNowa.Rodzaj != RodzajLokalizacjiWMS.Jocker))
+            if (wms.WMS_LokalizacjaWMS.Status != StatusLokalizacjiWMS.Aktywna || lokalizacjaNowa.Status != StatusLokalizacjiWMS.Aktywna || (lokalizacjaNowa.Rodzaj != RodzajLokalizacjiWMS.PodElementy && lokalizacjaNowa.Rodzaj != RodzajLokalizacjiWMS.Jocker))
             {
                 err = "Błąd lokalizacji";
                 if (wms.WMS_LokalizacjaWMS.Status == StatusLokalizacjiWMS.Inwentura)

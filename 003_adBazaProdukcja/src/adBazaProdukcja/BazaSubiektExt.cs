@@ -96,7 +96,7 @@ namespace adBazaProdukcja
                         // A component object is created only for SubiektGT, SubiektZalneTec or
                         // SubiektNX databases. For any other RodzajERP nothing is added, so the
                         // result stays empty.
-                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektZalneTec)
+                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektQuattro)
                         {
                             var skl = new SkladnikGT(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -106,7 +106,7 @@ namespace adBazaProdukcja
                             };
                             skladniki.Add(skl);
                         }
-                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNX)
+                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNexo)
                         {
                             var skl = new SkladnikNX(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -122,7 +122,7 @@ namespace adBazaProdukcja
                         // The GT lookup is used for NX components as well. A product the buffer
                         // cannot supply leaves SkladnikKompletu null, and that entry is dropped by
                         // the filter below.
-                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektZalneTec)
+                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektQuattro)
                         {
                             var skl = new SkladnikGT(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -133,7 +133,7 @@ namespace adBazaProdukcja
                             };
                             skladniki.Add(skl);
                         }
-                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNX)
+                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNexo)
                         {
                             var skl = new SkladnikNX(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -196,7 +196,7 @@ namespace adBazaProdukcja
                 {
                     if (buffor == null)
                     {
-                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektZalneTec)
+                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektQuattro)
                         {
                             var skl = new SkladnikGT(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -206,7 +206,7 @@ namespace adBazaProdukcja
                             };
                             skladniki.Add(skl);
                         }
-                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNX)
+                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNexo)
                         {
                             var skl = new SkladnikNX(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -219,7 +219,7 @@ namespace adBazaProdukcja
                     }
                     else
                     {
-                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektZalneTec)
+                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektQuattro)
                         {
                             var skl = new SkladnikGT(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -230,7 +230,7 @@ namespace adBazaProdukcja
                             };
                             skladniki.Add(skl);
                         }
-                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNX)
+                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNexo)
                         {
                             var skl = new SkladnikNX(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -283,7 +283,7 @@ namespace adBazaProdukcja
                 {
                     if (buffor == null)
                     {
-                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektZalneTec)
+                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektQuattro)
                         {
                             var skl = new SkladnikGT(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -293,7 +293,7 @@ namespace adBazaProdukcja
                             };
                             skladniki.Add(skl);
                         }
-                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNX)
+                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNexo)
                         {
                             var skl = new SkladnikNX(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -306,7 +306,7 @@ namespace adBazaProdukcja
                     }
                     else
                     {
-                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektZalneTec)
+                        if ((tw.Baza.RodzajERP == RodzajBazyERP.SubiektGT) || tw.Baza.RodzajERP == RodzajBazyERP.SubiektQuattro)
                         {
                             var skl = new SkladnikGT(tw.Baza, tw.Id, sk.Towar_Id)
                             {
@@ -317,7 +317,7 @@ namespace adBazaProdukcja
                             };
                             skladniki.Add(skl);
                         }
-                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNX)
+                        if (tw.Baza.RodzajERP == RodzajBazyERP.SubiektNexo)
                         {
                             var skl = new SkladnikNX(tw.Baza, tw.Id, sk.Towar_Id)
                             {

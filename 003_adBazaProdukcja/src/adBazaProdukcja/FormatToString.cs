@@ -26,32 +26,5 @@ namespace adBazaProdukcja
         /// A goods barcode of the ERP rather than a label of the program.
         /// </summary>
         Towar = 50,
-
-        /// <summary>
-        /// Other names the callers use for the same kinds.
-        /// </summary>
-        Nieznany = NONE,
-        Nieokreslony = NONE,
-        NaklejkiKProcesu = NaklejkaWP,
-        Zawieszki = Zawieszka,
-        Naklejka = NaklejkaProsta,
-        Lokalizacja = LokalizacjaWMS,
-
-        /// <summary>
-        /// Other names the callers use: pallet labels, the label of warehouse stock (the hanging label),
-        /// the one-off flat label, and the label kinds that carry stock in WMS.
-        /// </summary>
-        EtykietaPalety = Paleta,
-        paleta = Paleta,
-        EtykietaZarzadzaniemagazynem = Zawieszka,
-        EtykietaZarządzaniemagazynem = Zawieszka,
-        EtykietyZarzadzaniemagazynem = Zawieszka,
-        EtykietyZarządzaniemagazynem = Zawieszka,
-        J_JednoorazowaZReki = TowarPlaski,
-        TowarWMS = Zawieszka,
-        Kontener = Paleta,
-        CFV = TowarPlaski,
-        MasaTaraProdukt = NaklejkaWP,
-        ElementZamienny = NaklejkaProsta
     }
 }

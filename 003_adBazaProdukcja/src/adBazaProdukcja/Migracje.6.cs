@@ -69,7 +69,7 @@ namespace adBazaProdukcja
                                 new[] {
                                 new SqlParameter("@Id", id),
                                 new SqlParameter("@RodzajPrzygotowania_z_reki",
-                                    nr ? ((int)RodzajPrzygotowania.Suszenie) : ((int)RodzajPrzygotowania.Brak)) }, false, false)
+                                    nr ? ((int)RodzajPrzygotowania.Wymaga) : ((int)RodzajPrzygotowania.NieWymaga)) }, false, false)
                             }, IsolationLevel.Serializable, "Produkcja migracja 1.22.00", new Odpowiedz()
                         ))
                             return false;
@@ -106,7 +106,7 @@ namespace adBazaProdukcja
                                 new[] {
                                 new SqlParameter("@Id", id),
                                 new SqlParameter("@RodzajPrzygotowania_z_reki",
-                                    nr ? ((int)RodzajPrzygotowania.Suszenie) : ((int)RodzajPrzygotowania.Brak)),
+                                    nr ? ((int)RodzajPrzygotowania.Wymaga) : ((int)RodzajPrzygotowania.NieWymaga)),
                                 new SqlParameter("@Anulowana",
                                     (sz == StatusZlecenia.AnulowaneZakonczone) || (sz == StatusZlecenia.Wycofywane)) }, false, false)
                             }, IsolationLevel.Serializable, "Produkcja migracja 1.22.00", new Odpowiedz()
@@ -136,7 +136,7 @@ namespace adBazaProdukcja
                                 new[] {
                                 new SqlParameter("@Id", id),
                                 new SqlParameter("@RodzajPrzygotowania",
-                                    nr ? ((int)RodzajPrzygotowania.Suszenie) : ((int)RodzajPrzygotowania.Brak)) }, false, false)
+                                    nr ? ((int)RodzajPrzygotowania.Wymaga) : ((int)RodzajPrzygotowania.NieWymaga)) }, false, false)
                             }, IsolationLevel.Serializable, "Produkcja migracja 1.22.00", new Odpowiedz()
                         ))
                             return false;

@@ -12,10 +12,7 @@ namespace adKontrolki.GridScheme
     {
         public enum adRodzajDaty {NONE = -1,Dowolny,BiezacyDzien,BiezacyTydzien,BiezacyMiesiac,BiezacyKwartal,BiezacyRok,Ostatnie7Dni,Ostatnie30Dni,DowolnyMiesiac,DowolnyOkres,DzienMiesiaca,
                                   OstatniRok,OstatniePolrocze,Ostatnie3Miesiace,PoprzedniDzien,PoprzedniTydzien,PoprzedniMiesiac,PoprzedniKwartal,PoprzedniRok,
-                                  Najblizsze7Dni,Najblizsze30Dni,Najblizsze3Miesiace,NajblizszePolrocze,NajblizszyRok,
-                                  // Other names the callers use for the kinds above (same values).
-                                  Brak = NONE, RokBiezacy = BiezacyRok, Tenmiesiac = BiezacyMiesiac,
-                                  DniWstecz = Ostatnie7Dni, Ostatnie = Ostatnie30Dni, NiedzielaStala = BiezacyTydzien};
+                                  Najblizsze7Dni,Najblizsze30Dni,Najblizsze3Miesiace,NajblizszePolrocze,NajblizszyRok};
 
         private bool bezDowolna = false;
         /// <summary>

@@ -21,8 +21,8 @@ namespace adKontrolkiADVv2.tordeToext
         /// </summary>
         public static bool PobierzDokumenty(this IDokumentyMgr dokMgr, out IDokumentERP[] dokumenty, out string err, TypDokumentuGT? typDokumentu, IUzytkownikERP uzytkownikGT, adKontrolki.GridScheme.adFiltrDaty filtr_utworzono, adKontrolki.GridScheme.adFiltrDaty filtr_termin)
         {
-        if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etAssistEliteGT ||
-            dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etAssistBusinessGT)
+        if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektGT ||
+            dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektQuattro)
         {
             try
             {
@@ -172,7 +172,7 @@ namespace adKontrolkiADVv2.tordeToext
         
         
         
-        else if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etNexo)
+        else if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektNexo)
         {
             // In this layout, column names from the other layout are produced as aliases inside a
             // derived table. That lets the shared filter fragments and the entity readers use the
@@ -419,8 +419,8 @@ namespace adKontrolkiADVv2.tordeToext
         /// </summary>
         public static bool PobierzDokumenty(this IDokumentyMgr dokMgr, out IDokumentERP[] dokumenty, out string err, TypDokumentuGT? typDokumentu, IMagazynERP magazyn, IUzytkownikERP uzytkownikGT, int? idTw, adKontrolki.GridScheme.adFiltrDaty filtr_utworzono, adKontrolki.GridScheme.adFiltrDaty filtr_termin)
         {
-            if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etAssistEliteGT ||
-                dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etAssistBusinessGT)
+            if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektGT ||
+                dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektQuattro)
             {
                 try
                 {
@@ -681,7 +681,7 @@ namespace adKontrolkiADVv2.tordeToext
                 }
             }
 
-            else if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etNexo)
+            else if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektNexo)
             {
 
                 // Lines in this layout hold a single document id. It is exposed as both
@@ -893,8 +893,8 @@ namespace adKontrolkiADVv2.tordeToext
         /// </summary>
         public static bool PobierzDokumenty(this IDokumentyMgr dokMgr, out IDokumentERP[] dokumenty, out string err, TypDokumentuGT? typDokumentu, IMagazynERP magazyn, IUzytkownikERP uzytkownikGT, int? idTw, adKontrolki.GridScheme.adFiltrDaty filtr_utworzono, adKontrolki.GridScheme.adFiltrDaty filtr_termin, StatusDokumentuGT[] status)
         {
-            if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etAssistEliteGT ||
-                dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etAssistBusinessGT)
+            if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektGT ||
+                dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektQuattro)
             {
                 try
                 {
@@ -1138,7 +1138,7 @@ namespace adKontrolkiADVv2.tordeToext
                 }
             }
 
-            else if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etNexo)
+            else if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektNexo)
             {
 
                 try
@@ -1345,8 +1345,8 @@ namespace adKontrolkiADVv2.tordeToext
         /// </summary>
         public static bool PobierzDokumentyMagazynowe(this IDokumentyMgr dokMgr, out IDokumentERP[] dokumenty, out string err, TypDokumentuGT? typDokumentu, IMagazynERP magazyn, IUzytkownikERP uzytkownikGT, int? idTw, DateTime dataWyst_min)
         {
-            if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etAssistEliteGT ||
-                dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etAssistBusinessGT)
+            if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektGT ||
+                dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektQuattro)
             {
                 try
                 {
@@ -1503,7 +1503,7 @@ namespace adKontrolkiADVv2.tordeToext
                 }
             }
 
-            else if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.etNexo)
+            else if (dokMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektNexo)
             {
 
                 // This branch reads lines through the single OR join, so its results can include

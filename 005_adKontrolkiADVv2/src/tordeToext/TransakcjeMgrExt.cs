@@ -23,7 +23,7 @@ namespace adKontrolkiADVv2.tordeToext
             , adFiltrDaty filtr_utworzono
             )
         {
-            if (traMgr.BazaERP.RodzajERP == RodzajBazyERP.SQLLite || traMgr.BazaERP.RodzajERP == RodzajBazyERP.MSSQL)
+            if (traMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektQuattro || traMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektGT)
             {
                 try
                 {
@@ -128,7 +128,7 @@ namespace adKontrolkiADVv2.tordeToext
                     return false;
                 }
             }
-            else if (traMgr.BazaERP.RodzajERP == RodzajBazyERP.XmlNEXO)
+            else if (traMgr.BazaERP.RodzajERP == RodzajBazyERP.SubiektNexo)
             {
                 err = "PobierzDokumenty()";
                 transakcje = null;

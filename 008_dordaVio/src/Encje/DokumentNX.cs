@@ -571,7 +571,7 @@ namespace dordaVio.Encje
         /// </summary>
         private GrupaFW_ERP Grupa_FW()
         {
-            if (TypDokumentuGT == TypDokumentuGT.ZK) return GrupaFW_ERP.ZK;
+            if (TypDokumentuGT == TypDokumentuGT.ZK) return GrupaFW_ERP.Dokumenty;
             else return GrupaFW_ERP.NieOkreslona;
         }
 

@@ -445,12 +445,12 @@ namespace MontazystaZalneTec.UI
                     }
                     else
                     {
-                        if (bazaMGT.BazaGT.RodzajERP == RodzajBazyERP.GT)
+                        if (bazaMGT.BazaGT.RodzajERP == RodzajBazyERP.SubiektGT)
                         {
                             MontujWGT();
                         }
 
-                        if (bazaMGT.BazaGT.RodzajERP == RodzajBazyERP.Navireo)
+                        if (bazaMGT.BazaGT.RodzajERP == RodzajBazyERP.SubiektQuattro)
                         {
                             MontujWNV();
                         }

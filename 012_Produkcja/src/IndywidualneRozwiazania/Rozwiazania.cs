@@ -729,14 +729,14 @@ namespace Produkcja.IndywidualneRozwiazania
             if (przydzial.PozycjaZlecenia.TowarGT != null)
                 if (przydzial.PozycjaZlecenia.TowarGT.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaNieWMSId))
                 {
-                    return TrybObslugiWMS.NieWykryto;
+                    return TrybObslugiWMS.Brak;
                 }
 
             TrybObslugiWMS tr;
             if (Produkcja.IndywidualneRozwiazania.Cyvavo.RI_Zawieszki.JakiTrybObslugiWMS(out tr, przydzial)) return tr;
 
             // Used when no handler has set a mode.
-            return TrybObslugiWMS.Standard;
+            return TrybObslugiWMS.WP;
         }
 
 

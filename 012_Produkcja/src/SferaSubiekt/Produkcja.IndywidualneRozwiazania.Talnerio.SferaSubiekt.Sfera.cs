@@ -137,7 +137,7 @@ namespace Produkcja.SferaSubiekt
                         // If any item has no dispositions, or the lookup reports an error, the
                         // whole method returns false. The MM has not been saved at that point, and
                         // the finally block closes and releases it.
-                        if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dys, out err, out e, w.Towar.Id, w.KodDostawy, w.Ilosc, hala.MagazynWejscia_Id, KolejnoscDyspozycjiERP.dokDataRosnaco) && !e && dys.Count() > 0)
+                        if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dys, out err, out e, w.Towar.Id, w.KodDostawy, w.Ilosc, hala.MagazynWejscia_Id, KolejnoscDyspozycjiERP.FIFO) && !e && dys.Count() > 0)
                         {
                             docrow = docrows.Dodaj(w.Towar.Id);
                             // The row quantity starts at zero, so the row holds only what the
@@ -240,9 +240,9 @@ namespace Produkcja.SferaSubiekt
                         Buffor = null,
                         Nazwa = "RI - zrealizuj ZK przy produkcji",
                         Opis = dokZK.NrPelny + " - " + (doc != null ? doc.NumerPelny.ToString() : ""),
-                        Rodzaj = RodzajLoguSerwisowego.RI_Talnerio,
+                        Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Aktywny
+                        Status = StatusLoguSerwisowego.DoWyslania
                     };
                     dodajlog.Zapisz(Program.BazaProdukcji, true);
                 }
@@ -290,9 +290,9 @@ namespace Produkcja.SferaSubiekt
                     Buffor = null,
                     Nazwa = "BŁĄD RI -- zrealizuj ZK przy produkcji",
                     Opis = dokZK.NrPelny + " - " + numer + err,
-                    Rodzaj = RodzajLoguSerwisowego.RI_Talnerio,
+                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.OdpowiedzNegatywna
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(Program.BazaProdukcji, true);
 
                 return false;
@@ -452,7 +452,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         bool e;
                         IDyspozycjaERP[] dys;
-                        if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dys, out err, out e, w.Towar.Id, w.KodDostawy, w.Ilosc, hala.MagazynWejscia_Id, KolejnoscDyspozycjiERP.dokDataRosnaco) && !e)
+                        if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dys, out err, out e, w.Towar.Id, w.KodDostawy, w.Ilosc, hala.MagazynWejscia_Id, KolejnoscDyspozycjiERP.FIFO) && !e)
                         {
                             // An empty disposition list with no error adds no row for this item.
                             if (dys.Count() > 0)
@@ -563,7 +563,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             bool e;
                             IDyspozycjaERP[] dys;
-                            if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dys, out err, out e, w.Towar.Id, w.KodDostawy, w.Ilosc, hala.MagazynWejscia_Id, KolejnoscDyspozycjiERP.dokDataRosnaco) && !e)
+                            if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dys, out err, out e, w.Towar.Id, w.KodDostawy, w.Ilosc, hala.MagazynWejscia_Id, KolejnoscDyspozycjiERP.FIFO) && !e)
                             {
                                 if (dys.Count() > 0)
                                 {
@@ -682,9 +682,9 @@ namespace Produkcja.SferaSubiekt
                         Buffor = null,
                         Nazwa = "RI - wystaw MM po produkcji",
                         Opis = zlecenie.Nazwa + " - " + (idMMG != 0? numerMMG + (idMMDOD != 0 ? ", " : ""): "") + (idMMDOD != 0 ? numerMMDOD : ""),
-                        Rodzaj = RodzajLoguSerwisowego.RI_Talnerio,
+                        Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Aktywny
+                        Status = StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(Program.BazaProdukcji, true);
 
                     // The outputs are filled only on success; each skipped document stays at 0 and
@@ -740,9 +740,9 @@ namespace Produkcja.SferaSubiekt
                     Buffor = null,
                     Nazwa = "BŁĄD RI -- wystaw MM po produkcji",
                     Opis = zlecenie.Nazwa + " - " + numer +"," + numer2 + err,
-                    Rodzaj = RodzajLoguSerwisowego.RI_Talnerio,
+                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.OdpowiedzNegatywna
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(Program.BazaProdukcji, true);
 
                 return false;

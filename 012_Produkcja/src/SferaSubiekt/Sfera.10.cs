@@ -198,9 +198,9 @@ namespace Produkcja.SferaSubiekt {
 						Buffor = null,
 						Nazwa = "RI - zrealizuj ZL poza produkcją",
 						Opis = dokZL.NrPelny + " - " + numerPelny,
-						Rodzaj = RodzajLoguSerwisowego.UstawianieReguly,
+						Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
 						Serwisant = null,
-						Status = StatusLoguSerwisowego.OK
+						Status = StatusLoguSerwisowego.Brak
 					};
 
 					ls.Zapisz(Program.BazaProdukcji, true);
@@ -239,9 +239,9 @@ namespace Produkcja.SferaSubiekt {
 					Buffor = null,
 					Nazwa = "BŁĄD RI -- zrealizuj ZL poza produkcją",
 					Opis = dokZL.NrPelny + " - " + doWiad + err,
-					Rodzaj = RodzajLoguSerwisowego.UstawianieReguly,
+					Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
 					Serwisant = null,
-					Status = StatusLoguSerwisowego.BladCiezki
+					Status = StatusLoguSerwisowego.DoWyslania
 				};
 				ls.Zapisz(Program.BazaProdukcji, true);
 				return false;

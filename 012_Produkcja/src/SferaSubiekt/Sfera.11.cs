@@ -65,7 +65,7 @@ namespace Produkcja.SferaSubiekt
                                 DoUsuniecia = false,
                                 Ilosc = pow.Item4,
                                 KodDostawy = "",
-                                Rodzaj = adBazaProdukcja.Encje.RodzajElementu.ZlecenieLogistyczne,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajElementu.PodpietaPozycja,
                                 Towar_Id = pow.Item1.Towar_Id,
                                 Zlecenie = pow.Item2,
                                 Zrealizowano = 0M,
@@ -126,9 +126,9 @@ namespace Produkcja.SferaSubiekt
                             Data = Program.BazaProdukcji.CzasSerwera(false),
                             Nazwa = "Cyvavo_PowiazZLbezProdukcji",
                             Opis = "error 001 " + dokZL.Id.ToString(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Komunikat_Bledu,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                             Serwisant = null,
-                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.B_Tealizowany
+                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                         }.Zapisz(Program.BazaProdukcji, false);
 
                         // On failure, przerwij is set while the method still returns true.
@@ -349,7 +349,7 @@ namespace Produkcja.SferaSubiekt
                                     DoUsuniecia = false,
                                     Ilosc = pow.Item4,
                                     KodDostawy = "",
-                                    Rodzaj = adBazaProdukcja.Encje.RodzajElementu.ZlecenieLogistyczne,
+                                    Rodzaj = adBazaProdukcja.Encje.RodzajElementu.PodpietaPozycja,
                                     Towar_Id = pow.Item1.Towar_Id,
                                     Zlecenie = pow.Item2,
                                     Zrealizowano = 0M,
@@ -375,9 +375,9 @@ namespace Produkcja.SferaSubiekt
                                 Buffor = null,
                                 Nazwa = "RI - zrealizuj ZL poza produkcją",
                                 Opis = dokZL.NrPelny + " - " + gtMMnr,
-                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Komunikat_Bledu,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                                 Serwisant = null,
-                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Nierealizowany
+                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                             }.Zapisz(Program.BazaProdukcji, true);
 
                             //podsumowanie końcowe
@@ -424,9 +424,9 @@ namespace Produkcja.SferaSubiekt
                             Buffor = null,
                             Nazwa = "Cyvavo_PowiazZLbezProdukcji",
                             Opis = dokZL.NrPelny + " - " + mm + opis,
-                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Komunikat_Bledu,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                             Serwisant = null,
-                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.B_Tealizowany
+                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                         }.Zapisz(Program.BazaProdukcji, true);
 
                         MessageBox.Show("Błąd wystawiania dokumentu MM. " + opis);
@@ -490,9 +490,9 @@ namespace Produkcja.SferaSubiekt
                         Data = Program.BazaProdukcji.CzasSerwera(false),
                         Nazwa = "Cyvavo_PowiazZLbezProdukcji",
                         Opis = "error 002 " + dokZL.Id.ToString(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Komunikat_Bledu,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                         Serwisant = null,
-                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.B_Tealizowany
+                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(Program.BazaProdukcji, false);
 
                     przerwij = true;

@@ -118,7 +118,7 @@ namespace Produkcja.SferaSubiekt
                             bool limit3000;
                             IDyspozycjaERP[] dyspozycje;
                             if( Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje( out dyspozycje, out err, out limit3000,
-                                kZ.Towar.Id, kZ.KodDostawy, kZ.Ilosc, Talnerio.RI.TalnerioMagMG, KolejnoscDyspozycjiERP.PrzyjmijOD_DO, "" ) )
+                                kZ.Towar.Id, kZ.KodDostawy, kZ.Ilosc, Talnerio.RI.TalnerioMagMG, KolejnoscDyspozycjiERP.FIFO, "" ) )
                             {
                                 // The position is added only when there is at least one
                                 // disposition, so no zero-quantity line is created. IloscJm is
@@ -247,7 +247,7 @@ namespace Produkcja.SferaSubiekt
                                 bool limit3000;
                                 IDyspozycjaERP[] dyspozycje;
                                 if( Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje( out dyspozycje, out err, out limit3000,
-                                    kZ.Towar.Id, kZ.KodDostawy, kZ.Ilosc, Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.PrzyjmijOD_DO, "" ) )
+                                    kZ.Towar.Id, kZ.KodDostawy, kZ.Ilosc, Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.FIFO, "" ) )
                                 {
                                     if( dyspozycje.Count() > 0 )
                                     {
@@ -371,7 +371,7 @@ namespace Produkcja.SferaSubiekt
                     // Aktualizacja statusu dokumentu
                     if( calkowicie )
                     {
-                        UstawFlageIpola( new int[] { dokZK.Id }, GrupaFW_ERP.DokumentyMagazynowe, Talnerio.RI.TalnerioFlagaZK_ZrealizowanoCalkowicie,
+                        UstawFlageIpola( new int[] { dokZK.Id }, GrupaFW_ERP.Dokumenty, Talnerio.RI.TalnerioFlagaZK_ZrealizowanoCalkowicie,
                             zlecenia.Count() == 0 ?
                             "Zrealizowano przed produkcją " + zlecenie.Nazwa + " przy pomocy: " +
                             ( idDok != 0 ? nrDok + ( idDok2 != 0 ? ", " : "" ) : "" ) +
@@ -381,7 +381,7 @@ namespace Produkcja.SferaSubiekt
                             string.Join( ", ", zlecenia.OrderBy( z => z.Id ).Select( z => z.Nazwa.Replace( "ZP", "ZP*" ) ).Distinct() ) + ", przy pomocy: " +
                             ( idDok != 0 ? nrDok + ( idDok2 != 0 ? ", " : "" ) : "" ) +
                             ( idDok2 != 0 ? nrDok2 : "" )
-                            , TypObiektuPWR_ERP.Dokumenty,
+                            , TypObiektuPWR_ERP.Zamówienie_od_klienta,
                             new Tuple2<string, object>[] {
                             new Tuple2<string, object>( Talnerio.RI.PoleWlasneZKoZP,
                                 zlecenia.Count() == 0 ? zlecenie.Nazwa : zlecenie.Nazwa + ", " + string.Join( ", ", zlecenia.OrderBy( z => z.Id ).Select( z => z.Nazwa.Replace( "ZP", "ZP*" ) ).Distinct() ) ),
@@ -392,7 +392,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         // Same text and fields as the complete branch, but this sets the
                         // partial-fulfilment flag.
-                        UstawFlageIpola( new int[] { dokZK.Id }, GrupaFW_ERP.DokumentyMagazynowe, Talnerio.RI.TalnerioFlagaZK_ZrealizowaneCzesciowo,
+                        UstawFlageIpola( new int[] { dokZK.Id }, GrupaFW_ERP.Dokumenty, Talnerio.RI.TalnerioFlagaZK_ZrealizowaneCzesciowo,
                             zlecenia.Count() == 0 ?
                             "Zrealizowano częściowo przed produkcją " + zlecenie.Nazwa + " przy pomocy: " +
                             ( idDok != 0 ? nrDok + ( idDok2 != 0 ? ", " : "" ) : "" ) +
@@ -402,7 +402,7 @@ namespace Produkcja.SferaSubiekt
                             string.Join( ", ", zlecenia.OrderBy( z => z.Id ).Select( z => z.Nazwa.Replace( "ZP", "ZP*" ) ).Distinct() ) + ", przy pomocy: " +
                             ( idDok != 0 ? nrDok + ( idDok2 != 0 ? ", " : "" ) : "" ) +
                             ( idDok2 != 0 ? nrDok2 : "" )
-                            , TypObiektuPWR_ERP.Dokumenty,
+                            , TypObiektuPWR_ERP.Zamówienie_od_klienta,
                             new Tuple2<string, object>[] {
                             new Tuple2<string, object>( Talnerio.RI.PoleWlasneZKoZP,
                             zlecenia.Count() == 0 ? zlecenie.Nazwa : zlecenie.Nazwa + ", " + string.Join( ", ", zlecenia.OrderBy( z => z.Id ).Select( z => z.Nazwa.Replace( "ZP", "ZP*" ) ).Distinct() ) ),
@@ -419,9 +419,9 @@ namespace Produkcja.SferaSubiekt
                         Buffor = null,
                         Nazwa = "RI - zrealizuj ZK przed produkcją",
                         Opis = dokZK.NrPelny+" - "+( idDok != 0 ? nrDok + ( idDok2 != 0 ? ", " : "" ) : "" ) + ( idDok2 != 0 ? nrDok2 : "" ),
-                        Rodzaj = RodzajLoguSerwisowego.Produkcja_ZP,
+                        Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Informacja
+                        Status = StatusLoguSerwisowego.Brak
                     }.Zapisz( Program.BazaProdukcji, true );
                 }
                 // With zamykaniemsek false and no exception, err is empty even though false is
@@ -473,9 +473,9 @@ namespace Produkcja.SferaSubiekt
                     Buffor = null,
                     Nazwa = "BŁĄD RI -- zrealizuj ZK przed produkcją",
                     Opis = dokZK.NrPelny + " - " + nrDokk + "," + nrDokk2 + err,
-                    Rodzaj = RodzajLoguSerwisowego.Produkcja_ZP,
+                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Blad
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz( Program.BazaProdukcji, true );
                 return false;
             }

@@ -135,7 +135,7 @@ namespace Produkcja.SferaSubiekt
                         bool brakElementow;
 
                         if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dysp, out err, out brakElementow, d.Towar.Id, d.KodDostawy,
-                                                                                    d.Ilosc, Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagMG, KolejnoscDyspozycjiERP.Daty))
+                                                                                    d.Ilosc, Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagMG, KolejnoscDyspozycjiERP.FIFO))
                         {
                             if (dysp.Count() > 0)
                             {
@@ -143,7 +143,7 @@ namespace Produkcja.SferaSubiekt
                                 // The position starts at zero so that its quantity comes only from
                                 // the Dysponuj calls below. Each call allocates from a specific
                                 // stock movement, oldest first, as ordered by
-                                // KolejnoscDyspozycjiERP.Daty.
+                                // KolejnoscDyspozycjiERP.FIFO.
                                 superPozycja.IloscJm = 0;
                             }
                             foreach (var d2 in dysp)
@@ -265,7 +265,7 @@ namespace Produkcja.SferaSubiekt
                             bool brakElementow;
 
                             if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dysp, out err, out brakElementow, d.Towar.Id, d.KodDostawy,
-                                                                                        d.Ilosc, Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.Daty))
+                                                                                        d.Ilosc, Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.FIFO))
                             {
                                 if (dysp.Count() > 0)
                                 {
@@ -397,7 +397,7 @@ namespace Produkcja.SferaSubiekt
                                                     + ", przy pomocy: "
                                                     + (id != 0 ? numerPelny + (id2 != 0 ? ", " : "") : "")
                                                     + (id2 != 0 ? numerPelny2 : ""),
-                                                        TypObiektuPWR_ERP.Dokumenty, new Tuple2<string, object>[] { new Tuple2<string, object>(Produkcja.IndywidualneRozwiazania.Talnerio.RI.PoleWlasneZKoZP, String.Join(", ", zlecenia.Select(z => z.Nazwa.Replace("ZP", "ZP*")).Distinct()))
+                                                        TypObiektuPWR_ERP.Zamówienie_od_klienta, new Tuple2<string, object>[] { new Tuple2<string, object>(Produkcja.IndywidualneRozwiazania.Talnerio.RI.PoleWlasneZKoZP, String.Join(", ", zlecenia.Select(z => z.Nazwa.Replace("ZP", "ZP*")).Distinct()))
                                                                                             , new Tuple2<string, object>(Produkcja.IndywidualneRozwiazania.Talnerio.RI.PoleWlasneZKoMM, (id != 0 ? numerPelny + (id2 != 0 ? ", " : "") : "") + (id2 != 0 ? numerPelny2 : "")) },
                                                         null, true, null, null);
 
@@ -408,9 +408,9 @@ namespace Produkcja.SferaSubiekt
                         Buffor = null,
                         Nazwa = "RI - zrealizuj ZK przed produkcją przy pomocy podpiec",
                         Opis = dokZK.NrPelny + " - " + (id != 0 ? numerPelny + (id2 != 0 ? ", " : "") : "") + (id2 != 0 ? numerPelny2 : ""),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Diagnostyczny,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                         Serwisant = null,
-                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.OK
+                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Brak
                     }.Zapisz(Program.BazaProdukcji, true);
                 }
             }
@@ -446,9 +446,9 @@ namespace Produkcja.SferaSubiekt
                 log.Nazwa = "BŁĄD RI -- zrealizuj ZK przed produkcją przy pomocy podpiec";
                 // The error text is appended directly after the second number, with no separator.
                 log.Opis = dokZK.NrPelny + " - " + nrPelny + "," + nrPelny2 + err;
-                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Diagnostyczny;
+                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.RozwiazanieIndywidualne;
                 log.Serwisant = null;
-                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Blad;
+                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania;
 
                 log.Zapisz(Program.BazaProdukcji, true);
 
@@ -534,7 +534,7 @@ namespace Produkcja.SferaSubiekt
 			if (!(uwagiRW.Length < 500))
 				uwagiRW = uwagiRW.Substring(0, 499);
 
-			if (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Materialowy).Where(o => o.Ilosc > 0).Count() == 0)
+			if (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony).Where(o => o.Ilosc > 0).Count() == 0)
 				produkcja.Id_Dok_RW_odrzuty = 0;
 			else 
 			{
@@ -576,7 +576,7 @@ namespace Produkcja.SferaSubiekt
 						superDok = dokMan.DodajDokumentDefiniowalny(defRWo);
 
 					superPoz_tow = superDok.Pozycje;
-					foreach (var o in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Materialowy && o.Ilosc > 0)) 
+					foreach (var o in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony && o.Ilosc > 0)) 
 					{
 						dynamic superPozycja = null;
 						try
@@ -600,7 +600,7 @@ namespace Produkcja.SferaSubiekt
 							{
 								IDyspozycjaERP[] dysp;
 								bool brakElementow;
-								if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dysp, out err, out brakElementow, o.Id_tw, produkcja.Przydzial.PozycjaZlecenia.KodDostawy, ilosc, id_magazynu, KolejnoscDyspozycjiERP.Daty) && !brakElementow)
+								if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dysp, out err, out brakElementow, o.Id_tw, produkcja.Przydzial.PozycjaZlecenia.KodDostawy, ilosc, id_magazynu, KolejnoscDyspozycjiERP.FIFO) && !brakElementow)
 								{
 									foreach (var t in dysp)
 									{

@@ -344,9 +344,9 @@ namespace Produkcja.SferaSubiekt
                                     Data = Program.BazaProdukcji.CzasSerwera(),
                                     Nazwa = "ERROR UstawFlage ex2",
                                     Opis = e.Message,
-                                    Rodzaj = RodzajLoguSerwisowego.Inne,
+                                    Rodzaj = RodzajLoguSerwisowego.Informacja,
                                     Serwisant = null,
-                                    Status = StatusLoguSerwisowego.NowyLog
+                                    Status = StatusLoguSerwisowego.DoWyslania
                                 }.Zapisz();
                             }
                         }
@@ -373,9 +373,9 @@ namespace Produkcja.SferaSubiekt
                                     Data = Program.BazaProdukcji.CzasSerwera(),
                                     Nazwa = "ERROR UstawFlage ex2",
                                     Opis = e.Message,
-                                    Rodzaj = RodzajLoguSerwisowego.Inne,
+                                    Rodzaj = RodzajLoguSerwisowego.Informacja,
                                     Serwisant = null,
-                                    Status = StatusLoguSerwisowego.NowyLog
+                                    Status = StatusLoguSerwisowego.DoWyslania
                                 }.Zapisz();
                             }
                         }
@@ -391,9 +391,9 @@ namespace Produkcja.SferaSubiekt
                         Data = Program.BazaProdukcji.CzasSerwera(),
                         Nazwa = "ERROR UstawFlage",
                         Opis = e.Message,
-                        Rodzaj = RodzajLoguSerwisowego.Inne,
+                        Rodzaj = RodzajLoguSerwisowego.Informacja,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.NowyLog
+                        Status = StatusLoguSerwisowego.DoWyslania
                     }.Zapisz();
 
                     return false;
@@ -428,9 +428,9 @@ namespace Produkcja.SferaSubiekt
                                     Data = Program.BazaProdukcji.CzasSerwera(),
                                     Nazwa = "ERROR UstawFlageSQL",
                                     Opis = "false",
-                                    Rodzaj = RodzajLoguSerwisowego.Inne,
+                                    Rodzaj = RodzajLoguSerwisowego.Informacja,
                                     Serwisant = null,
-                                    Status = StatusLoguSerwisowego.NowyLog
+                                    Status = StatusLoguSerwisowego.DoWyslania
                                 }.Zapisz();
                             }
 
@@ -443,9 +443,9 @@ namespace Produkcja.SferaSubiekt
                                 Data = Program.BazaProdukcji.CzasSerwera(),
                                 Nazwa = "ERROR UstawFlageSQL ex2",
                                 Opis = e.Message,
-                                Rodzaj = RodzajLoguSerwisowego.Inne,
+                                Rodzaj = RodzajLoguSerwisowego.Informacja,
                                 Serwisant = null,
-                                Status = StatusLoguSerwisowego.NowyLog
+                                Status = StatusLoguSerwisowego.DoWyslania
                             }.Zapisz();
                         }
                     }
@@ -460,9 +460,9 @@ namespace Produkcja.SferaSubiekt
                         Data = Program.BazaProdukcji.CzasSerwera(),
                         Nazwa = "ERROR UstawFlageSQL",
                         Opis = e.Message,
-                        Rodzaj = RodzajLoguSerwisowego.Inne,
+                        Rodzaj = RodzajLoguSerwisowego.Informacja,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.NowyLog
+                        Status = StatusLoguSerwisowego.DoWyslania
                     }.Zapisz();
 
                     return false;
@@ -548,7 +548,7 @@ namespace Produkcja.SferaSubiekt
                             catch (Exception e)
                             {
                                 new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
-                                { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-Flaga " + +(int)fw + " " + id + " " + flaga + " " + adWspolne.Extensions.Dotnij(komentarz.NaString(), 999), Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Inne, Serwisant = null, Status = StatusLoguSerwisowego.NowyLog }.Zapisz();
+                                { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-Flaga " + +(int)fw + " " + id + " " + flaga + " " + adWspolne.Extensions.Dotnij(komentarz.NaString(), 999), Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Informacja, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                             }
                         }
 
@@ -570,7 +570,7 @@ namespace Produkcja.SferaSubiekt
                                 catch (Exception e)
                                 {
                                     new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
-                                    { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-UstawPoleWlasneWgId " + (int)typObiektu + " " + id + " " + p.Item1 + " " + p.Item2, Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Inne, Serwisant = null, Status = StatusLoguSerwisowego.NowyLog }.Zapisz();
+                                    { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-UstawPoleWlasneWgId " + (int)typObiektu + " " + id + " " + p.Item1 + " " + p.Item2, Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Informacja, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                                 }
                             }
                         }
@@ -609,7 +609,7 @@ namespace Produkcja.SferaSubiekt
                             catch (Exception e)
                             {
                                 new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
-                                { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-Flaga " + +(int)fw + " " + id + " " + flaga + " " + adWspolne.Extensions.Dotnij(komentarz.NaString(), 999), Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Inne, Serwisant = null, Status = StatusLoguSerwisowego.NowyLog }.Zapisz();
+                                { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-Flaga " + +(int)fw + " " + id + " " + flaga + " " + adWspolne.Extensions.Dotnij(komentarz.NaString(), 999), Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Informacja, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                             }
                         }
 
@@ -625,7 +625,7 @@ namespace Produkcja.SferaSubiekt
                                 catch (Exception e)
                                 {
                                     new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
-                                    { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-UstawPoleWlasneWgId " + (int)typObiektu + " " + id + " " + p.Item1 + " " + p.Item2, Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Inne, Serwisant = null, Status = StatusLoguSerwisowego.NowyLog }.Zapisz();
+                                    { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ERROR UstawFlageIpola-UstawPoleWlasneWgId " + (int)typObiektu + " " + id + " " + p.Item1 + " " + p.Item2, Opis = e.Message, Rodzaj = RodzajLoguSerwisowego.Informacja, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                                 }
                             }
                         }
@@ -644,9 +644,9 @@ namespace Produkcja.SferaSubiekt
                     Data = Program.BazaProdukcji.CzasSerwera(),
                     Nazwa = "ERROR UstawFlageIpola",
                     Opis = e.Message,
-                    Rodzaj = RodzajLoguSerwisowego.Inne,
+                    Rodzaj = RodzajLoguSerwisowego.Informacja,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.NowyLog
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz();
 
                 return false;

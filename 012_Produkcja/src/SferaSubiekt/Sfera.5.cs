@@ -39,12 +39,12 @@ namespace Produkcja.SferaSubiekt
                         if (user != null)
                         {
                             IFlagaERP[] ff;
-                            if (Program.BazaMagazyn.Flagi.PobierzFlagiGrupy(out ff, GrupaFW_ERP.DokumentyHandlowe, out err))
+                            if (Program.BazaMagazyn.Flagi.PobierzFlagiGrupy(out ff, GrupaFW_ERP.Dokumenty, out err))
                                 if (ff != null && ff.Count() > 0)
                                 {
                                     Zlecenie zp;
                                     if (Zlecenie.Wczytaj(out zp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, zlecenie_id, false))
-                                        if (zp != null && zp.Dokumenty[TypDokumentuGT.ProdukcjaRaportBRW].Count > 0 && zp.Dokumenty[TypDokumentuGT.ProdukcjaRaportBRW].Count(d => d.DokumentGT != null) > 0)
+                                        if (zp != null && zp.Dokumenty[TypDokumentuGT.ZK].Count > 0 && zp.Dokumenty[TypDokumentuGT.ZK].Count(d => d.DokumentGT != null) > 0)
                                         {
                                             List<IDokumentERP> dokumenty = new List<IDokumentERP>();
                                             // When FlagiZKroznicowych is on, every sub-document
@@ -52,12 +52,12 @@ namespace Produkcja.SferaSubiekt
                                             // flagged as well. Without it, only the directly
                                             // linked documents are flagged.
                                             if (Ustawienia.Handler.ParametryOgolne.FlagiZKroznicowych == false)
-                                                dokumenty.AddRange(zp.Dokumenty[TypDokumentuGT.ProdukcjaRaportBRW].Where(d => d.DokumentGT != null).Select(d => d.DokumentGT));
+                                                dokumenty.AddRange(zp.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Select(d => d.DokumentGT));
                                             else
-                                                foreach (ZlecenieDokument zd in zp.Dokumenty[TypDokumentuGT.ProdukcjaRaportBRW].Where(d => d.DokumentGT != null))
+                                                foreach (ZlecenieDokument zd in zp.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null))
                                                 {
                                                     dokumenty.Add(zd.DokumentGT);
-                                                    dokumenty.AddRange(zd.DokumentGT.PodDokumentyRekurencja(TypDokumentuGT.ProdukcjaRaportBRW));
+                                                    dokumenty.AddRange(zd.DokumentGT.PodDokumentyRekurencja(TypDokumentuGT.ZK));
                                                 }
 
                                             // When FlagiZKnienadpisuj is set, a document is kept
@@ -76,25 +76,25 @@ namespace Produkcja.SferaSubiekt
                                                 // rather than failing. At most one of these branches
                                                 // can run, because StatusZlecenia has a single
                                                 // value.
-                                                if (zp.StatusZlecenia == StatusZlecenia.Zapisane && ff.Count(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKtylkoZapisane) == 1)
-                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.DokumentyHandlowe, TypObiektuFW_ERP.Nieznany, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKtylkoZapisane).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKtylkoZapisane).Text, $"Realizowane na: {zp.Nazwa}", user);
+                                                if (zp.StatusZlecenia == StatusZlecenia.TylkoZapisane && ff.Count(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKtylkoZapisane) == 1)
+                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.Dokumenty, TypObiektuFW_ERP.NONE, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKtylkoZapisane).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKtylkoZapisane).Text, $"Realizowane na: {zp.Nazwa}", user);
 
-                                                if (zp.StatusZlecenia == StatusZlecenia.WToku && ff.Count(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwToku) == 1)
-                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.DokumentyHandlowe, TypObiektuFW_ERP.Nieznany, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwToku).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwToku).Text, $"Realizowane na: {zp.Nazwa}", user);
+                                                if (zp.StatusZlecenia == StatusZlecenia.Aktywne && ff.Count(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwToku) == 1)
+                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.Dokumenty, TypObiektuFW_ERP.NONE, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwToku).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwToku).Text, $"Realizowane na: {zp.Nazwa}", user);
 
-                                                if (zp.StatusZlecenia == StatusZlecenia.Wycofane && ff.Count(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwycofywane) == 1)
-                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.DokumentyHandlowe, TypObiektuFW_ERP.Nieznany, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwycofywane).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwycofywane).Text, $"Realizowane na: {zp.Nazwa}", user);
+                                                if (zp.StatusZlecenia == StatusZlecenia.Wycofywane && ff.Count(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwycofywane) == 1)
+                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.Dokumenty, TypObiektuFW_ERP.NONE, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwycofywane).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKwycofywane).Text, $"Realizowane na: {zp.Nazwa}", user);
 
                                                 if (zp.StatusZlecenia == StatusZlecenia.Zakonczone && ff.Count(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKzakonczone) == 1)
-                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.DokumentyHandlowe, TypObiektuFW_ERP.Nieznany, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKzakonczone).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKzakonczone).Text, $"Zrealizowane na: {zp.Nazwa}", user);
+                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.Dokumenty, TypObiektuFW_ERP.NONE, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKzakonczone).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKzakonczone).Text, $"Zrealizowane na: {zp.Nazwa}", user);
 
-                                                if (zp.StatusZlecenia == StatusZlecenia.Anulowane && ff.Count(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKanulowane) == 1)
-                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.DokumentyHandlowe, TypObiektuFW_ERP.Nieznany, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKanulowane).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKanulowane).Text, $"Zrealizowane na: {zp.Nazwa}", user);
+                                                if (zp.StatusZlecenia == StatusZlecenia.AnulowaneZakonczone && ff.Count(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKanulowane) == 1)
+                                                    ok = UstawFlage(Ustawienia.Handler.ParametryOgolne.FlagiBezSfery, ids, GrupaFW_ERP.Dokumenty, TypObiektuFW_ERP.NONE, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKanulowane).Id, ff.First(f => f.Id == Ustawienia.Handler.ParametryOgolne.FlagaZKanulowane).Text, $"Zrealizowane na: {zp.Nazwa}", user);
 
 
                                                 // ok stays null when no branch matched. Only an
                                                 // attempted but failed flag change is logged here.
-                                                if (ok != null && ok == false) new LogSerwisowy(Program.BazaProdukcji) { Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "ERROR ZmienionoStatusZP", Opis = $"{zlecenie_id.NaString()}: niepowodzenie", Rodzaj = RodzajLoguSerwisowego.Error, Status = StatusLoguSerwisowego.NoweBledy }.Zapisz();
+                                                if (ok != null && ok == false) new LogSerwisowy(Program.BazaProdukcji) { Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "ERROR ZmienionoStatusZP", Opis = $"{zlecenie_id.NaString()}: niepowodzenie", Rodzaj = RodzajLoguSerwisowego.BladOgolny, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                                             }
                                         }
                                 }
@@ -106,7 +106,7 @@ namespace Produkcja.SferaSubiekt
             }
             catch (Exception err)
             {
-                new LogSerwisowy(Program.BazaProdukcji) { Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "ERROR ZmienionoStatusZP", Opis = $"{zlecenie_id.NaString()}: {err.Message.NaString()}", Rodzaj = RodzajLoguSerwisowego.Error, Status = StatusLoguSerwisowego.NoweBledy }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji) { Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "ERROR ZmienionoStatusZP", Opis = $"{zlecenie_id.NaString()}: {err.Message.NaString()}", Rodzaj = RodzajLoguSerwisowego.BladOgolny, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -349,7 +349,7 @@ namespace Produkcja.SferaSubiekt
                         // stored SferaNexo connection string rather than the in-process COM
                         // managers.
                         adBazaProdukcja.Encje.Polaczenie polaczenie = null;
-                        if (!adBazaProdukcja.Encje.Polaczenie.Wczytaj(out polaczenie, Program.BazaProdukcji, RodzajPolaczenia.SferaNexo))
+                        if (!adBazaProdukcja.Encje.Polaczenie.Wczytaj(out polaczenie, Program.BazaProdukcji, RodzajPolaczenia.Magazyn))
                         {
                             err = " PobierzPolaczenie() ";
                             return false;

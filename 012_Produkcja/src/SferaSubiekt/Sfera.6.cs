@@ -81,7 +81,7 @@ namespace Produkcja.SferaSubiekt
                 {
                     adBazaProdukcja.Encje.Polaczenie tmpConn = null;
 
-                    if (!adBazaProdukcja.Encje.Polaczenie.Wczytaj(out tmpConn, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.SQLServer, false))
+                    if (!adBazaProdukcja.Encje.Polaczenie.Wczytaj(out tmpConn, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Magazyn, false))
                     {
                         err =
                             " PobierzPolaczenie() ";
@@ -648,7 +648,7 @@ namespace Produkcja.SferaSubiekt
                 {
                     adBazaProdukcja.Encje.Polaczenie tmpConn = null;
 
-                    if (!adBazaProdukcja.Encje.Polaczenie.Wczytaj(out tmpConn, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.SQLServer, false))
+                    if (!adBazaProdukcja.Encje.Polaczenie.Wczytaj(out tmpConn, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Magazyn, false))
                     {
                         err =
                             " PobierzPolaczenie() ";

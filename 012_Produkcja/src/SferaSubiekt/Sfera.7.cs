@@ -37,9 +37,9 @@ namespace Produkcja.SferaSubiekt
             exc = null;
             err = "";
             string uwagi = "";
-            if (ruch.Rodzaj == RodzajRuchuMagazynowego.Wydanie) uwagi = "Produkcja - wydanie na produkcję nr ";
-            if (ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiarowe) uwagi = "Produkcja - wydanie nadmiarowe na produkcję nr ";
-            if (ruch.Rodzaj == RodzajRuchuMagazynowego.Przyjęcie) uwagi = "Produkcja - przyjęcie z produkcji nr ";
+            if (ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję) uwagi = "Produkcja - wydanie na produkcję nr ";
+            if (ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję) uwagi = "Produkcja - wydanie nadmiarowe na produkcję nr ";
+            if (ruch.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji) uwagi = "Produkcja - przyjęcie z produkcji nr ";
 
             // The sequence number counts the earlier moves of the same kind on this allocation,
             // meaning those with a smaller Id, and adds one. For example, two earlier issues with
@@ -105,7 +105,7 @@ namespace Produkcja.SferaSubiekt
                     // (Przyjęcie) uses the production warehouse, and any other kind uses the entry
                     // warehouse.
                     if (UruchomSfere(out err, out gt, out subGT,
-                        ruch.Rodzaj == RodzajRuchuMagazynowego.Przyjęcie ? ruch.Przydzial.Hala.MagazynWProdukcji_Id : ruch.Przydzial.Hala.MagazynWejscia_Id) == false)
+                        ruch.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji ? ruch.Przydzial.Hala.MagazynWProdukcji_Id : ruch.Przydzial.Hala.MagazynWejscia_Id) == false)
                     {
                         ZamknijSfere(gt, subGT);
                         err = "Błąd uruchamiania Subiekta GT.";
@@ -120,7 +120,7 @@ namespace Produkcja.SferaSubiekt
                     if (_navireo == null)
                     {
                         if (UruchomNavireo(out err, out nav,
-                        ruch.Rodzaj == RodzajRuchuMagazynowego.Przyjęcie ? ruch.Przydzial.Hala.MagazynWProdukcji_Id : ruch.Przydzial.Hala.MagazynWejscia_Id, null, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujUprawnienia) == false)
+                        ruch.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji ? ruch.Przydzial.Hala.MagazynWProdukcji_Id : ruch.Przydzial.Hala.MagazynWejscia_Id, null, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujUprawnienia) == false)
                         {
                             ZamknijNavireo(nav);
                             err = "Błąd uruchamiania Navireo.";
@@ -131,7 +131,7 @@ namespace Produkcja.SferaSubiekt
                         nav = _navireo;
                         // A caller-supplied session is reused as is; only its current warehouse is
                         // switched to match the direction of this move.
-                        nav.MagazynId = ruch.Rodzaj == RodzajRuchuMagazynowego.Przyjęcie ? ruch.Przydzial.Hala.MagazynWProdukcji_Id : ruch.Przydzial.Hala.MagazynWejscia_Id;
+                        nav.MagazynId = ruch.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji ? ruch.Przydzial.Hala.MagazynWProdukcji_Id : ruch.Przydzial.Hala.MagazynWejscia_Id;
 
                     }
                     dokumentyManagerSfery = nav.SuDokumentyManager;
@@ -147,12 +147,12 @@ namespace Produkcja.SferaSubiekt
                 // An issue, whether normal or excess, moves goods from the entry warehouse to the
                 // production warehouse. A receipt moves them back the other way. Any other kind
                 // sets neither warehouse here.
-                if (ruch.Rodzaj == RodzajRuchuMagazynowego.Wydanie || ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiarowe)
+                if (ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję)
                 {
                     nowyDokument.MagazynNadawczyId = ruch.Przydzial.Hala.MagazynWejscia_Id;
                     nowyDokument.MagazynOdbiorczyId = ruch.Przydzial.Hala.MagazynWProdukcji_Id;
                 }
-                if (ruch.Rodzaj == RodzajRuchuMagazynowego.Przyjęcie)
+                if (ruch.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
                 {
                     nowyDokument.MagazynNadawczyId = ruch.Przydzial.Hala.MagazynWProdukcji_Id;
                     nowyDokument.MagazynOdbiorczyId = ruch.Przydzial.Hala.MagazynWejscia_Id;
@@ -177,7 +177,7 @@ namespace Produkcja.SferaSubiekt
                         decimal iloscOb = poz.Ilosc / (towar == null ? 1 : towar.PrzelicznikJm);
 
                         #region Jeśli rodzaj towaru to jest towar sprowadzany, to dysponujemy dostawy o kodzie dostawy z magazynu nadawczego
-                        if ((towar.Rodzaj == tordeTo.Encje.RodzajTowaruERP.TowarSprowadzany) && kodyDostaw)
+                        if ((towar.Rodzaj == tordeTo.Encje.RodzajTowaruERP.Towar) && kodyDostaw)
                         {
                             bool brak;
                             IDyspozycjaERP[] dysp;
@@ -185,7 +185,7 @@ namespace Produkcja.SferaSubiekt
                             // the call must succeed and brak must be false. Deliveries are taken
                             // from the source warehouse in order of creation and filtered by the
                             // allocation's delivery code and kodUniwersalny.
-                            if (bazaGT.DokMagRuchy.PobierzDyspozycje(out dysp, out err, out brak, poz.Id_tw, ruch.Przydzial.PozycjaZlecenia.KodDostawy, iloscOb, (int)nowyDokument.MagazynNadawczyId, KolejnoscDyspozycjiERP.Utworzenia, kodUniwersalny) && brak == false)
+                            if (bazaGT.DokMagRuchy.PobierzDyspozycje(out dysp, out err, out brak, poz.Id_tw, ruch.Przydzial.PozycjaZlecenia.KodDostawy, iloscOb, (int)nowyDokument.MagazynNadawczyId, KolejnoscDyspozycjiERP.FIFO, kodUniwersalny) && brak == false)
                             {
                                 //dysponujemy wszystkie pozycje
 
@@ -878,13 +878,13 @@ namespace Produkcja.SferaSubiekt
                         #region Jeśli rodzaj towaru to jest towar sprowadzany, to dysponujemy dostawy o kodzie dostawy z magazynu źródłowego
                         // Delivery dispositions depend on the global KodyDostaw setting, not on a
                         // parameter. Deliveries are matched by each line's own delivery code.
-                        if ((poz.Towar.Rodzaj == tordeTo.Encje.RodzajTowaruERP.TowarSprowadzany) && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                        if ((poz.Towar.Rodzaj == tordeTo.Encje.RodzajTowaruERP.Towar) && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                         {
                             bool brak;
                             IDyspozycjaERP[] dysp;
                             // Only the success of the call is checked, not brak. If the call
                             // fails, the line stays at quantity 0 and the document is still shown.
-                            if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dysp, out err, out brak, poz.Towar.Id, poz.KodDostawy, iloscOb, magZrodlaId, KolejnoscDyspozycjiERP.Utworzenia, ""))
+                            if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dysp, out err, out brak, poz.Towar.Id, poz.KodDostawy, iloscOb, magZrodlaId, KolejnoscDyspozycjiERP.FIFO, ""))
                             {
                                 foreach (IDyspozycjaERP d in dysp)
                                 {

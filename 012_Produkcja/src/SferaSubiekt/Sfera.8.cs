@@ -28,7 +28,7 @@ namespace Produkcja.SferaSubiekt
                     {
                         if (inwenturzysta.Aktywny)
                         {
-                            if (inwenturzysta.MaModul(adBazaProdukcja.Encje.RodzajModulu.MagazynWMS))
+                            if (inwenturzysta.MaModul(adBazaProdukcja.Encje.RodzajModulu.Magazynier))
                             {
                                 // pods collects shortages and poss collects surpluses. Each entry
                                 // holds the warehouse id, the product, a positive quantity and a
@@ -36,7 +36,7 @@ namespace Produkcja.SferaSubiekt
                                 // warehouse.
                                 List<Tuple2<int, tordeTo.Encje.ITowarERP, decimal, string>> pods = new List<Tuple2<int, tordeTo.Encje.ITowarERP, decimal, string>>();
                                 List<Tuple2<int, tordeTo.Encje.ITowarERP, decimal, string>> poss = new List<Tuple2<int, tordeTo.Encje.ITowarERP, decimal, string>>();
-                                if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Magazynowa)
+                                if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Masowa)
                                 {
                                     var poMag = from x in pozycje
                                                 group x by x.Ean13.LokalizacjaWMS.Magazyn1_Id into numGroup
@@ -66,7 +66,7 @@ namespace Produkcja.SferaSubiekt
                                 else if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Lokalizacji)
                                 {
                                 }
-                                else if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Zaginionych)
+                                else if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Zaginione)
                                 {
                                     //inwentaryzacja zaginionych = wszystkie produkty nie zeskanowane
                                     foreach(var item in inw.LokalizacjaWMS.Elementy.Where(x=>!pozycje.Any(q=>q.Ean13.Kod == adBazaProdukcja.EAN13Etykiety.EAN13EtykietyWMS(x).Kod)))
@@ -77,7 +77,7 @@ namespace Produkcja.SferaSubiekt
                                         pods.Add(new Tuple2<int, tordeTo.Encje.ITowarERP, decimal, string>(item.WMS_Magazyn_Id, item.WMS_Towar, item.WMS_IloscPozostala ?? item.WMS_IloscPoczatkowa, adBazaProdukcja.EAN13Etykiety.EAN13EtykietyWMS(item).Kod));
                                     }
                                 }
-                                else if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Produktow)
+                                else if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Produktu)
                                 {
                                     var poMag = from x in pozycje
                                                 group x by x.Ean13_2.LokalizacjaWMS.Magazyn1_Id into numGroup
@@ -145,7 +145,7 @@ namespace Produkcja.SferaSubiekt
                                             inw.PW3_Id = posId[2].Item1;
                                             inw.PW3_nrPelny = posId[2].Item2;
                                         }
-                                        inw.Status = adBazaProdukcja.Encje.StatusInwtaryzacji.Zakonczona;
+                                        inw.Status = adBazaProdukcja.Encje.StatusInwtaryzacji.Wykonana;
                                         inw.Akceptujacy = inwenturzysta;
                                         inw.DataAkceptacji = DateTime.Now;
                                         inw.Uwagi = uwagi.NaString();
@@ -170,7 +170,7 @@ namespace Produkcja.SferaSubiekt
                                 }
                                 else
                                 {
-                                    inw.Status = adBazaProdukcja.Encje.StatusInwtaryzacji.Zakonczona;
+                                    inw.Status = adBazaProdukcja.Encje.StatusInwtaryzacji.Wykonana;
                                     inw.Akceptujacy = inwenturzysta;
                                     inw.DataAkceptacji = DateTime.Now;
                                     if (inw.Zapisz())
@@ -190,9 +190,9 @@ namespace Produkcja.SferaSubiekt
                                 {
                                     // The location is released only if it is still marked as under
                                     // stocktake. A location in any other state keeps its state.
-                                    if (inw.LokalizacjaWMS != null && inw.LokalizacjaWMS.StatusEx == adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Inwentaryzacja)//wczytalem wiec jest razem definiowana
+                                    if (inw.LokalizacjaWMS != null && inw.LokalizacjaWMS.StatusEx == adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Podejrzana)//wczytalem wiec jest razem definiowana
                                     {
-                                        inw.LokalizacjaWMS.StatusEx = adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Wolna;
+                                        inw.LokalizacjaWMS.StatusEx = adBazaProdukcja.Encje.StatusExLokalizacjiWMS.NONE;
                                         inw.LokalizacjaWMS.Zapisz();
                                     }
 
@@ -200,7 +200,7 @@ namespace Produkcja.SferaSubiekt
                                     // for removal on every location in a counted warehouse where
                                     // it was not counted. Entries are then added where an item was
                                     // counted but no entry exists yet.
-                                    if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Magazynowa)
+                                    if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Masowa)
                                     {
                                         //usuwanie towarow masowych ne wystepujacych - kasuje jesli nie ma towwytystepowania
                                         var poMag = from x in pozycje
@@ -236,7 +236,7 @@ namespace Produkcja.SferaSubiekt
                                                     Buffor = null,
                                                     DoUsuniecia = false,
                                                     LokalizacjaWMS = item.Ean13.LokalizacjaWMS,
-                                                    Rodzaj = adBazaProdukcja.Encje.RodzajElementuLokalizacjiWMS.TowarMasowy,
+                                                    Rodzaj = adBazaProdukcja.Encje.RodzajElementuLokalizacjiWMS.Masowy,
                                                     TowarGT = inw.TowarGT
                                                 });
 
@@ -251,7 +251,7 @@ namespace Produkcja.SferaSubiekt
                                         // of kind Zaginiona in the same hall. When the hall has no
                                         // such location, this move and its logs are skipped, but
                                         // the scanned items are still moved.
-                                        adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokInw, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, inw.LokalizacjaWMS.Hala_Id, adBazaProdukcja.Encje.RodzajLokalizacjiWMS.Zaginiona, null);
+                                        adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokInw, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, inw.LokalizacjaWMS.Hala_Id, adBazaProdukcja.Encje.RodzajLokalizacjiWMS.Zaginelo, null);
                                         adBazaProdukcja.Encje.LokalizacjaWMS lokInwentura = lokInw.FirstOrDefault();
                                         if (lokInwentura != null)
                                         {
@@ -263,7 +263,7 @@ namespace Produkcja.SferaSubiekt
                                                 item.WMS_DataStatusu = DateTime.Now;
                                                 item.WMS_LokalizacjaWMS = lokInwentura;
                                                 item.WMS_Magazyn = lokInwentura.Magazyn1;
-                                                item.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Dostepne;
+                                                item.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Aktywny;
                                                 item.ZapiszTylkoDaneWMS();
                                                 var log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
                                                 log.Id = 0;
@@ -274,9 +274,9 @@ namespace Produkcja.SferaSubiekt
                                                 // The log description holds object kind, object id
                                                 // and user id, separated by " - ".
                                                 log.Opis = item.WMS_RodzajObiektu.ToString() + " - " + item.WMS_IdObiektu.ToString() + " - " + userId.ToString();
-                                                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Inwentura;
+                                                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS;
                                                 log.Serwisant = null;
-                                                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Zakonczony;
+                                                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Brak;
                                                 log.Zapisz(Program.BazaProdukcji, false);
                                             }
                                         }
@@ -293,9 +293,9 @@ namespace Produkcja.SferaSubiekt
                                                 // is saved only if its state actually changes.
                                                 if (item.Ean13.WMS.WMS_LokalizacjaWMS != null && item.Ean13.WMS.WMS_LokalizacjaWMS_Id != inw.LokalizacjaWMS_Id)
                                                 {
-                                                    if (item.Ean13.WMS.WMS_LokalizacjaWMS.StatusEx != adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Inwentaryzacja)
+                                                    if (item.Ean13.WMS.WMS_LokalizacjaWMS.StatusEx != adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Podejrzana)
                                                     {
-                                                        item.Ean13.WMS.WMS_LokalizacjaWMS.StatusEx = adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Inwentaryzacja;
+                                                        item.Ean13.WMS.WMS_LokalizacjaWMS.StatusEx = adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Podejrzana;
                                                         item.Ean13.WMS.WMS_LokalizacjaWMS.Zapisz();
                                                     }
                                                 }
@@ -307,21 +307,21 @@ namespace Produkcja.SferaSubiekt
                                                 item.Ean13.WMS.WMS_IloscPozostala = item.Ilosc;
                                                 item.Ean13.WMS.WMS_LokalizacjaWMS = inw.LokalizacjaWMS;
                                                 item.Ean13.WMS.WMS_Magazyn = inw.LokalizacjaWMS.Magazyn1;
-                                                item.Ean13.WMS.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Dostepne;
+                                                item.Ean13.WMS.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Aktywny;
                                                 item.Ean13.WMS.ZapiszTylkoDaneWMS();
                                                 var log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
                                                 log.Id = 0;
                                                 log.Data = Program.BazaProdukcji.CzasSerwera(false);
                                                 log.Nazwa = "Inwentura-Lokalizacji " + inw.NrPelny + " -> (przeniesiono)";
                                                 log.Opis = item.Ean13.WMS.WMS_RodzajObiektu.ToString() + " - " + item.Ean13.WMS.WMS_IdObiektu.ToString() + " - " + userId.ToString();
-                                                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Inwentura;
+                                                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS;
                                                 log.Serwisant = null;
-                                                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Zakonczony;
+                                                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Brak;
                                                 log.Zapisz(Program.BazaProdukcji, false);
                                             }
                                         }
                                     }
-                                    if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Zaginionych)
+                                    if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Zaginione)
                                     {
                                         // In a stocktake of lost items, elements still not found
                                         // are marked damaged rather than moved.
@@ -335,9 +335,9 @@ namespace Produkcja.SferaSubiekt
                                             log.Data = Program.BazaProdukcji.CzasSerwera(false);
                                             log.Nazwa = "Inwentura-Zaginęło " + inw.NrPelny + " -> (usunięto)";
                                             log.Opis = item.WMS_RodzajObiektu.ToString() + " - " + item.WMS_IdObiektu.ToString() + " - " + userId.ToString();
-                                            log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Inwentura;
+                                            log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS;
                                             log.Serwisant = null;
-                                            log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Zakonczony;
+                                            log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Brak;
                                             log.Zapisz(Program.BazaProdukcji, false);
                                         }
 
@@ -347,9 +347,9 @@ namespace Produkcja.SferaSubiekt
                                             {
                                                 if (item.Ean13.WMS.WMS_LokalizacjaWMS != null && item.Ean13.WMS.WMS_LokalizacjaWMS_Id != inw.LokalizacjaWMS_Id)
                                                 {
-                                                    if (item.Ean13.WMS.WMS_LokalizacjaWMS.StatusEx != adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Inwentaryzacja)
+                                                    if (item.Ean13.WMS.WMS_LokalizacjaWMS.StatusEx != adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Podejrzana)
                                                     {
-                                                        item.Ean13.WMS.WMS_LokalizacjaWMS.StatusEx = adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Inwentaryzacja;
+                                                        item.Ean13.WMS.WMS_LokalizacjaWMS.StatusEx = adBazaProdukcja.Encje.StatusExLokalizacjiWMS.Podejrzana;
                                                         item.Ean13.WMS.WMS_LokalizacjaWMS.Zapisz();
                                                     }
                                                 }
@@ -360,21 +360,21 @@ namespace Produkcja.SferaSubiekt
                                                 // own location.
                                                 item.Ean13.WMS.WMS_LokalizacjaWMS = item.Ean13_2.LokalizacjaWMS;
                                                 item.Ean13.WMS.WMS_Magazyn = item.Ean13_2.LokalizacjaWMS.Magazyn1;
-                                                item.Ean13.WMS.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Dostepne;
+                                                item.Ean13.WMS.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Aktywny;
                                                 item.Ean13.WMS.ZapiszTylkoDaneWMS();
                                                 var log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
                                                 log.Id = 0;
                                                 log.Data = Program.BazaProdukcji.CzasSerwera(false);
                                                 log.Nazwa = "Inwentura-Zaginęło " + inw.NrPelny + " -> (przeniesiono)";
                                                 log.Opis = item.Ean13.WMS.WMS_RodzajObiektu.ToString() + " - " + item.Ean13.WMS.WMS_IdObiektu.ToString() + " - " + userId.ToString();
-                                                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Inwentura;
+                                                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS;
                                                 log.Serwisant = null;
-                                                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Zakonczony;
+                                                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Brak;
                                                 log.Zapisz(Program.BazaProdukcji, false);
                                             }
                                         }
                                     }
-                                    if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Produktow)
+                                    if (inw.Rodzaj == adBazaProdukcja.Encje.RodzajInwentaryzacji.Produktu)
                                     {
                                         // In a product stocktake, every active WMS record of the
                                         // product whose label was not scanned is marked damaged.
@@ -391,9 +391,9 @@ namespace Produkcja.SferaSubiekt
                                             log.Data = Program.BazaProdukcji.CzasSerwera(false);
                                             log.Nazwa = "Inwentura-Produktu " + inw.NrPelny + " -> (usunięto)";
                                             log.Opis = item.WMS_RodzajObiektu.ToString() + " - " + item.WMS_IdObiektu.ToString() + " - " + userId.ToString();
-                                            log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Inwentura;
+                                            log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS;
                                             log.Serwisant = null;
-                                            log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Zakonczony;
+                                            log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Brak;
                                             log.Zapisz(Program.BazaProdukcji, false);
                                         }
 
@@ -405,16 +405,16 @@ namespace Produkcja.SferaSubiekt
                                                 item.Ean13.WMS.WMS_IloscPozostala = item.Ilosc;
                                                 item.Ean13.WMS.WMS_LokalizacjaWMS = item.Ean13_2.LokalizacjaWMS;
                                                 item.Ean13.WMS.WMS_Magazyn = item.Ean13_2.LokalizacjaWMS.Magazyn1;
-                                                item.Ean13.WMS.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Dostepne;
+                                                item.Ean13.WMS.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Aktywny;
                                                 item.Ean13.WMS.ZapiszTylkoDaneWMS();
                                                 var log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
                                                 log.Id = 0;
                                                 log.Data = Program.BazaProdukcji.CzasSerwera(false);
                                                 log.Nazwa = "Inwentura-Produktu " + inw.NrPelny + " -> (przeniesiono)";
                                                 log.Opis = item.Ean13.WMS.WMS_RodzajObiektu.ToString() + " - " + item.Ean13.WMS.WMS_IdObiektu.ToString() + " - " + userId.ToString();
-                                                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Inwentura;
+                                                log.Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS;
                                                 log.Serwisant = null;
-                                                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Zakonczony;
+                                                log.Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Brak;
                                                 log.Zapisz(Program.BazaProdukcji, false);
                                             }
                                         }

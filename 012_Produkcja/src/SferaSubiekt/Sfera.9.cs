@@ -735,7 +735,7 @@ namespace Produkcja.SferaSubiekt
                 adBazaProdukcja.Encje.Polaczenie dbpol = null;
                 // Without a stored connection, the method returns false with err set. The GT
                 // object has already been created at this point and is not released here.
-                if (!(adBazaProdukcja.Encje.Polaczenie.Wczytaj(out dbpol, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Sfera_SubiektGT, false)))
+                if (!(adBazaProdukcja.Encje.Polaczenie.Wczytaj(out dbpol, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Magazyn, false)))
                 {
                     err = " PobierzPolaczenie() ";
                     subiekt = null;
@@ -858,9 +858,9 @@ namespace Produkcja.SferaSubiekt
                             Buffor = null,
                             Nazwa = "Zabrakło licencji Sfery",
                             Opis = "Zabrakło licencji Sfery",
-                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Sfera_BrakLicencji,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BrakLicencjiSfery,
                             Serwisant = null,
-                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Otwarte
+                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                         }.Zapisz(Program.BazaProdukcji, true);
                     }
                 }

@@ -31,7 +31,7 @@ namespace Produkcja.SferaSubiekt
             try
             {
                 adBazaProdukcja.Encje.Polaczenie dbpol = null;
-                if (!(adBazaProdukcja.Encje.Polaczenie.Wczytaj(out dbpol, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Sfera_SubiektGT, false)))
+                if (!(adBazaProdukcja.Encje.Polaczenie.Wczytaj(out dbpol, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Magazyn, false)))
                 {
                     err = " PobierzPolaczenie() ";
                     return false;
@@ -77,7 +77,7 @@ namespace Produkcja.SferaSubiekt
             try
             {
                 adBazaProdukcja.Encje.Polaczenie dbpol = null;
-                if (!(adBazaProdukcja.Encje.Polaczenie.Wczytaj(out dbpol, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Sfera_SubiektGT, false)))
+                if (!(adBazaProdukcja.Encje.Polaczenie.Wczytaj(out dbpol, Program.BazaProdukcji, adBazaProdukcja.Encje.RodzajPolaczenia.Magazyn, false)))
                 {
                     err = " PobierzPolaczenie() ";
                     return false;

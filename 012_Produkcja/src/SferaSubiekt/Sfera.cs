@@ -194,7 +194,7 @@ namespace Produkcja.SferaSubiekt
                             // the method returns without saving, and the finally block closes the
                             // unsaved document.
                             var wynik = Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out var dysp, out err, out var brakze,
-                                it.Item1.Id, it.Item3, it.Item2, magZrodlaId, KolejnoscDyspozycjiERP.LIFO_Normalnie,
+                                it.Item1.Id, it.Item3, it.Item2, magZrodlaId, KolejnoscDyspozycjiERP.LIFO,
                                 Ustawienia.Handler.ParametryMontazysta.KodUniwersalny);
 
                             if (wynik && !brakze)
@@ -448,8 +448,8 @@ namespace Produkcja.SferaSubiekt
             // The comment is cut to 999 characters. sfera and navireo are passed as null here,
             // unlike in Talnerio_ZrealizujZKbezProdukcji, which reuses its open session.
             return UstawFlageIpola(new[] { id_dokumentu },
-                GrupaFW_ERP.DokumentMagazynowy, flaga, adWspolne.Extensions.Dotnij(komentarz, 999),
-                TypObiektuPWR_ERP.BrakTypuWybranegoRodzaju,
+                GrupaFW_ERP.Dokumenty, flaga, adWspolne.Extensions.Dotnij(komentarz, 999),
+                TypObiektuPWR_ERP.NONE,
                 new[]
                 {
                     new Tuple2<string, object>(Produkcja.IndywidualneRozwiazania.Talnerio.RI.PoleWlasneZKoZP, zlecenie),
@@ -566,7 +566,7 @@ namespace Produkcja.SferaSubiekt
                 // The query is materialised with ToList, so IloscMagazynowa can be lowered inside
                 // the loop. What the first warehouse dispositions is subtracted, and only the
                 // remainder is looked for in the second warehouse.
-                foreach (var pozZKtypML in dokZK.PozycjeDokumentu.Where(p => p.RodzajTowaru == RodzajTowaruERP.Materialy &&
+                foreach (var pozZKtypML in dokZK.PozycjeDokumentu.Where(p => p.RodzajTowaru == RodzajTowaruERP.Towar &&
                     p.Towar != null && p.Towar.GrupaTowaru.Id == 2 && p.IloscMagazynowa > 0).ToList())
                 {
                     SuPozycja suPozMMznaKtegoPochodzi = null;
@@ -579,7 +579,7 @@ namespace Produkcja.SferaSubiekt
                         // warehouse.
                         if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out var dysp, out err, out var brakze,
                                                             pozZKtypML.Towar_Id, pozZKtypML.Opis.Trim(), pozZKtypML.IloscMagazynowa,
-                                                            Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagMG, KolejnoscDyspozycjiERP.LIFO_Normalnie, ""))
+                                                            Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagMG, KolejnoscDyspozycjiERP.LIFO, ""))
                         {
                             // The position is created only when at least one disposition exists,
                             // so the transfer never holds an empty line.
@@ -703,7 +703,7 @@ namespace Produkcja.SferaSubiekt
                     suDok19.MagazynNadawczyId = Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD;
                     suDok19.MagazynOdbiorczyId = dokZK.Magazyn_Id;
 
-                    foreach (var pozZKtypML in dokZK.PozycjeDokumentu.Where(p => p.RodzajTowaru == RodzajTowaruERP.Materialy &&
+                    foreach (var pozZKtypML in dokZK.PozycjeDokumentu.Where(p => p.RodzajTowaru == RodzajTowaruERP.Towar &&
                         p.Towar != null && p.Towar.GrupaTowaru.Id == 2 && p.IloscMagazynowa > 0).ToList())
                     {
                         SuPozycja suPozMMznaKtegoPochodzi = null;
@@ -712,7 +712,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out var dysp, out err, out var brakze,
                                                                 pozZKtypML.Towar_Id, pozZKtypML.Opis.Trim(), pozZKtypML.IloscMagazynowa,
-                                                                Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.LIFO_Normalnie, ""))
+                                                                Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.LIFO, ""))
                             {
                                 if (dysp.Count() > 0)
                                 {
@@ -859,9 +859,9 @@ namespace Produkcja.SferaSubiekt
                 if (sukces)
                 {
                     UstawFlageIpola(new[] { dokZK.Id },
-                        GrupaFW_ERP.DokumentMagazynowy, Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioFlagaZK_ZrealizowanoCalkowicie,
+                        GrupaFW_ERP.Dokumenty, Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioFlagaZK_ZrealizowanoCalkowicie,
                         "Zrealizowano poza produkcją przy pomocy: " + (dokId1 != 0 ? dokNr1 + (dokId2 != 0 ? ", " : "") : "") + (dokId2 != 0 ? dokNr2 : ""),
-                        TypObiektuPWR_ERP.BrakTypuWybranegoRodzaju,
+                        TypObiektuPWR_ERP.NONE,
                         new[] {
                             new Tuple2<string, object>(Produkcja.IndywidualneRozwiazania.Talnerio.RI.PoleWlasneZKoZP, "(poza produkcją)"),
                             new Tuple2<string, object>(Produkcja.IndywidualneRozwiazania.Talnerio.RI.PoleWlasneZKoMM, 
@@ -878,9 +878,9 @@ namespace Produkcja.SferaSubiekt
                         Buffor = null,
                         Nazwa = "RI - zrealizuj ZK poza produkcją",
                         Opis = dokZK.NrPelny + " - " + (dokId1 != 0 ? dokNr1 + (dokId2 != 0 ? ", " : "") : "") + (dokId2 != 0 ? dokNr2 : ""),
-                        Rodzaj = RodzajLoguSerwisowego.KomunikatSerwisowy,
+                        Rodzaj = RodzajLoguSerwisowego.Informacja,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Wykonano
+                        Status = StatusLoguSerwisowego.Brak
                     }.Zapisz(Program.BazaProdukcji, true);
                 }
 
@@ -919,9 +919,9 @@ namespace Produkcja.SferaSubiekt
                     Buffor = null,
                     Nazwa = "BŁĄD RI -- zrealizuj ZK poza produkcją",
                     Opis = dokZK.NrPelny + " - " + bmk + "," + ndk + "" + err,
-                    Rodzaj = RodzajLoguSerwisowego.KomunikatSerwisowy,
+                    Rodzaj = RodzajLoguSerwisowego.Informacja,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Blad
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(Program.BazaProdukcji, true);
 
                 return false;

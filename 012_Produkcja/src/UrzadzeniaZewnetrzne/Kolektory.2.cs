@@ -30,7 +30,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     // summed quantity.
                     if (towar.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
                     {
-                        if (LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(out lokalizacjeElem, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, RodzajElementuLokalizacjiWMS.Towar))
+                        if (LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(out lokalizacjeElem, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, RodzajElementuLokalizacjiWMS.Masowy))
                         {
 
                             // A null halaId means every hall. In both cases the order is highest
@@ -93,7 +93,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 err = "Nieokreślony błąd";
                 // The caller only sees a generic message. The exception text and towarId go to the
                 // service log, stamped with server time.
-                new adBazaProdukcja.Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_LokalizacjeTowaruNaHali", Opis = "error 000 " + towarId + " " + e.Message, Rodzaj = RodzajLoguSerwisowego.AppErr, Serwisant = null, Status = StatusLoguSerwisowego.NieObsluzony }.Zapisz(bazaPGT);
+                new adBazaProdukcja.Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_LokalizacjeTowaruNaHali", Opis = "error 000 " + towarId + " " + e.Message, Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
 
                 lokalizacje = null;
                 return false;
@@ -116,7 +116,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                     if (towar.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
                     {
-                        if (LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(out lokalizacjeElem, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, RodzajElementuLokalizacjiWMS.Towar))
+                        if (LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(out lokalizacjeElem, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, towarId, RodzajElementuLokalizacjiWMS.Masowy))
                         {
 
                             // A location belongs to the warehouse if any of its three warehouse
@@ -168,7 +168,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 err = "Nieokreślony błąd";
-                new adBazaProdukcja.Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_LokalizacjeTowaruNaMagazynie", Opis = "error 000 " + towarId + " " + e.Message, Rodzaj = RodzajLoguSerwisowego.AppErr, Serwisant = null, Status = StatusLoguSerwisowego.NieObsluzony }.Zapisz(bazaPGT);
+                new adBazaProdukcja.Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_LokalizacjeTowaruNaMagazynie", Opis = "error 000 " + towarId + " " + e.Message, Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
 
                 lokalizacje = null;
                 return false;

@@ -91,9 +91,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                 log662.Data = bazaPGT.CzasSerwera();
                                                 log662.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                 log662.Opis = "error 660 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                log662.Rodzaj = RodzajLoguSerwisowego.Error;
+                                                log662.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
                                                 log662.Serwisant = null;
-                                                log662.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                log662.Status = StatusLoguSerwisowego.DoWyslania;
                                                 log662.Zapisz(bazaPGT);
                                                 return false;
                                             }
@@ -101,7 +101,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             // A non-mass label that is pending, under stocktaking
                                             // or in auto-issue is treated as inactive and cannot
                                             // be issued from.
-                                            if (!etykieta.Towar.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) && (etykieta.WMS.WMS_Status == StatusWMS.Oczekujace || (etykieta.WMS.WMS_Status == StatusWMS.WMSInwentaryzacja || etykieta.WMS.WMS_Status == StatusWMS.WMSAutoWydanie)))
+                                            if (!etykieta.Towar.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) && (etykieta.WMS.WMS_Status == StatusWMS.Nieaktywny || (etykieta.WMS.WMS_Status == StatusWMS.WMSInwentaryzacja || etykieta.WMS.WMS_Status == StatusWMS.WMSAutoWydanie)))
                                             {
                                                 err = "Nie można wykonać wydania z nieaktywnej etykiety";
                                                 juzIstniejaca = null;
@@ -110,9 +110,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                 log663.Data = bazaPGT.CzasSerwera();
                                                 log663.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                 log663.Opis = "error 661 mag:" + magazynierId + " prz:" + przydzialId.NaString() +  " ele:" + elementId.NaString();
-                                                log663.Rodzaj = RodzajLoguSerwisowego.Error;
+                                                log663.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
                                                 log663.Serwisant = null;
-                                                log663.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                log663.Status = StatusLoguSerwisowego.DoWyslania;
                                                 log663.Zapisz(bazaPGT);
                                                 return false;
                                             }
@@ -121,7 +121,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         // Blocks issuing while the label's WMS location is under
                                         // product stocktaking. A label without a location passes
                                         // this check.
-                                        if (etykieta.WMS.WMS_LokalizacjaWMS != null && etykieta.WMS.WMS_LokalizacjaWMS.Status == StatusLokalizacjiWMS.InwentaryzacjaProduktu)
+                                        if (etykieta.WMS.WMS_LokalizacjaWMS != null && etykieta.WMS.WMS_LokalizacjaWMS.Status == StatusLokalizacjiWMS.Inwentura)
                                         {
                                             err = "Nie można wykonać wydania ponieważ na lokalizacji " + etykieta.WMS.WMS_LokalizacjaWMS.Symbol+ " etykiety trwa inwentaryzacja";
                                             juzIstniejaca = null;
@@ -130,9 +130,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             log664.Data = bazaPGT.CzasSerwera();
                                             log664.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                             log664.Opis = "error 662 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                            log664.Rodzaj = RodzajLoguSerwisowego.Error;
+                                            log664.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
                                             log664.Serwisant = null;
-                                            log664.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                            log664.Status = StatusLoguSerwisowego.DoWyslania;
                                             log664.Zapisz(bazaPGT);
                                             return false;
                                         }
@@ -141,7 +141,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         // bazaPGT passed in. It is filtered to stocktakings in
                                         // progress for the label's item.
                                         Inwentaryzacja.Wczytaj_WgStatusTw(out inwentaryzacje, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 
-                                                                            StatusInwtaryzacji.InwentaryzacjaTowarów, etykieta.WMS.WMS_TowarId);
+                                                                            StatusInwtaryzacji.Aktywna, etykieta.WMS.WMS_TowarId);
 
                                         // Any open item stocktaking for the label's item blocks
                                         // the issue.
@@ -154,9 +154,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             log665.Data = bazaPGT.CzasSerwera();
                                             log665.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                             log665.Opis = "error 663 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                            log665.Rodzaj = RodzajLoguSerwisowego.Error;
+                                            log665.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
                                             log665.Serwisant = null;
-                                            log665.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                            log665.Status = StatusLoguSerwisowego.DoWyslania;
                                             log665.Zapisz(bazaPGT);
                                             return false;
                                         }
@@ -184,7 +184,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                     // An allocation can receive material only if not all
                                                     // elements were issued yet and its status is not
                                                     // blocked, new or finished.
-                                                    if (!(przydzial1.WydanoJuzWszystkieElementy || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Zablokowany || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Nowy || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Zakończony))
+                                                    if (!(przydzial1.WydanoJuzWszystkieElementy || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Zablokowany || przydzial1.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Zakończone))
                                                     {
                                                         // In the single-allocation path, this value is the
                                                         // remaining quantity the allocation still needs, not
@@ -196,9 +196,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                         // issued, plus 2 returned, gives 10. It is not
                                                         // floored, so it can go negative.
                                                         decimal iloscJuzZmagazynowanaP1 = (przydzial1.Ilosc * sklad.Ilosc) / sklad.Komplet.PrzelicznikJm * sklad.SkladnikKompletu.PrzelicznikJm
-                                                                                          - przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieSurowcaPodPrzydział && r.Status == StatusRuchuMagazynowego.ZaakceptowanyIWykonany).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
-                                                                                          + przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieZPrzydziału && r.Status == StatusRuchuMagazynowego.ZaakceptowanyIWykonany).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
-                                                                                          - przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.KorektaIlości && r.Status == StatusRuchuMagazynowego.ZaakceptowanyIWykonany).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc);
+                                                                                          - przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
+                                                                                          + przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
+                                                                                          - przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.KorektaRozchodu && r.Status == StatusRuchuMagazynowego.Zaakceptowane).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc);
                                                         // Zero or below means the allocation needs no more
                                                         // of this element, which is reported as error 005.
                                                         if (iloscJuzZmagazynowanaP1 > 0)
@@ -222,8 +222,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                     PozycjeRuchuMagazynowego = new List<PozycjaRuchuMagazynowego>(),
                                                                     Pracownik = przydzial1.StanowiskoPracownika.Pracownik,
                                                                     Przydzial = przydzial1,
-                                                                    Rodzaj = RodzajRuchuMagazynowego.WydanieSurowcaPodPrzydział,
-                                                                    Status = StatusRuchuMagazynowego.ZaakceptowanyIWykonany,
+                                                                    Rodzaj = RodzajRuchuMagazynowego.WydanieNaProdukcję,
+                                                                    Status = StatusRuchuMagazynowego.Zaakceptowane,
                                                                     Utowrzyl = magazynier,
                                                                     Uwagi = uwagaRuchu,
                                                                     RuchyEtykietWMS = new List<RuchEtykietyWMS>()
@@ -244,11 +244,11 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                 if (Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS)
                                                                 {
                                                                     if (etykieta != null
-                                                                        && (etykieta.Rodzaj == RodzajEtykiety.TowarWMS
-                                                                            || etykieta.Rodzaj == RodzajEtykiety.Kontener
-                                                                            || etykieta.Rodzaj == RodzajEtykiety.CFV
-                                                                            || etykieta.Rodzaj == RodzajEtykiety.MasaTaraProdukt
-                                                                            || etykieta.Rodzaj == RodzajEtykiety.ElementZamienny))
+                                                                        && (etykieta.Rodzaj == RodzajEtykiety.Zawieszka
+                                                                            || etykieta.Rodzaj == RodzajEtykiety.Paleta
+                                                                            || etykieta.Rodzaj == RodzajEtykiety.TowarPlaski
+                                                                            || etykieta.Rodzaj == RodzajEtykiety.NaklejkaWP
+                                                                            || etykieta.Rodzaj == RodzajEtykiety.NaklejkaProsta))
                                                                     {
 
                                                                         // No label entry is added when the workstation
@@ -304,7 +304,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                         // the modes that reserve raw materials; the combined
                                                                         // mode sets both. Its result is not checked, so a
                                                                         // sync failure does not change the return value.
-                                                                        if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.BrakRezerwacji)
+                                                                        if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
                                                                         {
                                                                             bool wynikSynchroNX = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(ruch1.Przydzial.PozycjaZlecenia.Zlecenie_Id, new int[] { ruch1.Przydzial.PozycjaZlecenia_Id }, null,
                                                                                                                                         Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety
@@ -346,9 +346,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                         log.Data = bazaPGT.CzasSerwera();
                                                                         log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                         log.Opis = "error 002 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                        log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                        log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                         log.Serwisant = null;
-                                                                        log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                                        log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                         log.Zapisz(bazaPGT);
                                                                         return false;
                                                                     }
@@ -362,9 +362,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                     log.Data = bazaPGT.CzasSerwera();
                                                                     log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                     log.Opis = "error 003 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                    log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                    log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                     log.Serwisant = null;
-                                                                    log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                                    log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                     log.Zapisz(bazaPGT);
                                                                     return false;
                                                                 }
@@ -384,9 +384,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                     log.Data = bazaPGT.CzasSerwera();
                                                                     log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                     log.Opis = "error 004 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                    log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                    log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                     log.Serwisant = null;
-                                                                    log.Status = StatusLoguSerwisowego.Ostrzeżenie;
+                                                                    log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                     log.Zapisz(bazaPGT);
                                                                 }
                                                                 else
@@ -401,9 +401,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                     log.Data = bazaPGT.CzasSerwera();
                                                                     log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                     log.Opis = "error 444 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                    log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                    log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                     log.Serwisant = null;
-                                                                    log.Status = StatusLoguSerwisowego.Ostrzeżenie;
+                                                                    log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                     log.Zapisz(bazaPGT);
                                                                 }
 
@@ -423,9 +423,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                             log.Data = bazaPGT.CzasSerwera();
                                                             log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                             log.Opis = "error 005 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                            log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                            log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                             log.Serwisant = null;
-                                                            log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                            log.Status = StatusLoguSerwisowego.DoWyslania;
                                                             log.Zapisz(bazaPGT);
                                                             return false;
                                                         }
@@ -439,9 +439,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                         log.Data = bazaPGT.CzasSerwera();
                                                         log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                         log.Opis = "error 006 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                        log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                        log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                         log.Serwisant = null;
-                                                        log.Status = StatusLoguSerwisowego.Ostrzeżenie;
+                                                        log.Status = StatusLoguSerwisowego.DoWyslania;
                                                         log.Zapisz(bazaPGT);
                                                         return false;
                                                     }
@@ -462,9 +462,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                 log.Data = bazaPGT.CzasSerwera();
                                                 log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                 log.Opis = "error 001 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                 log.Serwisant = null;
-                                                log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                log.Status = StatusLoguSerwisowego.DoWyslania;
                                                 log.Zapisz(bazaPGT);
                                                 return false;
                                             }
@@ -488,8 +488,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                             // allocations is in an issuable state: not
                                                             // everything issued, and not blocked, new or
                                                             // finished. One issuable allocation is enough.
-                                                            if (!(przydzial1.WydanoJuzWszystkieElementy || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Zablokowany || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Nowy || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Zakończony)
-                                                                || !(przydzial2.WydanoJuzWszystkieElementy || przydzial2.StatusPrzydzialu == StatusPrzydzialu.Zablokowany || przydzial2.StatusPrzydzialu == StatusPrzydzialu.Nowy || przydzial2.StatusPrzydzialu == StatusPrzydzialu.Zakończony))
+                                                            if (!(przydzial1.WydanoJuzWszystkieElementy || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Zablokowany || przydzial1.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || przydzial1.StatusPrzydzialu == StatusPrzydzialu.Zakończone)
+                                                                || !(przydzial2.WydanoJuzWszystkieElementy || przydzial2.StatusPrzydzialu == StatusPrzydzialu.Zablokowany || przydzial2.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || przydzial2.StatusPrzydzialu == StatusPrzydzialu.Zakończone))
                                                             {
                                                                 // Net amount already issued to allocation 1 for this
                                                                 // component. It adds the accepted issue and
@@ -497,18 +497,18 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                 // from the allocation, and is floored at 0. A larger
                                                                 // issued total than needed then gives a need of 0,
                                                                 // not a negative value.
-                                                                decimal iloscJuzZmagazynowanaP1 = Math.Max(0, przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieSurowcaPodPrzydział && r.Status == StatusRuchuMagazynowego.ZaakceptowanyIWykonany).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
-                                                                                                                          + przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.KorektaIlości && r.Status == StatusRuchuMagazynowego.ZaakceptowanyIWykonany).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
-                                                                                                                          - przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieZPrzydziału && r.Status == StatusRuchuMagazynowego.ZaakceptowanyIWykonany).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc));
+                                                                decimal iloscJuzZmagazynowanaP1 = Math.Max(0, przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
+                                                                                                                          + przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.KorektaRozchodu && r.Status == StatusRuchuMagazynowego.Zaakceptowane).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
+                                                                                                                          - przydzial1.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc));
                                                                 // Remaining need of allocation 1 in the component's
                                                                 // unit: order quantity × recipe quantity, converted
                                                                 // through both unit factors, minus the net issued
                                                                 // amount, floored at 0. Example: 10 × 2 / 1 × 1 = 20
                                                                 // required, 14 issued, so 6 needed.
                                                                 decimal iloscPotrzebnaP1 = Math.Max(0, (przydzial1.Ilosc * sklad.Ilosc) / sklad.Komplet.PrzelicznikJm * sklad.SkladnikKompletu.PrzelicznikJm - iloscJuzZmagazynowanaP1);
-                                                                decimal iloscJuzZmagazynowanaP2 = Math.Max(0, przydzial2.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieSurowcaPodPrzydział && r.Status == StatusRuchuMagazynowego.ZaakceptowanyIWykonany).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
-                                                                                                                          + przydzial2.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.KorektaIlości && r.Status == StatusRuchuMagazynowego.ZaakceptowanyIWykonany).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
-                                                                                                                          - przydzial2.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieZPrzydziału && r.Status == StatusRuchuMagazynowego.ZaakceptowanyIWykonany).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc));
+                                                                decimal iloscJuzZmagazynowanaP2 = Math.Max(0, przydzial2.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
+                                                                                                                          + przydzial2.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.KorektaRozchodu && r.Status == StatusRuchuMagazynowego.Zaakceptowane).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc)
+                                                                                                                          - przydzial2.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == sklad.SkladnikKompletu_Id).Sum(p => p.Ilosc));
                                                                 decimal iloscPotrzebnaP2 = Math.Max(0, (przydzial2.Ilosc * sklad.Ilosc) / sklad.Komplet.PrzelicznikJm * sklad.SkladnikKompletu.PrzelicznikJm - iloscJuzZmagazynowanaP2);
 
                                                                 // If both needs are 0 there is nothing left to issue
@@ -597,8 +597,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                                 PozycjeRuchuMagazynowego = new List<PozycjaRuchuMagazynowego>(),
                                                                                 Pracownik = przydzial1.StanowiskoPracownika.Pracownik,
                                                                                 Przydzial = przydzial1,
-                                                                                Rodzaj = RodzajRuchuMagazynowego.WydanieSurowcaPodPrzydział,
-                                                                                Status = StatusRuchuMagazynowego.ZaakceptowanyIWykonany,
+                                                                                Rodzaj = RodzajRuchuMagazynowego.WydanieNaProdukcję,
+                                                                                Status = StatusRuchuMagazynowego.Zaakceptowane,
                                                                                 Utowrzyl = magazynier,
                                                                                 Uwagi = uwagaRuchu,
                                                                                 RuchyEtykietWMS = new List<RuchEtykietyWMS>()
@@ -615,11 +615,11 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                             if (Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS)
                                                                             {
                                                                                 if (etykieta != null
-                                                                                    && (etykieta.Rodzaj == RodzajEtykiety.TowarWMS
-                                                                                        || etykieta.Rodzaj == RodzajEtykiety.Kontener
-                                                                                        || etykieta.Rodzaj == RodzajEtykiety.CFV
-                                                                                        || etykieta.Rodzaj == RodzajEtykiety.MasaTaraProdukt
-                                                                                        || etykieta.Rodzaj == RodzajEtykiety.ElementZamienny))
+                                                                                    && (etykieta.Rodzaj == RodzajEtykiety.Zawieszka
+                                                                                        || etykieta.Rodzaj == RodzajEtykiety.Paleta
+                                                                                        || etykieta.Rodzaj == RodzajEtykiety.TowarPlaski
+                                                                                        || etykieta.Rodzaj == RodzajEtykiety.NaklejkaWP
+                                                                                        || etykieta.Rodzaj == RodzajEtykiety.NaklejkaProsta))
                                                                                 {
 
                                                                                     // Same label rule as in single mode, evaluated
@@ -666,8 +666,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                                 PozycjeRuchuMagazynowego = new List<PozycjaRuchuMagazynowego>(),
                                                                                 Pracownik = przydzial2.StanowiskoPracownika.Pracownik,
                                                                                 Przydzial = przydzial2,
-                                                                                Rodzaj = RodzajRuchuMagazynowego.WydanieSurowcaPodPrzydział,
-                                                                                Status = StatusRuchuMagazynowego.ZaakceptowanyIWykonany,
+                                                                                Rodzaj = RodzajRuchuMagazynowego.WydanieNaProdukcję,
+                                                                                Status = StatusRuchuMagazynowego.Zaakceptowane,
                                                                                 Utowrzyl = magazynier,
                                                                                 Uwagi = uwagaRuchu,
                                                                                 RuchyEtykietWMS = new List<RuchEtykietyWMS>()
@@ -684,11 +684,11 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                             if (Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS)
                                                                             {
                                                                                 if (etykieta != null
-                                                                                    && (etykieta.Rodzaj == RodzajEtykiety.TowarWMS
-                                                                                        || etykieta.Rodzaj == RodzajEtykiety.Kontener
-                                                                                        || etykieta.Rodzaj == RodzajEtykiety.CFV
-                                                                                        || etykieta.Rodzaj == RodzajEtykiety.MasaTaraProdukt
-                                                                                        || etykieta.Rodzaj == RodzajEtykiety.ElementZamienny))
+                                                                                    && (etykieta.Rodzaj == RodzajEtykiety.Zawieszka
+                                                                                        || etykieta.Rodzaj == RodzajEtykiety.Paleta
+                                                                                        || etykieta.Rodzaj == RodzajEtykiety.TowarPlaski
+                                                                                        || etykieta.Rodzaj == RodzajEtykiety.NaklejkaWP
+                                                                                        || etykieta.Rodzaj == RodzajEtykiety.NaklejkaProsta))
                                                                                 {
                                                                                     // Same label rule, evaluated against allocation 2's
                                                                                     // own workstation, so a label entry can exist for
@@ -745,7 +745,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                                 juzIstniejaca = null;
                                                                                 // Each allocation that received a movement gets its
                                                                                 // own reservation sync for its own order line.
-                                                                                if (ruch1 != null && Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.BrakRezerwacji)
+                                                                                if (ruch1 != null && Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
                                                                                 {
                                                                                     bool wynikSynchroNX = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(ruch1.Przydzial.PozycjaZlecenia.Zlecenie_Id, new int[] { ruch1.Przydzial.PozycjaZlecenia_Id }, null,
                                                                                                                                                 Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety
@@ -760,7 +760,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                                                                                                 Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych);
                                                                                 }
                                                                                 
-                                                                                if (ruch2 != null && Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.BrakRezerwacji)
+                                                                                if (ruch2 != null && Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
                                                                                 {
                                                                                     bool wynikSynchroNX = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(ruch2.Przydzial.PozycjaZlecenia.Zlecenie_Id, new int[] { ruch2.Przydzial.PozycjaZlecenia_Id }, null,
                                                                                                                                                 Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety
@@ -809,9 +809,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                                 log.Data = bazaPGT.CzasSerwera();
                                                                                 log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                                 log.Opis = "error 202 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                                log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                                log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                                 log.Serwisant = null;
-                                                                                log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                                                log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                                 log.Zapisz(bazaPGT);
                                                                                 return false;
                                                                             }
@@ -833,9 +833,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                             log.Data = bazaPGT.CzasSerwera();
                                                                             log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                             log.Opis = "error 213 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                            log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                            log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                             log.Serwisant = null;
-                                                                            log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                                            log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                             log.Zapisz(bazaPGT);
                                                                             return false;
                                                                         }
@@ -853,9 +853,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                             log.Data = bazaPGT.CzasSerwera();
                                                                             log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                             log.Opis = "error 304 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                            log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                            log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                             log.Serwisant = null;
-                                                                            log.Status = StatusLoguSerwisowego.Ostrzeżenie;
+                                                                            log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                             log.Zapisz(bazaPGT);
                                                                         }
                                                                         else
@@ -870,9 +870,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                             log.Data = bazaPGT.CzasSerwera();
                                                                             log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                             log.Opis = "error 204 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                            log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                            log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                             log.Serwisant = null;
-                                                                            log.Status = StatusLoguSerwisowego.Ostrzeżenie;
+                                                                            log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                             log.Zapisz(bazaPGT);
                                                                         }
 
@@ -889,9 +889,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                     log.Data = bazaPGT.CzasSerwera();
                                                                     log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                     log.Opis = "error 205 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                    log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                    log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                     log.Serwisant = null;
-                                                                    log.Status = StatusLoguSerwisowego.Ostrzeżenie;
+                                                                    log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                     log.Zapisz(bazaPGT);
                                                                     return false;
                                                                 }
@@ -905,9 +905,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                 log.Data = bazaPGT.CzasSerwera();
                                                                 log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                                 log.Opis = "error 206 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                                log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                                log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                                 log.Serwisant = null;
-                                                                log.Status = StatusLoguSerwisowego.Ostrzeżenie;
+                                                                log.Status = StatusLoguSerwisowego.DoWyslania;
                                                                 log.Zapisz(bazaPGT);
                                                                 return false;
                                                             }
@@ -938,9 +938,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                         log.Data = bazaPGT.CzasSerwera();
                                                         log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                         log.Opis = "error 201 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                        log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                        log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                         log.Serwisant = null;
-                                                        log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                        log.Status = StatusLoguSerwisowego.DoWyslania;
                                                         log.Zapisz(bazaPGT);
                                                         return false;
                                                     }
@@ -961,9 +961,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                 log.Data = bazaPGT.CzasSerwera();
                                                 log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                                 log.Opis = "error 201 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                                log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                                 log.Serwisant = null;
-                                                log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                                log.Status = StatusLoguSerwisowego.DoWyslania;
                                                 log.Zapisz(bazaPGT);
                                                 return false;
                                             }
@@ -993,9 +993,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     log.Data = bazaPGT.CzasSerwera();
                                     log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                     log.Opis = "error 007 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                    log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                    log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                     log.Serwisant = null;
-                                    log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                    log.Status = StatusLoguSerwisowego.DoWyslania;
                                     log.Zapisz(bazaPGT);
                                     return false;
                                 }
@@ -1009,9 +1009,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 log.Data = bazaPGT.CzasSerwera();
                                 log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                                 log.Opis = "error 009 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                                log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                                 log.Serwisant = null;
-                                log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                                log.Status = StatusLoguSerwisowego.DoWyslania;
                                 log.Zapisz(bazaPGT);
                                 return false;
                             }
@@ -1025,9 +1025,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             log.Data = bazaPGT.CzasSerwera();
                             log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                             log.Opis = "error 008 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                            log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                            log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                             log.Serwisant = null;
-                            log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                            log.Status = StatusLoguSerwisowego.DoWyslania;
                             log.Zapisz(bazaPGT);
                             return false;
                         }
@@ -1041,9 +1041,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         log.Data = bazaPGT.CzasSerwera();
                         log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                         log.Opis = "error 010 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                        log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                        log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                         log.Serwisant = null;
-                        log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                        log.Status = StatusLoguSerwisowego.DoWyslania;
                         log.Zapisz(bazaPGT);
                         return false;
                     }
@@ -1057,9 +1057,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     log.Data = bazaPGT.CzasSerwera();
                     log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                     log.Opis = "error 011 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                    log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                    log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                     log.Serwisant = null;
-                    log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                    log.Status = StatusLoguSerwisowego.DoWyslania;
                     log.Zapisz(bazaPGT);
                     return false;
                 }
@@ -1073,9 +1073,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 log.Data = bazaPGT.CzasSerwera();
                 log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
                 log.Opis = "error 000 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString() + " " + ex.Message;
-                log.Rodzaj = RodzajLoguSerwisowego.OstrzeżenieBazodanowe;
+                log.Rodzaj = RodzajLoguSerwisowego.WarringOgolny;
                 log.Serwisant = null;
-                log.Status = StatusLoguSerwisowego.NowyNierozwiązany;
+                log.Status = StatusLoguSerwisowego.DoWyslania;
                 log.Zapisz(bazaPGT);
                 return false;
             }

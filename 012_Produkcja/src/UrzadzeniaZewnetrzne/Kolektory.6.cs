@@ -44,12 +44,12 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         // A label can be sent back only while it is still
                                         // Utworzona or already DoKorekty. Sending it back again
                                         // overwrites the previous person, time and note.
-                                        if (etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Utworzona || 
-                                            etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.DoKorekty
+                                        if (etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CzekaNaKontroleJakosci || 
+                                            etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy
                                             ) {
                                             // DoKorekty keeps the label acceptable later, because
                                             // both accept methods admit that status.
-                                            etp.Status = adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.DoKorekty;
+                                            etp.Status = adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy;
                                             etp.Cofajacy = user;
                                             // Server time is used, so terminals with wrong clocks
                                             // still record a consistent date.
@@ -71,9 +71,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                     Data = bazaPGT.CzasSerwera(false),
                                                     Nazwa = "Kolektory_KontrolaJakosciCofnij",
                                                     Opis = "error 001 " + kodKreskowy.ToString(),
-                                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                     Serwisant = null,
-                                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                                 };
                                                 logS.Zapisz(bazaPGT, false);
                                                 return false;
@@ -94,9 +94,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             Data = bazaPGT.CzasSerwera(false),
                                             Nazwa = "Kolektory_KontrolaJakosciCofnij",
                                             Opis = "error 002 " + kodKreskowy.ToString(),
-                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                             Serwisant = null,
-                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                         };
                                         logS.Zapisz(bazaPGT, false);
                                         return false;
@@ -111,9 +111,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         Data = bazaPGT.CzasSerwera(false),
                                         Nazwa = "Kolektory_KontrolaJakosciCofnij",
                                         Opis = "error 003 " + kodKreskowy.ToString(),
-                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                         Serwisant = null,
-                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                     };
                                     logS.Zapisz(bazaPGT, false);
                                     return false;
@@ -140,9 +140,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(false),
                     Nazwa = "Kolektory_KontrolaJakosciCofnij",
                     Opis = "error 000 " + kodKreskowy.ToString() + " " + err1.Message,
-                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logS.Zapisz(bazaPGT, false);
                 return false;
@@ -181,8 +181,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 adBazaProdukcja.Encje.EtykietaPozycjiZlecenia etp;
                                 if (adBazaProdukcja.Encje.EtykietaPozycjiZlecenia.Wczytaj(out etp, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, ean.Zawieszka_IdEtykiety.NaInt(), false) && etp != null)
                                 {
-                                    if (etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Utworzona ||
-                                        etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.DoKorekty
+                                    if (etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CzekaNaKontroleJakosci ||
+                                        etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy
                                         )
                                     {
                                         // Stock is summed over every stock row of the label's
@@ -193,7 +193,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         if (etp.TowarGT.StanyMagazynowe.Where(s => s.Magazyn_Id == etp.MagazynZrodlowy_Id).Sum(s => s.Stan) >= etp.Ilosc
                                             )
                                         {
-                                            etp.Status = adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Zweryfikowana;
+                                            etp.Status = adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Sprawdzone;
                                             etp.Sprawdzajacy = user;
                                             etp.DataSprawdzenia = bazaPGT.CzasSerwera(false);
 
@@ -215,9 +215,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                         Data = bazaPGT.CzasSerwera(false),
                                                         Nazwa = "AkceptujZawieszke",
                                                         Opis = "error 001 " + kodKreskowy.ToString(),
-                                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                         Serwisant = null,
-                                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                                     };
                                                     logS.Zapisz(bazaPGT, false);
                                                     return false;
@@ -265,9 +265,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                             Data = bazaPGT.CzasSerwera(false),
                                                             Nazwa = "AkceptujZawieszke",
                                                             Opis = "error 001 " + kodKreskowy.ToString(),
-                                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                             Serwisant = null,
-                                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                                         };
                                                         logS.Zapisz(bazaPGT, false);
                                                         return false;
@@ -282,9 +282,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                         Data = bazaPGT.CzasSerwera(false),
                                                         Nazwa = "AkceptujZawieszke",
                                                         Opis = "error 002 " + kodKreskowy.ToString(),
-                                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                         Serwisant = null,
-                                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                                     };
                                                     logS.Zapisz(bazaPGT, false);
                                                     return false;
@@ -299,9 +299,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                     Data = bazaPGT.CzasSerwera(false),
                                                     Nazwa = "Kolektory_KontrolaJakosciAkceptuj",
                                                     Opis = "error 001 " + kodKreskowy.ToString(),
-                                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                     Serwisant = null,
-                                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                                 };
                                                 logS.Zapisz(bazaPGT, false);
                                                 return false;
@@ -335,9 +335,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         Data = bazaPGT.CzasSerwera(false),
                                         Nazwa = "Kolektory_KontrolaJakosciAkceptuj",
                                         Opis = "error 002 " + kodKreskowy.ToString(),
-                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                         Serwisant = null,
-                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                     };
                                     logS.Zapisz(bazaPGT, false);
                                     return false;
@@ -352,9 +352,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     Data = bazaPGT.CzasSerwera(false),
                                     Nazwa = "Kolektory_KontrolaJakosciAkceptuj",
                                     Opis = "error 003 " + kodKreskowy.ToString(),
-                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                     Serwisant = null,
-                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                 };
                                 logS.Zapisz(bazaPGT, false);
                                 return false;
@@ -379,9 +379,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(false),
                     Nazwa = "Kolektory_KontrolaJakosciAkceptuj",
                     Opis = "error 000 " + kodKreskowy.ToString() + " " + err1.Message,
-                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logS.Zapisz(bazaPGT, false);
                 return false;
@@ -425,8 +425,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 if (adBazaProdukcja.Encje.EtykietaPozycjiZlecenia.Wczytaj(out etp, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, ean.Zawieszka_IdEtykiety.NaInt(), false)
                                     && etp != null)
                                 {
-                                    if (etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Utworzona ||
-                                        etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.DoKorekty
+                                    if (etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CzekaNaKontroleJakosci ||
+                                        etp.Status == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy
                                         )
                                     {
 
@@ -440,8 +440,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         (
                                           etp.TowarGT.Cechy
                                                   .Any(c => c.CechaTowaru_Id == IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_CechaAkceptacjaKierownika ) &&
-                                          (  user.Rola == adBazaProdukcja.Encje.Rola.Kierownik || user.Rola == adBazaProdukcja.Encje.Rola.KierownikMagazynu ||
-                                            user.Rola == adBazaProdukcja.Encje.Rola.Programista
+                                          (  user.Rola == adBazaProdukcja.Encje.Rola.Kierownik || user.Rola == adBazaProdukcja.Encje.Rola.Pracownik ||
+                                            user.Rola == adBazaProdukcja.Encje.Rola.Serwisant
                                           )
                                         ))
                                         {
@@ -468,9 +468,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                         Data = bazaPGT.CzasSerwera(false),
                                                         Nazwa = "AkceptujZawieszke2",
                                                         Opis = "error 001 " + kodKreskowy.ToString(),
-                                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                         Serwisant = null,
-                                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                                     };
                                                     logS.Zapisz(bazaPGT, false);
                                                     return false;
@@ -500,7 +500,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                     // with the document reference.
                                                     etp.DokumentMM_Id = idMM;
                                                     etp.NrPelnyMM = nrMM;
-                                                    etp.Status = adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Zweryfikowana;
+                                                    etp.Status = adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Sprawdzone;
                                                     etp.Sprawdzajacy = user;
                                                     etp.DataSprawdzenia = bazaPGT.CzasSerwera(false);
 
@@ -520,9 +520,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                 Data = bazaPGT.CzasSerwera(false),
                                                                 Nazwa = "Kolektory_KontrolaJakosciAkceptuj2",
                                                                 Opis = "error 1002 " + kodKreskowy.ToString(),
-                                                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                                 Serwisant = null,
-                                                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                                             };
                                                             logS.Zapisz(bazaPGT, false);
 
@@ -540,7 +540,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                         adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokalizacjeWMS
                                                                         , Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry
                                                                         , IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_H4S
-                                                                        , adBazaProdukcja.Encje.RodzajLokalizacjiWMS.Regal
+                                                                        , adBazaProdukcja.Encje.RodzajLokalizacjiWMS.PodElementy
                                                                         , null);
                                                         // Only rack locations in the configured hall are
                                                         // kept. A Cel of zero keeps those of the
@@ -563,7 +563,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                             // activated at its current location. This comes
                                                             // before the move so the move starts from an
                                                             // accepted state.
-                                                            if (etp.WMS_Status != adBazaProdukcja.Encje.StatusWMS.Przyjeta)
+                                                            if (etp.WMS_Status != adBazaProdukcja.Encje.StatusWMS.Aktywny)
                                                                 Program.BazaProdukcji.WMSAktywujEtykiete(out string err2, kodKreskowy, null, lok.Id, userId, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId );
                                                             etp.WMS_DataStatusu = System.DateTime.Now;
                                                             // The first matching rack location becomes the
@@ -581,9 +581,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                 Nazwa = "Kolektory_KontrolaJakosciAkceptuj2",
                                                                 Opis = etp.WMS_RodzajObiektu.ToString() + " - " + etp.WMS_IdObiektu.ToString() + " - " +
                                                                     userId.ToString() + (lok?.Symbol ?? "-") + "->" + etp.WMS_LokalizacjaWMS.Symbol,
-                                                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS_DopisanoRuch,
+                                                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                                 Serwisant = null,
-                                                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Martwy
+                                                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                                                             };
                                                             logS.Zapisz(Program.BazaProdukcji, false);
 
@@ -607,9 +607,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                             Data = bazaPGT.CzasSerwera(false),
                                                             Nazwa = "Kolektory_KontrolaJakosciAkceptuj2",
                                                             Opis = "error 1003 " + kodKreskowy.ToString(),
-                                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                             Serwisant = null,
-                                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                                         };
                                                         logS.Zapisz(bazaPGT, false);
                                                         return false;
@@ -627,9 +627,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                         Data = bazaPGT.CzasSerwera(false),
                                                         Nazwa = "Kolektory_KontrolaJakosciAkceptuj2",
                                                         Opis = "error 002 " + kodKreskowy.ToString(),
-                                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                                         Serwisant = null,
-                                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                                     };
                                                     logS.Zapisz(bazaPGT, false);
                                                     return false;
@@ -670,9 +670,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         Data = bazaPGT.CzasSerwera(false),
                                         Nazwa = "Kolektory_KontrolaJakosciAkceptuj2",
                                         Opis = "error 002B " + kodKreskowy.ToString(),
-                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                         Serwisant = null,
-                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                     };
                                     logS.Zapisz(bazaPGT, false);
                                     return false;
@@ -687,9 +687,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     Data = bazaPGT.CzasSerwera(false),
                                     Nazwa = "Kolektory_KontrolaJakosciAkceptuj2",
                                     Opis = "error 003 " + kodKreskowy.ToString(),
-                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                                     Serwisant = null,
-                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                                 };
                                 logS.Zapisz(bazaPGT, false);
                                 return false;
@@ -714,9 +714,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(false),
                     Nazwa = "Kolektory_KontrolaJakosciAkceptuj2",
                     Opis = "error 000 " + kodKreskowy.ToString() + " " + err1.Message,
-                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Rezerwacja,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Aktywny,
+                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logS.Zapisz(bazaPGT, false);
                 return false;

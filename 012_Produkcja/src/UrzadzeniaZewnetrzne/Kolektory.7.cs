@@ -21,7 +21,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 EAN13Etykiety kod = new EAN13Etykiety(kodKreskowy, bazaPGT);
                 // A code that cannot be read as a label is refused before any database read. This
                 // failure is not logged.
-                if (kod.Rodzaj != RodzajEtykiety.Nieznany)
+                if (kod.Rodzaj != RodzajEtykiety.NONE)
                 {
                     if (kod.Rodzaj == RodzajEtykiety.Zawieszka)
                     {
@@ -32,9 +32,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 // Lifting is allowed from ZawieszkaWyprodukowana or again from
                                 // Podniesiona. A repeat scan overwrites the operator and the lift
                                 // time. Any later status is refused as already past transport.
-                                if (etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.ZawieszkaWyprodukowana || etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.Podniesiona)
+                                if (etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.Sprawdzone || etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.PodniesionePrzezWozek)
                                 {
-                                    etykietaPozycjiZlecenia.Status = StatusEtykietaPozycjiZlecenia.Podniesiona;
+                                    etykietaPozycjiZlecenia.Status = StatusEtykietaPozycjiZlecenia.PodniesionePrzezWozek;
                                     etykietaPozycjiZlecenia.OperatorWozka = uzytkownik;
                                     etykietaPozycjiZlecenia.DataPoniesienia = bazaPGT.CzasSerwera();
                                     if (etykietaPozycjiZlecenia.Zapisz(bazaPGT))
@@ -45,7 +45,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     else
                                     {
                                         err = "Błąd zapisu danych o zawieszce.";
-                                        new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 001 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                                        new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 001 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                         return false;
                                     }
                                 }
@@ -58,14 +58,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             else
                             {
                                 err = "Nie odnaleziono Zawieszki";
-                                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 002 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 002 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                 return false;
                             }
                         }
                         else
                         {
                             err = "Błąd wczytywania danych o użytkowniku.";
-                            new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 003 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                            new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 003 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                             return false;
                         }
                     }
@@ -86,7 +86,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 // The exception message goes only to the service log. The scanner user sees a
                 // generic text.
                 err = "Nieokreślony błąd";
-                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 000 {kodKreskowy} {e1.Message}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 000 {kodKreskowy} {e1.Message}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                 return false;
             }
         }
@@ -100,7 +100,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             try
             {
                 EAN13Etykiety kod = new EAN13Etykiety(kodKreskowy, bazaPGT);
-                if (kod.Rodzaj != RodzajEtykiety.Nieznany)
+                if (kod.Rodzaj != RodzajEtykiety.NONE)
                 {
                     if (kod.Rodzaj == RodzajEtykiety.Zawieszka)
                     {
@@ -111,15 +111,15 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 // Setting down accepts a label that was never lifted, so a lift
                                 // scan is not required first. Odlozona and later statuses are
                                 // refused, so a label cannot be set down twice.
-                                if (etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.ZawieszkaWyprodukowana || etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.Podniesiona)
+                                if (etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.Sprawdzone || etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.PodniesionePrzezWozek)
                                 {
                                     // Only a label set down straight from ZawieszkaWyprodukowana
                                     // gets a lift time here, so every Odlozona label has
                                     // DataPoniesienia filled. One already lifted keeps the time
                                     // recorded when it was lifted.
-                                    if (etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.ZawieszkaWyprodukowana)
+                                    if (etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.Sprawdzone)
                                         etykietaPozycjiZlecenia.DataPoniesienia = bazaPGT.CzasSerwera();
-                                    etykietaPozycjiZlecenia.Status = StatusEtykietaPozycjiZlecenia.Odlozona;
+                                    etykietaPozycjiZlecenia.Status = StatusEtykietaPozycjiZlecenia.OdstawionePrzezWozek;
                                     etykietaPozycjiZlecenia.OperatorWozka = uzytkownik;
                                     etykietaPozycjiZlecenia.DataOdlozenia = bazaPGT.CzasSerwera();
 
@@ -142,7 +142,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             // Placing a label at a new location resets its
                                             // remaining quantity to the initial quantity. A partly
                                             // used label moved this way counts as full again.
-                                            etykietaPozycjiZlecenia.WMS_Status = StatusWMS.WLokalizacji;
+                                            etykietaPozycjiZlecenia.WMS_Status = StatusWMS.Aktywny;
                                             etykietaPozycjiZlecenia.WMS_IloscPozostala = etykietaPozycjiZlecenia.WMS_IloscPoczatkowa;
                                             // The WMS status time comes from the local clock,
                                             // while the other timestamps in this class come from
@@ -154,7 +154,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             // This info entry is written before the label is saved
                                             // at 124, so a move can appear in the service log even
                                             // when that save fails.
-                                            new Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "Kolektory_OdstawPalete", Opis = $"{etykietaPozycjiZlecenia.WMS_RodzajObiektu} - {etykietaPozycjiZlecenia.WMS_IdObiektu} - {userId}{lokalizacja?.Symbol??"-"}->{etykietaPozycjiZlecenia.WMS_LokalizacjaWMS.Symbol}", Rodzaj = Encje.RodzajLoguSerwisowego.OperatorWozka, Status = Encje.StatusLoguSerwisowego.Info }.Zapisz(Program.BazaProdukcji);
+                                            new Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "Kolektory_OdstawPalete", Opis = $"{etykietaPozycjiZlecenia.WMS_RodzajObiektu} - {etykietaPozycjiZlecenia.WMS_IdObiektu} - {userId}{lokalizacja?.Symbol??"-"}->{etykietaPozycjiZlecenia.WMS_LokalizacjaWMS.Symbol}", Rodzaj = Encje.RodzajLoguSerwisowego.WMS, Status = Encje.StatusLoguSerwisowego.Brak }.Zapisz(Program.BazaProdukcji);
                                         }
                                     }
                                     #endregion
@@ -170,7 +170,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         // This entry is logged under the lift operation's name.
                                         // Its error 001 cannot be told apart from a failed save in
                                         // Kolektory_PodniesPalete.
-                                        new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 001 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                                        new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_PodniesPalete", Opis = $"error 001 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                         return false;
                                     }
                                 }
@@ -183,14 +183,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             else
                             {
                                 err = "Nie odnaleziono Zawieszki";
-                                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OdstawPalete", Opis = $"error 003 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OdstawPalete", Opis = $"error 003 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                 return false;
                             }
                         }
                         else
                         {
                             err = "Błąd wczytywania danych o użytkowniku.";
-                            new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OdstawPalete", Opis = $"error 004 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                            new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OdstawPalete", Opis = $"error 004 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                             return false;
                         }
                     }
@@ -209,7 +209,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e1)
             {
                 err = "Nieokreślony błąd";
-                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OdstawPalete", Opis = $"error 000 {kodKreskowy} {e1.Message}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OdstawPalete", Opis = $"error 000 {kodKreskowy} {e1.Message}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                 return false;
             }
         }
@@ -223,7 +223,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             try
             {
                 EAN13Etykiety kod = new EAN13Etykiety(kodKreskowy, bazaPGT);
-                if (kod.Rodzaj != RodzajEtykiety.Nieznany)
+                if (kod.Rodzaj != RodzajEtykiety.NONE)
                 {
                     if (kod.Rodzaj == RodzajEtykiety.Zawieszka)
                     {
@@ -232,9 +232,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             // Only a label that has been set down can be dispatched, so both
                             // lift-only and repeat dispatch scans are refused. No operator or time
                             // is recorded for dispatch.
-                            if (etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.Odlozona)
+                            if (etykietaPozycjiZlecenia.Status == StatusEtykietaPozycjiZlecenia.OdstawionePrzezWozek)
                             {
-                                etykietaPozycjiZlecenia.Status = StatusEtykietaPozycjiZlecenia.Odprawiona;
+                                etykietaPozycjiZlecenia.Status = StatusEtykietaPozycjiZlecenia.Wyslane;
                                 if (etykietaPozycjiZlecenia.Zapisz(bazaPGT))
                                 {
                                     err = "";
@@ -243,7 +243,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 else
                                 {
                                     err = "Błąd zapisu danych o zawieszce.";
-                                    new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OznaczJakoOdprawione", Opis = $"error 001 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                                    new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OznaczJakoOdprawione", Opis = $"error 001 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                     return false;
                                 }
                             }
@@ -256,7 +256,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         else
                         {
                             err = "Nie odnaleziono Zawieszki";
-                            new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OznaczJakoOdprawione", Opis = $"error 002 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                            new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OznaczJakoOdprawione", Opis = $"error 002 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                             return false;
                         }
                     }
@@ -275,7 +275,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e1)
             {
                 err = "Nieokreślony błąd";
-                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OznaczJakoOdprawione", Opis = $"error 000 {kodKreskowy} {e1.Message}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_OznaczJakoOdprawione", Opis = $"error 000 {kodKreskowy} {e1.Message}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                 return false;
             }
         }
@@ -290,18 +290,18 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             try
             {
                 EAN13Etykiety kod = new EAN13Etykiety(kodKreskowy, bazaPGT);
-                if (kod.Rodzaj != RodzajEtykiety.Nieznany)
+                if (kod.Rodzaj != RodzajEtykiety.NONE)
                 {
                     // The workstation is checked before the label kind. A bad station id therefore
                     // fails even for a valid sticker or hanging label, and it is logged as error
                     // 005.
                     if (Encje.StacjaRobocza.Wczytaj(out Encje.StacjaRobocza stacja, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stacjaId, false) && stacja != null)
                     {
-                        if (kod.Rodzaj == RodzajEtykiety.Naklejka)
+                        if (kod.Rodzaj == RodzajEtykiety.NaklejkaProsta)
                         {
                             if (Encje.Produkcja.Wczytaj(out Encje.Produkcja Produkcja, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, kod.Naklejka_IdWynikuProdukcji.NaInt(), false) && Produkcja != null)
                             {
-                                Produkcja.FlagaDrukowania = FlagaDrukowania.Zdrukowana;
+                                Produkcja.FlagaDrukowania = FlagaDrukowania.Wydrukowano;
                                 Produkcja.DataWydruku = bazaPGT.CzasSerwera();
                                 Produkcja.StacjaRoboczaWydruku = stacja;
 
@@ -322,14 +322,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 else
                                 {
                                     err = "Błąd zapisu danych o naklejce.";
-                                    new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 001 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                                    new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 001 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                     return false;
                                 }
                             }
                             else
                             {
                                 err = "Nie odnaleziono Wyniku produkcji";
-                                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 002 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 002 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                 return false;
                             }
                         }
@@ -337,7 +337,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         {
                             if (Encje.EtykietaPozycjiZlecenia.Wczytaj(out Encje.EtykietaPozycjiZlecenia etykietaPozycjiZlecenia, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, kod.Zawieszka_IdEtykiety.NaInt(), false) && etykietaPozycjiZlecenia != null)
                             {
-                                etykietaPozycjiZlecenia.FlagaDrukowania = FlagaDrukowaniaEtykiety.Zdrukowana;
+                                etykietaPozycjiZlecenia.FlagaDrukowania = FlagaDrukowaniaEtykiety.Wydrukowano;
                                 etykietaPozycjiZlecenia.DataWydruku = bazaPGT.CzasSerwera();
                                 etykietaPozycjiZlecenia.StacjaRoboczaWydruku = stacja;
                                 etykietaPozycjiZlecenia.IloscNaWydruku = innaIlosc ?? etykietaPozycjiZlecenia.Ilosc;
@@ -351,14 +351,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 else
                                 {
                                     err = "Błąd zapisu danych o zawieszce.";
-                                    new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 003 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                                    new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 003 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                     return false;
                                 }
                             }
                             else
                             {
                                 err = "Nie odnaleziono Zawieszki";
-                                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 004 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 004 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                 return false;
                             }
                         }
@@ -371,7 +371,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     else
                     {
                         err = "Błąd wczytywania danych o stacji roboczej.";
-                        new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 005 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                        new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 005 {kodKreskowy}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                         return false;
                     }
                 }
@@ -384,7 +384,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e1)
             {
                 err = "Nieokreślony błąd";
-                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 000 {kodKreskowy} {e1.Message}", Rodzaj = Encje.RodzajLoguSerwisowego.ErrorAplikacjiWindows, Status = Encje.StatusLoguSerwisowego.Nowy }.Zapisz(bazaPGT);
+                new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_DrukujEtykiete", Opis = $"error 000 {kodKreskowy} {e1.Message}", Rodzaj = Encje.RodzajLoguSerwisowego.BladOgolny, Status = Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                 return false;
             }
         }

@@ -49,9 +49,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     // NaInt().NaString() turns a null id into a printable value, so the log line
                     // is still built when one of the two ids was not passed.
                     log.Opis = "error 001 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString();
-                    log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                    log.Rodzaj = RodzajLoguSerwisowego.WMS;
                     log.Serwisant = null;
-                    log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                    log.Status = StatusLoguSerwisowego.DoWyslania;
                     log.Zapisz(bazaPGT);
 
                     return false;
@@ -146,9 +146,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                     // failure of the first lock below. The two cases
                                                     // cannot be told apart from Opis alone.
                                                     log.Opis = "error 002 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString();
-                                                    log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                                                    log.Rodzaj = RodzajLoguSerwisowego.WMS;
                                                     log.Serwisant = null;
-                                                    log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                                                    log.Status = StatusLoguSerwisowego.DoWyslania;
                                                     log.Zapisz(bazaPGT);
 
                                                     return false;
@@ -171,9 +171,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         log.Data = bazaPGT.CzasSerwera();
                                         log.Nazwa = nameof(Kolektory_ZalozBlokade);
                                         log.Opis = "error 002 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString();
-                                        log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                                        log.Rodzaj = RodzajLoguSerwisowego.WMS;
                                         log.Serwisant = null;
-                                        log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                                        log.Status = StatusLoguSerwisowego.DoWyslania;
                                         log.Zapisz(bazaPGT);
 
                                         return false;
@@ -211,7 +211,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         // The workstation branch does not check queue positions and does not
                         // re-read after a pause. It goes straight to locking.
                         Boolean existsAndIsBusy; Blokada blokada;
-                        if (Blokada.ZalozBlokade(out existsAndIsBusy, out blokada, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Stanowisko, stanowiskoId.Value, u, minut))
+                        if (Blokada.ZalozBlokade(out existsAndIsBusy, out blokada, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, stanowiskoId.Value, u, minut))
                         {
                             if (existsAndIsBusy == true)
                             {
@@ -224,7 +224,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 else
                                 {
                                     Boolean existsAndIsBusy2; Blokada blokada2;
-                                    if (Blokada.ZalozBlokade(out existsAndIsBusy2, out blokada2, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Stanowisko, stanowisko2Id.Value, u, minut))
+                                    if (Blokada.ZalozBlokade(out existsAndIsBusy2, out blokada2, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko2Id.Value, u, minut))
                                     {
                                         // Unlike the assignment branch, the first workstation lock
                                         // is not released when the second workstation is held by
@@ -256,9 +256,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         log.Data = bazaPGT.CzasSerwera();
                                         log.Nazwa = nameof(Kolektory_ZalozBlokade);
                                         log.Opis = "error 003 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString();
-                                        log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                                        log.Rodzaj = RodzajLoguSerwisowego.WMS;
                                         log.Serwisant = null;
-                                        log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                                        log.Status = StatusLoguSerwisowego.DoWyslania;
                                         log.Zapisz(bazaPGT);
 
                                         return false;
@@ -281,9 +281,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             log.Data = bazaPGT.CzasSerwera();
                             log.Nazwa = nameof(Kolektory_ZalozBlokade);
                             log.Opis = "error 003 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString();
-                            log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                            log.Rodzaj = RodzajLoguSerwisowego.WMS;
                             log.Serwisant = null;
-                            log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                            log.Status = StatusLoguSerwisowego.DoWyslania;
                             log.Zapisz(bazaPGT);
 
                             return false;
@@ -299,9 +299,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     log.Data = bazaPGT.CzasSerwera();
                     log.Nazwa = nameof(Kolektory_ZalozBlokade);
                     log.Opis = "error 004 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString();
-                    log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                    log.Rodzaj = RodzajLoguSerwisowego.WMS;
                     log.Serwisant = null;
-                    log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                    log.Status = StatusLoguSerwisowego.DoWyslania;
                     log.Zapisz(bazaPGT);
 
                     return false;
@@ -316,9 +316,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 log.Data = bazaPGT.CzasSerwera();
                 log.Nazwa = nameof(Kolektory_ZalozBlokade);
                 log.Opis = "error 000 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString() + " " + ex.Message;
-                log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                log.Rodzaj = RodzajLoguSerwisowego.WMS;
                 log.Serwisant = null;
-                log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                log.Status = StatusLoguSerwisowego.DoWyslania;
                 log.Zapisz(bazaPGT);
 
                 return false;
@@ -352,9 +352,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     log.Data = bazaPGT.CzasSerwera();
                     log.Nazwa = nameof(Kolektory_ZdejmijBlokade);
                     log.Opis = "error 001 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString();
-                    log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                    log.Rodzaj = RodzajLoguSerwisowego.WMS;
                     log.Serwisant = null;
-                    log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                    log.Status = StatusLoguSerwisowego.DoWyslania;
                     log.Zapisz(bazaPGT);
                     return false;
                 }
@@ -385,7 +385,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         if (stanowisko2Id == null)
                         {
                             err = "";
-                            return Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Stanowisko, stanowiskoId.Value, u);
+                            return Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, stanowiskoId.Value, u);
                         }
                         else
                         {
@@ -393,8 +393,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             // The workstation pair has the same short-circuit behaviour: the
                             // second release runs only when the first succeeds.
                             return
-                                Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Stanowisko, stanowiskoId.Value, u) &&
-                                Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Stanowisko, stanowisko2Id.Value, u);
+                                Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, stanowiskoId.Value, u) &&
+                                Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko2Id.Value, u);
                         }
                     }
                 }
@@ -406,9 +406,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     log.Data = bazaPGT.CzasSerwera();
                     log.Nazwa = nameof(Kolektory_ZdejmijBlokade);
                     log.Opis = "error 002 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString();
-                    log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                    log.Rodzaj = RodzajLoguSerwisowego.WMS;
                     log.Serwisant = null;
-                    log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                    log.Status = StatusLoguSerwisowego.DoWyslania;
                     log.Zapisz(bazaPGT);
 
                     return false;
@@ -422,9 +422,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 log.Data = bazaPGT.CzasSerwera();
                 log.Nazwa = nameof(Kolektory_ZdejmijBlokade);
                 log.Opis = "error 000 " + magazynierId + " " + przydzialId.NaInt().NaString() + " " + stanowiskoId.NaInt().NaString() + " " + ex.Message;
-                log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                log.Rodzaj = RodzajLoguSerwisowego.WMS;
                 log.Serwisant = null;
-                log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                log.Status = StatusLoguSerwisowego.DoWyslania;
                 log.Zapisz(bazaPGT);
 
                 return false;
@@ -453,9 +453,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     log.Data = bazaPGT.CzasSerwera();
                     log.Nazwa = nameof(Kolektory_ZdejmijWszystkieBlokadyUzytkownikaSesji);
                     log.Opis = "error 001 " + magazynierId;
-                    log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                    log.Rodzaj = RodzajLoguSerwisowego.WMS;
                     log.Serwisant = null;
-                    log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                    log.Status = StatusLoguSerwisowego.DoWyslania;
                     log.Zapisz(bazaPGT);
 
                     return false;
@@ -469,9 +469,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 log.Data = bazaPGT.CzasSerwera();
                 log.Nazwa = nameof(Kolektory_ZdejmijWszystkieBlokadyUzytkownikaSesji);
                 log.Opis = "error 000 " + magazynierId + " " + ex.Message;
-                log.Rodzaj = RodzajLoguSerwisowego.Kolektory;
+                log.Rodzaj = RodzajLoguSerwisowego.WMS;
                 log.Serwisant = null;
-                log.Status = StatusLoguSerwisowego.Niepowodzenie;
+                log.Status = StatusLoguSerwisowego.DoWyslania;
                 log.Zapisz(bazaPGT);
 
                 return false;
@@ -520,9 +520,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 Data = bazaPGT.CzasSerwera(),
                                 Nazwa = nameof(Kolektory_PrzezniesMiedzymagazynami),
                                 Opis = "error 006a " + userId + " " + towarId.NaString(),
-                                Rodzaj = RodzajLoguSerwisowego.Kolektory,
+                                Rodzaj = RodzajLoguSerwisowego.WMS,
                                 Serwisant = null,
-                                Status = StatusLoguSerwisowego.Powodzenie
+                                Status = StatusLoguSerwisowego.Brak
                             }.Zapisz(bazaPGT);
 
                             return false;
@@ -537,9 +537,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             Data = bazaPGT.CzasSerwera(),
                             Nazwa = nameof(Kolektory_PrzezniesMiedzymagazynami),
                             Opis = "error 006b " + userId + " " + towarId.NaString(),
-                            Rodzaj = RodzajLoguSerwisowego.Kolektory,
+                            Rodzaj = RodzajLoguSerwisowego.WMS,
                             Serwisant = null,
-                            Status = StatusLoguSerwisowego.Niepowodzenie
+                            Status = StatusLoguSerwisowego.DoWyslania
                         }.Zapisz(bazaPGT);
 
                         return false;
@@ -554,9 +554,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         Data = bazaPGT.CzasSerwera(),
                         Nazwa = nameof(Kolektory_PrzezniesMiedzymagazynami),
                         Opis = "error 007 " + userId + " " + towarId.NaString(),
-                        Rodzaj = RodzajLoguSerwisowego.Kolektory,
+                        Rodzaj = RodzajLoguSerwisowego.WMS,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Niepowodzenie
+                        Status = StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(bazaPGT);
 
                     return false;
@@ -571,9 +571,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = nameof(Kolektory_PrzezniesMiedzymagazynami),
                     Opis = "error 000 " + userId + " " + towarId.NaInt().NaString() + " " + e.Message,
-                    Rodzaj = RodzajLoguSerwisowego.Kolektory,
+                    Rodzaj = RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Niepowodzenie
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(bazaPGT);
 
                 return false;
@@ -617,9 +617,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = nameof(Kolektory_HaleWfirmie),
                     Opis = "error 000 " + ex.Message,
-                    Rodzaj = RodzajLoguSerwisowego.Kolektory,
+                    Rodzaj = RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Niepowodzenie
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(bazaPGT);
 
                 hale = null;
@@ -653,9 +653,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         Data = bazaPGT.CzasSerwera(),
                         Nazwa = nameof(Kolektory_WMSInwentaryzajca_Start),
                         Opis = "error 001 " + magazynierId,
-                        Rodzaj = RodzajLoguSerwisowego.Kolektory,
+                        Rodzaj = RodzajLoguSerwisowego.WMS,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Niepowodzenie
+                        Status = StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(bazaPGT);
 
                     return false;
@@ -673,9 +673,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = nameof(Kolektory_WMSInwentaryzajca_Start),
                     Opis = "error 000 " + magazynierId + " " + ex.Message,
-                    Rodzaj = RodzajLoguSerwisowego.Kolektory,
+                    Rodzaj = RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Niepowodzenie
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(bazaPGT);
 
                 return false;

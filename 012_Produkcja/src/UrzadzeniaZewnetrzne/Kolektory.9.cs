@@ -32,9 +32,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_Anuluj",
                     Opis = "error 001 " + inwenturaId,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 // If writing the log entry throws inside the catch block, that exception is not
                 // caught here and reaches the caller instead of false.
@@ -55,9 +55,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_Anuluj",
                     Opis = "error 000 " + inwenturaId + " " + ex.Message,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logpob.Zapisz(bazaPGT, false);
 
@@ -93,9 +93,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_Skanuj",
                     Opis = "error 001 " + inwenturaId,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logpob.Zapisz(bazaPGT, false);
 
@@ -111,9 +111,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_Skanuj",
                     Opis = "error 000 " + inwenturaId + " " + ex.Message,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logpob.Zapisz(bazaPGT, false);
 
@@ -148,9 +148,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_UsunPozycje",
                     Opis = "error 001 " + inwenturaId,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logpob.Zapisz(bazaPGT, false);
 
@@ -166,9 +166,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_UsunPozycje",
                     Opis = "error 000 " + inwenturaId + " " + ex.Message,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logpob.Zapisz(bazaPGT, false);
 
@@ -204,9 +204,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_Kontrola",
                     Opis = "error 001 " + inwenturaId,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logpob.Zapisz(bazaPGT, false);
 
@@ -222,9 +222,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_Kontrola",
                     Opis = "error 000 " + inwenturaId + " " + ex.Message,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logpob.Zapisz(bazaPGT, false);
 
@@ -261,9 +261,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_Zakoncz",
                     Opis = "error 001 " + inwenturaId,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logpob.Zapisz(bazaPGT, false);
 
@@ -279,9 +279,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(),
                     Nazwa = "Kolektory_WMSInwentaryzajca_Zakoncz",
                     Opis = "error 000 " + inwenturaId + " " + ex.Message,
-                    Rodzaj = Encje.RodzajLoguSerwisowego.Bład_dostepu_do_WMS_Inwentaryzacji,
+                    Rodzaj = Encje.RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = Encje.StatusLoguSerwisowego.Nowy,
+                    Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
                 logpob.Zapisz(bazaPGT, false);
 

@@ -60,7 +60,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 // The constructor only parses the code and sets Rodzaj and the matching id field.
                 // The branches below load the referenced record, and each one sets every related
                 // field, so no stale value is left from another kind.
-                if (_etykieta.Rodzaj == RodzajEtykiety.Nieokreslony)
+                if (_etykieta.Rodzaj == RodzajEtykiety.NONE)
                 { err = "Błędny kod kreskowy"; etykieta = null; return false; }
 
                 if (_etykieta.Rodzaj == RodzajEtykiety.Towar)
@@ -88,13 +88,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         err = "Nie odnaleziono Towaru";
                         etykieta = null;
                         // '2.1 log
-                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 003 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Bez_bledu }.Zapisz(bazaPGT, false);
+                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 003 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(bazaPGT, false);
                         // ''4. Zwracamy false
                         return false;
                     }
                 }
                 //dane dla naklejki (z karty procesu)
-                if (_etykieta.Rodzaj == RodzajEtykiety.NaklejkiKProcesu)
+                if (_etykieta.Rodzaj == RodzajEtykiety.NaklejkaWP)
                 {
                     adBazaProdukcja.Encje.Produkcja wynik;
                     // '1.pobieramy wynik produkcji
@@ -117,13 +117,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         err = "Nie odnaleziono Wyniku produkcji";
                         etykieta = null;
                         // '2.1 log
-                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 001 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Bez_bledu }.Zapisz(bazaPGT, false);
+                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 001 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(bazaPGT, false);
                         // '3.Zwracamy false
                         return false;
                     }
                 }
                 //dane dla zawieszek (z zawieszek dodatkowych)
-                if (_etykieta.Rodzaj == RodzajEtykiety.Zawieszki)
+                if (_etykieta.Rodzaj == RodzajEtykiety.Zawieszka)
                 {
                     // '1.pobieramy zawieszkę
                     EtykietaPozycjiZlecenia zawieszka;
@@ -147,7 +147,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         err = "Nie odnaleziono Zawieszki";
                         etykieta = null;
                         //'2.1 log
-                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 002 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Bez_bledu }.Zapisz(bazaPGT, false);
+                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 002 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(bazaPGT, false);
                         //'3.Zwracamy false
                         return false;
                     }
@@ -164,7 +164,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         // block without setting err, so the call falls through to the final
                         // "Błędny kod kreskowy" result, and no service log entry is written for
                         // it.
-                        if (naklejka.Rodzaj == RodzajNaklejki.ProstaAktywna)
+                        if (naklejka.Rodzaj == RodzajNaklejki.TowarPlaski)
                         {
                             //'2.wpisujemy dane
                             _etykieta.Naklejka = naklejka;
@@ -186,12 +186,12 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         err = "Nie odnaleziono Naklejki";
                         etykieta = null;
                         //'2.1 log
-                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 001 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Bez_bledu }.Zapisz(bazaPGT, false);
+                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 001 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(bazaPGT, false);
                         //'3.Zwracamy false
                         return false;
                     }
                 }
-                if (_etykieta.Rodzaj == RodzajEtykiety.Lokalizacja)
+                if (_etykieta.Rodzaj == RodzajEtykiety.LokalizacjaWMS)
                 {
                     LokalizacjaWMS lokalizacja;
 
@@ -213,7 +213,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     {
                         err = "Nie odnaleziono Lokalizacji";
                         etykieta = null;
-                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 101 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Bez_bledu }.Zapisz(bazaPGT, false);
+                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 101 " + kodKreskowy.ToString(), Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(bazaPGT, false);
                         return false;
                     }
                 }
@@ -230,7 +230,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 etykieta = null;
                 // kodKreskowy is concatenated here, so a null code makes this logging call throw
                 // out of the catch block.
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 000 " + kodKreskowy.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_DaneEtykiety", Opis = "error 000 " + kodKreskowy.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                 return false;
             }
         }
@@ -261,7 +261,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     // true only together with a product.
                     if (bazaPGT.BazaMagazyn.Towary.PobierzTowar(out towar, out errTemp, towarId))
                     {
-                        if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.PrzyjeciaMasowe)
+                        if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.Masowa)
                         {
                             if (towar.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) == true)
                             {
@@ -269,7 +269,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 // wrong location kind is reported before an inactive one.
                                 if (lokalizacja.Status == StatusLokalizacjiWMS.Nieaktywna)
                                 { err = "Wskazana lokalizacja jest nieaktywna"; return false; }
-                                if (lokalizacja.Status == StatusLokalizacjiWMS.Inwentaryzacja)
+                                if (lokalizacja.Status == StatusLokalizacjiWMS.Inwentura)
                                 { err = "Wskazana lokalizacja jest obecnie w czasie inwentaryzacji i nie może być modyfikowana"; return false; }
 
                                 // Assignment is unique per product and location, and a second scan
@@ -277,19 +277,19 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 if (lokalizacja.ElementyMasowe.Any(x => x.Towar_Id == towarId) == false)
                                 {
                                     // Id 0 marks a new record for Zapisz to insert.
-                                    LokalizacjaWMSElement elementMasowy = new LokalizacjaWMSElement(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, LokalizacjaWMS = lokalizacja, Rodzaj = RodzajElementuLokalizacjiWMS.NaOneKgProdukcyjneMasowoObiegowe, Towar_Id = towarId };
+                                    LokalizacjaWMSElement elementMasowy = new LokalizacjaWMSElement(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, LokalizacjaWMS = lokalizacja, Rodzaj = RodzajElementuLokalizacjiWMS.Masowy, Towar_Id = towarId };
                                     if (elementMasowy.Zapisz(null, false) == true)
                                     {
                                         err = "";
                                         // '3.log
-                                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_DodajElementMasowy", Opis = "OK " + lokalizacjaId.ToString() + " " + towarId.ToString(), Rodzaj = RodzajLoguSerwisowego.KolektoryOK, Serwisant = null, Status = StatusLoguSerwisowego.Bez_bledu }.Zapisz(bazaPGT, false);
+                                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_DodajElementMasowy", Opis = "OK " + lokalizacjaId.ToString() + " " + towarId.ToString(), Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(bazaPGT, false);
                                         // 'OK
                                         return true;
                                     }
                                     else
                                     {
                                         err = "Błąd zapisu danych o elemencie masowym lokalizacji.";
-                                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_DodajElementMasowy", Opis = "error 001 " + lokalizacjaId.ToString() + " " + towarId.ToString(), Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_DodajElementMasowy", Opis = "error 001 " + lokalizacjaId.ToString() + " " + towarId.ToString(), Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                                         return false;
                                     }
                                 }
@@ -311,7 +311,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception ex)
             {
                 err = "Nieokreślony błąd";
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_DodajElementMasowy", Opis = "error 000 " + lokalizacjaId.ToString() + " " + towarId.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_DodajElementMasowy", Opis = "error 000 " + lokalizacjaId.ToString() + " " + towarId.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                 return false;
             }
         }
@@ -333,11 +333,11 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 if (LokalizacjaWMS.Wczytaj(out lokalizacja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, lokalizacjaId, false))
                 {
-                    if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.PrzyjeciaMasowe)
+                    if (lokalizacja.Rodzaj == RodzajLokalizacjiWMS.Masowa)
                     {
                         if (lokalizacja.Status == StatusLokalizacjiWMS.Nieaktywna)
                         { err = "Wskazana lokalizacja jest nieaktywna"; return false; }
-                        if (lokalizacja.Status == StatusLokalizacjiWMS.Inwentaryzacja)
+                        if (lokalizacja.Status == StatusLokalizacjiWMS.Inwentura)
                         { err = "Wskazana lokalizacja jest obecnie w czasie inwentaryzacji i nie może być modyfikowana"; return false; }
 
                         if (lokalizacja.ElementyMasowe.Any(x => x.Towar_Id == towarId) == true)
@@ -349,14 +349,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             {
                                 err = "";
                                 // '3.log
-                                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_UsunElementMasowy", Opis = "OK " + lokalizacjaId.ToString() + " " + towarId.ToString(), Rodzaj = RodzajLoguSerwisowego.KolektoryOK, Serwisant = null, Status = StatusLoguSerwisowego.Bez_bledu }.Zapisz(bazaPGT, false);
+                                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_UsunElementMasowy", Opis = "OK " + lokalizacjaId.ToString() + " " + towarId.ToString(), Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(bazaPGT, false);
                                 // 'OK
                                 return true;
                             }
                             else
                             {
                                 err = "Błąd zapisu danych o elemencie masowym lokalizacji.";
-                                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_UsunElementMasowy", Opis = "error 001 " + lokalizacjaId.ToString() + " " + towarId.ToString(), Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_UsunElementMasowy", Opis = "error 001 " + lokalizacjaId.ToString() + " " + towarId.ToString(), Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                                 return false;
                             }
                         }
@@ -373,7 +373,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception ex)
             {
                 err = "Nieokreślony błąd";
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_UsunElementMasowy", Opis = "error 000 " + lokalizacjaId.ToString() + " " + towarId.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_LokalizacjaWMS_UsunElementMasowy", Opis = "error 000 " + lokalizacjaId.ToString() + " " + towarId.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                 return false;
             }
         }
@@ -418,7 +418,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             }
             catch (Exception ex)
             {
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_ElementyMasowe_ZsymbolemLubNazwa", Opis = "error 000 " + symbolLubNazwa + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_ElementyMasowe_ZsymbolemLubNazwa", Opis = "error 000 " + symbolLubNazwa + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                 towary = null;
                 return false;
             }
@@ -447,7 +447,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception ex)
             {
                 err = "Nieokreślony błąd";
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_UsunEtykiete", Opis = "error 000 " + kodKreskowy.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_UsunEtykiete", Opis = "error 000 " + kodKreskowy.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                 return false;
             }
         }
@@ -490,7 +490,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             }
             catch (Exception ex)
             {
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_ElementyNiemasowe_ZsymbolemLubNazwa", Opis = "error 000 " + symbolLubNazwa + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_ElementyNiemasowe_ZsymbolemLubNazwa", Opis = "error 000 " + symbolLubNazwa + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                 towary = null;
                 return false;
             }
@@ -523,7 +523,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 err = "Nieokreślony błąd";
                 // The log records both the code and the target location, so a failed activation
                 // can be traced to where it was attempted.
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_AktywujEtykiete", Opis = "error 000 " + kodKreskowy.ToString() + " " + lokalizacjaId.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_AktywujEtykiete", Opis = "error 000 " + kodKreskowy.ToString() + " " + lokalizacjaId.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                 return false;
             }
         }
@@ -547,7 +547,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception ex)
             {
                 err = "Nieokreślony błąd";
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_PrzeniesElement", Opis = "error 000 " + kodKreskowy.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.Kolektory, Serwisant = null, Status = StatusLoguSerwisowego.Blad }.Zapisz(bazaPGT, false);
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(false), Nazwa = "Kolektory_PrzeniesElement", Opis = "error 000 " + kodKreskowy.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.WMS, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT, false);
                 return false;
             }
         }

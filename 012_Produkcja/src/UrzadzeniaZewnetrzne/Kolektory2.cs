@@ -34,7 +34,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             try
             {
                 adBazaProdukcja.Encje.Uzytkownik[] uzytkownicy;
-                if (adBazaProdukcja.Encje.Uzytkownik.Wczytaj_WgModulu(out uzytkownicy, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, RodzajModulu.Magazyn))
+                if (adBazaProdukcja.Encje.Uzytkownik.Wczytaj_WgModulu(out uzytkownicy, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, RodzajModulu.Magazynier))
                 {
                     magazynierzy = uzytkownicy.Where(u => u.Aktywny && u.UzytkownikGT != null && u.Pin.Trim().Length > 0).ToArray();
                     return true;
@@ -48,7 +48,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 magazynierzy = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ListaMagazynierow", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ListaMagazynierow", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -65,7 +65,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 adBazaProdukcja.Encje.Uzytkownik[] uzytkownicy;
                 if (adBazaProdukcja.Encje.Uzytkownik.Wczytaj_Wszystkich(out uzytkownicy, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry))
                 {
-                    magazynierzy = uzytkownicy.Where(u => u.Aktywny && u.UzytkownikGT != null && u.Pin.Trim().Length > 0 && (u.Rola == Rola.Produkcji || u.Rola == Rola.Przygotowanie || u.Rola == Rola.Magazyniera)).ToArray();
+                    magazynierzy = uzytkownicy.Where(u => u.Aktywny && u.UzytkownikGT != null && u.Pin.Trim().Length > 0 && (u.Rola == Rola.Kierownik || u.Rola == Rola.Brygadzista || u.Rola == Rola.Pracownik)).ToArray();
                     return true;
                 }
                 else
@@ -77,7 +77,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 magazynierzy = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ListaKierownikow", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ListaKierownikow", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -110,7 +110,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         EAN13Etykiety e13 = new EAN13Etykiety(kodKreskowy.Trim().OczyscIntegera(), bazaPGT);
                         // Only labels whose EAN13 type is paleta are accepted. Any other label
                         // type is reported as a scanning mistake, not as a system error.
-                        if (e13.Rodzaj == RodzajEtykiety.paleta)
+                        if (e13.Rodzaj == RodzajEtykiety.Paleta)
                         {
                             Paleta pal;
                             if (Paleta.Wczytaj(out pal, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, e13.Paleta_IdPalety.NaInt(), false))
@@ -118,13 +118,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 // Barcode path: a pallet whose order has no customer order with a
                                 // loaded document is rejected, because there is no zk to return.
                                 if (
-                                    pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Where(d => d.DokumentGT != null).Count()
+                                    pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Count()
                                     == 0)
                                 {
                                     paleta = null;
                                     zk = null;
                                     err = "Paleta ta nie ma przypisanego ZK";
-                                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                                     return false;
                                 }
 
@@ -133,7 +133,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 // zk is the customer order with the lowest Dokument_Id among those
                                 // with a loaded document. The count check above ensures that First
                                 // cannot throw here.
-                                zk = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].
+                                zk = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].
                                     Where(d => d.DokumentGT != null).
                                     OrderBy(d => d.Dokument_Id).
                                     First().DokumentGT;
@@ -146,7 +146,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 paleta = null;
                                 zk = null;
                                 err = "Nie znaleziono palety o takim numerze";
-                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                                 return false;
                             }
 
@@ -159,7 +159,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             // Operator mistakes such as a wrong label type, an unknown id or a bad
                             // barcode are logged with status Poprawny. Data or system failures are
                             // logged as Bledny.
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -181,19 +181,19 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             else
                             {
                                 if (
-                                pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Where(d => d.DokumentGT != null).Count()
+                                pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Count()
                                 == 0)
                                 {
                                     paleta = null;
                                     zk = null;
                                     err = "Paleta ta nie ma przypisanego ZK";
-                                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                                     return false;
                                 }
 
                                 err = "";
                                 paleta = pal;
-                                zk = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].
+                                zk = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].
                                     Where(d => d.DokumentGT != null).
                                     OrderBy(d => d.Dokument_Id).
                                     First().DokumentGT;
@@ -206,7 +206,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             paleta = null;
                             zk = null;
                             err = "Nie znaleziono palety o takim identyfikatorze";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -216,7 +216,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     paleta = null;
                     zk = null;
                     err = "Błędny kod kreskowy";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                     return false;
                 }
             }
@@ -225,7 +225,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 paleta = null;
                 zk = null;
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DanePalety", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -255,7 +255,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     paleta = null;
                     zk = null;
                     err = "Nie znaleziono Magazyniera o takim Id";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
             }
@@ -264,7 +264,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 paleta = null;
                 zk = null;
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -287,7 +287,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     if (LUBidPalety == 0)
                     {
                         EAN13Etykiety e13 = new EAN13Etykiety(kodKreskowy.Trim().OczyscIntegera(), bazaPGT);
-                        if (e13.Rodzaj == RodzajEtykiety.paleta)
+                        if (e13.Rodzaj == RodzajEtykiety.Paleta)
                         {
                             // The empty branch is intentional: success only fills pal, and the
                             // common checks after the if/else run for both paths.
@@ -299,7 +299,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 paleta = null;
                                 zk = null;
                                 err = "Nie znaleziono palety o takim numerze";
-                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                 return false;
                             }
                         }
@@ -308,7 +308,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             paleta = null;
                             zk = null;
                             err = "Zeskanowana ektykieta nie jest paletą";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -322,7 +322,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             paleta = null;
                             zk = null;
                             err = "Nie znaleziono palety o takim identyfikatorze";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -333,12 +333,12 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         // customer order with a loaded document. Either one is enough to find the
                         // zk returned below.
                         if (pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu == null &&
-                                pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Where(d => d.DokumentGT != null).Count() == 0)
+                                pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Count() == 0)
                         {
                             paleta = null;
                             zk = null;
                             err = "Paleta ta nie ma przypisanego ZK";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                             return false;
                         }
 
@@ -369,7 +369,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     if (pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu != null)
                                         zk = pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu.Handlowy;
                                     else
-                                        zk = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].
+                                        zk = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].
                                             Where(d => d.DokumentGT != null).
                                             OrderBy(d => d.Dokument_Id).
                                             First().DokumentGT;
@@ -383,7 +383,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         paleta = null;
                                         zk = null;
                                         err = "Paleta jest zablokowana przez: " + blokadaStara.Użytkownik;
-                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                         return false;
                                     }
                                     else
@@ -391,7 +391,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         paleta = null;
                                         zk = null;
                                         err = "Paleta jest zablokowana";
-                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                         return false;
                                     }
                                 }
@@ -401,7 +401,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 paleta = null;
                                 zk = null;
                                 err = "Błąd zakładania blokady na Palecie";
-                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                 return false;
                             }
                         }
@@ -410,7 +410,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             paleta = null;
                             zk = null;
                             err = "Paleta ta została już odprawiona lub rozchodowana";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -419,7 +419,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         paleta = null;
                         zk = null;
                         err = "Nie znaleziono palety o takim identyfikatorze";
-                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                         return false;
                     }
                 }
@@ -428,7 +428,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     paleta = null;
                     zk = null;
                     err = "Błędny kod kreskowy";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                     return false;
                 }
             }
@@ -437,7 +437,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 paleta = null;
                 zk = null;
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -466,7 +466,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     paleta = null;
                     zk = null;
                     err = "Nie znaleziono Magazyniera o takim Id";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
             }
@@ -476,7 +476,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 paleta = null;
                 zk = null;
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -499,7 +499,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     if (LUBidPalety == 0)
                     {
                         EAN13Etykiety e13 = new EAN13Etykiety(kodKreskowy.Trim().OczyscIntegera(), bazaPGT);
-                        if (e13.Rodzaj == RodzajEtykiety.paleta)
+                        if (e13.Rodzaj == RodzajEtykiety.Paleta)
                         {
                             if (Paleta.Wczytaj(out pal, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, e13.Paleta_IdPalety.NaInt(), false))
                             {
@@ -510,7 +510,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 innePalety = new Paleta[0];
                                 zk = null;
                                 err = "Nie znaleziono palety o takim numerze";
-                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                 return false;
                             }
                         }
@@ -520,7 +520,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             innePalety = new Paleta[0];
                             zk = null;
                             err = "Zeskanowana ektykieta nie jest paletą";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -535,7 +535,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             innePalety = new Paleta[0];
                             zk = null;
                             err = "Nie znaleziono palety o takim identyfikatorze";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -543,13 +543,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     if (pal != null)
                     {
                         if (pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu == null &&
-                                pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Where(d => d.DokumentGT != null).Count() == 0)
+                                pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Count() == 0)
                         {
                             paleta = null;
                             innePalety = new Paleta[0];
                             zk = null;
                             err = "Paleta ta nie ma przypisanego ZK";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                             return false;
                         }
 
@@ -591,7 +591,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             && (p.PozycjaDokumentu_Id == 0 || p.PozycjaDokumentu_Id != pal.PozycjaDokumentu_Id)
                                             && (p.Przydzial_Id == 0 || p.Przydzial_Id != pal.Przydzial_Id)
                                             && p.Id != pal.Id
-                                            && p.Status == StatusPalety.Odlozona
+                                            && p.Status == StatusPalety.Aktywna
                                             && !bbb.Select(b => b.IdObiektu).Contains(p.Id)
                                         ).ToArray();
                                     // Load the ZK documents and the pallet issues into the shared
@@ -613,7 +613,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         innePalety = paletyCoNajmniejOleTroche.OrderBy(p => p.Id).Take(5).ToArray();
                                         zk = null;
                                         err = "Blokada kolejności wykonywania zleceń";
-                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                         return false;
                                     }
                                 }
@@ -623,7 +623,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     innePalety = new Paleta[0];
                                     zk = null;
                                     err = "Błąd wczytywania danych o paletach";
-                                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                                     return false;
                                 }
                             }
@@ -641,7 +641,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     if (pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu != null)
                                         zk = pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu.Handlowy;
                                     else
-                                        zk = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].
+                                        zk = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].
                                             Where(d => d.DokumentGT != null).
                                             OrderBy(d => d.Dokument_Id).
                                             First().DokumentGT;
@@ -656,7 +656,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         innePalety = new Paleta[0];
                                         zk = null;
                                         err = "Paleta jest zablokowana przez: " + blokadaStara.Użytkownik;
-                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                         return false;
                                     }
                                     else
@@ -665,7 +665,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         innePalety = new Paleta[0];
                                         zk = null;
                                         err = "Paleta jest zablokowana";
-                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                         return false;
                                     }
                                 }
@@ -676,7 +676,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 innePalety = new Paleta[0];
                                 zk = null;
                                 err = "Błąd zakładania blokady na Palecie";
-                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                 return false;
                             }
                         }
@@ -686,7 +686,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             innePalety = new Paleta[0];
                             zk = null;
                             err = "Paleta ta została już odprawiona lub rozchodowana";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -696,7 +696,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         innePalety = new Paleta[0];
                         zk = null;
                         err = "Nie znaleziono palety o takim identyfikatorze";
-                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                         return false;
                     }
                 }
@@ -706,7 +706,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     innePalety = new Paleta[0];
                     zk = null;
                     err = "Błędny kod kreskowy";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                     return false;
                 }
             }
@@ -716,7 +716,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 innePalety = new Paleta[0];
                 zk = null;
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_ZarezerwujPalete2", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -739,14 +739,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 else
                 {
                     err = "Nie znaleziono Magazyniera o takim Id";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                     return false;
                 }
             }
             catch (Exception e)
             {
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -767,7 +767,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     if (LUBidPalety == 0)
                     {
                         EAN13Etykiety e13 = new EAN13Etykiety(kodKreskowy.Trim().OczyscIntegera(), bazaPGT);
-                        if (e13.Rodzaj == RodzajEtykiety.paleta)
+                        if (e13.Rodzaj == RodzajEtykiety.Paleta)
                         {
                             if (Paleta.Wczytaj(out pal, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, e13.Paleta_IdPalety.NaInt(), false))
                             {
@@ -808,28 +808,28 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         else
                         {
                             err = "Błąd zdejmowania blokady";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
                     else
                     {
                         err = "Nie znaleziono palety o takim identyfikatorze";
-                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                         return false;
                     }
                 }
                 else
                 {
                     err = "Błędny kod kreskowy";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                     return false;
                 }
             }
             catch (Exception e)
             {
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_OdblokujPalete", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -852,14 +852,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 else
                 {
                     err = "Nie znaleziono Magazyniera o takim Id";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                     return false;
                 }
             }
             catch (Exception e)
             {
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -886,7 +886,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     if (LUBidPalety == 0)
                     {
                         EAN13Etykiety e13 = new EAN13Etykiety(kodKreskowy.Trim().OczyscIntegera(), bazaPGT);
-                        if (e13.Rodzaj == RodzajEtykiety.paleta)
+                        if (e13.Rodzaj == RodzajEtykiety.Paleta)
                         {
                             if (Paleta.Wczytaj(out pal, bazaPGT, bazaMagazyn, bazaKadry, e13.Paleta_IdPalety.NaInt(), false))
                             {
@@ -894,14 +894,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             else
                             {
                                 err = "Nie znaleziono palety o takim numerze";
-                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                                 return false;
                             }
                         }
                         else
                         {
                             err = "Zeskanowana ektykieta nie jest paletą";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -913,7 +913,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         else
                         {
                             err = "Nie znaleziono palety o takim identyfikatorze";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             return false;
                         }
                     }
@@ -944,7 +944,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 Produkcja = null,
                                 Przydzial = przydzial,
                                 Raportujacy = null,
-                                RodzajOdrzutu = RodzajOdrzutu.PaletaRozchód,
+                                RodzajOdrzutu = RodzajOdrzutu.RozchodDokumentem,
                                 TowarGT = pal.TowarGT,
                                 Uwagi = wz.NrPelny + " - " + magazynier.ToString()
                             };
@@ -957,7 +957,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 // Link the WZ to the order only if it is not already among the
                                 // order's WZ documents, so repeated issues against one WZ create a
                                 // single relation. Pallets without an assignment are never linked.
-                                if (pal.Przydzial != null && !pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.WydanieZewnętrzne].Any(d => d.Dokument_Id == dokWZid))
+                                if (pal.Przydzial != null && !pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.WZ].Any(d => d.Dokument_Id == dokWZid))
                                 {
                                     ZlecenieDokument dokRel = new ZlecenieDokument(bazaPGT, bazaMagazyn, bazaKadry)
                                     {
@@ -965,7 +965,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         DokumentGT = wz,
                                         DoUsuniecia = false,
                                         NrPelny = wz.NrPelny,
-                                        Typ = TypDokumentuGT.WydanieZewnętrzne,
+                                        Typ = TypDokumentuGT.WZ,
                                         Zlecenie = pal.Przydzial.PozycjaZlecenia.Zlecenie,
                                         NrPelnyOryginalu = wz.NrPelnyOryg
                                     };
@@ -973,7 +973,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     // Keep the in-memory list in step with the saved relation, so
                                     // a later issue in the same session finds it and does not add
                                     // a duplicate.
-                                    pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.WydanieZewnętrzne].Add(dokRel);
+                                    pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.WZ].Add(dokRel);
                                 }
                                 err = "";
                                 return true;
@@ -981,35 +981,35 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             else
                             {
                                 err = "Błąd zapisu danych o rozchodzie Palety";
-                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                                 return false;
                             }
                         }
                         else
                         {
                             err = "Nie znaleziono takiego WZ";
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                             return false;
                         }
                     }
                     else
                     {
                         err = "Nie znaleziono palety o takim identyfikatorze";
-                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                         return false;
                     }
                 }
                 else
                 {
                     err = "Błędny kod kreskowy";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Brak }.Zapisz();
                     return false;
                 }
             }
             catch (Exception e)
             {
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPalety", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1026,7 +1026,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
 
 
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.System, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = "Rozpoczynanie", Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = "Rozpoczynanie", Status = StatusLoguSerwisowego.Brak }.Zapisz();
 
                 adBazaProdukcja.Encje.Uzytkownik uzer;
                 // When the OdprawyKonto setting is above zero, that account is used for the
@@ -1035,7 +1035,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 {
                     err = "Nie udało się wczytaj usera";
                     zkWZ = null;
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
 
@@ -1055,7 +1055,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     else
                     {
                         zkWZ = null;
-                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                         return false;
                     }
                 }
@@ -1063,7 +1063,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 {
                     err = "Błąd wczytywania danych o Paletach";
                     zkWZ = null;
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
             }
@@ -1071,7 +1071,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 err = e.Message;
                 zkWZ = null;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_RozchodPaletZwystawieniemWZ", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1106,13 +1106,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
         {
             try
             {
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.System, Nazwa = "Kolektory2_PrzygotujNexo", Opis = "Rozpoczynanie", Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_PrzygotujNexo", Opis = "Rozpoczynanie", Status = StatusLoguSerwisowego.Brak }.Zapisz();
 
                 adBazaProdukcja.Encje.Uzytkownik uzer;
                 if (!adBazaProdukcja.Encje.Uzytkownik.Wczytaj(out uzer, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, Ustawienia.Handler.ParametryOgolne.OdprawyKonto > 0 ? Ustawienia.Handler.ParametryOgolne.OdprawyKonto : userId, false) || uzer == null)
                 {
                     err = "Nie udało się wczytaj usera";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_PrzygotujNexo", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_PrzygotujNexo", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
                 if (!ProdukcjaNX.SferaNX.UchwytNX(out err,
@@ -1123,7 +1123,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     bazaPGT.BazaMagazyn.BazaSQL.haslo, new Guid(uzer.UzytkownikGT.GUID), uzer.HasloJawne, false, Ustawienia.Handler.ParametryOgolne.NexoGestor))
                 {
                     err = "Wystąpił problem ze Sferą Nexo: " + err;
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_PrzygotujNexo", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_PrzygotujNexo", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
                 else
@@ -1135,7 +1135,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_PrzygotujNexo", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_PrzygotujNexo", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1147,7 +1147,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
         {
             try
             {
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.System, Nazwa = "Kolektory2_DrukujWzetki", Opis = "Rozpoczynanie", Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DrukujWzetki", Opis = "Rozpoczynanie", Status = StatusLoguSerwisowego.Brak }.Zapisz();
 
 
                 bool wynik = true;
@@ -1160,7 +1160,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         // already excluded above.
                         if (!RI_Wydruk.DrukujDokWZ((bazaPGT != null ? bazaPGT : Program.BazaProdukcji), new IDokumentERP[] { ww.Item2 }, zkWZ.ToArray(), 0, false, true))
                         {
-                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DrukujWzetki", Opis = "Błąd drukowania dokumentów", Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                            new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DrukujWzetki", Opis = "Błąd drukowania dokumentów", Status = StatusLoguSerwisowego.Brak }.Zapisz();
                             wynik = false;
                         }
                     }
@@ -1168,18 +1168,18 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 else
                 {
                     err = "zkWZ  == null || bazaGT == null";
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DrukujWzetki", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DrukujWzetki", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
 
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.System, Nazwa = "Kolektory2_DrukujWzetki", Opis = "OK", Status = StatusLoguSerwisowego.Poprawny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DrukujWzetki", Opis = "OK", Status = StatusLoguSerwisowego.Brak }.Zapisz();
                 err = "";
                 return wynik;
             }
             catch (Exception e)
             {
                 err = e.Message;
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Kolektory, Nazwa = "Kolektory2_DrukujWzetki", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Buffor = null, Data = Program.BazaProdukcji.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.WMS, Nazwa = "Kolektory2_DrukujWzetki", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1199,10 +1199,10 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Buffor = null,
                     Data = Program.BazaProdukcji.CzasSerwera(),
                     Serwisant = null,
-                    Rodzaj = RodzajLoguSerwisowego.Inne,
+                    Rodzaj = RodzajLoguSerwisowego.Informacja,
                     Nazwa = "Odprawa palet - kolektory",
                     Opis = xml,
-                    Status = StatusLoguSerwisowego.Poprawny
+                    Status = StatusLoguSerwisowego.Brak
                 };
                 if (log.Zapisz())
                 {
@@ -1218,7 +1218,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception ex)
             {
                 err = ex.Message;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZapiszLogOdprawy", Opis = ex.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZapiszLogOdprawy", Opis = ex.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1251,12 +1251,12 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 temp.Columns.Add("Obiekt | ", typeof(ObiektWlasny));
                 foreach (PoleWlasne pw in dict.DefinicjaPol.Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
                 {
-                    if (pw.Rodzaj == RodzajPola.Boolean_4) temp.Columns.Add(" " + pw.Nazwa + " | ", typeof(bool));
+                    if (pw.Rodzaj == RodzajPola.Haczyk) temp.Columns.Add(" " + pw.Nazwa + " | ", typeof(bool));
                     // Each field kind maps to exactly one column type. A field kind not listed
                     // here gets no column and is also skipped when rows are filled.
-                    if (pw.Rodzaj == RodzajPola.Nvarchar_1 || pw.Rodzaj == RodzajPola.ComboBox_11 || pw.Rodzaj == RodzajPola.Upload_31 || pw.Rodzaj == RodzajPola.Wyliczeniowa_41) temp.Columns.Add(" " + pw.Nazwa + " | ", typeof(string));
-                    if (pw.Rodzaj == RodzajPola.Date_2 || pw.Rodzaj == RodzajPola.Calendar_12 || pw.Rodzaj == RodzajPola.TimeStamp_32 || pw.Rodzaj == RodzajPola.Datowa_42) temp.Columns.Add(" " + pw.Nazwa + " | " + "dd.MM.yyyy", typeof(DateTime));
-                    if (pw.Rodzaj == RodzajPola.Decimal_3 || pw.Rodzaj == RodzajPola.Numerical_13 || pw.Rodzaj == RodzajPola.ProcentowaPozycji_23 || pw.Rodzaj == RodzajPola.BrutPozycji_33 || pw.Rodzaj == RodzajPola.Liczbowa_43) temp.Columns.Add(" " + pw.Nazwa + " | " + pw.Format, typeof(decimal));
+                    if (pw.Rodzaj == RodzajPola.Tekst || pw.Rodzaj == RodzajPola.WynikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikPGT_Tekst) temp.Columns.Add(" " + pw.Nazwa + " | ", typeof(string));
+                    if (pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.WynikSQL_Data || pw.Rodzaj == RodzajPola.SlownikSQL_Data || pw.Rodzaj == RodzajPola.SlownikPGT_Data) temp.Columns.Add(" " + pw.Nazwa + " | " + "dd.MM.yyyy", typeof(DateTime));
+                    if (pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.WynikSQL_Liczba || pw.Rodzaj == RodzajPola.WynikMath_Liczba || pw.Rodzaj == RodzajPola.SlownikSQL_Liczba || pw.Rodzaj == RodzajPola.SlownikPGT_Liczba) temp.Columns.Add(" " + pw.Nazwa + " | " + pw.Format, typeof(decimal));
                 }
 
                 // Entries start in Id order. When active fields exist, they are re-sorted by the
@@ -1269,10 +1269,10 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     PoleWlasne sort = dict.DefinicjaPol.Pola.Where(p => p.Aktywne).OrderBy(x => x.Kolejnosc).First();
                     // Flag fields sort on their numeric WartoscN. An entry that lacks the field
                     // makes First throw, which reaches the catch block.
-                    if (sort.Rodzaj == RodzajPola.Boolean_4) owObj = owObj.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == sort.Index).WartoscN).ToArray();
-                    if (sort.Rodzaj == RodzajPola.Nvarchar_1 || sort.Rodzaj == RodzajPola.ComboBox_11 || sort.Rodzaj == RodzajPola.Upload_31 || sort.Rodzaj == RodzajPola.Wyliczeniowa_41) owObj = owObj.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == sort.Index).WartoscS).ToArray();
-                    if (sort.Rodzaj == RodzajPola.Decimal_3 || sort.Rodzaj == RodzajPola.Numerical_13 || sort.Rodzaj == RodzajPola.ProcentowaPozycji_23 || sort.Rodzaj == RodzajPola.BrutPozycji_33 || sort.Rodzaj == RodzajPola.Liczbowa_43) owObj = owObj.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == sort.Index).WartoscN).ToArray();
-                    if (sort.Rodzaj == RodzajPola.Date_2 || sort.Rodzaj == RodzajPola.Calendar_12 || sort.Rodzaj == RodzajPola.TimeStamp_32 || sort.Rodzaj == RodzajPola.Datowa_42) owObj = owObj.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == sort.Index).WartoscD).ToArray();
+                    if (sort.Rodzaj == RodzajPola.Haczyk) owObj = owObj.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == sort.Index).WartoscN).ToArray();
+                    if (sort.Rodzaj == RodzajPola.Tekst || sort.Rodzaj == RodzajPola.WynikSQL_Tekst || sort.Rodzaj == RodzajPola.SlownikSQL_Tekst || sort.Rodzaj == RodzajPola.SlownikPGT_Tekst) owObj = owObj.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == sort.Index).WartoscS).ToArray();
+                    if (sort.Rodzaj == RodzajPola.Liczba || sort.Rodzaj == RodzajPola.WynikSQL_Liczba || sort.Rodzaj == RodzajPola.WynikMath_Liczba || sort.Rodzaj == RodzajPola.SlownikSQL_Liczba || sort.Rodzaj == RodzajPola.SlownikPGT_Liczba) owObj = owObj.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == sort.Index).WartoscN).ToArray();
+                    if (sort.Rodzaj == RodzajPola.Data || sort.Rodzaj == RodzajPola.WynikSQL_Data || sort.Rodzaj == RodzajPola.SlownikSQL_Data || sort.Rodzaj == RodzajPola.SlownikPGT_Data) owObj = owObj.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == sort.Index).WartoscD).ToArray();
                 }
 
 
@@ -1288,12 +1288,12 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     {
                         // A null value leaves the cell as DBNull. A flag is true only when
                         // WartoscN equals 1.
-                        if (pw.Rodzaj == RodzajPola.Boolean_4 && o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null) temp.Rows[temp.Rows.Count - 1][" " + pw.Nazwa + " | "] = o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN == 1;
-                        if ((pw.Rodzaj == RodzajPola.Nvarchar_1 || pw.Rodzaj == RodzajPola.ComboBox_11 || pw.Rodzaj == RodzajPola.Upload_31 || pw.Rodzaj == RodzajPola.Wyliczeniowa_41) && o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS != null) temp.Rows[temp.Rows.Count - 1][" " + pw.Nazwa + " | "] = o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS;
-                        if ((pw.Rodzaj == RodzajPola.Date_2 || pw.Rodzaj == RodzajPola.Calendar_12 || pw.Rodzaj == RodzajPola.TimeStamp_32 || pw.Rodzaj == RodzajPola.Datowa_42) && o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD != null) temp.Rows[temp.Rows.Count - 1][" " + pw.Nazwa + " | " + "dd.MM.yyyy"] = o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD;
+                        if (pw.Rodzaj == RodzajPola.Haczyk && o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null) temp.Rows[temp.Rows.Count - 1][" " + pw.Nazwa + " | "] = o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN == 1;
+                        if ((pw.Rodzaj == RodzajPola.Tekst || pw.Rodzaj == RodzajPola.WynikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikPGT_Tekst) && o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS != null) temp.Rows[temp.Rows.Count - 1][" " + pw.Nazwa + " | "] = o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS;
+                        if ((pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.WynikSQL_Data || pw.Rodzaj == RodzajPola.SlownikSQL_Data || pw.Rodzaj == RodzajPola.SlownikPGT_Data) && o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD != null) temp.Rows[temp.Rows.Count - 1][" " + pw.Nazwa + " | " + "dd.MM.yyyy"] = o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD;
                         // Numeric values are formatted through ValueNaProcent with the field's
                         // Format before they are stored in the decimal column.
-                        if ((pw.Rodzaj == RodzajPola.Decimal_3 || pw.Rodzaj == RodzajPola.Numerical_13 || pw.Rodzaj == RodzajPola.ProcentowaPozycji_23 || pw.Rodzaj == RodzajPola.BrutPozycji_33 || pw.Rodzaj == RodzajPola.Liczbowa_43) && o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
+                        if ((pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.WynikSQL_Liczba || pw.Rodzaj == RodzajPola.WynikMath_Liczba || pw.Rodzaj == RodzajPola.SlownikSQL_Liczba || pw.Rodzaj == RodzajPola.SlownikPGT_Liczba) && o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
                             temp.Rows[temp.Rows.Count - 1][" " + pw.Nazwa + " | " + pw.Format] = Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji.DecimalExt.ValueNaProcent(o.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN, pw.Format);
                     }
                 }
@@ -1311,7 +1311,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 err = e.Message;
                 slownik = null;
                 tabelaUproszczona = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_SlownikObiektowWlasnych", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_SlownikObiektowWlasnych", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1342,7 +1342,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 logistycy = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ListaLogitykow", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ListaLogitykow", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1358,8 +1358,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 string err;
                 IDokumentERP[] zds;
                 IDokumentyMgr dMgr = bazaPGT.BazaMagazyn.Dokumenty;
-                TypDokumentuGT typ = TypDokumentuGT.ZamówienieDoDostawcy;
-                StatusDokumentuGT status = StatusDokumentuGT.OczekujacyNaPrzyjecie;
+                TypDokumentuGT typ = TypDokumentuGT.ZD;
+                StatusDokumentuGT status = StatusDokumentuGT.Zamówienie_nie_zrealizowane;
                 DateTime dataOd = Program.BazaProdukcji.CzasSerwera().AddYears(-1);
                 // The query starts at the server date one year back. The extra filter below uses
                 // the local clock, so the two limits can differ by the gap between those clocks.
@@ -1377,7 +1377,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 zzdd = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ListaNiezrealizowanychZD", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ListaNiezrealizowanychZD", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1412,7 +1412,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 gg = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_GrupyTowarowNaZD", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_GrupyTowarowNaZD", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1439,7 +1439,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 gg = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_GrupyTowarowWszystkie", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_GrupyTowarowWszystkie", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1475,7 +1475,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 kk = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_DostawcyNaNiezrealizowanychZD", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DostawcyNaNiezrealizowanychZD", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1502,7 +1502,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 kk = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_WyszukajKontrahenta", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_WyszukajKontrahenta", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1535,7 +1535,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 tt = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_AsortymentNaZD", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_AsortymentNaZD", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1566,7 +1566,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 tt = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_AsortymentZgrupyPonazwie", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_AsortymentZgrupyPonazwie", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1618,7 +1618,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 jmWpisywania = "";
                 fsc = "";
                 przelicznik=1;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_DomyslnaWielkoscPaczkiAsortymentuFSC", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DomyslnaWielkoscPaczkiAsortymentuFSC", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1665,7 +1665,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!adBazaProdukcja.Encje.Uzytkownik.Wczytaj(out uzer, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, userId, false) || uzer == null)
                 {
                     err = "Nie znaleziono użytkownika o takim id";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZwrocNowaNaklejke", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZwrocNowaNaklejke", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     naklejka = null;
                     return false;
                 }
@@ -1673,7 +1673,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!bazaPGT.BazaMagazyn.Towary.PobierzTowar(out tw, out err, twId) || tw == null)
                 {
                     err = "Nie znaleziono towaru o takim id";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZwrocNowaNaklejke", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZwrocNowaNaklejke", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     naklejka = null;
                     return false;
                 }
@@ -1687,7 +1687,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     DataUtworzenia = bazaPGT.CzasSerwera(),
                     Id_tw = tw.Id,
                     Ilosc = ilosc * przelicznik,
-                    Rodzaj = RodzajNaklejki.TowarGT,
+                    Rodzaj = RodzajNaklejki.PZ,
                     TowarGT = tw,
                     Uwagi = FSC,
                     Uzytkownik = uzer,
@@ -1699,7 +1699,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Zlecenie = null,
                     StacjaRoboczaWydruku = null,
                     Stanowisko = null,
-                    Status = StatusNaklejki.PrzyjecieProdukcji_Oczekuje,
+                    Status = StatusNaklejki.PZ_Niepotwierdzona,
                     StacjaRobocza = null,
                     PozycjaDokumentu = null,
                     PozycjaZlecenia = null,
@@ -1712,10 +1712,10 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     DokMagRuch = null,
                     DokumentGT = null,
                     DokumentNrPelny = "",
-                    FlagaDrukowania = FlagaDrukowania.Nieznana,
+                    FlagaDrukowania = FlagaDrukowania.NONE,
                     Powiazania = "",
                     WMS_IloscPozostala = null,
-                    WMS_Status = StatusWMS.Domyślny,
+                    WMS_Status = StatusWMS.Nieaktywny,
                     WMS_DataStatusu = null,
                     WMS_PodPrzydzial = null,
                     WMS_Magazyn = null,
@@ -1737,7 +1737,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 err = e.Message;
                 naklejka = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZwrocNowaNaklejke", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZwrocNowaNaklejke", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1756,7 +1756,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!adBazaProdukcja.Encje.Uzytkownik.Wczytaj(out uzer, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, userId, false) || uzer == null)
                 {
                     err = "Nie znaleziono użytkownika o takim id";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_EdytujNaklejke", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_EdytujNaklejke", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     naklejka = null;
                     return false;
                 }
@@ -1764,7 +1764,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!bazaPGT.BazaMagazyn.Towary.PobierzTowar(out tw, out err, twId) || tw == null)
                 {
                     err = "Nie znaleziono towaru o takim id";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_EdytujNaklejke", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_EdytujNaklejke", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     naklejka = null;
                     return false;
                 }
@@ -1809,7 +1809,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 err = e.Message;
                 naklejka = null;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_EdytujNaklejke", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_EdytujNaklejke", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
 
                 return false;
             }
@@ -1831,7 +1831,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             }
             catch (Exception e)
             {
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_UsunNaklejke", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_UsunNaklejke", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1862,7 +1862,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             if (!Ustawienia.Handler.ParametryBibliotekiPlikow.DrukujEtykiete(out err, nak, nak.Ilosc, Ustawienia.Handler.ParametryBibliotekiPlikow.WzorNaklejki, LUBnazwaDrukarki, null, bazaPGT))
                             {
                                 //zmiana flagi
-                                nak.FlagaDrukowania = FlagaDrukowania.DrukujLokalnie;
+                                nak.FlagaDrukowania = FlagaDrukowania.BladDrukowania;
                                 nak.DataWydruku = Program.BazaProdukcji.CzasSerwera();
                                 nak.StacjaRoboczaWydruku = null;
                                 nak.ZapiszTylkoFlagaDrukowaniaIStacja();
@@ -1876,7 +1876,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             adBazaProdukcja.Encje.StacjaRobocza sr;
                             if (adBazaProdukcja.Encje.StacjaRobocza.Wczytaj(out sr, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stacjaRoboczaId, false) && sr != null)
                             {
-                                nak.FlagaDrukowania = FlagaDrukowania.Przekierowanie;
+                                nak.FlagaDrukowania = FlagaDrukowania.PrzekierowanaDoDruku;
                                 nak.DataWydruku = Program.BazaProdukcji.CzasSerwera();
                                 nak.StacjaRoboczaWydruku = sr;
                                 if (nak.ZapiszTylkoFlagaDrukowaniaIStacja())
@@ -1912,7 +1912,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 err = e.Message;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_DrukujNaklejke", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DrukujNaklejke", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -1929,7 +1929,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!adBazaProdukcja.Encje.Uzytkownik.Wczytaj(out logi, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, logitykId, false) || logi == null)
                 {
                     err = "Nie znaleziono logistyka o takim id";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     ppzz = new int[0];
                     return false;
                 }
@@ -1939,7 +1939,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!adBazaProdukcja.Encje.Uzytkownik.Wczytaj(out magazynier, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, 9, false) || magazynier == null)
                 {
                     err = "Nie znaleziono konta wysyłek";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     ppzz = new int[0];
                     return false;
                 }
@@ -1947,7 +1947,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (naklejkiIds == null || naklejkiIds.Count() == 0)
                 {
                     err = "brak parametru naklejki";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     ppzz = new int[0];
                     return false;
                 }
@@ -1957,7 +1957,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!adBazaProdukcja.Encje.Naklejka.Wczytaj_WgIds(out naklejki, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, naklejkiIds) || naklejki == null || naklejki.Count() != naklejkiIds.Count())
                 {
                     err = "błąd wczytywania listy pozycji";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     ppzz = new int[0];
                     return false;
                 }
@@ -1998,7 +1998,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!Kolektory2_ListaNiezrealizowanychZD(bazaPGT, out zzdd) || zzdd == null)
                 {
                     err = "błąd wczytywania listy ZD";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     ppzz = new int[0];
                     return false;
                 }
@@ -2040,7 +2040,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         }
                         // Every label is marked PrzyjecieProdukcji_Zrealizowane once UpychajZD
                         // succeeds, whether or not a matching position was found.
-                        nak.Status = StatusNaklejki.PrzyjecieProdukcji_Zrealizowane;
+                        nak.Status = StatusNaklejki.PZ_Potwierdzona;
                         nak.Zapisz();
                     }
 
@@ -2060,7 +2060,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 err = e.Message;
                 ppzz = new int[0];
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_ZrealizujPrzyjecie", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }
@@ -2075,20 +2075,20 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (naklejkiIds == null || naklejkiIds.Count() == 0)
                 {
                     err = "brak parametru naklejki";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
                 adBazaProdukcja.Encje.Naklejka[] naklejki;
                 if (!adBazaProdukcja.Encje.Naklejka.Wczytaj_WgIds(out naklejki, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, naklejkiIds) || naklejki == null || naklejki.Count() != naklejkiIds.Count())
                 {
                     err = "błąd wczytywania listy pozycji";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
                 if (ppzz == null || ppzz.Count() == 0)
                 {
                     err = "brak parametru ppzz";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
                 IDokumentERP[] pzz;
@@ -2096,14 +2096,14 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!bazaPGT.BazaMagazyn.Dokumenty.PobierzDokumenty(out pzz, ppzz, out err) || pzz == null || ppzz.Count() != ppzz.Distinct().Count())
                 {
                     err = "błąd wczytywania dokumentów PZ";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
                 adBazaProdukcja.Encje.WzorWydruku ww;
                 if (!adBazaProdukcja.Encje.WzorWydruku.Wczytaj(out ww, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, 10, false) || ww == null)
                 {
                     err = "błąd wczytywania wzorca wydruku";
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = err, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                     return false;
                 }
                 // err on failure comes from DrukujEtykietePrzyjecia and is returned without a
@@ -2119,7 +2119,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             catch (Exception e)
             {
                 err = e.Message;
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Inne, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = e.Message, Status = StatusLoguSerwisowego.Bledny }.Zapisz();
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Buffor = null, Data = bazaPGT.CzasSerwera(), Serwisant = null, Rodzaj = RodzajLoguSerwisowego.Informacja, Nazwa = "Kolektory2_DrukujEtykietePrzyjecia", Opis = e.Message, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz();
                 return false;
             }
         }

@@ -90,7 +90,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 Stanowisko[] stan;
                 if (Stanowisko.Wczytaj_Wszystkie(out stan, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry))
                 {
-                    stanowiska = stan.Where(s => s.Aktywne && s.Rola == Rola.StanowiskoPrzyjmujaceZadaniaWToku).ToArray();
+                    stanowiska = stan.Where(s => s.Aktywne && s.Rola == Rola.Pracownik).ToArray();
                     return true;
                 }
                 else
@@ -200,7 +200,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         Data = bazaPGT.CzasSerwera(),
                         Pracownik = trg_Pracownik,
                         Uzytkownik = poswiadczajacy,
-                        Rodzaj = poswiadczajacy != null ? RodzajStempa.StanowiWProdukcji : RodzajStempa.LogIn,
+                        Rodzaj = poswiadczajacy != null ? RodzajStempa.LogowaniePoswiadczeniem : RodzajStempa.LogowaniePinem,
                         StacjaRobocza = trg_StacjaRobocza,
                         Stanowisko = trg_StanowiskoRobocze
                     }.Zapisz(null, false);
@@ -244,8 +244,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 {
                     return false;
                 }
-                Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Stanowisko, stanowisko.Pracownik_Id, null);
-                Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Stanowisko, pracownik.Id, null);
+                Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null);
+                Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, pracownik.Id, null);
                 return true;
             }
             catch
@@ -282,12 +282,12 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 List<Przydział> prli = new List<Przydział>();
                 // wdrożenie
-                foreach (var z in  pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.WdrozenieDoWykonania).OrderBy(x => x.NumerPorzadkowy)) {     prli.Add(z); }
+                foreach (var z in  pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku).OrderBy(x => x.NumerPorzadkowy)) {     prli.Add(z); }
                 // następnie przydziały w toku
-                foreach (var wr in pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.WToku).OrderBy(x => x.NumerPorzadkowy)) { prli.Add(wr); }
-                foreach (var ws in pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Wstrzymany).OrderBy(x => x.NumerPorzadkowy)) { prli.Add(ws); }
-                foreach (var w in pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zatrzymany || p.StatusPrzydzialu == StatusPrzydzialu.Wdrozony || p.StatusPrzydzialu==StatusPrzydzialu.ZatrzymanyIWdrozony).OrderBy(x => x.NumerPorzadkowy)) { prli.Add(w); }
-                foreach (var w in pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.DoDelegowania || p.StatusPrzydzialu == StatusPrzydzialu.DlaInnych || p.StatusPrzydzialu==StatusPrzydzialu.ZatrzymanyIDlaInnych).OrderBy(x => x.NumerPorzadkowy)) { prli.Add(w); }
+                foreach (var wr in pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_tolku).OrderBy(x => x.NumerPorzadkowy)) { prli.Add(wr); }
+                foreach (var ws in pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Spauzowane).OrderBy(x => x.NumerPorzadkowy)) { prli.Add(ws); }
+                foreach (var w in pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || p.StatusPrzydzialu==StatusPrzydzialu.Akord_PrzygotowaneCzesciowo).OrderBy(x => x.NumerPorzadkowy)) { prli.Add(w); }
+                foreach (var w in pr.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || p.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo || p.StatusPrzydzialu==StatusPrzydzialu.Akord_DoPrzygotowania).OrderBy(x => x.NumerPorzadkowy)) { prli.Add(w); }
                 przydzialy = prli.ToArray();
                 return true;
             }
@@ -331,7 +331,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 // walidacja
                 if (!przydzial.Akordowy) { err = "Wystartować można tylko Przydział akordowy."; return false; }
-                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.Zatrzymany && przydzial.StatusPrzydzialu != StatusPrzydzialu.WdrozenieDoWykonania && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakonczny && przydzial.StatusPrzydzialu != StatusPrzydzialu.Wdrozony && przydzial.StatusPrzydzialu != StatusPrzydzialu.WToku && przydzial.StatusPrzydzialu != StatusPrzydzialu.ZatrzymanyIWdrozony) { err = "Przydział ma zły status."; return false; }
+                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.Akord_W_kolejce && przydzial.StatusPrzydzialu != StatusPrzydzialu.Akord_W_toku && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone && przydzial.StatusPrzydzialu != StatusPrzydzialu.W_kolejce && przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku && przydzial.StatusPrzydzialu != StatusPrzydzialu.Akord_PrzygotowaneCzesciowo) { err = "Przydział ma zły status."; return false; }
                 if (!stanowisko.Aktywne) { err = "Stanowisko jest nieaktywne."; return false; }
                 if (!pracownik.Aktywny) { err = "Pracownik jest nieaktywny."; return false; }
                 Bloczek blok;
@@ -371,7 +371,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 // walidacja
                 if (!przydzial.Akordowy) { err = "Wystartować można tylko Przydział akordowy."; return false; }
-                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.WToku) { err = "Przydział ma zły status."; return false; }
+                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku) { err = "Przydział ma zły status."; return false; }
                 if (!stanowisko.Aktywne) { err = "Stanowisko jest nieaktywne."; return false; }
                 if (!pracownik.Aktywny) { err = "Pracownik jest nieaktywny."; return false; }
 
@@ -395,31 +395,31 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 Stanowisko = stanowisko,
                                 Id_tw = przydzial.PozycjaZlecenia.TowarGT.Id,
                                 Ilosc = przydzial.NormaProdukcji != null && (
-                                    przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZKorektamiMasowymiSeria
-                                    || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZDostepnoscia) ? przydzial.Palety.Sum(p => p.Ilosc) : przydzial.Ilosc,
+                                    przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami
+                                    || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv) ? przydzial.Palety.Sum(p => p.Ilosc) : przydzial.Ilosc,
                                 IloscUszkodzonych = 0m,
                                 Uwagi = uwagaPracownika,
                                 OdrzutyProdukcji = new List<OdrzutProdukcji>(),
                                 Akceptujacy = null,
-                                StatusProdukcji = StatusProdukcji.Deklaracja,
+                                StatusProdukcji = StatusProdukcji.Do_Akceptacji,
                                 Modyfikowana = false,
                                 DataAkceptacji = Ustawienia.Handler.CzasNow,
                                 StacjaRobocza = Ustawienia.Handler.WybranaStacja,
                                 Montaz = null,
                                 DataModyfikacji = DateTime.Now,
                                 Modyfikujacy = null,
-                                WynikAutoAkceptacji = Ustawienia.Handler.ParametryMontazysta.AutomatycznaAkceptacjaWP ? WynikAutoAkceptacji.ZSzablonuUzytkownika : WynikAutoAkceptacji.BrakAkceptacji,
+                                WynikAutoAkceptacji = Ustawienia.Handler.ParametryMontazysta.AutomatycznaAkceptacjaWP ? WynikAutoAkceptacji.PrzekazanoDoRecznejAkceptacji : WynikAutoAkceptacji.NieAutoAkceptowany,
                                 UwagaAutoAkceptacji = Ustawienia.Handler.ParametryMontazysta.AutomatycznaAkceptacjaWP ? "Skierowano do ręcznej akceptacji" : "",
                                 Palety = new List<Paleta>(),
                                 DaneKosztow = new List<DaneKosztuProdukcji>(),
-                                PracownikRaportujacy = stanowisko.Tryb == TrybStanowiska.MetodaStartStopBezstanowa ? null : pracownik,
+                                PracownikRaportujacy = stanowisko.Tryb == TrybStanowiska.NONE ? null : pracownik,
                                 WMS_IloscPozostala = null,
-                                WMS_Status = StatusWMS.Brak,
+                                WMS_Status = StatusWMS.Nieaktywny,
                                 WMS_DataStatusu = null,
                                 WMS_PodPrzydzial = null,
                                 WMS_Magazyn = null,
                                 WMS_LokalizacjaWMS = null,
-                                WMS_StatusEx = StatusExWMS.Niezdefiniowany,
+                                WMS_StatusEx = StatusExWMS.NONE,
                                 WMS_NrOryginalu = "",
                                 WMS_Opakowanie_Id = 0,
                                 WMS_IloscOpakowania = 0,
@@ -434,7 +434,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 , Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne
                                 , !Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS ? TrybObslugiWMS.Brak : IndywidualneRozwiazania.Rozwiazania.JakiTrybObslugiWMS(przydzial)))
                             {
-                                if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.NieRezerwuj)
+                                if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
                                 {
                                     bool bl = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(
                                         przydzial.PozycjaZlecenia.Zlecenie_Id,
@@ -459,7 +459,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     if (Ustawienia.Handler.ParametryMontazysta.AutomatycznaAkceptacjaUF || (Program.BazaProdukcji.CzasSerwera() - Ustawienia.Handler.ParametryOgolne.StempelUF_AWP).TotalSeconds <= 241)
                                     {
                                         // bez obsługi wyjątków
-                                        prod.WynikAutoAkceptacji = WynikAutoAkceptacji.LiczbaOperacji;
+                                        prod.WynikAutoAkceptacji = WynikAutoAkceptacji.PrzekazanoDoUslugiFinalizujacej;
                                         prod.ZapiszTylkoAWP();
                                     }
                                     else { F_PodgladProdukcji.AkceptujWynikProdukcjiAutomatycznie(prod, przydzial, przydzial.PozycjaZlecenia.TowarGT, null); }
@@ -524,7 +524,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 // walidacja
                 if (!przydzial.Akordowy) { err = "Wystartować można tylko Przydział akordowy."; return false; }
-                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.WToku) { err = "Przydział ma zły status."; return false; }
+                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku) { err = "Przydział ma zły status."; return false; }
                 if (!stanowisko.Aktywne) { err = "Stanowisko jest nieaktywne."; return false; }
                 if (!pracownik.Aktywny) { err = "Pracownik jest nieaktywny."; return false; }
 
@@ -532,7 +532,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     , Ustawienia.Handler.ParametryTechnolog.RezerwacjaPalet, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii, false))
                 {
                     // anuluj zlecenie
-                    if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.CzesciowyPobrano)
+                    if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane)
                     {
                         bool zleceniecalkowicieanulowane; bazaPGT.AnulujZlecenie(out zleceniecalkowicieanulowane
                             , przydzial.PozycjaZlecenia.Zlecenie.Id, przydzial.PozycjaZlecenia.Id
@@ -581,8 +581,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!Pracownik.Wczytaj(out pracownik, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, pracownikId, false)) { err = "Błąd wczytywania danych o Pracowniku."; return false; }
 
                 // walidacja
-                if (przydzial.NormaProdukcji == null || (przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.SkladnikNadrzednyZKorektamiMasowymiSeria && !(przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZDostepnoscia))) { err = "Paletę można zeskanować tylko dla produkcji seryjnej"; return false; }
-                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.WToku) { err = "Przydział ma zły status."; return false; }
+                if (przydzial.NormaProdukcji == null || (przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.ProdukcjaPaletami && !(przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))) { err = "Paletę można zeskanować tylko dla produkcji seryjnej"; return false; }
+                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku) { err = "Przydział ma zły status."; return false; }
 
                 // weryfikacja kodu kreskowego
                 if (kodKreskowy.OczyscIntegera().Trim().Length != 13) { err = "Nieprawidłowy kod kreskowy"; return false; }
@@ -596,13 +596,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 Paleta wybrana = null;
                 if (!Paleta.Wczytaj(out wybrana, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, etykieta.Paleta_IdPalety.NaInt(), false) || wybrana == null) { err = "Błąd wczytywania danych o " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo2Palecie.ToLower(); return false; }
-                if (przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.PaletaPozostalaZPoprzedniejProdukcj && o.Paleta_Id == wybrana.Id).Count() > 0)
+                if (przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety && o.Paleta_Id == wybrana.Id).Count() > 0)
                 {
-                    var ODRZUT = przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.PaletaPozostalaZPoprzedniejProdukcj && o.Paleta_Id == wybrana.Id).First();
+                    var ODRZUT = przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety && o.Paleta_Id == wybrana.Id).First();
                     ODRZUT.DataUtworzenia = bazaPGT.CzasSerwera();
                     ODRZUT.Produkcja = przydzial.Produkcja != null ? przydzial.Produkcja : null;
                     ODRZUT.Raportujacy = pracownik;
-                    ODRZUT.RodzajOdrzutu = RodzajOdrzutu.PaletaPoczatkowa;
+                    ODRZUT.RodzajOdrzutu = RodzajOdrzutu.RozchodPaletyZaplanowany;
                     // operacja na bazie
                     if (ODRZUT.Zapisz(null, false))
                     {
@@ -616,7 +616,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (wybrana.TowarGT.Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId) == 0) { err = "Zeskanowana " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower() + " zawiera elementy nieśledzone (nie podlegające skanowaniu)"; return false; }
                 if (wybrana.IloscPozostalaBezDokNULL(Ustawienia.Handler.ParametryTechnolog.SledzenieSerii) <= 0) { err = "Zeskanowana " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower() + " została już rozchodowana"; return false; }
                 if (wybrana.IloscDostepna(Ustawienia.Handler.ParametryTechnolog.SledzenieSerii) <= 0) { err = "Zeskanowana " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower() + " została cakowicie zarezerwowana"; return false; }
-                if (przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.WyrobWadliwy || o.RodzajOdrzutu == RodzajOdrzutu.WyrobWadliwyDeklaracja || o.RodzajOdrzutu == RodzajOdrzutu.PaletaPozostalaZPoprzedniejProdukcj) && o.Paleta_Id == wybrana.Id).Count() > 0) { err = "Zeskanowana " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower() + " została już zeskanowana do tej produkcji"; return false; }
+                if (przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu || o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety) && o.Paleta_Id == wybrana.Id).Count() > 0) { err = "Zeskanowana " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower() + " została już zeskanowana do tej produkcji"; return false; }
                 if (bazaPGT.SkladnikiProd(przydzial.PozycjaZlecenia.TowarGT, przydzial.NormaProdukcji, przydzial.Buffor).Count(s => s.SkladnikKompletu_Id == wybrana.Id_tw) == 0)
                 {
                     // jak nie pasuje towar bezpośrednio, to sprawdź metodę wymienności wyrobów
@@ -626,7 +626,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     NormaProdukcji[] nn2 = null; NormaProdukcji.Wczytaj_WgAktualnaRodziny(ref nn2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, true, nn.Select(n => n.RodzinaWyrobu_Id).ToArray());
                     if (!nn2.Any(n => n.Id_Tw == wybrana.Id_tw)) { err = "Zeskanowana " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower() + " zawiera elementy nie pasujące do tej produkcji: " + (wybrana.TowarGT == null ? "-:-" : wybrana.TowarGT.Symbol + " - " + wybrana.TowarGT.Nazwa); return false; }
                 }
-                if (wybrana.Status == StatusPalety.Dezaktywowana) { err = "Zeskanowana " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower() + " jest dezaktywowana i nie może zostać dodana do tej produkcji"; return false; }
+                if (wybrana.Status == StatusPalety.Usunieta) { err = "Zeskanowana " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta.ToLower() + " jest dezaktywowana i nie może zostać dodana do tej produkcji"; return false; }
                 var odrzut = new OdrzutProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                 {
                     Id = 0,
@@ -639,7 +639,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Produkcja = przydzial.Produkcja != null ? przydzial.Produkcja : null,
                     Przydzial = przydzial,
                     Raportujacy = pracownik,
-                    RodzajOdrzutu = RodzajOdrzutu.PaletaPoczatkowa,
+                    RodzajOdrzutu = RodzajOdrzutu.RozchodPaletyZaplanowany,
                     Uwagi = "",
                     DokumentGT = null,
                     DokumentNrPelny = ""
@@ -677,9 +677,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 #region Produkcja seryjna
 
-                if (przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZKorektamiMasowymiSeria || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZDostepnoscia))
+                if (przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                 {
-                    if (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZDostepnoscia && przydzial.NormaProdukcji.RodzinaWyrobu != null)
+                    if (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv && przydzial.NormaProdukcji.RodzinaWyrobu != null)
                     {
                         {
                             // wczytaj wszystkie normy tej rodziny tej samej, którą wzięto za podstawę decyzji o zadaniu
@@ -752,7 +752,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 #region Standardowa produkcja
 
-                if (przydzial.NormaProdukcji != null || przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wartosc) // jak jest norma, to normalnie, albo jak nie ma i pozycja ma przygotowanie, to bierze normalnie
+                if (przydzial.NormaProdukcji != null || przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) // jak jest norma, to normalnie, albo jak nie ma i pozycja ma przygotowanie, to bierze normalnie
                 {
                     #region Normalne pobranie z normy produkcji o danym identyfikatorze
                     try
@@ -761,8 +761,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         if (Program.BazaMagazyn.Towary.PobierzTowar(out towar, out err, przydzial.PozycjaZlecenia.IdTw_Sub))
                         {
                             if (przydzial.NormaProdukcji != null && (
-                                    przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZKorektamiMasowymiSeria
-                                    || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZDostepnoscia))
+                                    przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami
+                                    || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                             {
                                 var kmp = bazaPGT.SkladnikiProd(towar, przydzial.NormaProdukcji, przydzial.Buffor);
                                 for(int i=0;i<kmp.Length;i++)
@@ -786,8 +786,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                 WjednymKomplecie = kom.Ilosc / kom.Komplet.PrzelicznikJm * kom.SkladnikKompletu.PrzelicznikJm,
                                                 WsumieJest = kom.Ilosc / kom.Komplet.PrzelicznikJm * przydzial.Ilosc * kom.SkladnikKompletu.PrzelicznikJm,
                                                 Skanowany = true,
-                                                Zarezerwowano = przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.PaletaPozostalaZPoprzedniejProdukcj && o.Id_tw == kom.SkladnikKompletu_Id && ((o.Paleta!=null && o.Paleta.Status==StatusPalety.Dezaktywowana && o.Paleta.PozycjaDokumentu==null) || o.Paleta==null )).Sum(o => o.Ilosc),
-                                                Zeskanowano = przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.WyrobWadliwy || o.RodzajOdrzutu == RodzajOdrzutu.WyrobWadliwyDeklaracja) && o.Id_tw == kom.SkladnikKompletu_Id && ((o.Paleta!=null && o.Paleta.Status==StatusPalety.Dezaktywowana && o.Paleta.PozycjaDokumentu ==null) || o.Paleta==null )).Sum(o => o.Ilosc)
+                                                Zarezerwowano = przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety && o.Id_tw == kom.SkladnikKompletu_Id && ((o.Paleta!=null && o.Paleta.Status==StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu==null) || o.Paleta==null )).Sum(o => o.Ilosc),
+                                                Zeskanowano = przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu) && o.Id_tw == kom.SkladnikKompletu_Id && ((o.Paleta!=null && o.Paleta.Status==StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu ==null) || o.Paleta==null )).Sum(o => o.Ilosc)
                                             });
                                         }
                                         else
@@ -803,15 +803,15 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                 WjednymKomplecie = kom.Ilosc / kom.Komplet.PrzelicznikJm * kom.SkladnikKompletu.PrzelicznikJm,
                                                 WsumieJest = kom.Ilosc / kom.Komplet.PrzelicznikJm * przydzial.Ilosc * kom.SkladnikKompletu.PrzelicznikJm,
                                                 Skanowany = true,
-                                                Zarezerwowano = przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.PaletaPozostalaZPoprzedniejProdukcj && nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && ((o.Paleta != null && o.Paleta.Status == StatusPalety.Dezaktywowana && o.Paleta.PozycjaDokumentu == null) || o.Paleta == null)).Sum(o => o.Ilosc),
-                                                Zeskanowano = przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.WyrobWadliwy || o.RodzajOdrzutu == RodzajOdrzutu.WyrobWadliwyDeklaracja) && nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && ((o.Paleta != null && o.Paleta.Status == StatusPalety.Dezaktywowana && o.Paleta.PozycjaDokumentu == null) || o.Paleta == null )).Sum(o => o.Ilosc)
+                                                Zarezerwowano = przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety && nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && ((o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu == null) || o.Paleta == null)).Sum(o => o.Ilosc),
+                                                Zeskanowano = przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu) && nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && ((o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu == null) || o.Paleta == null )).Sum(o => o.Ilosc)
                                             });
                                         }
                                     }
                                     else
                                     {
                                         // towar na pewno inny, więc dodajemy, jako towar do zeskanowania (chyba, że jest pasujący)
-                                        if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.UslugaSpedycyjnaWystawialna && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                                        if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                                         {
                                             surowce.Add(new PotrzebneSurowce()
                                             {
@@ -845,7 +845,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 // produkcja nieseryjna - wtedy po prostu wyświetlane są wszystkie składniki i wymagają dodania
                                 foreach (var kom in bazaPGT.SkladnikiProd(towar, przydzial.NormaProdukcji, przydzial.Buffor))
                                 {
-                                    if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.UslugaSpedycyjnaWystawialna && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                                    if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                                     {
                                         surowce.Add(new PotrzebneSurowce()
                                         {
@@ -895,7 +895,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             {
                                 foreach (var kom in bazaPGT.SkladnikiProd(towar, przydzial.NormaProdukcji, przydzial.Buffor))
                                 {
-                                    if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.UslugaSpedycyjnaWystawialna && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                                    if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                                     {
                                         surowce.Add(new PotrzebneSurowce()
                                         {
@@ -978,8 +978,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 // walidacja
                 if (ilosc <= 0m) { err = "Za mała ilość"; paleta = null; return false; }
                 if (ilosc != Math.Round(ilosc, 3)) { err = "Ilość musi być podana z dokładnością maksymalnie do 3 miejsc po przecinku."; paleta = null; return false; }
-                if (przydzial.NormaProdukcji == null || (przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.SkladnikNadrzednyZKorektamiMasowymiSeria && !(przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SkladnikNadrzednyZDostepnoscia))) { err = "Paletę można wstawić tylko dla produkcji seryjnej"; paleta = null; return false; }
-                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.WToku) { err = "Przydział ma zły status."; paleta = null; return false; }
+                if (przydzial.NormaProdukcji == null || (przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.ProdukcjaPaletami && !(przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))) { err = "Paletę można wstawić tylko dla produkcji seryjnej"; paleta = null; return false; }
+                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku) { err = "Przydział ma zły status."; paleta = null; return false; }
                 var pal = new Paleta(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Buffor = null,
@@ -987,7 +987,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     DataWydruku = null,
                     DokumentGT = null,
                     DokumentNrPelny = "",
-                    FlagaDrukowania = FlagaDrukowania.Niezdefiniowana,
+                    FlagaDrukowania = FlagaDrukowania.NONE,
                     Id = 0,
                     OpakowanieGT = pakowanie == null ? null : pakowanie.TowarGT,
                     TowarGT = norma.TowarGT,
@@ -999,11 +999,11 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Produkcja = przydzial.Produkcja == null ? null : przydzial.Produkcja,
                     Przydzial = przydzial,
                     Raportujacy = pracownik,
-                    Rodzaj = RodzajPalety.PowstalaZProdukcji,
+                    Rodzaj = RodzajPalety.Wyjsciowa,
                     StacjaRobocza = stacjaRobocza,
                     StacjaRoboczaWydruku = null,
                     Stanowisko = stanowisko,
-                    Status = StatusPalety.Planowana,
+                    Status = StatusPalety.Aktywna,
                     Uwagi = uwagi,
                     ZurzyciaPalety = new List<OdrzutProdukcji>(),
                     SposobPakowania = pakowanie,
@@ -1015,12 +1015,12 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     FlagaWlasna = null,
                     FlagaWlasnaUwaga = "",
                     WMS_IloscPozostala = null,
-                    WMS_Status = StatusWMS.Brak,
+                    WMS_Status = StatusWMS.Nieaktywny,
                     WMS_DataStatusu = null,
                     WMS_PodPrzydzial = null,
                     WMS_Magazyn = null,
                     WMS_LokalizacjaWMS = null,
-                    WMS_StatusEx = StatusExWMS.Niezdefiniowany,
+                    WMS_StatusEx = StatusExWMS.NONE,
                     WMS_NrOryginalu = "",
                 };
 

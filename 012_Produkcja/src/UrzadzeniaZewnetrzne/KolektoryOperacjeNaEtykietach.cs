@@ -101,9 +101,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(false),
                     Nazwa = nameof(Kolektory_LokalizacjeTowaruNaHaliPodOdprawe),
                     Opis = "error 000 " + towarId + " " + e.Message,
-                    Rodzaj = RodzajLoguSerwisowego.Android,
+                    Rodzaj = RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Surowe
+                    Status = StatusLoguSerwisowego.DoWyslania
                  }.Zapisz(bazaPGT, false);
 
                 lokalizacje = null; return false;
@@ -122,13 +122,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 // Loads every suspect location for the factory; hall filtering happens afterwards
                 // in memory.
-                if (LokalizacjaWMS.Wczytaj_WgStatusEx(out lokalizacje, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, StatusExLokalizacjiWMS.Podejrzane, null))
+                if (LokalizacjaWMS.Wczytaj_WgStatusEx(out lokalizacje, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, StatusExLokalizacjiWMS.Podejrzana, null))
                 {
                     if (halaId != null)
                         lokalizacje = lokalizacje.Where(x=>x.Hala_Id == halaId.Value).ToArray();
                     // Only storage and under-production locations count as suspect for this list;
                     // other kinds are discarded even when marked suspect.
-                    lokalizacje = lokalizacje.Where(x => x.Rodzaj == RodzajLokalizacjiWMS.Magazyn || x.Rodzaj == RodzajLokalizacjiWMS.PodProdukcje).ToArray();
+                    lokalizacje = lokalizacje.Where(x => x.Rodzaj == RodzajLokalizacjiWMS.PodElementy || x.Rodzaj == RodzajLokalizacjiWMS.InOut).ToArray();
                     err = "";
                     return true;
                 }
@@ -144,9 +144,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(false),
                     Nazwa = nameof(Kolektory_ListaPodejrzanychLokalizacji),
                     Opis = "error 000 " + " " + e.Message,
-                    Rodzaj = RodzajLoguSerwisowego.Android,
+                    Rodzaj = RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Surowe
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(bazaPGT, false);
 
                 lokalizacje = null; return false;
@@ -179,9 +179,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(false),
                     Nazwa = nameof(Kolektory_ListaLokalizacjiRodzaju),
                     Opis = "error 000 " + " " + e.Message,
-                    Rodzaj = RodzajLoguSerwisowego.Android,
+                    Rodzaj = RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Surowe
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(bazaPGT, false);
 
                 lokalizacje = null; return false;
@@ -196,7 +196,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 // The barcode is parsed into a label. Only one-off handwritten labels may be
                 // swapped.
                 EAN13Etykiety ean = new EAN13Etykiety(kodKreskowy, bazaPGT);
-                if (ean.Rodzaj == RodzajEtykiety.J_JednoorazowaZReki)
+                if (ean.Rodzaj == RodzajEtykiety.TowarPlaski)
                 {
                     LokalizacjaWMS[] lokalizacje = null;
                     // For the Cyvavo installation, the hall is chosen by product group (5 for the
@@ -204,7 +204,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     // installations, the given hall is used.
                     if (bazaPGT.BazaMagazyn.Towary.PobierzTowar(out ITowarERP towarERP, out err, ean.Towar_IdTowaru.NaInt())
                        && towarERP != null
-                       && LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokalizacje, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo ? (towarERP.GrupaTowaru_Id == IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_GrupaKosze ? 5 : 4) : halaId, RodzajLokalizacjiWMS.PodProdukcje, null)
+                       && LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokalizacje, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo ? (towarERP.GrupaTowaru_Id == IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_GrupaKosze ? 5 : 4) : halaId, RodzajLokalizacjiWMS.InOut, null)
                        && StacjaRobocza.Wczytaj_Wszystkie(out StacjaRobocza[] sr, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null)
                        )
                     {
@@ -215,7 +215,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             #region weryfikacja dostępności lokalizacji
                             // A sticker needs an open under-production location; the first open
                             // one found receives it.
-                            if (lokalizacje.Any(x => x.Status == StatusLokalizacjiWMS.Otwarta))
+                            if (lokalizacje.Any(x => x.Status == StatusLokalizacjiWMS.Aktywna))
                             {
 
                                 // The new sticker carries the label's quantity, truncated to int,
@@ -228,7 +228,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     DokMagRuch = null,
                                     DokumentGT = null,
                                     DokumentNrPelny = "",
-                                    FlagaDrukowania = FlagaDrukowania.NieDrukuj,
+                                    FlagaDrukowania = FlagaDrukowania.NONE,
                                     Ilosc = (int)ean.IloscNaEtykiecie,
                                     KodDostawy = "",
                                     Kontrahent = null,
@@ -240,11 +240,11 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     Pracownik = null,
                                     Produkcja = null,
                                     Przydzial = null,
-                                    Rodzaj = RodzajNaklejki.J_JednoorazowaZReki,
+                                    Rodzaj = RodzajNaklejki.TowarPlaski,
                                     StacjaRobocza = null,
                                     Stanowisko = null,
                                     StacjaRoboczaWydruku = null,
-                                    Status = StatusNaklejki.NieZakonczona,
+                                    Status = StatusNaklejki.NONE,
                                     TowarGT = towarERP,
                                     Uwagi = "(zamiana)",
                                     Uzytkownik = null,
@@ -252,10 +252,10 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     Zlecenie = null,
                                     WMS_DataStatusu = DateTime.Now,
                                     WMS_IloscPozostala = (int)ean.IloscNaEtykiecie,
-                                    WMS_LokalizacjaWMS = lokalizacje.First(x => x.Status == StatusLokalizacjiWMS.Otwarta),
-                                    WMS_Magazyn_Id = lokalizacje.First(x => x.Status == StatusLokalizacjiWMS.Otwarta).Magazyn1_Id,
+                                    WMS_LokalizacjaWMS = lokalizacje.First(x => x.Status == StatusLokalizacjiWMS.Aktywna),
+                                    WMS_Magazyn_Id = lokalizacje.First(x => x.Status == StatusLokalizacjiWMS.Aktywna).Magazyn1_Id,
                                     WMS_PodPrzydzial = null,
-                                    WMS_Status = StatusWMS.NieZakonczona                             
+                                    WMS_Status = StatusWMS.Aktywny                             
                                 };
                                 // Printing is flagged only after a successful save, so an unsaved
                                 // sticker is never queued.
@@ -265,7 +265,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     // stays saved but is not queued, and the call still succeeds.
                                     if (sr.Any(x=>x.Hala_Id == nak.WMS_LokalizacjaWMS.Hala_Id))
                                     {
-                                        nak.FlagaDrukowania = FlagaDrukowania.DrukujStacja;
+                                        nak.FlagaDrukowania = FlagaDrukowania.PrzekierowanaDoDruku;
                                         nak.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                                         // When a hall has several stations, the first one found is
                                         // used.
@@ -300,9 +300,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Data = bazaPGT.CzasSerwera(false),
                     Nazwa = nameof(Kolektory_ZamienEtykietePlaskaNaNaklejke),
                     Opis = "error 000 " + " " + e.Message,
-                    Rodzaj = RodzajLoguSerwisowego.Android,
+                    Rodzaj = RodzajLoguSerwisowego.WMS,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Surowe
+                    Status = StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(bazaPGT, false);
                 return false;
             }

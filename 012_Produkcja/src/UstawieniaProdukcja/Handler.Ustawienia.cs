@@ -32,7 +32,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // always leaves a persisted row behind.
                 if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_SkokNaWP"))
                 {
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SkokNaWP", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = "1", Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SkokNaWP", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = "1", Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 // The timestamp is refreshed only after the row has been loaded or created. This
@@ -59,7 +59,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // written by a setter.
                 if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_SkokNaWP"))
                 {
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SkokNaWP", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = value.NaString(), Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SkokNaWP", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -92,7 +92,7 @@ namespace Produkcja.UstawieniaProdukcja
                 {
                     // The default stored value is "1", which is cast to PoziomZarzadzanieTerminami
                     // when read.
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_ZarzadzanieTerminami", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = "1", Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_ZarzadzanieTerminami", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = "1", Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_ZarzadzanieTerminami"))
@@ -112,7 +112,7 @@ namespace Produkcja.UstawieniaProdukcja
                     // The enum is persisted as its integer text, for example a member with value 2
                     // is stored as "2". Renumbering the enum members changes the meaning of rows
                     // that are already stored.
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_ZarzadzanieTerminami", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = ((int)value).ToString(), Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_ZarzadzanieTerminami", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = ((int)value).ToString(), Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -141,7 +141,7 @@ namespace Produkcja.UstawieniaProdukcja
                 adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                 if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_KorygowanieWP"))
                 {
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_KorygowanieWP", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = "0", Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_KorygowanieWP", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_KorygowanieWP"))
@@ -160,7 +160,7 @@ namespace Produkcja.UstawieniaProdukcja
                 {
                     // The value is stored as integer text, so reordering or renumbering the
                     // KorygowanieWP members changes how existing rows are read.
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_KorygowanieWP", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = ((int)value).ToString(), Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_KorygowanieWP", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = ((int)value).ToString(), Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -200,7 +200,7 @@ namespace Produkcja.UstawieniaProdukcja
                     {
                         // The default "0" matches what the getter returns under the other license
                         // types. Creating the row therefore does not change the observed value.
-                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKtz", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = "0", Użytkownik = null };
+                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKtz", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         ustawienie.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_fZKtz"))
@@ -222,7 +222,7 @@ namespace Produkcja.UstawieniaProdukcja
                 adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                 if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_fZKtz"))
                 {
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKtz", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = value.NaString(), Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKtz", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -257,7 +257,7 @@ namespace Produkcja.UstawieniaProdukcja
                     adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                     if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_fZKwt"))
                     {
-                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKwt", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = "0", Użytkownik = null };
+                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKwt", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         ustawienie.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_fZKwt"))
@@ -279,7 +279,7 @@ namespace Produkcja.UstawieniaProdukcja
                 adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                 if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_fZKwt"))
                 {
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKwt", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = value.NaString(), Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKwt", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -311,7 +311,7 @@ namespace Produkcja.UstawieniaProdukcja
                     adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                     if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_fZKwy"))
                     {
-                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKwy", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = "0", Użytkownik = null };
+                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKwy", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         ustawienie.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_fZKwy"))
@@ -333,7 +333,7 @@ namespace Produkcja.UstawieniaProdukcja
                 adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                 if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_fZKwy"))
                 {
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKwy", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = value.NaString(), Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKwy", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -365,7 +365,7 @@ namespace Produkcja.UstawieniaProdukcja
                     adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                     if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_fZKza"))
                     {
-                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKza", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = "0", Użytkownik = null };
+                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKza", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         ustawienie.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_fZKza"))
@@ -387,7 +387,7 @@ namespace Produkcja.UstawieniaProdukcja
                 adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                 if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_fZKza"))
                 {
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKza", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = value.NaString(), Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKza", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -419,7 +419,7 @@ namespace Produkcja.UstawieniaProdukcja
                     adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                     if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_fZKan"))
                     {
-                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKan", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = "0", Użytkownik = null };
+                        ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKan", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         ustawienie.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_fZKan"))
@@ -441,7 +441,7 @@ namespace Produkcja.UstawieniaProdukcja
                 adBazaProdukcja.Encje.PoleUstawienia ustawienie;
                 if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out ustawienie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_fZKan"))
                 {
-                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKan", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Grupa, Wartosc = value.NaString(), Użytkownik = null };
+                    ustawienie = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_fZKan", PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(), Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     ustawienie.Zapisz(Program.BazaProdukcji, true);
                 }
                 else

@@ -70,10 +70,10 @@ namespace Produkcja.UstawieniaProdukcja
             wartosci[klucz] = wartosc;
         }
 
-        private int Liczba(string nazwa) { return Odczytaj(nazwa, "0", RodzajPolaUstawien.Int).NaInt(); }
-        private void Liczba(string nazwa, int wartosc) { Zapisz(nazwa, wartosc.ToString(), RodzajPolaUstawien.Int); }
-        private string Tekst(string nazwa) { return Odczytaj(nazwa, "", RodzajPolaUstawien.Tekst); }
-        private void Tekst(string nazwa, string wartosc) { Zapisz(nazwa, wartosc ?? "", RodzajPolaUstawien.Tekst); }
+        private int Liczba(string nazwa) { return Odczytaj(nazwa, "0", RodzajPolaUstawien.ZwyklePole).NaInt(); }
+        private void Liczba(string nazwa, int wartosc) { Zapisz(nazwa, wartosc.ToString(), RodzajPolaUstawien.ZwyklePole); }
+        private string Tekst(string nazwa) { return Odczytaj(nazwa, "", RodzajPolaUstawien.ZwyklePole); }
+        private void Tekst(string nazwa, string wartosc) { Zapisz(nazwa, wartosc ?? "", RodzajPolaUstawien.ZwyklePole); }
 
         private WzorWydruku Wzor(string nazwa)
         {

@@ -36,7 +36,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DomyslnaGrupaWDodawaniuPozycjiZlecenia",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = Ustawienia.Handler.WybranyUżytkownik
                     };
@@ -57,7 +57,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DomyslnaGrupaWDodawaniuPozycjiZlecenia",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.NaString(),
                         Użytkownik = Ustawienia.Handler.WybranyUżytkownik
                     };
@@ -112,7 +112,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoRaportu" + rodzajRaportu.ToString(),
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = nowaWartosc == true ? "1" : "0",
                         Użytkownik = uzytkownik
                     };
@@ -150,7 +150,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoWynikowProdukcji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -174,7 +174,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoWynikowProdukcji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -213,7 +213,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoWynikowProdukcjiInnych",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -232,7 +232,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoWynikowProdukcjiInnych",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -266,7 +266,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoHarmonogramow",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -285,7 +285,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoHarmonogramow",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -321,7 +321,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoHarmonogramowKierownika",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = uzytkownik
                     };
@@ -340,7 +340,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoHarmonogramowKierownika",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -375,7 +375,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoSymulacjiKreatoraZlecen",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -394,7 +394,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoSymulacjiKreatoraZlecen",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -429,7 +429,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoZlecenProdukcji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -448,7 +448,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoZlecenProdukcji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -483,7 +483,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoMenuAsortymentow",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -502,7 +502,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoMenuAsortymentow",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -546,7 +546,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_WybraneMagazynyWKreatorzeZP",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0;0;0;",
                         Użytkownik = uzytkownik
                     };
@@ -577,7 +577,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_WybraneMagazynyWKreatorzeZP",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (nowaWartosc[0].Count() == 0 ? "0" : string.Join(",", nowaWartosc[0].Select(x => x.ToString()))) +
                         ";" + (nowaWartosc[1].Count() == 0 ? "0" : string.Join(",", nowaWartosc[1].Select(x => x.ToString()))) +
                         ";" + (nowaWartosc[2].Count() == 0 ? "0" : string.Join(",", nowaWartosc[2].Select(x => x.ToString()))),
@@ -630,7 +630,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HaczykiKlonowaniaKartotek",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "",
                         Użytkownik = uzytkownik
                     };
@@ -653,7 +653,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HaczykiKlonowaniaKartotek",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = string.Join(";", nowaWartosc.Select(x => x.ToString())),
                         Użytkownik = uzytkownik
                     };
@@ -691,7 +691,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoUwalnianiaNaHarmonogramie",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -710,7 +710,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoUwalnianiaNaHarmonogramie",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -745,7 +745,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoWydanZpoziomuBiura",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = uzytkownik
                     };
@@ -764,7 +764,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoWydanZpoziomuBiura",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -806,7 +806,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_OstatniKomunikatOAbonamencie",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (Program.BazaProdukcji.CzasSerwera().Date.AddDays(-100)).ToString(),
                         Użytkownik = uzytkownik
                     };
@@ -825,7 +825,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_OstatniKomunikatOAbonamencie",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((DateTime)nowaWartosc).Date.NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -862,7 +862,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_RodzajRozbijaniaPozycji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -881,7 +881,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_RodzajRozbijaniaPozycji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -917,7 +917,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_KreaorStanyPPzProdukcji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -936,7 +936,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_KreaorStanyPPzProdukcji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = nowaWartosc == true ? "1" : "0",
                         Użytkownik = uzytkownik
                     };
@@ -971,7 +971,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_KreaorRozbijajPozycje",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -990,7 +990,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_KreaorRozbijajPozycje",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = nowaWartosc == true ? "1" : "0",
                         Użytkownik = uzytkownik
                     };
@@ -1026,7 +1026,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_KreaorIgnorujMasowe",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = uzytkownik
                     };
@@ -1045,7 +1045,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_KreaorIgnorujMasowe",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = nowaWartosc == true ? "1" : "0",
                         Użytkownik = uzytkownik
                     };
@@ -1080,7 +1080,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_SortowanieHarmonogramu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1099,7 +1099,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_SortowanieHarmonogramu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1134,7 +1134,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_BrygadaHarmonogramu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1153,7 +1153,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_BrygadaHarmonogramu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1190,7 +1190,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramRozbiezneTerminy",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (Program.BazaProdukcji.CzasSerwera().Date).ToString(),
                         Użytkownik = uzytkownik
                     };
@@ -1212,7 +1212,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramRozbiezneTerminy",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = nowaWartosc.ToString(),
                         Użytkownik = uzytkownik
                     };
@@ -1250,7 +1250,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_PoziomCenyMontazu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = Ustawienia.Handler.ParametryMontazysta.PoziomCen.NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1269,7 +1269,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_PoziomCenyMontazu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1307,7 +1307,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_UserCode",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "",
                         Użytkownik = uzytkownik
                     };
@@ -1334,7 +1334,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_UserCode",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = enc,
                         Użytkownik = uzytkownik
                     };
@@ -1375,7 +1375,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoWycofaniaAkceptacjiWPKierownika",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1394,7 +1394,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoWycofaniaAkceptacjiWPKierownika",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1429,7 +1429,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoEdycjiKhNaZPKierownika",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1448,7 +1448,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoEdycjiKhNaZPKierownika",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1484,7 +1484,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_CzasDoWylogowania",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "-1",
                         Użytkownik = uzytkownik
                     };
@@ -1503,7 +1503,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_CzasDoWylogowania",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1534,7 +1534,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramPozycjeGrupa",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1553,7 +1553,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramPozycjeGrupa",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1586,7 +1586,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramStatusPrzydzielania",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1605,7 +1605,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramStatusPrzydzielania",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1637,7 +1637,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramNaTermin",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1656,7 +1656,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramNaTermin",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1687,7 +1687,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramUkryjZakonczone",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1706,7 +1706,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramUkryjZakonczone",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = nowaWartosc == true ? "1" : "0",
                         Użytkownik = uzytkownik
                     };
@@ -1739,7 +1739,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramStatusTerminu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1758,7 +1758,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_HarmonogramStatusTerminu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1789,7 +1789,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_Pinezka",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = uzytkownik
                     };
@@ -1808,7 +1808,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_Pinezka",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = nowaWartosc == true ? "1" : "0",
                         Użytkownik = uzytkownik
                     };
@@ -1841,8 +1841,8 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoHarmonogramowFirmy",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
-                        Wartosc = uzytkownik.Rola == adBazaProdukcja.Encje.Rola.Kierownik ? "2" : (uzytkownik.Rola == adBazaProdukcja.Encje.Rola.ZarząddlaMontażu ? "1" : "0"),
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
+                        Wartosc = uzytkownik.Rola == adBazaProdukcja.Encje.Rola.Kierownik ? "2" : (uzytkownik.Rola == adBazaProdukcja.Encje.Rola.Brygadzista ? "1" : "0"),
                         Użytkownik = uzytkownik
                     };
                     pu.Zapisz(Program.BazaProdukcji);
@@ -1860,7 +1860,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoHarmonogramowFirmy",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };
@@ -1896,12 +1896,12 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoECP",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (
                         uzytkownik.Rola == adBazaProdukcja.Encje.Rola.Kierownik ||
-                        uzytkownik.Rola == adBazaProdukcja.Encje.Rola.Administrator ? "2" :
-                        (uzytkownik.Rola == adBazaProdukcja.Encje.Rola.ZarząddlaMontażu ||
-                        uzytkownik.Rola == adBazaProdukcja.Encje.Rola.KierownikgrupyMontazysty ? "1" : "0")),
+                        uzytkownik.Rola == adBazaProdukcja.Encje.Rola.Szef ? "2" :
+                        (uzytkownik.Rola == adBazaProdukcja.Encje.Rola.Brygadzista ||
+                        uzytkownik.Rola == adBazaProdukcja.Encje.Rola.Brygadzista ? "1" : "0")),
                         Użytkownik = uzytkownik
                     };
                     pu.Zapisz(Program.BazaProdukcji);
@@ -1919,7 +1919,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParParametryIndywidualne_DostepDoECP",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Logiczne,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)nowaWartosc.Value).NaString(),
                         Użytkownik = uzytkownik
                     };

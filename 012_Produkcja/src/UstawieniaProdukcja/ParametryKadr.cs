@@ -89,8 +89,8 @@ namespace Produkcja.UstawieniaProdukcja
             wartosci[klucz] = wartosc;
         }
 
-        private bool Logiczny(string nazwa) { return Odczytaj(nazwa, "0", RodzajPolaUstawien.Int).NaInt() == 1; }
-        private void Logiczny(string nazwa, bool wartosc) { Zapisz(nazwa, wartosc ? "1" : "0", RodzajPolaUstawien.Int); }
+        private bool Logiczny(string nazwa) { return Odczytaj(nazwa, "0", RodzajPolaUstawien.ZwyklePole).NaInt() == 1; }
+        private void Logiczny(string nazwa, bool wartosc) { Zapisz(nazwa, wartosc ? "1" : "0", RodzajPolaUstawien.ZwyklePole); }
 
         public bool BrygadzistaNaWieluStanowiskach { get { return Logiczny("BrygadzistaNaWieluStanowiskach"); } set { Logiczny("BrygadzistaNaWieluStanowiskach", value); } }
         public bool KilkuUserowNaStanowisko { get { return Logiczny("KilkuUserowNaStanowisko"); } set { Logiczny("KilkuUserowNaStanowisko", value); } }
@@ -101,20 +101,20 @@ namespace Produkcja.UstawieniaProdukcja
 
         public AutomatycznePrzydzielanie AutoPrzydzielanie
         {
-            get { return (AutomatycznePrzydzielanie)Odczytaj("AutoPrzydzielanie", "0", RodzajPolaUstawien.Int).NaInt(); }
-            set { Zapisz("AutoPrzydzielanie", ((int)value).ToString(), RodzajPolaUstawien.Int); }
+            get { return (AutomatycznePrzydzielanie)Odczytaj("AutoPrzydzielanie", "0", RodzajPolaUstawien.ZwyklePole).NaInt(); }
+            set { Zapisz("AutoPrzydzielanie", ((int)value).ToString(), RodzajPolaUstawien.ZwyklePole); }
         }
 
         public RodzajAutomatycznegoPrzydzielania RodzajPrzydzielania
         {
-            get { return (RodzajAutomatycznegoPrzydzielania)Odczytaj("RodzajPrzydzielania", "0", RodzajPolaUstawien.Int).NaInt(); }
-            set { Zapisz("RodzajPrzydzielania", ((int)value).ToString(), RodzajPolaUstawien.Int); }
+            get { return (RodzajAutomatycznegoPrzydzielania)Odczytaj("RodzajPrzydzielania", "0", RodzajPolaUstawien.ZwyklePole).NaInt(); }
+            set { Zapisz("RodzajPrzydzielania", ((int)value).ToString(), RodzajPolaUstawien.ZwyklePole); }
         }
 
         public ProdukjcaUwolniona RodzajProdukcji
         {
-            get { return (ProdukjcaUwolniona)Odczytaj("RodzajProdukcji", "0", RodzajPolaUstawien.Int).NaInt(); }
-            set { Zapisz("RodzajProdukcji", ((int)value).ToString(), RodzajPolaUstawien.Int); }
+            get { return (ProdukjcaUwolniona)Odczytaj("RodzajProdukcji", "0", RodzajPolaUstawien.ZwyklePole).NaInt(); }
+            set { Zapisz("RodzajProdukcji", ((int)value).ToString(), RodzajPolaUstawien.ZwyklePole); }
         }
 
         /// <summary>
@@ -122,8 +122,8 @@ namespace Produkcja.UstawieniaProdukcja
         /// </summary>
         public int ZmniejszenieWymiaruGodzin
         {
-            get { return Odczytaj("ZmniejszenieWymiaruGodzin", "0", RodzajPolaUstawien.Int).NaInt(); }
-            set { Zapisz("ZmniejszenieWymiaruGodzin", value.ToString(), RodzajPolaUstawien.Int); }
+            get { return Odczytaj("ZmniejszenieWymiaruGodzin", "0", RodzajPolaUstawien.ZwyklePole).NaInt(); }
+            set { Zapisz("ZmniejszenieWymiaruGodzin", value.ToString(), RodzajPolaUstawien.ZwyklePole); }
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Produkcja.UstawieniaProdukcja
         /// </summary>
         public string AbesncjeGrupa1
         {
-            get { return Odczytaj("AbesncjeGrupa1", "", RodzajPolaUstawien.Tekst); }
+            get { return Odczytaj("AbesncjeGrupa1", "", RodzajPolaUstawien.ZwyklePole); }
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Produkcja.UstawieniaProdukcja
         /// </summary>
         public string AbesncjeGrupa2
         {
-            get { return Odczytaj("AbesncjeGrupa2", "", RodzajPolaUstawien.Tekst); }
+            get { return Odczytaj("AbesncjeGrupa2", "", RodzajPolaUstawien.ZwyklePole); }
         }
     }
 }

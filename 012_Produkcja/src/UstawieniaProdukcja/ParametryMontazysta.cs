@@ -92,7 +92,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_Demontaze", 
                         Wartosc = "1", 
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(), 
-                        Rodzaj = RodzajPolaUstawien.Liczba, 
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole, 
                         Użytkownik = null
                     };
                     // If the save throws, the exception leaves the getter before the timestamp is
@@ -124,7 +124,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_Demontaze",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -163,7 +163,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_DoliczUslugi",
                         Wartosc = "1",
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -186,7 +186,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_DoliczUslugi",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -214,7 +214,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // or caches the row. The row first appears when a qualifying tier reads it or when
                 // the setter writes it.
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("AutomatycznaAkceptacjaWP") 
@@ -230,7 +230,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "AutomatycznaAkceptacjaWP",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -260,7 +260,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "AutomatycznaAkceptacjaWP",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -284,7 +284,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpKonto")
@@ -298,7 +298,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpKonto",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -327,7 +327,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpKonto",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -350,7 +350,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpMagazyn")
@@ -364,7 +364,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpMagazyn",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -391,7 +391,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpMagazyn",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -414,7 +414,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpMagazyn2")
@@ -428,7 +428,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpMagazyn2",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -455,7 +455,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpMagazyn2",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -478,7 +478,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpMagazynHali")
@@ -492,7 +492,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpMagazynHali",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -519,7 +519,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpMagazynHali",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -542,7 +542,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpIgnorujUprawnienia")
@@ -556,7 +556,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpIgnorujUprawnienia",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -583,7 +583,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpIgnorujUprawnienia",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -606,7 +606,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpRozliczony")
@@ -620,7 +620,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpRozliczony",
                             Wartosc = "1",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -647,7 +647,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpRozliczony",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -670,7 +670,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpNorma")
@@ -684,7 +684,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpNorma",
                             Wartosc = "1",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -711,7 +711,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpNorma",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -734,7 +734,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpNormaOd")
@@ -748,7 +748,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpNormaOd",
                             Wartosc = "90",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -775,7 +775,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpNormaOd",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -798,7 +798,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpNormaDo")
@@ -812,7 +812,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpNormaDo",
                             Wartosc = "110",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -839,7 +839,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpNormaDo",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -862,7 +862,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpIlosc")
@@ -876,7 +876,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpIlosc",
                             Wartosc = "1",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -903,7 +903,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpIlosc",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -926,7 +926,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpIloscOd")
@@ -940,7 +940,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpIloscOd",
                             Wartosc = "90",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -967,7 +967,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpIloscOd",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -990,7 +990,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpIloscDo")
@@ -1004,7 +1004,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpIloscDo",
                             Wartosc = "110",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1031,7 +1031,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpIloscDo",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1053,7 +1053,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpOdrzuty")
@@ -1067,7 +1067,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpOdrzuty",
                             Wartosc = "1",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1094,7 +1094,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpOdrzuty",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1116,7 +1116,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpOdrzutyIlosc")
@@ -1130,7 +1130,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpOdrzutyIlosc",
                             Wartosc = "10",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1157,7 +1157,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpOdrzutyIlosc",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1179,7 +1179,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpTylkoNormowane")
@@ -1193,7 +1193,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpTylkoNormowane",
                             Wartosc = "1",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1220,7 +1220,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpTylkoNormowane",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1242,7 +1242,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpOmijajWycofywane")
@@ -1256,7 +1256,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpOmijajWycofywane",
                             Wartosc = "1",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1283,7 +1283,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpOmijajWycofywane",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1305,7 +1305,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpOmijajWartosc0")
@@ -1319,7 +1319,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpOmijajWartosc0",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1346,7 +1346,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpOmijajWartosc0",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1369,7 +1369,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpOmijajIlosc0")
@@ -1383,7 +1383,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpOmijajIlosc0",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1410,7 +1410,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpOmijajIlosc0",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1433,7 +1433,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_AwpTylkoIlosc0")
@@ -1447,7 +1447,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_AwpTylkoIlosc0",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1474,7 +1474,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_AwpTylkoIlosc0",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1500,14 +1500,14 @@ namespace Produkcja.UstawieniaProdukcja
                 // Merkury is checked first and returns the same text as the stored default,
                 // without touching the database.
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return "%przydzial%";
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_UwagiPW")
                         && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParMontazysta_UwagiPW"]).TotalSeconds < 60) return uwagiPW;
                     if (!PoleUstawienia.WczytajWgNazwa(out wynik, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParMontazysta_UwagiPW"))
                     {
-                        // The row is created with RodzajPolaUstawien.Liczba even though it holds
+                        // The row is created with RodzajPolaUstawien.ZwyklePole even though it holds
                         // text. This getter reads Wartosc with NaString and does not look at the
                         // kind.
                         wynik = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
@@ -1517,7 +1517,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_UwagiPW",
                             Wartosc = "%przydzial%",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1544,7 +1544,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_UwagiPW",
                         Wartosc = value.NaString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1570,7 +1570,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return "%przydzial%";
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_UwagiRW")
@@ -1584,7 +1584,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_UwagiRW",
                             Wartosc = "%przydzial%",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1611,7 +1611,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_UwagiRW",
                         Wartosc = value.NaString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1673,7 +1673,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_KodyDostaw")
@@ -1687,7 +1687,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_KodyDostaw",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1714,7 +1714,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_KodyDostaw",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1737,9 +1737,9 @@ namespace Produkcja.UstawieniaProdukcja
         {
             get
             {
-                // This is the only gate in the class that checks RodzajModulu.Norma.
+                // This is the only gate in the class that checks RodzajModulu.Technolog.
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return "";
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Norma])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     // The cached copy lives in the field kodUniwerslany.
@@ -1754,7 +1754,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_KodUniwersalny",
                             Wartosc = "",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1782,7 +1782,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_KodUniwersalny",
                         Wartosc = value.NaString().Trim(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1805,7 +1805,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_BezRW")
@@ -1819,7 +1819,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_BezRW",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1846,7 +1846,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_BezRW",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1868,7 +1868,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_BezPW")
@@ -1882,7 +1882,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_BezPW",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1909,7 +1909,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_BezPW",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1932,7 +1932,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_BezRWelementow")
@@ -1946,7 +1946,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_BezRWelementow",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -1973,7 +1973,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_BezRWelementow",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -1999,7 +1999,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // On Merkury this returns -1 to match the stored default, unlike the final else
                 // branch, which returns 0.
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return -1;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_PoziomCen")
@@ -2013,7 +2013,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_PoziomCen",
                             Wartosc = "-1",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2040,7 +2040,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_PoziomCen",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2062,7 +2062,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 1;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_PoziomCenUsluga")
@@ -2076,7 +2076,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_PoziomCenUsluga",
                             Wartosc = "1",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2103,7 +2103,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_PoziomCenUsluga",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2125,7 +2125,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_KategoriaPW")
@@ -2139,7 +2139,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_KategoriaPW",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2166,7 +2166,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_KategoriaPW",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2188,7 +2188,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_KategoriaRW")
@@ -2202,7 +2202,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_KategoriaRW",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2229,7 +2229,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_KategoriaRW",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2251,7 +2251,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_KategoriaRWo")
@@ -2265,7 +2265,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_KategoriaRWo",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2292,7 +2292,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_KategoriaRWo",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2314,7 +2314,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_DefiniowalnePW")
@@ -2328,7 +2328,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_DefiniowalnePW",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2355,7 +2355,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_DefiniowalnePW",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2377,7 +2377,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_DefiniowalneRW")
@@ -2391,7 +2391,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_DefiniowalneRW",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2418,7 +2418,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_DefiniowalneRW",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2440,7 +2440,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_DefiniowalneRWo")
@@ -2454,7 +2454,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_DefiniowalneRWo",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2481,7 +2481,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_DefiniowalneRWo",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2504,7 +2504,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return 0;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_UslugaRobocizny")
@@ -2518,7 +2518,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_UslugaRobocizny",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2545,7 +2545,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_UslugaRobocizny",
                         Wartosc = value.ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2600,7 +2600,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_MnoznikUslugi",
                         Wartosc = "1",
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2625,7 +2625,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_MnoznikUslugi",
                         Wartosc = value.NaString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2647,7 +2647,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParMontazysta_KosztyProdukcji")
@@ -2661,7 +2661,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "ParMontazysta_KosztyProdukcji",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2688,7 +2688,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_KosztyProdukcji",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2711,7 +2711,7 @@ namespace Produkcja.UstawieniaProdukcja
             get
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Merkury) return false;
-                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Harmonogramowanie])
+                else if ((Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Jowisz || Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Neptun) && Ustawienia.Handler.Licencje[(byte)RodzajModulu.Technolog])
                 {
                     PoleUstawienia wynik;
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("AutomatycznaAkceptacjaUF")
@@ -2725,7 +2725,7 @@ namespace Produkcja.UstawieniaProdukcja
                             Nazwa = "AutomatycznaAkceptacjaUF",
                             Wartosc = "0",
                             PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Liczba,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Użytkownik = null
                         };
                         wynik.Zapisz(Program.BazaProdukcji);
@@ -2752,7 +2752,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "AutomatycznaAkceptacjaUF",
                         Wartosc = (value ? 1 : 0).ToString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2790,7 +2790,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_NazwenictwoPalet",
                         Wartosc = "Seria;Serii;Serii;Serię;Serią;Serii;Serio;Serie;Serii;Seriom;Serie;Seriami;Seriach;Serie",
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);
@@ -2813,7 +2813,7 @@ namespace Produkcja.UstawieniaProdukcja
                         Nazwa = "ParMontazysta_NazwenictwoPalet",
                         Wartosc = value.NaString(),
                         PodPola = new System.Collections.Generic.List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Liczba,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Użytkownik = null
                     };
                     wynik.Zapisz(Program.BazaProdukcji);

@@ -39,7 +39,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_WersjaInstalatora",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0.0.0",
                         Użytkownik = null
                     };
@@ -80,7 +80,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_WersjaInstalatora",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.NaString(),
                         Użytkownik = null
                     };
@@ -123,7 +123,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_UwagiZtowarow",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = $"0",
                         Użytkownik = null
                     };
@@ -156,7 +156,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_UwagiZtowarow",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -205,7 +205,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_ObslugaRFID",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = pracownicy.Any(p => p.RFID.NaString().Trim().Length > 0) ? $"1" : $"0",
                         Użytkownik = null
                     };
@@ -235,7 +235,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_ObslugaRFID",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -280,7 +280,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_CzasAutoWylogowaniaUzytkownika",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = $"0",
                         Użytkownik = null
                     };
@@ -312,7 +312,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_CzasAutoWylogowaniaUzytkownika",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.NaString(),
                         Użytkownik = null
                     };
@@ -358,7 +358,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_UkryjCzasyNaSR",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = $"0",
                         Użytkownik = null
                     };
@@ -388,7 +388,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_UkryjCzasyNaSR",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -432,7 +432,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_NexoGestor",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = $"0",
                         Użytkownik = null
                     };
@@ -462,7 +462,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_NexoGestor",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -507,7 +507,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_ObslugaTerminowPozycji",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = $"1",
                         Użytkownik = null
                     };
@@ -537,7 +537,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_ObslugaTerminowPozycji",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -579,7 +579,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_UkryjNaZPkolumneAkordowe",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = $"0",
                         Użytkownik = null
                     };
@@ -609,7 +609,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = $"ParOgolne_UkryjNaZPkolumneAkordowe",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.String,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };

@@ -25,7 +25,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // as false.
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_UkryjNaZPkolumneUwolnione"))
                 {
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPkolumneUwolnione", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = "0", Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPkolumneUwolnione", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 #region InfoBodyOdsL
@@ -53,7 +53,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // this one named row to write to. The value is stored as "1" or "0".
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_UkryjNaZPkolumneUwolnione"))
                 {
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPkolumneUwolnione", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPkolumneUwolnione", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -78,7 +78,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_UkryjNaZPzakladkeZD"))
                 {
                     // The default is 0, so the tab stays visible until the setting is changed.
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPzakladkeZD", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = "0", Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPzakladkeZD", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 #region InfoBodyOdsL
@@ -96,7 +96,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pu;
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_UkryjNaZPzakladkeZD"))
                 {
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPzakladkeZD", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPzakladkeZD", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -119,7 +119,7 @@ namespace Produkcja.UstawieniaProdukcja
                 {
                     // Unlike the neighbouring settings, this one defaults to "1", so a database
                     // without the row hides this tab until the setting is changed.
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPzakladkeRezerwacji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = "1", Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPzakladkeRezerwacji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "1", Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 #region InfoBodyOdsL
@@ -137,7 +137,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pu;
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_UkryjNaZPzakladkeRezerwacji"))
                 {
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPzakladkeRezerwacji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjNaZPzakladkeRezerwacji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -159,7 +159,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_UkryjPrzewijakiNaSR"))
                 {
                     // The default is 0, which reads back as false.
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjPrzewijakiNaSR", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = "0", Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjPrzewijakiNaSR", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 #region InfoBodyOdsL
@@ -177,7 +177,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pu;
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_UkryjPrzewijakiNaSR"))
                 {
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjPrzewijakiNaSR", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_UkryjPrzewijakiNaSR", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -199,7 +199,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_TrybKolejkowyRozszczelniony"))
                 {
                     // The default is 0, which reads back as false.
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_TrybKolejkowyRozszczelniony", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = "0", Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_TrybKolejkowyRozszczelniony", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 #region InfoBodyOdsL
@@ -217,7 +217,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pu;
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_TrybKolejkowyRozszczelniony"))
                 {
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_TrybKolejkowyRozszczelniony", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_TrybKolejkowyRozszczelniony", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -239,7 +239,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_TrybKolejkowyBezAutoPauzy"))
                 {
                     // The default is 0, which reads back as false.
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_TrybKolejkowyBezAutoPauzy", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = "0", Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_TrybKolejkowyBezAutoPauzy", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 #region InfoBodyOdsL
@@ -257,7 +257,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pu;
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_TrybKolejkowyBezAutoPauzy"))
                 {
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_TrybKolejkowyBezAutoPauzy", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_TrybKolejkowyBezAutoPauzy", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -279,7 +279,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_BezInfoOZoltejKlodce"))
                 {
                     // The default is 0, which reads back as false.
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_BezInfoOZoltejKlodce", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = "0", Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_BezInfoOZoltejKlodce", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 #region InfoBodyOdsL
@@ -297,7 +297,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pu;
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_BezInfoOZoltejKlodce"))
                 {
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_BezInfoOZoltejKlodce", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_BezInfoOZoltejKlodce", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -320,7 +320,7 @@ namespace Produkcja.UstawieniaProdukcja
                 {
                     // The default is stored as the integer 0 and maps to the enum member with that
                     // value.
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_EdycjaDokumentowNaZP", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = "0", Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_EdycjaDokumentowNaZP", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 #region InfoBodyOdsL
@@ -343,7 +343,7 @@ namespace Produkcja.UstawieniaProdukcja
                 {
                     // The enum is stored as its underlying integer, not its name, so renumbering
                     // members changes what existing rows mean.
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_EdycjaDokumentowNaZP", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = ((int)value).ToString(), Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_EdycjaDokumentowNaZP", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((int)value).ToString(), Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -368,7 +368,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_SymboleNaKafelkach"))
                 {
                     // The default is 0, which reads back as false.
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SymboleNaKafelkach", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = "0", Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SymboleNaKafelkach", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 #region InfoBodyOdsL
@@ -387,7 +387,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pu;
                 if (!PoleUstawienia.WczytajWgNazwa(out pu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_SymboleNaKafelkach"))
                 {
-                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SymboleNaKafelkach", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Int, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pu = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SymboleNaKafelkach", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pu.Zapisz(Program.BazaProdukcji, true);
                 }
                 else

@@ -49,7 +49,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_FlagaPoMigracji",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Bool,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null,
                         };
@@ -87,7 +87,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_FlagaPoMigracji",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Bool,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((value ? 1 : 0)).ToString(),
                         Użytkownik = null,
                     };
@@ -133,7 +133,7 @@ namespace Produkcja.UstawieniaProdukcja
                                     NadPoleUstawienia = null,
                                     Nazwa = "ParOgolne_ZarzadzanieElementamiUszkodzonymi",
                                     PodPola = new List<PoleUstawienia>(),
-                                    Rodzaj = RodzajPolaUstawien.Bool,
+                                    Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                     Wartosc = "1",
                                     Użytkownik = null,
                                 };
@@ -166,7 +166,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_ZarzadzanieElementamiUszkodzonymi",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Bool,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((value ? 1 : 0)).ToString(),
                         Użytkownik = null,
                     };
@@ -203,7 +203,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_PrzenosUwagiNaPrzydzialy",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Bool,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "1",
                             Użytkownik = null,
                         };
@@ -231,7 +231,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PrzenosUwagiNaPrzydzialy",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Bool,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((value ? 1 : 0)).ToString(),
                         Użytkownik = null,
                     };
@@ -277,7 +277,7 @@ namespace Produkcja.UstawieniaProdukcja
                                     NadPoleUstawienia = null,
                                     Nazwa = "ParOgolne_KonczeniePrzydzialowNaRaty",
                                     PodPola = new List<PoleUstawienia>(),
-                                    Rodzaj = RodzajPolaUstawien.Bool,
+                                    Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                     Wartosc = (2).ToString(),
                                     Użytkownik = null,
                                 };
@@ -313,7 +313,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_KonczeniePrzydzialowNaRaty",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Bool,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null,
                     };
@@ -358,7 +358,7 @@ namespace Produkcja.UstawieniaProdukcja
                                     NadPoleUstawienia = null,
                                     Nazwa = "ParOgolne_KonczeniePrzydzialowNaRatyTestowej",
                                     PodPola = new List<PoleUstawienia>(),
-                                    Rodzaj = RodzajPolaUstawien.Bool,
+                                    Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                     Wartosc = (0).ToString(),
                                     Użytkownik = null,
                                 };
@@ -389,7 +389,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_KonczeniePrzydzialowNaRatyTestowej",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Bool,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null,
                     };
@@ -427,7 +427,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_UkladInterfejsuPracownika",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Bool,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null,
                         };
@@ -457,7 +457,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_UkladInterfejsuPracownika",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Bool,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null,
                     };
@@ -495,7 +495,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_KontrolaIlosciNaWP",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Bool,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null,
                         };
@@ -523,7 +523,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_KontrolaIlosciNaWP",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Bool,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null,
                     };
@@ -561,7 +561,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_UkryjPrzydzialy",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Bool,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null,
                         };
@@ -589,7 +589,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_UkryjPrzydzialy",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Bool,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((value ? 1 : 0)).ToString(),
                         Użytkownik = null,
                     };

@@ -40,7 +40,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PominPrzydzialy",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -74,7 +74,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PominPrzydzialy",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -119,7 +119,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PominPrzydzialyUwolnione",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -146,7 +146,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PominPrzydzialyUwolnione",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -185,7 +185,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_OgraniczIlosciNaWP",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -212,7 +212,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_OgraniczIlosciNaWP",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -252,7 +252,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_TrybTestowania",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -279,7 +279,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_TrybTestowania",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -318,7 +318,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_TrybTestowaniaWydrukow",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -345,7 +345,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_TrybTestowaniaWydrukow",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -384,7 +384,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_TrybTabletuSR",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -411,7 +411,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_TrybTabletuSR",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -450,7 +450,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_FiltrPracownikowNaSR",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -484,7 +484,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_FiltrPracownikowNaSR",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null
                     };
@@ -527,7 +527,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_OpcjaAnulowaniaStartuPrzydzialuAkordowego",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -555,7 +555,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_OpcjaAnulowaniaStartuPrzydzialuAkordowego",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -596,7 +596,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_OpcjaAnulowaniaStartuPrzydzialuKolejkowego",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -625,7 +625,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_OpcjaAnulowaniaStartuPrzydzialuKolejkowego",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pole,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };

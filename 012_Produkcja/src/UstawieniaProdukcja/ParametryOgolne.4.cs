@@ -36,7 +36,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_EdycjaCzasowNaWP",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null,
                     };
@@ -66,7 +66,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_EdycjaCzasowNaWP",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null,
                     };
@@ -103,7 +103,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_ZakazWynikuZeroPrzydzialuAkordowego",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null,
                     };
@@ -130,7 +130,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_ZakazWynikuZeroPrzydzialuAkordowego",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null,
                     };
@@ -195,7 +195,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_Zmianowki",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null,
                     };
@@ -222,7 +222,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_Zmianowki",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null,
                     };
@@ -264,7 +264,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_IloscZmian",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Tekst,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "1",
                             Użytkownik = null,
                         };
@@ -293,7 +293,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_IloscZmian",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = Extensions.NaString(value),
                         Użytkownik = null,
                     };
@@ -333,7 +333,7 @@ namespace Produkcja.UstawieniaProdukcja
                                 NadPoleUstawienia = null,
                                 Nazwa = "ParOgolne_Zmiana" + i.ToString() + "_Nazwa",
                                 PodPola = new List<PoleUstawienia>(),
-                                Rodzaj = RodzajPolaUstawien.Tekst,
+                                Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                 Wartosc = "Zmiana " + (i+1).ToString() + ".",
                                 Użytkownik = null,
                             };
@@ -348,7 +348,7 @@ namespace Produkcja.UstawieniaProdukcja
                                 NadPoleUstawienia = null,
                                 Nazwa = "ParOgolne_Zmiana" + i.ToString() + "_GodzOd",
                                 PodPola = new List<PoleUstawienia>(),
-                                Rodzaj = RodzajPolaUstawien.Tekst,
+                                Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                 Wartosc = ((360).ToString()),
                                 Użytkownik = null,
                             };
@@ -363,7 +363,7 @@ namespace Produkcja.UstawieniaProdukcja
                                 NadPoleUstawienia = null,
                                 Nazwa = "ParOgolne_Zmiana" + i.ToString() + "_GodzDo",
                                 PodPola = new List<PoleUstawienia>(),
-                                Rodzaj = RodzajPolaUstawien.Tekst,
+                                Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                 Wartosc = ((720).ToString()),
                                 Użytkownik = null,
                             };
@@ -404,7 +404,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_Zmiana" + i.ToString() + "_Nazwa",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Tekst,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = zmiany[i].Nazwa,
                             Użytkownik = null,
                         };
@@ -426,7 +426,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_Zmiana" + i.ToString() + "_GodzOd",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Tekst,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = Extensions.NaString((int)zmiany[i].GodzOd.TotalMinutes),
                             Użytkownik = null,
                         };
@@ -448,7 +448,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_Zmiana" + i.ToString() + "_GodzDo",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Tekst,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = Extensions.NaString((int)zmiany[i].GodzDo.TotalMinutes),
                             Użytkownik = null,
                         };
@@ -492,7 +492,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_IloscPrzeskokowWKoszyku",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Tekst,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null,
                         };
@@ -521,7 +521,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_IloscPrzeskokowWKoszyku",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = Extensions.NaString(value),
                         Użytkownik = null,
                     };
@@ -558,7 +558,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_IgnorujUprawnienia",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null,
                     };
@@ -584,7 +584,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_IgnorujUprawnienia",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null,
                     };

@@ -32,7 +32,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_BlokadaPar",
                             PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null,
                         };
@@ -67,7 +67,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_BlokadaPar",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null,
                     };
@@ -110,7 +110,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_StempelUF_AWP",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = Program.BazaProdukcji.CzasSerwera().AddYears(-1).ToString(),
                         Użytkownik = null,
                     };
@@ -142,7 +142,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_StempelUF_AWP",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.ToString(),
                         Użytkownik = null,
                     };
@@ -181,7 +181,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_RodzajeKafelkowPracownikow",
                             PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "2",
                             Użytkownik = null,
                         };
@@ -210,7 +210,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_RodzajeKafelkowPracownikow",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null,
                     };
@@ -249,7 +249,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_IloscSekundPrzelogowaniaPracownika",
                             PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "60",
                             Użytkownik = null,
                         };
@@ -278,7 +278,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_IloscSekundPrzelogowaniaPracownika",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.NaString(),
                         Użytkownik = null,
                     };
@@ -317,7 +317,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_PrzyciskStopNaAkordach",
                             PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "1",
                             Użytkownik = null,
                         };
@@ -344,7 +344,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PrzyciskStopNaAkordach",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null,
                     };
@@ -383,7 +383,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_SortowanieKafelkowPracownikow",
                             PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null,
                         };
@@ -412,7 +412,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_SortowanieKafelkowPracownikow",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null,
                     };
@@ -450,7 +450,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_UkryjMenuECP",
                             PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "1",
                             Użytkownik = null,
                         };
@@ -477,7 +477,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_UkryjMenuECP",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null,
                     };
@@ -515,7 +515,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_UkryjMenuCenniki",
                             PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "1",
                             Użytkownik = null,
                         };
@@ -542,7 +542,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_UkryjMenuCenniki",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null,
                     };
@@ -581,7 +581,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_UkryjMenuPrzygotowania",
                             PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null,
                         };
@@ -610,7 +610,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_UkryjMenuPrzygotowania",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Wartosc,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null,
                     };

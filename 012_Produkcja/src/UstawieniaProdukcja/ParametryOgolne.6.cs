@@ -39,7 +39,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_UkryjMenuZalaczniki",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -80,7 +80,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_UkryjMenuZalaczniki",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -122,7 +122,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_WymusUwageZniszczen",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -151,7 +151,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_WymusUwageZniszczen",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -190,7 +190,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_AutoryzacjaZakanczania",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -220,7 +220,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_AutoryzacjaZakanczania",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -258,7 +258,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_AkceptujPoNowemu",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -286,7 +286,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_AkceptujPoNowemu",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -325,7 +325,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_TowarPlaskiPoNowemu",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -353,7 +353,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_TowarPlaskiPoNowemu",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -391,7 +391,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_KontrolaZadanPar",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -419,7 +419,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_KontrolaZadanPar",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -458,7 +458,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PokazSymbolNaHarmonogramie",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -486,7 +486,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PokazSymbolNaHarmonogramie",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -524,7 +524,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_ZmianaBrygady",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -552,7 +552,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_ZmianaBrygady",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -591,7 +591,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PokazMaseNaHarmonogramie",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -619,7 +619,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PokazMaseNaHarmonogramie",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };

@@ -50,7 +50,7 @@ namespace Produkcja.UstawieniaProdukcja
                                 NadPoleUstawienia = null,
                                 Nazwa = "ParOgolne_fZKdop",
                                 PodPola = new List<PoleUstawienia>(),
-                                Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                                Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                 Wartosc = "0",
                                 Użytkownik = null
                             };
@@ -85,7 +85,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null, 
                         Nazwa = "ParOgolne_fZKdop", 
                         PodPola = new List<PoleUstawienia>(), 
-                        Rodzaj = RodzajPolaUstawien.Pojedynczy, 
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole, 
                         Wartosc = value.NaString(), 
                         Użytkownik = null
                     };
@@ -142,7 +142,7 @@ namespace Produkcja.UstawieniaProdukcja
                                 NadPoleUstawienia = null,
                                 Nazwa = "ParOgolne_kontoFlag",
                                 PodPola = new List<PoleUstawienia>(),
-                                Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                                Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                 Wartosc = "0",
                                 Użytkownik = null
                             };
@@ -174,7 +174,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_kontoFlag",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.NaString(),
                         Użytkownik = null
                     };
@@ -218,7 +218,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_FlagiZKroznicowych",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null
                         };
@@ -246,7 +246,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_FlagiZKroznicowych",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value?1:0).ToString(),
                         Użytkownik = null
                     };
@@ -283,7 +283,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_FlagiZKnienadpisuj",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null
                         };
@@ -310,7 +310,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_FlagiZKnienadpisuj",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -349,7 +349,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_FlagiBezSfery",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "1",
                             Użytkownik = null
                         };
@@ -376,7 +376,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_FlagiBezSfery",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -417,7 +417,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_MiejscePrzydzialuKoszykowego",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null
                         };
@@ -445,7 +445,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_MiejscePrzydzialuKoszykowego",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null
                     };
@@ -486,7 +486,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_UwolnioneZadaniaKoszykowe",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null
                         };
@@ -515,7 +515,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_UwolnioneZadaniaKoszykowe",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -553,7 +553,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_BezInfoOBrakach",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "0",
                             Użytkownik = null
                         };
@@ -579,7 +579,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_BezInfoOBrakach",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Pojedynczy,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };

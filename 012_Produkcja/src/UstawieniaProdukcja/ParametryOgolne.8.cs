@@ -38,7 +38,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_PokazZPiZKnaKafelkach";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = "1";
                     p.Użytkownik = null;
 
@@ -74,7 +74,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_PokazZPiZKnaKafelkach";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     // The enum is stored as its underlying integer, so renumbering DaneZKNaKafelku
                     // members changes the meaning of rows already saved.
                     p.Wartosc = ((int)value).ToString();
@@ -111,7 +111,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_PodswietlanieKafelkow";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = "0";
                     p.Użytkownik = null;
 
@@ -136,7 +136,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_PodswietlanieKafelkow";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     // Stored as the underlying integer of PodswietlanieKafelkow.
                     p.Wartosc = ((int)value).ToString();
                     p.Użytkownik = null;
@@ -167,7 +167,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_ZmianaIlosciPozZP";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = "0";
                     p.Użytkownik = null;
 
@@ -192,7 +192,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_ZmianaIlosciPozZP";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     // A bool is written as "1" or "0", the same form the getter reads back.
                     p.Wartosc = (value == true ? 1 : 0).ToString();
                     p.Użytkownik = null;
@@ -224,7 +224,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_IloscGotowaHarmonogramu";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = "0";
                     p.Użytkownik = null;
 
@@ -248,7 +248,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_IloscGotowaHarmonogramu";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = (value == true ? 1 : 0).ToString();
                     p.Użytkownik = null;
 
@@ -290,7 +290,7 @@ namespace Produkcja.UstawieniaProdukcja
                         p.NadPoleUstawienia = null;
                         p.Nazwa = "ParOgolne_ElementyResztkowe";
                         p.PodPola = new List<PoleUstawienia>();
-                        p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                        p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                         p.Wartosc = "0";
                         p.Użytkownik = null;
 
@@ -320,7 +320,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_ElementyResztkowe";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = (value == true ? 1 : 0).ToString();
                     p.Użytkownik = null;
 
@@ -351,7 +351,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_BlokadaOdprawPalet2x";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = "0";
                     p.Użytkownik = null;
 
@@ -375,7 +375,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_BlokadaOdprawPalet2x";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = (value == true ? 1 : 0).ToString();
                     p.Użytkownik = null;
 
@@ -407,7 +407,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_KontrolaWykonywaniaZadanDlaKh";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = "0";
                     p.Użytkownik = null;
 
@@ -432,7 +432,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_KontrolaWykonywaniaZadanDlaKh";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     // The enum is stored as its underlying integer, so changing the numbers of its
                     // members changes the meaning of rows already saved.
                     p.Wartosc = ((int)value).ToString();
@@ -467,7 +467,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_OdprawyKonto";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = "0";
                     p.Użytkownik = null;
 
@@ -492,7 +492,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_OdprawyKonto";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     // The value is stored with the current culture's integer format, and NaInt
                     // reads it back.
                     p.Wartosc = value.ToString();
@@ -526,7 +526,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_BlokadaOdprawPaletKolejnosc";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     p.Wartosc = "0";
                     p.Użytkownik = null;
 
@@ -550,7 +550,7 @@ namespace Produkcja.UstawieniaProdukcja
                     p.NadPoleUstawienia = null;
                     p.Nazwa = "ParOgolne_BlokadaOdprawPaletKolejnosc";
                     p.PodPola = new List<PoleUstawienia>();
-                    p.Rodzaj = RodzajPolaUstawien.Liczbowe;
+                    p.Rodzaj = RodzajPolaUstawien.ZwyklePole;
                     // A bool is written as "1" or "0", matching the getter.
                     p.Wartosc = (value == true ? 1 : 0).ToString();
                     p.Użytkownik = null;

@@ -34,7 +34,7 @@ namespace Produkcja.UstawieniaProdukcja
                     {
                         // The default here is off ("0"), while the other switches in this class
                         // default to on ("1").
-                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_MenuOdprawPalet", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = "0", Użytkownik = null };
+                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_MenuOdprawPalet", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         pole.Zapisz(Program.BazaProdukcji, true);
                     }
                     // The sync time is stamped whether the row was found or just created, so a
@@ -55,7 +55,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pole;
                 if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_MenuOdprawPalet"))
                 {
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_MenuOdprawPalet", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_MenuOdprawPalet", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -88,7 +88,7 @@ namespace Produkcja.UstawieniaProdukcja
                     if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_PokazIloscZadanNaKafelkach"))
                     {
                         // A missing row is created with the default on and saved.
-                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PokazIloscZadanNaKafelkach", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = "1", Użytkownik = null };
+                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PokazIloscZadanNaKafelkach", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "1", Użytkownik = null };
                         pole.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_PokazIloscZadanNaKafelkach"))
@@ -104,7 +104,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pole;
                 if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_PokazIloscZadanNaKafelkach"))
                 {
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PokazIloscZadanNaKafelkach", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PokazIloscZadanNaKafelkach", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -129,7 +129,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // field, so other code that reads the shared timestamp sees a fresh load.
                 if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_WylaczKlawiatureEkranowa"))
                 {
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WylaczKlawiatureEkranowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = "1", Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WylaczKlawiatureEkranowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "1", Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_WylaczKlawiatureEkranowa"))
@@ -144,7 +144,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pole;
                 if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_WylaczKlawiatureEkranowa"))
                 {
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WylaczKlawiatureEkranowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WylaczKlawiatureEkranowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -171,7 +171,7 @@ namespace Produkcja.UstawieniaProdukcja
                     PoleUstawienia pole;
                     if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_PokazujMontaze"))
                     {
-                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PokazujMontaze", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = "1", Użytkownik = null };
+                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PokazujMontaze", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "1", Użytkownik = null };
                         pole.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_PokazujMontaze"))
@@ -187,7 +187,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pole;
                 if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_PokazujMontaze"))
                 {
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PokazujMontaze", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PokazujMontaze", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -214,7 +214,7 @@ namespace Produkcja.UstawieniaProdukcja
                     PoleUstawienia pole;
                     if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_ZadaniaBrygadyNaKolejce"))
                     {
-                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_ZadaniaBrygadyNaKolejce", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = "1", Użytkownik = null };
+                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_ZadaniaBrygadyNaKolejce", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "1", Użytkownik = null };
                         pole.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_ZadaniaBrygadyNaKolejce"))
@@ -230,7 +230,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pole;
                 if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_ZadaniaBrygadyNaKolejce"))
                 {
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_ZadaniaBrygadyNaKolejce", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_ZadaniaBrygadyNaKolejce", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -257,7 +257,7 @@ namespace Produkcja.UstawieniaProdukcja
                     PoleUstawienia pole;
                     if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_WymusPrzeladowanieHarmonogramu"))
                     {
-                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WymusPrzeladowanieHarmonogramu", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = "1", Użytkownik = null };
+                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WymusPrzeladowanieHarmonogramu", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "1", Użytkownik = null };
                         pole.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_WymusPrzeladowanieHarmonogramu"))
@@ -273,7 +273,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pole;
                 if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_WymusPrzeladowanieHarmonogramu"))
                 {
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WymusPrzeladowanieHarmonogramu", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WymusPrzeladowanieHarmonogramu", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -300,7 +300,7 @@ namespace Produkcja.UstawieniaProdukcja
                     PoleUstawienia pole;
                     if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_WystawiajWZbezZK"))
                     {
-                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WystawiajWZbezZK", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = "1", Użytkownik = null };
+                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WystawiajWZbezZK", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "1", Użytkownik = null };
                         pole.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_WystawiajWZbezZK"))
@@ -316,7 +316,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia pole;
                 if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_WystawiajWZbezZK"))
                 {
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WystawiajWZbezZK", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_WystawiajWZbezZK", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -345,7 +345,7 @@ namespace Produkcja.UstawieniaProdukcja
                     {
                         // The default is stored as the number 3 and cast to the enum on read.
                         // Whatever member has that value is the default.
-                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PowiadomieniaAnulowanychZP", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = "3", Użytkownik = null };
+                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PowiadomieniaAnulowanychZP", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "3", Użytkownik = null };
                         pole.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_PowiadomieniaAnulowanychZP"))
@@ -365,7 +365,7 @@ namespace Produkcja.UstawieniaProdukcja
                 {
                     // The enum is saved as its integer text, for example a member with value 2 is
                     // saved as "2".
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PowiadomieniaAnulowanychZP", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = ((int)value).ToString(), Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_PowiadomieniaAnulowanychZP", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((int)value).ToString(), Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -393,7 +393,7 @@ namespace Produkcja.UstawieniaProdukcja
                     if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_SkalaPrzydzialow"))
                     {
                         // The default scale is 0.
-                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SkalaPrzydzialow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = "0", Użytkownik = null };
+                        pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SkalaPrzydzialow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         pole.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_SkalaPrzydzialow"))
@@ -412,7 +412,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (!PoleUstawienia.WczytajWgNazwa(out pole, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParOgolne_SkalaPrzydzialow"))
                 {
                     // The value is saved as its decimal text, for example 15 is saved as "15".
-                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SkalaPrzydzialow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Parametr, Wartosc = value.ToString(), Użytkownik = null };
+                    pole = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParOgolne_SkalaPrzydzialow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = value.ToString(), Użytkownik = null };
                     pole.Zapisz(Program.BazaProdukcji, true);
                 }
                 else

@@ -188,7 +188,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_IloscPrzeskokowUPracownika",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "2",
                             Użytkownik = null
                         };
@@ -225,7 +225,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_IloscPrzeskokowUPracownika",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.NaString(),
                         Użytkownik = null
                     };
@@ -272,7 +272,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_IloscPrzeskokowAkordowychUPracownika",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "2",
                             Użytkownik = null
                         };
@@ -302,7 +302,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_IloscPrzeskokowAkordowychUPracownika",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.NaString(),
                         Użytkownik = null
                     };
@@ -343,7 +343,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_MinimalnaDlugoscPrzerwyPracownika",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "5",
                             Użytkownik = null
                         };
@@ -373,7 +373,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_MinimalnaDlugoscPrzerwyPracownika",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.NaString(),
                         Użytkownik = null
                     };
@@ -410,7 +410,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_RozdzielczoscNormyProdukcji",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = "1",
                             Użytkownik = null
                         };
@@ -436,7 +436,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_RozdzielczoscNormyProdukcji",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = value.NaString(),
                         Użytkownik = null
                     };
@@ -473,7 +473,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_PrzydzialyAkordowe",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = 2.ToString(),
                             Użytkownik = null
                         };
@@ -503,7 +503,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_PrzydzialyAkordowe",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null
                     };
@@ -555,7 +555,7 @@ namespace Produkcja.UstawieniaProdukcja
                             NadPoleUstawienia = null,
                             Nazwa = "ParOgolne_TrybyZP",
                             PodPola = new List<PoleUstawienia>(),
-                            Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                            Rodzaj = RodzajPolaUstawien.ZwyklePole,
                             Wartosc = 1.ToString(),
                             Użytkownik = null
                         };
@@ -584,7 +584,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_TrybyZP",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)value).ToString(),
                         Użytkownik = null
                     };
@@ -632,7 +632,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_FlagaPoInstalacji",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -659,7 +659,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_FlagaPoInstalacji",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.PoUruchomieniuProgramu,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };

@@ -62,7 +62,7 @@ namespace Produkcja.UstawieniaProdukcja
                     // (off) and saved, so the getter may write to the database.
                     if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_WariantyNaNormachProducji"))
                     {
-                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_WariantyNaNormachProducji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_WariantyNaNormachProducji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         temp.Zapisz(Program.BazaProdukcji, true);
                     }
                     // The timestamp is refreshed only here, after a database read. The setter does
@@ -85,7 +85,7 @@ namespace Produkcja.UstawieniaProdukcja
                 {
                     // When no row exists, it is created directly with the new value instead of the
                     // default "0".
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_WariantyNaNormachProducji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_WariantyNaNormachProducji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -114,7 +114,7 @@ namespace Produkcja.UstawieniaProdukcja
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaPowrotuDoProdukcjiZReki") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaPowrotuDoProdukcjiZReki"]).TotalSeconds < 60) return opcjaPowrotuDoProdukcjiZRek;
                     if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OpcjaPowrotuDoProdukcjiZReki"))
                     {
-                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaPowrotuDoProdukcjiZReki", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaPowrotuDoProdukcjiZReki", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         temp.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaPowrotuDoProdukcjiZReki")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaPowrotuDoProdukcjiZReki"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_OpcjaPowrotuDoProdukcjiZReki", DateTime.Now);
@@ -129,7 +129,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OpcjaPowrotuDoProdukcjiZReki"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaPowrotuDoProdukcjiZReki", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaPowrotuDoProdukcjiZReki", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -155,7 +155,7 @@ namespace Produkcja.UstawieniaProdukcja
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaDeaktywacjiNormyProdukcji") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaDeaktywacjiNormyProdukcji"]).TotalSeconds < 60) return opcjaDeaktywacjiNormyProdukcji;
                     if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OpcjaDeaktywacjiNormyProdukcji"))
                     {
-                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaDeaktywacjiNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaDeaktywacjiNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         temp.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaDeaktywacjiNormyProdukcji")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaDeaktywacjiNormyProdukcji"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_OpcjaDeaktywacjiNormyProdukcji", DateTime.Now);
@@ -170,7 +170,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OpcjaDeaktywacjiNormyProdukcji"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaDeaktywacjiNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaDeaktywacjiNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -198,7 +198,7 @@ namespace Produkcja.UstawieniaProdukcja
                     {
                         // A missing row is created as "0", which the getter then casts to
                         // ProdukcjaWedlugNorm.
-                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaWedlugNorm", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaWedlugNorm", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         temp.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_ProdukcjaWedlugNorm")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_ProdukcjaWedlugNorm"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_ProdukcjaWedlugNorm", DateTime.Now);
@@ -217,7 +217,7 @@ namespace Produkcja.UstawieniaProdukcja
                 {
                     // The enum is written as its integer text, so the row can be read back by the
                     // cast in the getter.
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaWedlugNorm", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = ((int)value).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaWedlugNorm", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((int)value).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -243,7 +243,7 @@ namespace Produkcja.UstawieniaProdukcja
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaKorygowaniaNormyProdukcji") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaKorygowaniaNormyProdukcji"]).TotalSeconds < 60) return opcjaKorygowaniaNormyProdukcji;
                     if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OpcjaKorygowaniaNormyProdukcji"))
                     {
-                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaKorygowaniaNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaKorygowaniaNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         temp.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaKorygowaniaNormyProdukcji")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaKorygowaniaNormyProdukcji"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_OpcjaKorygowaniaNormyProdukcji", DateTime.Now);
@@ -258,7 +258,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OpcjaKorygowaniaNormyProdukcji"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaKorygowaniaNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaKorygowaniaNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -281,7 +281,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_ProdukcjaPaletowa") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_ProdukcjaPaletowa"]).TotalSeconds < 60) return produkcjaPaletowa;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_ProdukcjaPaletowa"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_ProdukcjaPaletowa")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_ProdukcjaPaletowa"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_ProdukcjaPaletowa", DateTime.Now);
@@ -293,7 +293,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_ProdukcjaPaletowa"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -316,7 +316,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_ProdukcjaPaletowaAdv") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_ProdukcjaPaletowaAdv"]).TotalSeconds < 60) return produkcjaPaletowaAdv;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_ProdukcjaPaletowaAdv"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaPaletowaAdv", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaPaletowaAdv", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_ProdukcjaPaletowaAdv")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_ProdukcjaPaletowaAdv"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_ProdukcjaPaletowaAdv", DateTime.Now);
@@ -328,7 +328,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_ProdukcjaPaletowaAdv"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaPaletowaAdv", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ProdukcjaPaletowaAdv", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -352,7 +352,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_CechaPaletowa") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_CechaPaletowa"]).TotalSeconds < 60) return cechaPaletowa;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_CechaPaletowa"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_CechaPaletowa")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_CechaPaletowa"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_CechaPaletowa", DateTime.Now);
@@ -366,7 +366,7 @@ namespace Produkcja.UstawieniaProdukcja
                 {
                     // The int is boxed so that the NaString extension on object turns it into the
                     // stored text.
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = ((object)value).NaString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((object)value).NaString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -392,7 +392,7 @@ namespace Produkcja.UstawieniaProdukcja
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OkresowoscZPc") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OkresowoscZPc"]).TotalSeconds < 60) return okresowoscZPc;
                     if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OkresowoscZPc"))
                     {
-                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OkresowoscZPc", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OkresowoscZPc", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         temp.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OkresowoscZPc")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OkresowoscZPc"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_OkresowoscZPc", DateTime.Now);
@@ -408,7 +408,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OkresowoscZPc"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OkresowoscZPc", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = ((int)value).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OkresowoscZPc", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((int)value).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -434,7 +434,7 @@ namespace Produkcja.UstawieniaProdukcja
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_ZPcStanowisk") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_ZPcStanowisk"]).TotalSeconds < 60) return zpcStanowisk;
                     if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_ZPcStanowisk"))
                     {
-                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ZPcStanowisk", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ZPcStanowisk", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         temp.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_ZPcStanowisk")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_ZPcStanowisk"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_ZPcStanowisk", DateTime.Now);
@@ -450,7 +450,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_ZPcStanowisk"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ZPcStanowisk", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = ((int)value).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_ZPcStanowisk", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((int)value).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -473,7 +473,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_PrecyzjaSkladnikow") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_PrecyzjaSkladnikow"]).TotalSeconds < 60) return precyzjaSkladnikow;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_PrecyzjaSkladnikow"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_PrecyzjaSkladnikow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "3", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_PrecyzjaSkladnikow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "3", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_PrecyzjaSkladnikow")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_PrecyzjaSkladnikow"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_PrecyzjaSkladnikow", DateTime.Now);
@@ -486,7 +486,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_PrecyzjaSkladnikow"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_PrecyzjaSkladnikow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = ((object)value).NaString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_PrecyzjaSkladnikow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((object)value).NaString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -509,7 +509,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_RezerwacjaPalet") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_RezerwacjaPalet"]).TotalSeconds < 60) return rezerwacjaPalet;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_RezerwacjaPalet"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_RezerwacjaPalet", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_RezerwacjaPalet", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_RezerwacjaPalet")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_RezerwacjaPalet"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_RezerwacjaPalet", DateTime.Now);
@@ -521,7 +521,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_RezerwacjaPalet"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_RezerwacjaPalet", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_RezerwacjaPalet", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -544,7 +544,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_SledzenieSerii") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_SledzenieSerii"]).TotalSeconds < 60) return sledzenieSerii;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_SledzenieSerii"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_SledzenieSerii", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_SledzenieSerii", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_SledzenieSerii")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_SledzenieSerii"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_SledzenieSerii", DateTime.Now);
@@ -556,7 +556,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_SledzenieSerii"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_SledzenieSerii", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_SledzenieSerii", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -662,7 +662,7 @@ namespace Produkcja.UstawieniaProdukcja
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaUsunieciaNormyProdukcji") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaUsunieciaNormyProdukcji"]).TotalSeconds < 60) return opcjaUsunieciaNormyProdukcji;
                     if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OpcjaUsunieciaNormyProdukcji"))
                     {
-                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaUsunieciaNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                        temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaUsunieciaNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                         temp.Zapisz(Program.BazaProdukcji, true);
                     }
                     if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_OpcjaUsunieciaNormyProdukcji")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_OpcjaUsunieciaNormyProdukcji"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_OpcjaUsunieciaNormyProdukcji", DateTime.Now);
@@ -677,7 +677,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_OpcjaUsunieciaNormyProdukcji"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaUsunieciaNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_OpcjaUsunieciaNormyProdukcji", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -700,7 +700,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_CechaPaletowaRozszczelniona") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_CechaPaletowaRozszczelniona"]).TotalSeconds < 60) return cechaPaletowaRozszczelniona;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_CechaPaletowaRozszczelniona"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowaRozszczelniona", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowaRozszczelniona", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_CechaPaletowaRozszczelniona")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_CechaPaletowaRozszczelniona"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_CechaPaletowaRozszczelniona", DateTime.Now);
@@ -712,7 +712,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_CechaPaletowaRozszczelniona"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowaRozszczelniona", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = ((object)value).NaString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowaRozszczelniona", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((object)value).NaString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -736,7 +736,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_SzablonyNorm") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_SzablonyNorm"]).TotalSeconds < 60) return szablonyNorm;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_SzablonyNorm"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_SzablonyNorm", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_SzablonyNorm", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_SzablonyNorm")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_SzablonyNorm"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_SzablonyNorm", DateTime.Now);
@@ -748,7 +748,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_SzablonyNorm"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_SzablonyNorm", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_SzablonyNorm", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -772,7 +772,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_KartyPomiarowe") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_KartyPomiarowe"]).TotalSeconds < 60) return kartyPomiarowe;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_KartyPomiarowe"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_KartyPomiarowe", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "0", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_KartyPomiarowe", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "0", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_KartyPomiarowe")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_KartyPomiarowe"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_KartyPomiarowe", DateTime.Now);
@@ -784,7 +784,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_KartyPomiarowe"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_KartyPomiarowe", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_KartyPomiarowe", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = (value ? 1 : 0).ToString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -807,7 +807,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_NapisZdaloTest") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_NapisZdaloTest"]).TotalSeconds < 60) return napisZdaloTest;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_NapisZdaloTest"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_NapisZdaloTest", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "Zdało test", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_NapisZdaloTest", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "Zdało test", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_NapisZdaloTest")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_NapisZdaloTest"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_NapisZdaloTest", DateTime.Now);
@@ -820,7 +820,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_NapisZdaloTest"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_NapisZdaloTest", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = value.NaString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_NapisZdaloTest", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
@@ -846,7 +846,7 @@ namespace Produkcja.UstawieniaProdukcja
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_NapisNiezdaloTestu") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_NapisNiezdaloTestu"]).TotalSeconds < 60) return napisNiezdaloTestu;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_NapisNiezdaloTestu"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_NapisNiezdaloTestu", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = "Nie zdało testu", Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_NapisNiezdaloTestu", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = "Nie zdało testu", Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParTechnolog_NapisNiezdaloTestu")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParTechnolog_NapisNiezdaloTestu"] = DateTime.Now; else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParTechnolog_NapisNiezdaloTestu", DateTime.Now);
@@ -858,7 +858,7 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_NapisNiezdaloTestu"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_NapisNiezdaloTestu", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.Tekst, Wartosc = value.NaString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_NapisNiezdaloTestu", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else

@@ -94,7 +94,7 @@ namespace Produkcja.UstawieniaProdukcja
 								NadPoleUstawienia = null,
 								Nazwa = "ParZaopatrzenie_IkonaSkladnikowNaHarmonogramie",
 								PodPola = new List<PoleUstawienia>(),
-								Rodzaj = RodzajPolaUstawien.Pole,
+								Rodzaj = RodzajPolaUstawien.ZwyklePole,
 								Wartosc = "0",
 								Użytkownik = null
 							};
@@ -133,7 +133,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_IkonaSkladnikowNaHarmonogramie",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -175,7 +175,7 @@ namespace Produkcja.UstawieniaProdukcja
 								NadPoleUstawienia = null,
 								Nazwa = "ParZaopatrzenie_PrzygotowanieSzczegolowe",
 								PodPola = new List<PoleUstawienia>(),
-								Rodzaj = RodzajPolaUstawien.Pole,
+								Rodzaj = RodzajPolaUstawien.ZwyklePole,
 								Wartosc = "1",
 								Użytkownik = null
 							};
@@ -203,7 +203,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_PrzygotowanieSzczegolowe",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -245,7 +245,7 @@ namespace Produkcja.UstawieniaProdukcja
 								NadPoleUstawienia = null,
 								Nazwa = "ParZaopatrzenie_PrzygotowanieProste",
 								PodPola = new List<PoleUstawienia>(),
-								Rodzaj = RodzajPolaUstawien.Pole,
+								Rodzaj = RodzajPolaUstawien.ZwyklePole,
 								Wartosc = "0",
 								Użytkownik = null
 							};
@@ -273,7 +273,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_PrzygotowanieProste",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -309,7 +309,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_PrzygotowanieSzczegoloweBezMM",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -345,7 +345,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_PrzygotowanieProsteBezMM",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -384,7 +384,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_PokazujMM",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "1",
 							Użytkownik = null
 						};
@@ -409,7 +409,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_PokazujMM",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -445,7 +445,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_BlokadaPrzydzialowZWydaniami",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -470,7 +470,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_BlokadaPrzydzialowZWydaniami",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -505,7 +505,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_ElementyMasowe",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -530,7 +530,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_ElementyMasowe",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -565,7 +565,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_ElementyMasoweStanowiskNeutralne",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "1",
 							Użytkownik = null
 						};
@@ -590,7 +590,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_ElementyMasoweStanowiskNeutralne",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -625,7 +625,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_IgnorujStanElementowMasowych",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -650,7 +650,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_IgnorujStanElementowMasowych",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -686,7 +686,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_CechaMasowa",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -715,7 +715,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_CechaMasowa",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = value.NaString(),
 						Użytkownik = null
 					};
@@ -750,7 +750,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_PokazujMasy",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -775,7 +775,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_PokazujMasy",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -811,7 +811,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_IgnorujUprawnienia",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "1",
 							Użytkownik = null
 						};
@@ -836,7 +836,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_IgnorujUprawnienia",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -871,7 +871,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_NiePytajOczesciowe",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -896,7 +896,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_NiePytajOczesciowe",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -931,7 +931,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_ZniesOgraniczeniaHal",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "1",
 							Użytkownik = null
 						};
@@ -956,7 +956,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_ZniesOgraniczeniaHal",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -992,7 +992,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_RezerwacjaZaopatrzenia",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -1021,7 +1021,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_RezerwacjaZaopatrzenia",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = ((int)value).ToString(),
 						Użytkownik = null
 					};
@@ -1062,7 +1062,7 @@ namespace Produkcja.UstawieniaProdukcja
 								NadPoleUstawienia = null,
 								Nazwa = "ParZaopatrzenie_PolePorcjowanieMasowe",
 								PodPola = new List<PoleUstawienia>(),
-								Rodzaj = RodzajPolaUstawien.Pole,
+								Rodzaj = RodzajPolaUstawien.ZwyklePole,
 								Wartosc = "",
 								Użytkownik = null
 							};
@@ -1094,7 +1094,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_PolePorcjowanieMasowe",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = value.NaString(),
 						Użytkownik = null
 					};
@@ -1130,7 +1130,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_PorcjowanieMasowe",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -1158,7 +1158,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_PorcjowanieMasowe",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = value.NaString(),
 						Użytkownik = null
 					};
@@ -1193,7 +1193,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_WydaniaNaBrygade",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -1218,7 +1218,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_WydaniaNaBrygade",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -1255,7 +1255,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_SposobPodejmowaniaZadan",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -1283,7 +1283,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_SposobPodejmowaniaZadan",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = ((int)value).ToString(),
 						Użytkownik = null
 					};
@@ -1318,7 +1318,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_KreatorZapotrzebowanie",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "1",
 							Użytkownik = null
 						};
@@ -1343,7 +1343,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_KreatorZapotrzebowanie",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -1378,7 +1378,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_ModulWMS",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -1403,7 +1403,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_ModulWMS",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -1439,7 +1439,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_ModulWMSrozszczelniony",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -1464,7 +1464,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_ModulWMSrozszczelniony",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = (value ? 1 : 0).ToString(),
 						Użytkownik = null
 					};
@@ -1500,7 +1500,7 @@ namespace Produkcja.UstawieniaProdukcja
 							NadPoleUstawienia = null,
 							Nazwa = "ParZaopatrzenie_CechaNieWMS",
 							PodPola = new List<PoleUstawienia>(),
-							Rodzaj = RodzajPolaUstawien.Pole,
+							Rodzaj = RodzajPolaUstawien.ZwyklePole,
 							Wartosc = "0",
 							Użytkownik = null
 						};
@@ -1527,7 +1527,7 @@ namespace Produkcja.UstawieniaProdukcja
 						NadPoleUstawienia = null,
 						Nazwa = "ParZaopatrzenie_CechaNieWMS",
 						PodPola = new List<PoleUstawienia>(),
-						Rodzaj = RodzajPolaUstawien.Pole,
+						Rodzaj = RodzajPolaUstawien.ZwyklePole,
 						Wartosc = value.NaString(),
 						Użytkownik = null
 					};

@@ -36,7 +36,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorBrygady",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -71,7 +71,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorBrygady",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -110,7 +110,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorNormy",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -135,7 +135,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorNormy",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -172,7 +172,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_StanPPzProdukcja",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -197,7 +197,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_StanPPzProdukcja",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -238,7 +238,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorNieKorzystajZMagazynu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -263,7 +263,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorNieKorzystajZMagazynu",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -301,7 +301,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorNieScalajPozycji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -326,7 +326,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorNieScalajPozycji",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -364,7 +364,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorZarzadzanieWyrobem",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "1",
                         Użytkownik = null
                     };
@@ -389,7 +389,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorZarzadzanieWyrobem",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -428,7 +428,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorVendero",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -453,7 +453,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorVendero",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };
@@ -492,7 +492,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorOdznaczajJuzProdukowane",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "0",
                         Użytkownik = null
                     };
@@ -517,7 +517,7 @@ namespace Produkcja.UstawieniaProdukcja
                         NadPoleUstawienia = null,
                         Nazwa = "ParHandlowiec_KreatorOdznaczajJuzProdukowane",
                         PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.Int,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                         Wartosc = (value ? 1 : 0).ToString(),
                         Użytkownik = null
                     };

@@ -38,10 +38,6 @@ namespace Produkcja.UstawieniaProdukcja
         Brak = 0,
         Korygowanie = 1,
         KorygowanieZrozbijaniem = 2,
-        /// <summary>
-        /// The name the acceptance screen gives Brak.
-        /// </summary>
-        Nie = Brak
     }
     /// <summary>
     /// Wylaczone is 0, so an unset periodicity means off.
@@ -116,20 +112,11 @@ namespace Produkcja.UstawieniaProdukcja
         /// </summary>
         Wszystkie = 1,
         TylkoAkordowe = 2,
-        /// <summary>
-        /// Other names the callers use for TylkoKolejkowe: no piece-rate assignments.
-        /// </summary>
-        Bez = TylkoKolejkowe,
-        Niekatywne = TylkoKolejkowe
     }
     public enum UkladInterfejsuPracownika
     {
         Pionowy = 0,
         Poziomy = 1,
-        /// <summary>
-        /// The name the station screen gives Pionowy (the vertical layout, widened to the right).
-        /// </summary>
-        PionowyPoszerzranyOPrawo = Pionowy
     }
     /// <summary>
     /// Brak is 0 and is the default. Values 1 to 3 add stricter quantity checks on WP.
@@ -153,10 +140,6 @@ namespace Produkcja.UstawieniaProdukcja
         /// Zatwierdzić (i zapisać wyrób OK) można dopiero wtedy, gdy dla ZP wykonano wyroby OK w ilości takiej jaka się na nie zgłosiło - pracownik może wyprodukować więcej ale po zrealizowaniu przydziału dla tego ZP nie da się tworzyć kolejnych przydziałów o bieżącym WP 
         /// </summary>
         TyleLubWiecej = 3,
-        /// <summary>
-        /// The name the finishing of production gives TyleLubWiecej (any quantity from the planned one up).
-        /// </summary>
-        DowolnaPowyzej = TyleLubWiecej
     }
     /// <summary>
     /// Brak is 0, so an unset filter shows all workers.
@@ -184,10 +167,6 @@ namespace Produkcja.UstawieniaProdukcja
         TylkoPodglad = 1,
         TylkoEdycja = 2,
         PelnyDostep = 3,
-        /// <summary>
-        /// The name the menu and station checks give BrakDostepu.
-        /// </summary>
-        Brak = BrakDostepu
     }
     public enum DostepDoECP
     {
@@ -195,10 +174,6 @@ namespace Produkcja.UstawieniaProdukcja
         TylkoPodglad = 1,
         OgraniczonaEdycja = 2,
         PelnyDostep = 3,
-        /// <summary>
-        /// The name the menu and station checks give BrakDostepu.
-        /// </summary>
-        Brak = BrakDostepu
     }
     /// <summary>
     /// This list has five levels, so PelnyDostep is 4 here, unlike 3 in DostepDoZlecenProdukcji. Do
@@ -219,10 +194,6 @@ namespace Produkcja.UstawieniaProdukcja
         /// Produkcja: stanowiska przypisane użytkownikowi zamiast stanowisk jego hali.
         /// </summary>
         PoStanowiskach = 6,
-        /// <summary>
-        /// The name the manager's schedule gives the lowest level that allows editing (TylkoEdycja).
-        /// </summary>
-        ChciałbymEdytować = TylkoEdycja
     }
     /// <summary>
     /// PelnyDostep is 2 here. The same name has a different value in each Dostep enum.
@@ -266,10 +237,6 @@ namespace Produkcja.UstawieniaProdukcja
         AkceptacjaTylkoRozliczonych_PlusModyfikacja = 4,
         AkceptacjaWszystkich_BezModyfikacji = 5,
         AkceptacjaWszystkich_PlusModyfikacja = 6,
-        /// <summary>
-        /// The name the menu and station checks give BrakDostepu.
-        /// </summary>
-        Brak = BrakDostepu
     }
     public enum DostepDoWydanZpoziomuBiura
     {
@@ -289,10 +256,6 @@ namespace Produkcja.UstawieniaProdukcja
         BrakDostepu = 0,
         TylkoPodglad = 1,
         PelnyDostep = 2,
-        /// <summary>
-        /// The name the menu and station checks give BrakDostepu.
-        /// </summary>
-        Brak = BrakDostepu
     }
 
     public enum DrukowanieEtykiet
@@ -304,10 +267,6 @@ namespace Produkcja.UstawieniaProdukcja
         /// Etykiety drukuje kolejka wydruków w bazie danych, nie stacja zaraz po zakończeniu produkcji.
         /// </summary>
         Przez_bazę_danych = 3,
-        /// <summary>
-        /// The name the menu and station checks give BrakObslugi.
-        /// </summary>
-        Brak = BrakObslugi
     }
     public enum SposobPodejmowaniaZadan
     {
@@ -324,10 +283,6 @@ namespace Produkcja.UstawieniaProdukcja
         TylkoProsty = 0,
         ProstyIkaskadowy,
         TylkoKaskadowy,
-        /// <summary>
-        /// Orders have no modes beyond the simple one: the schedule's name for TylkoProsty.
-        /// </summary>
-        Bez = TylkoProsty
     }
     /// <summary>
     /// The names the schedule screens give the DostepneTrybyZP value with no order modes.
@@ -414,18 +369,11 @@ namespace Produkcja.UstawieniaProdukcja
     {
         Stanowisko = 0,
         Pracownik = 1,
-        WgStanowisk = Stanowisko // another name the callers use
     }
     public enum SortowanieHarmonogramu
     {
         NazwiskoImie = 0,
         NazwaStanowiska = 1,
-        /// <summary>
-        /// Other names the callers use for NazwiskoImie: by the employees (operators) of a workstation.
-        /// </summary>
-        WgPracownika = NazwiskoImie,
-        WgPracownikow = NazwiskoImie,
-        WgOperatora = NazwiskoImie
     }
     /// <summary>
     /// The values combine as flags would: 3 covers both 1 (ZO for raw materials) and 2 (MM for
@@ -449,15 +397,6 @@ namespace Produkcja.UstawieniaProdukcja
         ///tworzony jest ZO dla surowców i MM na komplety/wyroby półprodukcyjne
         ///</summary>
         KompletySurowce = 3,
-        /// <summary>
-        /// Other names the callers use for Brak: nothing is reserved by a document.
-        /// </summary>
-        Nie = Brak,
-        BrakRezerwacji = Brak,
-        BezRezerwacji = Brak,
-        NieRezerwuj = Brak,
-        NieRezerwujIgnoruj = Brak,
-        BrakAutomatu = Brak
     }
     public enum RodzajRozbijaniaPozycji
     {

@@ -105,7 +105,7 @@ namespace Produkcja.UstawieniaProdukcja
                     NadPoleUstawienia = null,
                     Nazwa = majak + "_" + nazwa,
                     PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.PoleUstawien,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                     Wartosc = defValue.ToString(),
                     Użytkownik = null,
                 };
@@ -160,7 +160,7 @@ namespace Produkcja.UstawieniaProdukcja
                     NadPoleUstawienia = null,
                     Nazwa = majak + "_" + nazwa,
                     PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.PoleUstawien,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                     Wartosc = newValue.NaString(),
                     Użytkownik = null,
                 };
@@ -217,7 +217,7 @@ namespace Produkcja.UstawieniaProdukcja
                     NadPoleUstawienia = null,
                     Nazwa = majak + "_" + nazwa,
                     PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.PoleUstawien,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                     Wartosc = defValue.ToString(),
                     Użytkownik = null,
                 };
@@ -264,7 +264,7 @@ namespace Produkcja.UstawieniaProdukcja
                     NadPoleUstawienia = null,
                     Nazwa = majak + "_" + nazwa,
                     PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.PoleUstawien,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                     Wartosc = newValue.NaString(),
                     Użytkownik = null,
                 };
@@ -320,7 +320,7 @@ namespace Produkcja.UstawieniaProdukcja
                     NadPoleUstawienia = null,
                     Nazwa = majak + "_" + nazwa,
                     PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.PoleUstawien,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                     Wartosc = defValue,
                     Użytkownik = null,
                 };
@@ -369,7 +369,7 @@ namespace Produkcja.UstawieniaProdukcja
                     NadPoleUstawienia = null,
                     Nazwa = majak + "_" + nazwa,
                     PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.PoleUstawien,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                     Wartosc = newValue.NaString(),
                     Użytkownik = null,
                 };
@@ -426,7 +426,7 @@ namespace Produkcja.UstawieniaProdukcja
                     NadPoleUstawienia = null,
                     Nazwa = majak + "_" + nazwa,
                     PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.PoleUstawien,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                     Wartosc = defValue ? "1" : "0",
                     Użytkownik = null,
                 };
@@ -475,7 +475,7 @@ namespace Produkcja.UstawieniaProdukcja
                     NadPoleUstawienia = null,
                     Nazwa = majak + "_" + nazwa,
                     PodPola = new List<adBazaProdukcja.Encje.PoleUstawienia>(),
-                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.PoleUstawien,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajPolaUstawien.ZwyklePole,
                     Wartosc = newValue ? "1" : "0",
                     Użytkownik = null,
                 };

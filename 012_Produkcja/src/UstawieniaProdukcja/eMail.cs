@@ -20,7 +20,7 @@ namespace Produkcja.UstawieniaProdukcja
             LogSerwisowy[] logi;
             // Only logs whose status is WyslacMailem are loaded, so a log already marked
             // WyslanyMail is not sent again.
-            if (LogSerwisowy.WczytajWgStatusu(out logi, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, StatusLoguSerwisowego.WyslacMailem))
+            if (LogSerwisowy.WczytajWgStatusu(out logi, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, StatusLoguSerwisowego.DoWyslania))
             {
                 foreach (var log in logi)
                 {
@@ -35,7 +35,7 @@ namespace Produkcja.UstawieniaProdukcja
                         {
                             // The status changes only after a successful send; saving it keeps the
                             // log from being mailed twice.
-                            log.Status = StatusLoguSerwisowego.WyslanyMail;
+                            log.Status = StatusLoguSerwisowego.Wyslany;
                             log.Zapisz(null, false);
                         }
                         else break;

@@ -10,11 +10,5 @@ namespace adBazaProdukcja.Encje
         SSWiN = 2,
         ST= 3,
         AUT = 4,
-
-        // Other names the callers use: the offer sheets of template A (SAP, SSWiN, ST) and of template B (AUT).
-        PN = SAP,
-        ESPRIT = SSWiN,
-        AKCESORIA = ST,
-        PRZEMYSLOWE = AUT
     }
 }

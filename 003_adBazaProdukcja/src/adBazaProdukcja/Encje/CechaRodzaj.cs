@@ -11,12 +11,5 @@ namespace adBazaProdukcja.Encje
         Kolumny=3,
         SygnalizatoryAut = 4,
         WieżeSygnalizacyjne=5,
-        WIEZE_SYGNALIZACYJNE=WieżeSygnalizacyjne, // another spelling the callers use
-
-        // Other names the callers use for the groups of the offer sheets.
-        OSPRZET_INSTALACYJNY = Instalacja,
-        SYGNALIZATORY = Sygnalizator,
-        KOLUMNY_SYGNALIZACYJNE = Kolumny,
-        SYGNALIZATORY_INNE = SygnalizatoryAut
     }
 }

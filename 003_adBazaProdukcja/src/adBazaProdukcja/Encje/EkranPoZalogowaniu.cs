@@ -7,7 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         Zadanie = 0,
         WyborZadania = 1,
-
-        CalyEkranZadania = WyborZadania // another name the callers use: the task choice opens expanded after login
     }
 }

@@ -14,16 +14,5 @@ namespace adBazaProdukcja.Encje
         /// <summary>The label is being printed: stored before the print call, so the station's queue
         /// (which reads PrzekierowanaDoDruku) does not take it again. 4 is FlagaDrukowania.Pominj.</summary>
         Drukuje=5,
-
-        // Other names the callers use: a new entry, a successful print, a failed print kept for a retry,
-        // and an entry queued for a station's printer.
-        Puste=NONE,
-        Drukowano=Wydrukowano,
-        Zdrukowana=Wydrukowano,
-        Zarezerwowano=BladDrukowania,
-        Drukowanie_na_Inna_Stacje=PrzekierowanaDoDruku,
-        Przekierowano=PrzekierowanaDoDruku,
-        Oczekuje=PrzekierowanaDoDruku,
-        Zapisaniewydruku=PrzekierowanaDoDruku
     }
 }

@@ -14,11 +14,5 @@ namespace adBazaProdukcja.Encje
         Blekit=6,
         Czarny=7,        
         Bialy=8,
-
-        // Other names the callers use for the colours above.
-        Maginetowy=Rozowy,
-        Turkusowy=Blekit,
-        Heban=Czarny,
-        Mleczny=Bialy
     }
 }

@@ -9,10 +9,5 @@ namespace adBazaProdukcja.Encje
         Flaga=1,
         Box=2,
         Circle=3,
-
-        // Other names the callers use for the shapes above.
-        Sztandar=Flaga,
-        Kostka=Box,
-        Kolo=Circle
     }
 }

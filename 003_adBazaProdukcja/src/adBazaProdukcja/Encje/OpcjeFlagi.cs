@@ -7,7 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         NONE=0,
         FW_Prz_NaZP = 1,
-
-        WidocznaWZleceniu = FW_Prz_NaZP // another name the callers use: the flag shows on the production order
     }
 }

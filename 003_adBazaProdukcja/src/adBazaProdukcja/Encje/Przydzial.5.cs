@@ -1004,7 +1004,7 @@ namespace adBazaProdukcja.Encje
                     return false;
                 }
                 // Finished assignments do not count towards coverage.
-                przydzialyMasowe = przydzialyMasowe.Where(x=> x.StatusPrzydzialu != StatusPrzydzialu.Zakończony).ToArray();
+                przydzialyMasowe = przydzialyMasowe.Where(x=> x.StatusPrzydzialu != StatusPrzydzialu.Zakończone).ToArray();
                 buf.ZaladujNormyProdukcjiPlus(przydzialyMasowe.Select(x => x.NormaProdukcji_Id).ToArray());
                 buf.ZaladujPozycjaZlecenia(przydzialyMasowe.Select(x=> x.pozycjaZlecenia_Id).ToArray());
                 // Reads PozycjaZlecenia, so it must stay after the order items are loaded on the

@@ -18,17 +18,5 @@ namespace adBazaProdukcja.Encje
         Makulatura=7,
         Sprawdz1PozniejZespol=8,
         WgStanowiska=9,
-
-        /// <summary>
-        /// The name the callers use for "none set", which is the default.
-        /// </summary>
-        Brak=Domyslnie,
-        /// <summary>Other names the callers use: the default a new norm gets, a crew, the first station, none.</summary>
-        Zawsze=Domyslnie,
-        Zespol=NaBrygade,
-        Sprawdz1Stanowisko=Na1Stanowisko,
-        Nie=NiePrzydzialaj,
-        BezAutoPrzydzielania=NiePrzydzialaj,
-        Wylaczone=NiePrzydzialaj
     }
 }

@@ -16,29 +16,5 @@ namespace adBazaProdukcja.Encje
         ProdukowanaPozycja = 101,
         RI1000 = 1000,
         RI1001 = 1001,
-
-        /// <summary>Other names the callers use: the order's components, kits and products from stock.</summary>
-        Towar = TowaryDoZamowienia,
-        Potrzebny = TowaryDoZamowienia,
-        PozostaleElementy = TowaryDoZamowienia,
-        Kompletacja = KompletyNaStanie,
-        Komplet = KompletyNaStanie,
-        Przebudowa = WyrobyNaStanie,
-        WyrobGotowy = WyrobyNaStanie,
-        TowarZaopatzenie = WyrobyNaStanie,
-
-        /// <summary>Other names the callers use for an element tied to a document position (PozycjaDokGT).</summary>
-        Material = PodpietaPozycja,
-        TowarPozycjiZKObcej = PodpietaPozycja,
-        ZamowieniodoDostawcy = PodpietaPozycja,
-        zlecenie = PodpietaPozycja,
-        TowarKarta = PodpietaPozycja,
-        Zasob = PodpietaPozycja,
-        KomentarzSystemowy = PodpietaPozycja,
-        ZlecenieLogistyczne = PodpietaPozycja,
-        PołFabrykat = ProdukowanaPozycja,
-
-        /// <summary>Another name the customer solution writes its order-line elements under; its readers read RI1000.</summary>
-        ZamzOdbWlasny = RI1000
     }
 }

@@ -6,12 +6,5 @@ namespace adBazaProdukcja.Encje
     public enum RodzajElementuLokalizacjiWMS
     {
         Masowy=1,
-
-        // Other names the callers use for a bulk item held in a location's ElementyMasowe.
-        ElementyMasowe=Masowy,
-        NaOneKgProdukcyjneMasowoObiegowe=Masowy,
-        Towar=Masowy,
-        TowarMasowy=Masowy,
-        TowarWMS=Masowy
     }
 }

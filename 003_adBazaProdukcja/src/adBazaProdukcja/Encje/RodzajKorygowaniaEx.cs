@@ -6,11 +6,5 @@ namespace adBazaProdukcja.Encje
     public enum RodzajKorygowaniaEx
     {
         NONE=0,
-
-        // Other names the callers use for a new norm's default.
-        BezKorygowania = NONE,
-        Jak_Operacje = NONE,
-        NiezdefiniowaneDlaMag = NONE,
-        Tylko_wyrob = NONE
     }
 }

@@ -8,15 +8,5 @@ namespace adBazaProdukcja.Encje
         WedlugCzasuWP=1,
         WedlugPodanegoParametru=2,
         ProcentKosztuMagazynowego=3,
-
-        // Other names the callers use: labour by the result's time, a value given per assignment (the
-        // worker's cost grid), and a percentage of the stock cost (multiplier times 0.01).
-        RobociznaLiczonaWgCzasuWynikuProdukcji=WedlugCzasuWP,
-        Pracochłonność=WedlugCzasuWP,
-        KosztStaly=WedlugPodanegoParametru,
-        NaPrzydzial=WedlugPodanegoParametru,
-        Robocizna=WedlugPodanegoParametru,
-        PowiekszonyOProcentKosztuMagazynowego=ProcentKosztuMagazynowego,
-        Wydanie=ProcentKosztuMagazynowego
     }
 }

@@ -39,44 +39,5 @@ namespace adBazaProdukcja.Encje
         /// The generic information code, beside the generic warning (98) and error (99).
         /// </summary>
         Informacja = 97,
-        // Other names the callers use for general information.
-        Inne = Informacja,
-        Inny = Informacja,
-        System = Informacja,
-        KomunikatSerwisowy = Informacja,
-        // Other names the callers use for the generic warning and error.
-        OstrzeżenieBazodanowe = WarringOgolny,
-        Blad = BladOgolny,
-        Błąd = BladOgolny,
-        Error = BladOgolny,
-        AppErr = BladOgolny,
-        ErrorAplikacjiWindows = BladOgolny,
-        Blad_danych = BladOgolny,
-        BladProceduryZapisu = BladOgolny,
-        Komunikat_Bledu = BladOgolny,
-        // Other names the callers use for the handheld collectors and WMS operations.
-        Android = WMS,
-        Kolektory = WMS,
-        KolektoryLab = WMS,
-        KolektoryOK = WMS,
-        OperatorWozka = WMS,
-        Rezerwacja = WMS,
-        WMS_DopisanoRuch = WMS,
-        Bład_dostepu_do_WMS_Inwentaryzacji = WMS,
-        Inwentura = WMS,
-        // Other names the callers use for the customer-specific solutions ("RI - ...").
-        RI_Talnerio = RozwiazanieIndywidualne,
-        Produkcja_ZP = RozwiazanieIndywidualne,
-        UstawianieReguly = RozwiazanieIndywidualne,
-        Diagnostyczny = RozwiazanieIndywidualne,
-        WulkanizacjaRawAgencja = RozwiazanieIndywidualne,
-        WyrobCustom = RozwiazanieIndywidualne,
-        TworzenieRekordu = RozwiazanieIndywidualne,
-        ZmianaStatusu = RozwiazanieIndywidualne,
-        CzynnościTechniczne = RozwiazanieIndywidualne,
-        // Other names the callers use: missing Sfera licence, a corrected production result, the norm import.
-        Sfera_BrakLicencji = BrakLicencjiSfery,
-        Zdarzenie = KorygowanieWynikuPorudukcji,
-        Info = ImportNorm
     }
 }

@@ -11,12 +11,5 @@ namespace adBazaProdukcja.Encje
 
         /// <summary>A sticker printed with the WP label pattern (F_Glowne's print queue).</summary>
         NAKeleton=2,
-        // Other names the callers use: a receipt sticker of goods with a delivery code, and the simple
-        // handwritten sticker (the kind that WMS operations accept).
-        TowarGT=PZ,
-        ProstaAktywna=TowarPlaski,
-        EtykietaDataYzatwierdzenia=TowarPlaski,
-        J_JednoorazowaZReki=TowarPlaski,
-        PustaPaleta=TowarPlaski
     }
 }

@@ -7,9 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         Magazynowa=1,
         Wyjsciowa=2,
-
-        // Other names the callers use for the output pallet of production.
-        MPP=Wyjsciowa,
-        PowstalaZProdukcji=Wyjsciowa
     }
 }

@@ -9,7 +9,5 @@ namespace adBazaProdukcja.Encje
         Graficzny = 1,
 
         Instalator = 2,
-
-        Plik = Instalator // another name the callers use for the stored setup file
     }
 }

@@ -11,25 +11,5 @@ namespace adBazaProdukcja.Encje
         PoleSlownikaAktywne=3,
         PoleSlownikaNieaktywne=4,
         OknoPowiadomienia=5,
-
-        /// <summary>
-        /// Other names the callers use for a plain parameter row (one name, one value, no sub-fields),
-        /// named after the value it holds or the time it is read.
-        /// </summary>
-        Pole=ZwyklePole,
-        PoleUstawien=ZwyklePole,
-        Parametr=ZwyklePole,
-        Pojedynczy=ZwyklePole,
-        Wartosc=ZwyklePole,
-        Grupa=ZwyklePole,
-        PoUruchomieniuProgramu=ZwyklePole,
-        Bool=ZwyklePole,
-        BoolTakNie=ZwyklePole,
-        Logiczne=ZwyklePole,
-        Int=ZwyklePole,
-        Liczba=ZwyklePole,
-        Liczbowe=ZwyklePole,
-        Tekst=ZwyklePole,
-        String=ZwyklePole
     }
 }

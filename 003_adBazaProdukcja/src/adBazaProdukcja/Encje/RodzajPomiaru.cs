@@ -7,7 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         NONE=0,
         Zprodukcji = 1,
-
-        Pomiar = Zprodukcji // another name the callers use for a measurement taken in production
     }
 }

@@ -7,11 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         Normalny=0,
         ZespolWspoldzielony=1,
-
-        // Other names the callers use for an individual worker.
-        Pracownik=Normalny,
-        Produkcyjny=Normalny,
-        Wewnetrzny=Normalny,
-        ProdukcjaPneumatyczna=Normalny
     }
 }

@@ -7,12 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         Utworzenie = 1,
         Aktualizacja=2,
-
-        // Other names the callers use: a request to make a norm, and one to change it.
-        UtworzNorme=Utworzenie,
-        Nowa=Utworzenie,
-        Norma=Utworzenie,
-        EdytujNorme=Aktualizacja,
-        NorUst=Aktualizacja
     }
 }

@@ -9,15 +9,5 @@ namespace adBazaProdukcja.Encje
         RuchNaStanowisko=1,
         RuchZeStanowiska=2,
         RozchodzWewnetrzny=4,
-
-        // Other names the callers use: an issue to the station, a receipt back from it, and a
-        // consumption at the station.
-        Wydanie=RuchNaStanowisko,
-        Wejście=RuchNaStanowisko,
-        Przyjecie=RuchZeStanowiska,
-        Przyjęcie=RuchZeStanowiska,
-        WydajNadmiar=RozchodzWewnetrzny,
-        InnyRozchodZeStanowiska=RozchodzWewnetrzny,
-        Rozchód_z_procesu_produkcji=RozchodzWewnetrzny
     }
 }

@@ -6,9 +6,5 @@ namespace adBazaProdukcja.Encje
     public enum RodzajSkladnika
     {
         Zwykly=0,
-
-        // Other names the callers use for an ordinary component.
-        Podstawowy=Zwykly,
-        Wszystkie=Zwykly
     }
 }

@@ -9,14 +9,5 @@ namespace adBazaProdukcja.Encje
         LogowaniePinem=1,
         LogowanieRFID=2,
         LogowaniePoswiadczeniem=3,
-
-        // Other names the callers use for the login stamps: by PIN, by card, with a supervisor's confirmation.
-        Logowanie=LogowaniePinem,
-        LogIn=LogowaniePinem,
-        Praca=LogowaniePinem,
-        Zmiana=LogowanieRFID,
-        Obecnosc=LogowanieRFID,
-        Poswiadczenie=LogowaniePoswiadczeniem,
-        StanowiWProdukcji=LogowaniePoswiadczeniem
     }
 }

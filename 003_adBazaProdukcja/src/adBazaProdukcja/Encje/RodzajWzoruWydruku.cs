@@ -10,11 +10,5 @@ namespace adBazaProdukcja.Encje
         ZEBRA=2,
         LABEL_DYMO_CONNECT=11,
         A4=22,
-
-        // Other names the callers use: the DYMO label, the Zebra (ZPL) label, and the sheet printout.
-        Label=LABEL_DYMO,
-        EtykietaDYMO=LABEL_DYMO,
-        Etykieta_ZPLv2=ZEBRA,
-        Wydruk=A4
     }
 }

@@ -7,16 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         Otwarty=1,
         Zamknięty=2,
-
-        // Other names the callers use for a block still running (no end yet), and for a finished one.
-        Aktywny=Otwarty,
-        AktywnyPlanowany=Otwarty,
-        RealizacjaKoszyka=Otwarty,
-        Rozpoczety=Otwarty,
-        START=Otwarty,
-        WTrakcie=Otwarty,
-        STOP=Zamknięty,
-        Zakonczony=Zamknięty,
-        ZrealizowanyPlanowany=Zamknięty
     }
 }

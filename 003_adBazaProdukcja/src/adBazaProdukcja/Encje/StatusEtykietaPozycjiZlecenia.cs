@@ -15,26 +15,5 @@ namespace adBazaProdukcja.Encje
         // States of their own: a label whose quantity was lowered or raised.
         IloscObniżona=5,
         IloscZwiekszona=6,
-
-        // Other names the callers use: a new (printed) label waiting for the quality check, one
-        // sent back for repair, and one checked (produced), lifted, set down in the warehouse and
-        // dispatched by the forklift.
-        Nowy=CzekaNaKontroleJakosci,
-        Utworzona=CzekaNaKontroleJakosci,
-        Wydrukowana=CzekaNaKontroleJakosci,
-        CofnietaDoNaprawy=CofnieteDoNaprawy,
-        DoKorekty=CofnieteDoNaprawy,
-        Wadliwy=CofnieteDoNaprawy,
-        PrzekierowanyDoPoprawki=CofnieteDoNaprawy,
-        Zatwierdzona=Sprawdzone,
-        Zweryfikowana=Sprawdzone,
-        ZawieszkaWyprodukowana=Sprawdzone,
-        Wystawiona=Sprawdzone,
-        Podniesiona=PodniesionePrzezWozek,
-        Odlozona=OdstawionePrzezWozek,
-        Magazyn=OdstawionePrzezWozek,
-        Zaksiegowana=OdstawionePrzezWozek,
-        PrzyjetaNaStan=OdstawionePrzezWozek,
-        Odprawiona=Wyslane
     }
 }

@@ -8,11 +8,5 @@ namespace adBazaProdukcja.Encje
         NONE = 0,
         DoKontroli = 5,
         Trefna=10,
-
-        // Other names the callers use for no extra status (a new object).
-        Brak = NONE,
-        Niezdefiniowany = NONE,
-        Puste = NONE,
-        Planowana = NONE
     }
 }

@@ -8,9 +8,5 @@ namespace adBazaProdukcja.Encje
         Aktywna=1,  
         Wykonana=10,
         Anulowana=20,
-
-        // Other names the callers use: a count in progress, and a finished one.
-        InwentaryzacjaTowarów=Aktywna,
-        Zakonczona=Wykonana
     }
 }

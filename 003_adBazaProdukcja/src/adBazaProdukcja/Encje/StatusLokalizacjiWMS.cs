@@ -8,11 +8,5 @@ namespace adBazaProdukcja.Encje
         Nieaktywna=0,
         Aktywna=1,
         Inwentura=2,
-
-        // Other names the callers use: an open (free) location, and one under stocktaking.
-        Otwarta=Aktywna,
-        Wolna=Aktywna,
-        Inwentaryzacja=Inwentura,
-        InwentaryzacjaProduktu=Inwentura
     }
 }

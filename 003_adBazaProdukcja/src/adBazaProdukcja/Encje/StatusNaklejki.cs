@@ -8,12 +8,5 @@ namespace adBazaProdukcja.Encje
         NONE=0,
         PZ_Niepotwierdzona=10,
         PZ_Potwierdzona=11,
-
-        // Other names the callers use: no status, and a receipt sticker before and after its PZ is matched.
-        Nieznany=NONE,
-        Puste=NONE,
-        NieZakonczona=NONE,
-        PrzyjecieProdukcji_Oczekuje=PZ_Niepotwierdzona,
-        PrzyjecieProdukcji_Zrealizowane=PZ_Potwierdzona
     }
 }

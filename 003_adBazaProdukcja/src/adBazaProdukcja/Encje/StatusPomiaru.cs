@@ -7,7 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         NONE = 0,
         Nowy = 1,
-
-        ZRejestratora = Nowy // another name the callers use for a newly recorded measurement
     }
 }

@@ -7,19 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         TylkoZapisane=1,
         Zaakceptowane=2,
-
-        // Other names the callers use: a movement saved or prepared and not yet accepted, and one
-        // accepted (settled in the ERP, finished).
-        Przygotowany=TylkoZapisane,
-        Tworzony=TylkoZapisane,
-        W_trakcie=TylkoZapisane,
-        roboczy=TylkoZapisane,
-        Oczekujący=TylkoZapisane,
-        Zaakceptowany=Zaakceptowane,
-        Zatwierdzony=Zaakceptowane,
-        zatwierdzony=Zaakceptowane,
-        ZaakceptowanyIWykonany=Zaakceptowane,
-        Rozliczony=Zaakceptowane,
-        Zakonczony=Zaakceptowane
     }
 }

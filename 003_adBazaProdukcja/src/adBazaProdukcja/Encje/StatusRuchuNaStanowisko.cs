@@ -7,11 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         TylkoZapisane=1,
         Zaakceptowane=2,
-
-        // Other names the callers use: a movement saved and not yet accepted, and one accepted.
-        Nowy=TylkoZapisane,
-        Utworzony=TylkoZapisane,
-        Zatwierdzony=Zaakceptowane,
-        Zrealizowany=Zaakceptowane
     }
 }

@@ -28,22 +28,5 @@ namespace adBazaProdukcja.Encje
         SurowceWMagazynieNiezamowione=25,
         AnulujP=26,
         AnulujOP=27,
-        WstrzymanoZPowoduBrakuMagazynu=Wstrzymany,
-
-        // Other names the callers use: a position with no dependencies to show, one waiting for
-        // the positions it depends on (locked), one that may start, and one fully produced.
-        Ukryte=ProstyNONE,
-        Ostrzeżenie=KaskadowyCzekajacy,
-        DlaZleceniaZablokowana=KaskadowyCzekajacy,
-        Proponowane=KaskadowyCzekajacy,
-        ikMin=KaskadowyCzekajacy,
-        Zlecona=KaskadowyCzekajacy,
-        Otwarte=KaskadowyMozliwy,
-        Aktywne=KaskadowyMozliwy,
-        ikPodOdpowiedzialnoscia=KaskadowyMozliwy,
-        Przydzielona=KaskadowyMozliwy,
-        Zakonczone=KaskadowyGotowy,
-        ikPelne=KaskadowyGotowy,
-        NaMagazynie=KaskadowyGotowy
     }
 }

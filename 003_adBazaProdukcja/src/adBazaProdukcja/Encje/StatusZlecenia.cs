@@ -15,38 +15,5 @@ namespace adBazaProdukcja.Encje
         // order under technical correction.
         AktywneIWycofane=5,
         Tech_POPRAWA=6,
-
-        // Other names the callers use for a draft: saved, new, not (yet) accepted or ordered.
-        Zapisane=TylkoZapisane,
-        Szkic=TylkoZapisane,
-        Utworzone=TylkoZapisane,
-        Planowanie=TylkoZapisane,
-        Niezaakceptowane=TylkoZapisane,
-        ZatwierdzoneBezUwag=TylkoZapisane,
-        DoAkceptacji=TylkoZapisane,
-        Niezlecony=TylkoZapisane,
-        AnulowanyNowy=TylkoZapisane,
-
-        // ... for an accepted order in progress.
-        Zaakceptowane=Aktywne,
-        Otwarte=Aktywne,
-        WToku=Aktywne,
-        Zlecony=Aktywne,
-        ZwolnionoDoProdukcji=Aktywne,
-        RozpoczetePrzygotowania=Aktywne,
-        ToDo=Aktywne,
-
-        // ... for one being withdrawn (its cancelled allocations still to be settled).
-        Wycofane=Wycofywane,
-        Zatwierdzone=Wycofywane,
-        Rozpoczęte=Wycofywane,
-        Wykonywane=Wycofywane,
-        CzesciowyPobrano=Wycofywane,
-
-        // ... for a cancelled and for a finished one.
-        Anulowane=AnulowaneZakonczone,
-        Zakończone=Zakonczone,
-        Zakonczony=Zakonczone,
-        Zrealizowane=Zakonczone
     }
 }

@@ -21,15 +21,5 @@ namespace adBazaProdukcja.Encje
         Zakatny=11,
         Objetosc=12,
         Plan=13,
-
-        /// <summary>
-        /// The name the callers use for "none set", which is the default.
-        /// </summary>
-        Brak=Domyslnie,
-        /// <summary>Other names the callers use: the default mode, and appending in turn at the queue's end.</summary>
-        Domyslny=Domyslnie,
-        Normalny=Domyslnie,
-        Kolejno=NaKoniec,
-        Aut_Sekwencyjnie=NaKoniec
     }
 }

@@ -8,13 +8,5 @@ namespace adBazaProdukcja.Encje
         Brak=0,
         WP=1,
         Zawieszka=2,
-
-        // Other names the callers use: no WMS handling (module off, or a non-WMS product); the
-        // standard or bulk placement of the result (WP); per-position handling with hanging labels.
-        BrakObslugi=Brak,
-        NieWykryto=Brak,
-        Standard=WP,
-        Masowy=WP,
-        Jednopozycyjny=Zawieszka
     }
 }

@@ -7,7 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         Standard=0,
         Jednorazowa=1,
-
-        Niezatwierdzone=Standard // another name the callers use for the standard break kind
     }
 }

@@ -12,21 +12,5 @@ namespace adBazaProdukcja.Encje
         Kierowniczy=2,
         Brygadzisty=3,
         BrygadzistyIPracownikow=4,
-
-        /// <summary>Other names the callers use for a station of one assigned worker.</summary>
-        Indywidualny=NONE,
-        Standard=NONE,
-        TABLET=NONE,
-        CBR_Grafen=NONE,
-        MetodaStartStopBezstanowa=NONE,
-
-        /// <summary>Other names the callers use for a shared (team) station that workers log on to.</summary>
-        Zespolowy=Wspoldzielone,
-        StandardoweLogowanie=Wspoldzielone,
-        Ręczny=Wspoldzielone,
-        StoiskoTworzenia=Wspoldzielone,
-        Koszykowe=Wspoldzielone,
-        RFIDZastepczy=Wspoldzielone,
-        PC=Wspoldzielone
     }
 }

@@ -39,28 +39,5 @@ namespace adBazaProdukcja.Encje
         Inwentaryzacja=111,
         SynchronizacjaSerii=999,
         RIodprawa=9999,
-
-        // Other names the callers use (locks and numerators taken under one name are read under the other).
-        Przydział = Przydzial,
-        PrzydzialProdukcji = Przydzial,
-        PrzydziałProdukcji = Przydzial,
-        // The console lock on a worker (BazaProdukcji.ZalozBlokadeStanowiskaPracownika takes it on the worker id).
-        Pracownik = Pracownika_Konsola,
-        Stanowisko = Pracownika_Konsola,
-        MontażGT = Montaz,
-        Produkcja = Wynik_Produkcji,
-        PRODUKCJA = Wynik_Produkcji,
-        WynikProdukcji = Wynik_Produkcji,
-        // The order-creation wizard locks the chosen customer orders under ZlecenieProdukcji.
-        ZleceniaProdukcji = ZlecenieProdukcji,
-        Zlecenie = ZlecenieProdukcji,
-        Z_PRODUKCJI = ZlecenieProdukcji,
-        ZamówienieKlienta = ZlecenieProdukcji,
-        dokumentERP = ZlecenieProdukcji,
-        IDokumentERP_Id = ZlecenieProdukcji,
-        // BazaProdukcji takes this lock on the position when it adds assignments to it.
-        PozycjaZlecenia = Harmonogram_NowyPrzydzial,
-        // The dispatch's WZ numbers.
-        Numerator_Dokumenty_GT = RIodprawa
     }
 }

@@ -18,28 +18,6 @@ namespace adBazaProdukcja.Encje
 
         SlownikWlasny = 100,
         KartaPomiarowa = 101,
-
-        // Other names the callers use (custom fields and flags are stored under the value).
-        Przydzial = PrzydzialProdukcji,
-        Przydział = PrzydzialProdukcji,
-        PrzydzialPracownika = PrzydzialProdukcji,
-        AkceptacjaPrzydzialu = PrzydzialProdukcji,
-        Operacja = PrzydzialProdukcji,
-        OperacjaFazowa = PrzydzialProdukcji,
-        Zlecenie = ZlecenieProdukcji,
-        ZlecenieProdukcyjne = ZlecenieProdukcji,
-        Pozycja = PozycjaZlecenia,
-        PozycjaZamówienia = PozycjaZlecenia,
-        Produkcja = WynikProdukcji,
-        W_Testy = WynikProdukcji,
-        PlanPracyPracownika = WynikProdukcji,
-        PlanowanieProdukcjiRodzajFlagaNiebezpieczna = WynikProdukcji,
-        Bloczek = BloczekCzasu,
-        BLOCZEK = BloczekCzasu,
-        BloczekProdukcyjny = BloczekCzasu,
-        PracownikCzasPracy = BloczekCzasu,
-        ObiektSlownika = SlownikWlasny,
-        Pomiar = KartaPomiarowa
     }
     
 }

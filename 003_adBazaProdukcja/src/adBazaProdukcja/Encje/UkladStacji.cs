@@ -9,11 +9,5 @@ namespace adBazaProdukcja.Encje
         Pionowy=1,
         Poziomy=2,
         ZamianaPomiarowZsurowcami=3,
-
-        // Other names the callers use: the default (global) layout, the vertical one, and the
-        // station-only layout with measurements in place of raw materials.
-        DomyslnyUkladStacjiRobotniczyaacji=Domyslny,
-        PionowyPoszerzranyOPrawo=Pionowy,
-        EvletecPelnyPoziomy=ZamianaPomiarowZsurowcami
     }
 }

@@ -7,10 +7,5 @@ namespace adBazaProdukcja.Encje
     {
         WidocznyNaSR=1,
         NiewidocznyNaSR=2,
-
-        // Other names the callers use: shown or not on the worker's station (SR).
-        WidocznyDlaPracownika=WidocznyNaSR,
-        WidocznyPanelPracownika=WidocznyNaSR,
-        NiewidocznyDlaPracownika=NiewidocznyNaSR
     }
 }

@@ -30,9 +30,5 @@ namespace adBazaProdukcja.Encje
         PomiarWidocznyTylkoDoPodgladu=18,
         PomiarUkrytyPomocniczy=19,
         PomiarSumaKontrolna=20,
-
-        /// <summary>Other names the callers use: visible everywhere, hidden everywhere.</summary>
-        Widoczne=Wszedzie,
-        Ukryte=Nigdzie
     }
 }

@@ -13,25 +13,5 @@ namespace adBazaProdukcja.Encje
 
         PrzekazanoDoUslugiFinalizujacej = 5,
         PodjetePrzezUsluge = 10,
-
-        // Other names the callers use: not taken into auto-acceptance (shown with no prefix).
-        Nieokreslony = NieAutoAkceptowany,
-        Nieokreślony = NieAutoAkceptowany,
-        BrakAkceptacji = NieAutoAkceptowany,
-        Nie_podejmowano_eksperyment = NieAutoAkceptowany,
-        // A condition of auto-acceptance not met (norm, quantity, rejects out of range).
-        Blad = AutoAleNiePrzeszloWarunkow,
-        // Auto-acceptance started but the assembly or its documents failed.
-        Niepowodzenie = AutoAleBladMontazu,
-        // Auto-acceptance done.
-        Ok = AutoWykonanoAkceptacje,
-        AutoakceptacjaSystemowa = AutoWykonanoAkceptacje,
-        // Left for manual acceptance.
-        ZSzablonuUzytkownika = PrzekazanoDoRecznejAkceptacji,
-        Skierowano_do_recznej_akceptacji = PrzekazanoDoRecznejAkceptacji,
-        // Only marked for the finalising service, which does the acceptance itself.
-        Przyjeta_automatyczna_akceptacja = PrzekazanoDoUslugiFinalizujacej,
-        LiczbaOperacji = PrzekazanoDoUslugiFinalizujacej
-
     }
 }

@@ -36,8 +36,6 @@ namespace MontazystaZalneTec.Baza.Encje
         KompletacjaPLUS = 3,
         MagazynierGT = 4,
         Kaskadowy = 5,
-        // Other name the callers use: p for Produkcja.
-        p = Produkcja
     }
     #endregion
 

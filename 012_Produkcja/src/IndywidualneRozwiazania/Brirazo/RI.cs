@@ -138,9 +138,9 @@ namespace Produkcja.IndywidualneRozwiazania.Brirazo
 
                     // SingleOrDefault throws if two teams share a name. The result is null when
                     // the team is not found.
-                    Stanowisko brygadaSMD = brygady.SingleOrDefault(x => x.Rola == Rola.Brygada && x.Nazwa == "SMD");
-                    Stanowisko brygadaDIL = brygady.SingleOrDefault(x => x.Rola == Rola.Brygada && x.Nazwa == "DIL");
-                    Stanowisko brygadaKPL = brygady.SingleOrDefault(x => x.Rola == Rola.Brygada && x.Nazwa == "KPL");
+                    Stanowisko brygadaSMD = brygady.SingleOrDefault(x => x.Rola == Rola.Brygadzista && x.Nazwa == "SMD");
+                    Stanowisko brygadaDIL = brygady.SingleOrDefault(x => x.Rola == Rola.Brygadzista && x.Nazwa == "DIL");
+                    Stanowisko brygadaKPL = brygady.SingleOrDefault(x => x.Rola == Rola.Brygadzista && x.Nazwa == "KPL");
 
                     string rozjazdy = "";
 
@@ -306,21 +306,21 @@ namespace Produkcja.IndywidualneRozwiazania.Brirazo
                                 Testowy = false,
                                 Zmiany = true,
                                 Użytkownik = Ustawienia.Handler.WybranyUżytkownik,
-                                RodzajPrzygotowania = RodzajPrzygotowania.Norma,
+                                RodzajPrzygotowania = RodzajPrzygotowania.Wymaga,
                                 PowiazaneKomplety = new List<PowiazanyKompletNormy>(),
                                 KosztyNormy = new List<KosztNormy>(),
                                 PakowaniaWyrobu = new List<PakowanieWyrobu>(),
                                 BezRW = false,
                                 BezPW = false,
                                 BezRWodpadow = false,
-                                AutoPrzydzielanie = RodzajAutoPrzydzielania.Nie,
+                                AutoPrzydzielanie = RodzajAutoPrzydzielania.NiePrzydzialaj,
                                 TrybPrzydzielania = TrybAutoPrzydzielania.Plan,
                                 WzorWydruku = null,
                                 WzorWydrukuPalet = null,
                                 RejestracjaFaktow = RejestracjaFaktow.Brak,
                                 WagaKosztu = 100M,
                                 RodzinaWyrobu = null,
-                                KorygowanieSkladnikow = RodzajKorygowania.Tylko_wyrob,
+                                KorygowanieSkladnikow = RodzajKorygowania.Brak,
                                 Id_Tw = t.Item3.Id,
                                 TowarGT = t.Item3,
                                 DomyslnaBrygada = brygada,
@@ -346,12 +346,12 @@ namespace Produkcja.IndywidualneRozwiazania.Brirazo
                                 PozycjeNormy = new List<PozycjaNormy>(),
                                 SkladnikiNormy = new List<SkladnikNormy>(),
                                 PolaDoPomiaru = new List<PolePomiaru>(),
-                                TrybFaktow = TrybFaktow.Bez_zgodnosci,
-                                TrybPomiarow = TrybPomiarow.Brak,
+                                TrybFaktow = TrybFaktow.DoZlecenCyklicznych,
+                                TrybPomiarow = TrybPomiarow.BRAK,
                                 KartaPomiarowa = null,
                                 ParametrPomiaru = "",
                                 MagazynPW_Id = 0,
-                                KorygowanieSkladnikowEx = RodzajKorygowaniaEx.Tylko_wyrob
+                                KorygowanieSkladnikowEx = RodzajKorygowaniaEx.NONE
                             };
 
                             np.Brygady.Add(new BrygadaNormy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
@@ -384,7 +384,7 @@ namespace Produkcja.IndywidualneRozwiazania.Brirazo
                                     Ilosc = sk.Item2,
                                     TowarGT = sk.Item3,
                                     Wariant = 0,
-                                    RodzajSkladnika = RodzajSkladnika.Wszystkie,
+                                    RodzajSkladnika = RodzajSkladnika.Zwykly,
                                     Modyfikator = ""
                                 });
                             }

@@ -38,9 +38,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             Data = Program.BazaProdukcji.CzasSerwera(false),
                             Nazwa = "ZmienionoDateNaPozycjiZL2",
                             Opis = "error 666 " + (lp_Ids == null ? "null" : string.Join(", ", lp_Ids.Select(x => x.ToString()))) + Environment.NewLine,
-                            Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                            Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                             Serwisant = null,
-                            Status = StatusLoguSerwisowego.Informacja
+                            Status = StatusLoguSerwisowego.Brak
                         }.Zapisz(Program.BazaProdukcji);
                     }
                     catch
@@ -82,10 +82,10 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 // or received labels cover the whole ordered quantity. For
                                 // example, labels for 5 + 5 on an item of 10 remove it. Only the
                                 // open part of production gets a new date.
-                                pozycje.RemoveAll(x => x.Etykiety.Where(q => q.Status == StatusEtykietaPozycjiZlecenia.Wydrukowana
-                                    || q.Status == StatusEtykietaPozycjiZlecenia.Wystawiona
-                                    || q.Status == StatusEtykietaPozycjiZlecenia.Zaksiegowana
-                                    || q.Status == StatusEtykietaPozycjiZlecenia.PrzyjetaNaStan).Sum(q=>q.Ilosc) >= x.Ilosc_Zlecenia);
+                                pozycje.RemoveAll(x => x.Etykiety.Where(q => q.Status == StatusEtykietaPozycjiZlecenia.CzekaNaKontroleJakosci
+                                    || q.Status == StatusEtykietaPozycjiZlecenia.Sprawdzone
+                                    || q.Status == StatusEtykietaPozycjiZlecenia.OdstawionePrzezWozek
+                                    || q.Status == StatusEtykietaPozycjiZlecenia.OdstawionePrzezWozek).Sum(q=>q.Ilosc) >= x.Ilosc_Zlecenia);
                                 pozycje.RemoveAll(x => x.Anulowana);
                                 // Due dates are handed out earliest first, ties broken by Id, so
                                 // the earliest order line always claims the production item that
@@ -193,9 +193,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     Data = Program.BazaProdukcji.CzasSerwera(false),
                     Nazwa = "ZmienionoDateNaPozycjiZL2",
                     Opis = "wynik " + (lp_Ids == null ? "null" : string.Join(", ", lp_Ids.Select(x => x.ToString()))) + Environment.NewLine + logInfo,
-                    Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                     Serwisant = null,
-                    Status = StatusLoguSerwisowego.Informacja
+                    Status = StatusLoguSerwisowego.Brak
                 }.Zapisz(Program.BazaProdukcji);
             }
             catch(Exception ex)
@@ -208,9 +208,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         Data = Program.BazaProdukcji.CzasSerwera(false),
                         Nazwa = "ZmienionoDateNaPozycjiZL2",
                         Opis = "error 000 " + (lp_Ids == null ? "null" : string.Join(", ", lp_Ids.Select(x => x.ToString()))) + Environment.NewLine + ex.Message,
-                        Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                        Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Blad
+                        Status = StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(Program.BazaProdukcji);
                 }
                 catch
@@ -372,9 +372,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     Data = Program.BazaProdukcji.CzasSerwera(false),
                     Nazwa = "OdepnijPozycjeOdProdukcji",
                     Opis = "Wywołano OdepnijPozycjeOdProdukcji na " + lp_Id.ToString() + ", przez: " + ((_Navireo)navireo).OperatorNazwa + " - " + err,
-                    Rodzaj = RodzajLoguSerwisowego.WyrobCustom,
+                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                     Serwisant = null,
-                    Status = err == "" ? StatusLoguSerwisowego.Informacja : StatusLoguSerwisowego.Blad
+                    Status = err == "" ? StatusLoguSerwisowego.Brak : StatusLoguSerwisowego.DoWyslania
                 }.Zapisz(Program.BazaProdukcji);
             }
         }
@@ -474,9 +474,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                                 Data = Program.BazaProdukcji.CzasSerwera(false),
                                                 Nazwa = "Dotowarowanie MWG",
                                                 Opis = "Error: przy zapisie lp",
-                                                Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                                                Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                                                 Serwisant = null,
-                                                Status = StatusLoguSerwisowego.Blad
+                                                Status = StatusLoguSerwisowego.DoWyslania
                                             }.Zapisz(Program.BazaProdukcji);
                                         }
                                         else
@@ -494,9 +494,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                                 Data = Program.BazaProdukcji.CzasSerwera(false),
                                                 Nazwa = "Dotowarowanie MWG",
                                                 Opis = "Error: przy zapisie ze",
-                                                Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                                                Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                                                 Serwisant = null,
-                                                Status = StatusLoguSerwisowego.Blad
+                                                Status = StatusLoguSerwisowego.DoWyslania
                                             }.Zapisz(Program.BazaProdukcji);
                                         }
                                         else
@@ -549,9 +549,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         Data = Program.BazaProdukcji.CzasSerwera(false),
                         Nazwa = "DotowarujPozycjeZMWZ",
                         Opis = "error 000 " + (lp_Ids == null ? "null" : string.Join(", ", lp_Ids.Select(x => x.ToString()))) + Environment.NewLine + ex.Message,
-                        Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                        Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Blad
+                        Status = StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(Program.BazaProdukcji);
                 }
                 catch
@@ -610,7 +610,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                     // a quantity equal to the part of RI_1000 not yet realised.
                                     // For example, RI_1000 of 10 with 4 realised needs an item of
                                     // exactly 6.
-                                    if (ri1000 != null && ri1000.Zlecenie.StatusZlecenia == StatusZlecenia.Zatwierdzone)
+                                    if (ri1000 != null && ri1000.Zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane)
                                     {
                                         var iloscNieRealizowana = ri1000.Ilosc;
                                         iloscNieRealizowana -= ri1000.Zrealizowano;
@@ -618,13 +618,13 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                             && ri1000.Zlecenie.Pozycje.Count(p =>
                                                 !p.Anulowana
                                                 && p.Ilosc_Zlecenia == iloscNieRealizowana
-                                                && p.Przydziały.Count(q => q.StatusPrzydzialu != StatusPrzydzialu.Anulowany) == 0
+                                                && p.Przydziały.Count(q => q.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany) == 0
                                                 && p.IdTw_Sub == ri1000.Towar_Id) > 0)
                                         {
                                             ri1000_zetka = ri1000.Zlecenie.Pozycje.First(p =>
                                                 !p.Anulowana
                                                 && p.Ilosc_Zlecenia == iloscNieRealizowana
-                                                && p.Przydziały.Count(q => q.StatusPrzydzialu != StatusPrzydzialu.Anulowany) == 0
+                                                && p.Przydziały.Count(q => q.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany) == 0
                                                 && p.IdTw_Sub == ri1000.Towar_Id);
                                         }
                                     }
@@ -645,9 +645,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                                     Data = Program.BazaProdukcji.CzasSerwera(false),
                                                     Nazwa = "Anulowanie pozycji ZL (bez pozycji)",
                                                     Opis = "Error: przy zapisie lp "+ lp.Id,
-                                                    Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                                                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                                                     Serwisant = null,
-                                                    Status = StatusLoguSerwisowego.Blad
+                                                    Status = StatusLoguSerwisowego.DoWyslania
                                                 }.Zapisz(Program.BazaProdukcji);
                                             }
                                             else
@@ -658,9 +658,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                                     Data = Program.BazaProdukcji.CzasSerwera(false),
                                                     Nazwa = "Anulowanie pozycji ZL (bez pozycji)",
                                                     Opis = "Anulowanie produkcji kosza" + lp.Id,
-                                                    Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                                                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                                                     Serwisant = null,
-                                                    Status = StatusLoguSerwisowego.Blad
+                                                    Status = StatusLoguSerwisowego.DoWyslania
                                                 }.Zapisz(Program.BazaProdukcji);
                                             }
                                         }
@@ -757,9 +757,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                                     Data = Program.BazaProdukcji.CzasSerwera(false),
                                                     Nazwa = "Anulowanie pozycji ZP",
                                                     Opis = "Anulowanie produkcji kosza " + lp.Id,
-                                                    Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                                                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                                                     Serwisant = null,
-                                                    Status = StatusLoguSerwisowego.Blad
+                                                    Status = StatusLoguSerwisowego.DoWyslania
                                                 }.Zapisz(Program.BazaProdukcji);
                                             }
                                             else
@@ -770,9 +770,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                                     Data = Program.BazaProdukcji.CzasSerwera(false),
                                                     Nazwa = "Anulowanie pozycji ZP",
                                                     Opis = "Error: Anulowanie produkcji kosza " + lp.Id,
-                                                    Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                                                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                                                     Serwisant = null,
-                                                    Status = StatusLoguSerwisowego.Blad
+                                                    Status = StatusLoguSerwisowego.DoWyslania
                                                 }.Zapisz(Program.BazaProdukcji);
                                             }
                                         }
@@ -789,9 +789,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                                 Data = Program.BazaProdukcji.CzasSerwera(false),
                                                 Nazwa = "Anulowanie pozycji ZL",
                                                 Opis = "Error: przy zapisie lp " + lp.Id,
-                                                Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                                                Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                                                 Serwisant = null,
-                                                Status = StatusLoguSerwisowego.Blad
+                                                Status = StatusLoguSerwisowego.DoWyslania
                                             }.Zapisz(Program.BazaProdukcji);
                                         }
                                         else
@@ -802,9 +802,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                                 Data = Program.BazaProdukcji.CzasSerwera(false),
                                                 Nazwa = "Anulowanie pozycji ZL",
                                                 Opis = "Anulowanie produkcji kosza " + lp.Id,
-                                                Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                                                Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                                                 Serwisant = null,
-                                                Status = StatusLoguSerwisowego.Blad
+                                                Status = StatusLoguSerwisowego.DoWyslania
                                             }.Zapisz(Program.BazaProdukcji);
                                         }
                                     }
@@ -846,9 +846,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         Data = Program.BazaProdukcji.CzasSerwera(false),
                         Nazwa = "AnulowaniePozycjiZL",
                         Opis = "error 000 " + (lp_Ids == null ? "null" : string.Join(", ", lp_Ids.Select(x => x.ToString()))) + Environment.NewLine + ex.Message,
-                        Rodzaj = RodzajLoguSerwisowego.WulkanizacjaRawAgencja,
+                        Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Blad
+                        Status = StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(Program.BazaProdukcji);
                 }
                 catch
@@ -1156,7 +1156,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             {
                                 // Only goods and services are added. Components of any other ERP
                                 // kind are skipped.
-                                if (s.Item1.Rodzaj == RodzajTowaruERP.Towar || s.Item1.Rodzaj == RodzajTowaruERP.Usługa || s.Item1.Rodzaj == RodzajTowaruERP.UsługaMag)
+                                if (s.Item1.Rodzaj == RodzajTowaruERP.Towar || s.Item1.Rodzaj == RodzajTowaruERP.Usluga || s.Item1.Rodzaj == RodzajTowaruERP.Usluga)
                                 {
                                     pozycja = (SuPozycja)pozycje1.Dodaj(s.Item1.Id);
                                     pozycja.Jm = s.Item1.Jm;

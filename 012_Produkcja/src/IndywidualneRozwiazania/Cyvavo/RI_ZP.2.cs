@@ -17,7 +17,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 List<tordeTo.Encje.IDokumentERP> l = new List<tordeTo.Encje.IDokumentERP>();
                 foreach (var d in dokZK)
                 {
-                    if (d.StatusDokumentuGT != StatusDokumentuGT.Zrealizowany && d.Magazyn_Id == Cyvavo_MagazynOdprawH45 && d.PozycjeDokumentu.Count(x => x.IloscMagazynowa > 0) > 0)
+                    if (d.StatusDokumentuGT != StatusDokumentuGT.Zamówienie_zrealizowane && d.Magazyn_Id == Cyvavo_MagazynOdprawH45 && d.PozycjeDokumentu.Count(x => x.IloscMagazynowa > 0) > 0)
                     {
                         d.PozycjeDokumentu = null;
                         ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pp;
@@ -57,7 +57,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         {
                             // A failed attachment lookup skips only this document and leaves a
                             // service log entry, so the remaining orders are still checked.
-                            adBazaProdukcja.Encje.LogSerwisowy log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ZKGotoweBezProdukcji", Opis = "error 111 " + d.Id.ToString(), Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.TworzenieRekordu, Serwisant = null, Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Bledy };
+                            adBazaProdukcja.Encje.LogSerwisowy log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "ZKGotoweBezProdukcji", Opis = "error 111 " + d.Id.ToString(), Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.RozwiazanieIndywidualne, Serwisant = null, Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania };
                             log.Zapisz(Program.BazaProdukcji);
                         }
                     }
@@ -159,7 +159,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 do
                 {
                     powtorzac = false;
-                    if (dokument.StatusDokumentuGT != StatusDokumentuGT.Zrealizowany && dokument.Magazyn_Id == Cyvavo_MagazynOdprawH45 && dokument.PozycjeDokumentu.Count(x => x.IloscMagazynowa > 0) > 0)
+                    if (dokument.StatusDokumentuGT != StatusDokumentuGT.Zamówienie_zrealizowane && dokument.Magazyn_Id == Cyvavo_MagazynOdprawH45 && dokument.PozycjeDokumentu.Count(x => x.IloscMagazynowa > 0) > 0)
                     {
                         List<adWspolne.Tuple2<tordeTo.Encje.IPozycjaDokumentuERP, adBazaProdukcja.Encje.Zlecenie, decimal, decimal>> wyniki = new List<adWspolne.Tuple2<tordeTo.Encje.IPozycjaDokumentuERP, adBazaProdukcja.Encje.Zlecenie, decimal, decimal>>();
 
@@ -168,7 +168,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         if (!CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out pp, dokument.Id) || pp == null)
                         {
                             MessageBox.Show("Wystapił problem z wczytywaniem danych o dokumencie ZL", "Błąd wczytywania danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            adBazaProdukcja.Encje.LogSerwisowy log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "PropozycjaPodpiecia", Opis = "error 011 " + dokument.Id.ToString(), Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.TworzenieRekordu, Serwisant = null, Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Bledy };
+                            adBazaProdukcja.Encje.LogSerwisowy log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "PropozycjaPodpiecia", Opis = "error 011 " + dokument.Id.ToString(), Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.RozwiazanieIndywidualne, Serwisant = null, Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania };
                             log.Zapisz(Program.BazaProdukcji);
                             // BoolTag is cleared on every line whenever processing stops without
                             // linking, so no line stays marked.
@@ -198,7 +198,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                     foreach (adBazaProdukcja.Encje.Zlecenie zle in zlecenia)
                                     {
                                         var ilZlecenia = zle.Pozycje.Where(x => x.Wyrob.Kod == poz.Towar.Kod).Sum(x => x.Ilosc);
-                                        var ilScanowan = zle.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta].Where(x => x.Nazwa == "ZL").SelectMany(x => x.PozycjeDokumentu).Where(x => x.Towar.Kod == poz.Towar.Kod).Sum(x => x.IloscMagazynowa);
+                                        var ilScanowan = zle.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Where(x => x.Nazwa == "ZL").SelectMany(x => x.PozycjeDokumentu).Where(x => x.Towar.Kod == poz.Towar.Kod).Sum(x => x.IloscMagazynowa);
                                         var ilPalet = zle.Elementy.Where(x => x.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.Paleta).Sum(x => x.Ilosc);
                                         var ilEtykiet = zle.Pozycje.Where(x => x.Wyrob.Kod == poz.Towar.Kod).SelectMany(x => x.Etykiety).Sum(x => x.Ilosc);
 
@@ -294,7 +294,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                                         else
                                                         {
                                                             MessageBox.Show("Wystąpił błąd podczas powiązywania Zlecenia logistycznego", "Błąd powiązywania", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                                            adBazaProdukcja.Encje.LogSerwisowy log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "PropozycjaPodpiecia", Opis = "error 001 " + dokument.Id.ToString(), Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.TworzenieRekordu, Serwisant = null, Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Bledy };
+                                                            adBazaProdukcja.Encje.LogSerwisowy log = new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "PropozycjaPodpiecia", Opis = "error 001 " + dokument.Id.ToString(), Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.RozwiazanieIndywidualne, Serwisant = null, Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania };
                                                             log.Zapisz(Program.BazaProdukcji);
                                                             // When saving fails, the error is logged and the
                                                             // caller is told to stop.

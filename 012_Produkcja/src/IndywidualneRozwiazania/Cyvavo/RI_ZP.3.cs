@@ -38,7 +38,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     {
                         decimal ilPoz = zle.Pozycje.Where(p => p.Dokument_Id == pow.Item1.Dokument_Id).Sum(p => p.Ilosc);
 
-                        decimal ilZew = zle.Dokumenty[TypDokumentuGT.ZamowienieOdKlienta].Where(zd => zd.Dokument_Id == pow.Item1.Dokument_Id).SelectMany(zd => zd.Pozycje).Where(p => p.RodzajTowaru == RodzajTowaruERP.Towary).Sum(p => p.Ilosc);
+                        decimal ilZew = zle.Dokumenty[TypDokumentuGT.ZK].Where(zd => zd.Dokument_Id == pow.Item1.Dokument_Id).SelectMany(zd => zd.Pozycje).Where(p => p.RodzajTowaru == RodzajTowaruERP.Towar).Sum(p => p.Ilosc);
                         decimal ilMM = zle.Elementy.Where(e => e.Id != pow.Item1.Id).Sum(e => e.Ilosc);
 
                         decimal ilTeor = ilPoz + ilZew - ilMM;
@@ -132,7 +132,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
 
                     // One question is asked for each non-basket goods line. Any answer other than
                     // Yes stops the wizard.
-                    foreach (IPozycjaDokumentuERP p in okno.wybraneZK[0].PozycjeDokumentu.Where(p => p.Towar != null && p.RodzajTowaru == RodzajTowaruERP.Towary && p.IloscMagazynowa > 0 && p.Towar.GrupaTowaru_Id != Cyvavo_GrupaKosze && p.Towar.GrupaTowaru_Id != Cyvavo_GrupaKosze2))
+                    foreach (IPozycjaDokumentuERP p in okno.wybraneZK[0].PozycjeDokumentu.Where(p => p.Towar != null && p.RodzajTowaru == RodzajTowaruERP.Towar && p.IloscMagazynowa > 0 && p.Towar.GrupaTowaru_Id != Cyvavo_GrupaKosze && p.Towar.GrupaTowaru_Id != Cyvavo_GrupaKosze2))
                         if (MessageBox.Show("Na wybranym zamówieniu znajduje się pozycja: " + p.Towar.Symbol + "-" + p.Towar.Nazwa + ", która nie jest wyrobem gotowym. Kontynuować?", "Pozycja nie wyrobu gotowego", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                         {
                             przerwac = true;
@@ -140,13 +140,13 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         }
 
                     ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pp;
-                    if (CyvavoBazaGTExt.PobierzPozycjeZLwgIdPozycjiDokZL(Program.BazaMagazyn, out pp, okno.wybraneZK[0].PozycjeDokumentu.Where(p => p.Towar != null && p.RodzajTowaru == RodzajTowaruERP.Towary && p.IloscMagazynowa > 0 && (p.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze || p.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze2)).Select(p => p.Id).ToArray()) && pp != null)
+                    if (CyvavoBazaGTExt.PobierzPozycjeZLwgIdPozycjiDokZL(Program.BazaMagazyn, out pp, okno.wybraneZK[0].PozycjeDokumentu.Where(p => p.Towar != null && p.RodzajTowaru == RodzajTowaruERP.Towar && p.IloscMagazynowa > 0 && (p.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze || p.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze2)).Select(p => p.Id).ToArray()) && pp != null)
                     {
                         okno.wybranePozycje.Clear();
                         // The selection is replaced by basket-group goods lines with a positive
                         // quantity. A line is kept if it has no logistics record or its first
                         // record is not locked.
-                        okno.wybranePozycje.AddRange(okno.wybraneZK[0].PozycjeDokumentu.Where(p => p.Towar != null && p.RodzajTowaru == RodzajTowaruERP.Towary && p.IloscMagazynowa > 0 && (p.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze || p.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze2) ? (pp.Count(q => q.ZleceniePozycjaId == p.Id) == 0 || !pp.First(q => q.ZleceniePozycjaId == p.Id).Zablokowane) : false));
+                        okno.wybranePozycje.AddRange(okno.wybraneZK[0].PozycjeDokumentu.Where(p => p.Towar != null && p.RodzajTowaru == RodzajTowaruERP.Towar && p.IloscMagazynowa > 0 && (p.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze || p.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze2) ? (pp.Count(q => q.ZleceniePozycjaId == p.Id) == 0 || !pp.First(q => q.ZleceniePozycjaId == p.Id).Zablokowane) : false));
 
                         foreach (IPozycjaDokumentuERP poz in okno.wybranePozycje)
                             if (pp.Count(q => q.ZleceniePozycjaId == poz.Id) > 0 && pp.First(q => q.ZleceniePozycjaId == poz.Id).Nietypowa)
@@ -254,7 +254,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo)
             {
                 // New production orders for this NIP always start in the Wplywowy mode.
-                zlecenie.Tryb = TrybZlecenia.Wplywowy;
+                zlecenie.Tryb = TrybZlecenia.Kaskadowy;
                 return true;
             }
 
@@ -275,7 +275,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
 
                 // Cancelling is allowed only while the order is in the RozpoczetePrzygotowania
                 // status.
-                if (zlecenie.StatusZlecenia != StatusZlecenia.RozpoczetePrzygotowania)
+                if (zlecenie.StatusZlecenia != StatusZlecenia.Aktywne)
                     okno.f_anulujZlecenie.Enabled = false;
 
                 // Linked logistics documents are listed only for saved orders, because an unsaved
@@ -294,7 +294,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             // Documents already attached as applied order sheets are skipped, so
                             // they are not listed twice. Logistics numbers are shown with ZL
                             // replaced by ZL*.
-                            foreach (IDokumentERP zal in zalZL.Where(z => zlecenie.Dokumenty[TypDokumentuGT.ZastosowanyArkuszZlecenia].Count(q => q.Dokument_Id == z.Id) == 0))
+                            foreach (IDokumentERP zal in zalZL.Where(z => zlecenie.Dokumenty[TypDokumentuGT.ZK].Count(q => q.Dokument_Id == z.Id) == 0))
                                 okno.f_dokumenty.Rows.Add(zal, zal.DataWyst.HasValue ? zal.DataWyst.Value.DataPL() : "-", zal.NrPelny.Replace("ZL", "ZL*"), zal.Wystawil, zal.OdbiorcaAdresH == null ? "" : zal.OdbiorcaAdresH.Nazwa, zal.Kategoria == null ? "" : zal.Kategoria.Nazwa, zal.TerminRealizacji.HasValue ? zal.TerminRealizacji.Value.DataPL() : "-");
                         }
                     }

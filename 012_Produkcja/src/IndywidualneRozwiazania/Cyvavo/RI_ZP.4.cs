@@ -141,7 +141,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Trwa weryfikacja stanów magazynowych");
                 }
                 catch { }
-                foreach (var el in zlecenie.Elementy.Where(e => e.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.WyrobGotowy && e.TowarGT != null))
+                foreach (var el in zlecenie.Elementy.Where(e => e.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.WyrobyNaStanie && e.TowarGT != null))
                 {
                     el.TowarGT.StanyMagazynowe = null; // zdejmujemy memcache
                     if (el.TowarGT.StanyMagazynowe.Where(d => d.Magazyn_Id == Cyvavo_MagazynWyrobowH45).Sum(s => s.Stan) < el.Ilosc)
@@ -186,7 +186,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 {
                     if (!ok2)
                     {
-                        zlecenie.StatusZlecenia = adBazaProdukcja.Encje.StatusZlecenia.Anulowane;
+                        zlecenie.StatusZlecenia = adBazaProdukcja.Encje.StatusZlecenia.AnulowaneZakonczone;
                         zlecenie.Akceptujacy = null;
                         zlecenie.DataAkceptacji = Program.BazaProdukcji.CzasSerwera();
                         zlecenie.StanowiskoAkceptujacy = null;
@@ -233,23 +233,23 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 }
                 catch { }
 
-                if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta].Count > 0)
+                if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Count > 0)
                 {
-                    if (!CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozZl, zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta][0].Dokument_Id) || pozZl == null)
+                    if (!CyvavoBazaGTExt.PobierzPozycjeZL(Program.BazaMagazyn, out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozZl, zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK][0].Dokument_Id) || pozZl == null)
                         new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         {
                             Id = 0,
                             Data = Program.BazaProdukcji.CzasSerwera(),
                             Nazwa = "PrzyAkceptacjiZP",
-                            Opis = "error 001 " + zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta][0].Dokument_Id.ToString(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.ZmianaStatusu,
+                            Opis = "error 001 " + zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK][0].Dokument_Id.ToString(),
+                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                             Serwisant = null,
-                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Błąd
+                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                         }.Zapisz(Program.BazaProdukcji, false);
                     // Only open logistics lines that still have demand take part in the linking
                     // below.
                     pozZl = pozZl.Where(p => p.Dane.zapotrzebowania > 0 && p.Dane.status != "ZAMKNIĘTE").ToArray();
-                    foreach (var el in zlecenie.Elementy.Where(e => e.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.WyrobGotowy && e.TowarGT != null))
+                    foreach (var el in zlecenie.Elementy.Where(e => e.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.WyrobyNaStanie && e.TowarGT != null))
                     {
                         // Stock is read fresh again here, because it may have changed since the
                         // check before saving.
@@ -268,7 +268,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         }
                     }
                     // Every finished product is reserved in its full element quantity.
-                    var elementyRezerwacji = zlecenie.Elementy.Where(e => e.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.WyrobGotowy).Select(e => new Tuple<tordeTo.Encje.ITowarERP, decimal>(e.TowarGT, e.Ilosc)).ToArray();
+                    var elementyRezerwacji = zlecenie.Elementy.Where(e => e.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.WyrobyNaStanie).Select(e => new Tuple<tordeTo.Encje.ITowarERP, decimal>(e.TowarGT, e.Ilosc)).ToArray();
                     int newDokId = 0;
                     string nrDok;
                     if (elementyRezerwacji.Count() > 0)
@@ -276,7 +276,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         // The reservation is a warehouse transfer from the finished-goods
                         // warehouse to the customer order's warehouse. If it fails, ok is false,
                         // which makes the caller cancel the order.
-                        if (!Produkcja.SferaSubiekt.Sfera.WystawMM(out string nrZlecenia, out newDokId, out nrDok, okno, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, elementyRezerwacji, Cyvavo_MagazynWyrobowH45, zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta][0].DokumentGT.Magazyn_Id, "Rezerwacja koszy dla: " + zlecenie.Nazwa, Ustawienia.Handler.ParametryOgolne.TrybTestowania, true))
+                        if (!Produkcja.SferaSubiekt.Sfera.WystawMM(out string nrZlecenia, out newDokId, out nrDok, okno, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, elementyRezerwacji, Cyvavo_MagazynWyrobowH45, zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK][0].DokumentGT.Magazyn_Id, "Rezerwacja koszy dla: " + zlecenie.Nazwa, Ustawienia.Handler.ParametryOgolne.TrybTestowania, true))
                         {
                             ok = false;
                             new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
@@ -285,9 +285,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 Data = Program.BazaProdukcji.CzasSerwera(),
                                 Nazwa = "PrzyAkceptacjiZP",
                                 Opis = "error 002 " + zlecenie.Id.ToString(),
-                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.ZmianaStatusu,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                                 Serwisant = null,
-                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Błąd
+                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                             }.Zapisz(Program.BazaProdukcji, false);
                             return true;
                         }
@@ -327,7 +327,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 DoUsuniecia = false,
                                 Ilosc = pow.Item4,
                                 KodDostawy = "",
-                                Rodzaj = adBazaProdukcja.Encje.RodzajElementu.ZamzOdbWlasny,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajElementu.RI1000,
                                 Towar_Id = pow.Item1.Towar_Id,
                                 Zlecenie = pow.Item2,
                                 Zrealizowano = 0M,
@@ -344,7 +344,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     }
                     // Marks the customer order with this order's name so the link is visible on
                     // the order document.
-                    Produkcja.SferaSubiekt.Sfera.UstawFlageNaDokumencie(zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdKlienta][0].Dokument_Id, "", "", Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Cyvavo_ZK_pw_Zlecenie, zlecenie.Nazwa, true);
+                    Produkcja.SferaSubiekt.Sfera.UstawFlageNaDokumencie(zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK][0].Dokument_Id, "", "", Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Cyvavo_ZK_pw_Zlecenie, zlecenie.Nazwa, true);
                     if (pozZl.Count() > 0)
                     {
                         // Lines are handled in the order of their line number, so the elements
@@ -357,10 +357,10 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 DoUsuniecia = false,
                                 Ilosc = poz.IloscMag,
                                 KodDostawy = "",
-                                Rodzaj = adBazaProdukcja.Encje.RodzajElementu.ZamzOdbWlasny,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajElementu.RI1000,
                                 Towar_Id = poz.TowarId,
                                 Zlecenie = zlecenie,
-                                Zrealizowano = Math.Max(0, Math.Min(poz.IloscMag, zlecenie.Elementy.Where(x => x.PozycjaDokGT_Id == poz.Id).Sum(s => s.Zrealizowano) - zlecenie.Elementy.Where(x => x.PozycjaDokGT_Id == poz.Id && x.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.PołFabrykat).Sum(s => s.Zrealizowano))),
+                                Zrealizowano = Math.Max(0, Math.Min(poz.IloscMag, zlecenie.Elementy.Where(x => x.PozycjaDokGT_Id == poz.Id).Sum(s => s.Zrealizowano) - zlecenie.Elementy.Where(x => x.PozycjaDokGT_Id == poz.Id && x.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.ProdukowanaPozycja).Sum(s => s.Zrealizowano))),
                                 PozycjaDokGT_Id = poz.Id,
                             };
                             zlecenie.Elementy.Add(noE);
@@ -379,7 +379,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 DoUsuniecia = false,
                                 Ilosc = poz.IloscMag,
                                 KodDostawy = "",
-                                Rodzaj = adBazaProdukcja.Encje.RodzajElementu.PołFabrykat,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajElementu.ProdukowanaPozycja,
                                 Towar_Id = poz.TowarId,
                                 Zlecenie = zlecenie,
                                 Zrealizowano = noE.Zrealizowano,

@@ -279,7 +279,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo) {
                 // Only a non-completed order from Cyvavo_MagazynOdprawH45 with at least one
                 // non-cancelled item is checked; every other order falls through to ok = false.
-                if (zk.StatusDokumentuGT!= StatusDokumentuGT.ZREALIZOWANE &&
+                if (zk.StatusDokumentuGT!= StatusDokumentuGT.Zamówienie_zrealizowane &&
                     zk.Magazyn_Id == Cyvavo_MagazynOdprawH45 && zk.PozycjeDokumentu.Where(p => !p.CzyAnulowana).Count() > 0) {
 
                     // Setting PozycjeDokumentu to null just after counting its items means the
@@ -321,9 +321,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
                         Data = Program.BazaProdukcji.CzasSerwera(false),
                         Nazwa = "KreatorZP_CzyZKGotoweBezProdukcji",
                         Opis = "error 001 " + zk.Id.ToString(),
-                        Rodzaj = RodzajLoguSerwisowego.Inny,
+                        Rodzaj = RodzajLoguSerwisowego.Informacja,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Nowy
+                        Status = StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(Program.BazaProdukcji, false);
                 }
 
@@ -453,9 +453,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
                                 Data = Program.BazaProdukcji.CzasSerwera(false),
                                 Nazwa = "KreatorZP_ZKGotoweBezProdukcji",
                                 Opis = "error 001 ",
-                                Rodzaj = RodzajLoguSerwisowego.Inny,
+                                Rodzaj = RodzajLoguSerwisowego.Informacja,
                                 Serwisant = null,
-                                Status = StatusLoguSerwisowego.Nowy
+                                Status = StatusLoguSerwisowego.DoWyslania
                             }.Zapisz(Program.BazaProdukcji, false);
                             zrealizowany = null;
                             return true;

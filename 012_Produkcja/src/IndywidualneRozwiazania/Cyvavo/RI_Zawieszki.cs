@@ -63,18 +63,18 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
             IBazaERP bGT = new soldeRio.BazaSubiektaGT();
             var bPGT = new BazaProdukcji(Guid.NewGuid().ToString(), bGT, bGT);
             if (!bPGT.PolaczZBazaProdukcji(Ustawienia.Handler.UstawieniaBazy.ConnectionString, out conn_string_out))
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 001 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(Program.BazaProdukcji);
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 001 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(Program.BazaProdukcji);
 
             Polaczenie pol = default(Polaczenie);
-            if (!Polaczenie.Wczytaj(out pol, bPGT, RodzajPolaczenia.SubiektGT, false))
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 002 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(Program.BazaProdukcji);
+            if (!Polaczenie.Wczytaj(out pol, bPGT, RodzajPolaczenia.Magazyn, false))
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 002 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(Program.BazaProdukcji);
 
             if (!bGT.PolaczZBazaSubiekta(pol.ConnectionString, out conn_string_out, false, false))
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 003 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(Program.BazaProdukcji);
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 003 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(Program.BazaProdukcji);
 
             adBazaProdukcja.Encje.Produkcja prod;
             if (!adBazaProdukcja.Encje.Produkcja.Wczytaj(out prod, bPGT, bGT, bGT, wp_Id, false))
-                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 004 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(Program.BazaProdukcji);
+                new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieWP", Opis = "error 004 " + wp_Id.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(Program.BazaProdukcji);
 
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo && (prod.TowarGT.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || prod.TowarGT.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2))
             {
@@ -281,7 +281,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     adBazaProdukcja.Encje.Produkcja prod;
                     if (!adBazaProdukcja.Encje.Produkcja.Wczytaj(out prod, bPGT, bGT, bGT, nowyWynikProdukcji_Id, false))
                     {
-                        new LogSerwisowy(bPGT, bGT, bGT) { Id = 0, Data = bPGT.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP", Opis = "Błąd wczytywania WP", Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(null);
+                        new LogSerwisowy(bPGT, bGT, bGT) { Id = 0, Data = bPGT.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP", Opis = "Błąd wczytywania WP", Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(null);
                         etykiety = null;
                         return false;
                     }
@@ -298,7 +298,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     {
                         if (prod.TowarGT.JednostkiMiary.Count(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0) == 0)
                         {
-                            new LogSerwisowy(bPGT, bGT, bGT) { Id = 0, Data = bPGT.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP", Opis = "Brak jm paczki", Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(null);
+                            new LogSerwisowy(bPGT, bGT, bGT) { Id = 0, Data = bPGT.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP", Opis = "Brak jm paczki", Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(null);
                             etykiety = null;
                             return false;
                         }
@@ -309,7 +309,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
 
                         //naliczanie ile wyprodukowano już w innych przydziałach tej pozycji
                         foreach (var przyd in prod.Przydzial.PozycjaZlecenia.Przydziały)
-                            if ((przyd.StatusPrzydzialu == StatusPrzydzialu.WykonanoPełność || przyd.StatusPrzydzialu == StatusPrzydzialu.WykonanoCzęściowo) && przyd.Produkcja != null)
+                            if ((przyd.StatusPrzydzialu == StatusPrzydzialu.Zakończone || przyd.StatusPrzydzialu == StatusPrzydzialu.Zakończone) && przyd.Produkcja != null)
                                 if (przyd.Produkcja_Id != prod.Id)
                                     pp.Item2 += przyd.Produkcja.Ilosc;
 
@@ -334,14 +334,14 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         // allocations already cover the line, the last partial package is counted
                         // too.
                         if (prod.Przydzial.PozycjaZlecenia.Ilosc_Zlecenia % pp.Item1.JednostkiMiary.First(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0).Przelicznik > 0)
-                            if (prod.Przydzial.PozycjaZlecenia.Przydziały.Where(p => (p.StatusPrzydzialu == StatusPrzydzialu.WykonanoCzęściowo || p.StatusPrzydzialu == StatusPrzydzialu.WykonanoPełność) && p.Produkcja != null).Sum(p => p.Ilosc) >= prod.Przydzial.PozycjaZlecenia.Ilosc_Zlecenia)
+                            if (prod.Przydzial.PozycjaZlecenia.Przydziały.Where(p => (p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone) && p.Produkcja != null).Sum(p => p.Ilosc) >= prod.Przydzial.PozycjaZlecenia.Ilosc_Zlecenia)
                                 wp_gotowe2++;
 
                         // With no new full package, a remainder is still labelled once the whole
                         // line is assigned and no allocation is left in an open state.
                         if (wp_gotowe == wp_gotowe2)
                             if (prod.Przydzial.PozycjaZlecenia.Przypisano == prod.Przydzial.PozycjaZlecenia.Ilosc_Zlecenia)
-                                if (prod.Przydzial.PozycjaZlecenia.Przydziały.Where(p => !(p.StatusPrzydzialu != StatusPrzydzialu.Usunięto && p.StatusPrzydzialu != StatusPrzydzialu.Anulowano && p.StatusPrzydzialu != StatusPrzydzialu.Przypisano && p.StatusPrzydzialu != StatusPrzydzialu.Potwierdzono && p.StatusPrzydzialu != StatusPrzydzialu.Przygotowywane && p.StatusPrzydzialu != StatusPrzydzialu.WRealizacji && p.StatusPrzydzialu != StatusPrzydzialu.Oczekuje && p.StatusPrzydzialu != StatusPrzydzialu.Wstrzymano) || p.StatusPrzydzialu == StatusPrzydzialu.Zaplanowano).Count() == 0)
+                                if (prod.Przydzial.PozycjaZlecenia.Przydziały.Where(p => !(p.StatusPrzydzialu != StatusPrzydzialu.Usuniety && p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && p.StatusPrzydzialu != StatusPrzydzialu.W_kolejce && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.StatusPrzydzialu != StatusPrzydzialu.DoPrzygotowania && p.StatusPrzydzialu != StatusPrzydzialu.W_tolku && p.StatusPrzydzialu != StatusPrzydzialu.DoPrzygotowania && p.StatusPrzydzialu != StatusPrzydzialu.Spauzowane) || p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce).Count() == 0)
                                     wp_gotowe2++;
 
                         if (wp_gotowe < wp_gotowe2)
@@ -376,7 +376,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                     DataUtworzenia = prod.DataFinalizacji,
                                     Pracownik = prod.Pracownik,
                                     StanowiskoPracownika = prod.Stanowisko,
-                                    Status = StatusEtykietaPozycjiZlecenia.Nowy,
+                                    Status = StatusEtykietaPozycjiZlecenia.CzekaNaKontroleJakosci,
                                     DokumentCel = null,
                                     Cel = -1,
                                     NrPelnyCel = "",
@@ -391,18 +391,18 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                     OperatorWozka = null,
                                     DokumentMM = null,
                                     NrPelnyMM = "",
-                                    FlagaDrukowania = FlagaDrukowaniaEtykiety.Puste,
+                                    FlagaDrukowania = FlagaDrukowaniaEtykiety.NONE,
                                     DataWydruku = null,
                                     StacjaRoboczaWydruku = null,
                                     IloscNaWydruku = ile2,
                                     IloscNaWydruku2 = 0,
                                     WMS_IloscPozostala = null,
-                                    WMS_Status = StatusWMS.Puste,
+                                    WMS_Status = StatusWMS.Nieaktywny,
                                     WMS_DataStatusu = null,
                                     WMS_PodPrzydzial = null,
                                     WMS_Magazyn = null,
                                     WMS_LokalizacjaWMS = null,
-                                    WMS_StatusEx = StatusExWMS.Puste,
+                                    WMS_StatusEx = StatusExWMS.NONE,
                                     WMS_NrOryginalu = "",
                                     WMS_Opakowanie_Id = 0,
                                     WMS_IloscOpakowania = 0,
@@ -417,8 +417,8 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                     opcja.WMS_IloscPozostala = opcja.Ilosc;
                                     opcja.WMS_LokalizacjaWMS = prod.Przydzial.StanowiskoPracownika.LokalizacjaWMSwyjscia;
                                     opcja.WMS_Magazyn = opcja.WMS_LokalizacjaWMS.Magazyn1;
-                                    opcja.WMS_Status = StatusWMS.DoPrzeniesienia;
-                                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP - OUT", Opis = "OK Prz: " + prod.Przydzial.Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Informacja, Serwisant = null, Status = StatusLoguSerwisowego.Puste }.Zapisz(Program.BazaProdukcji);
+                                    opcja.WMS_Status = StatusWMS.Aktywny;
+                                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP - OUT", Opis = "OK Prz: " + prod.Przydzial.Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Informacja, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(Program.BazaProdukcji);
                                 }
 
                                 if (opcja.Zapisz(bPGT))
@@ -427,7 +427,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 {
                                     // A save failure stops issuing. Labels already saved are
                                     // returned with false.
-                                    new LogSerwisowy(bPGT, bGT, bGT) { Id = 0, Data = bPGT.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP", Opis = "Błąd zapisu Etykiety", Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(null);
+                                    new LogSerwisowy(bPGT, bGT, bGT) { Id = 0, Data = bPGT.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP", Opis = "Błąd zapisu Etykiety", Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(null);
                                     etykiety = opcje.ToArray();
                                     return false;
                                 }
@@ -454,7 +454,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 }
                 catch (Exception ex)
                 {
-                    new LogSerwisowy(bPGT, bGT, bGT) { Id = 0, Data = bPGT.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP", Opis = "Error" + ex.Message, Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(null);
+                    new LogSerwisowy(bPGT, bGT, bGT) { Id = 0, Data = bPGT.CzasSerwera(false), Nazwa = "WystawEtykieteDoZP", Opis = "Error" + ex.Message, Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(null);
                     etykiety = null;
                     return true;
                 }
@@ -475,14 +475,14 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Cyvavo)
             {
                 if (przydzial.PozycjaZlecenia.TowarGT != null && (przydzial.PozycjaZlecenia.TowarGT.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || przydzial.PozycjaZlecenia.TowarGT.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2))
-                    tr = TrybObslugiWMS.Masowy;
-                else tr = TrybObslugiWMS.Jednopozycyjny;
+                    tr = TrybObslugiWMS.WP;
+                else tr = TrybObslugiWMS.Zawieszka;
 
                 return true;
             }
             else
             {
-                tr = TrybObslugiWMS.Jednopozycyjny;
+                tr = TrybObslugiWMS.Zawieszka;
                 return false;
             }
         }
@@ -537,7 +537,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 int stacja_out = Ustawienia.Handler.WybranaStacja.Id == RI_ZP.Cyvavo_H4G ? RI_ZP.Cyvavo_H4S : RI_ZP.Cyvavo_H5S;
                                 StacjaRobocza[] ss;
                                 StacjaRobocza.Wczytaj_Wszystkie(out ss, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
-                                e.FlagaDrukowania = FlagaDrukowaniaEtykiety.Przekierowano;
+                                e.FlagaDrukowania = FlagaDrukowaniaEtykiety.PrzekierowanaDoDruku;
                                 e.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                                 // First() throws if the target station is missing from the loaded
                                 // list. That exception is not caught here, so the finally block
@@ -659,20 +659,20 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 {
                     if (stacja != null)
                     {
-                        et.FlagaDrukowania = FlagaDrukowaniaEtykiety.Zarezerwowano;
+                        et.FlagaDrukowania = FlagaDrukowaniaEtykiety.BladDrukowania;
                         et.DataWydruku = bPGT.CzasSerwera(false);
                         et.StacjaRoboczaWydruku = stacja;
                         et.ZapiszTylkoFlagaDrukowaniaIStacjaIlosc(null);
                     }
 
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukujEtykiete", Opis = "error 001 " + et.Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(Program.BazaProdukcji);
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukujEtykiete", Opis = "error 001 " + et.Id.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(Program.BazaProdukcji);
                     return false;
                 }
                 else
                 {
                     if (stacja != null)
                     {
-                        et.FlagaDrukowania = FlagaDrukowaniaEtykiety.Drukowano;
+                        et.FlagaDrukowania = FlagaDrukowaniaEtykiety.Wydrukowano;
                         et.DataWydruku = bPGT.CzasSerwera(false);
                         et.StacjaRoboczaWydruku = stacja;
                         et.ZapiszTylkoFlagaDrukowaniaIStacjaIlosc(null);
@@ -689,7 +689,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
             {
                 if (stacja != null)
                 {
-                    et.FlagaDrukowania = FlagaDrukowaniaEtykiety.Drukowano;
+                    et.FlagaDrukowania = FlagaDrukowaniaEtykiety.Wydrukowano;
                     et.DataWydruku = bPGT.CzasSerwera(false);
                     et.StacjaRoboczaWydruku = stacja;
                     et.ZapiszTylkoFlagaDrukowaniaIStacjaIlosc(null);
@@ -748,7 +748,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
             {
                 if (!DrukujDokument(sciezka, liczbaEtykiet))
                 {
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukujEtykiete", Opis = "error 301 " + tw.Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(Program.BazaProdukcji);
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukujEtykiete", Opis = "error 301 " + tw.Id.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(Program.BazaProdukcji);
                     return false;
                 }
                 else
@@ -868,7 +868,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
             {
                 if (!DrukujDokument(sciezka, liczbaEtykiet))
                 {
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukujEtykieteNaklejka", Opis = "error 301 " + nak.TowarGT.Id.ToString(), Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(Program.BazaProdukcji);
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukujEtykieteNaklejka", Opis = "error 301 " + nak.TowarGT.Id.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(Program.BazaProdukcji);
                     return false;
                 }
                 else
@@ -957,7 +957,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     DokMagRuch = null,
                     DokumentGT = null,
                     DokumentNrPelny = "",
-                    FlagaDrukowania = FlagaDrukowania.Puste,
+                    FlagaDrukowania = FlagaDrukowania.NONE,
                     Ilosc = 0,
                     KodDostawy = "",
                     Kontrahent = null,
@@ -969,11 +969,11 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     Pracownik = null,
                     Produkcja = null,
                     Przydzial = null,
-                    Rodzaj = RodzajNaklejki.PustaPaleta,
+                    Rodzaj = RodzajNaklejki.TowarPlaski,
                     StacjaRobocza = null,
                     Stanowisko = null,
                     StacjaRoboczaWydruku = null,
-                    Status = StatusNaklejki.Puste,
+                    Status = StatusNaklejki.NONE,
                     TowarGT = tw,
                     Uwagi = "(z ręki)",
                     Uzytkownik = null,
@@ -988,14 +988,14 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 nak.WMS_PodPrzydzial = null;
                 // Products with the bulk feature wait in bulk status; others are queued for
                 // transfer.
-                nak.WMS_Status = tw.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) ? StatusWMS.MasoweOczekiwaniew : StatusWMS.DoPrzeniesienia;
+                nak.WMS_Status = tw.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) ? StatusWMS.Masowy : StatusWMS.Aktywny;
 
 
 
                 LokalizacjaWMS[] ll = null;
                 // Baskets are placed in the H5S hall of warehouse H45, everything else in H5G of
                 // spare warehouse H5. The active rack with the highest priority is chosen.
-                LokalizacjaWMS.Wczytaj_WgHalaMagazynRodzaj(out ll, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2 ? RI_ZP.Cyvavo_H5S : RI_ZP.Cyvavo_H5G, tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2 ? RI_ZP.Cyvavo_MagazynWyrobowH45 : RI_ZP.Cyvavo_MagazynZapasowH5, RodzajLokalizacjiWMS.Regał);
+                LokalizacjaWMS.Wczytaj_WgHalaMagazynRodzaj(out ll, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2 ? RI_ZP.Cyvavo_H5S : RI_ZP.Cyvavo_H5G, tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || tw.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2 ? RI_ZP.Cyvavo_MagazynWyrobowH45 : RI_ZP.Cyvavo_MagazynZapasowH5, RodzajLokalizacjiWMS.PodElementy);
                 var l = ll.Where(x => x.Status == StatusLokalizacjiWMS.Aktywna).OrderByDescending(x => x.Priorytet).FirstOrDefault();
 
                 if (l == null)
@@ -1124,7 +1124,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 {
                                     // A Label-type template offers only label printers; otherwise
                                     // all local printers are offered.
-                                    if (frm.ShowDialog("Drukowanie etykiety towaru", "Wybierz drukarkę", Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.Label ? Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).ToArray() : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarki, "(wybierz)", Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).Count() == 0 ? null : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).First()) == DialogResult.OK)
+                                    if (frm.ShowDialog("Drukowanie etykiety towaru", "Wybierz drukarkę", Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.LABEL_DYMO ? Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).ToArray() : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarki, "(wybierz)", Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).Count() == 0 ? null : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).First()) == DialogResult.OK)
                                     {
                                         if (frm.ResultValue.Length > 0)
                                         {
@@ -1159,7 +1159,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     }
                     catch (Exception ex)
                     {
-                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieEtykietyTowaru", Opis = "Error" + ex.Message, Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(null);
+                        new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieEtykietyTowaru", Opis = "Error" + ex.Message, Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(null);
                         przerwij = true;
                         return true;
                     }
@@ -1210,7 +1210,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 }
                 catch (Exception ex)
                 {
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieEtykietyTowaruNak", Opis = "Error" + ex.Message, Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Zarejestrowano }.Zapisz(null);
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Nazwa = "DrukowanieEtykietyTowaruNak", Opis = "Error" + ex.Message, Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(null);
                     przerwij = true;
                     return true;
                 }

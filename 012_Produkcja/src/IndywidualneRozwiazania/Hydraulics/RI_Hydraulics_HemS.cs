@@ -43,7 +43,7 @@ namespace Produkcja.IndywidualneRozwiazania.Hydraulics
 
                 // The "remaining only" question is asked only when some stock movement is still
                 // pending; with none pending the full card is printed without asking.
-                if (przydzial.RuchyMagazynowe.Count(x => x.Status == StatusRuchuMagazynowego.Oczekujący) > 0)
+                if (przydzial.RuchyMagazynowe.Count(x => x.Status == StatusRuchuMagazynowego.TylkoZapisane) > 0)
                 {
                     if (MessageBox.Show("Wydrukować tylko pozostałe elementy do wydania?", "Wydruk karty produkcyjnej", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
@@ -135,9 +135,9 @@ namespace Produkcja.IndywidualneRozwiazania.Hydraulics
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Hydraulics)
             {
 
-                if (_przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.KompletCałyRuchMaterialowy || _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.AkordowaRuchMaterialowy)
+                if (_przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM)
                 {
-                    if (rodzaj == RodzajRuchuMagazynowego.Wydanie)
+                    if (rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję)
                     {
 
 
@@ -147,7 +147,7 @@ namespace Produkcja.IndywidualneRozwiazania.Hydraulics
                         // are skipped, and features shared by several components appear once
                         // (DistinctBy Id), sorted by name for the menu.
                         foreach (var cecha in BazaSubiektExt.Skladniki(komplet, _przydzial.NormaProdukcji, _przydzial.Buffor)
-                                                            .Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usługa && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Opakowanie)
+                                                            .Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Opakowanie)
                                                             .SelectMany(x => x.SkladnikKompletu.Cechy)
                                                             .Select(x => x.CechaTowaru)
                                                             .DistinctBy(x => x.Id)

@@ -84,7 +84,7 @@ namespace Produkcja.IndywidualneRozwiazania.Obsarex
         if (DateTime.Now.Second % 5 == 0)
         {
           if (cPracownik.wybrany_przydzial != null)
-            if (cPracownik.wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_Realizacji)
+            if (cPracownik.wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
               if (cPracownik.wybrany_przydzial.NormaProdukcji != null)
                 if (cPracownik.wybrany_przydzial.NormaProdukcji.KartaPomiarowa != null)
                   if (cPracownik.wybrany_przydzial.Pomiary.Count == 0)

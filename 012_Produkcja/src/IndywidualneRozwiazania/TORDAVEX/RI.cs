@@ -143,7 +143,7 @@ namespace Produkcja.IndywidualneRozwiazania.TORDAVEX
 																		 zlecenie.Kontrahent_Id == 0 || okno.buffor.GetKontrahentGT(zlecenie.Kontrahent_Id) == null 
 																				? "(brak)" : okno.buffor.GetKontrahentGT(zlecenie.Kontrahent_Id).AdresSiedziby == null
 																				? "-" : okno.buffor.GetKontrahentGT(zlecenie.Kontrahent_Id).AdresSiedziby.Nazwa,
-																		 String.Join(", ", zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Select(d => d.NrPelny)),
+																		 String.Join(", ", zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(d => d.NrPelny)),
 																		 zlecenie.SzacowanyPostepProcentowySQL(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji)*100,
 																		 zlecenie.SzacowanyPostepProcentowyGotoweSQL(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji)*100);
 
@@ -226,7 +226,7 @@ namespace Produkcja.IndywidualneRozwiazania.TORDAVEX
 																		 zlecenie.Kontrahent_Id == 0 || okno.buffor.GetKontrahentGT(zlecenie.Kontrahent_Id) == null 
 																				? "(brak)" : okno.buffor.GetKontrahentGT(zlecenie.Kontrahent_Id).AdresSiedziby == null
 																				? "-" : okno.buffor.GetKontrahentGT(zlecenie.Kontrahent_Id).AdresSiedziby.Nazwa,
-																		 String.Join(", ", zlecenie.Dokumenty[TypDokumentuGT.ZamówienieOdbiorcy].Select(d => d.NrPelny)),
+																		 String.Join(", ", zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(d => d.NrPelny)),
 																		 zlecenie.SzacowanyPostepProcentowySQL(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji)*100);
 
 					okno.adGridScheme2.GridControl.BeginUpdate();

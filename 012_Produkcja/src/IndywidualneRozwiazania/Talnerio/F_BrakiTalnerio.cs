@@ -36,12 +36,12 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // their RozdzialIlosci variants). The kind comes from NormaProdukcji when one is
                 // set, otherwise from RodzajPrzygotowania_z_reki. The same condition is repeated
                 // at the warehouse choice below, so the two must be changed together.
-                if(((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Kompletacja || _przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_KompletacjaRozdzialIlosci)) ||
-                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Kompletacja) ||
-                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_KompletacjaRozdzialIlosci) ||
-                    (_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Wydanie || _przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_WydanieRozdzialIlosci)) ||
-                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Wydanie) ||
-                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_WydanieRozdzialIlosci)))
+                if(((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga || _przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM)) ||
+                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga) ||
+                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM) ||
+                    (_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste || _przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM)) ||
+                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste) ||
+                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM)))
                 {
                     // When everything has already been issued, the dialog returns OK without
                     // checking stock. The exception is when mass elements are enabled with a
@@ -75,12 +75,12 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // (MagazynWProdukcji_Id). All other kinds use its input warehouse
                 // (MagazynWejscia_Id). The second warehouse is RI.TalnerioMagM3 in both cases, and
                 // its stock fills the "Na stanie M3" column.
-                if(((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Kompletacja || _przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_KompletacjaRozdzialIlosci)) ||
-                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Kompletacja) ||
-                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_KompletacjaRozdzialIlosci) ||
-                    (_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Wydanie || _przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_WydanieRozdzialIlosci)) ||
-                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Wydanie) ||
-                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_WydanieRozdzialIlosci)))
+                if(((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga || _przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM)) ||
+                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga) ||
+                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM) ||
+                    (_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste || _przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM)) ||
+                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste) ||
+                    (_przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM)))
                 {
                     // The mass feature id is passed as 0 when mass elements are off. The pallet
                     // feature id is passed as 0 when neither pallet mode is on. Rejects of the two
@@ -91,7 +91,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                                                                 _przydzial.Ilosc,
                                                                                 false,
                                                                                 false,
-                                                                                (_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.CL || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.CUDostawcze)),
+                                                                                (_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv)),
                                                                                 true,
                                                                                 !Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? 0 : Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId,
                                                                                 !(Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? 0 : Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId,
@@ -100,7 +100,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                                                                 Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
                                                                                 null,
                                                                                 null,
-                                                                                _przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.SurowiecZJednegoWydaniaNieKompletny || o.RodzajOdrzutu == RodzajOdrzutu.OdrzutMaterialowy).ToArray(),
+                                                                                _przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu).ToArray(),
                                                                                 out braki,
                                                                                 false) == true) { return DialogResult.OK; }
                 }
@@ -111,7 +111,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                                                                 _przydzial.Ilosc,
                                                                                 false,
                                                                                 false,
-                                                                                (_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.CL || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.CUDostawcze)),
+                                                                                (_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv)),
                                                                                 true,
                                                                                 !Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? 0 : Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId,
                                                                                 !(Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? 0 : Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId,
@@ -120,7 +120,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                                                                 Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
                                                                                 null,
                                                                                 null,
-                                                                                _przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.SurowiecZJednegoWydaniaNieKompletny || o.RodzajOdrzutu == RodzajOdrzutu.OdrzutMaterialowy).ToArray(),
+                                                                                _przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu).ToArray(),
                                                                                 out braki,
                                                                                 false) == true) { return DialogResult.OK; }
                 }
@@ -161,12 +161,12 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 _okno.f_nazwa.Text = _produkcja.Przydzial.PozycjaZlecenia.TowarGT.Nazwa + (_produkcja.Przydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + _produkcja.Przydzial.PozycjaZlecenia.KodDostawy + "]");
                 _okno.f_ilosc.Text = string.Format("{0:# ##0.000}",_produkcja.Ilosc);
 
-                if (((_produkcja.Przydzial.NormaProdukcji != null && (_produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Kompletacja || _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_KompletacjaRozdzialIlosci)) ||
-                    (_produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Kompletacja) ||
-                    (_produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_KompletacjaRozdzialIlosci) ||
-                    (_produkcja.Przydzial.NormaProdukcji != null && (_produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Wydanie || _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_WydanieRozdzialIlosci)) ||
-                    (_produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_Wydanie) ||
-                    (_produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Zaopatrzeniowiec_WydanieRozdzialIlosci)))
+                if (((_produkcja.Przydzial.NormaProdukcji != null && (_produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga || _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM)) ||
+                    (_produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga) ||
+                    (_produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM) ||
+                    (_produkcja.Przydzial.NormaProdukcji != null && (_produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste || _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM)) ||
+                    (_produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste) ||
+                    (_produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM)))
                 {
                     if (_produkcja.Przydzial.WydanoJuzWszystkieElementy)
                     {

@@ -37,7 +37,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Trwa rozdysponowywanie wyników");
                 }
                 catch { }
-                foreach (var ele in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.Material && e.TowarGT != null))
+                foreach (var ele in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.PodpietaPozycja && e.TowarGT != null))
                 {
                     // Setting the cached stock list to null makes the next read fetch current
                     // stock, so the check sees changes made since the order was prepared.
@@ -45,7 +45,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     // A material counts stock with its own delivery code, or with the universal
                     // code when one is configured. Only the material warehouses of the order
                     // count. An empty universal code turns the second match off.
-                    if (ele.TowarGT.StanyMagazynoweKodowDostaw.Where(d => (d.KodDostawy == ele.KodDostawy.Trim() || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && d.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny)) && zlecenie.MagazynyKreatora[(int)RodzajElementu.Material].Contains(d.Magazyn_Id)).Sum(s => s.Stan) < ele.Ilosc)
+                    if (ele.TowarGT.StanyMagazynoweKodowDostaw.Where(d => (d.KodDostawy == ele.KodDostawy.Trim() || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && d.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny)) && zlecenie.MagazynyKreatora[(int)RodzajElementu.PodpietaPozycja].Contains(d.Magazyn_Id)).Sum(s => s.Stan) < ele.Ilosc)
                     {
                         try
                         {
@@ -66,7 +66,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         return true;
                     }
                 }
-                foreach (var ele in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.WyrobGotowy && e.TowarGT != null))
+                foreach (var ele in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.WyrobyNaStanie && e.TowarGT != null))
                 {
                     ele.TowarGT.StanyMagazynoweKodowDostaw = null;
                     // Finished goods match only on their exact delivery code, with no universal
@@ -89,7 +89,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 }
 
                 var zleKPOMM = new List<Tuple<ITowarERP, decimal, string>>();
-                foreach (var el in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.Material && e.TowarGT != null))
+                foreach (var el in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.PodpietaPozycja && e.TowarGT != null))
                     zleKPOMM.Add(new Tuple<ITowarERP, decimal, string>(el.TowarGT, el.Ilosc, el.KodDostawy));
 
 
@@ -101,7 +101,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 {
                     string numer2;
                     string pelnyNr2;
-                    if (!Produkcja.SferaSubiekt.Sfera.Talnerio_WystawMMZKodamiDostaw(out numer2,out mmId, out pelnyNr2, okno, Produkcja.Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, zleKPOMM.ToArray(), zlecenie.MagazynyKreatora[(int)RodzajElementu.Material][0], zlecenie.Pozycje[0].Hala.MagazynWejscia_Id, 0, "", "Rezerwacja produkcji dla: " + zlecenie.Nazwa, Produkcja.Ustawienia.Handler.ParametryOgolne.TrybTestowania, Produkcja.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))
+                    if (!Produkcja.SferaSubiekt.Sfera.Talnerio_WystawMMZKodamiDostaw(out numer2,out mmId, out pelnyNr2, okno, Produkcja.Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, zleKPOMM.ToArray(), zlecenie.MagazynyKreatora[(int)RodzajElementu.PodpietaPozycja][0], zlecenie.Pozycje[0].Hala.MagazynWejscia_Id, 0, "", "Rezerwacja produkcji dla: " + zlecenie.Nazwa, Produkcja.Ustawienia.Handler.ParametryOgolne.TrybTestowania, Produkcja.Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))
                     {
                         ok = false;
                         return true;
@@ -110,16 +110,16 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     // The list for transfer documents is created here if missing. The radiator
                     // loop below adds to it by key and can run even when no material transfer was
                     // issued, so it needs the list to exist.
-                    if (!zlecenie.Dokumenty.ContainsKey(TypDokumentuGT.dokMM))
-                        zlecenie.Dokumenty.Add(TypDokumentuGT.dokMM, new List<ZlecenieDokument>());
-                    zlecenie.Dokumenty[TypDokumentuGT.dokMM].Add(new ZlecenieDokument(Produkcja.Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
+                    if (!zlecenie.Dokumenty.ContainsKey(TypDokumentuGT.MM))
+                        zlecenie.Dokumenty.Add(TypDokumentuGT.MM, new List<ZlecenieDokument>());
+                    zlecenie.Dokumenty[TypDokumentuGT.MM].Add(new ZlecenieDokument(Produkcja.Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                     {
                         Buffor = null,
                         Dokument_Id = mmId,
                         DoUsuniecia = false,
                         Id = 0,
                         NrPelny = pelnyNr2,
-                        Typ = TypDokumentuGT.dokMM,
+                        Typ = TypDokumentuGT.MM,
                         Zlecenie = zlecenie
                     });
                     // The document link is saved at once, so the transfer stays recorded even if a
@@ -130,7 +130,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // Working copy of finished goods that still need an order to consume them. Ilosc
                 // is decreased as orders claim quantity, so earlier orders are served first.
                 var zleElKPO = new List<Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji.KreatorZasob>();
-                foreach (var el in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.WyrobGotowy))
+                foreach (var el in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.WyrobyNaStanie))
                 {
                     zleElKPO.Add(new Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji.KreatorZasob()
                     {
@@ -143,7 +143,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // Orders from the two excluded warehouses are only flagged (see below). The rest
                 // are served by due date, or by issue date when no due date is set, with the
                 // document id breaking ties.
-                foreach (var dok in zlecenie.Dokumenty[TypDokumentuGT.dokZK]
+                foreach (var dok in zlecenie.Dokumenty[TypDokumentuGT.ZK]
                     .Where(d => d.DokumentGT != null && d.DokumentGT.Magazyn_Id != TalnerioMagMG && d.DokumentGT.Magazyn_Id != TalnerioMagDOD)
                     .OrderBy(d => d.DokumentGT.TerminRealizacji != null ? d.DokumentGT.TerminRealizacji : d.DokumentGT.DataWyst).ThenBy(d => d.DokumentGT.Id)
                     .Select(d => d.DokumentGT))
@@ -154,7 +154,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     {
                         // Only radiator-group items are allocated. The delivery code is read from
                         // the item description, trimmed.
-                        if (poz.RodzajTowaru == RodzajTowaruERP.Pozostale && poz.Towar != null && poz.Towar.GrupaTowaru_Id == TalnerioGrupaGrzejniki)
+                        if (poz.RodzajTowaru == RodzajTowaruERP.Towar && poz.Towar != null && poz.Towar.GrupaTowaru_Id == TalnerioGrupaGrzejniki)
                         {
                             // A radiator without exactly one matching finished good marks the
                             // order as not fully covered.
@@ -211,12 +211,12 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                             if (mmId != 0)
                             {
                                 Produkcja.SferaSubiekt.Sfera.UsunDokument(mmId, true);
-                                zlecenie.Dokumenty[TypDokumentuGT.dokMM].RemoveAll(d => d.Dokument_Id == mmId);
+                                zlecenie.Dokumenty[TypDokumentuGT.MM].RemoveAll(d => d.Dokument_Id == mmId);
                             }
                             foreach (var mmGrzid in resultsGrzejnik)
                             {
                                 Produkcja.SferaSubiekt.Sfera.UsunDokument(mmGrzid, true);
-                                zlecenie.Dokumenty[TypDokumentuGT.dokMM].RemoveAll(d => d.Dokument_Id == mmGrzid);
+                                zlecenie.Dokumenty[TypDokumentuGT.MM].RemoveAll(d => d.Dokument_Id == mmGrzid);
                             }
                             ok = false;
                             return true;
@@ -228,28 +228,28 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                             if (grzId != 0)
                             {
                                 resultsGrzejnik.Add(grzId);
-                                zlecenie.Dokumenty[TypDokumentuGT.dokMM].Add(new ZlecenieDokument(Produkcja.Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
+                                zlecenie.Dokumenty[TypDokumentuGT.MM].Add(new ZlecenieDokument(Produkcja.Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                                 {
                                     Buffor = null,
                                     Dokument_Id = grzId,
                                     DoUsuniecia = false,
                                     Id = 0,
                                     NrPelny = pelnyNrGrz,
-                                    Typ = TypDokumentuGT.dokMM,
+                                    Typ = TypDokumentuGT.MM,
                                     Zlecenie = zlecenie
                                 });
                             }
                             if (wzrId != 0)
                             {
                                 resultsGrzejnik.Add(wzrId);
-                                zlecenie.Dokumenty[TypDokumentuGT.dokMM].Add(new ZlecenieDokument(Produkcja.Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
+                                zlecenie.Dokumenty[TypDokumentuGT.MM].Add(new ZlecenieDokument(Produkcja.Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                                 {
                                     Buffor = null,
                                     Dokument_Id = wzrId,
                                     DoUsuniecia = false,
                                     Id = 0,
                                     NrPelny = pelnyNrWzr,
-                                    Typ = TypDokumentuGT.dokMM,
+                                    Typ = TypDokumentuGT.MM,
                                     Zlecenie = zlecenie
                                 });
                             }
@@ -262,7 +262,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         UstawFlagiDzieciom(true, zlecenie.Nazwa + (powiazania == null ? "" : ", " + string.Join(", ", powiazania.Where(p => p.Item4 > 0).OrderBy(p => p.Item2.Id).Select(p => p.Item2.Nazwa).Distinct())), dok, TalnerioFlagaZK_Wprodukcji, TalnerioFlagaZK_WprodukcjiNr, "Realizowane na " + zlecenie.Nazwa + (powiazania == null ? "" : ", " + string.Join(", ", powiazania.Where(p => p.Item4 > 0).OrderBy(p => p.Item2.Id).Select(p => p.Item2.Nazwa).Distinct())), "(brak)", Produkcja.Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT);
                     }
                 }
-                foreach (var dok in zlecenie.Dokumenty[TypDokumentuGT.dokZK]
+                foreach (var dok in zlecenie.Dokumenty[TypDokumentuGT.ZK]
                     .Where(d => d.DokumentGT != null && (d.DokumentGT.Magazyn_Id == TalnerioMagMG || d.DokumentGT.Magazyn_Id == TalnerioMagDOD))
                     .Select(d => d.DokumentGT))
                 {
@@ -284,7 +284,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                             Ilosc = p.Item4,
                             KodDostawy = p.Item1.Opis.Trim(),
                             PozycjaDokGT = p.Item1,
-                            Rodzaj = RodzajElementu.KomentarzSystemowy,
+                            Rodzaj = RodzajElementu.PodpietaPozycja,
                             TowarGT = p.Item1.Towar,
                             Zlecenie = p.Item2,
                             Zrealizowano = 0

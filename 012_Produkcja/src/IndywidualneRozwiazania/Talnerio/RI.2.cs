@@ -128,7 +128,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                             || (f_DodajZadanie.c_Pracownik.wybrany_przydzial.PozycjaZlecenia.KodDostawy.Trim() != "" &&
                                 (f_DodajZadanie.c_Pracownik.wybrany_przydzial.PozycjaZlecenia.KodDostawy.Trim() == poz.KodDostawy.Trim()
                                 || poz.KodDostawy.Trim() == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny.Trim())))
-                            foreach (Przydział przyd in poz.Przydziały.Where(p => !(p.StatusPrzydzialu == StatusPrzydzialu.Zakonczony)))
+                            foreach (Przydział przyd in poz.Przydziały.Where(p => !(p.StatusPrzydzialu == StatusPrzydzialu.Zakończone)))
                                 stanowiskaDozwolenia.Add(przyd.StanowiskoPracownika);
                     }
 
@@ -220,7 +220,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // Each element's TowarGT stock cache is set to null just before it is read again,
                 // so the check sums stock fetched at acceptance time rather than the figures shown
                 // when the order was built.
-                foreach (var ele in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.Komplet && e.TowarGT != null)) //Weryfikacja czy komplet się nie pozmienial
+                foreach (var ele in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.KompletyNaStanie && e.TowarGT != null)) //Weryfikacja czy komplet się nie pozmienial
                 {
                     ele.TowarGT.StanyMagazynoweKodowDostaw = null;
                     // A kit is covered if the summed stock of its own delivery code, plus the
@@ -240,7 +240,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     }
                 }
 
-                foreach (var ele in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.WyrobGotowy && e.TowarGT != null)) //Weryfikacja czy stan wyrobu gotowego się nie pozmienial
+                foreach (var ele in zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.WyrobyNaStanie && e.TowarGT != null)) //Weryfikacja czy stan wyrobu gotowego się nie pozmienial
                 {
                     ele.TowarGT.StanyMagazynoweKodowDostaw = null;
                     // Finished goods count only their own delivery code, with no universal code,

@@ -63,7 +63,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // product and code are summed, e.g. 4 and 6 give 10.
                 foreach (var pz in zlecenie.Pozycje.Where(p => p.TowarGT != null && (p.TowarGT.GrupaTowaru_Id == TalnerioGrupaGrzejniki || p.TowarGT.GrupaTowaru_Id == TalnerioGrupaPolprodukty)))
                     foreach (var przydzial in pz.Przydziały)
-                        if (przydzial.Produkcja != null && (przydzial.StatusPrzydzialu == StatusPrzydzialu.ZlecenieWyslane || przydzial.StatusPrzydzialu == StatusPrzydzialu.ZlecenieWTrakcieRealizacji))
+                        if (przydzial.Produkcja != null && (przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku))
                         {
                             if (pz.TowarGT.GrupaTowaru_Id == TalnerioGrupaGrzejniki)
                             {
@@ -85,7 +85,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // delivery code. A movement with no matching entry is ignored. The hall of the
                 // first position stands for the whole order, so an order with no positions throws
                 // here.
-                foreach (tordeTo.Encje.IDokumentERP WM in zlecenie.Dokumenty[TypDokumentuGT.DokumentMagazynowy].Where(d => d.DokumentGT != null && d.DokumentGT.Magazyn_Id == zlecenie.Pozycje[0].Hala.MagazynWejscia_Id).Select(d => d.DokumentGT))
+                foreach (tordeTo.Encje.IDokumentERP WM in zlecenie.Dokumenty[TypDokumentuGT.MM].Where(d => d.DokumentGT != null && d.DokumentGT.Magazyn_Id == zlecenie.Pozycje[0].Hala.MagazynWejscia_Id).Select(d => d.DokumentGT))
                     foreach (var poz in WM.PozycjeDokumentu)
                         foreach (var mr in poz.DokMagRuchy)
                         {
@@ -103,12 +103,12 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // Supplier-order elements due before this order's deadline are served first, ahead
                 // of the customer orders. Those due on or after the deadline are served only after
                 // all customer orders, further down.
-                if (zlecenie.Elementy.Count(e => e.Rodzaj == RodzajElementu.ZamowieniodoDostawcy && e.PozycjaDokGT != null && e.PozycjaDokGT.Handlowy.TerminRealizacji.HasValue && e.PozycjaDokGT.Handlowy.TerminRealizacji.Value < zlecenie.Termin) > 0)
-                    RozdysponujPodpiecia(grzejnikiProduktyKoncowe.Where(g => g.Towar.GrupaTowaru_Id == TalnerioGrupaGrzejniki).ToArray(), zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.ZamowieniodoDostawcy && e.PozycjaDokGT != null && e.PozycjaDokGT.Handlowy.TerminRealizacji.HasValue && e.PozycjaDokGT.Handlowy.TerminRealizacji.Value < zlecenie.Termin).ToArray(), zlecenie.Pozycje[0].Hala, okno, uzytkownikAwp);
+                if (zlecenie.Elementy.Count(e => e.Rodzaj == RodzajElementu.PodpietaPozycja && e.PozycjaDokGT != null && e.PozycjaDokGT.Handlowy.TerminRealizacji.HasValue && e.PozycjaDokGT.Handlowy.TerminRealizacji.Value < zlecenie.Termin) > 0)
+                    RozdysponujPodpiecia(grzejnikiProduktyKoncowe.Where(g => g.Towar.GrupaTowaru_Id == TalnerioGrupaGrzejniki).ToArray(), zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.PodpietaPozycja && e.PozycjaDokGT != null && e.PozycjaDokGT.Handlowy.TerminRealizacji.HasValue && e.PozycjaDokGT.Handlowy.TerminRealizacji.Value < zlecenie.Termin).ToArray(), zlecenie.Pozycje[0].Hala, okno, uzytkownikAwp);
                 // Customer orders are served earliest first: by due date, or issue date when none
                 // is set, then by id so equal dates keep a stable order. Earlier orders therefore
                 // take the output before later ones.
-                foreach (tordeTo.Encje.IDokumentERP ZK in zlecenie.Dokumenty[TypDokumentuGT.ZamowienieOdbiorcy].Where(d => d.DokumentGT != null).Select(d => d.DokumentGT).OrderBy(d => d.TerminRealizacji != null ? d.TerminRealizacji.Value : d.DataWyst).ThenBy(d => d.Id))
+                foreach (tordeTo.Encje.IDokumentERP ZK in zlecenie.Dokumenty[TypDokumentuGT.ZK].Where(d => d.DokumentGT != null).Select(d => d.DokumentGT).OrderBy(d => d.TerminRealizacji != null ? d.TerminRealizacji.Value : d.DataWyst).ThenBy(d => d.Id))
                 {
                     // What this customer order still needs, per product and delivery code. The
                     // code comes from the trimmed position description, so whitespace around it
@@ -125,7 +125,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     // Only warehouse documents issued to this order's own warehouse and linked to
                     // this order reduce what it still needs. For example, 5 ordered with 2 already
                     // moved leaves 3.
-                    foreach (tordeTo.Encje.IDokumentERP WM in ZK.PodDokumenty.Where(d => d.TypDokumentuGT == TypDokumentuGT.DokumentMagazynowy && d.Odbiorca_Id == ZK.Magazyn_Id && d.DoDokument_Id == ZK.Id))
+                    foreach (tordeTo.Encje.IDokumentERP WM in ZK.PodDokumenty.Where(d => d.TypDokumentuGT == TypDokumentuGT.MM && d.Odbiorca_Id == ZK.Magazyn_Id && d.DoDokument_Id == ZK.Id))
                     {
                         foreach (var poz in WM.PozycjeDokumentu.Where(p => p.Towar != null && p.Towar.GrupaTowaru_Id == TalnerioGrupaGrzejniki))
                             foreach (var mr in poz.DokMagRuchy)
@@ -139,7 +139,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     {
                         ZlecenieElement[] elementyZK = null;
                         ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
-                        elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
+                        elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.PodpietaPozycja).ToArray();
                         // With no supplier-order elements, the order is marked fully realised by
                         // this production order alone. Otherwise it is full only when every
                         // element has realised its whole quantity.
@@ -179,12 +179,12 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                 {
                                     magazynowanieOkresloneRezerwacji.Add(new Interfejs.Kierownictwo.ZleceniaProdukcji.KreatorZasob { Towar = wejscieDostepne.Towar, KodDostawy = wejscieDostepne.KodDostawy, Ilosc = wejscieDostepne.Ilosc });
                                     wejscieDostepne.Ilosc = 0;
-                                    if (rezerwacja.Towar.Rodzaj == RodzajTowaruERP.UslugaOgolna) waznyZK = false;
+                                    if (rezerwacja.Towar.Rodzaj == RodzajTowaruERP.Usluga) waznyZK = false;
                                 }
                             }
                             else
                             {
-                                if (rezerwacja.Towar.Rodzaj == RodzajTowaruERP.UslugaOgolna) waznyZK = false;
+                                if (rezerwacja.Towar.Rodzaj == RodzajTowaruERP.Usluga) waznyZK = false;
                             }
                         }
 
@@ -193,11 +193,11 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         if (magazynowanieOkresloneRezerwacji.Count == 0)
                         {
                             //Sprawdź czy mamy WM
-                            if (zlecenie.Dokumenty[TypDokumentuGT.DokumentMagazynowy].Count(d => d.DokumentGT != null && d.DokumentGT.Odbiorca_Id == ZK.Magazyn_Id && d.DokumentGT.DoDokument_Id == ZK.Id) == 0)
+                            if (zlecenie.Dokumenty[TypDokumentuGT.MM].Count(d => d.DokumentGT != null && d.DokumentGT.Odbiorca_Id == ZK.Magazyn_Id && d.DokumentGT.DoDokument_Id == ZK.Id) == 0)
                             {
                                 ZlecenieElement[] elementyZK = null;
                                 ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
-                                elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
+                                elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.PodpietaPozycja).ToArray();
                                 if (elementyZK.Count() == 0)
                                 {
                                     OdswiezFlagiDzieciom(zK: true, ZK, zlecenie.Nazwa, flagaZK: TalnerioFlagaZK_Wprodukcji, flagaZKnr: TalnerioFlagaZK_WprodukcjiNr, komentarz: $"Realizowane na {zlecenie.Nazwa}", uzytkownikERP: uzytkownikAwp);
@@ -214,7 +214,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                             {
                                 ZlecenieElement[] elementyZK = null;
                                 ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
-                                elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
+                                elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.PodpietaPozycja).ToArray();
                                 if (elementyZK.Count() == 0)
                                 {
                                     OdswiezFlagiDzieciom(zK: true, ZK, zlecenie.Nazwa, flagaZK: TalnerioFlagaZK_ZrealizowaneCzesciowo, flagaZKnr: TalnerioFlagaZK_ZrealizowaneCzesciowoNr, komentarz: $"Częściowo zrealizowane na {zlecenie.Nazwa} przy pomocy: ", uzytkownikERP: uzytkownikAwp);
@@ -232,13 +232,13 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                             {
                                 // The new document is saved on the order at once, so it is kept
                                 // even if a later customer order fails.
-                                zlecenie.Dokumenty[TypDokumentuGT.DokumentMagazynowy].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWM, DoUsuniecia = false, Id = 0, NrPelny = nrWM, Typ = TypDokumentuGT.DokumentMagazynowy, Zlecenie = zlecenie });
+                                zlecenie.Dokumenty[TypDokumentuGT.MM].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWM, DoUsuniecia = false, Id = 0, NrPelny = nrWM, Typ = TypDokumentuGT.MM, Zlecenie = zlecenie });
                                 zlecenie.ZapiszTylkoDokumenty(Program.BazaProdukcji);
                                 if (waznyZK)
                                 {
                                     ZlecenieElement[] elementyZK = null;
                                     ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
-                                    elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
+                                    elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.PodpietaPozycja).ToArray();
                                     if (elementyZK.Count() == 0)
                                     {
                                         OdswiezFlagiDzieciom(zK: true, ZK, zlecenie.Nazwa, flagaZK: TalnerioFlagaZK_ZrealizowanoCalkowicie, flagaZKnr: TalnerioFlagaZK_ZrealizowanoCalkowicieNr, komentarz: $"Zrealizowane całkowicie na {zlecenie.Nazwa} przy pomocy: ", uzytkownikERP: uzytkownikAwp);
@@ -255,7 +255,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                 {
                                     ZlecenieElement[] elementyZK = null;
                                     ZlecenieElement.Wczytaj_WgIdsPozycjiDokGT(out elementyZK, ZK.PozycjeDokumentu.Select(p => p.Id).ToArray(), Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
-                                    elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.ZamowieniodoDostawcy).ToArray();
+                                    elementyZK = elementyZK.Where(z => z.Rodzaj == RodzajElementu.PodpietaPozycja).ToArray();
                                     if (elementyZK.Count() == 0)
                                     {
                                         OdswiezFlagiDzieciom(zK: true, ZK, zlecenie.Nazwa, flagaZK: TalnerioFlagaZK_ZrealizowaneCzesciowo, flagaZKnr: TalnerioFlagaZK_ZrealizowaneCzesciowoNr, komentarz: $"Częściowo zrealizowane na {zlecenie.Nazwa} przy pomocy: ", uzytkownikERP: uzytkownikAwp);
@@ -276,8 +276,8 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 }
                 // Supplier-order elements due on or after the deadline only get what the customer
                 // orders have left over.
-                if (zlecenie.Elementy.Count(e => e.Rodzaj == RodzajElementu.ZamowieniodoDostawcy && e.PozycjaDokGT != null && e.PozycjaDokGT.Handlowy.TerminRealizacji.HasValue && e.PozycjaDokGT.Handlowy.TerminRealizacji.Value >= zlecenie.Termin) > 0)
-                    RozdysponujPodpiecia(grzejnikiProduktyKoncowe.Where(g => g.Towar.GrupaTowaru_Id == TalnerioGrupaGrzejniki).ToArray(), zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.ZamowieniodoDostawcy && e.PozycjaDokGT != null && e.PozycjaDokGT.Handlowy.TerminRealizacji.HasValue && e.PozycjaDokGT.Handlowy.TerminRealizacji.Value >= zlecenie.Termin).ToArray(), zlecenie.Pozycje[0].Hala, okno, uzytkownikAwp);
+                if (zlecenie.Elementy.Count(e => e.Rodzaj == RodzajElementu.PodpietaPozycja && e.PozycjaDokGT != null && e.PozycjaDokGT.Handlowy.TerminRealizacji.HasValue && e.PozycjaDokGT.Handlowy.TerminRealizacji.Value >= zlecenie.Termin) > 0)
+                    RozdysponujPodpiecia(grzejnikiProduktyKoncowe.Where(g => g.Towar.GrupaTowaru_Id == TalnerioGrupaGrzejniki).ToArray(), zlecenie.Elementy.Where(e => e.Rodzaj == RodzajElementu.PodpietaPozycja && e.PozycjaDokGT != null && e.PozycjaDokGT.Handlowy.TerminRealizacji.HasValue && e.PozycjaDokGT.Handlowy.TerminRealizacji.Value >= zlecenie.Termin).ToArray(), zlecenie.Pozycje[0].Hala, okno, uzytkownikAwp);
                 // Finished radiators still left after all assignments are moved out in one call.
                 // Each of the two returned ids is saved only when it is non-zero, so the call may
                 // issue one, both or neither.
@@ -288,8 +288,8 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         ok = false;
                         return false;
                     }
-                    if (idWMid != 0) zlecenie.Dokumenty[TypDokumentuGT.DokumentMagazynowy].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWMid, DoUsuniecia = false, Id = 0, NrPelny = nrWMid, Typ = TypDokumentuGT.DokumentMagazynowy, Zlecenie = zlecenie });
-                    if (idWMp != 0) zlecenie.Dokumenty[TypDokumentuGT.DokumentMagazynowy].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWMp, DoUsuniecia = false, Id = 0, NrPelny = nrWMp, Typ = TypDokumentuGT.DokumentMagazynowy, Zlecenie = zlecenie });
+                    if (idWMid != 0) zlecenie.Dokumenty[TypDokumentuGT.MM].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWMid, DoUsuniecia = false, Id = 0, NrPelny = nrWMid, Typ = TypDokumentuGT.MM, Zlecenie = zlecenie });
+                    if (idWMp != 0) zlecenie.Dokumenty[TypDokumentuGT.MM].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWMp, DoUsuniecia = false, Id = 0, NrPelny = nrWMp, Typ = TypDokumentuGT.MM, Zlecenie = zlecenie });
                     zlecenie.ZapiszTylkoDokumenty(Program.BazaProdukcji);
                 }
                 // Semi-finished goods are moved only when they are not a component of any product
@@ -302,8 +302,8 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         ok = false;
                         return false;
                     }
-                    if (idWMid != 0) zlecenie.Dokumenty[TypDokumentuGT.DokumentMagazynowy].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWMid, DoUsuniecia = false, Id = 0, NrPelny = nrWMid, Typ = TypDokumentuGT.DokumentMagazynowy, Zlecenie = zlecenie });
-                    if (idWMp != 0) zlecenie.Dokumenty[TypDokumentuGT.DokumentMagazynowy].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWMp, DoUsuniecia = false, Id = 0, NrPelny = nrWMp, Typ = TypDokumentuGT.DokumentMagazynowy, Zlecenie = zlecenie });
+                    if (idWMid != 0) zlecenie.Dokumenty[TypDokumentuGT.MM].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWMid, DoUsuniecia = false, Id = 0, NrPelny = nrWMid, Typ = TypDokumentuGT.MM, Zlecenie = zlecenie });
+                    if (idWMp != 0) zlecenie.Dokumenty[TypDokumentuGT.MM].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Buffor = null, Dokument_Id = idWMp, DoUsuniecia = false, Id = 0, NrPelny = nrWMp, Typ = TypDokumentuGT.MM, Zlecenie = zlecenie });
                     zlecenie.ZapiszTylkoDokumenty(Program.BazaProdukcji);
                 }
                 // ok is set before the closing step, so whatever that step does, the result stays

@@ -198,7 +198,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                 // on the next run.
                                 podp.Zapisz(Program.BazaProdukcji);
 
-                                podp.Zlecenie.Dokumenty[TypDokumentuGT.WydanieZewn].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, Buffor = null, Dokument_Id = mmNumerKlucza, DoUsuniecia = false, Typ = TypDokumentuGT.WydanieZewn, NrPelny = mmNumerPelny, Zlecenie = podp.Zlecenie });
+                                podp.Zlecenie.Dokumenty[TypDokumentuGT.WZ].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, Buffor = null, Dokument_Id = mmNumerKlucza, DoUsuniecia = false, Typ = TypDokumentuGT.WZ, NrPelny = mmNumerPelny, Zlecenie = podp.Zlecenie });
                                 podp.Zlecenie.ZapiszTylkoDokumenty(Program.BazaProdukcji);
 
                                 if (adBazaProdukcja.Encje.Zlecenie.Wczytaj_WgIdDokumentu(out adBazaProdukcja.Encje.Zlecenie[] zksMu, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, podp.PozycjaDokGT.Handlowy_Id))
@@ -217,7 +217,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                         { //teraz mam zweryfikować wszystkie elementy a nie tylko ten i sprawdzić flagi na Talnerio
                                             var wszZrealizowane = true;
 
-                                            foreach (ZlecenieElement zez in zezlZKs.Where(z => z.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.zlecenie))
+                                            foreach (ZlecenieElement zez in zezlZKs.Where(z => z.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.PodpietaPozycja))
                                             {//nie zakończone ZK wchodzi a zakończone nie
                                                 // One open element is enough to mark the whole order
                                                 // as partly done, so the loop stops at the first one
@@ -299,12 +299,12 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 
             var posdokiZK = new List<IDokumentERP>();
             posdokiZK.Add(zk);
-            posdokiZK.AddRange(zk.PodDokumentyRekurencja(TypDokumentuGT.ZamowienieOdbiorcy));
+            posdokiZK.AddRange(zk.PodDokumentyRekurencja(TypDokumentuGT.ZK));
 
             // Documents already carrying the same comment, flag number, order name and full MM
             // list are left out, so repeated calls do not write again. Tekst02 is compared with
             // the full unshortened list, not with the blocks that are written.
-            Produkcja.SferaSubiekt.Sfera.UstawFlageIpola(posdokiZK.Where(d => !(d.FlagiWlasne != null && d.FlagiWlasne.Komentarz == komentarz && d.FlagiWlasne.Numer == flagaNr && d.PolaRozszerzone != null && d.PolaRozszerzone.Tekst01 == zlecenieNazwa && d.PolaRozszerzone.Tekst02 == mmki)).Select(d => d.Id).ToArray(), GrupaFW_ERP.Dokumenty, flaga, komentarz, TypObiektuPWR_ERP.Zlecenia, new adWspolne.Tuple2<string, object>[]
+            Produkcja.SferaSubiekt.Sfera.UstawFlageIpola(posdokiZK.Where(d => !(d.FlagiWlasne != null && d.FlagiWlasne.Komentarz == komentarz && d.FlagiWlasne.Numer == flagaNr && d.PolaRozszerzone != null && d.PolaRozszerzone.Tekst01 == zlecenieNazwa && d.PolaRozszerzone.Tekst02 == mmki)).Select(d => d.Id).ToArray(), GrupaFW_ERP.Dokumenty, flaga, komentarz, TypObiektuPWR_ERP.Zamówienie_od_klienta, new adWspolne.Tuple2<string, object>[]
                 {
                     new adWspolne.Tuple2<string, object>(PoleWlasneZKoZP, zlecenieNazwa),//tylko numer?
                     new adWspolne.Tuple2<string, object>(PoleWlasneZKoMM, mms1),
@@ -319,7 +319,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
             zk.PodDokumenty = null;
             // All external issue sub-documents of the order, sorted by id, joined as "nr, nr". The
             // same list is appended to the comment and split into the MM fields.
-            var mmki = String.Join(", ", zk.PodDokumenty.Where(d => d.TypDokumentuGT == TypDokumentuGT.WydanieZewn).OrderBy(d => d.Id).Select(d => d.NrPelny));
+            var mmki = String.Join(", ", zk.PodDokumenty.Where(d => d.TypDokumentuGT == TypDokumentuGT.WZ).OrderBy(d => d.Id).Select(d => d.NrPelny));
             komentarz += mmki;
 
             var mmkWithoutYear = (mmki.Replace("MM ", "").Replace(", ", ",")
@@ -357,9 +357,9 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
             posdokiZK.Add(zk);
             // The order plus all its customer-order sub-documents at every depth get the same flag
             // and fields.
-            posdokiZK.AddRange(zk.PodDokumentyRekurencja(TypDokumentuGT.ZamowienieOdbiorcy));
+            posdokiZK.AddRange(zk.PodDokumentyRekurencja(TypDokumentuGT.ZK));
 
-            Produkcja.SferaSubiekt.Sfera.UstawFlageIpola(posdokiZK.Where(d => !(d.FlagiWlasne != null && d.FlagiWlasne.Komentarz == komentarz && d.FlagiWlasne.Numer == flagaZKnr && d.PolaRozszerzone != null && d.PolaRozszerzone.Tekst01 == zlecenieNazwa && d.PolaRozszerzone.Tekst02 == mmki)).Select(d => d.Id).ToArray(), GrupaFW_ERP.Dokumenty, flagaZK, komentarz, TypObiektuPWR_ERP.Zlecenia, new adWspolne.Tuple2<string, object>[]
+            Produkcja.SferaSubiekt.Sfera.UstawFlageIpola(posdokiZK.Where(d => !(d.FlagiWlasne != null && d.FlagiWlasne.Komentarz == komentarz && d.FlagiWlasne.Numer == flagaZKnr && d.PolaRozszerzone != null && d.PolaRozszerzone.Tekst01 == zlecenieNazwa && d.PolaRozszerzone.Tekst02 == mmki)).Select(d => d.Id).ToArray(), GrupaFW_ERP.Dokumenty, flagaZK, komentarz, TypObiektuPWR_ERP.Zamówienie_od_klienta, new adWspolne.Tuple2<string, object>[]
                 {
                     new adWspolne.Tuple2<string, object>(PoleWlasneZKoZP, zlecenieNazwa),//tylko numer?
                     new adWspolne.Tuple2<string, object>(PoleWlasneZKoMM, mms1),

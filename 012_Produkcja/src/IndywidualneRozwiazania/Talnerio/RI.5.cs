@@ -20,7 +20,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
             // false/false and falls back to the standard path.
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Talnerio)
             {
-                if (zlecenie.StatusZlecenia != StatusZlecenia.Zakonczony)
+                if (zlecenie.StatusZlecenia != StatusZlecenia.Zakonczone)
                 {
                     ok = false;
 
@@ -30,8 +30,8 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // Cancelled assignments are ignored, but any other assignment without a production
                 // record or not finished blocks closing.
                 foreach (PozycjaZlecenia pz in zlecenie.Pozycje)
-                    foreach (Przydział pr in pz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Anulowany))
-                        if (pr.Produkcja == null || (pr.StatusPrzydzialu != StatusPrzydzialu.Wykonany && pr.StatusPrzydzialu != StatusPrzydzialu.Zrealizowany))
+                    foreach (Przydział pr in pz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany))
+                        if (pr.Produkcja == null || (pr.StatusPrzydzialu != StatusPrzydzialu.Zakończone && pr.StatusPrzydzialu != StatusPrzydzialu.Zakończone))
                         {
                             ok = false;
 
@@ -49,7 +49,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // product and code give one row of 8.
                 foreach (PozycjaZlecenia pz in zlecenie.Pozycje)
                     foreach (Przydział pr in pz.Przydziały)
-                        if (pr.Produkcja != null && (pr.StatusPrzydzialu == StatusPrzydzialu.Wykonany || pr.StatusPrzydzialu == StatusPrzydzialu.Zrealizowany))
+                        if (pr.Produkcja != null && (pr.StatusPrzydzialu == StatusPrzydzialu.Zakończone || pr.StatusPrzydzialu == StatusPrzydzialu.Zakończone))
                             if (lista_doksiegowane.Count(g => g.Towar.Id == pz.TowarGT.Id && g.KodDostawy == pz.KodDostawy) == 0)
                                 lista_doksiegowane.Add(new Interfejs.Kierownictwo.ZleceniaProdukcji.KreatorZasob
                                 {
@@ -67,7 +67,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // balance.
                 foreach (PozycjaZlecenia pz in zlecenie.Pozycje)
                     foreach (Przydział pr in pz.Przydziały)
-                        if (pr.Produkcja != null && (pr.StatusPrzydzialu == StatusPrzydzialu.Wykonany || pr.StatusPrzydzialu == StatusPrzydzialu.Zrealizowany))
+                        if (pr.Produkcja != null && (pr.StatusPrzydzialu == StatusPrzydzialu.Zakończone || pr.StatusPrzydzialu == StatusPrzydzialu.Zakończone))
                         {
                             var skl = adBazaProdukcja.BazaSubiektExt.Skladniki(pz.TowarGT, pz.NormaProdukcji, pz.Buffor);
 
@@ -79,7 +79,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // Only internal issue documents from the input warehouse of the first position's
                 // hall count. This assumes all positions share that hall, and Pozycje must not be
                 // empty.
-                var lista_rozchody = zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.RozchódWewnętrzny]
+                var lista_rozchody = zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.RW]
                     .Where(d => d.DokumentGT != null && d.DokumentGT.Magazyn_Id == zlecenie.Pozycje[0].Hala.MagazynWejscia_Id)
                     .Select(d => d.DokumentGT);
 
@@ -106,26 +106,26 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 
                     // An Id of 0 means that document was not created, so nothing is attached.
                     if (dok_MM_Id != 0)
-                        zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.RozchódWewnętrzny].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
+                        zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.RW].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                         {
                             Buffor = null,
                             Dokument_Id = dok_MM_Id,
                             DoUsuniecia = false,
                             Id = 0,
                             NrPelny = dok_MM_nrpelny,
-                            Typ = tordeTo.Encje.TypDokumentuGT.RozchódWewnętrzny,
+                            Typ = tordeTo.Encje.TypDokumentuGT.RW,
                             Zlecenie = zlecenie
                         });
 
                     if (dok_RW_Id != 0)
-                        zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.RozchódWewnętrzny].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
+                        zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.RW].Add(new ZlecenieDokument(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                         {
                             Buffor = null,
                             Dokument_Id = dok_RW_Id,
                             DoUsuniecia = false,
                             Id = 0,
                             NrPelny = dok_RW_nrpelny,
-                            Typ = tordeTo.Encje.TypDokumentuGT.RozchódWewnętrzny,
+                            Typ = tordeTo.Encje.TypDokumentuGT.RW,
                             Zlecenie = zlecenie
                         });
 
@@ -133,7 +133,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     zlecenie.ZapiszTylkoDokumenty(Program.BazaProdukcji);
                 }
                 else
-                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, null, null) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Buffor = null, Nazwa = "RI - wystaw MM po produkcji", Opis = zlecenie.Nazwa + " - (bez dokumentów)", Rodzaj = RodzajLoguSerwisowego.Błąd, Serwisant = null, Status = StatusLoguSerwisowego.Rozpoczęto }.Zapisz(Program.BazaProdukcji, true);
+                    new LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, null, null) { Id = 0, Data = Program.BazaProdukcji.CzasSerwera(false), Buffor = null, Nazwa = "RI - wystaw MM po produkcji", Opis = zlecenie.Nazwa + " - (bez dokumentów)", Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.Brak }.Zapisz(Program.BazaProdukcji, true);
 
 
                 ok = true;

@@ -40,11 +40,11 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     // Only runs for a document that is not printed, not issued from the main or
                     // additional warehouse, with no value in Flaga01, and with at least one
                     // radiator product line.
-                    if (dokument.StatusDokumentuGT != StatusDokumentuGT.Wydrukowany && dokument.Magazyn_Id != TalnerioMagMG && dokument.Magazyn_Id != TalnerioMagDOD && (dokument.PolaRozszerzone == null || !dokument.PolaRozszerzone.Flaga01.HasValue) && dokument.PozycjeDokumentu.Count(p => p.RodzajTowaru == RodzajTowaruERP.Wyrób && p.Towar != null && p.Towar.GrupaTowaru.Id == TalnerioGrupaGrzejniki) > 0)
+                    if (dokument.StatusDokumentuGT != StatusDokumentuGT.Wydrukowany && dokument.Magazyn_Id != TalnerioMagMG && dokument.Magazyn_Id != TalnerioMagDOD && (dokument.PolaRozszerzone == null || !dokument.PolaRozszerzone.Flaga01.HasValue) && dokument.PozycjeDokumentu.Count(p => p.RodzajTowaru == RodzajTowaruERP.Komplet && p.Towar != null && p.Towar.GrupaTowaru.Id == TalnerioGrupaGrzejniki) > 0)
                     {
                         // zliczenie min wymagań partii dla każdego towaru z pozycji aby potem odfiltrować zlecenia zbyt małe
                         List<Tuple<IPozycjaDokumentuERP, decimal>> minWymaganePartie = new List<Tuple<IPozycjaDokumentuERP, decimal>>();
-                        foreach (IPozycjaDokumentuERP poz in dokument.PozycjeDokumentu.Where(p => p.RodzajTowaru == RodzajTowaruERP.Wyrób && p.Towar != null && p.Towar.GrupaTowaru_Id == TalnerioGrupaGrzejniki))
+                        foreach (IPozycjaDokumentuERP poz in dokument.PozycjeDokumentu.Where(p => p.RodzajTowaru == RodzajTowaruERP.Komplet && p.Towar != null && p.Towar.GrupaTowaru_Id == TalnerioGrupaGrzejniki))
                         {
                             // Only stock on the main and additional warehouses counts, matched by
                             // the batch code held in the line description after trimming. The
@@ -100,28 +100,28 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                             // already recorded, converted with the product's unit
                                             // factor. Example: ordered 10, produced 4 with factor
                                             // 1 gives 6 before the moves below.
-                                            decimal nadmiar = pz.Ilosc_Zlecenia - zle.Dokumenty[TypDokumentuGT.MMWyprodukowanie].Where(d => d.DokumentGT != null).SelectMany(d => d.DokumentGT.PozycjeDokumentu).Where(p => p.Towar_Id == pz.IdTw_Sub && p.Opis.Trim() == pz.KodDostawy).Sum(p => p.IloscMagazynowa) * pz.TowarGT.PrzelicznikJm; // ilość fizycznie wyprodukowana powiązana z tym zleceniem
+                                            decimal nadmiar = pz.Ilosc_Zlecenia - zle.Dokumenty[TypDokumentuGT.MM].Where(d => d.DokumentGT != null).SelectMany(d => d.DokumentGT.PozycjeDokumentu).Where(p => p.Towar_Id == pz.IdTw_Sub && p.Opis.Trim() == pz.KodDostawy).Sum(p => p.IloscMagazynowa) * pz.TowarGT.PrzelicznikJm; // ilość fizycznie wyprodukowana powiązana z tym zleceniem
                                             // Adds back quantity moved onto the main or additional
                                             // warehouse for this batch, matched through the series
                                             // start of each stock movement rather than the line
                                             // description.
-                                            nadmiar += zle.Dokumenty[TypDokumentuGT.MMPrzesuniecieMiedzymagazynowe].Where(d => d.DokumentGT != null && (d.DokumentGT.Magazyn_Id == TalnerioMagMG || d.DokumentGT.Magazyn_Id == TalnerioMagDOD)).SelectMany(d => d.DokumentGT.PozycjeDokumentu).Where(p => p.Towar_Id == pz.IdTw_Sub).SelectMany(p => p.DokMagRuchy).Where(p => p.PoczatekSerii.PozycjaDokumentu.NumerSeryjny.Trim() == pz.KodDostawy).Sum(p => p.Ilosc) * pz.TowarGT.PrzelicznikJm; // ilość przesunięta na dostępny mag z produkcji na magazyn główny/dodatkowy z podpiętym zleceniem
+                                            nadmiar += zle.Dokumenty[TypDokumentuGT.MM].Where(d => d.DokumentGT != null && (d.DokumentGT.Magazyn_Id == TalnerioMagMG || d.DokumentGT.Magazyn_Id == TalnerioMagDOD)).SelectMany(d => d.DokumentGT.PozycjeDokumentu).Where(p => p.Towar_Id == pz.IdTw_Sub).SelectMany(p => p.DokMagRuchy).Where(p => p.PoczatekSerii.PozycjaDokumentu.NumerSeryjny.Trim() == pz.KodDostawy).Sum(p => p.Ilosc) * pz.TowarGT.PrzelicznikJm; // ilość przesunięta na dostępny mag z produkcji na magazyn główny/dodatkowy z podpiętym zleceniem
                                             // Subtracts quantity moved from the hall's input
                                             // warehouse toward the main warehouse for this batch,
                                             // so a transfer in one direction is not counted twice.
-                                            nadmiar -= zle.Dokumenty[TypDokumentuGT.MMPrzesuniecieMiedzymagazynowe].Where(d => d.DokumentGT != null && d.DokumentGT.Magazyn_Id == pz.Hala.MagazynWejscia_Id && d.DokumentGT.Odbiorca_Id == TalnerioMagMG).SelectMany(d => d.DokumentGT.PozycjeDokumentu).Where(p => p.Towar_Id == pz.IdTw_Sub && p.NumerSeryjny.Trim() == pz.KodDostawy).Sum(p => p.IloscMagazynowa) * pz.TowarGT.PrzelicznikJm; // ilość przesunięta na dostępu mag z głównego/dodatkowego na hale z pominięciem odwrotności tego przesunięcia
+                                            nadmiar -= zle.Dokumenty[TypDokumentuGT.MM].Where(d => d.DokumentGT != null && d.DokumentGT.Magazyn_Id == pz.Hala.MagazynWejscia_Id && d.DokumentGT.Odbiorca_Id == TalnerioMagMG).SelectMany(d => d.DokumentGT.PozycjeDokumentu).Where(p => p.Towar_Id == pz.IdTw_Sub && p.NumerSeryjny.Trim() == pz.KodDostawy).Sum(p => p.IloscMagazynowa) * pz.TowarGT.PrzelicznikJm; // ilość przesunięta na dostępu mag z głównego/dodatkowego na hale z pominięciem odwrotności tego przesunięcia
 
                                             // konieczne dodanie też zapisów dla podpięć które zostały wygenerowane dla tego zlecenia w tej wielkości
                                             ZlecenieElement[] elementy = zleceniaDoPowiązania.SelectMany(x => x.Elementy).ToArray();
-                                            elementy = elementy.Where(x => x.Rodzaj == RodzajElementu.TowarKarta && x.PozycjaDokGT != null).ToArray();
+                                            elementy = elementy.Where(x => x.Rodzaj == RodzajElementu.PodpietaPozycja && x.PozycjaDokGT != null).ToArray();
                                             elementy = elementy.Where(x => x.Towar_Id == pz.IdTw_Sub && x.KodDostawy == pz.KodDostawy).ToArray();
-                                            elementy = elementy.Where(x => zle.Dokumenty[TypDokumentuGT.MMWyprodukowanie].Where(d => d.DokumentGT != null).Any(q => q.Dokument_Id == x.PozycjaDokGT.Handlowy_Id)).ToArray();
+                                            elementy = elementy.Where(x => zle.Dokumenty[TypDokumentuGT.MM].Where(d => d.DokumentGT != null).Any(q => q.Dokument_Id == x.PozycjaDokGT.Handlowy_Id)).ToArray();
                                             nadmiar += elementy.Sum(x => x.Ilosc);
                                             // Removes what this order has already handed out as
                                             // product-card elements for the same product and
                                             // batch; what remains may be zero or negative, and
                                             // then nothing is proposed.
-                                            nadmiar -= zle.Elementy.Where(x => x.Rodzaj == RodzajElementu.TowarKarta && x.Towar_Id == pz.IdTw_Sub && x.KodDostawy == pz.KodDostawy).Sum(x => x.Ilosc);
+                                            nadmiar -= zle.Elementy.Where(x => x.Rodzaj == RodzajElementu.PodpietaPozycja && x.Towar_Id == pz.IdTw_Sub && x.KodDostawy == pz.KodDostawy).Sum(x => x.Ilosc);
 
                                             if (nadmiar > 0)
                                             {

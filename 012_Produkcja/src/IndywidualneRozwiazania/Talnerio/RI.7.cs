@@ -48,7 +48,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 					// Single throws if the linked order is not among the active orders loaded
 					// above.
 					var zle = wszystkieZr.Single(z => z.Id == pod.Item2.Id);
-					foreach (var poz in pod.Item2.Pozycje.Where(p => p.rodzaj != RodzajElementu.Zasob))
+					foreach (var poz in pod.Item2.Pozycje.Where(p => p.rodzaj != RodzajElementu.PodpietaPozycja))
 					{
 						var pz = zle.Pozycje.Single(p => p.pozycjaIdent == poz.pozycjaIdent);
 						// Output not yet taken in on receipt documents with a nonzero total. For
@@ -76,7 +76,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 							.Sum(p => p.Ilosc) * pz.TowarGT.PrzelicznikJm;
 						zle.Elementy = null;
 						var elementy = wszystkieZr.SelectMany(z => z.Elementy).ToArray();
-						elementy = elementy.Where(e => e.Rodzaj == RodzajElementu.Zasob).ToArray();
+						elementy = elementy.Where(e => e.Rodzaj == RodzajElementu.PodpietaPozycja).ToArray();
 						elementy = elementy.Where(e => e.TowarGT.TwrId == pz.TowarGT.TwrId).ToArray();
 						elementy = elementy.Where(e => e.KodDostawy == poz.KodDostawy).ToArray();
 						// Adds what resource elements of all active orders have realised for this
@@ -173,7 +173,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 					Ilosc = pod.Item4,
 					KodDostawy = pod.Item1.Opis.Trim(),
 					PozycjaDokGT = pod.Item1,
-					Rodzaj = RodzajElementu.Zasob,
+					Rodzaj = RodzajElementu.PodpietaPozycja,
 					TowarGT = pod.Item1.Towar,
 					Zlecenie = pod.Item2,
 					Zrealizowano = 0m,

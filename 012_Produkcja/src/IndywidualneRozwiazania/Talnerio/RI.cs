@@ -63,7 +63,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
         {
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Talnerio)
             {
-                zlecenie.Tryb = TrybZlecenia.DysponujacyPrzydzial;
+                zlecenie.Tryb = TrybZlecenia.Kaskadowy;
                 return true;
             }
             return false;
@@ -110,7 +110,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // marked accepted.
                 if (PrzyAkceptacjiZP(out err, zlecenie, okno, powiazania) && !err)
                 {
-                    zlecenie.StatusZlecenia = StatusZlecenia.Niezaakceptowane;
+                    zlecenie.StatusZlecenia = StatusZlecenia.TylkoZapisane;
                     zlecenie.Akceptujacy = null;
                     // The acceptance date is set to server time rather than cleared, while the
                     // acceptor fields are nulled.
@@ -205,7 +205,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     // Candidates are orders that are not realised, not issued from the MG or DOD
                     // warehouses, have no Flaga01 set, and hold at least one service line in the
                     // radiator goods group.
-                    if (d.StatusDokumentuGT != StatusDokumentuGT.Zrealizowany && d.Magazyn_Id != TalnerioMagMG && d.Magazyn_Id != TalnerioMagDOD && (d.PolaRozszerzone == null || !d.PolaRozszerzone.Flaga01.HasValue) && d.PozycjeDokumentu.Count(p => p.RodzajTowaru == RodzajTowaruERP.Usluga && p.Towar != null && p.Towar.GrupaTowaru.Id == TalnerioGrupaGrzejniki) > 0)
+                    if (d.StatusDokumentuGT != StatusDokumentuGT.Zamówienie_zrealizowane && d.Magazyn_Id != TalnerioMagMG && d.Magazyn_Id != TalnerioMagDOD && (d.PolaRozszerzone == null || !d.PolaRozszerzone.Flaga01.HasValue) && d.PozycjeDokumentu.Count(p => p.RodzajTowaru == RodzajTowaruERP.Usluga && p.Towar != null && p.Towar.GrupaTowaru.Id == TalnerioGrupaGrzejniki) > 0)
                     {
                         d.PozycjeDokumentu = null;
                         bool bezbledne = true;
@@ -292,7 +292,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 // The cap starts at the requested quantity plus the paired allocation's quantity.
                 // Each held position below can only lower it.
                 decimal min = ilosc + (przydzial.Sparowany == null ? 0 : przydzial.Sparowany.Ilosc);
-                if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.PoKompletach && przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(p => p.StatusTrybu == StatusTrybuPozycjiZlecenia.Potwierdzona) > 0)
+                if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki && przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(p => p.StatusTrybu == StatusTrybuPozycjiZlecenia.Potwierdzona) > 0)
                     min *= 1000;//BO CHODZI O OSTATNIE 2 WYCINANIA
                 foreach (var poz in przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Where(z => z.IloscWymagana > 0 && z.StatusTrybu == StatusTrybuPozycjiZlecenia.Wstrzymany))
                 {

@@ -95,7 +95,7 @@ namespace Produkcja.IndywidualneRozwiazania.ValviNor
                 // combo holds labels. If no label matches, the selection is left as it was.
                 foreach (var item in ((ComboBox)f_NormaProdukcji.f_korygowanieSkladnikow.ValueControl).Items)
                 {
-                    if (item.ToString() == ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.OdBufora))
+                    if (item.ToString() == ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.TylkoSkladnikiStale))
                     {
                         ((ComboBox)f_NormaProdukcji.f_korygowanieSkladnikow.ValueControl).SelectedItem = item;
                         break;
@@ -119,12 +119,12 @@ namespace Produkcja.IndywidualneRozwiazania.ValviNor
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_ValviNor)
             {
 
-                if (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.OdProdukcji || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.OdBufora))
+                if (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
                 {
 
                     if (produkcja.Palety != null)
                     {
-                        foreach (var p in produkcja.Palety.Where(p => p.Status != StatusPalety.Anulowana))
+                        foreach (var p in produkcja.Palety.Where(p => p.Status != StatusPalety.Usunieta))
                         {
                             if (p.TowarGT != null && p.TowarGT.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId))//to byly paletowe z wyrobem gotowym
                             {
@@ -140,7 +140,7 @@ namespace Produkcja.IndywidualneRozwiazania.ValviNor
                                 }
                             }
                         }
-                        foreach (var p in produkcja.Palety.Where(p => p.Status != StatusPalety.Anulowana))
+                        foreach (var p in produkcja.Palety.Where(p => p.Status != StatusPalety.Usunieta))
                         {
                             if (p.TowarGT != null && p.TowarGT.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId))//to byly paletowe z wyrobem gotowym
                             {

@@ -87,7 +87,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Czarny;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel1);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -130,7 +130,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGrupa2.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa2.AppearanceCaption.Options.UseFont = true;
             this.adGrupa2.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.PełnaZieleń;
+            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa2.Controls.Add(this.adXtraTabControl1);
             this.adGrupa2.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa2.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -208,7 +208,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGrupa3.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa3.AppearanceCaption.Options.UseFont = true;
             this.adGrupa3.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Czarny;
+            this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa3.Controls.Add(this.adGridScheme2);
             this.adGrupa3.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -411,7 +411,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGridScheme2.FiltrDaty1.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty1.TabIndex = 11;
             this.adGridScheme2.FiltrDaty1.Visible = false;
-            this.adGridScheme2.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // adFiltrDaty2
             // 
@@ -428,7 +428,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGridScheme2.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty2.TabIndex = 12;
             this.adGridScheme2.FiltrDaty2.Visible = false;
-            this.adGridScheme2.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // adFiltrDaty3
             // 
@@ -445,7 +445,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGridScheme2.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty3.TabIndex = 13;
             this.adGridScheme2.FiltrDaty3.Visible = false;
-            this.adGridScheme2.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // adFiltrDaty4
             // 
@@ -462,7 +462,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGridScheme2.FiltrDaty4.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty4.TabIndex = 14;
             this.adGridScheme2.FiltrDaty4.Visible = false;
-            this.adGridScheme2.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // adFiltrDaty5
             // 
@@ -479,7 +479,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGridScheme2.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.adGridScheme2.FiltrDaty5.TabIndex = 15;
             this.adGridScheme2.FiltrDaty5.Visible = false;
-            this.adGridScheme2.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.adGridScheme2.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             this.adGridScheme2.FiltryWczytane = false;
             this.adGridScheme2.GridButton.FlatAppearance.BorderSize = 0;
             this.adGridScheme2.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -680,7 +680,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGrupa4.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa4.AppearanceCaption.Options.UseFont = true;
             this.adGrupa4.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa4.CaptionKolor = adKontrolki.ZestawKolorow.Granatowy;
+            this.adGrupa4.CaptionKolor = adKontrolki.ZestawKolorow.Granatowy_Technolodzy;
             this.adGrupa4.Controls.Add(this.f_dokumenty);
             this.adGrupa4.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa4.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -780,7 +780,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.adGrupa5.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa5.AppearanceCaption.Options.UseFont = true;
             this.adGrupa5.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa5.CaptionKolor = adKontrolki.ZestawKolorow.PełnaZieleń;
+            this.adGrupa5.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa5.Controls.Add(this.f_podglad);
             this.adGrupa5.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa5.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -997,7 +997,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.f_odprawy.FiltrDaty1.NapisWartości = "(dowolny)";
             this.f_odprawy.FiltrDaty1.Size = new System.Drawing.Size(123, 14);
             this.f_odprawy.FiltrDaty1.TabIndex = 11;
-            this.f_odprawy.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.f_odprawy.FiltrDaty1.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // adFiltrDaty2
             // 
@@ -1014,7 +1014,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.f_odprawy.FiltrDaty2.Size = new System.Drawing.Size(78, 14);
             this.f_odprawy.FiltrDaty2.TabIndex = 12;
             this.f_odprawy.FiltrDaty2.Visible = false;
-            this.f_odprawy.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.f_odprawy.FiltrDaty2.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // adFiltrDaty3
             // 
@@ -1031,7 +1031,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.f_odprawy.FiltrDaty3.Size = new System.Drawing.Size(78, 14);
             this.f_odprawy.FiltrDaty3.TabIndex = 13;
             this.f_odprawy.FiltrDaty3.Visible = false;
-            this.f_odprawy.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.f_odprawy.FiltrDaty3.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // adFiltrDaty4
             // 
@@ -1048,7 +1048,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.f_odprawy.FiltrDaty4.Size = new System.Drawing.Size(78, 14);
             this.f_odprawy.FiltrDaty4.TabIndex = 14;
             this.f_odprawy.FiltrDaty4.Visible = false;
-            this.f_odprawy.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.f_odprawy.FiltrDaty4.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             // 
             // adFiltrDaty5
             // 
@@ -1065,7 +1065,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             this.f_odprawy.FiltrDaty5.Size = new System.Drawing.Size(78, 14);
             this.f_odprawy.FiltrDaty5.TabIndex = 15;
             this.f_odprawy.FiltrDaty5.Visible = false;
-            this.f_odprawy.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Brak;
+            this.f_odprawy.FiltrDaty5.WartoscDefault = adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NONE;
             this.f_odprawy.FiltryWczytane = false;
             this.f_odprawy.GridButton.FlatAppearance.BorderSize = 0;
             this.f_odprawy.GridButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -50,7 +50,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             if(f_odprawy.FiltryWczytane == false)
             {
                 f_odprawy.FiltrDaty1.Visible = true;
-                f_odprawy.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.NiedzielaStala, true);
+                f_odprawy.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.BiezacyTydzien, true);
                 f_odprawy.FiltrDaty1.OpcjaDomyslna = f_odprawy.FiltrDaty1.WybranaOpcja;
                 f_odprawy.FiltryWczytane = true;
             }
@@ -60,7 +60,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             OdrzutProdukcji[] od = null;
             if (OdrzutProdukcji.WczytajWgOkresu(out od, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, f_odprawy.FiltrDaty1, buffor) && od != null)
             {
-                buffor.ZaladujDokumentyGT(od.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.KoniecProdukcji).Select(x => x.Dokument_Id).ToArray());
+                buffor.ZaladujDokumentyGT(od.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem).Select(x => x.Dokument_Id).ToArray());
 
 
                 // Groups dispatch records by time. A record within 60 seconds of an existing
@@ -69,7 +69,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 // 40 s from 10:00:00, while 10:02:00 is 120 s away.
                 List<Tuple2<DateTime, List<Paleta>>> pgroups = new List<Tuple2<DateTime, List<Paleta>>>();
 
-                foreach (OdrzutProdukcji on in od.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.KoniecProdukcji && x.DokumentGT != null))
+                foreach (OdrzutProdukcji on in od.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem && x.DokumentGT != null))
                 {
 
                     if (pgroups.Any(x => Math.Abs((x.Item1 - on.DataUtworzenia.Value).TotalSeconds) < 60))
@@ -94,7 +94,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         // Loads all pallets of the widened read in one call, before the loop reads
                         // on.Paleta.
                         buffor.ZaladujPalety(odp.Select(x => x.Paleta_Id).ToArray());
-                        foreach (OdrzutProdukcji on in odp.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.KoniecProdukcji && x.DokumentGT != null))
+                        foreach (OdrzutProdukcji on in odp.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem && x.DokumentGT != null))
                         {
                             if (on.Paleta != null)
                             {
@@ -302,7 +302,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 // Rows run newest first. Cancelled pallets are always skipped.
                 foreach (Paleta l in ch.Item2.OrderByDescending(l => l.DataUtworzenia))
                 {
-                    if (l.Status == StatusPalety.Anulowana)
+                    if (l.Status == StatusPalety.Usunieta)
                         continue;
                     // When filter 1 is set to true, pallets with a remaining quantity of zero or
                     // less are left out.
@@ -338,7 +338,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         l.SposobPakowania == null || l.SposobPakowania.TowarGT == null ? "(brak)" : l.SposobPakowania.TowarGT.Symbol + " - " + l.SposobPakowania.TowarGT.Nazwa,
                         l.DokumentZK == null ? "" : l.DokumentZK.NrPelny + " - " + l.DokumentZK.NrPelnyOryg,
                         l.Kontrahent == null ? "" : l.Kontrahent.ToString(),
-                        String.Join(", ", l.ZurzyciaPaletyBezDokNULL.Where(z => (z.RodzajOdrzutu == RodzajOdrzutu.ZdjecieZPaletyMASTER || z.RodzajOdrzutu == RodzajOdrzutu.ZdjecieZPaletyAUTO) && z.Przydzial != null).Select(z => z.Przydzial.Wspolrzedne.Substring(0, z.Przydzial.Wspolrzedne.Length - 2)).Union(l.ZurzyciaPaletyBezDokNULL.Where(d => d.RodzajOdrzutu == RodzajOdrzutu.KoniecProdukcji && d.DokumentNrPelny.Trim().Length > 0).Select(d => d.DokumentNrPelny)))
+                        String.Join(", ", l.ZurzyciaPaletyBezDokNULL.Where(z => (z.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || z.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu) && z.Przydzial != null).Select(z => z.Przydzial.Wspolrzedne.Substring(0, z.Przydzial.Wspolrzedne.Length - 2)).Union(l.ZurzyciaPaletyBezDokNULL.Where(d => d.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem && d.DokumentNrPelny.Trim().Length > 0).Select(d => d.DokumentNrPelny)))
                     );
                 }
                 adGridScheme2.GridControl.BeginUpdate();
@@ -429,10 +429,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     Buffor = null,
                     Data = Program.BazaProdukcji.CzasSerwera(),
                     Serwisant = null,
-                    Rodzaj = RodzajLoguSerwisowego.CzynnościTechniczne,
+                    Rodzaj = RodzajLoguSerwisowego.RozwiazanieIndywidualne,
                     Nazwa = "Odprawa palet",
                     Opis = msg,
-                    Status = StatusLoguSerwisowego.Otwarty
+                    Status = StatusLoguSerwisowego.DoWyslania
                 };
                 log.Zapisz();
             }
@@ -473,8 +473,8 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                                 IDokumentERP dok = null;
                                 try
                                 {
-                                    if (pal.Przydzial != null && pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZlecenieMPK].Any(d => d.DokumentGT != null))
-                                        dok = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZlecenieMPK].First(d => d.DokumentGT != null).DokumentGT;
+                                    if (pal.Przydzial != null && pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Any(d => d.DokumentGT != null))
+                                        dok = pal.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].First(d => d.DokumentGT != null).DokumentGT;
                                 }
                                 catch
                                 {
@@ -518,9 +518,9 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             {
                                 // The WZ is the document of the first end-of-production usage that
                                 // has one.
-                                if (pal.ZurzyciaPaletyBezDokNULL.Where(d => d.RodzajOdrzutu == RodzajOdrzutu.KoniecProdukcji && d.DokumentGT != null).Count(d => d.DokumentGT != null) > 0)
+                                if (pal.ZurzyciaPaletyBezDokNULL.Where(d => d.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem && d.DokumentGT != null).Count(d => d.DokumentGT != null) > 0)
                                 {
-                                    var wz = pal.ZurzyciaPaletyBezDokNULL.Where(d => d.RodzajOdrzutu == RodzajOdrzutu.KoniecProdukcji && d.DokumentGT != null).First(d => d.DokumentGT != null).DokumentGT;
+                                    var wz = pal.ZurzyciaPaletyBezDokNULL.Where(d => d.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem && d.DokumentGT != null).First(d => d.DokumentGT != null).DokumentGT;
                                     // Each order and WZ pair is sent once, however many pallets
                                     // share it.
                                     if (zwrDoEmaila.Count(x => x.Item1.Id == dokZK.Id && x.Item2.Id == wz.Id) == 0)

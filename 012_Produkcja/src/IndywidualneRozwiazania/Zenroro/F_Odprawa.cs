@@ -57,7 +57,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 f_palety.Filtr1.DodajOpcje(new FiltrOpcja("na stanie", true, false), false, false);
                 f_palety.Filtr1.UstawWartoscEquals(true, true);
                 f_palety.FiltrDaty1.Visible = true;
-                f_palety.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Tenmiesiac, true, null, null);
+                f_palety.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyMiesiac, true, null, null);
                 f_palety.FiltrDaty1.OpcjaDomyslna = f_palety.FiltrDaty1.WybranaOpcja;
                 f_palety.FiltryWczytane = true;
             }
@@ -124,7 +124,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     foreach (adBazaProdukcja.Encje.Paleta pa in palety.OrderByDescending( l => l.DataUtworzenia))
                     {
                         // Archived pallets are never listed.
-                        if (pa.Status == adBazaProdukcja.Encje.StatusPalety.Zarchiwizowana)
+                        if (pa.Status == adBazaProdukcja.Encje.StatusPalety.Usunieta)
                             continue;
                         if (f_palety.Filtr1.WybranaOpcja != null)
                         {
@@ -215,10 +215,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             kontrahent,
                             (zeskanowana == true ? "(zeskanowany)  " : "") +
                             string.Join(", ", pa.ZurzyciaPalety
-                            .Where(z => (z.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ZP || z.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ZPPR) && z.Przydzial != null)
+                            .Where(z => (z.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyZaplanowany || z.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyPoMontazu) && z.Przydzial != null)
                             .Select(z => z.Przydzial.Wspolrzedne.Substring(0, z.Przydzial.Wspolrzedne.Length - 2))
                             .Union(pa.ZurzyciaPalety
-                            .Where(d => d.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Dokument && d.DokumentNrPelny.Trim().Length > 0)
+                            .Where(d => d.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodDokumentem && d.DokumentNrPelny.Trim().Length > 0)
                             .Select(d => d.DokumentNrPelny))
                             .ToArray())
                             );
@@ -333,9 +333,9 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     " - " + e.SposobPakowania.TowarGT.Nazwa,
                     zk == null ? "" : zk.NrPelny + " - " + zk.Platnik.ToString(),
                             string.Join(", ", e.ZurzyciaPaletyBezDokNULL
-                            .Where(z => (z.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ZP || z.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ZPPR) && z.Przydzial != null)
+                            .Where(z => (z.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyZaplanowany || z.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyPoMontazu) && z.Przydzial != null)
                             .Select(z => z.Przydzial.Wspolrzedne.Substring(0, z.Przydzial.Wspolrzedne.Length - 2))
-                            .Union(e.ZurzyciaPaletyBezDokNULL.Where( d => d.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Dokument && d.DokumentNrPelny.Trim().Length > 0)
+                            .Union(e.ZurzyciaPaletyBezDokNULL.Where( d => d.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodDokumentem && d.DokumentNrPelny.Trim().Length > 0)
                             .Select(d => d.DokumentNrPelny))
                             .ToArray())
                 );
@@ -531,7 +531,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                                 new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                                 {
                                     Data = Program.BazaProdukcji.CzasSerwera(),
-                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladProceduryZapisu,
+                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                                     Nazwa = "Odprawa palet",                                    
                                     Opis = err
                                 }.Zapisz(Program.BazaProdukcji);
@@ -548,7 +548,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             {
                                 Data = Program.BazaProdukcji.CzasSerwera(),
-                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladProceduryZapisu,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                                 Nazwa = "Odprawa palet",
                                 Opis = err
                             }.Zapisz(Program.BazaProdukcji);
@@ -591,7 +591,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             {
                                 Data = Program.BazaProdukcji.CzasSerwera(),
-                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladProceduryZapisu,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                                 Nazwa = "Odprawa palet",
                                 Opis = err
                             }.Zapisz(Program.BazaProdukcji);
@@ -644,10 +644,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         {
                             Data = Program.BazaProdukcji.CzasSerwera(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladProceduryZapisu,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                             Nazwa = "Odprawa palet",
                             Opis = err,
-                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Krytyczny
+                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                         }.Zapisz(Program.BazaProdukcji);
                         ZKWZ = null;
                         return false;
@@ -681,7 +681,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     // Called with true before issuing, and again with false only after WystawWZ
                     // succeeds. A failed issue never reaches the second call. The number is sent
                     // as "<numer>/<year of CzasNow>".
-                    Program.BazaProdukcji.PobierzNumerator(out numer, DateTime.Today, adBazaProdukcja.Encje.TypObiektu.Numerator_Dokumenty_GT, true);
+                    Program.BazaProdukcji.PobierzNumerator(out numer, DateTime.Today, adBazaProdukcja.Encje.TypObiektu.RIodprawa, true);
 
                     string[] parametryError = new string[] { };
 
@@ -690,7 +690,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         numer + "/" + Ustawienia.Handler.CzasNow.Year)
                         == true)
                     {
-                        Program.BazaProdukcji.PobierzNumerator(out numer, DateTime.Today, adBazaProdukcja.Encje.TypObiektu.Numerator_Dokumenty_GT, false);
+                        Program.BazaProdukcji.PobierzNumerator(out numer, DateTime.Today, adBazaProdukcja.Encje.TypObiektu.RIodprawa, false);
 
                         if (okno != null)
                         {
@@ -722,10 +722,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         {
                             Data = Program.BazaProdukcji.CzasSerwera(),
-                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladProceduryZapisu,
+                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                             Nazwa = "Odprawa palet",
                             Opis = err,
-                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Krytyczny
+                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                         }.Zapisz(Program.BazaProdukcji);
                         ZKWZ = null;
                         return false;
@@ -756,10 +756,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                     {
                         Data = Program.BazaProdukcji.CzasSerwera(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladProceduryZapisu,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                         Nazwa = "Odprawa palet",
                         Opis = err,
-                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Krytyczny
+                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(Program.BazaProdukcji);
                     ZKWZ = null;
                     return false;
@@ -800,10 +800,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             {
                                 Data = Program.BazaProdukcji.CzasSerwera(),
-                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladProceduryZapisu,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                                 Nazwa = "Odprawa palet",
                                 Opis = err,
-                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Krytyczny
+                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                             }.Zapisz(Program.BazaProdukcji);
                             ZKWZ = null;
                             return false;
@@ -855,7 +855,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                 {
                     Data = Program.BazaProdukcji.CzasSerwera(),
-                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladProceduryZapisu,
+                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                     Nazwa = "Odprawa palet",
                     Opis = "OK"
                 }.Zapisz(Program.BazaProdukcji);
@@ -980,9 +980,9 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
             try
             {
                 // Manual unlocking is enabled only for Operator, Monter and Technolog roles.
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Operator || 
-                    Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Monter ||
-                    Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Technolog)
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Pracownik || 
+                    Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Pracownik ||
+                    Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Technolog_OLD_OLD)
                 {
                     f_odblokuj.Enabled = true;
                 }
@@ -1005,10 +1005,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                     {
                         Data = Program.BazaProdukcji.CzasSerwera(),
-                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladProceduryZapisu,
+                        Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                         Nazwa = "Odprawa palet",
                         Opis = "Wystąpił problem ze Sferą Nexo: " + error,
-                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Krytyczny
+                        Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                     }.Zapisz(Program.BazaProdukcji);
                 }
 

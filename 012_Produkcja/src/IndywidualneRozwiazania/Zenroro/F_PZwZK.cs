@@ -40,15 +40,15 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 Stanowisko.Wczytaj_Wszystkie(out stRob, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                 // Only active workstations with the finished-goods role are kept, and the first
                 // one is used for every pallet.
-                stRob = stRob.Where(s => s.Aktywne && s.Rola == Rola.Wyroby).ToArray();
+                stRob = stRob.Where(s => s.Aktywne && s.Rola == Rola.Pracownik).ToArray();
 
                 // The picker is not limited to one document type, so the type is checked after the
                 // choice.
-                if (wd.PopUp(tordeTo.Encje.TypDokumentuGT.None) == DialogResult.OK)
+                if (wd.PopUp(tordeTo.Encje.TypDokumentuGT.NONE) == DialogResult.OK)
                 {
                     if (wd.Value_Dokument != null)
                     {
-                        if (wd.Value_Dokument.TypDokumentuGT == TypDokumentuGT.PrzyjecieZewnetrzne)
+                        if (wd.Value_Dokument.TypDokumentuGT == TypDokumentuGT.PZ)
                         {
                             // This filter must match the one on the pallet loop below, so every
                             // product looked up there in normy has been checked here first.
@@ -82,13 +82,13 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             using (adWybierzDokument wd2 = new adWybierzDokument())
                             {
                                 MessageBox.Show("Wybierz ZK do tego PZ");
-                                if (wd2.PopUp(tordeTo.Encje.TypDokumentuGT.None) == DialogResult.OK)
+                                if (wd2.PopUp(tordeTo.Encje.TypDokumentuGT.NONE) == DialogResult.OK)
                                 {
                                     if (wd2.Value_Dokument != null)
                                     {
                                         // The full number of this order tags every pallet created
                                         // from the receipt.
-                                        if (wd2.Value_Dokument.TypDokumentuGT == TypDokumentuGT.ZamowienieOdKlienta)
+                                        if (wd2.Value_Dokument.TypDokumentuGT == TypDokumentuGT.ZK)
                                         {
                                             foreach (IPozycjaDokumentuERP p in wd.Value_Dokument.PozycjeDokumentu.Where(p => p.Towar != null && p.IloscMagazynowa > 0))
                                             {

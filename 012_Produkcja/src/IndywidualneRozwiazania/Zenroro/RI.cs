@@ -67,7 +67,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     okno.buffor.ZaladujKontrahentGT(okno.ZleceniaProdukcji_lista.Select((Zlecenie z) => z.Kontrahent_Id).ToArray());
                     // Only external issue documents are preloaded, because only they feed the
                     // dispatch percentage and the dispatch number list.
-                    okno.buffor.ZaladujDokumentyGT(zleceniedokumenty.Where(x => x.Typ == TypDokumentuGT.WydanieZewnetrzne).Select(x => x.Dokument_Id).ToArray<int>());
+                    okno.buffor.ZaladujDokumentyGT(zleceniedokumenty.Where(x => x.Typ == TypDokumentuGT.WZ).Select(x => x.Dokument_Id).ToArray<int>());
                     // Rows are added in ascending deadline order.
                     foreach (Zlecenie zl in okno.ZleceniaProdukcji_lista.OrderBy((Zlecenie z) => z.Termin))
                     {
@@ -86,12 +86,12 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             zl.StatusZlecenia.ToString(),
                             zl.Tryb.ToString(),
                             // Wyświetla kierownika oraz ojca (np. kierownika zmiany), jeżeli zlecenie stworzone przez operatora
-                            (zl.Stanowisko.Rola == adBazaProdukcja.Encje.Rola.Operatorka && zl.Stanowisko.Ojciec != null && zl.Stanowisko.Ojciec.Użytkownik != null
+                            (zl.Stanowisko.Rola == adBazaProdukcja.Encje.Rola.Pracownik && zl.Stanowisko.Ojciec != null && zl.Stanowisko.Ojciec.Użytkownik != null
                                 ? zl.Użytkownik.ToString() + " (" + zl.Stanowisko.Ojciec.Użytkownik.ToString() + ")"
                                 : zl.Użytkownik.ToString()
                             ),
                             (zl.Kontrahent_Id != 0 && okno.buffor.GetKontrahentGT(zl.Kontrahent_Id) != null ? okno.buffor.GetKontrahentGT(zl.Kontrahent_Id).ToString() : "(brak)"),
-                            string.Join(", ", zl.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdbiorcy].Select((ZlecenieDokument d) => d.NrPelny)),
+                            string.Join(", ", zl.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Select((ZlecenieDokument d) => d.NrPelny)),
                             zl.SzacowanyPostepProcentowySQL(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji)*100,
                             (
                                 !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu
@@ -100,11 +100,11 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             ),
                             (
                                 zl.Pozycje.Where((PozycjaZlecenia p) => !p.Anulowana).Sum((PozycjaZlecenia p) => p.Ilosc_Zlecenia) <= 0 ? 0 :
-                                    zleceniedokumenty.Where((ZlecenieDokument x) => x.Zlecenie_Id == zl.Id && x.Typ == TypDokumentuGT.WydanieZewnetrzne && x.DokumentGT != null).SelectMany((ZlecenieDokument d) => d.DokumentGT.PozycjeDokumentu).Where((IPozycjaDokumentuERP p) => zl.Pozycje.Select((PozycjaZlecenia q) => q.IdTw_Sub).Contains(p.Towar_Id)).Sum(p => p.IloscMagazynowa * p.Towar.PrzelicznikJm)
+                                    zleceniedokumenty.Where((ZlecenieDokument x) => x.Zlecenie_Id == zl.Id && x.Typ == TypDokumentuGT.WZ && x.DokumentGT != null).SelectMany((ZlecenieDokument d) => d.DokumentGT.PozycjeDokumentu).Where((IPozycjaDokumentuERP p) => zl.Pozycje.Select((PozycjaZlecenia q) => q.IdTw_Sub).Contains(p.Towar_Id)).Sum(p => p.IloscMagazynowa * p.Towar.PrzelicznikJm)
                                /
                                 zl.Pozycje.Where((PozycjaZlecenia p) => !p.Anulowana).Sum((PozycjaZlecenia p) => p.Ilosc_Zlecenia) *100
                              ),
-                            string.Join(", ", zleceniedokumenty.Where((ZlecenieDokument x) => x.Zlecenie_Id == zl.Id && x.Typ == TypDokumentuGT.WydanieZewnetrzne && x.DokumentGT != null).Select((ZlecenieDokument x) => x.NrPelny).ToArray())
+                            string.Join(", ", zleceniedokumenty.Where((ZlecenieDokument x) => x.Zlecenie_Id == zl.Id && x.Typ == TypDokumentuGT.WZ && x.DokumentGT != null).Select((ZlecenieDokument x) => x.NrPelny).ToArray())
                         });
                     }
                     //adGrid
@@ -221,7 +221,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     //zdalny
                     okno.buffor.ZaladujKontrahentGT(okno.ZleceniaProdukcji_lista.Select((Zlecenie z) => z.Kontrahent_Id).ToArray());
                     // Only external issue documents are needed for the dispatch columns.
-                    okno.buffor.ZaladujDokumentyGT(zleceniedokumenty.Where(x => x.Typ == TypDokumentuGT.WydanieZewnetrzne).Select(x => x.Dokument_Id).ToArray<int>());
+                    okno.buffor.ZaladujDokumentyGT(zleceniedokumenty.Where(x => x.Typ == TypDokumentuGT.WZ).Select(x => x.Dokument_Id).ToArray<int>());
                     foreach (Zlecenie zl in okno.ZleceniaProdukcji_lista.OrderBy((Zlecenie z) => z.Termin))
                     {
                         // The manager, customer and dispatch values follow the same rules as in
@@ -237,20 +237,20 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             zl.StatusZlecenia.ToString(),
                             zl.Tryb.ToString(),
                             // Wyświetla kierownika oraz ojca (np. kierownika zmiany), jeżeli zlecenie stworzone przez operatora
-                            (zl.Stanowisko.Rola == adBazaProdukcja.Encje.Rola.Operatorka && zl.Stanowisko.Ojciec != null && zl.Stanowisko.Ojciec.Użytkownik != null
+                            (zl.Stanowisko.Rola == adBazaProdukcja.Encje.Rola.Pracownik && zl.Stanowisko.Ojciec != null && zl.Stanowisko.Ojciec.Użytkownik != null
                                 ? zl.Użytkownik.ToString() + " (" + zl.Stanowisko.Ojciec.Użytkownik.ToString() + ")"
                                 : zl.Użytkownik.ToString()
                             ),
                             (zl.Kontrahent_Id != 0 && okno.buffor.GetKontrahentGT(zl.Kontrahent_Id) != null ? okno.buffor.GetKontrahentGT(zl.Kontrahent_Id).ToString() : "(brak)"),
-                            string.Join(", ", zl.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZamowienieOdbiorcy].Select((ZlecenieDokument d) => d.NrPelny)),
+                            string.Join(", ", zl.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Select((ZlecenieDokument d) => d.NrPelny)),
                             zl.SzacowanyPostepProcentowySQL(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji)*100,
                             (
                                 zl.Pozycje.Where((PozycjaZlecenia p) => !p.Anulowana).Sum((PozycjaZlecenia p) => p.Ilosc_Zlecenia) <= 0 ? 0 :
-                                    zleceniedokumenty.Where((ZlecenieDokument x) => x.Zlecenie_Id == zl.Id && x.Typ == TypDokumentuGT.WydanieZewnetrzne && x.DokumentGT != null).SelectMany((ZlecenieDokument d) => d.DokumentGT.PozycjeDokumentu).Where((IPozycjaDokumentuERP p) => zl.Pozycje.Select((PozycjaZlecenia q) => q.IdTw_Sub).Contains(p.Towar_Id)).Sum(p => p.IloscMagazynowa*p.Towar.PrzelicznikJm)
+                                    zleceniedokumenty.Where((ZlecenieDokument x) => x.Zlecenie_Id == zl.Id && x.Typ == TypDokumentuGT.WZ && x.DokumentGT != null).SelectMany((ZlecenieDokument d) => d.DokumentGT.PozycjeDokumentu).Where((IPozycjaDokumentuERP p) => zl.Pozycje.Select((PozycjaZlecenia q) => q.IdTw_Sub).Contains(p.Towar_Id)).Sum(p => p.IloscMagazynowa*p.Towar.PrzelicznikJm)
                                /
                                 zl.Pozycje.Where((PozycjaZlecenia p) => !p.Anulowana).Sum((PozycjaZlecenia p) => p.Ilosc_Zlecenia) *100
                              ),
-                            string.Join(", ", zleceniedokumenty.Where((ZlecenieDokument x) => x.Zlecenie_Id == zl.Id && x.Typ == TypDokumentuGT.WydanieZewnetrzne && x.DokumentGT != null).Select((ZlecenieDokument x) => x.NrPelny).ToArray())
+                            string.Join(", ", zleceniedokumenty.Where((ZlecenieDokument x) => x.Zlecenie_Id == zl.Id && x.Typ == TypDokumentuGT.WZ && x.DokumentGT != null).Select((ZlecenieDokument x) => x.NrPelny).ToArray())
                         });
                     }
                     //adGrid

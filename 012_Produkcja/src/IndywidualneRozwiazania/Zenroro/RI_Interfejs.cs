@@ -56,7 +56,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
 				// label.
 				foreach (var item in ((ComboBox)f_NormaProdukcji.f_korygowanieSkladnikow.ValueControl).Items)
 				{
-					if (item.ToString() == ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.TylkoIlosci))
+					if (item.ToString() == ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.Brak))
 					{
 						((ComboBox)f_NormaProdukcji.f_korygowanieSkladnikow.ValueControl).SelectedItem = item;
 						break;

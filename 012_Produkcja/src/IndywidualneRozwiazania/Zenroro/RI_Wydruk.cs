@@ -87,9 +87,9 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 try
                 {
                     if (OdrzutProdukcji.WczytajOdrzutyPaletyWgIdsDokumentow(out oo, _bazaPGT, _bazaPGT.BazaMagazyn, _bazaPGT.BazaKadry, null, wwzz.Select(x => x.Id).ToArray())
-                        && oo != null && oo.Count(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDzienny && x.DokumentGT != null) > 0)
+                        && oo != null && oo.Count(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem && x.DokumentGT != null) > 0)
                     {
-                        d = oo.First(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDzienny && x.DokumentGT != null).DataUtworzenia.Value;
+                        d = oo.First(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem && x.DokumentGT != null).DataUtworzenia.Value;
                     }
                 }
                 catch
@@ -157,9 +157,9 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             {
                                 string nazwa = wy.CechaKontrahenta.Nazwa.NaString().Split('_')[1].ToUpper();
 
-                                if (ww.Any(w => w.TypObiektu == adBazaProdukcja.Encje.TypObiektu.PGT_Rozchody && w.Rodzaj == RodzajWzoruWydruku.Wydruk && w.Nazwa.NaString().ToUpper().Trim() == nazwa.Trim()))
+                                if (ww.Any(w => w.TypObiektu == adBazaProdukcja.Encje.TypObiektu.PGT_Rozchody && w.Rodzaj == RodzajWzoruWydruku.A4 && w.Nazwa.NaString().ToUpper().Trim() == nazwa.Trim()))
                                 {
-                                    wz = ww.Where(w => w.TypObiektu == adBazaProdukcja.Encje.TypObiektu.PGT_Rozchody && w.Rodzaj == RodzajWzoruWydruku.Wydruk && w.Nazwa.NaString().ToUpper().Trim() == nazwa.Trim()).OrderBy(w => w.Id).First();
+                                    wz = ww.Where(w => w.TypObiektu == adBazaProdukcja.Encje.TypObiektu.PGT_Rozchody && w.Rodzaj == RodzajWzoruWydruku.A4 && w.Nazwa.NaString().ToUpper().Trim() == nazwa.Trim()).OrderBy(w => w.Id).First();
                                 }
                             }
                             catch
@@ -199,7 +199,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         NadPoleUstawienia = null,
                         Nazwa = "RI_DrukarkaWZ",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "",
                         Użytkownik = null
                     };
@@ -219,7 +219,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         NadPoleUstawienia = null,
                         Nazwa = "RI_KopieWZ",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Tekst,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = "3",
                         Użytkownik = null
                     };
@@ -283,10 +283,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                                         new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                                         {
                                             Data = Program.BazaProdukcji.CzasSerwera(false),
-                                            Rodzaj = RodzajLoguSerwisowego.Inne,
+                                            Rodzaj = RodzajLoguSerwisowego.Informacja,
                                             Nazwa = "DrukujDokWZ",
                                             Opis = "Print " + ex.Message,
-                                            Status = StatusLoguSerwisowego.Informacja
+                                            Status = StatusLoguSerwisowego.Brak
                                         }.Zapisz();
                                     }
                                 }
@@ -373,7 +373,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                                         NadPoleUstawienia = null,
                                         Nazwa = "RI_EmailTemat",
                                         PodPola = new List<PoleUstawienia>(),
-                                        Rodzaj = RodzajPolaUstawien.Tekst,
+                                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                         Wartosc = "temat",
                                         Użytkownik = null
                                     };
@@ -388,7 +388,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                                         NadPoleUstawienia = null,
                                         Nazwa = "RI_EmailTresc",
                                         PodPola = new List<PoleUstawienia>(),
-                                        Rodzaj = RodzajPolaUstawien.Tekst,
+                                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                                         Wartosc = "tresc",
                                         Użytkownik = null
                                     };
@@ -431,10 +431,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                                         new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                                         {
                                             Data = Program.BazaProdukcji.CzasSerwera(false),
-                                            Rodzaj = RodzajLoguSerwisowego.Inne,
+                                            Rodzaj = RodzajLoguSerwisowego.Informacja,
                                             Nazwa = "WyslijEmaila",
                                             Opis = "Print " + bladPonowny,
-                                            Status = StatusLoguSerwisowego.Informacja
+                                            Status = StatusLoguSerwisowego.Brak
                                         }.Zapisz();
                                     }
                                 }
@@ -450,10 +450,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                         {
                             Data = Program.BazaProdukcji.CzasSerwera(false),
-                            Rodzaj = RodzajLoguSerwisowego.Inne,
+                            Rodzaj = RodzajLoguSerwisowego.Informacja,
                             Nazwa = "DrukujDokWZ",
                             Opis = "Brak drukarki ",
-                            Status = StatusLoguSerwisowego.Informacja
+                            Status = StatusLoguSerwisowego.Brak
                         }.Zapisz();
 
                         return false;
@@ -464,10 +464,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                     {
                         Data = Program.BazaProdukcji.CzasSerwera(false),
-                        Rodzaj = RodzajLoguSerwisowego.Inne,
+                        Rodzaj = RodzajLoguSerwisowego.Informacja,
                         Nazwa = "DrukujDokWZ",
                         Opis = "Brak wzorca ",
-                        Status = StatusLoguSerwisowego.Informacja
+                        Status = StatusLoguSerwisowego.Brak
                     }.Zapisz();
 
                     return false;
@@ -478,10 +478,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                 {
                     Data = Program.BazaProdukcji.CzasSerwera(false),
-                    Rodzaj = RodzajLoguSerwisowego.Inne,
+                    Rodzaj = RodzajLoguSerwisowego.Informacja,
                     Nazwa = "DrukujDokWZ",
                     Opis = "Błąd drukowania dokumentów3 " + ex.Message,
-                    Status = StatusLoguSerwisowego.Informacja
+                    Status = StatusLoguSerwisowego.Brak
                 }.Zapisz();
 
                 return false;
@@ -499,7 +499,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 OdrzutProdukcji[] oo = null;
                 if (OdrzutProdukcji.WczytajOdrzutyPaletyWgIdsDokumentow(out oo, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, wwzz.Select(x => x.Id).ToArray()))
                 {
-                    oo = oo.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDzienny).ToArray();
+                    oo = oo.Where(x => x.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem).ToArray();
                     Paleta[] pp = oo.Select(x => x.Paleta).OrderBy(x => x.Id).ToArray();
                     string txt = "";
                     txt += "Numer\tData utworzenia\tRaportujący\tSymbol\tNazwa\tIlość początkowa\tJm\tKod dostawy\tDokument przychodowy\tUwagi\tSposób pakowania\tOpakowanie\tZlecenie\tKontrahent\tRozchodowany na" + Environment.NewLine;
@@ -510,9 +510,9 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         // two characters cut off, plus the document numbers of daily issues. Union
                         // drops duplicates. A coordinate shorter than two characters throws, and
                         // the method then returns "".
-                        string pu = String.Join(", ", p.ZurzyciaPaletyBezDokNULL.Where(z => (z.RodzajOdrzutu == RodzajOdrzutu.RozchodProdukcja || z.RodzajOdrzutu == RodzajOdrzutu.RozchodProdukcja_Korekta) && z.Przydzial != null)
+                        string pu = String.Join(", ", p.ZurzyciaPaletyBezDokNULL.Where(z => (z.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || z.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu) && z.Przydzial != null)
                            .Select(z => z.Przydzial.Wspolrzedne.Substring(0, z.Przydzial.Wspolrzedne.Length - 2))
-                            .Union(p.ZurzyciaPaletyBezDokNULL.Where(d => d.RodzajOdrzutu == RodzajOdrzutu.RozchodDzienny && d.DokumentNrPelny.Trim().Length > 0)
+                            .Union(p.ZurzyciaPaletyBezDokNULL.Where(d => d.RodzajOdrzutu == RodzajOdrzutu.RozchodDokumentem && d.DokumentNrPelny.Trim().Length > 0)
                             .Select(d => d.DokumentNrPelny)));
 
                         // Pallets without goods are left out of the list.

@@ -351,7 +351,7 @@ namespace Produkcja.Interfejs.Instalator
             this.groupControl2.AppearanceCaption.Options.UseBackColor = true;
             this.groupControl2.AppearanceCaption.Options.UseFont = true;
             this.groupControl2.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl2.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.groupControl2.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.groupControl2.Controls.Add(this.f_op_XX);
             this.groupControl2.Controls.Add(this.f_op_X);
             this.groupControl2.Controls.Add(this.f_op_magazyny);

@@ -365,7 +365,7 @@ namespace Produkcja.Interfejs.Instalator
                     // differ only in Rodzaj.
                     Polaczenie polaczenie = new Polaczenie(Program.BazaProdukcji)
                     {
-                        Rodzaj = RodzajPolaczenia.Magazynowe,
+                        Rodzaj = RodzajPolaczenia.Magazyn,
                         ConnectionString = ConnectionStringMgazyn.ToString()
                     };
 
@@ -377,7 +377,7 @@ namespace Produkcja.Interfejs.Instalator
 
                     Polaczenie polaczenie2 = new Polaczenie(Program.BazaProdukcji)
                     {
-                        Rodzaj = RodzajPolaczenia.ManagerJakości,
+                        Rodzaj = RodzajPolaczenia.Kadry,
                         ConnectionString = ConnectionStringMgazyn.ToString()
                     };
 
@@ -394,7 +394,7 @@ namespace Produkcja.Interfejs.Instalator
                         NadPoleUstawienia = null,
                         Nazwa = "ParOgolne_RodzajERP",
                         PodPola = new List<PoleUstawienia>(),
-                        Rodzaj = RodzajPolaUstawien.Int,
+                        Rodzaj = RodzajPolaUstawien.ZwyklePole,
                         Wartosc = ((int)Ustawienia.Handler.RodzajERP).ToString(),
                         Użytkownik = null
                     };
@@ -451,7 +451,7 @@ namespace Produkcja.Interfejs.Instalator
                         Aktywna = true,
                         Nazwa = "Przerwa ogólna",
                         Opis = "Przerwa ogólna",
-                        TrybPrzerwy = TrybPrzerwy.Niezatwierdzone,
+                        TrybPrzerwy = TrybPrzerwy.Standard,
                         CzasMax = 0,
                         CzasMin = 0
                     }.Zapisz(Program.BazaProdukcji, true))

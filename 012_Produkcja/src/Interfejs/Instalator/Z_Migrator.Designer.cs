@@ -374,7 +374,7 @@ namespace Produkcja.Interfejs.Instalator
             this.groupControl2.AppearanceCaption.Options.UseBackColor = true;
             this.groupControl2.AppearanceCaption.Options.UseFont = true;
             this.groupControl2.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl2.CaptionKolor = adKontrolki.ZestawKolorow.Limonkowy;
+            this.groupControl2.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.groupControl2.Controls.Add(this.f_op_pozegnanie);
             this.groupControl2.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl2.Dock = System.Windows.Forms.DockStyle.Fill;

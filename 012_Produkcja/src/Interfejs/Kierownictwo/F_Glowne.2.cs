@@ -106,7 +106,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                                             string nr = zapytanie.Split(new string[] { "//" }, StringSplitOptions.RemoveEmptyEntries)[0];
                                             if (Zlecenie.WczytajWgNumeru(ref zlecenie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, nr, false) && zlecenie != null)
                                             {
-                                                var przydz = zlecenie.Pozycje.SelectMany(x => x.Przydziały).Where(x => x.Produkcja == null && x.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Select(x => x).ToArray();
+                                                var przydz = zlecenie.Pozycje.SelectMany(x => x.Przydziały).Where(x => x.Produkcja == null && x.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Select(x => x).ToArray();
 
                                                 if (przydz.Any(x => x.ToString(false).ToUpper() == zapytanie))
                                                 {
@@ -198,8 +198,8 @@ namespace Produkcja.Interfejs.Kierownictwo
                                     {
                                         ITowarERP towar = null;
                                         string blad;
-                                        if (Program.BazaMagazyn.Towary.PobierzTowarWgSymbol(out towar, out blad, zapytanie.Substring(3).TrimStart()) && towar != null && towar.Rodzaj == RodzajTowaruERP.ProduktB ||
-                                            Program.BazaMagazyn.Towary.PobierzTowarWgNazwa(out towar, out blad, zapytanie.Substring(3).TrimStart()) && towar != null && towar.Rodzaj == RodzajTowaruERP.ProduktB)
+                                        if (Program.BazaMagazyn.Towary.PobierzTowarWgSymbol(out towar, out blad, zapytanie.Substring(3).TrimStart()) && towar != null && towar.Rodzaj == RodzajTowaruERP.Komplet ||
+                                            Program.BazaMagazyn.Towary.PobierzTowarWgNazwa(out towar, out blad, zapytanie.Substring(3).TrimStart()) && towar != null && towar.Rodzaj == RodzajTowaruERP.Komplet)
                                         {
                                             NormaProdukcji[] nr;
                                             NormaProdukcji.Wczytaj_WgIdTwAktualna(out nr, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, true);
@@ -228,8 +228,8 @@ namespace Produkcja.Interfejs.Kierownictwo
                                     {
                                         ITowarERP towar = null;
                                         string blad;
-                                        if (Program.BazaMagazyn.Towary.PobierzTowarWgSymbol(out towar, out blad, zapytanie.Substring(3).TrimStart()) && towar != null && towar.Rodzaj == RodzajTowaruERP.ProduktB ||
-                                            Program.BazaMagazyn.Towary.PobierzTowarWgNazwa(out towar, out blad, zapytanie.Substring(3).TrimStart()) && towar != null && towar.Rodzaj == RodzajTowaruERP.ProduktB)
+                                        if (Program.BazaMagazyn.Towary.PobierzTowarWgSymbol(out towar, out blad, zapytanie.Substring(3).TrimStart()) && towar != null && towar.Rodzaj == RodzajTowaruERP.Komplet ||
+                                            Program.BazaMagazyn.Towary.PobierzTowarWgNazwa(out towar, out blad, zapytanie.Substring(3).TrimStart()) && towar != null && towar.Rodzaj == RodzajTowaruERP.Komplet)
                                         {
                                             int nr = zapytanie.Split(' ')[0].Substring(2).OczyscIntegera().NaInt();
                                             NormaProdukcji[] nrp;
@@ -249,7 +249,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                                     if (zapytanie.Length == 13 && zapytanie.OczyscIntegera() == zapytanie)
                                     {
                                         EAN13Etykiety ean13 = new EAN13Etykiety(zapytanie, Program.BazaProdukcji);
-                                        if (ean13.Rodzaj == RodzajEtykiety.EtykietaPalety && Paleta.Wczytaj(out Paleta p, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, ean13.Paleta_IdPalety.NaInt(), false) && p != null)
+                                        if (ean13.Rodzaj == RodzajEtykiety.Paleta && Paleta.Wczytaj(out Paleta p, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, ean13.Paleta_IdPalety.NaInt(), false) && p != null)
                                         {
                                             F_Paleta.PopUp(p.Id);
                                             return true;
@@ -303,14 +303,14 @@ namespace Produkcja.Interfejs.Kierownictwo
                                     IDokumentERP doc;
                                     if (Program.BazaMagazyn.Dokumenty.PobierzDokument(out doc, out _, zapytanie) && doc != null)
                                     {
-                                        if (doc.TypDokumentuGT == TypDokumentuGT.ZlecenieProdukcji && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.ZleceniaProdukcji) ||
-                                            doc.TypDokumentuGT == TypDokumentuGT.ZlecenieProdukcjiPrzychod && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.ZleceniaProdukcji) ||
-                                            doc.TypDokumentuGT == TypDokumentuGT.Rozchod && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.ZleceniaProdukcji) ||
-                                            doc.TypDokumentuGT == TypDokumentuGT.WydanieWewnetrzne && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.ZleceniaProdukcji) ||
-                                            doc.TypDokumentuGT == TypDokumentuGT.ZamowienieOdbiorcy && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.Harmonogram) ||
-                                            doc.TypDokumentuGT == TypDokumentuGT.ZamowienieOdbiorcy && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.WynikiProdukcji) ||
-                                            doc.TypDokumentuGT == TypDokumentuGT.Przychod && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.WynikiProdukcji) ||
-                                            doc.TypDokumentuGT == TypDokumentuGT.PrzychodZewnetrzny && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.WynikiProdukcji))
+                                        if (doc.TypDokumentuGT == TypDokumentuGT.ZW && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.ZleceniaProdukcji) ||
+                                            doc.TypDokumentuGT == TypDokumentuGT.PW && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.ZleceniaProdukcji) ||
+                                            doc.TypDokumentuGT == TypDokumentuGT.RW && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.ZleceniaProdukcji) ||
+                                            doc.TypDokumentuGT == TypDokumentuGT.RW && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.ZleceniaProdukcji) ||
+                                            doc.TypDokumentuGT == TypDokumentuGT.ZK && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.Harmonogram) ||
+                                            doc.TypDokumentuGT == TypDokumentuGT.ZK && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.WynikiProdukcji) ||
+                                            doc.TypDokumentuGT == TypDokumentuGT.PW && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.WynikiProdukcji) ||
+                                            doc.TypDokumentuGT == TypDokumentuGT.PZ && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.WynikiProdukcji))
                                         {
                                             adPodgladDokumentu.PopUp(doc.Id, "Dokument: " + doc.NrPelny, Program.BazaMagazyn.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                             return true;
@@ -352,11 +352,11 @@ namespace Produkcja.Interfejs.Kierownictwo
                                     // new order, but only for a warehouse role, or for a
                                     // dispatcher with edit-only or full access to orders.
                                     if (zapytanie.ToUpper().Trim() == "+TW" && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.Asortyment))
-                                        Sfera.DodajTowar(out _, RodzajTowaruERP.ProduktA, this);
+                                        Sfera.DodajTowar(out _, RodzajTowaruERP.Komplet, this);
                                     if (zapytanie.ToUpper().Trim() == "+ZP" && DostepneMenu.Any(x => x == RodzajPozycjiWMenu.ZleceniaProdukcji) &&
-                                        (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Magazynier ||
-                                        Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Dyspozytor && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.TylkoEdycja ||
-                                        Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Dyspozytor && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.PelnyDostep))
+                                        (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik ||
+                                        Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.TylkoEdycja ||
+                                        Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.PelnyDostep))
                                         F_Zlecenie.PopUp();
                                     // "*TW" is followed by one separator character. The product
                                     // name starts at index 4.

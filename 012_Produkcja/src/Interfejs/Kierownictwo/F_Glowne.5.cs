@@ -68,7 +68,7 @@ namespace Produkcja.Interfejs.Kierownictwo
             xtraTabControl1.Appearance.BackColor = Kolorystyka.KolorCiemny(menuBoczne1.Kolorystyka);
             xtraTabControl1.Appearance.BackColor2 = Kolorystyka.KolorJasny(menuBoczne1.Kolorystyka);
 
-            if (rola == Rola.Koordynator)
+            if (rola == Rola.Technolog_OLD_OLD)
             {
                 // SingleOrDefault matches the button by caption, so two buttons with the same text
                 // throw, and a missing one passes null to the handler.
@@ -80,7 +80,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 }
                 
             }
-            if (rola == Rola.HarmonogramPlanista)
+            if (rola == Rola.Brygadzista)
             {
                 // This button is found by a fixed caption rather than a designer control's Text,
                 // so renaming the button breaks the match.
@@ -92,7 +92,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                     m_pin.Visible = true;
                 }
             }
-            if (rola == Rola.Raporty)
+            if (rola == Rola.Analityk)
             {
                 menu_Raporty(menuPrzyciskow1.przyciski.SingleOrDefault(p => p.Text == f_Ra.Text), null);
                 z_Raporty1.Raporty_Przygotuj(rola, moduly);
@@ -115,11 +115,11 @@ namespace Produkcja.Interfejs.Kierownictwo
             }
             // For the general role the module checks run in order and each one opens its section,
             // so when several modules are licensed the last one handled (orders) ends up selected.
-            if (rola == Rola.Ogolny)
+            if (rola == Rola.Pracownik)
             {
                 // The dictionary indexer throws KeyNotFoundException if a module key is absent, so
                 // moduly must contain all four keys checked here.
-                if (moduly[RodzajModulu.ProduckjaWModulePodstawowym])
+                if (moduly[RodzajModulu.Technolog])
                 {
                     menu_NormyProdukcji(menuPrzyciskow1.przyciski.SingleOrDefault(p => p.Text == f_Np.Text), null);
                     z_NormyProdukcji1.ProsbyONormy_Przygotuj(rola, moduly);
@@ -130,7 +130,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                     }
 
                 }
-                if (moduly[RodzajModulu.HarmonogramWModulePodstawowym])
+                if (moduly[RodzajModulu.Magazynier])
                 {
                     menu_Harmonogram(menuPrzyciskow1.przyciski.SingleOrDefault(p => p.Text == "Harmonogram produkcji"), null);
                     z_Harmonogram301.Harmonogram_Przygotuj(rola, moduly);
@@ -141,7 +141,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                     }
                 }
 
-                if (moduly[RodzajModulu.ModulCenniki])
+                if (moduly[RodzajModulu.Handlowiec])
                 {
 
                     // With the price-list menu hidden, the price-list module opens production
@@ -163,7 +163,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                         m_pin.Visible = true;
                     }
                 }
-                if (moduly[RodzajModulu.ModulProdukcja])
+                if (moduly[RodzajModulu.Logistyk])
                 {
                     menu_ZlecenieProdukcji(menuPrzyciskow1.przyciski.SingleOrDefault(p => p.Text == f_Zp.Text), null);
                     z_ZleceniaProdukcji1.ZleceniaProdukcji_Przygotuj(rola, moduly);
@@ -176,7 +176,7 @@ namespace Produkcja.Interfejs.Kierownictwo
             }
             // An administrator gets no shortcut buttons; with a demo licence they are simply left
             // in their current state.
-            if (rola == Rola.Administrator)
+            if (rola == Rola.Szef)
             {
                 menu_Admnistracja(menuPrzyciskow1.przyciski.SingleOrDefault(p => p.Text == f_Adm.Text), null);
                 z_Administracja1.Administracja_Przygotuj(rola, moduly);

@@ -46,7 +46,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 
             // Only these five roles take their colour scheme from the role; every other role,
             // including KierownikMagazynu, is coloured by the user's default module.
-            if (aktualnaRola == Rola.BrygadzistaStanowiskowy || aktualnaRola == Rola.BrygadzistaSekcyjny || aktualnaRola == Rola.Dyspozytor || aktualnaRola == Rola.Logistyk || aktualnaRola == Rola.Ksiegowosc)
+            if (aktualnaRola == Rola.Kierownik || aktualnaRola == Rola.Brygadzista || aktualnaRola == Rola.Szef || aktualnaRola == Rola.Technolog_OLD_OLD || aktualnaRola == Rola.Analityk)
                 menuBoczne1.Kolorystyka = Kolorystyka.RolaNaKolorystyke(aktualnaRola);
             else
                 menuBoczne1.Kolorystyka = Kolorystyka.ModulNaKolorystyke(Ustawienia.Handler.WybranyUżytkownik.DomyslnyModul);
@@ -66,11 +66,11 @@ namespace Produkcja.Interfejs.Kierownictwo
             // names in brackets, e.g. "Kowal [S1, S2]"; other roles show the surname alone. This
             // is tested on WybranyUżytkownik.Rola, while the colour choice above uses
             // aktualnaRola.
-            f_nazwisko_pion.Text = Ustawienia.Handler.WybranyUżytkownik.Nazwisko + ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.BrygadzistaStanowiskowy || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.BrygadzistaSekcyjny) ? " [" + string.Join(", ", Ustawienia.Handler.WybranyUzytkownikStanowisko.Select(s => s.Nazwa)) + "]" : "");
+            f_nazwisko_pion.Text = Ustawienia.Handler.WybranyUżytkownik.Nazwisko + ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista) ? " [" + string.Join(", ", Ustawienia.Handler.WybranyUzytkownikStanowisko.Select(s => s.Nazwa)) + "]" : "");
             f_imie_poziom.Text = Ustawienia.Handler.WybranyUżytkownik.Imie;
             // The horizontal labels get the same text as the vertical ones and must be kept in
             // step with them.
-            f_nazwisko_poziom.Text = Ustawienia.Handler.WybranyUżytkownik.Nazwisko + ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.BrygadzistaStanowiskowy || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.BrygadzistaSekcyjny) ? " [" + string.Join(", ", Ustawienia.Handler.WybranyUzytkownikStanowisko.Select(s => s.Nazwa)) + "]" : "");
+            f_nazwisko_poziom.Text = Ustawienia.Handler.WybranyUżytkownik.Nazwisko + ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista) ? " [" + string.Join(", ", Ustawienia.Handler.WybranyUzytkownikStanowisko.Select(s => s.Nazwa)) + "]" : "");
 
             // Only the horizontal labels are measured, but all four labels drop to 12 pt together,
             // so the vertical and horizontal layouts keep the same size. The Size read here is the
@@ -85,7 +85,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 
            
             //jeśli zalogowany użytkownik dyspozytor to ustaw menu odpowiednio
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Dyspozytor)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef)
             {
                 // The calls below for each role set the order of the menu items. Every item that
                 // depends on a licence needs both a non-Lite program licence and that module's own
@@ -102,7 +102,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // Working-time records need the licence and also per-user access other than Brak.
                 // Accounting, further down, skips the per-user check.
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.EwidencjaCzasuPracy])
-                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.Brak) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
+                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.BrakDostepu) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.NormyProdukcji]) DodajPozycjeWMenu(RodzajPozycjiWMenu.NormyProdukcji);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Cenniki]) DodajPozycjeWMenu(RodzajPozycjiWMenu.Cenniki);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.BibliotekaDokumentow]) DodajPozycjeWMenu(RodzajPozycjiWMenu.BibliotekaDokumentow);
@@ -110,7 +110,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 
             // Logistyk builds the same menu as Dyspozytor; a change to one list will likely need
             // the same change in the other.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Logistyk)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Technolog_OLD_OLD)
             {
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.OProgramie);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Raporty);
@@ -122,14 +122,14 @@ namespace Produkcja.Interfejs.Kierownictwo
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.WynikiProdukcji);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Asortyment);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.EwidencjaCzasuPracy])
-                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.Brak) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
+                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.BrakDostepu) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.NormyProdukcji]) DodajPozycjeWMenu(RodzajPozycjiWMenu.NormyProdukcji);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Cenniki]) DodajPozycjeWMenu(RodzajPozycjiWMenu.Cenniki);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.BibliotekaDokumentow]) DodajPozycjeWMenu(RodzajPozycjiWMenu.BibliotekaDokumentow);
             }
 
             //jeśli zalogowany użytkownik mistrzowski to ustaw menu odpowiednio
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.BrygadzistaStanowiskowy)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik)
             {
                 // Unlike the dispatcher, this role also gets Pracownicy and StacjeRobocze but no
                 // Cenniki.
@@ -144,13 +144,13 @@ namespace Produkcja.Interfejs.Kierownictwo
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.WynikiProdukcji);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Asortyment);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.EwidencjaCzasuPracy])
-                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.Brak) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
+                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.BrakDostepu) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.NormyProdukcji]) DodajPozycjeWMenu(RodzajPozycjiWMenu.NormyProdukcji);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.BibliotekaDokumentow]) DodajPozycjeWMenu(RodzajPozycjiWMenu.BibliotekaDokumentow);
             }
 
             //jeśli zalogowany użytkownik brygadzista to ustaw menu odpowiednio
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.BrygadzistaSekcyjny)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista)
             {
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.OProgramie);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Raporty);
@@ -160,18 +160,18 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // For BrygadzistaSekcyjny, the orders, results and assortment items depend on
                 // per-user rights. Results also needs the global switch for brigade leaders to be
                 // on.
-                if (Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.Brak) DodajPozycjeWMenu(RodzajPozycjiWMenu.ZleceniaProdukcji);
+                if (Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.BrakDostepu) DodajPozycjeWMenu(RodzajPozycjiWMenu.ZleceniaProdukcji);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Harmonogram);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.PlanowanieProdukcji]) DodajPozycjeWMenu(RodzajPozycjiWMenu.PrzygotowanieProdukcji);
-                if (Ustawienia.Handler.ParametryOgolne.DostepBrygadzistowDoWynikowProdukcji && Ustawienia.Handler.ParametryIndywidualne.DostepDoWynikowProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoWynikowProdukcji.Brak) DodajPozycjeWMenu(RodzajPozycjiWMenu.WynikiProdukcji);
-                if (Ustawienia.Handler.ParametryIndywidualne.DostepDoMenuAsortymentow(Ustawienia.Handler.WybranyUżytkownik) != DostepDoMenuAsortymentow.Brak) DodajPozycjeWMenu(RodzajPozycjiWMenu.Asortyment);
+                if (Ustawienia.Handler.ParametryOgolne.DostepBrygadzistowDoWynikowProdukcji && Ustawienia.Handler.ParametryIndywidualne.DostepDoWynikowProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoWynikowProdukcji.BrakDostepu) DodajPozycjeWMenu(RodzajPozycjiWMenu.WynikiProdukcji);
+                if (Ustawienia.Handler.ParametryIndywidualne.DostepDoMenuAsortymentow(Ustawienia.Handler.WybranyUżytkownik) != DostepDoMenuAsortymentow.BrakDostepu) DodajPozycjeWMenu(RodzajPozycjiWMenu.Asortyment);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.EwidencjaCzasuPracy])
-                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.Brak) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
+                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.BrakDostepu) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.BibliotekaDokumentow]) DodajPozycjeWMenu(RodzajPozycjiWMenu.BibliotekaDokumentow);
             }
 
             //jeśli zalogowany użytkownik księgowość to ustaw menu odpowiednio
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Ksiegowosc)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Analityk)
             {
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.OProgramie);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Raporty);
@@ -188,18 +188,18 @@ namespace Produkcja.Interfejs.Kierownictwo
             }
 
             //jeśli zalogowany użytkownik kierownik magazynu to ustaw menu odpowiednio
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikMagazynu)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik)
             {
                 // The warehouse manager gets no fixed items, only working-time records when
                 // licensed and allowed. Items from the module checks below may still be added.
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.EwidencjaCzasuPracy])
-                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.Brak) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
+                    if (Ustawienia.Handler.ParametryIndywidualne.DostepDoECP(Ustawienia.Handler.WybranyUżytkownik) != DostepDoECP.BrakDostepu) DodajPozycjeWMenu(RodzajPozycjiWMenu.EwidencjaCzasuPracy);
             }
 
            
 
             //jeśli nie ma licencji na moduły a mają pozwolenie na moduły uaktywnia odpowiednie menu
-            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Statystyki))
+            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
             {
                 // Under a Statystyki module a non-Lite licence adds reports and norms without
                 // checking the separate module licences the role blocks require.
@@ -208,21 +208,21 @@ namespace Produkcja.Interfejs.Kierownictwo
             }
 
             // Assortment is the one Statystyki item that is also given on a Lite licence.
-            if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Statystyki))
+            if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
             {
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Asortyment);
             }
 
             // Planowanie adds production preparation without the PlanowanieProdukcji licence check
             // used in the role blocks.
-            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Planowanie))
+            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
             {
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Raporty);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Harmonogram);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.PrzygotowanieProdukcji);
             }
             // Cenniki as a user module also opens production results.
-            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Cenniki))
+            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Handlowiec))
             {
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Raporty);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Cenniki);
@@ -230,7 +230,7 @@ namespace Produkcja.Interfejs.Kierownictwo
             }
             // Czasowki adds reports, the schedule and production orders, but not working-time
             // records.
-            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Czasowki))
+            if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Logistyk))
             {
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Raporty);
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Harmonogram);
@@ -239,7 +239,7 @@ namespace Produkcja.Interfejs.Kierownictwo
             }
             // Administration is added last, after the module items, and only for these four roles;
             // BrygadzistaSekcyjny, Ksiegowosc's peers aside, and KierownikMagazynu never get it.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Dyspozytor || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Logistyk || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.BrygadzistaStanowiskowy || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Ksiegowosc)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Technolog_OLD_OLD || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Analityk)
             {
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Administracja);
             }

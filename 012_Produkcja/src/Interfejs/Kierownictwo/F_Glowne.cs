@@ -48,9 +48,9 @@ namespace Produkcja.Interfejs.Kierownictwo {
         public Paleta SchowekPalety { get; set; }
         private bool pokazOkienkaPowitalne = true;
         /// <summary>
-        /// Starts at Rola.Brak, so the form holds no role until one is assigned.
+        /// Starts at Rola.BezRoli, so the form holds no role until one is assigned.
         /// </summary>
-        private Rola aktualnaRola = Rola.Brak;
+        private Rola aktualnaRola = Rola.BezRoli;
         /// <summary>
         /// Begins with the map from Uzytkownik.DostepneModulyEmpty() instead of null, so module
         /// lookups made before anyone logs in read an existing dictionary.

@@ -89,18 +89,18 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // for each combo below.
                 ComboBox rodzaje = (ComboBox)f_rodzaj2.ValueControl;
                 rodzaje.Items.Clear();
-                rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Brak));
+                rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.NieWymaga));
                 // A preparation kind switched off in the settings is still offered when the norm
                 // already uses it. Otherwise the stored value would have no item to select, and
                 // the combo would silently show something else.
-                if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegolowe || maNorme && norma.RodzajPrzygotowania == RodzajPrzygotowania.Szczegolowe)
-                    rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Szczegolowe));
-                if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProste || maNorme && norma.RodzajPrzygotowania == RodzajPrzygotowania.Proste)
-                    rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Proste));
-                if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegoloweBezMM || maNorme && norma.RodzajPrzygotowania == RodzajPrzygotowania.SzczegoloweBezMM)
-                    rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.SzczegoloweBezMM));
-                if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProsteBezMM || maNorme && norma.RodzajPrzygotowania == RodzajPrzygotowania.ProsteBezMM)
-                    rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.ProsteBezMM));
+                if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegolowe || maNorme && norma.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga)
+                    rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Wymaga));
+                if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProste || maNorme && norma.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste)
+                    rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaProste));
+                if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegoloweBezMM || maNorme && norma.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM)
+                    rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaBezMM));
+                if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProsteBezMM || maNorme && norma.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM)
+                    rodzaje.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaProsteBezMM));
                 f_rodzaj2.Enabled = true;
 
                 string komunikat;
@@ -130,10 +130,10 @@ namespace Produkcja.Interfejs.Kierownictwo
                 autoPrzydzielania.Items.Clear();
                 // These items are Tuple2 pairs, but selection below compares item.ToString() with
                 // the caption. The match therefore relies on Tuple2 printing as its first element.
-                autoPrzydzielania.Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.Brak), RodzajAutoPrzydzielania.Brak));
+                autoPrzydzielania.Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.Domyslnie), RodzajAutoPrzydzielania.Domyslnie));
                 autoPrzydzielania.Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.Automatyczne), RodzajAutoPrzydzielania.Automatyczne));
                 autoPrzydzielania.Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.Polautomatyczne), RodzajAutoPrzydzielania.Polautomatyczne));
-                autoPrzydzielania.Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.Wylaczone), RodzajAutoPrzydzielania.Wylaczone));
+                autoPrzydzielania.Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.NiePrzydzialaj), RodzajAutoPrzydzielania.NiePrzydzialaj));
                 f_autoPrzydzielanie.Enabled = true;
                 if (!maNorme) autoPrzydzielania.SelectedIndex = 0;
                 else
@@ -152,8 +152,8 @@ namespace Produkcja.Interfejs.Kierownictwo
                 f_rodzajPrzydzielania.Enabled = false;
                 ComboBox tryby = (ComboBox)f_rodzajPrzydzielania.ValueControl;
                 tryby.Items.Clear();
-                tryby.Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.Domyslny));
-                tryby.Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.Kolejno));
+                tryby.Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.Domyslnie));
+                tryby.Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.NaKoniec));
                 tryby.Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.Rownomiernie));
                 tryby.Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.WgObciazenia));
                 tryby.Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.WgPriorytetu));
@@ -177,9 +177,9 @@ namespace Produkcja.Interfejs.Kierownictwo
                 rejestracje.Items.Clear();
                 rejestracje.Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Domyslna));
                 rejestracje.Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Brak));
-                rejestracje.Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Uproszczona));
-                rejestracje.Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Pelna));
-                rejestracje.Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Szczegolowa));
+                rejestracje.Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Poswiadczenie));
+                rejestracje.Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.BezOgraniczen));
+                rejestracje.Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.BezOgraniczenPlusPoswiadczenieInneStanowiska));
                 f_ZPc.Enabled = true;
                 if (!maNorme) rejestracje.SelectedIndex = 0;
                 else
@@ -210,12 +210,12 @@ namespace Produkcja.Interfejs.Kierownictwo
                 ComboBox korygowania = (ComboBox)f_korygowanieSkladnikow.ValueControl;
                 korygowania.Items.Clear();
                 korygowania.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.Brak));
-                korygowania.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.Proporcjonalne));
-                korygowania.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.Reczne));
+                korygowania.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.TylkoSkladniki));
+                korygowania.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.TylkoSkladnikiStale));
                 if (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa)
-                    korygowania.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.Paletowe));
+                    korygowania.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.ProdukcjaPaletami));
                 if (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv)
-                    korygowania.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.PaletoweAdv));
+                    korygowania.Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajKorygowania.ProdukcjaPaletamiAdv));
                 f_korygowanieSkladnikow.Enabled = true;
                 if (!maNorme) korygowania.SelectedIndex = 0;
                 else
@@ -425,7 +425,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                                 TowarGT = skladnikERP.SkladnikKompletu,
                                 Ilosc = skladnikERP.Ilosc * norma.TowarGT.PrzelicznikJm,
                                 Wariant = 0,
-                                RodzajSkladnika = RodzajSkladnika.Podstawowy,
+                                RodzajSkladnika = RodzajSkladnika.Zwykly,
                                 Modyfikator = ""
                             };
                             norma.SkladnikiNormy.Add(nowy);
@@ -445,7 +445,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 }
 
                 //pakowania
-                if (!maNorme || norma.KorygowanieSkladnikow != RodzajKorygowania.Paletowe && norma.KorygowanieSkladnikow != RodzajKorygowania.PaletoweAdv)
+                if (!maNorme || norma.KorygowanieSkladnikow != RodzajKorygowania.ProdukcjaPaletami && norma.KorygowanieSkladnikow != RodzajKorygowania.ProdukcjaPaletamiAdv)
                 {
                     adGrupa1.Visible = false;
                     f_pakowania.Rows.Clear();
@@ -460,7 +460,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                     // an empty placeholder packaging stays visible.
                     foreach (PakowanieWyrobu pakowanie in norma.PakowaniaWyrobu.Where(p => p.TowarGT != null || p.Ilosc == 0m))
                         f_pakowania.Rows.Add(new object[] { pakowanie, pakowanie.Aktywne, pakowanie.Domyslne, pakowanie.Nazwa, pakowanie.TowarGT == null ? "(brak)" : pakowanie.TowarGT.Symbol + " - " + pakowanie.TowarGT.Nazwa, pakowanie.Ilosc, pakowanie.Pojemnosc, pakowanie.Powierzchnia });
-                    if (norma.KorygowanieSkladnikow == RodzajKorygowania.PaletoweAdv)
+                    if (norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv)
                     {
                         f_rodzinaWyrobu.Visible = true;
                         f_wartoscWyrobu.Visible = true;
@@ -502,7 +502,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 brygady.Items.Add("(brak domyślnej)");
                 brygady.SelectedIndex = 0;
                 Stanowisko.Wczytaj_Wszystkie(out stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
-                foreach (Stanowisko brygada in stanowiska.Where(s => s.Rola == Rola.Brygada).OrderBy(x => x.ToString()))
+                foreach (Stanowisko brygada in stanowiska.Where(s => s.Rola == Rola.Brygadzista).OrderBy(x => x.ToString()))
                 {
                     brygady.Items.Add(brygada);
                     if (maNorme && brygada.Id == norma.DomyslnaBrygada_Id)
@@ -516,7 +516,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 f_brygady.Rows.Clear();
                 if (maNorme)
                 {
-                    foreach (Stanowisko brygada in stanowiska.Where(s => s.Rola == Rola.Brygada).OrderBy(x => x.ToString()))
+                    foreach (Stanowisko brygada in stanowiska.Where(s => s.Rola == Rola.Brygadzista).OrderBy(x => x.ToString()))
                     {
                         BrygadaNormy brygadaNormy = null;
                         // Every team station gets exactly one BrygadaNormy row. Missing ones are
@@ -546,7 +546,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 f_powiazane2.Rows.Clear();
                 if (maNorme)
                 {
-                    foreach (PowiazanyKompletNormy powiazany in norma.PowiazaneKomplety.Where(s => s.RodzajPowiazania == RodzajPowiazania.Komplet && s.TowarGT != null && !s.DoUsuniecia))
+                    foreach (PowiazanyKompletNormy powiazany in norma.PowiazaneKomplety.Where(s => s.RodzajPowiazania == RodzajPowiazania.Skojarzony && s.TowarGT != null && !s.DoUsuniecia))
                         f_powiazane.Rows.Add(new object[] { powiazany, powiazany.TowarGT.Symbol, powiazany.TowarGT.Nazwa });
                     foreach (PowiazanyKompletNormy powiazany in norma.PowiazaneKomplety.Where(s => s.RodzajPowiazania == RodzajPowiazania.Wyrob && s.TowarGT != null && !s.DoUsuniecia))
                         f_powiazane2.Rows.Add(new object[] { powiazany, powiazany.TowarGT.Symbol, powiazany.TowarGT.Nazwa, string.Format("{0:# ##0.00}", powiazany.WartoscPowiazania) });
@@ -564,7 +564,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // Deleting needs the setting or the administrator role, and also a norm that is
                 // already stored (Id not 0). When neither condition holds, the button keeps
                 // whatever state it had before.
-                if (Ustawienia.Handler.ParametryTechnolog.OpcjaUsunieciaNormyProdukcji || Ustawienia.Handler.WybranyUżytkownik != null && Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Administrator)
+                if (Ustawienia.Handler.ParametryTechnolog.OpcjaUsunieciaNormyProdukcji || Ustawienia.Handler.WybranyUżytkownik != null && Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef)
                     f_usunNorme.Enabled = maNorme && norma.Id != 0;
                 f_aktywacja.Text = maNorme && norma.Aktywna ? "Zdezaktywuj" : "Aktywuj";
 
@@ -614,7 +614,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                         }
                     }
                     ComboBox wzoryPalet = (ComboBox)f_wzorPalety.ValueControl;
-                    if (maNorme && (norma.KorygowanieSkladnikow == RodzajKorygowania.Paletowe || norma.KorygowanieSkladnikow == RodzajKorygowania.PaletoweAdv))
+                    if (maNorme && (norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                     {
                         f_wzorPalety.Visible = true;
                         if (norma.WzorWydrukuPalet == null) wzoryPalet.SelectedIndex = 0;

@@ -51,7 +51,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 			using (var f = new F_NormaProdukcji())
 			{
 				f.szablon = _szablon;
-				if (Ustawienia.Handler.WybranyUżytkownik is null || !Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja))
+				if (Ustawienia.Handler.WybranyUżytkownik is null || !Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 					f.tylko_podglad = true;
 				f.Norma = new NormaProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
 				{
@@ -105,7 +105,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 				f.jedenPoziom = _jedenPoziom;
 				// A missing user also forces preview mode here, but the later MaModul checks on
 				// the loaded paths dereference the user without a null test.
-				if (Ustawienia.Handler.WybranyUżytkownik is null || !Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja))
+				if (Ustawienia.Handler.WybranyUżytkownik is null || !Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 					f.tylko_podglad = true;
 
 				// Only a precision of exactly 4 changes the component quantity format; any other
@@ -113,26 +113,26 @@ namespace Produkcja.Interfejs.Kierownictwo
 				if (Ustawienia.Handler.ParametryTechnolog.PrecyzjaSkladnikow == 4)
 					f.dataGridViewTextBoxColumn3.DefaultCellStyle.Format = "N4";
 
-				((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Szczegolowe));
+				((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Wymaga));
 				// The detailed preparation kind is always the first item, so SelectedIndex = 0 is
 				// valid even when every optional kind is switched off.
 				if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegolowe)
-					((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.SzczegolowePoMM));
+					((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Wymaga));
 				if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProste)
-					((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.PodstawoweWgMM));
+					((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaProste));
 				if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegoloweBezMM)
-					((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Szczegolowe_BezMM));
+					((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaBezMM));
 				if (Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProsteBezMM)
-					((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Podstawowe_BezMM));
+					((ComboBox)f.f_rodzaj2.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaProsteBezMM));
 				((ComboBox)f.f_rodzaj2.ValueControl).SelectedIndex = 0;
 
-				((ComboBox)f.f_autoPrzydzielanie.ValueControl).Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.Zawsze), RodzajAutoPrzydzielania.Zawsze));
+				((ComboBox)f.f_autoPrzydzielanie.ValueControl).Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.Domyslnie), RodzajAutoPrzydzielania.Domyslnie));
 				((ComboBox)f.f_autoPrzydzielanie.ValueControl).Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.JezeliOperatorJestEksperymentalny), RodzajAutoPrzydzielania.JezeliOperatorJestEksperymentalny));
 				((ComboBox)f.f_autoPrzydzielanie.ValueControl).Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.JezeliOperatorJestEksperymentalny_WPowiazanymKontekscie), RodzajAutoPrzydzielania.JezeliOperatorJestEksperymentalny_WPowiazanymKontekscie));
 				((ComboBox)f.f_autoPrzydzielanie.ValueControl).Items.Add(new Tuple2<string, RodzajAutoPrzydzielania>(ExRodzajPrzygotowania.GetNapis(RodzajAutoPrzydzielania.Makulatura), RodzajAutoPrzydzielania.Makulatura));
 				((ComboBox)f.f_autoPrzydzielanie.ValueControl).SelectedIndex = 0;
 
-				((ComboBox)f.f_rodzajPrzydzielania.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.Normalny));
+				((ComboBox)f.f_rodzajPrzydzielania.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.Domyslnie));
 				((ComboBox)f.f_rodzajPrzydzielania.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.Ktem16mm));
 				((ComboBox)f.f_rodzajPrzydzielania.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.NajwiekszyKtem));
 				((ComboBox)f.f_rodzajPrzydzielania.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(TrybAutoPrzydzielania.Plasko));
@@ -140,10 +140,10 @@ namespace Produkcja.Interfejs.Kierownictwo
 				((ComboBox)f.f_rodzajPrzydzielania.ValueControl).SelectedIndex = 0;
 
 				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Brak));
-				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Globalnie));
-				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Operacyjnie));
-				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.OperacyjnieStanowiskowo));
-				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Inna));
+				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.Poswiadczenie));
+				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.BezOgraniczen));
+				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.BezOgraniczenPlusPoswiadczenieInneStanowiska));
+				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.BezOgraniczenPlusInneStanowiska));
 				((ComboBox)f.f_ZPc.ValueControl).SelectedIndex = 0;
 
 				((ComboBox)f.f_wzorWP.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>("(domyslny)", null));
@@ -242,7 +242,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 							// Without the production module every editor is locked, in addition to
 							// the preview flag set earlier. This block mirrors the one in the
 							// new-norm path; keep the two in step when adding controls.
-							if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja))
+							if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 							{
 								f.f_wariant2.ReadOnly = true;
 								f.f_wariant2.ReadOnly = true;
@@ -346,7 +346,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 								f.f_ZPc.Visible = true;
 							}
 
-							if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != DrukowanieEtykietWP.Brak)
+							if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != DrukowanieEtykietWP.BrakObslugi)
 							{
 								f.f_wzorWP.Visible = true;
 
@@ -355,7 +355,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 								// The pallet label template only makes sense for these two
 								// correction kinds; for any other kind it stays hidden even when
 								// label printing is on.
-								if (f.Norma != null && (f.Norma.KorygowanieSkladnikow == RodzajKorygowania.WszystkoBezUslug || f.Norma.KorygowanieSkladnikow == RodzajKorygowania.SamaUsluga))
+								if (f.Norma != null && (f.Norma.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || f.Norma.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
 								{
 									f.f_wzorPalety.Visible = true;
 								}
@@ -377,7 +377,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 
 							// Deleting a norm is offered when the setting allows it or when the
 							// user is an administrator, whatever the module rights.
-							if (Ustawienia.Handler.ParametryTechnolog.OpcjaUsunieciaNormyProdukcji || ((Ustawienia.Handler.WybranyUżytkownik != null) && (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Administrator)))
+							if (Ustawienia.Handler.ParametryTechnolog.OpcjaUsunieciaNormyProdukcji || ((Ustawienia.Handler.WybranyUżytkownik != null) && (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef)))
 								f.f_usunNorme.Visible = true;
 
 							// Template adjustments run last so they can override the visibility
@@ -429,12 +429,12 @@ namespace Produkcja.Interfejs.Kierownictwo
 					Aktywna = true,
 					WariantNumer = 1,
 					WariantNazwa = "Podstawowy",
-					RodzajPrzygotowania = RodzajPrzygotowania.Szczegolowe,
+					RodzajPrzygotowania = RodzajPrzygotowania.Wymaga,
 					BezRW = false,
 					BezPW = false,
 					BezRWodpadow = false,
-					AutoPrzydzielanie = RodzajAutoPrzydzielania.Zawsze,
-					TrybPrzydzielania = TrybAutoPrzydzielania.Normalny,
+					AutoPrzydzielanie = RodzajAutoPrzydzielania.Domyslnie,
+					TrybPrzydzielania = TrybAutoPrzydzielania.Domyslnie,
 					WzorWydruku = null,
 					WzorWydrukuPalet = null,
 					KategoriaDokPW = 0,
@@ -449,12 +449,12 @@ namespace Produkcja.Interfejs.Kierownictwo
 					Usluga = null,
 					MnoznikUslugi = 1.0M,
 					IloscEtykiet = 1,
-					TrybFaktow = TrybFaktow.Brak,
-					TrybPomiarow = TrybPomiarow.Brak,
+					TrybFaktow = TrybFaktow.DoZlecenCyklicznych,
+					TrybPomiarow = TrybPomiarow.BRAK,
 					KartaPomiarowa = null,
 					ParametrPomiaru = "",
 					MagazynPW_Id = 0,
-					KorygowanieSkladnikowEx = RodzajKorygowaniaEx.NiezdefiniowaneDlaMag
+					KorygowanieSkladnikowEx = RodzajKorygowaniaEx.NONE
 				};
 				f.jedenPoziom = _jedenPoziom;
 				f.xtraTabPage3.PageVisible = false;
@@ -486,7 +486,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 					}
 
 					// Same lock-down as on the edit path, applied to the new norm.
-					if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja))
+					if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 					{
 						f.f_add.Enabled = false;
 						f.f_del.Enabled = false;
@@ -589,11 +589,11 @@ namespace Produkcja.Interfejs.Kierownictwo
 					// pallet-template check.
 					Rozwiazania.F_NormaProdukcji_PoWybraniuNowejNormy(f);
 
-					if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != DrukowanieEtykietWP.Brak)
+					if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != DrukowanieEtykietWP.BrakObslugi)
 					{
 						f.f_wzorWP.Visible = true;
 
-						if (f.Norma != null && (f.Norma.KorygowanieSkladnikow == RodzajKorygowania.WszystkoBezUslug || f.Norma.KorygowanieSkladnikow == RodzajKorygowania.SamaUsluga))
+						if (f.Norma != null && (f.Norma.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || f.Norma.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
 						{
 							f.f_wzorPalety.Visible = true;
 						}
@@ -613,7 +613,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 						f.xtraTabPage10.PageVisible = false;
 					}
 
-					if (Ustawienia.Handler.ParametryTechnolog.OpcjaUsunieciaNormyProdukcji || ((Ustawienia.Handler.WybranyUżytkownik != null) && (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Administrator)))
+					if (Ustawienia.Handler.ParametryTechnolog.OpcjaUsunieciaNormyProdukcji || ((Ustawienia.Handler.WybranyUżytkownik != null) && (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef)))
 						f.f_usunNorme.Visible = true;
 
 					if (_jedenPoziom)

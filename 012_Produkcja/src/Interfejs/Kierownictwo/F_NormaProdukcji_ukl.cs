@@ -97,7 +97,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 {
                     if (norma != null)
                         if (norma.SkladnikiWlasne)
-                            if (norma.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.Skalowane_RW || norma.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.WłasneRL)
+                            if (norma.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladniki || norma.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladnikiStale)
                             {
                                 if (norma.SkladnikiNormy.Count(s => s.TowarGT != null && !s.DoUsuniecia) == 0)
                                 {
@@ -131,7 +131,7 @@ namespace Produkcja.Interfejs.Kierownictwo
             foreach (var norma in TwId_na_Norma.Values.Where(n => n != null && n.SkladnikiWlasne))
             {
                 if (norma != null)
-                    if (!(norma.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Magazyn && (norma.KorygowanieSkladnikow == RodzajKorygowania.Skalowane_RW || norma.KorygowanieSkladnikow == RodzajKorygowania.WłasneRL)))
+                    if (!(norma.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga && (norma.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || norma.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale)))
                     {
                         foreach (var skladnik in norma.SkladnikiNormy.Where(s => !s.DoUsuniecia))
                         {
@@ -153,7 +153,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // A test standard may link at most one accessory product that is not marked for
                 // deletion and has an item. The message ties this to a product that failed the
                 // test. The first offending standard stops the save.
-                foreach (var norma_z_id_tw in TwId_na_Norma.Where(x => x.Value != null && x.Value.Testowy && x.Value.PowiazaneKomplety != null && x.Value.PowiazaneKomplety.Count(q => !q.DoUsuniecia && q.RodzajPowiazania == RodzajPowiazania.Akcesorium && q.TowarGT != null) > 1).Select(x => x.Value))
+                foreach (var norma_z_id_tw in TwId_na_Norma.Where(x => x.Value != null && x.Value.Testowy && x.Value.PowiazaneKomplety != null && x.Value.PowiazaneKomplety.Count(q => !q.DoUsuniecia && q.RodzajPowiazania == RodzajPowiazania.Wyrob && q.TowarGT != null) > 1).Select(x => x.Value))
                 {
                     MessageBox.Show(
                         "Norma testowa: " + norma_z_id_tw.Nazwa + " może zawierać maksymalnie jeden wyrób dodatkowy (nie zdało testu)",
@@ -167,7 +167,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // standards. Templates repeat both rules in the template branch below.
                 foreach (var norma in TwId_na_Norma.Values)
                 {
-                    if (norma != null && (norma.KorygowanieSkladnikow == RodzajKorygowania.Palety || norma.KorygowanieSkladnikow == RodzajKorygowania.PaletyRW) && (norma.RodzajPrzygotowania != RodzajPrzygotowania.Magazyn))
+                    if (norma != null && (norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv) && (norma.RodzajPrzygotowania != RodzajPrzygotowania.Wymaga))
                     {
                         MessageBox.Show(
                             "Norma: " + norma.Nazwa + " nie może być przygotowywana przez Magazyniera jeżeli produkowana jest w trybie palet.",
@@ -177,7 +177,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                         return;
                     }
 
-                    if (norma != null && (norma.KorygowanieSkladnikow == RodzajKorygowania.Palety || norma.KorygowanieSkladnikow == RodzajKorygowania.PaletyRW) && (norma.Testowy))
+                    if (norma != null && (norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv) && (norma.Testowy))
                     {
                         MessageBox.Show(
                             "Norma: " + norma.Nazwa + " nie może być testowa jeżeli produkowana jest w trybie palet.",
@@ -210,7 +210,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                     &&
                     Norma.PowiazaneKomplety != null
                     &&
-                    Norma.PowiazaneKomplety.Count(q => !q.DoUsuniecia && q.RodzajPowiazania == adBazaProdukcja.Encje.RodzajPowiazania.Akcesorium && q.TowarGT != null) > 1
+                    Norma.PowiazaneKomplety.Count(q => !q.DoUsuniecia && q.RodzajPowiazania == adBazaProdukcja.Encje.RodzajPowiazania.Wyrob && q.TowarGT != null) > 1
                 )
                 {
                     MessageBox.Show(
@@ -221,7 +221,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                     return;
                 }
 
-                if (Norma != null && (Norma.KorygowanieSkladnikow == RodzajKorygowania.Palety || Norma.KorygowanieSkladnikow == RodzajKorygowania.PaletyRW) && (Norma.RodzajPrzygotowania != RodzajPrzygotowania.Magazyn))
+                if (Norma != null && (Norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || Norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv) && (Norma.RodzajPrzygotowania != RodzajPrzygotowania.Wymaga))
                 {
                     MessageBox.Show(
                         "Norma szablonu nie może być przygotowywana przez Magazyniera jeżeli produkowana jest w trybie palet.",
@@ -231,7 +231,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                     return;
                 }
 
-                if (Norma != null && (Norma.KorygowanieSkladnikow == RodzajKorygowania.Palety || Norma.KorygowanieSkladnikow == RodzajKorygowania.PaletyRW) && (Norma.Testowy))
+                if (Norma != null && (Norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || Norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv) && (Norma.Testowy))
                 {
                     MessageBox.Show(
                         "Norma szablonu nie może być testowa jeżeli produkowana jest w trybie palet.",
@@ -529,7 +529,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // the stored standard by id and does not copy it into the editor.
                 if (e.ColumnIndex == Column15.Index)
                     if (e.RowIndex >= 0)
-                        if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Montazysta))
+                        if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
                         {
                             var id_normy_wybranej = Convert.ToInt32(f_stareNormy2.Rows[e.RowIndex].Cells[0].Value.NaInt());
                             NormaProdukcji norma_wybrana = null;
@@ -1136,7 +1136,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 TowarGT = towar,
                 Ilosc = ilosc,
                 Wariant = 0,
-                RodzajSkladnika = RodzajSkladnika.Podstawowy,
+                RodzajSkladnika = RodzajSkladnika.Zwykly,
                 Modyfikator = ""
             });
         }
@@ -1296,7 +1296,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 
         private void f_addPowiazany_Click(object sender, EventArgs e)
         {
-            DodajPowiazany(RodzajPowiazania.Komplet, RodzajTowaruERP.Komplet, false);
+            DodajPowiazany(RodzajPowiazania.Skojarzony, RodzajTowaruERP.Komplet, false);
         }
 
         private void f_delPowiazane_Click(object sender, EventArgs e)

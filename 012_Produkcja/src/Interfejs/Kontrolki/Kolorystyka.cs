@@ -73,9 +73,9 @@ namespace Produkcja.Interfejs.Kontrolki
                 return KolorystykaMenu.Szefostwo;
             if (rola == Rola.Analityk)
                 return KolorystykaMenu.Analityka;
-            // Rola.Empty gets the same scheme as Technolog. Every role not listed here falls back
+            // Rola.BezRoli gets the same scheme as Technolog. Every role not listed here falls back
             // to Kierownictwo.
-            if (rola == Rola.Technolog || rola == Rola.Empty)
+            if (rola == Rola.Technolog_OLD_OLD || rola == Rola.BezRoli)
                 return KolorystykaMenu.Technolodzy;
             if (rola == Rola.Serwisant)
                 return KolorystykaMenu.Serwiasnci;
@@ -85,13 +85,13 @@ namespace Produkcja.Interfejs.Kontrolki
 
         public static KolorystykaMenu ModulNaKolorystyke(RodzajModulu modul)
         {
-            if (modul == RodzajModulu.Produkcja)
+            if (modul == RodzajModulu.Technolog)
                 return KolorystykaMenu.Technolodzy;
-            if (modul == RodzajModulu.Magazyn)
+            if (modul == RodzajModulu.Magazynier)
                 return KolorystykaMenu.Magazynierzy;
-            if (modul == RodzajModulu.Logistyka)
+            if (modul == RodzajModulu.Logistyk)
                 return KolorystykaMenu.Logistycy;
-            if (modul == RodzajModulu.Administracja)
+            if (modul == RodzajModulu.Handlowiec)
                 return KolorystykaMenu.Handlowcy;
 
             // Unlisted modules share the Produkcja scheme.
@@ -146,14 +146,14 @@ namespace Produkcja.Interfejs.Kontrolki
                 return Color.Blue;
             if (flaga.KolorKsztaltu == KolorFlagi.Zolty)
                 return Color.Yellow;
-            if (flaga.KolorKsztaltu == KolorFlagi.Maginetowy)
+            if (flaga.KolorKsztaltu == KolorFlagi.Rozowy)
                 return Color.Magenta;
-            if (flaga.KolorKsztaltu == KolorFlagi.Turkusowy)
+            if (flaga.KolorKsztaltu == KolorFlagi.Blekit)
                 return Color.Cyan;
             // These are close to white and black, not exact.
-            if (flaga.KolorKsztaltu == KolorFlagi.Mleczny)
+            if (flaga.KolorKsztaltu == KolorFlagi.Bialy)
                 return Color.FromArgb(255, 254, 254, 254);
-            if (flaga.KolorKsztaltu == KolorFlagi.Heban)
+            if (flaga.KolorKsztaltu == KolorFlagi.Czarny)
                 return Color.FromArgb(255, 1, 1, 1);
 
             return Color.Green;
@@ -182,11 +182,11 @@ namespace Produkcja.Interfejs.Kontrolki
 
             Bitmap bmp = null;
             // A shape with no case here leaves bmp null, and Graphics.FromImage then throws.
-            if (flaga.Ksztalt == KsztaltFlagi.Sztandar)
+            if (flaga.Ksztalt == KsztaltFlagi.Flaga)
                 bmp = (Bitmap)fwFlaga.Clone(new Rectangle(0, 0, fwFlaga.Width, fwFlaga.Height), fwFlaga.PixelFormat);
-            if (flaga.Ksztalt == KsztaltFlagi.Kostka)
+            if (flaga.Ksztalt == KsztaltFlagi.Box)
                 bmp = (Bitmap)fwBox.Clone(new Rectangle(0, 0, fwBox.Width, fwBox.Height), fwBox.PixelFormat);
-            if (flaga.Ksztalt == KsztaltFlagi.Kolo)
+            if (flaga.Ksztalt == KsztaltFlagi.Circle)
                 bmp = (Bitmap)fwCircle.Clone(new Rectangle(0, 0, fwCircle.Width, fwCircle.Height), fwCircle.PixelFormat);
 
             Graphics g = Graphics.FromImage(bmp);
@@ -208,9 +208,9 @@ namespace Produkcja.Interfejs.Kontrolki
                     if (flaga.KolorKsztaltu == KolorFlagi.Zielony) k = Color.FromArgb(oryg.A, m, mm, m);
                     if (flaga.KolorKsztaltu == KolorFlagi.Niebieski) k = Color.FromArgb(oryg.A, m, m, mm);
                     if (flaga.KolorKsztaltu == KolorFlagi.Zolty) k = Color.FromArgb(oryg.A, mm, mm, m);
-                    if (flaga.KolorKsztaltu == KolorFlagi.Maginetowy) k = Color.FromArgb(oryg.A, mm, m, mm);
-                    if (flaga.KolorKsztaltu == KolorFlagi.Turkusowy) k = Color.FromArgb(oryg.A, m, mm, mm);
-                    if (flaga.KolorKsztaltu == KolorFlagi.Mleczny) k = Color.FromArgb(oryg.A, mm, mm, mm);
+                    if (flaga.KolorKsztaltu == KolorFlagi.Rozowy) k = Color.FromArgb(oryg.A, mm, m, mm);
+                    if (flaga.KolorKsztaltu == KolorFlagi.Blekit) k = Color.FromArgb(oryg.A, m, mm, mm);
+                    if (flaga.KolorKsztaltu == KolorFlagi.Bialy) k = Color.FromArgb(oryg.A, mm, mm, mm);
                     SolidBrush szczoteczka = new SolidBrush(k);
                     g.FillRectangle(szczoteczka, i, j, 1, 1);
 
@@ -226,9 +226,9 @@ namespace Produkcja.Interfejs.Kontrolki
                         if (flaga.KolorZnaku == KolorFlagi.Zielony) szczo = Brushes.Green;
                         if (flaga.KolorZnaku == KolorFlagi.Niebieski) szczo = Brushes.Blue;
                         if (flaga.KolorZnaku == KolorFlagi.Zolty) szczo = Brushes.Yellow;
-                        if (flaga.KolorZnaku == KolorFlagi.Maginetowy) szczo = Brushes.Magenta;
-                        if (flaga.KolorZnaku == KolorFlagi.Turkusowy) szczo = Brushes.Cyan;
-                        if (flaga.KolorZnaku == KolorFlagi.Mleczny) szczo = Brushes.White;
+                        if (flaga.KolorZnaku == KolorFlagi.Rozowy) szczo = Brushes.Magenta;
+                        if (flaga.KolorZnaku == KolorFlagi.Blekit) szczo = Brushes.Cyan;
+                        if (flaga.KolorZnaku == KolorFlagi.Bialy) szczo = Brushes.White;
                         // The text is centred on a 15-pixel width, shifted one pixel left, and
                         // clipped to a 14 by 14 box. Example: a sign 9 pixels wide starts at x =
                         // (15 - 9) / 2 - 1 = 2.

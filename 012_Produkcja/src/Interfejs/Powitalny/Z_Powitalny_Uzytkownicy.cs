@@ -90,7 +90,7 @@ namespace Produkcja.Interfejs.Powitalny
             this.tileGroup5.Items.Add(element1);
             // These four roles are coloured by role; every other role takes the colour of the
             // module passed in.
-            if (user.Rola == adBazaProdukcja.Encje.Rola.Pracownik || user.Rola == adBazaProdukcja.Encje.Rola.Gosc || user.Rola == adBazaProdukcja.Encje.Rola.POZ || user.Rola == adBazaProdukcja.Encje.Rola.Administrator)
+            if (user.Rola == adBazaProdukcja.Encje.Rola.Pracownik || user.Rola == adBazaProdukcja.Encje.Rola.Analityk || user.Rola == adBazaProdukcja.Encje.Rola.Kierownik || user.Rola == adBazaProdukcja.Encje.Rola.Szef)
             {
                 element1.AppearanceItem.Normal.BackColor = Produkcja.Interfejs.Kontrolki.Kolorystyka.KolorCiemny(Kontrolki.Kolorystyka.RolaNaKolorystyke(user.Rola));
                 element1.AppearanceItem.Normal.BackColor2 = Produkcja.Interfejs.Kontrolki.Kolorystyka.KolorJasny(Kontrolki.Kolorystyka.RolaNaKolorystyke(user.Rola));
@@ -108,13 +108,13 @@ namespace Produkcja.Interfejs.Powitalny
             // with no image.
             if (user.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
                 element2.Image = global::Produkcja.Properties.Resources.businessman;
-            if (user.Rola == adBazaProdukcja.Encje.Rola.Administrator)
+            if (user.Rola == adBazaProdukcja.Encje.Rola.Szef)
                 element2.Image = global::Produkcja.Properties.Resources.administrator2;
-            if (user.Rola == adBazaProdukcja.Encje.Rola.POZ)
+            if (user.Rola == adBazaProdukcja.Encje.Rola.Kierownik)
                 element2.Image = global::Produkcja.Properties.Resources.manager;
-            if (user.Rola == adBazaProdukcja.Encje.Rola.Gosc)
+            if (user.Rola == adBazaProdukcja.Encje.Rola.Analityk)
                 element2.Image = global::Produkcja.Properties.Resources.guest;
-            if (user.Rola == adBazaProdukcja.Encje.Rola.Wspolpracownik || user.Rola == adBazaProdukcja.Encje.Rola.Inny)
+            if (user.Rola == adBazaProdukcja.Encje.Rola.Brygadzista || user.Rola == adBazaProdukcja.Encje.Rola.Brygadzista)
                 element2.Image = global::Produkcja.Properties.Resources.collaborator;
             if (user.Rola == adBazaProdukcja.Encje.Rola.Serwisant)
                 element2.Image = global::Produkcja.Properties.Resources.serwisant4;
@@ -124,7 +124,7 @@ namespace Produkcja.Interfejs.Powitalny
             element2.Text = "<size=17>" + user.Imie + "<br>" + user.Nazwisko + "</size>";
 
             // Only administrators and guests show their positions under the name.
-            if (user.Rola == adBazaProdukcja.Encje.Rola.Administrator || user.Rola == adBazaProdukcja.Encje.Rola.Gosc)
+            if (user.Rola == adBazaProdukcja.Encje.Rola.Szef || user.Rola == adBazaProdukcja.Encje.Rola.Analityk)
             {
                 adBazaProdukcja.Encje.Stanowisko[] stanowiskaUzytkownika;
 

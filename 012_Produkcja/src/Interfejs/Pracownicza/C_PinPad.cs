@@ -480,7 +480,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     adKontrolki.adKlawiaturaEkranowa.Ukryj();
                     // In team mode the tab title becomes the station name, then the station
                     // worker's identifier, then the logged worker's identifier in brackets.
-                    if(z_pracownik.Stanowisko.Tryb==Encje.TrybStanowiska.Zespolowy)
+                    if(z_pracownik.Stanowisko.Tryb==Encje.TrybStanowiska.Wspoldzielone)
                         z_pracownik.zakladka.Text = z_pracownik.Stanowisko.Nazwa + " - " + z_pracownik.Stanowisko.Pracownik.Identyfikator + " (" + z_pracownik.f_pracownik.pracownik.Identyfikator + ")";
                     z_pracownik.PokazPracownika(bezPin, false, null);
                     }
@@ -587,7 +587,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         {
                         f_haslo.Text = "";
                         adSliderPanel1.SlideTo(0);
-                        if (z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Zespolowy)
+                        if (z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Wspoldzielone)
                             z_pracownik.zakladka.Text = z_pracownik.Stanowisko.Nazwa + " - " + z_pracownik.Stanowisko.Pracownik.Identyfikator + " (" + z_pracownik.f_pracownik.pracownik.Identyfikator + ")";
                         z_pracownik.PokazPracownika(false, true, wybrany);
                         }
@@ -720,7 +720,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 // IloscZmian - 1.
                 if (Ustawienia.Handler.ParametryOgolne.Zmianowki)
                     {
-                    if (z_pracownik != null && z_pracownik.Stanowisko != null && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Standard)
+                    if (z_pracownik != null && z_pracownik.Stanowisko != null && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.NONE)
                         {
                         var stanowisko = z_pracownik.Stanowisko;
                         f_pracownicy.Groups[0].Items.Clear();
@@ -737,7 +737,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         f_pracownicy.Visible = true;
                         }
                     }
-                if (z_pracownik != null && z_pracownik.Stanowisko != null && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Zespolowy)
+                if (z_pracownik != null && z_pracownik.Stanowisko != null && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Wspoldzielone)
                     {
                     UstawZespol();
                     }
@@ -764,7 +764,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     // Pracownik, giving at most four tiles: picker, current worker and two recent.
                     // It is 3 otherwise, giving the picker plus three.
                     int ile = 2;
-                    if (z_pracownik.f_pracownik.pracownik.Rodzaj == Encje.RodzajPracownika.Pracownik)
+                    if (z_pracownik.f_pracownik.pracownik.Rodzaj == Encje.RodzajPracownika.Normalny)
                         {
                         WstawWspolpracownika(null, false);
                         WstawWspolpracownika(z_pracownik.f_pracownik.pracownik, true);
@@ -779,7 +779,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     // Candidates were logged in on this station within the last 8 hours of server
                     // time, are active, are of kind Pracownik and are not the current worker. A
                     // worker held in any of the four slots on any station is skipped.
-                    foreach (var pra in z_pracownik.Stanowisko.OstatnioZalogowaniPracownicy(Program.BazaProdukcji.CzasSerwera().AddHours(-8)).Where(p => p.Aktywny && p.Rodzaj == Encje.RodzajPracownika.Pracownik && !(p.Id == z_pracownik.f_pracownik.pracownik.Id)))
+                    foreach (var pra in z_pracownik.Stanowisko.OstatnioZalogowaniPracownicy(Program.BazaProdukcji.CzasSerwera().AddHours(-8)).Where(p => p.Aktywny && p.Rodzaj == Encje.RodzajPracownika.Normalny && !(p.Id == z_pracownik.f_pracownik.pracownik.Id)))
                         {
                         if (stanowiska.Count(s => s.Pracownik10_Id == pra.Id || s.Pracownik20_Id == pra.Id || s.Pracownik30_Id == pra.Id || s.Pracownik40_Id == pra.Id) == 0)
                             {
@@ -931,16 +931,16 @@ namespace Produkcja.Interfejs.Pracownicza
             {
             if (!((TileItem)sender).Enabled)
                 return;
-            if (!Ustawienia.Handler.ParametryOgolne.TrybTabletuSR && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Standard)
+            if (!Ustawienia.Handler.ParametryOgolne.TrybTabletuSR && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.NONE)
                 PracownikClik(sender, e);
-            if (!Ustawienia.Handler.ParametryOgolne.TrybTabletuSR && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Zespolowy)
+            if (!Ustawienia.Handler.ParametryOgolne.TrybTabletuSR && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Wspoldzielone)
                 PracownikZespoluClik(sender, e);
             }
         private void Pracownik_ItemClick(object sender, TileItemEventArgs e)
             {
-            if (Ustawienia.Handler.ParametryOgolne.TrybTabletuSR && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Standard)
+            if (Ustawienia.Handler.ParametryOgolne.TrybTabletuSR && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.NONE)
                 PracownikClik(sender, e);
-            if (Ustawienia.Handler.ParametryOgolne.TrybTabletuSR && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Zespolowy)
+            if (Ustawienia.Handler.ParametryOgolne.TrybTabletuSR && z_pracownik.Stanowisko.Tryb == Encje.TrybStanowiska.Wspoldzielone)
                 PracownikZespoluClik(sender, e);
             }
         /// <summary>

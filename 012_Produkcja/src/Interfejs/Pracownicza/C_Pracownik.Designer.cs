@@ -77,7 +77,7 @@ namespace Produkcja.Interfejs.Pracownicza
 			this.f_group_glowny.AppearanceCaption.Options.UseBackColor = true;
 			this.f_group_glowny.AppearanceCaption.Options.UseFont = true;
 			this.f_group_glowny.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-			this.f_group_glowny.CaptionKolor = adKontrolki.ZestawKolorow.Stalowy;
+			this.f_group_glowny.CaptionKolor = adKontrolki.ZestawKolorow.Wyszarzony;
 			this.f_group_glowny.Controls.Add(this.tableLayoutPanel2);
 			this.f_group_glowny.Cursor = System.Windows.Forms.Cursors.Arrow;
 			this.f_group_glowny.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -71,9 +71,9 @@ namespace Produkcja.Interfejs.Pracownicza
 					// and rounded up: 90 s gives 3, 100 s gives 200/60 = 3.33, which becomes 4.
 					// Values of 0 or below place no lock.
 					Blokada.ZalozBlokade(out sukces, out blokada, Program.BazaProdukcji, Program.BazaMagazyn,
-						Program.BazaKadry, TypObiektu.Pracownik, Stanowisko.Pracownik_Id, null, (int)Math.Ceiling((decimal)Czas_do_blokady * 2 / 60));
+						Program.BazaKadry, TypObiektu.Pracownika_Konsola, Stanowisko.Pracownik_Id, null, (int)Math.Ceiling((decimal)Czas_do_blokady * 2 / 60));
 					Blokada.ZalozBlokade(out sukces, out blokada, Program.BazaProdukcji, Program.BazaMagazyn,
-						Program.BazaKadry, TypObiektu.Pracownik, pracownik.Id, null, (int)Math.Ceiling((decimal)Czas_do_blokady * 2 / 60));
+						Program.BazaKadry, TypObiektu.Pracownika_Konsola, pracownik.Id, null, (int)Math.Ceiling((decimal)Czas_do_blokady * 2 / 60));
 				}
 			}
 		}
@@ -112,7 +112,7 @@ namespace Produkcja.Interfejs.Pracownicza
 				c_SRmenu1.TileRaporty.AppearanceItem.Normal.BackColor2 = Kolorystyka.KolorJasny(KolorystykaMenu.Wyszarzony);
 			}
 
-			if (Ustawienia.Handler.ParametryOgolne.Zmianowki == false || stanowisko.Tryb == TrybStanowiska.Koszykowe)
+			if (Ustawienia.Handler.ParametryOgolne.Zmianowki == false || stanowisko.Tryb == TrybStanowiska.Wspoldzielone)
 			{
 				c_SRmenu1.TilePrzekazStanowisko.Visible = false;
 			}
@@ -124,7 +124,7 @@ namespace Produkcja.Interfejs.Pracownicza
 				c_SRnorma1.Przewijaki = false;
 			}
 
-			if (Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.NigdyNieBedaPokazane)
+			if (Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.BezOpcjiUkrywania)
 			{
 				f_ukryjPrzydzialy.Visible = false;
 				// With the hide button gone, the progress bar spans all three columns.
@@ -275,8 +275,8 @@ namespace Produkcja.Interfejs.Pracownicza
 			Uzytkownik poswiadczajacy = null;
 			// && binds tighter than ||. A credential is requested up front when the station always
 			// requires one, or when the station is standard and the global setting requires one.
-			if (stanowisko.RejestracjaFaktow == RejestracjaFaktowStanowiska.zawsze_z_poswiadczeniem ||
-				stanowisko.RejestracjaFaktow == RejestracjaFaktowStanowiska.Standardowa &&
+			if (stanowisko.RejestracjaFaktow == RejestracjaFaktowStanowiska.Poswiadczenie ||
+				stanowisko.RejestracjaFaktow == RejestracjaFaktowStanowiska.Domyslnie &&
 				Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk == ZPcStanowisk.Poswiadczenie)
 			{
 				using (F_Poswiadczenie f_Poswiadczenie = new F_Poswiadczenie())
@@ -308,7 +308,7 @@ namespace Produkcja.Interfejs.Pracownicza
 				{
 					// A second credential is needed only when none was given yet and the chosen
 					// norm demands confirmed registration.
-					if (poswiadczajacy == null && f_Wybor.ResultNorma.RejestracjaFaktow == RejestracjaFaktow.Poswiadczone)
+					if (poswiadczajacy == null && f_Wybor.ResultNorma.RejestracjaFaktow == RejestracjaFaktow.Poswiadczenie)
 					{
 						using (F_Poswiadczenie f_Poswiadczenie = new F_Poswiadczenie())
 						{
@@ -434,31 +434,31 @@ namespace Produkcja.Interfejs.Pracownicza
 				{
 					f_group_glowny.AppearanceCaption.BackColor = Color.SteelBlue;
 					f_group_glowny.AppearanceCaption.BackColor2 = Color.DeepSkyBlue;
-					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.KolejkaKoszykowa ||
-						wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.KolejkaAkordowa)
+					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce ||
+						wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce)
 					{
 						f_group_glowny.AppearanceCaption.BackColor = Color.SteelBlue;
 						f_group_glowny.AppearanceCaption.BackColor2 = Color.DeepSkyBlue;
 					}
-					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcieKoszyka ||
-						wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcieAkord)
+					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku ||
+						wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku)
 					{
 						f_group_glowny.AppearanceCaption.BackColor = Color.Green;
 						f_group_glowny.AppearanceCaption.BackColor2 = Color.FromArgb(0, 192, 0);
 					}
-					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WstrzymanyKoszyka)
+					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane)
 					{
 						f_group_glowny.AppearanceCaption.BackColor = Color.Olive;
 						f_group_glowny.AppearanceCaption.BackColor2 = Color.FromArgb(192, 192, 0);
 					}
-					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Wstrzymany ||
-						wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WstrzymanyAkord)
+					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane ||
+						wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane)
 					{
 						f_group_glowny.AppearanceCaption.BackColor = Color.FromArgb(192, 64, 0);
 						f_group_glowny.AppearanceCaption.BackColor2 = Color.FromArgb(255, 192, 128);
 					}
-					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakonczony ||
-						wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAkord)
+					if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone ||
+						wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone)
 					{
 						f_group_glowny.AppearanceCaption.BackColor = Color.DarkSlateBlue;
 						f_group_glowny.AppearanceCaption.BackColor2 = Color.MediumSlateBlue;
@@ -514,9 +514,9 @@ namespace Produkcja.Interfejs.Pracownicza
 			// The pallet panel belongs only to norms that correct components by fields and
 			// warehouse, with or without shortages.
 			if (wybrany_przydzial != null && wybrany_przydzial.NormaProdukcji != null && (wybrany_przydzial.NormaProdukcji.KorygowanieSkladnikow ==
-																							   RodzajKorygowania.KorygujPolamiIMagazynem ||
+																							   RodzajKorygowania.ProdukcjaPaletami ||
 																							   wybrany_przydzial.NormaProdukcji.KorygowanieSkladnikow ==
-																							   RodzajKorygowania.KorygujPolamiIMagazynemZBrakami))
+																							   RodzajKorygowania.ProdukcjaPaletamiAdv))
 				czyPalety = true;
 
 			bool czyPomiary = false;
@@ -530,9 +530,9 @@ namespace Produkcja.Interfejs.Pracownicza
 				// && binds tighter than ||. A station on the default layout follows the global
 				// worker layout, while an explicitly vertical station always gets this
 				// arrangement.
-				if (Ustawienia.Handler.WybranaStacja.Uklad == UkladStacji.DomyslnyUkladStacjiRobotniczyaacji &&
-				Ustawienia.Handler.ParametryOgolne.UkladInterfejsuPracownika == UkladInterfejsuPracownika.PionowyPoszerzranyOPrawo ||
-				Ustawienia.Handler.WybranaStacja.Uklad == UkladStacji.PionowyPoszerzranyOPrawo)
+				if (Ustawienia.Handler.WybranaStacja.Uklad == UkladStacji.Domyslny &&
+				Ustawienia.Handler.ParametryOgolne.UkladInterfejsuPracownika == UkladInterfejsuPracownika.Pionowy ||
+				Ustawienia.Handler.WybranaStacja.Uklad == UkladStacji.Pionowy)
 				{
 					if (czyPalety == false)
 					{
@@ -574,7 +574,7 @@ namespace Produkcja.Interfejs.Pracownicza
 						c_SRpalety1.PokazPrzydzial(stanowisko, wybrany_przydzial, Ustawienia.Handler.WybranaStacja, pracownik);
 					}
 				}
-				if (Ustawienia.Handler.WybranaStacja.Uklad == UkladStacji.DomyslnyUkladStacjiRobotniczyaacji &&
+				if (Ustawienia.Handler.WybranaStacja.Uklad == UkladStacji.Domyslny &&
 				Ustawienia.Handler.ParametryOgolne.UkladInterfejsuPracownika == UkladInterfejsuPracownika.Poziomy ||
 				Ustawienia.Handler.WybranaStacja.Uklad == UkladStacji.Poziomy)
 				{
@@ -642,7 +642,7 @@ namespace Produkcja.Interfejs.Pracownicza
 					}
 				}
 				// This layout is chosen only by the station setting, never by the global one.
-				if (Ustawienia.Handler.WybranaStacja.Uklad == UkladStacji.EvletecPelnyPoziomy)
+				if (Ustawienia.Handler.WybranaStacja.Uklad == UkladStacji.ZamianaPomiarowZsurowcami)
 				{
 					if (czyPalety == false)
 					{
@@ -837,8 +837,8 @@ namespace Produkcja.Interfejs.Pracownicza
 							// Only tasks in progress, or paused in the basket, count as the
 							// partner's current work.
 							przydzialySprawdzenie = przydzialySprawdzenie
-														.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.WTrakcieAkord || p.StatusPrzydzialu == StatusPrzydzialu.WstrzymanyKoszyka ||
-																p.StatusPrzydzialu == StatusPrzydzialu.WTrakcieKoszyka)
+														.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || p.StatusPrzydzialu == StatusPrzydzialu.Spauzowane ||
+																p.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
 														.ToArray();
 							// A credential is needed only when the partner works on something that
 							// is not paired with this task.
@@ -903,7 +903,7 @@ namespace Produkcja.Interfejs.Pracownicza
 						return;
 					}
 				}
-				if (wybrany_przydzial.PozycjaZlecenia.Zlecenie.Tryb == TrybZlecenia.NaZlecenie)
+				if (wybrany_przydzial.PozycjaZlecenia.Zlecenie.Tryb == TrybZlecenia.Kaskadowy)
 				{
 					// Dependencies are checked only for made-to-order orders.
 					if (F_Zaleznosci.PopUp(wybrany_przydzial.PozycjaZlecenia_Id, false, Ustawienia.Handler.ParametryOgolne.BezInfoOZoltejKlodce) != DialogResult.OK)
@@ -924,8 +924,8 @@ namespace Produkcja.Interfejs.Pracownicza
 				bool dzienPrac20;
 				DateTime dataPracyOd;
 				DateTime dataPracyDo;
-				if ((pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Wejscia_wyjscia && pracownik.PobierzGodzinyPracy(out dzienPrac20, out dataPracyOd, out dataPracyDo, Ustawienia.Handler.CzasNow.Date)) || (pracownik.RodzajEwidencjiCzasu ==
-	RodzajEwidencjiCzasu.Czas_pracy && pracownik.HarmonogramPracy.PobierzGodzinyPracy(out dzienPrac20, out dataPracyOd, out dataPracyDo, Ustawienia.Handler.CzasNow.Date, false)))
+				if ((pracownik.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Kadry && pracownik.PobierzGodzinyPracy(out dzienPrac20, out dataPracyOd, out dataPracyDo, Ustawienia.Handler.CzasNow.Date)) || (pracownik.RodzajEwidencjiCzasu ==
+	RodzajEwidencjiCzasu.Harmonogram && pracownik.HarmonogramPracy.PobierzGodzinyPracy(out dzienPrac20, out dataPracyOd, out dataPracyDo, Ustawienia.Handler.CzasNow.Date, false)))
 				{
 					// Piecework tasks may start even on a day the calendar marks as non-working.
 					if (dzienPrac20 || wybrany_przydzial.Akordowy)
@@ -937,8 +937,8 @@ namespace Produkcja.Interfejs.Pracownicza
 						// tasks skip this limit.
 						if ((wybrany_przydzial.Akordowy == false && ((Ustawienia.Handler.ParametryOgolne.TrybKolejkowyRozszczelniony == false && Ustawienia.Handler.CzasNow < dataPracyDo) || (Ustawienia.Handler.ParametryOgolne.TrybKolejkowyRozszczelniony == true && Ustawienia.Handler.CzasNow < new[] { dataPracyDo.AddHours(4), new DateTime(dataPracyDo.Year, dataPracyDo.Month, dataPracyDo.Day, 23, 59, 59) }.Min()))) || (wybrany_przydzial.Akordowy == true))
 						{
-							if (Przydział.Wczytaj_WgStanowiskoPracownikaStatus(out przydzialySprawdzenie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Stanowisko.Id, StatusPrzydzialu.WTrakcieKoszyka) &&
-																							 Bloczek.Wczytaj_WgIdPracownikaStatusBloczka(out bloczkiDoSprawdzenia, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Stanowisko.Pracownik_Id, StatusBloczka.RealizacjaKoszyka))
+							if (Przydział.Wczytaj_WgStanowiskoPracownikaStatus(out przydzialySprawdzenie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Stanowisko.Id, StatusPrzydzialu.W_tolku) &&
+																							 Bloczek.Wczytaj_WgIdPracownikaStatusBloczka(out bloczkiDoSprawdzenia, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Stanowisko.Pracownik_Id, StatusBloczka.Otwarty))
 							{
 								// A queue task can start only when the station has no basket task
 								// in progress and the worker has no block in basket realization.
@@ -1145,7 +1145,7 @@ namespace Produkcja.Interfejs.Pracownicza
 
 			// Unconfirmed reservations on input pallets block finishing outright, with no
 			// supervisor override.
-			if (wybrany_przydzial.OdrzutyProdukcji.Where(o => o.Paleta != null && (o.Paleta.Status != StatusPalety.PobranoBlokada || (o.Paleta.Status == StatusPalety.PobranoBlokada && o.Paleta.PozycjaDokumentu != null))).Count(o => o.RodzajOdrzutu == RodzajOdrzutu.WejscieRezerwolePrzydzialu) > 0)
+			if (wybrany_przydzial.OdrzutyProdukcji.Where(o => o.Paleta != null && (o.Paleta.Status != StatusPalety.Usunieta || (o.Paleta.Status == StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu != null))).Count(o => o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety) > 0)
 			{
 				adKontrolki.adMsgBox.PopUpUwaga("Niepotwierdzone rezerwacje", "Niepotwierdzone rezerwacje", "Przed zakończeniem zadania należy potwierdzić, albo usunąć zarezerwowane " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo10Palety.ToLower() + " na wejściu.", "OK");
 				f_timer_s2.Enabled = true;
@@ -1160,15 +1160,15 @@ namespace Produkcja.Interfejs.Pracownicza
 			}
 
 			if (wybrany_przydzial.NormaProdukcji != null && (wybrany_przydzial.NormaProdukcji.KorygowanieSkladnikow ==
-																					  RodzajKorygowania.KorygujPolamiIMagazynem || wybrany_przydzial.NormaProdukcji.KorygowanieSkladnikow ==
-																					  RodzajKorygowania.KorygujPolamiIMagazynemZBrakami))
+																					  RodzajKorygowania.ProdukcjaPaletami || wybrany_przydzial.NormaProdukcji.KorygowanieSkladnikow ==
+																					  RodzajKorygowania.ProdukcjaPaletamiAdv))
 			{
 				if (wybrany_przydzial.PozycjaZlecenia.TowarGT != null && adBazaProdukcja.BazaSubiektExt.Skladniki(wybrany_przydzial.PozycjaZlecenia.TowarGT, wybrany_przydzial.NormaProdukcji, buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId)).Count() > 0)
 				{
 					// Only entries without a pallet, or whose pallet is not in the PobranoBlokada
 					// status, count as scanned input. If none exist, finishing needs a
 					// supervisor's confirmation.
-					if (wybrany_przydzial.OdrzutyProdukcji.Where(o => o.Paleta == null || (o.Paleta != null && o.Paleta.Status != StatusPalety.PobranoBlokada)).Count() == 0)
+					if (wybrany_przydzial.OdrzutyProdukcji.Where(o => o.Paleta == null || (o.Paleta != null && o.Paleta.Status != StatusPalety.Usunieta)).Count() == 0)
 					{
 						adKontrolki.adMsgBox.PopUpUwaga("Brak zeskanowanych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " na wejściu", "Brak zeskanowanych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower() + " na wejściu", "Przed zakończeniem zadania należy zeskanowwać " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo7Palety.ToLower() + " na wejściu lub potwierdzić decyzję.", "OK");
 						using (F_Poswiadczenie f_Poswiadczenie = new F_Poswiadczenie())
@@ -1199,7 +1199,7 @@ namespace Produkcja.Interfejs.Pracownicza
 				// task into a paused one. Only the captured value can tell whether to offer
 				// resuming after a cancelled finish.
 				StatusPrzydzialu statusPrzydzialu = wybrany_przydzial.StatusPrzydzialu;
-				if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcieKoszyka &&
+				if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku &&
 					wybrany_przydzial.Akordowy == false)
 				{
 					// A queue task still in progress is paused first, so finishing always works on
@@ -1222,11 +1222,11 @@ namespace Produkcja.Interfejs.Pracownicza
 				// already paused. Piecework tasks reach it when queued, in progress or already
 				// finished.
 				if (wybrany_przydzial.Akordowy == false && (sukces == true ||
-					wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WstrzymanyKoszyka) ||
+					wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane) ||
 					(wybrany_przydzial.Akordowy == true &&
-					(wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.KolejkaAkordowa ||
-					wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcieAkord ||
-					wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAkord))
+					(wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce ||
+					wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku ||
+					wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone))
 					)
 				{
 					int przydzialIDBlokada = 0;
@@ -1267,7 +1267,7 @@ namespace Produkcja.Interfejs.Pracownicza
 							{
 								// Resuming is offered only when the task was running before this
 								// stop and is not cancelled.
-								if (statusPrzydzialu == StatusPrzydzialu.WTrakcieKoszyka &&
+								if (statusPrzydzialu == StatusPrzydzialu.W_tolku &&
 									wybrany_przydzial.Anulowane == false)
 								{
 									if (adKontrolki.adMsgBox.PopUpPytTN("Wznawianie pracy", "Wznowić wykonywanie poprzedniego Przydziału?",
@@ -1337,7 +1337,7 @@ namespace Produkcja.Interfejs.Pracownicza
 			{
 				// Start can be cancelled only from these two statuses. Any other status skips
 				// straight to the refresh below.
-				if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcieAkord || wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.WstrzymanyKoszyka)
+				if (wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || wybrany_przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane)
 				{
 					if (adKontrolki.adMsgBox.PopUpPytTN("Anulowanie startu", "Anulować start zadania?", "Anulowanie startu przywróci Przydział produkcji do stanu 'W kolejce' tak jakby start nigdy nie miał miejsca.", "Tak", "Nie") == DialogResult.Yes)
 					{
@@ -1366,7 +1366,7 @@ namespace Produkcja.Interfejs.Pracownicza
 							// An order left in the Wykonywane status is handed to AnulujZlecenie
 							// with the order's own cancelling user and station. The order is then
 							// checked for full cancellation.
-							if (wybrany_przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Wykonywane)
+							if (wybrany_przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane)
 							{
 								Program.BazaProdukcji.AnulujZlecenie(out bool sukces, wybrany_przydzial.PozycjaZlecenia.Zlecenie.Id, wybrany_przydzial.PozycjaZlecenia.Id, wybrany_przydzial.PozycjaZlecenia.Zlecenie.Anulujacy, wybrany_przydzial.PozycjaZlecenia.Zlecenie.StanowiskoAnulujacy, Program.BazaMagazyn);
 								Program.BazaProdukcji.CzyZamowienieAnulowaneCalkowicie(wybrany_przydzial.PozycjaZlecenia.Zlecenie_Id);
@@ -1494,7 +1494,7 @@ namespace Produkcja.Interfejs.Pracownicza
 				{
 					if (f_Poswiadczenie.ShowDialog(Stanowisko) == DialogResult.OK)
 					{
-						wybrany_przydzial.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Uwonniony;
+						wybrany_przydzial.FlagaUwonienia = FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
 						wybrany_przydzial.ZapiszTylkoFlagaUwonienia(Program.BazaProdukcji);
 						Odśwież();
 						adKontrolki.adMsgBox.PopUpOkej("Uwalnianie Przydziału", "Uwolniono Przydział", "", "OK");
@@ -1526,7 +1526,7 @@ namespace Produkcja.Interfejs.Pracownicza
 						// is not written again. A valid credential on an already unlocked position
 						// shows no message.
 						if (wybrany_przydzial.PozycjaZlecenia.StatusTrybu ==
-							StatusTrybuPozycjiZlecenia.DlaZleceniaZablokowana)
+							StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy)
 						{
 							wybrany_przydzial.PozycjaZlecenia.StatusTrybu =
 								StatusTrybuPozycjiZlecenia.DlaZleceniaOdblokowana;
@@ -1559,16 +1559,16 @@ namespace Produkcja.Interfejs.Pracownicza
 			if (c_SRprzydzialy1.Enabled == false)
 			{
 				c_SRprzydzialy1.Enabled = true;
-				if (Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.TylkoPrzyRozwinieciuWyboru || Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.TylkoWEkranieWyborZadan)
+				if (Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.DomyslnieUkryj || Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.DomyslnieUkryjDuze)
 					UkryjPrzydzialy();
 			}
-			else if (Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.TylkoPrzyRozwinieciuWyboru || Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.TylkoWEkranieWyborZadan)
+			else if (Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.DomyslnieUkryj || Ustawienia.Handler.WybranaStacja.UkryjZadania == UkryjZadaniaStacji.DomyslnieUkryjDuze)
 				UkryjPrzydzialy();
 			// When the station opens to the full task screen, the list is expanded again right
 			// after a login.
 			if (zPracownik)
 			{
-				if (Ustawienia.Handler.WybranaStacja.Ekran == EkranPoZalogowaniu.CalyEkranZadania)
+				if (Ustawienia.Handler.WybranaStacja.Ekran == EkranPoZalogowaniu.WyborZadania)
 				{
 					c_SRprzydzialy1.f_rozwinWybor_Click(null, null);
 				}
@@ -1821,9 +1821,9 @@ namespace Produkcja.Interfejs.Pracownicza
 			// Under these settings, showing the list also switches it straight to the expanded
 			// selection screen.
 			if (Ustawienia.Handler.WybranaStacja.UkryjZadania ==
-				UkryjZadaniaStacji.TylkoWEkranieWyborZadan ||
+				UkryjZadaniaStacji.DomyslnieUkryjDuze ||
 				Ustawienia.Handler.WybranaStacja.UkryjZadania ==
-				UkryjZadaniaStacji.ZawszeUkryjAlePokazywaneWEkranieWyborZadan)
+				UkryjZadaniaStacji.DomyslniePokazDuze)
 			{
 				c_SRprzydzialy1.f_rozwinWybor_Click(1, null);
 			}

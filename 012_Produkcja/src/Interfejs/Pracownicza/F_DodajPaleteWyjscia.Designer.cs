@@ -163,7 +163,7 @@ namespace Produkcja.Interfejs.Pracownicza
             this.adGrupa3.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa3.AppearanceCaption.Options.UseFont = true;
             this.adGrupa3.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa3.Controls.Add(this.tableLayoutPanel5);
             this.adGrupa3.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -643,7 +643,7 @@ namespace Produkcja.Interfejs.Pracownicza
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Blekitny;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.tableLayoutPanel1.SetColumnSpan(this.adGrupa1, 3);
             this.adGrupa1.Controls.Add(this.tableLayoutPanel2);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;

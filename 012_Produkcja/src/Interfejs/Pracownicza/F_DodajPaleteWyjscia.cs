@@ -42,7 +42,7 @@ namespace Produkcja.Interfejs.Pracownicza
             // Returns Abort without showing the form only when the assignment is neither in
             // production nor planned and has no production record. With a production record, any
             // status passes.
-            if (_przydzial.StatusPrzydzialu != StatusPrzydzialu.WProdukcji && _przydzial.StatusPrzydzialu != StatusPrzydzialu.Zaplanowany && _przydzial.Produkcja == null)
+            if (_przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku && _przydzial.StatusPrzydzialu != StatusPrzydzialu.W_kolejce && _przydzial.Produkcja == null)
             {
                 return DialogResult.Abort;
             }
@@ -66,7 +66,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 DataWydruku = null,
                 DokumentGT = null,
                 DokumentNrPelny = "",
-                FlagaDrukowania = FlagaDrukowania.NieWydrukowana,
+                FlagaDrukowania = FlagaDrukowania.NONE,
                 Id = 0,
                 OpakowanieGT = null,
                 TowarGT = _norma.TowarGT,
@@ -77,11 +77,11 @@ namespace Produkcja.Interfejs.Pracownicza
                 Produkcja = _przydzial.Produkcja == null ? null : _przydzial.Produkcja,
                 Przydzial = _przydzial,
                 Raportujacy = _pracownik,
-                Rodzaj = RodzajPalety.MPP,
+                Rodzaj = RodzajPalety.Wyjsciowa,
                 StacjaRobocza = _stacja,
                 StacjaRoboczaWydruku = null,
                 Stanowisko = _stanowisko,
-                Status = StatusPalety.Niezatwierdzona,
+                Status = StatusPalety.Aktywna,
                 Uwagi = "",
                 ZurzyciaPalety = new List<OdrzutProdukcji>(),
                 SposobPakowania = null,
@@ -93,12 +93,12 @@ namespace Produkcja.Interfejs.Pracownicza
                 FlagaWlasna = null,
                 FlagaWlasnaUwaga = "",
                 WMS_IloscPozostala = null,
-                WMS_Status = StatusWMS.Brak,
+                WMS_Status = StatusWMS.Nieaktywny,
                 WMS_DataStatusu = null,
                 WMS_PodPrzydzial = null,
                 WMS_Magazyn = null,
                 WMS_LokalizacjaWMS = null,
-                WMS_StatusEx = StatusExWMS.Brak,
+                WMS_StatusEx = StatusExWMS.NONE,
                 WMS_NrOryginalu = ""
             };
 
@@ -110,7 +110,7 @@ namespace Produkcja.Interfejs.Pracownicza
         /// </summary>
         public DialogResult PopUp(StacjaRobocza _stacja, Pracownik _pracownik, Stanowisko _stanowisko, Przydział _przydzial, Paleta _paleta)
         {
-            if (_przydzial.StatusPrzydzialu != StatusPrzydzialu.WProdukcji && _przydzial.StatusPrzydzialu != StatusPrzydzialu.Zaplanowany && _przydzial.Produkcja == null)
+            if (_przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku && _przydzial.StatusPrzydzialu != StatusPrzydzialu.W_kolejce && _przydzial.Produkcja == null)
             {
                 return DialogResult.Abort;
             }
@@ -140,7 +140,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 // The product change button appears only when editing, and only if the norm
                 // corrects components by optimisation and has a product family. There must also be
                 // no production, or it must be set aside (Odłożona).
-                if (_paleta.Przydzial.NormaProdukcji != null && _paleta.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Optymalizowania && (_paleta.Produkcja == null || _paleta.Produkcja.StatusProdukcji == StatusProdukcji.Odłożona) && _paleta.Przydzial.NormaProdukcji.RodzinaWyrobu != null)
+                if (_paleta.Przydzial.NormaProdukcji != null && _paleta.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv && (_paleta.Produkcja == null || _paleta.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji) && _paleta.Przydzial.NormaProdukcji.RodzinaWyrobu != null)
                 {
                     f_zmien.Visible = true;
                 }
@@ -191,7 +191,7 @@ namespace Produkcja.Interfejs.Pracownicza
             // Counts active pallet fields whose visibility is Ukryte, Menadżerskie, Montażysty or
             // Dotykowe; the double negation reduces to that list. With none, the extended-data tab
             // stays hidden.
-            if (Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Count(p => p.Aktywne && (!(p.Widocznosc != WidocznoscPola.Ukryte && p.Widocznosc != WidocznoscPola.Menadżerskie && p.Widocznosc != WidocznoscPola.Montażysty) || p.Widocznosc == WidocznoscPola.Dotykowe)) > 0)
+            if (Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Count(p => p.Aktywne && (!(p.Widocznosc != WidocznoscPola.Nigdzie && p.Widocznosc != WidocznoscPola.Menadżerskie && p.Widocznosc != WidocznoscPola.Montażysty) || p.Widocznosc == WidocznoscPola.Dotykowe)) > 0)
             {
                 f_PolaWlasne.ZaladujPolaWalsne(Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta), paleta, paleta.PolaWlasne, null, false);
 

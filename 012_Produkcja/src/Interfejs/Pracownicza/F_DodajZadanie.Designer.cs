@@ -99,7 +99,7 @@ namespace Produkcja.Interfejs.Pracownicza
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding( -3, -1, 0, 0 );
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielone;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa1.Controls.Add( this.tableLayoutPanel2 );
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -434,7 +434,7 @@ namespace Produkcja.Interfejs.Pracownicza
             this.adGrupa3.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa3.AppearanceCaption.Options.UseFont = true;
             this.adGrupa3.CaptionImagePadding = new System.Windows.Forms.Padding( -3, -1, 0, 0 );
-            this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Niebieskie;
+            this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.adGrupa3.Controls.Add( this.f_uwagi );
             this.adGrupa3.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa3.HasloWiki = "";
@@ -494,7 +494,7 @@ namespace Produkcja.Interfejs.Pracownicza
             this.adGrupa4.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa4.AppearanceCaption.Options.UseFont = true;
             this.adGrupa4.CaptionImagePadding = new System.Windows.Forms.Padding( -3, -1, 0, 0 );
-            this.adGrupa4.CaptionKolor = adKontrolki.ZestawKolorow.Żółte;
+            this.adGrupa4.CaptionKolor = adKontrolki.ZestawKolorow.Zolty;
             this.adGrupa4.Controls.Add( this.adTileControl1 );
             this.adGrupa4.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa4.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -555,7 +555,7 @@ namespace Produkcja.Interfejs.Pracownicza
             this.adGrupa2.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa2.AppearanceCaption.Options.UseFont = true;
             this.adGrupa2.CaptionImagePadding = new System.Windows.Forms.Padding( -3, -1, 0, 0 );
-            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Niebieskie;
+            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.adGrupa2.Controls.Add( this.tableLayoutPanel4 );
             this.adGrupa2.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa2.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Pracownicza
 
             // This condition must stay identical to the one in f_stanowisko_ItemClick, or the tile
             // would invite a change the handler refuses.
-            if (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Globalny_wybór_przy_wprowadzaniu_zadań || stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Indywidualny || ((stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyślnie_z_Opcji && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.Dokładna_ilość_i_zasoby) || (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyślnie_z_Opcji && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.Tylko_dokładna_ilość)))
+            if (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.BezOgraniczenPlusInneStanowiska || stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.BezOgraniczenPlusPoswiadczenieInneStanowiska || ((stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyslnie && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.BezOgraniczenPlusInneStanowiska) || (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyslnie && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.BezOgraniczenPlusPoswiadczenieInneStanowiska)))
             {
 				f_stanowisko.Text = "<size=15>" + stanowisko.Nazwa + "</size><br><size=12>" + NazwaPracownika(pracownik) + "</size><br><br><size=10>(wybór stanowiska)</size>";
             }
@@ -236,11 +236,11 @@ namespace Produkcja.Interfejs.Pracownicza
 
         private void f_stanowisko_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
         {
-			if (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Globalny_wybór_przy_wprowadzaniu_zadań || stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Indywidualny || ((stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyślnie_z_Opcji && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.Dokładna_ilość_i_zasoby) || (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyślnie_z_Opcji && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.Tylko_dokładna_ilość)))
+			if (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.BezOgraniczenPlusInneStanowiska || stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.BezOgraniczenPlusPoswiadczenieInneStanowiska || ((stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyslnie && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.BezOgraniczenPlusInneStanowiska) || (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyslnie && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.BezOgraniczenPlusPoswiadczenieInneStanowiska)))
 			{
                 // Only these settings need supervisor confirmation. Once given, it is kept in
                 // Poswiadczajacy and not asked again. Cancelling it leaves the station unchanged.
-                if (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Indywidualny || (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyślnie_z_Opcji && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.Tylko_dokładna_ilość))
+                if (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.BezOgraniczenPlusPoswiadczenieInneStanowiska || (stanowisko.RejestracjaFaktow == Encje.RejestracjaFaktowStanowiska.Domyslnie && Ustawienia.Handler.ParametryTechnolog.ZPcStanowisk != Produkcja.UstawieniaProdukcja.ZPcStanowisk.NieMoze && norma.RejestracjaFaktow == Encje.RejestracjaFaktow.BezOgraniczenPlusPoswiadczenieInneStanowiska))
                 {
                     if (Poswiadczajacy == null)
                     {
@@ -258,7 +258,7 @@ namespace Produkcja.Interfejs.Pracownicza
 				{
 					// Candidates are active stations with an assigned worker that share the
 					// current station's grandparent. Stations without a grandparent are left out.
-					es = es.Where(s => s.Aktywne && s.Rola == Encje.Rola.Stanowisko && s.Pracownik != null && s.Ojciec != null && s.Ojciec.Ojciec != null && s.Ojciec.Ojciec_Id == stanowisko.Ojciec.Ojciec_Id).ToArray();
+					es = es.Where(s => s.Aktywne && s.Rola == Encje.Rola.Pracownik && s.Pracownik != null && s.Ojciec != null && s.Ojciec.Ojciec != null && s.Ojciec.Ojciec_Id == stanowisko.Ojciec.Ojciec_Id).ToArray();
                     adWspolne.Tuple2<object, string, string, System.Drawing.Color, System.Drawing.Color, System.Drawing.Image>[] l = es.Select(s => new adWspolne.Tuple2<object, string, string, System.Drawing.Color, System.Drawing.Color, System.Drawing.Image>(s, s.Nazwa, NazwaPracownika(s.Pracownik), System.Drawing.Color.FromArgb(192, 64, 0), System.Drawing.Color.FromArgb(255, 128, 0), Produkcja.Properties.Resources.construction_workerR)).ToArray();
 					// The custom hook may reorder, filter or replace the list before it is shown.
 					l = Rozwiazania.F_DodajZadanie_ListaStanowisk(this, l);

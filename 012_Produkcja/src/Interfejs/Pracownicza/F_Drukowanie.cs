@@ -86,7 +86,7 @@ namespace Produkcja.Interfejs.Pracownicza {
 
             adBazaProdukcja.Encje.Polaczenie pol;
 
-            if (!adBazaProdukcja.Encje.Polaczenie.Wczytaj(out pol, bPGT, adBazaProdukcja.Encje.RodzajPolaczenia.PGS, false)) {
+            if (!adBazaProdukcja.Encje.Polaczenie.Wczytaj(out pol, bPGT, adBazaProdukcja.Encje.RodzajPolaczenia.Magazyn, false)) {
 
             }
 
@@ -316,7 +316,7 @@ namespace Produkcja.Interfejs.Pracownicza {
 
                     // Records the failed attempt with the server time and this station, so the
                     // entity is saved as not printed.
-                    wp.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Nie_Wydrukowano;
+                    wp.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.BladDrukowania;
                     wp.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                     wp.StacjaRoboczaWydruku = Ustawienia.Handler.WybranaStacja;
                     // wp saves through the variant that also stores quantity. Pallets and stickers
@@ -357,7 +357,7 @@ namespace Produkcja.Interfejs.Pracownicza {
                     f_slider.NowaPozycja("Error: " + blad, true, true);
                     Application.DoEvents();
 
-                    pa.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Nie_Wydrukowano;
+                    pa.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.BladDrukowania;
                     pa.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                     pa.StacjaRoboczaWydruku = Ustawienia.Handler.WybranaStacja;
                     pa.ZapiszTylkoFlagaDrukowaniaIStacja();
@@ -405,7 +405,7 @@ namespace Produkcja.Interfejs.Pracownicza {
                     f_slider.NowaPozycja("Error: " + blad, true, true);
                     Application.DoEvents();
 
-                    na.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Nie_Wydrukowano;
+                    na.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.BladDrukowania;
                     na.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                     na.StacjaRoboczaWydruku = Ustawienia.Handler.WybranaStacja;
                     na.ZapiszTylkoFlagaDrukowaniaIStacja();
@@ -589,7 +589,7 @@ namespace Produkcja.Interfejs.Pracownicza {
 
                     if (adKontrolki.adMsgBox.PopUpPytTC("Przekierowanie wydruku", "Przekierować wydruk etykiety?", "W przypadku problemów z lokalną drukarką, wydruk etykiety można przekierować na inną Stację roboczą. Należy potwierdzić decyzję.", "Przekieruj", "Anuluj") == DialogResult.Yes) {
                         if (wp != null) {
-                            wp.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Drukowanie_na_Inna_Stacje;
+                            wp.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku;
                             wp.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                             wp.StacjaRoboczaWydruku = sr;
 
@@ -608,7 +608,7 @@ namespace Produkcja.Interfejs.Pracownicza {
                             // re-enabled before returning because the final re-enable below is
                             // skipped.
                             foreach (adBazaProdukcja.Encje.EtykietaPozycjiZlecenia epz in etykiety) {
-                                epz.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowaniaEtykiety.Drukowanie_na_Inna_Stacje;
+                                epz.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowaniaEtykiety.PrzekierowanaDoDruku;
                                 epz.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                                 epz.StacjaRoboczaWydruku = sr;
 
@@ -624,7 +624,7 @@ namespace Produkcja.Interfejs.Pracownicza {
                         }
 
                         if (pa != null) {
-                            pa.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Drukowanie_na_Inna_Stacje;
+                            pa.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku;
                             pa.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                             pa.StacjaRoboczaWydruku = sr;
 
@@ -636,7 +636,7 @@ namespace Produkcja.Interfejs.Pracownicza {
                         }
 
                         if (na != null) {
-                            na.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Drukowanie_na_Inna_Stacje;
+                            na.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku;
                             na.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
                             na.StacjaRoboczaWydruku = sr;
 

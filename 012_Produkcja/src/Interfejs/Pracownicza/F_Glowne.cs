@@ -59,8 +59,8 @@ namespace Produkcja.Interfejs.Pracownicza
             // a printer name.
             if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != adLicencja.RodzajPosiadanejLicencji.NX &&
             Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Etykieta] &&
-            (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.Brak ||
-                Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietNAK != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.Brak) &&
+            (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.BrakObslugi ||
+                Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietNAK != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.BrakObslugi) &&
             Ustawienia.Handler.WybranaStacja.DrukarkaEtykiet.Length > 0)
             {
                 f_zak_drukowanie.Visible = true;
@@ -223,7 +223,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 adBazaProdukcja.Encje.Stanowisko[] stanowiska2;
                 if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out stanowiska2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) && stanowiska2 != null)
                 {
-                    stanowiska2 = stanowiska2.Where(s => s.Rola == adBazaProdukcja.Encje.Rola.PRACOWNIK)
+                    stanowiska2 = stanowiska2.Where(s => s.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
                                             .Where(r => r.Aktywne).ToArray();
                     if (stanowiska2.Count() != stanowiska.Count())
                     {
@@ -401,7 +401,7 @@ namespace Produkcja.Interfejs.Pracownicza
 
             if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
             {
-                stanowiska = stanowiska.Where(s => s.Rola == adBazaProdukcja.Encje.Rola.PRACOWNIK)
+                stanowiska = stanowiska.Where(s => s.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
                                         .Where(r => r.Aktywne).ToArray();
 
                 // The toggle tile follows the configured filter rather than filtruj, so it remains
@@ -465,7 +465,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 // them.
                 foreach (adBazaProdukcja.Encje.Stanowisko s in stanowiska
                     .OrderBy(s =>
-                        Ustawienia.Handler.ParametryOgolne.SortowanieKafelkowPracownikow == UstawieniaProdukcja.SortowanieKafelkowPracownikow.WgStanowisk ?
+                        Ustawienia.Handler.ParametryOgolne.SortowanieKafelkowPracownikow == UstawieniaProdukcja.SortowanieKafelkowPracownikow.Stanowisko ?
                         s.Nazwa :
                         NazwaPracownika(s.Pracownik)))
                 {
@@ -642,21 +642,21 @@ namespace Produkcja.Interfejs.Pracownicza
                         // counts as queued. The parent's tasks follow as "+ n", which is omitted
                         // when zero. Example: 2, 3 and 4 show "w toku: 2, w kolejce: 3 + 4".
                         element.Text += String.Format("<br><size=11>Zadań w toku: {0}, w kolejce: {1} {2}</size=18>",
-                            przydzialy1.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Odczyt ||
-                                                   p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_Toku ||
-                                                   p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Przerwa).Count(),
-                            przydzialy1.Where(p => p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Odczyt &&
-                                                   p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.W_Toku &&
-                                                   p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Przerwa).Count(),
+                            przydzialy1.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Akord_W_toku ||
+                                                   p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku ||
+                                                   p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Spauzowane).Count(),
+                            przydzialy1.Where(p => p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Akord_W_toku &&
+                                                   p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku &&
+                                                   p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Spauzowane).Count(),
                             przydzialy2.Count() == 0 ? "" : "+ " + przydzialy2.Count()
                             );
                         // A tile with no tasks at all, the parent's included, is greyed.
-                        if (przydzialy1.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Odczyt ||
-                                                   p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_Toku ||
-                                                   p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Przerwa).Count() +
-                            przydzialy1.Where(p => p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Odczyt &&
-                                                   p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.W_Toku &&
-                                                   p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Przerwa).Count() + przydzialy2.Count() == 0)
+                        if (przydzialy1.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Akord_W_toku ||
+                                                   p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku ||
+                                                   p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Spauzowane).Count() +
+                            przydzialy1.Where(p => p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Akord_W_toku &&
+                                                   p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku &&
+                                                   p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Spauzowane).Count() + przydzialy2.Count() == 0)
                         {
                             ramka.AppearanceItem.Normal.BackColor = Produkcja.Interfejs.Kontrolki.Kolorystyka.WyszarzTrocheKolor(ramka.AppearanceItem.Normal.BackColor);
                             ramka.AppearanceItem.Normal.BackColor2 = Produkcja.Interfejs.Kontrolki.Kolorystyka.WyszarzTrocheKolor(ramka.AppearanceItem.Normal.BackColor2);
@@ -768,7 +768,7 @@ namespace Produkcja.Interfejs.Pracownicza
             adBazaProdukcja.Encje.Paleta[] pa;
             adBazaProdukcja.Encje.Naklejka[] na;
             if (adBazaProdukcja.Encje.EtykietaPozycjiZlecenia.Wczytaj_WgDrukowania(out ep, Program.BazaProdukcji, 
-                adBazaProdukcja.Encje.FlagaDrukowania.EtykietaPozycjiZlecenia, Ustawienia.Handler.WybranaStacja.Id))
+                adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku, Ustawienia.Handler.WybranaStacja.Id))
             {
                 if (ep.Count() > 0)
                 {
@@ -795,7 +795,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 }
             }
             else if (adBazaProdukcja.Encje.Produkcja.Wczytaj_WgDrukowania(out pz, Program.BazaProdukcji, 
-                        adBazaProdukcja.Encje.FlagaDrukowania.Produkcja, Ustawienia.Handler.WybranaStacja.Id))
+                        adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku, Ustawienia.Handler.WybranaStacja.Id))
             {
                 if (pz.Count() > 0)
                 {
@@ -827,7 +827,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             }
                             else
                             {
-                                entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowane;
+                                entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowano;
                                 entry.DataWydruku = Program.BazaProdukcji.CzasSerwera();
                                 entry.StacjaRoboczaWydruku = Ustawienia.Handler.WybranaStacja;
                                 entry.ZapiszTylkoFlagaDrukowaniaIStacja();
@@ -844,7 +844,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     {
                         // On a failed print the entry is still stored as Wydrukowane, with server
                         // time and this station, and polling pauses for 15 ticks.
-                        entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowane;
+                        entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowano;
                         entry.DataWydruku = Program.BazaProdukcji.CzasSerwera();
                         entry.StacjaRoboczaWydruku = Ustawienia.Handler.WybranaStacja;
                         entry.ZapiszTylkoFlagaDrukowaniaIStacja();
@@ -857,7 +857,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 }
             }
             else if (adBazaProdukcja.Encje.Paleta.Wczytaj_WgDrukowania(out pa, Program.BazaProdukcji, 
-                adBazaProdukcja.Encje.FlagaDrukowania.Paleta, Ustawienia.Handler.WybranaStacja.Id))
+                adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku, Ustawienia.Handler.WybranaStacja.Id))
             {
                 if (pa.Count() > 0)
                 {
@@ -881,7 +881,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     }
                     else
                     {
-                        entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowane;
+                        entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowano;
                         entry.DataWydruku = Program.BazaProdukcji.CzasSerwera();
                         entry.StacjaRoboczaWydruku = Ustawienia.Handler.WybranaStacja;
                         entry.ZapiszTylkoFlagaDrukowaniaIStacja();
@@ -894,7 +894,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 }
             }
             else if (adBazaProdukcja.Encje.Naklejka.Wczytaj_WgDrukowania(out na, Program.BazaProdukcji, 
-                adBazaProdukcja.Encje.FlagaDrukowania.Naklejka, Ustawienia.Handler.WybranaStacja.Id))
+                adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku, Ustawienia.Handler.WybranaStacja.Id))
             {
                 if (na.Count() > 0)
                 {
@@ -906,12 +906,12 @@ namespace Produkcja.Interfejs.Pracownicza
                         string wynik;
                         if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukujEtykieteNaklejki(out wynik, entry, entry.Ilosc, Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP, Ustawienia.Handler.WybranaStacja.DrukarkaEtykiet, Program.BazaProdukcji))
                         {
-                            entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Etykieta_PO;
+                            entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowano;
                             entry.ZapiszTylkoFlagaDrukowaniaIStacja();
                         }
                         else
                         {
-                            entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowane;
+                            entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowano;
                             entry.DataWydruku = Program.BazaProdukcji.CzasSerwera();
                             entry.StacjaRoboczaWydruku = Ustawienia.Handler.WybranaStacja;
                             entry.ZapiszTylkoFlagaDrukowaniaIStacja();
@@ -933,7 +933,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         }
                         else
                         {
-                            entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowane;
+                            entry.FlagaDrukowania = adBazaProdukcja.Encje.FlagaDrukowania.Wydrukowano;
                             entry.DataWydruku = Program.BazaProdukcji.CzasSerwera(); 
                             entry.StacjaRoboczaWydruku = Ustawienia.Handler.WybranaStacja;
                             entry.ZapiszTylkoFlagaDrukowaniaIStacja();
@@ -1007,10 +1007,10 @@ namespace Produkcja.Interfejs.Pracownicza
                                     // ProdukcjaPneumatyczna with an equal RFID. The first match is
                                     // opened.
                                     var stanowiska4 = stanowiska3.Where(s => s.Aktywne == true &&
-                                                s.Tryb == adBazaProdukcja.Encje.TrybStanowiska.TABLET &&
-                                                s.Rola == adBazaProdukcja.Encje.Rola.PRACOWNIK &&
+                                                s.Tryb == adBazaProdukcja.Encje.TrybStanowiska.NONE &&
+                                                s.Rola == adBazaProdukcja.Encje.Rola.Pracownik &&
                                                 s.Pracownik != null &&
-                                                s.Pracownik.Rodzaj == adBazaProdukcja.Encje.RodzajPracownika.ProdukcjaPneumatyczna &&
+                                                s.Pracownik.Rodzaj == adBazaProdukcja.Encje.RodzajPracownika.Normalny &&
                                                 s.Pracownik.RFID == apu &&
                                                 s.Pracownik.RFID != "").ToArray();
                                     if (stanowiska4.Count() > 0)
@@ -1021,7 +1021,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                         // When no tablet post matches, the card must identify
                                         // exactly one active ProdukcjaPneumatyczna worker. Zero or
                                         // several matches do nothing.
-                                        if (adBazaProdukcja.Encje.Pracownik.Wczytaj_WgRFIDaktywny(out pp, Program.BazaProdukcji, apu, adBazaProdukcja.Encje.RodzajPracownika.ProdukcjaPneumatyczna))
+                                        if (adBazaProdukcja.Encje.Pracownik.Wczytaj_WgRFIDaktywny(out pp, Program.BazaProdukcji, apu, adBazaProdukcja.Encje.RodzajPracownika.Normalny))
                                             if (pp != null)
                                             {
                                                 if (pp.Count() == 1)
@@ -1034,13 +1034,13 @@ namespace Produkcja.Interfejs.Pracownicza
                                                     if (adBazaProdukcja.Encje.Stempel.WczytajWgPracownikaZOkresu(out st, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pp[0], Program.BazaProdukcji.CzasSerwera().AddHours(-72), null))
                                                         if (st != null)
                                                         {
-                                                            if (st.Count(t => t.Rodzaj == adBazaProdukcja.Encje.RodzajStempa.Praca ||
-                                                                t.Rodzaj == adBazaProdukcja.Encje.RodzajStempa.Obecnosc) > 0)
+                                                            if (st.Count(t => t.Rodzaj == adBazaProdukcja.Encje.RodzajStempa.LogowaniePinem ||
+                                                                t.Rodzaj == adBazaProdukcja.Encje.RodzajStempa.LogowanieRFID) > 0)
                                                             {
-                                                                adBazaProdukcja.Encje.Stempel[] stemple = st.Where(t => t.Rodzaj == adBazaProdukcja.Encje.RodzajStempa.Praca ||
-                                                                                            t.Rodzaj == adBazaProdukcja.Encje.RodzajStempa.Obecnosc).ToArray();
+                                                                adBazaProdukcja.Encje.Stempel[] stemple = st.Where(t => t.Rodzaj == adBazaProdukcja.Encje.RodzajStempa.LogowaniePinem ||
+                                                                                            t.Rodzaj == adBazaProdukcja.Encje.RodzajStempa.LogowanieRFID).ToArray();
                                                                 if (stemple.Count() > 0 && stemple.OrderByDescending(t => t.Data).First().Stanowisko.Aktywne &&
-                                                                    stemple.OrderByDescending(t => t.Data).First().Stanowisko.Tryb == adBazaProdukcja.Encje.TrybStanowiska.PC)
+                                                                    stemple.OrderByDescending(t => t.Data).First().Stanowisko.Tryb == adBazaProdukcja.Encje.TrybStanowiska.Wspoldzielone)
                                                                 {
                                                                     // Set before PokazPracownika so the tab that gets
                                                                     // opened or selected receives this worker.
@@ -1081,10 +1081,10 @@ namespace Produkcja.Interfejs.Pracownicza
                                     if (stanowiska3 != null)
                                     {
                                         var stanowiska4 = stanowiska3.Where(s => s.Aktywne == true &&
-                                                s.Tryb == adBazaProdukcja.Encje.TrybStanowiska.TABLET &&
-                                                s.Rola == adBazaProdukcja.Encje.Rola.PRACOWNIK &&
+                                                s.Tryb == adBazaProdukcja.Encje.TrybStanowiska.NONE &&
+                                                s.Rola == adBazaProdukcja.Encje.Rola.Pracownik &&
                                                 s.Pracownik != null &&
-                                                s.Pracownik.Rodzaj == adBazaProdukcja.Encje.RodzajPracownika.ProdukcjaPneumatyczna &&
+                                                s.Pracownik.Rodzaj == adBazaProdukcja.Encje.RodzajPracownika.Normalny &&
                                                 s.Pracownik.RFID == apu &&
                                                 s.Pracownik.RFID != "").ToArray();
                                         if (stanowiska4.Count() > 0)
@@ -1097,11 +1097,11 @@ namespace Produkcja.Interfejs.Pracownicza
                                             // and in PC mode.
                                             Z_Pracownik zp = (Z_Pracownik)f_zakladki.SelectedTabPage.Controls[0];
                                             var stanowiskoZakladki = zp.Stanowisko;
-                                            if (stanowiskoZakladki.Aktywne && stanowiskoZakladki.Tryb == adBazaProdukcja.Encje.TrybStanowiska.PC)
+                                            if (stanowiskoZakladki.Aktywne && stanowiskoZakladki.Tryb == adBazaProdukcja.Encje.TrybStanowiska.Wspoldzielone)
                                             {
                                                 adBazaProdukcja.Encje.Pracownik[] pp;
                                                 if (adBazaProdukcja.Encje.Pracownik.Wczytaj_WgRFIDaktywny(out pp, Program.BazaProdukcji, apu,
-                                                    adBazaProdukcja.Encje.RodzajPracownika.ProdukcjaPneumatyczna))
+                                                    adBazaProdukcja.Encje.RodzajPracownika.Normalny))
                                                     if (pp != null)
                                                     {
                                                         // Exactly one active worker must have the card, and

@@ -73,7 +73,7 @@ namespace Produkcja.Interfejs.Pracownicza
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel2);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -422,7 +422,7 @@ namespace Produkcja.Interfejs.Pracownicza
             this.adGrupa2.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa2.AppearanceCaption.Options.UseFont = true;
             this.adGrupa2.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Oliwkowy;
+            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Zolty;
             this.adGrupa2.Controls.Add(this.adTileControl1);
             this.adGrupa2.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa2.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -332,7 +332,7 @@ namespace Produkcja.Interfejs.Pracownicza
             if (apdu.Length > 0)
             {
                 Pracownik[] pracownicy;
-                Pracownik.Wczytaj_WgRFIDaktywny(out pracownicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, apdu, RodzajPracownika.Pracownik);
+                Pracownik.Wczytaj_WgRFIDaktywny(out pracownicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, apdu, RodzajPracownika.Normalny);
                 // Only a single match is accepted. Zero or several matches leave the current
                 // worker in place.
                 if (pracownicy.Count() == 1)

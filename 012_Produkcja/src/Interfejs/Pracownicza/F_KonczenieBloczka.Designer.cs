@@ -174,7 +174,7 @@ namespace Produkcja.Interfejs.Pracownicza
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.tableLayoutPanel1.SetColumnSpan(this.adGrupa1, 3);
             this.adGrupa1.Controls.Add(this.tableLayoutPanel2);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;

@@ -21,8 +21,8 @@ namespace Produkcja.Interfejs.Pracownicza
             // Shown only if the block lasted over 0.1 minute (6 seconds) and at least one active
             // block custom field passes the visibility test; otherwise OK is returned unseen.
             if ((_bloczek.Data_Do - _bloczek.Data_Od).TotalMinutes > 0.1 &&
-                Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.BloczekProdukcyjny).Pola.Count(p => p.Aktywne &&
-                                                                                                                                (!(p.Widocznosc != WidocznoscPola.Ukryte &&
+                Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.BloczekCzasu).Pola.Count(p => p.Aktywne &&
+                                                                                                                                (!(p.Widocznosc != WidocznoscPola.Nigdzie &&
                                                                                                                                 p.Widocznosc != WidocznoscPola.DostepDlaUprawnionych &&
                                                                                                                                 p.Widocznosc != WidocznoscPola.Draft) ||
                                                                                                                                 p.Widocznosc == WidocznoscPola.TylkoDoOdczytu)) > 0)
@@ -34,7 +34,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     f.f_dataOd.Value = f.bloczek.Data_Od;
                     f.f_dataDo.Value = f.bloczek.Data_Do;
                     f.f_czas.Value = (_bloczek.Data_Do - _bloczek.Data_Od).HHmmss();
-                    f.c_PolaWlasne1.ZaladujPolaWalsne(Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.BloczekProdukcyjny), f.bloczek, f.bloczek.PolaWlasne, null, false);
+                    f.c_PolaWlasne1.ZaladujPolaWalsne(Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.BloczekCzasu), f.bloczek, f.bloczek.PolaWlasne, null, false);
                     // Closing the window without "Dalej" returns Cancel and saves nothing.
                     return f.ShowDialog();
                 }

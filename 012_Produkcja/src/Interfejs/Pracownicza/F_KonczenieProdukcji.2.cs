@@ -38,9 +38,9 @@ namespace Produkcja.Interfejs.Pracownicza
 
             // Sprawdzenie dla akordowych
             if (czyPrzydzial.Akordowy && !(
-                   czyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.StartAkord ||
-                   czyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.WznowienieAkordu ||
-                   czyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Wstrzymany))
+                   czyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku ||
+                   czyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku ||
+                   czyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane))
             {
                 // Piecework can be finished only from StartAkord, WznowienieAkordu or Wstrzymany;
                 // any other status aborts without a message.
@@ -48,7 +48,7 @@ namespace Produkcja.Interfejs.Pracownicza
             }
 
             // Sprawdzenie dla nieakordowych
-            if (!czyPrzydzial.Akordowy && czyPrzydzial.StatusPrzydzialu != StatusPrzydzialu.MaszynaWylaczona)
+            if (!czyPrzydzial.Akordowy && czyPrzydzial.StatusPrzydzialu != StatusPrzydzialu.Spauzowane)
             {
                 // Non-piecework can be finished only with the machine switched off.
                 return DialogResult.Abort;
@@ -98,7 +98,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         formularz.f_lacznie.Visible = true;
                     }
 
-                    if (formularz.przydzial.StatusPrzydzialu == StatusPrzydzialu.WznowienieAkordu || formularz.przydzial.StatusPrzydzialu == StatusPrzydzialu.StartAkord)
+                    if (formularz.przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || formularz.przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku)
                     {
                         // The machine state at start is read at server time, only for started or
                         // resumed piecework.
@@ -111,7 +111,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         // code is shown after the name. Row columns are the component, name, "-",
                         // quantity, "+", unit and an empty cell; a PrzelicznikJm of 1 shows the
                         // base unit, any other factor the converted unit.
-                        if (skorygowanySkladnik.Rodzaj == RodzajTowaruERP.ElementMasowy && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                        if (skorygowanySkladnik.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                         {
                             // Only the four preparation kinds listed get a prefilled reject
                             // quantity; all other kinds start at 0. The kind comes from the norm,
@@ -119,14 +119,14 @@ namespace Produkcja.Interfejs.Pracownicza
                             // every position for this component in any movement that has at least
                             // one Przeznaczenie 4 position, whatever the position's own
                             // Przeznaczenie.
-                            if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurSkorygowany ||
-                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ElementTypuPrzygotowanie ||
-                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurSkorygowanyRozliczajacy ||
-                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurowiecRozliczajacy) ||
-                                formularz.przydzial.NormaProdukcji == null && (formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SurSkorygowany ||
-                                                                                formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ElementTypuPrzygotowanie ||
-                                                                                formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SurSkorygowanyRozliczajacy ||
-                                                                                formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SurowiecRozliczajacy
+                            if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+                                formularz.przydzial.NormaProdukcji == null && (formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                                                                                formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                                formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                                formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM
                                ))
                                 formularz.f_odrzuty.Rows.Add(skorygowanySkladnik, skorygowanySkladnik.Nazwa + (
                                     czyPrzydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + czyPrzydzial.PozycjaZlecenia.KodDostawy + "]"),
@@ -141,14 +141,14 @@ namespace Produkcja.Interfejs.Pracownicza
                         else
                         {
                             // Same prefill rule as above, without the delivery code in the name.
-                            if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurSkorygowany ||
-                                formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ElementTypuPrzygotowanie ||
-                                formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurSkorygowanyRozliczajacy ||
-                                formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurowiecRozliczajacy) ||
-                                formularz.przydzial.NormaProdukcji == null && (formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SurSkorygowany ||
-                                                                               formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ElementTypuPrzygotowanie ||
-                                                                               formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SurSkorygowanyRozliczajacy ||
-                                                                               formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SurowiecRozliczajacy
+                            if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                                formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                                formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                                formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+                                formularz.przydzial.NormaProdukcji == null && (formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                                                                               formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                               formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                               formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM
                             ))
                                 formularz.f_odrzuty.Rows.Add(skorygowanySkladnik, skorygowanySkladnik.Nazwa,
                                     "-", String.Format("{0:# ##0.000}", czyPrzydzial.RuchyMagazynowe.Where(r => r.PozycjeRuchuMagazynowego.Any(o => o.Przeznaczenie == 4)).SelectMany(r => r.PozycjeRuchuMagazynowego).Where(poz => poz.IdTowaru == skorygowanySkladnik.Id).Sum(poz => poz.Ilosc)), "+",
@@ -164,9 +164,9 @@ namespace Produkcja.Interfejs.Pracownicza
                     // KorygowanieOpozniajace or LiczZBuforemSilosowym that have at least one
                     // linked set with a product; otherwise the tab is hidden.
                     if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.Testowy == false &&
-                       (formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie ||
-                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.KorygowanieOpozniajace ||
-                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.LiczZBuforemSilosowym))
+                       (formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki ||
+                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale ||
+                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
                     {
                         if (formularz.przydzial.NormaProdukcji.PowiazaneKomplety.Count(r => r.TowarGT != null) > 0)
                         {
@@ -211,8 +211,8 @@ namespace Produkcja.Interfejs.Pracownicza
                     // chosen above.
                     formularz.xtraTabControl1.ShowTabHeader = DefaultBoolean.False;
 
-                    if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Majster1Korygowanie ||
-                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Majster2Korygowanie))
+                    if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki ||
+                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
                     {
                         formularz.f_kompletow.Enabled = false;
                         // Majster norms lock the quantity. With MinValue and MaxValue both 0, the
@@ -248,8 +248,8 @@ namespace Produkcja.Interfejs.Pracownicza
                     bool kontrolowane_zaleznosci_elementy = false;
                     bool kontrolowane_elementy = false;
 
-                    if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Majster1Korygowanie ||
-                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Majster2Korygowanie))
+                    if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki ||
+                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
                     {
                         formularz.f_elementow.Visible = false;
                         formularz.f_zaleznosci.Visible = false;
@@ -259,14 +259,14 @@ namespace Produkcja.Interfejs.Pracownicza
                     {
                         if (Ustawienia.Handler.ParametryOgolne.OgraniczIlosciNaWP)
                         {
-                            if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurSkorygowany ||
-                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ElementTypuPrzygotowanie ||
-                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurSkorygowanyRozliczajacy ||
-                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SurowiecRozliczajacy) ||
-                               formularz.przydzial.NormaProdukcji == null && (formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SurSkorygowany ||
-                                                                              formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ElementTypuPrzygotowanie ||
-                                                                              formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SurSkorygowanyRozliczajacy ||
-                                                                              formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SurowiecRozliczajacy)
+                            if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                               formularz.przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+                               formularz.przydzial.NormaProdukcji == null && (formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                                                                              formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                              formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                              formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
                             )
                             {
                                 // The starting limit is the planned quantity plus the paired
@@ -275,7 +275,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                 // planned becomes 10000 before the components cut it down. The
                                 // smallest value over all components wins.
                                 decimal buforOgraniczenia = ilosc + (formularz.przydzial.Sparowany == null ? 0 : formularz.przydzial.Sparowany.Ilosc);
-                                if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.LiczZBuforemSilosowym && formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(r => r.TowarGT != null && r.TowarGT.BD != null && r.TowarGT.BD.Metka == 23) > 0) buforOgraniczenia *= 1000;
+                                if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale && formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(r => r.TowarGT != null && r.TowarGT.BD != null && r.TowarGT.BD.Metka == 23) > 0) buforOgraniczenia *= 1000;
 
                                 foreach (var subKorygowany_elementy in BazaSubiektExt.Skladniki(formularz.komplet, formularz.przydzial.NormaProdukcji, formularz.przydzial.Buffor))
                                 {
@@ -324,7 +324,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                     formularz.f_kompletow.Value = formularz.f_elementow.Value;
                                     // For silo-buffer norms the maximum is left unchanged, so the
                                     // later upward correction can still raise the quantity.
-                                    if (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.LiczZBuforemSilosowym)
+                                    if (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.TylkoSkladnikiStale)
                                     {
                                         formularz.f_kompletow.Properties.MaxValue = formularz.f_elementow.Value;
                                         formularz.f_kompletow2.Properties.MaxValue = formularz.f_elementow.Value;
@@ -336,7 +336,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             else
                             {
                                 decimal buforOgraniczenia = ilosc + (formularz.przydzial.Sparowany == null ? 0 : formularz.przydzial.Sparowany.Ilosc);
-                                if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.LiczZBuforemSilosowym && formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(r => r.TowarGT != null && r.TowarGT.BD != null && r.TowarGT.BD.Metka == 23) > 0) buforOgraniczenia *= 1000;
+                                if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale && formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(r => r.TowarGT != null && r.TowarGT.BD != null && r.TowarGT.BD.Metka == 23) > 0) buforOgraniczenia *= 1000;
 
                                 foreach (var subKorygowany_elementy in BazaSubiektExt.Skladniki(formularz.komplet, formularz.przydzial.NormaProdukcji, formularz.przydzial.Buffor))
                                 {
@@ -344,7 +344,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                     // workstation's delivery-code stock. Other components limit
                                     // only when they are raw materials, semi-finished raw
                                     // materials or mass elements; all other kinds are skipped.
-                                    if (subKorygowany_elementy.SkladnikKompletu.Rodzaj == RodzajTowaruERP.ElementMasowy && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                                    if (subKorygowany_elementy.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                                     {
                                         decimal stanZapotrzebowania = subKorygowany_elementy.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(r => r.StanowiskoLNID == formularz.przydzial.StanowiskoPracownika.GetPracowniczaLNID).Sum(r => r.ZapotrzebowanieWylicz - r.ZapotrzebowanieWylicz_salda) * subKorygowany_elementy.SkladnikKompletu.PrzelicznikJm;
 
@@ -357,7 +357,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                     }
                                     else
                                     {
-                                        if (subKorygowany_elementy.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Surowiec || subKorygowany_elementy.SkladnikKompletu.Rodzaj == RodzajTowaruERP.PolprodukcyjnySurowiec || subKorygowany_elementy.SkladnikKompletu.Rodzaj == RodzajTowaruERP.ElementMasowy)
+                                        if (subKorygowany_elementy.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Surowiec || subKorygowany_elementy.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet || subKorygowany_elementy.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar)
                                         {
                                             decimal stanZapotrzebowania = subKorygowany_elementy.SkladnikKompletu.StanyMagazynowe.Where(r => r.StanowiskoLNID == formularz.przydzial.StanowiskoPracownika.GetPracowniczaLNID).Sum(r => r.ZapotrzebowanieWylicz - r.ZapotrzebowanieWylicz_salda) * subKorygowany_elementy.SkladnikKompletu.PrzelicznikJm;
 
@@ -381,7 +381,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                     Application.DoEvents();
 
                                     formularz.f_kompletow.Value = formularz.f_elementow.Value;
-                                    if (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.LiczZBuforemSilosowym)
+                                    if (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.TylkoSkladnikiStale)
                                     {
                                         formularz.f_kompletow.Properties.MaxValue = formularz.f_elementow.Value;
                                         formularz.f_kompletow2.Properties.MaxValue = formularz.f_elementow.Value;
@@ -392,7 +392,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             }
 
                             // zaleznosci
-                            if (formularz.przydzial.PozycjaZlecenia.Zlecenie.Tryb == TrybZlecenia.Obsluga)
+                            if (formularz.przydzial.PozycjaZlecenia.Zlecenie.Tryb == TrybZlecenia.Kaskadowy)
                             {
                                 // The dependency limit needs a service-mode order with at least
                                 // one line that has a product and assignments; otherwise the field
@@ -400,7 +400,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                 if (formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Where(r => r.TowarGT != null).Count(r => r.Przydziały.Count > 0) > 0)
                                 {
                                     decimal buforOgraniczenia = ilosc + (formularz.przydzial.Sparowany == null ? 0 : formularz.przydzial.Sparowany.Ilosc);
-                                    if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.LiczZBuforemSilosowym && formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(r => r.TowarGT != null && r.TowarGT.BD != null && r.TowarGT.BD.Metka == 23) > 0) buforOgraniczenia *= 1000;
+                                    if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale && formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Count(r => r.TowarGT != null && r.TowarGT.BD != null && r.TowarGT.BD.Metka == 23) > 0) buforOgraniczenia *= 1000;
 
                                     foreach (PozycjaZlecenia zalez_poz in formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Where(r => r != formularz.przydzial.PozycjaZlecenia && r.TowarGT != null && r.Przydziały.Count > 0))
                                     {
@@ -410,14 +410,14 @@ namespace Produkcja.Interfejs.Pracownicza
                                         {
                                             // The dependent line's finished quantity counts only
                                             // assignments in Gotowe, Zamkniety or Zakonczony.
-                                            decimal przydzialFinishElement_stan = zalez_poz.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Gotowe || p.StatusPrzydzialu == StatusPrzydzialu.Zamkniety || p.StatusPrzydzialu == StatusPrzydzialu.Zakonczony).Sum(p => p.Ilosc);
+                                            decimal przydzialFinishElement_stan = zalez_poz.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone).Sum(p => p.Ilosc);
                                             // Converted to sets by the component's per-set
                                             // quantity. For example, 30 finished at 3 per set with
                                             // factors 1 gives 10 sets.
                                             decimal przydzialFinishElement_stan_relative = przydzialFinishElement_stan / ((BazaSubiektExt.Skladniki(formularz.komplet, formularz.przydzial.NormaProdukcji, formularz.przydzial.Buffor).SingleOrDefault(r => r.SkladnikKompletuID == zalez_poz.TowarID).Ilosc <= 0 ? 1 : BazaSubiektExt.Skladniki(formularz.komplet, formularz.przydzial.NormaProdukcji, formularz.przydzial.Buffor).SingleOrDefault(r => r.SkladnikKompletuID == zalez_poz.TowarID).Ilosc / formularz.komplet.PrzelicznikJm * BazaSubiektExt.Skladniki(formularz.komplet, formularz.przydzial.NormaProdukcji, formularz.przydzial.Buffor).SingleOrDefault(r => r.SkladnikKompletuID == zalez_poz.TowarID).SkladnikKompletu.PrzelicznikJm));
                                             // Sets already finished on this assignment's own line,
                                             // counted with the same three statuses.
-                                            decimal przydzialFinishKomplet_stan = formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Where(r => r == formularz.przydzial.PozycjaZlecenia).SelectMany(r => r.Przydziały).Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Gotowe || p.StatusPrzydzialu == StatusPrzydzialu.Zamkniety || p.StatusPrzydzialu == StatusPrzydzialu.Zakonczony).Sum(p => p.Ilosc);
+                                            decimal przydzialFinishKomplet_stan = formularz.przydzial.PozycjaZlecenia.Zlecenie.Pozycje.Where(r => r == formularz.przydzial.PozycjaZlecenia).SelectMany(r => r.Przydziały).Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone).Sum(p => p.Ilosc);
 
                                             // Sets the dependent line still leaves room for. With
                                             // the numbers above and 6 sets finished here, that is
@@ -443,7 +443,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                         Application.DoEvents();
 
                                         formularz.f_kompletow.Value = formularz.f_zaleznosci.Value;
-                                        if (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.LiczZBuforemSilosowym)
+                                        if (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.TylkoSkladnikiStale)
                                         {
                                             formularz.f_kompletow.Properties.MaxValue = formularz.f_zaleznosci.Value;
                                             formularz.f_kompletow2.Properties.MaxValue = formularz.f_zaleznosci.Value;
@@ -471,7 +471,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     }
 
                     // korekta - w przypadku ograniczenia do sur i zal tylko podwyższamy
-                    if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.LiczZBuforemSilosowym && (Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.DowolnaPowyzej || Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.TyleLubWiecej))
+                    if (formularz.przydzial.NormaProdukcji != null && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale && (Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.TyleLubWiecej || Ustawienia.Handler.ParametryOgolne.KontrolaIlosciNaWP == UstawieniaProdukcja.KontrolaIlosciNaWP.TyleLubWiecej))
                     {
                         // The upward correction takes the lower of the limits that were computed.
                         // With none computed it stays 0 and cannot raise a non-negative quantity.
@@ -529,15 +529,15 @@ namespace Produkcja.Interfejs.Pracownicza
                 }
 
                 // dodano z powodu pojawiania sie element tylko tych wybrakowanych
-                if (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.LiczZBuforemSilosowym && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.KorygowanieOpozniajace)
+                if (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.TylkoSkladnikiStale && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.TylkoSkladnikiStale)
                 {
                     formularz.f_grupaElementy.Visible = false;
                     formularz.xtraTabPage3.PageVisible = false;
                     formularz.xtraTabPage3.PageEnabled = false;
                 }
 
-                if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Majster1Korygowanie ||
-                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Majster2Korygowanie))
+                if (formularz.przydzial.NormaProdukcji != null && (formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki ||
+                        formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
                 {
                     formularz.f_grupaElementy.Visible = false;
                     formularz.xtraTabPage3.PageVisible = false;
@@ -569,7 +569,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 // Label printing needs all of these: a licence other than PelnaE, the file library
                 // module, label printing not set to Brak, a non-blank station label printer, and a
                 // norm that is not Majster.
-                if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.PelnaE && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.ModulAdBibliotekaPlikow] && Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != UstawieniaProdukcja.DrukowanieEtykiet.Brak && Ustawienia.Handler.WybranaStacja.DrukarkaEtykiet.Trim().Length > 0 && (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.Majster1Korygowanie && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.Majster2Korygowanie))
+                if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.PelnaE && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.ModulAdBibliotekaPlikow] && Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != UstawieniaProdukcja.DrukowanieEtykiet.BrakObslugi && Ustawienia.Handler.WybranaStacja.DrukarkaEtykiet.Trim().Length > 0 && (formularz.przydzial.NormaProdukcji == null || formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.TylkoSkladniki && formularz.przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.TylkoSkladnikiStale))
                 {
                     formularz.f_drukEtykiety.Visible = true;
                     formularz.f_wydrukujEtykieteInfo.Visible = true;
@@ -634,13 +634,13 @@ namespace Produkcja.Interfejs.Pracownicza
 
                 // The custom-field tab is shown only when at least one field for worker
                 // assignments is visible.
-                if (Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(adBazaProdukcja.Encje.TypObiektuEncji.PrzydzialPracownika).Pola.Count(r => r.Widoczne) > 0)
+                if (Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(adBazaProdukcja.Encje.TypObiektuEncji.PrzydzialProdukcji).Pola.Count(r => r.Widoczne) > 0)
                 {
                     formularz.polaWlasne = new PolaWlasneObiektu(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                     formularz.polaWlasne.Obiekt_Id = 0;
-                    formularz.polaWlasne.TypObiektu = adBazaProdukcja.Encje.TypObiektuEncji.PrzydzialPracownika;
+                    formularz.polaWlasne.TypObiektu = adBazaProdukcja.Encje.TypObiektuEncji.PrzydzialProdukcji;
 
-                    formularz.c_PolaWlasne1.ZaladujPolaWalsne(Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(adBazaProdukcja.Encje.TypObiektuEncji.PrzydzialPracownika), formularz.przydzial, formularz.polaWlasne, null, false);
+                    formularz.c_PolaWlasne1.ZaladujPolaWalsne(Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(adBazaProdukcja.Encje.TypObiektuEncji.PrzydzialProdukcji), formularz.przydzial, formularz.polaWlasne, null, false);
                     formularz.xtraTabPage9.PageEnabled = true;
                     formularz.xtraTabPage9.PageVisible = true;
                 }

@@ -16,13 +16,13 @@ namespace Produkcja.Interfejs.Pracownicza
             // Rows are rebuilt only for fully automatic correction, or for manual take when a
             // recalculation is forced. Otherwise the grid keeps its current rows. With no norm,
             // nothing changes.
-            if (przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.WszystkoAutomatycznie ||
-                (przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ZabranieReczne && wymusPrzeliczenie)))
+            if (przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladniki ||
+                (przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladnikiStale && wymusPrzeliczenie)))
             {
                 f_surowce.Rows.Clear();
                 foreach (tordeTo.Encje.ISkladnikERP skladnik in BazaSubiektExt.Skladniki(przydzial.PozycjaZlecenia.TowarGT, przydzial.NormaProdukcji, przydzial.Buffor))
                 {
-                    if (skladnik.SkladnikKompletu.Rodzaj == tordeTo.Encje.RodzajTowaruERP.KompletERP)
+                    if (skladnik.SkladnikKompletu.Rodzaj == tordeTo.Encje.RodzajTowaruERP.Komplet)
                     {
                         // Quantity is Ilosc / Komplet.PrzelicznikJm * kits *
                         // SkladnikKompletu.PrzelicznikJm. For example, 2 / 1 * 10 * 0.5 gives
@@ -65,7 +65,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 // recalculations from the plus and minus buttons reuse it, so worked time does not
                 // grow while the worker adjusts the quantity.
                 if (f_dataZakonczenia.Tag == null) f_dataZakonczenia.Tag = Program.BazaProdukcji.CzasSerwera(false);
-                if (przydzial.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.WTrakcie)
+                if (przydzial.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku)
                 {
                     if (f_DataRozpoczecia.Tag == null) f_DataRozpoczecia.Tag = Program.BazaProdukcji.CzasSerwera(false);
                     f_DataRozpoczecia.Text = ((DateTime)f_DataRozpoczecia.Tag).ToString("dd.MM.yyyy HH:mm:ss");
@@ -97,10 +97,10 @@ namespace Produkcja.Interfejs.Pracownicza
                 {                    
                     // The cost tab and its confirm button are shown only when at least one cost is
                     // visible on the worker panel and charged per assignment.
-                    if (przydzial.NormaProdukcji.KosztyNormy.Where(k => k.Widocznosc == adBazaProdukcja.Encje.WidocznoscKosztuNormy.WidocznyPanelPracownika && k.Rodzaj == adBazaProdukcja.Encje.RodzajKosztuNormy.NaPrzydzial).Count() > 0)
+                    if (przydzial.NormaProdukcji.KosztyNormy.Where(k => k.Widocznosc == adBazaProdukcja.Encje.WidocznoscKosztuNormy.WidocznyNaSR && k.Rodzaj == adBazaProdukcja.Encje.RodzajKosztuNormy.WedlugPodanegoParametru).Count() > 0)
                     {
                         List<adBazaProdukcja.Encje.GrupaKosztuNormy> grupy = new List<adBazaProdukcja.Encje.GrupaKosztuNormy>();
-                        foreach (var koszt in przydzial.NormaProdukcji.KosztyNormy.Where(k => k.Widocznosc == adBazaProdukcja.Encje.WidocznoscKosztuNormy.WidocznyPanelPracownika && k.Rodzaj == adBazaProdukcja.Encje.RodzajKosztuNormy.NaPrzydzial))
+                        foreach (var koszt in przydzial.NormaProdukcji.KosztyNormy.Where(k => k.Widocznosc == adBazaProdukcja.Encje.WidocznoscKosztuNormy.WidocznyNaSR && k.Rodzaj == adBazaProdukcja.Encje.RodzajKosztuNormy.WedlugPodanegoParametru))
                         {
                             // Groups are deduplicated by Id, so each group gets one row. Every row
                             // starts at 0.000.

@@ -90,27 +90,27 @@ namespace Produkcja.Interfejs.Pracownicza
                     Uwagi = f_uwagi.Text,
                     OdrzutyProdukcji = new List<OdrzutProdukcji>(),
                     Akceptujacy = null,
-                    StatusProdukcji = StatusProdukcji.Oczekująca_akceptacji,
+                    StatusProdukcji = StatusProdukcji.Do_Akceptacji,
                     Modyfikowana = false,
                     DataAkceptacji = Ustawienia.Handler.CzasNow,
                     StacjaRobocza = Ustawienia.Handler.WybranaStacja,
                     Montaz = null,
                     DataModyfikacji = DateTime.Now,
                     Modyfikujacy = null,
-                    WynikAutoAkceptacji = ((Ustawienia.Handler.ParametryMontazysta.AutomatycznaAkceptacjaWP) && (f_aa.Checked == false)) ? WynikAutoAkceptacji.Skierowano_do_recznej_akceptacji : WynikAutoAkceptacji.Nie_podejmowano_eksperyment,
+                    WynikAutoAkceptacji = ((Ustawienia.Handler.ParametryMontazysta.AutomatycznaAkceptacjaWP) && (f_aa.Checked == false)) ? WynikAutoAkceptacji.PrzekazanoDoRecznejAkceptacji : WynikAutoAkceptacji.NieAutoAkceptowany,
                     UwagaAutoAkceptacji = ((Ustawienia.Handler.ParametryMontazysta.AutomatycznaAkceptacjaWP) && (f_aa.Checked == false)) ? "Skierowano do ręcznej akceptacji" : string.Empty,
                     Palety = new List<Paleta>(),
                     DaneKosztow = new List<DaneKosztuProdukcji>(),
 
-                    PracownikRaportujacy = stanowisko.Tryb == TrybStanowiska.CBR_Grafen ? null : pracownik,
+                    PracownikRaportujacy = stanowisko.Tryb == TrybStanowiska.NONE ? null : pracownik,
 
                     WMS_IloscPozostala = null,
-                    WMS_Status = StatusWMS.Utworzona,
+                    WMS_Status = StatusWMS.Nieaktywny,
                     WMS_DataStatusu = null,
                     WMS_PodPrzydzial = null,
                     WMS_Magazyn = null,
                     WMS_LokalizacjaWMS = null,
-                    WMS_StatusEx = StatusExWMS.Planowana,
+                    WMS_StatusEx = StatusExWMS.NONE,
                     WMS_NrOryginalu = "",
                     WMS_Opakowanie_Id = 0,
                     WMS_IloscOpakowania = 0,
@@ -135,7 +135,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             Id_tw = ((ITowarERP)r.Cells[0].Value).Id,
                             Ilosc = Convert.ToDecimal(r.Cells[3].Value),
                             Uwagi = r.Cells[6].Value.NaString().Trim(),
-                            RodzajOdrzutu = RodzajOdrzutu.Produkcja,
+                            RodzajOdrzutu = RodzajOdrzutu.ElementUszkodzony,
                             KodDostawy = "",
                             Paleta = null,
                             Raportujacy = null,
@@ -146,7 +146,7 @@ namespace Produkcja.Interfejs.Pracownicza
 
                 // Raw materials are recorded as issues only when the norm corrects components at
                 // issue time, either external or internal.
-                if (((przydzial.NormaProdukcji != null) && ((przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.W_Wydaniu_zew) || (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.W_Wydaniu_wew))))
+                if (((przydzial.NormaProdukcji != null) && ((przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki) || (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))))
                     foreach (DataGridViewRow r in f_surowce.Rows)
                         wynik_produkcji.OdrzutyProdukcji.Add(new OdrzutProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                         {
@@ -154,7 +154,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             Id_tw = ((ITowarERP)r.Cells[0].Value).Id,
                             Ilosc = Convert.ToDecimal(r.Cells[3].Value),
                             Uwagi = r.Cells[6].Value.NaString().Trim(),
-                            RodzajOdrzutu = RodzajOdrzutu.Wydanie,
+                            RodzajOdrzutu = RodzajOdrzutu.Surowiec,
                             KodDostawy = "",
                             Paleta = null,
                             Raportujacy = null,
@@ -171,7 +171,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         Id_tw = ((PowiazanyKompletNormy)r.Cells[0].Value).Towar_Id,
                         Ilosc = r.Cells[3].Value.NaDecimal(),
                         Uwagi = r.Cells[6].Value.NaString().Trim(),
-                        RodzajOdrzutu = RodzajOdrzutu.Wydanie_Ponadplanowo_Do_Produkcji,
+                        RodzajOdrzutu = RodzajOdrzutu.WyrobDodatkowy,
                         KodDostawy = "",
                         Paleta = null,
                         Raportujacy = null,
@@ -199,7 +199,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             // s gives 2.08 min, stored as 3. Non-piecework sums the blocks after
                             // truncating to whole seconds. Piecework uses the span from the start
                             // tag to the finalization date.
-                            if (kn.Rodzaj == RodzajKosztuNormy.Pracochłonność)
+                            if (kn.Rodzaj == RodzajKosztuNormy.WedlugCzasuWP)
                                 wynik_produkcji.DaneKosztow.Add(new DaneKosztuProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                                 {
                                     Id = 0,
@@ -216,7 +216,7 @@ namespace Produkcja.Interfejs.Pracownicza
 
                             // Labour cost comes from the cost grid. A group absent from the grid
                             // gets 0 and an empty note.
-                            if (kn.Rodzaj == RodzajKosztuNormy.Robocizna)
+                            if (kn.Rodzaj == RodzajKosztuNormy.WedlugPodanegoParametru)
                                 wynik_produkcji.DaneKosztow.Add(new DaneKosztuProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                                 {
                                     Id = 0,
@@ -234,7 +234,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             // For issue costs the norm multiplier becomes the value and the
                             // multiplier is fixed at 0.01. For example, a multiplier of 5 is
                             // stored as value 5 times 0.01.
-                            if (kn.Rodzaj == RodzajKosztuNormy.Wydanie)
+                            if (kn.Rodzaj == RodzajKosztuNormy.ProcentKosztuMagazynowego)
                                 wynik_produkcji.DaneKosztow.Add(new DaneKosztuProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                                 {
                                     Id = 0,
@@ -283,7 +283,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 // Piecework takes its start time from the start label, otherwise from the
                 // assignment start. Id 0 switches the mass-element feature off. WMS handling is
                 // requested only when the WMS module is on.
-                if (Program.BazaProdukcji.FinalizacjaPrzydzialuProdukcji(wynik_produkcji, przydzial.Id, przydzial.Akordowy ? (DateTime)f_DataRozpoczecia.Tag : przydzial.DataStartu, czesciowa, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne, Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS ? Rozwiazania.JakiTrybObslugiWMS(przydzial: przydzial) : TrybObslugiWMS.BrakObslugi))
+                if (Program.BazaProdukcji.FinalizacjaPrzydzialuProdukcji(wynik_produkcji, przydzial.Id, przydzial.Akordowy ? (DateTime)f_DataRozpoczecia.Tag : przydzial.DataStartu, czesciowa, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne, Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS ? Rozwiazania.JakiTrybObslugiWMS(przydzial: przydzial) : TrybObslugiWMS.Brak))
                 {
                     // Reservations are synced only after a successful save. The flags choose
                     // whether sets, raw materials or both are synced.
@@ -320,14 +320,14 @@ namespace Produkcja.Interfejs.Pracownicza
                             // The preparation kind comes from the norm, or from the manual setting
                             // when there is no norm. Any of these four kinds means materials were
                             // issued to the station.
-                            if (((((r_tak_se.NormaProdukcji != null) && (r_tak_se.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ProdukcyjneRW))
-                                || ((r_tak_se.NormaProdukcji == null) && (r_tak_se.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ProdukcyjneRW)))
-                                 || (((r_tak_se.NormaProdukcji != null) && (r_tak_se.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WydanieBRKproduk))
-                                || ((r_tak_se.NormaProdukcji == null) && (r_tak_se.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WydanieBRKproduk)))
-                                 || (((r_tak_se.NormaProdukcji != null) && (r_tak_se.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WydanieBRKwros))
-                                || ((r_tak_se.NormaProdukcji == null) && (r_tak_se.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WydanieBRKwros)))
-                                || (((r_tak_se.NormaProdukcji != null) && (r_tak_se.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RW)
-                                || ((r_tak_se.NormaProdukcji == null) && (r_tak_se.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RW))))))
+                            if (((((r_tak_se.NormaProdukcji != null) && (r_tak_se.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga))
+                                || ((r_tak_se.NormaProdukcji == null) && (r_tak_se.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga)))
+                                 || (((r_tak_se.NormaProdukcji != null) && (r_tak_se.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM))
+                                || ((r_tak_se.NormaProdukcji == null) && (r_tak_se.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM)))
+                                 || (((r_tak_se.NormaProdukcji != null) && (r_tak_se.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste))
+                                || ((r_tak_se.NormaProdukcji == null) && (r_tak_se.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste)))
+                                || (((r_tak_se.NormaProdukcji != null) && (r_tak_se.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM)
+                                || ((r_tak_se.NormaProdukcji == null) && (r_tak_se.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM))))))
                             {
                                 if (r_tak_se.CzyWyprodukowanoIOdrzuconoTyleCoWydanoIZwrocono(Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne) == false)
                                 {
@@ -348,7 +348,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             // Otherwise full acceptance runs behind a wait form.
                             if ((Ustawienia.Handler.ParametryMontazysta.AutomatycznaAkceptacjaUF) || (Program.BazaProdukcji.CzasSerwera(false) - Ustawienia.Handler.ParametryOgolne.StempelUF_AWP).TotalSeconds <= (4 * 60 + 1))
                             {
-                                wynik_produkcji.WynikAutoAkceptacji = WynikAutoAkceptacji.Przyjeta_automatyczna_akceptacja;
+                                wynik_produkcji.WynikAutoAkceptacji = WynikAutoAkceptacji.PrzekazanoDoUslugiFinalizujacej;
                                 // Only the auto-acceptance state is written, not a full
                                 // acceptance.
                                 wynik_produkcji.ZapiszTylkoAWP(null);

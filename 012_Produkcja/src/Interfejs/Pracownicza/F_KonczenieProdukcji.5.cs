@@ -27,7 +27,7 @@ namespace Produkcja.Interfejs.Pracownicza
             // zero-maximum reset, the materials list refresh, the piecework zero check and the
             // test-norm rules.
             if (przydzial != null && przydzial.NormaProdukcji != null
-                && (przydzial.NormaProdukcji.KorygowanieSkladnikow == Encje.RodzajKorygowania.RecznieSayJestes || przydzial.NormaProdukcji.KorygowanieSkladnikow == Encje.RodzajKorygowania.RecznieSayJestes2))
+                && (przydzial.NormaProdukcji.KorygowanieSkladnikow == Encje.RodzajKorygowania.TylkoSkladniki || przydzial.NormaProdukcji.KorygowanieSkladnikow == Encje.RodzajKorygowania.TylkoSkladnikiStale))
             {
                 ObliczCzasyNorm();
                 if (f_kompletow.Value < przydzial.Ilosc)
@@ -37,7 +37,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     // when the preparation type is Przygotowanie.
                     if ((Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.NaWszystkie
                                          || Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.NaWszystkieTZC)
-                                        || ((przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.Przygotowanie) || (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.Przygotowanie))
+                                        || ((przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.NieWymaga) || (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.NieWymaga))
                                         && (Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.TylkoBezPrzygotowan
                                             || Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.TylkoBezPrzygotowanTZC))
                     {
@@ -106,7 +106,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                 {
                                     if ((Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.NaWszystkie
                                          || Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.NaWszystkieTZC)
-                                        || ((przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.Przygotowanie) || (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.Przygotowanie))
+                                        || ((przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.NieWymaga) || (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.NieWymaga))
                                         && (Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.TylkoBezPrzygotowan
                                             || Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.TylkoBezPrzygotowanTZC))
                                     {
@@ -133,7 +133,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             {
                                 if ((Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.NaWszystkie
                                      || Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.NaWszystkieTZC)
-                                    || ((przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.Przygotowanie) || (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.Przygotowanie))
+                                    || ((przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.NieWymaga) || (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.NieWymaga))
                                     && (Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.TylkoBezPrzygotowan
                                         || Ustawienia.Handler.ParametryOgolne.KonczeniePrzydzialowNaRaty == UstawieniaProdukcja.KonczeniePrzydzialowNaRaty.TylkoBezPrzygotowanTZC))
                                 {

@@ -13,7 +13,7 @@ namespace Produkcja.Interfejs.Pracownicza
         {
             // Green button and caption show the worker that the costs are confirmed.
             f_zatwierdzKoszty.BackColor = Color.FromArgb(0, 192, 0);
-            adGrupa2.CaptionKolor = ZestawKolorow.Zielony;
+            adGrupa2.CaptionKolor = ZestawKolorow.Zielony_Brygadzista;
         }
 
         private void f_koszty_CellClick(object sender, DataGridViewCellEventArgs e)

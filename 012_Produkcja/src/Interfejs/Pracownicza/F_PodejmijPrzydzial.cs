@@ -40,7 +40,7 @@ namespace Produkcja.Interfejs.Pracownicza
             if (f_ilosc.Value <= 0) return;
             Przydział podjety;
             if (Program.BazaProdukcji.PodejmijPrzydzialProdukcji(out podjety, stanowisko, przydzial.Id, f_ilosc.Value, true,
-                    przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Uwolniony,
+                    przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki,
                     Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne) && podjety != null)
             {
                 ValuePrzydzial = podjety;

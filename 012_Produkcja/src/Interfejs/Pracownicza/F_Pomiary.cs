@@ -75,10 +75,10 @@ namespace Produkcja.Interfejs.Pracownicza
                             KartaPomiarowa = _przydzial.NormaProdukcji.KartaPomiarowa,
                             Przydzial = _przydzial,
                             Raportujacy = _pracownik,
-                            RodzajPomiaru = RodzajPomiaru.Pomiar,
+                            RodzajPomiaru = RodzajPomiaru.Zprodukcji,
                             StacjaRobocza = _stacja,
                             Stanowisko = _stanowisko,
-                            StatusPomiaru = StatusPomiaru.ZRejestratora,
+                            StatusPomiaru = StatusPomiaru.Nowy,
                             Uwagi = ""
                         };
 
@@ -236,7 +236,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 // Only active fields of the listed kinds count. They must have a measurement
                 // visibility and appear in the norm's PolaDoPomiaru. Ordering by Kolejnosc reports
                 // the first empty field in display order, and saving stops there.
-                foreach (var pw in pomiar.KartaPomiarowa.DefinicjaPol.Pola.Where(p => p.Aktywne && (p.Rodzaj == RodzajPola.TextBoxWielolinijkowy || p.Rodzaj == RodzajPola.Check || p.Rodzaj == RodzajPola.TextBox || p.Rodzaj == RodzajPola.Numer || p.Rodzaj == RodzajPola.Combo_boxSelect || p.Rodzaj == RodzajPola.Combo_boxSQL || p.Rodzaj == RodzajPola.TabelaSQL || p.Rodzaj == RodzajPola.PolaWlasne || p.Rodzaj == RodzajPola.TabeleSQLPolaWlasne || p.Rodzaj == RodzajPola.Data) && (p.Widocznosc == WidocznoscPola.PomiarWidocznyUzupelnialny || p.Widocznosc == WidocznoscPola.PomiarWidocznyTylkoDoPodgladu || p.Widocznosc == WidocznoscPola.PomiarUkrytyPomocniczy || p.Widocznosc == WidocznoscPola.PomiarSumaKontrolna) && przydzial.NormaProdukcji.PolaDoPomiaru.Any(q => q.NumerPola == p.Index)).OrderBy(p => p.Kolejnosc))
+                foreach (var pw in pomiar.KartaPomiarowa.DefinicjaPol.Pola.Where(p => p.Aktywne && (p.Rodzaj == RodzajPola.SlownikPGT_Liczba || p.Rodzaj == RodzajPola.Haczyk || p.Rodzaj == RodzajPola.Tekst || p.Rodzaj == RodzajPola.Liczba || p.Rodzaj == RodzajPola.SlownikPGT_Data || p.Rodzaj == RodzajPola.SlownikPGT_Tekst || p.Rodzaj == RodzajPola.SlownikSQL_Data || p.Rodzaj == RodzajPola.SlownikSQL_Tekst || p.Rodzaj == RodzajPola.SlownikSQL_Liczba || p.Rodzaj == RodzajPola.Data) && (p.Widocznosc == WidocznoscPola.PomiarWidocznyUzupelnialny || p.Widocznosc == WidocznoscPola.PomiarWidocznyTylkoDoPodgladu || p.Widocznosc == WidocznoscPola.PomiarUkrytyPomocniczy || p.Widocznosc == WidocznoscPola.PomiarSumaKontrolna) && przydzial.NormaProdukcji.PolaDoPomiaru.Any(q => q.NumerPola == p.Index)).OrderBy(p => p.Kolejnosc))
                 {
                     // Every field that passes the filter must have a value with the same Index, or
                     // First throws.
@@ -244,7 +244,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     // && binds tighter than ||, so each kind/empty pair is its own clause. A text
                     // box counts as empty when it is null or only whitespace. A check box counts
                     // as empty when it has no numeric value.
-                    if (pw.Rodzaj == RodzajPola.Data && !pwo.WartoscD.HasValue || pw.Rodzaj == RodzajPola.Numer && !pwo.WartoscN.HasValue || pw.Rodzaj == RodzajPola.TextBox && pwo.WartoscS == null || pw.Rodzaj == RodzajPola.TextBox && pwo.WartoscS.NaString().Trim() == "" || pw.Rodzaj == RodzajPola.Check && !pwo.WartoscN.HasValue || pw.Rodzaj == RodzajPola.PolaWlasne && pwo.WpisSQL == null || pw.Rodzaj == RodzajPola.TabelaSQL && pwo.WpisSQL == null || pw.Rodzaj == RodzajPola.TabeleSQLPolaWlasne && pwo.WpisSQL == null || pw.Rodzaj == RodzajPola.Combo_boxSQL && pwo.Wpis == null || pw.Rodzaj == RodzajPola.Combo_boxSelect && pwo.Wpis == null || pw.Rodzaj == RodzajPola.TextBoxWielolinijkowy && pwo.Wpis == null)
+                    if (pw.Rodzaj == RodzajPola.Data && !pwo.WartoscD.HasValue || pw.Rodzaj == RodzajPola.Liczba && !pwo.WartoscN.HasValue || pw.Rodzaj == RodzajPola.Tekst && pwo.WartoscS == null || pw.Rodzaj == RodzajPola.Tekst && pwo.WartoscS.NaString().Trim() == "" || pw.Rodzaj == RodzajPola.Haczyk && !pwo.WartoscN.HasValue || pw.Rodzaj == RodzajPola.SlownikSQL_Tekst && pwo.WpisSQL == null || pw.Rodzaj == RodzajPola.SlownikSQL_Data && pwo.WpisSQL == null || pw.Rodzaj == RodzajPola.SlownikSQL_Liczba && pwo.WpisSQL == null || pw.Rodzaj == RodzajPola.SlownikPGT_Tekst && pwo.Wpis == null || pw.Rodzaj == RodzajPola.SlownikPGT_Data && pwo.Wpis == null || pw.Rodzaj == RodzajPola.SlownikPGT_Liczba && pwo.Wpis == null)
                     {
                         adKontrolki.adMsgBox.PopUpZakaz("Nieuzupełnione pole", "Nieuzupełnione pole: " + pw.Nazwa, "Pole: " + pw.Nazwa + "-" + pw.Opis + " - nie zostało uzupełnione, a jest wymagane do zapisu", "OK");
                         return;
@@ -254,10 +254,10 @@ namespace Produkcja.Interfejs.Pracownicza
                 }
 
                 ok = true;
-                foreach (var pw in pomiar.KartaPomiarowa.DefinicjaPol.Pola.Where(p => p.Aktywne && (p.Rodzaj == RodzajPola.Check || p.Rodzaj == RodzajPola.Numer || p.Rodzaj == RodzajPola.Data || p.Rodzaj == RodzajPola.TextBox) && (p.Widocznosc == WidocznoscPola.PomiarWidocznyUzupelnialny || p.Widocznosc == WidocznoscPola.PomiarWidocznyTylkoDoPodgladu || p.Widocznosc == WidocznoscPola.PomiarUkrytyPomocniczy || p.Widocznosc == WidocznoscPola.PomiarSumaKontrolna) && przydzial.NormaProdukcji.PolaDoPomiaru.Any(q => q.NumerPola == p.Index)).OrderBy(p => p.Kolejnosc))
+                foreach (var pw in pomiar.KartaPomiarowa.DefinicjaPol.Pola.Where(p => p.Aktywne && (p.Rodzaj == RodzajPola.Haczyk || p.Rodzaj == RodzajPola.Liczba || p.Rodzaj == RodzajPola.Data || p.Rodzaj == RodzajPola.Tekst) && (p.Widocznosc == WidocznoscPola.PomiarWidocznyUzupelnialny || p.Widocznosc == WidocznoscPola.PomiarWidocznyTylkoDoPodgladu || p.Widocznosc == WidocznoscPola.PomiarUkrytyPomocniczy || p.Widocznosc == WidocznoscPola.PomiarSumaKontrolna) && przydzial.NormaProdukcji.PolaDoPomiaru.Any(q => q.NumerPola == p.Index)).OrderBy(p => p.Kolejnosc))
                 {
                     PoleWlasneObiektu pwo = pomiar.PolaWlasne.Pola.First(x => x.Index == pw.Index);
-                    if (pw.Rodzaj == RodzajPola.Numer && pwo.WartoscN.HasValue)
+                    if (pw.Rodzaj == RodzajPola.Liczba && pwo.WartoscN.HasValue)
                     {
                         // Bounds are inclusive. With Min 10 and Max 20, both 10 and 20 pass and
                         // 9.9 asks for confirmation. Declining any prompt leaves without saving.
@@ -272,7 +272,7 @@ namespace Produkcja.Interfejs.Pracownicza
                             if (adKontrolki.adMsgBox.PopUpPytTCostre("Wartość spoza zakresu", "Wartość spoza zakresu dla pola: " + pw.Nazwa, "Podana wartość dla pola: " + pw.Nazwa + "-" + pw.Opis + " - jest spoza wymaganego zakresu, potwierdzasz zapis?", "Potwierdzam", "Anuluj") != System.Windows.Forms.DialogResult.Yes) return;
                         }
                     }
-                    if (pw.Rodzaj == RodzajPola.Check && pwo.WartoscN.HasValue)
+                    if (pw.Rodzaj == RodzajPola.Haczyk && pwo.WartoscN.HasValue)
                     {
                         // A check box stores 1 for ticked and 0 for unticked. Par_TrueWarring and
                         // Par_FalseWarring flag the undesired state.

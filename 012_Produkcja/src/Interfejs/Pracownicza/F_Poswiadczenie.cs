@@ -76,13 +76,13 @@ namespace Produkcja.Interfejs.Pracownicza
             this.tileGroup18.Text = null;
             // Managers get red tiles and foremen green. Any other role keeps the default
             // appearance.
-            if (user.Rola == Rola.kierownik)
+            if (user.Rola == Rola.Kierownik)
             {
                 tileItem.AppearanceItem.Normal.BackColor = Color.FromArgb(64, 0, 0);
                 tileItem.AppearanceItem.Normal.BackColor2 = Color.FromArgb(192, 0, 0);
 
             }
-            if (user.Rola == Rola.brygadzista)
+            if (user.Rola == Rola.Brygadzista)
             {
                 tileItem.AppearanceItem.Normal.BackColor = Color.FromArgb(0, 64, 0);
                 tileItem.AppearanceItem.Normal.BackColor2 = Color.FromArgb(0, 192, 0);

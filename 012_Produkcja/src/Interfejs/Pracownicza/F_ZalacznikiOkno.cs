@@ -92,8 +92,8 @@ namespace Produkcja.Interfejs.Pracownicza
             {
                 Id = 0,
                 DataUtworzenia = Program.BazaProdukcji.CzasSerwera(false),
-                Rodzaj = RodzajNaklejki.ProstaAktywna,
-                FlagaDrukowania = FlagaDrukowania.NieDrukuj,
+                Rodzaj = RodzajNaklejki.TowarPlaski,
+                FlagaDrukowania = FlagaDrukowania.NONE,
                 Ilosc = f_ilosc.Value,
                 KodDostawy = "",
                 Powiazania = "",
@@ -114,12 +114,12 @@ namespace Produkcja.Interfejs.Pracownicza
             }
             if (!Ustawienia.Handler.ParametryBibliotekiPlikow.DrukujEtykiete(out blad, nak, nak.Ilosc, Ustawienia.Handler.ParametryBibliotekiPlikow.WzorNaklejki, stacja.DrukarkaEtykiet, stacja, Program.BazaProdukcji))
             {
-                nak.FlagaDrukowania = FlagaDrukowania.Nie_Wydrukowano;
+                nak.FlagaDrukowania = FlagaDrukowania.BladDrukowania;
                 nak.ZapiszTylkoFlagaDrukowaniaIStacja();
                 MessageBox.Show("Błąd wydruku: " + blad, "Naklejka", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            nak.FlagaDrukowania = FlagaDrukowania.Wydrukowane;
+            nak.FlagaDrukowania = FlagaDrukowania.Wydrukowano;
             nak.DataWydruku = Program.BazaProdukcji.CzasSerwera(false);
             nak.StacjaRoboczaWydruku = stacja;
             nak.ZapiszTylkoFlagaDrukowaniaIStacja();

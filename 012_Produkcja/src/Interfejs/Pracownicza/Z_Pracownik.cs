@@ -40,7 +40,7 @@ namespace Produkcja.Interfejs.Pracownicza
             f_pinpad.UstawWszystko();
             // In RFIDZastepczy mode a substitute worker taken from the card replaces the station's
             // assigned worker. Otherwise the assigned worker is used.
-            if (st.Tryb == TrybStanowiska.RFIDZastepczy && rfidPracownik != null)
+            if (st.Tryb == TrybStanowiska.Wspoldzielone && rfidPracownik != null)
             {
                 f_pracownik.pracownik = rfidPracownik;
             }
@@ -150,15 +150,15 @@ namespace Produkcja.Interfejs.Pracownicza
             }
             // Locks are released for both ids. In RFIDZastepczy mode the assigned worker and the
             // logged-in worker differ.
-            Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Stanowisko, f_pracownik.Stanowisko.Pracownik_Id, null);
-            Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Stanowisko, f_pracownik.pracownik.Id, null);
+            Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Pracownika_Konsola, f_pracownik.Stanowisko.Pracownik_Id, null);
+            Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Pracownika_Konsola, f_pracownik.pracownik.Id, null);
 
             // Automatic login after a card read. In Standard mode it happens only when the card
             // matches the assigned worker's non-empty RFID. In RFIDZastepczy mode the card's
             // worker logs in without that comparison. It is skipped when the reload failed.
             if (rfid != "" && stanowisko != null)
             {
-                if (stanowisko.Tryb == TrybStanowiska.Standard)
+                if (stanowisko.Tryb == TrybStanowiska.NONE)
                 {
                     if (stanowisko.Pracownik.RFID != "" && stanowisko.Pracownik.RFID == rfid)
                     {
@@ -166,7 +166,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     }
                 }
 
-                if (stanowisko.Tryb == TrybStanowiska.RFIDZastepczy && rfidPracownik != null)
+                if (stanowisko.Tryb == TrybStanowiska.Wspoldzielone && rfidPracownik != null)
                 {
                     f_pracownik.pracownik = rfidPracownik;
                     f_pinpad.Loguj(true);
@@ -187,7 +187,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     Data = Program.BazaProdukcji.CzasSerwera(),
                     Pracownik = f_pracownik.pracownik,
                     Uzytkownik = user,
-                    Rodzaj = rfid ? RodzajStempa.Zmiana : (poswiadczenie ? RodzajStempa.Poswiadczenie : RodzajStempa.Logowanie),
+                    Rodzaj = rfid ? RodzajStempa.LogowanieRFID : (poswiadczenie ? RodzajStempa.LogowaniePoswiadczeniem : RodzajStempa.LogowaniePinem),
                     StacjaRobocza = Ustawienia.Handler.WybranaStacja,
                     Stanowisko = Stanowisko
                 };

@@ -43,10 +43,10 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // && binds tighter than ||, so each pair reads the kind from the norm when present
                 // and from RodzajPrzygotowania_z_reki otherwise. The same four kinds select the
                 // in-production warehouse below.
-                if (_przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmWgReceptury || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmWgReceptury ||
-                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmWalidacjaPrzypisaniaHali || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmWalidacjaPrzypisaniaHali ||
-                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmWgPelnejTechnologii || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmWgPelnejTechnologii ||
-                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmPrzyjecieDoProdukcji || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmPrzyjecieDoProdukcji)
+                if (_przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
                 {
                     if (_przydzial.WydanoJuzWszystkieElementy)
                     {
@@ -69,10 +69,10 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 }
                 // Stays empty if the check does not fill it, in which case the loop adds no rows.
                 BrakiSurowcow[] wyniki = new BrakiSurowcow[0];
-                if (_przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmWgReceptury || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmWgReceptury ||
-                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmWalidacjaPrzypisaniaHali || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmWalidacjaPrzypisaniaHali ||
-                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmWgPelnejTechnologii || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmWgPelnejTechnologii ||
-                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmPrzyjecieDoProdukcji || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmPrzyjecieDoProdukcji)
+                if (_przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                    _przydzial.NormaProdukcji != null && _przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || _przydzial.NormaProdukcji == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
                 {
 
                     // These four kinds check the hall's in-production warehouse, and all other
@@ -80,18 +80,18 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // coefficient kinds. Only Php and Pdp rejects are passed, and none when there
                     // is no production run.
                     if (_przydzial.SprawdzStanyMagazynoweAkceptacji(_przydzial.PozycjaZlecenia.Hala.MagazynWProdukcji_Id, 0, _przydzial.Ilosc, false, false,
-                        _przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiem || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiemWyliczaneProporcjonalnieDoIlosci),
+                        _przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv),
                         true, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId : 0, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
-                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), out wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
+                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu).ToArray()), out wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
                         ))
                         return DialogResult.OK;
                 }
                 else
                 {
                     if (_przydzial.SprawdzStanyMagazynoweAkceptacji(_przydzial.PozycjaZlecenia.Hala.MagazynWejscia_Id, 0, _przydzial.Ilosc, false, false,
-                        _przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiem || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceZeWspolczynnikiemWyliczaneProporcjonalnieDoIlosci),
+                        _przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv),
                         true, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, (Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa || Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) ? Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId : 0, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne,
-                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Php || o.RodzajOdrzutu == RodzajOdrzutu.Pdp).ToArray()), out wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
+                        null, null, (_przydzial.Produkcja == null ? new OdrzutProdukcji[0] : _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu).ToArray()), out wyniki, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych
                         ))
                         return DialogResult.OK;
                 }
@@ -136,10 +136,10 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // No unit is appended here, unlike in the assignment overload.
                 f.f_ilosc.Text = string.Format("{0:# ##0.000}", _produkcja.Ilosc);
 
-                if (_produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmWgReceptury || _produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmWgReceptury ||
-                    _produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmWalidacjaPrzypisaniaHali || _produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmWalidacjaPrzypisaniaHali ||
-                    _produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmWgPelnejTechnologii || _produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmWgPelnejTechnologii ||
-                    _produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RmPrzyjecieDoProdukcji || _produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RmPrzyjecieDoProdukcji)
+                if (_produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || _produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                    _produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || _produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                    _produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || _produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                    _produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || _produkcja.Przydzial.NormaProdukcji == null && _produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
                 {
                     if (_produkcja.Przydzial.WydanoJuzWszystkieElementy)
                     {
@@ -188,7 +188,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // Continue stays available unless the norm corrects components, other than the
                     // proportional no-coefficient variant. In that case only one button is left,
                     // relabelled OK, and it still returns Cancel.
-                    if (!(_produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.BrakKorygowania && _produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.SurowceBezWspolczynnikow) || _produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.SurowceBezWspolczynnikowWyliczaneProporcjonalnieDoIlosci)
+                    if (!(_produkcja.Przydzial.NormaProdukcji != null && _produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.Brak && _produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.TylkoSkladniki) || _produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale)
                         ;
                     else
                     {
@@ -290,7 +290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // Components with no linked item or with zero quantity are skipped.
                 if (skl.SkladnikKompletu == null || skl.Ilosc == 0)
                     continue;
-                else if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.UslugaZIlosciowa || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
+                else if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usluga || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
                 {
                     if (skl.SkladnikKompletu == null || skl.Ilosc == 0)
                         continue;
@@ -305,7 +305,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 ISkladnikERP skl = skladniki[i];
                 if (skl.SkladnikKompletu == null || skl.Ilosc == 0)
                     continue;
-                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.UslugaZIlosciowa || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
+                if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Usluga || skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
                 {
                     if (skl.SkladnikKompletu == null || skl.Ilosc == 0)
                         continue;

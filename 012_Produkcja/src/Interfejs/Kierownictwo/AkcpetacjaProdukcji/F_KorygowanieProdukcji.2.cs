@@ -44,7 +44,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 f_wpStacja.Visible = false;
                 f_wpWykonano.Visible = false;
                 f_wpPasujeStan.Visible = false;
-                if (prz.StanowiskoPracownika.Rola == Rola.BRYGADZISTA)
+                if (prz.StanowiskoPracownika.Rola == Rola.Brygadzista)
                 { f_wpPracownik.Visible = true; }
                 else
                 { f_wpPracownik.Visible = false; }
@@ -62,7 +62,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 f_wpStacja.Visible = true;
                 f_wpWykonano.Visible = true;
                 f_wpPasujeStan.Visible = true;
-                if (prz.Produkcja.StatusProdukcji == StatusProdukcji.ZAAKCEPTOWANE)
+                if (prz.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane)
                 {
                     // Splitting is offered only for accepted production on an assignment that
                     // already has a database row. New rows have Id 0.
@@ -70,7 +70,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     f_wpDataAkceptacji.Visible = true;
                     // Editing is granted by the logged-in user's role. Visibility alone never
                     // makes a field editable.
-                    if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.KIEROWNIK || Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.PLANISTA)
+                    if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Brygadzista)
                     {
                         if (f_wpPracownik.ReadOnly) f_wpPracownik.ReadOnly = false;
                         if (f_wpDataRozpoczecia.ReadOnly) f_wpDataRozpoczecia.ReadOnly = false;
@@ -98,7 +98,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             f_wpPracownik.WstawDane<Pracownik>("_ImieNazwisko", "_ImieNazwisko", "Id", "Pracownik", pracownicy.OrderBy(p => p.ToString()).ToArray());
             // With no production record, a brigadier's assignment preselects the brigadier. Any
             // other role gets 0, which matches no worker.
-            f_wpPracownik.ValueControl.EditValue = prz.Produkcja != null ? prz.Produkcja.Pracownik.Id : (prz.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.BRYGADZISTA) ? prz.StanowiskoPracownika.Pracownik.Id : 0;
+            f_wpPracownik.ValueControl.EditValue = prz.Produkcja != null ? prz.Produkcja.Pracownik.Id : (prz.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Brygadzista) ? prz.StanowiskoPracownika.Pracownik.Id : 0;
             f_wpPracownik.Enabled = true;
             // The popup is twice as wide as the editor so full worker names fit.
             f_wpPracownik.ValueControl.Properties.PopupFormSize = new Size((f_wpPracownik.ValueControl.Width * 2), f_wpPracownik.ValueControl.Properties.PopupFormSize.Height);
@@ -310,9 +310,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                     Data = Program.BazaProdukcji.CzasSerwera(),
                                     Nazwa = "Korygowanie Wyniku produkcji - rozbicie",
                                     Opis = prz.Wspolrzedne + " - " + Ustawienia.Handler.WybranyUżytkownik.ToString(),
-                                    Rodzaj = RodzajLoguSerwisowego.Zdarzenie,
+                                    Rodzaj = RodzajLoguSerwisowego.KorygowanieWynikuPorudukcji,
                                     Serwisant = null,
-                                    Status = StatusLoguSerwisowego.Oczekujący
+                                    Status = StatusLoguSerwisowego.DoWyslania
                                 }.Zapisz();
                             }
                             else
@@ -324,9 +324,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                     Data = Program.BazaProdukcji.CzasSerwera(),
                                     Nazwa = "Error 2 Korygowanie Wyniku produkcji - rozbicie",
                                     Opis = prz.Wspolrzedne + " - " + Ustawienia.Handler.WybranyUżytkownik.ToString(),
-                                    Rodzaj = RodzajLoguSerwisowego.Zdarzenie,
+                                    Rodzaj = RodzajLoguSerwisowego.KorygowanieWynikuPorudukcji,
                                     Serwisant = null,
-                                    Status = StatusLoguSerwisowego.Błąd
+                                    Status = StatusLoguSerwisowego.DoWyslania
                                 }.Zapisz();
                                 MessageBox.Show("Błąd zapisu danych", "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -347,9 +347,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 Data = Program.BazaProdukcji.CzasSerwera(),
                                 Nazwa = "Error 1 Korygowanie Wyniku produkcji - rozbicie",
                                 Opis = prz.Wspolrzedne + " - " + Ustawienia.Handler.WybranyUżytkownik.ToString(),
-                                Rodzaj = RodzajLoguSerwisowego.Zdarzenie,
+                                Rodzaj = RodzajLoguSerwisowego.KorygowanieWynikuPorudukcji,
                                 Serwisant = null,
-                                Status = StatusLoguSerwisowego.Błąd
+                                Status = StatusLoguSerwisowego.DoWyslania
                             }.Zapisz();
                             MessageBox.Show("Błąd zapisu danych", "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -374,9 +374,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                     Data = Program.BazaProdukcji.CzasSerwera(),
                                     Nazwa = "Korygowanie Wyniku produkcji",
                                     Opis = prz.Wspolrzedne + " - " + Ustawienia.Handler.WybranyUżytkownik.ToString(),
-                                    Rodzaj = RodzajLoguSerwisowego.Zdarzenie,
+                                    Rodzaj = RodzajLoguSerwisowego.KorygowanieWynikuPorudukcji,
                                     Serwisant = null,
-                                    Status = StatusLoguSerwisowego.Oczekujący
+                                    Status = StatusLoguSerwisowego.DoWyslania
                                 }.Zapisz();
                             }
                             else
@@ -522,7 +522,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             if (pozycja != null)
             {
                 foreach (adBazaProdukcja.Encje.Produkcja p in pozycja.Przydziały.Where(p => p.Produkcja != null).Select(p => p.Produkcja))
-                    Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PRODUKCJA, p.Id, Ustawienia.Handler.WybranyUżytkownik);
+                    Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Wynik_Produkcji, p.Id, Ustawienia.Handler.WybranyUżytkownik);
             }
         }
     }

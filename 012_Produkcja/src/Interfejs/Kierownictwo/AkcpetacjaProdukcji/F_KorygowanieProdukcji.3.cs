@@ -30,7 +30,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // Only results in the RaportowaneWPOprzydzialu state can be split; any other state
                 // leaves the button silent. Passing this check also guarantees Produkcja is not
                 // null below.
-                if (p.Produkcja != null && p.Produkcja.StatusProdukcji == StatusProdukcji.RaportowaneWPOprzydzialu)
+                if (p.Produkcja != null && p.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)
                 {
                     // Only Yes proceeds; No and Cancel both leave the data untouched.
                     if (MessageBox.Show("Rozbić Wynik produkcji: " + p.Wspolrzedne + "?", "Rozbijanie Wyniku produkcji", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -132,7 +132,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             WMS_PodPrzydzial = p.Produkcja.WMS_PodPrzydzial,
                             WMS_Magazyn = p.Produkcja.WMS_Magazyn,
                             WMS_LokalizacjaWMS = p.Produkcja.WMS_LokalizacjaWMS,
-                            WMS_StatusEx = StatusExWMS.Brak,
+                            WMS_StatusEx = StatusExWMS.NONE,
                             WMS_NrOryginalu = "",
                             WMS_Opakowanie_Id = 0,
                             WMS_IloscOpakowania = 0,

@@ -93,14 +93,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // Every result of the line is locked for 60 under the selected user; if any
                     // one fails, the whole dialog is abandoned so no result is edited half-locked.
                     if (!adBazaProdukcja.Blokada.ZalozBlokade(out zarejestrowano, out bloker,
-                        Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.TypObiektu.WynikProdukcji, wynik.Id,
+                        Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.TypObiektu.Wynik_Produkcji, wynik.Id,
                         Ustawienia.Handler.WybranyUżytkownik, 60))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Wyniku produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // Releases the locks on all results of the line, including ones this loop
                         // never reached; the same cleanup runs when another user holds a lock.
                         foreach (var r in f.pozycja.Przydziały.Where(p => p.Produkcja != null).Select(p => p.Produkcja))
-                            adBazaProdukcja.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.TypObiektu.WynikProdukcji, r.Id, Ustawienia.Handler.WybranyUżytkownik);
+                            adBazaProdukcja.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.TypObiektu.Wynik_Produkcji, r.Id, Ustawienia.Handler.WybranyUżytkownik);
                         return DialogResult.Abort;
                     }
                     else if (!zarejestrowano)
@@ -110,7 +110,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         + bloker.Użytkownik + " od: " + bloker.Data.DataTimePL(),
                         "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         foreach (var r in f.pozycja.Przydziały.Where(p => p.Produkcja != null).Select(p => p.Produkcja))
-                            adBazaProdukcja.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.TypObiektu.WynikProdukcji, r.Id, Ustawienia.Handler.WybranyUżytkownik);
+                            adBazaProdukcja.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.TypObiektu.Wynik_Produkcji, r.Id, Ustawienia.Handler.WybranyUżytkownik);
                         return DialogResult.Abort;
                     }
                 }
@@ -131,7 +131,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 // First() throws if every assignment is marked deleted, so the line must keep at
                 // least one live assignment before the dialog is opened.
-                var przyd = f.pozycja.Przydziały.Where(p => p.StatusPrzydzialu != adBazaProdukcja.StatusPrzydzialu.Usunięty).First();
+                var przyd = f.pozycja.Przydziały.Where(p => p.StatusPrzydzialu != adBazaProdukcja.StatusPrzydzialu.Usuniety).First();
                 f.PokazDaneWP(przyd);
                 // Total done quantity at opening, kept so later changes can be compared against
                 // the starting sum.
@@ -142,7 +142,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 // Only the Kierownik and Operacyjny roles keep Save and Split; any other role sees
                 // the data read-only, even when splitting is enabled in the settings.
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Rola.Kierownik && Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Rola.Operacyjny)
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Rola.Kierownik && Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Rola.Brygadzista)
                 {
                     f.f_zapisz.Visible = false;
                     f.f_rozbij.Visible = false;
@@ -183,7 +183,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
             // Deleted assignments are left out; rows are ordered by Wspolrzedne, and the newest Id
             // comes first among equal values.
-            foreach (var r in this.pozycja.Przydziały.Where(p => p.StatusPrzydzialu != adBazaProdukcja.StatusPrzydzialu.Usunięty).OrderBy(p => p.Wspolrzedne).ThenByDescending(p => p.Id))
+            foreach (var r in this.pozycja.Przydziały.Where(p => p.StatusPrzydzialu != adBazaProdukcja.StatusPrzydzialu.Usuniety).OrderBy(p => p.Wspolrzedne).ThenByDescending(p => p.Id))
             {
                 // Stays 1 second when there is no result, but those rows show null time and "-"
                 // anyway.
@@ -198,7 +198,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 dt.Rows.Add(r,
                     r.ToString(),
                     r.Produkcja != null ? r.Produkcja.StatusProdukcji.ToString() : r.StatusPrzydzialu.GetNapis(),
-                    r.Produkcja != null ? r.Produkcja.Pracownik.ToString() : r.StanowiskoPracownika.Rola == adBazaProdukcja.Rola.OperatorMaszyny ? r.StanowiskoPracownika.Pracownik.ToString() : "(na brygadę)",
+                    r.Produkcja != null ? r.Produkcja.Pracownik.ToString() : r.StanowiskoPracownika.Rola == adBazaProdukcja.Rola.Pracownik ? r.StanowiskoPracownika.Pracownik.ToString() : "(na brygadę)",
                     r.DataStartu,
                     r.Produkcja?.DataFinalizacji,
                     r.Ilosc,

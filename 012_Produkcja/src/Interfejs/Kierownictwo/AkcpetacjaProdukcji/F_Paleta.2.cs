@@ -86,7 +86,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // production is still only prepared. Column 0 stays null, so these rows open no
                 // preview.
                 List<adBazaProdukcja.Encje.OdrzutProdukcji> list2 = (from x in this.paleta.ZurzyciaPaletyBezDokNULL
-                                                                     where (x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.PR_Co || x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.PR_DoDok) && (x.Produkcja == null || x.Produkcja.StatusProdukcji == adBazaProdukcja.Encje.StatusProdukcji.Przygotowana)
+                                                                     where (x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyZaplanowany || x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RezerwacjaPalety) && (x.Produkcja == null || x.Produkcja.StatusProdukcji == adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji)
                                                                      orderby x.DataUtworzenia
                                                                      select x).ToList();
                 using (List<adBazaProdukcja.Encje.OdrzutProdukcji>.Enumerator enumerator2 = list2.GetEnumerator())
@@ -100,7 +100,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         dataTable.Rows.Add(
                             new object[] {
                                 null,
-                                k.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.PR_DoDok ? "(rezerwacja)" : "(wprowadzono na produkcji)",
+                                k.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RezerwacjaPalety ? "(rezerwacja)" : "(wprowadzono na produkcji)",
                             k.DataUtworzenia,
                             "",
                             "",
@@ -119,7 +119,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // Issues by document without an assignment. The document may be null, and then
                 // that column and the fields taken from it fall back to empty values.
                 List<adBazaProdukcja.Encje.OdrzutProdukcji> list3 = (from x in this.paleta.ZurzyciaPaletyBezDokNULL
-                                                                     where x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.PR_RozchodBezPrzydzialu
+                                                                     where x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodDokumentem
 
                                                                      orderby x.DataUtworzenia
                                                                      select x).ToList();
@@ -233,11 +233,11 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     adBazaProdukcja.Encje.PoleWlasneObiektu pw_schowek = Program.Kierownictwo_Glowne.SchowekPalety.PolaWlasne.Pola[System.Array.IndexOf(Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(adBazaProdukcja.Encje.TypObiektuEncji.Paleta).Pola, pole)];
                     // Which stored value is copied depends on the field kind. Kinds not listed in
                     // these three checks are left unchanged.
-                    if (pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.OPCJE_OdwolanieDoInnegoPola || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.OPCJE_OdwolanieDoInnegoPolaOrazSciagnacWeWnetrzu || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.TEKST_Opis)
+                    if (pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikPGT_Tekst || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikPGT_Data || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikPGT_Liczba)
                         pw_ref.Wpis = pw_schowek.Wpis; // są liczone
-                    if (pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SYS_SQLReadFromWprowadzone || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SYS_SQLReadFromWyswietle || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SYS_WynikSQLnaNumericLubData)
+                    if (pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikSQL_Tekst || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikSQL_Data || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.SlownikSQL_Liczba)
                         pw_ref.WpisSQL = pw_schowek.WpisSQL; // są liczone
-                    if (pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.OPCJE_LiczbaTM || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.OPCJE_LiczbaZL || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.OPCJE_ListaRozwijana || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.OPCJE_GodzinaMinuta || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.TEKST_Krotki || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.TEKST_Wyliczeniowy || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Wyswietlacz || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Pole_Ukryty)
+                    if (pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Liczba || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.WynikSQL_Liczba || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.WynikMath_Liczba || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Data || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Tekst || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.WynikSQL_Tekst || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.WynikSQL_Data || pole.Rodzaj == adBazaProdukcja.Encje.RodzajPola.Haczyk)
                     {
                         pw_ref.WartoscD = pw_schowek.WartoscD; // może być obliczana
                         pw_ref.WartoscS = pw_schowek.WartoscS; // sa liczone

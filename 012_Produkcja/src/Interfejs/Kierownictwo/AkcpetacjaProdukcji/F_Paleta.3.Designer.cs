@@ -56,7 +56,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             adGrupa5.AppearanceCaption.Options.UseBackColor = true;
             adGrupa5.AppearanceCaption.Options.UseFont = true;
             adGrupa5.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            adGrupa5.CaptionKolor = adKontrolki.ZestawKolorow.Żółty;
+            adGrupa5.CaptionKolor = adKontrolki.ZestawKolorow.Zolty;
             adGrupa5.Controls.Add(f_rozchody);
             adGrupa5.Cursor = System.Windows.Forms.Cursors.Arrow;
             adGrupa5.Dock = System.Windows.Forms.DockStyle.Fill;

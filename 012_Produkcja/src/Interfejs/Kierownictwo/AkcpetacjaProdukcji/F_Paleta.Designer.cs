@@ -193,7 +193,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGrupa4.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa4.AppearanceCaption.Options.UseFont = true;
             this.adGrupa4.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa4.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.adGrupa4.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa4.Controls.Add(this.tableLayoutPanel3);
             this.adGrupa4.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa4.Dock = System.Windows.Forms.DockStyle.Fill;

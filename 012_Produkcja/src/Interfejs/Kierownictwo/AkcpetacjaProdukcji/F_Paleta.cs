@@ -179,15 +179,15 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         // The norm's preparation kind wins over the manually set one. The manual
                         // kind counts only when there is no norm. Any other combination shows the
                         // default kind.
-                        if (f.paleta.Przydzial.NormaProdukcji != null && f.paleta.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RotacjaPlusPlaN) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.RotacjaPlusPlaN);
-                        else if (f.paleta.Przydzial.NormaProdukcji == null && f.paleta.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RotacjaPlusPlaN) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.RotacjaPlusPlaN);
-                        else if (f.paleta.Przydzial.NormaProdukcji != null && f.paleta.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.UkladajSamodzielnie) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.UkladajSamodzielnie);
-                        else if (f.paleta.Przydzial.NormaProdukcji == null && f.paleta.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.UkladajSamodzielnie) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.UkladajSamodzielnie);
-                        else if (f.paleta.Przydzial.NormaProdukcji != null && f.paleta.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.GotoweZDolu) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.GotoweZDolu);
-                        else if (f.paleta.Przydzial.NormaProdukcji == null && f.paleta.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GotoweZDolu) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.GotoweZDolu);
-                        else if (f.paleta.Przydzial.NormaProdukcji != null && f.paleta.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.GotowyAsortyment) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.GotowyAsortyment);
-                        else if (f.paleta.Przydzial.NormaProdukcji == null && f.paleta.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GotowyAsortyment) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.GotowyAsortyment);
-                        else f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Domyslny);
+                        if (f.paleta.Przydzial.NormaProdukcji != null && f.paleta.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Wymaga);
+                        else if (f.paleta.Przydzial.NormaProdukcji == null && f.paleta.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Wymaga);
+                        else if (f.paleta.Przydzial.NormaProdukcji != null && f.paleta.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaBezMM);
+                        else if (f.paleta.Przydzial.NormaProdukcji == null && f.paleta.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaBezMM);
+                        else if (f.paleta.Przydzial.NormaProdukcji != null && f.paleta.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaProste);
+                        else if (f.paleta.Przydzial.NormaProdukcji == null && f.paleta.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaProste);
+                        else if (f.paleta.Przydzial.NormaProdukcji != null && f.paleta.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaProsteBezMM);
+                        else if (f.paleta.Przydzial.NormaProdukcji == null && f.paleta.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaProsteBezMM);
+                        else f.f_rodzajPrzygotowania2.Value = ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.NieWymaga);
                         f.f_akordowy2.Value = f.paleta.Przydzial.Akordowy;
                     }
                     else
@@ -199,14 +199,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     {
                         // Only storekeepers of the hall who have the Kierownictwo module are
                         // listed.
-                        f.f_magazynierzy2.Value = string.Join("; ", f.paleta.Przydzial.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.Kierownictwo)).Select(m => m.ToString()));
+                        f.f_magazynierzy2.Value = string.Join("; ", f.paleta.Przydzial.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.Technolog)).Select(m => m.ToString()));
                         // Newlines become spaces so the notes fit the single-line field.
                         f.f_uwagipracownika2.Value = f.paleta.Uwagi.Replace('\n', ' ');
 
-                        if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Zlecenie))
+                        if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.ZlecenieProdukcji))
                         {
                             adBazaProdukcja.Encje.FlagaWlasna[] flagi;
-                            if (adBazaProdukcja.Encje.FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, TypObiektuEncji.Zlecenie))
+                            if (adBazaProdukcja.Encje.FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, TypObiektuEncji.ZlecenieProdukcji))
                             {
                                 f.f_flaga.Visible = true;
 
@@ -247,7 +247,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                     // The cost weight is shown only when the pallet's norm corrects components by
                     // cost weight. The value is loaded either way.
-                    if (f.paleta.NormaProdukcjiPalety == null || f.paleta.NormaProdukcjiPalety.KorygowanieSkladnikow != RodzajKorygowania.WagaKosztu) f.f_wagaKosztu.Visible = false;
+                    if (f.paleta.NormaProdukcjiPalety == null || f.paleta.NormaProdukcjiPalety.KorygowanieSkladnikow != RodzajKorygowania.ProdukcjaPaletamiAdv) f.f_wagaKosztu.Visible = false;
                     f.f_wagaKosztu.Value = f.paleta.WagaKosztuPalety;
 
                     // With no active custom fields for pallets, the whole custom-fields tab is

@@ -22,7 +22,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGrupa6.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa6.AppearanceCaption.Options.UseFont = true;
             this.adGrupa6.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa6.CaptionKolor = adKontrolki.ZestawKolorow.kolor_czarny;
+            this.adGrupa6.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa6.Controls.Add(this.f_pomiary);
             this.adGrupa6.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa6.Dock = System.Windows.Forms.DockStyle.Fill;

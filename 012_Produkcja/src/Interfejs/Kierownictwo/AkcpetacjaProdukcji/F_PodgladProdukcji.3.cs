@@ -46,7 +46,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 					// zero quantity.
 					if (Convert.ToDecimal(r.Cells[3].Value) > 0 || r.Cells[5].Value.NaString().Length > 0)
 					{
-						odrzuty.Add(new OdrzutProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Id_tw = ((ITowarERP)r.Cells[0].Value).Id, Ilosc = Convert.ToDecimal(r.Cells[3].Value), Uwagi = r.Cells[5].Value.NaString(), RodzajOdrzutu = RodzajOdrzutu.Odrzut, KodDostawy = "", Paleta = null, Raportujacy = null, DataUtworzenia = null, DokumentGT = null, DokumentNrPelny = "" });
+						odrzuty.Add(new OdrzutProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0, Id_tw = ((ITowarERP)r.Cells[0].Value).Id, Ilosc = Convert.ToDecimal(r.Cells[3].Value), Uwagi = r.Cells[5].Value.NaString(), RodzajOdrzutu = RodzajOdrzutu.ElementUszkodzony, KodDostawy = "", Paleta = null, Raportujacy = null, DataUtworzenia = null, DokumentGT = null, DokumentNrPelny = "" });
 					}
 				}
 				foreach (DataGridViewRow r in f_surowce.Rows)
@@ -83,7 +83,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 			// untouched.
 			if (nowe_odrzuty != null)
 			{
-				foreach (OdrzutProdukcji po in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu != RodzajOdrzutu.Dostawa && o.RodzajOdrzutu != RodzajOdrzutu.Blad && o.RodzajOdrzutu != RodzajOdrzutu.PozaNormatywem))
+				foreach (OdrzutProdukcji po in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu != RodzajOdrzutu.RozchodPaletyZaplanowany && o.RodzajOdrzutu != RodzajOdrzutu.RozchodPaletyPoMontazu && o.RodzajOdrzutu != RodzajOdrzutu.WyrobDodatkowy))
 				{
 					if (!OdrzutProdukcji.Usun(Program.BazaProdukcji, po.Id))
 					{
@@ -92,7 +92,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 				}
 				// Records of kind Dostawa, Blad and PozaNormatywem are never deleted here; they
 				// are carried over after the newly built records.
-				var stare_ni_usuwalne = produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Dostawa || o.RodzajOdrzutu == RodzajOdrzutu.Blad || o.RodzajOdrzutu == RodzajOdrzutu.PozaNormatywem).ToArray();
+				var stare_ni_usuwalne = produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu || o.RodzajOdrzutu == RodzajOdrzutu.WyrobDodatkowy).ToArray();
 				produkcja.OdrzutyProdukcji = new List<OdrzutProdukcji>();
 				produkcja.OdrzutyProdukcji.AddRange(nowe_odrzuty);
 				produkcja.OdrzutyProdukcji.AddRange(stare_ni_usuwalne);

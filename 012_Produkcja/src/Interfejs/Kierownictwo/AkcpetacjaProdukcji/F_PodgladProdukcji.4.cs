@@ -105,7 +105,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 dt.Columns.Add("Poświadczający", typeof(string));
 
                 bool zDodanymiPolami = false;
-                PolaWlasne polaInfo = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.BLOCZEK);
+                PolaWlasne polaInfo = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.BloczekCzasu);
                 // Custom field columns get a leading space so their names cannot clash with the
                 // fixed columns; the same prefixed name is used when filling and formatting them.
                 foreach (PoleWlasne pInfo in polaInfo.Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
@@ -115,10 +115,10 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     zDodanymiPolami = true;
                     
                     // Empty custom values leave the cell as DBNull rather than writing a default.
-                    if (pInfo.Rodzaj == RodzajPola.Logiczne) dt.Columns.Add(" " + pInfo.Nazwa, typeof(bool));
-                    if (pInfo.Rodzaj == RodzajPola.Tekstowe || pInfo.Rodzaj == RodzajPola.TekstowyDlugi || pInfo.Rodzaj == RodzajPola.TekstowyKod || pInfo.Rodzaj == RodzajPola.TekstowyNazwa) dt.Columns.Add(" " + pInfo.Nazwa, typeof(string));
-                    if (pInfo.Rodzaj == RodzajPola.Data || pInfo.Rodzaj == RodzajPola.DataW_wTabeli || pInfo.Rodzaj == RodzajPola.DataCzasW_wTabeli || pInfo.Rodzaj == RodzajPola.WartoscOkresowa) dt.Columns.Add(" " + pInfo.Nazwa, typeof(DateTime));
-                    if (pInfo.Rodzaj == RodzajPola.Liczbowe || pInfo.Rodzaj == RodzajPola.LiczbowyPodajnik || pInfo.Rodzaj == RodzajPola.LiczbowyW_wTabeli || pInfo.Rodzaj == RodzajPola.LiczbowyPrzedzialow || pInfo.Rodzaj == RodzajPola.LiczbowyPodajnikTabela) dt.Columns.Add(" " + pInfo.Nazwa, typeof(decimal));
+                    if (pInfo.Rodzaj == RodzajPola.Haczyk) dt.Columns.Add(" " + pInfo.Nazwa, typeof(bool));
+                    if (pInfo.Rodzaj == RodzajPola.Tekst || pInfo.Rodzaj == RodzajPola.WynikSQL_Tekst || pInfo.Rodzaj == RodzajPola.SlownikSQL_Tekst || pInfo.Rodzaj == RodzajPola.SlownikPGT_Tekst) dt.Columns.Add(" " + pInfo.Nazwa, typeof(string));
+                    if (pInfo.Rodzaj == RodzajPola.Data || pInfo.Rodzaj == RodzajPola.WynikSQL_Data || pInfo.Rodzaj == RodzajPola.SlownikSQL_Data || pInfo.Rodzaj == RodzajPola.SlownikPGT_Data) dt.Columns.Add(" " + pInfo.Nazwa, typeof(DateTime));
+                    if (pInfo.Rodzaj == RodzajPola.Liczba || pInfo.Rodzaj == RodzajPola.WynikSQL_Liczba || pInfo.Rodzaj == RodzajPola.WynikMath_Liczba || pInfo.Rodzaj == RodzajPola.SlownikSQL_Liczba || pInfo.Rodzaj == RodzajPola.SlownikPGT_Liczba) dt.Columns.Add(" " + pInfo.Nazwa, typeof(decimal));
                 }
 
                 // Rows are added in start-time order across all three sources, so blocks of this
@@ -155,10 +155,10 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 {
                                     // A yes/no custom field is stored as a number; the cell is
                                     // true when that number equals lp, which is always 1 here.
-                                    if (pInfo.Rodzaj == RodzajPola.Logiczne && ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscN != null) dt.Rows[dt.Rows.Count - 1][" " + pInfo.Nazwa] = (((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscN == lp);
-                                    if ((pInfo.Rodzaj == RodzajPola.Tekstowe || pInfo.Rodzaj == RodzajPola.TekstowyDlugi || pInfo.Rodzaj == RodzajPola.TekstowyKod || pInfo.Rodzaj == RodzajPola.TekstowyNazwa) && ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscS != null) dt.Rows[dt.Rows.Count - 1][" " + pInfo.Nazwa] = ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscS;
-                                    if ((pInfo.Rodzaj == RodzajPola.Data || pInfo.Rodzaj == RodzajPola.DataW_wTabeli || pInfo.Rodzaj == RodzajPola.DataCzasW_wTabeli || pInfo.Rodzaj == RodzajPola.WartoscOkresowa) && ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscD != null) dt.Rows[dt.Rows.Count - 1][" " + pInfo.Nazwa] = ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscD;
-                                    if ((pInfo.Rodzaj == RodzajPola.Liczbowe || pInfo.Rodzaj == RodzajPola.LiczbowyPodajnik || pInfo.Rodzaj == RodzajPola.LiczbowyW_wTabeli || pInfo.Rodzaj == RodzajPola.LiczbowyPrzedzialow || pInfo.Rodzaj == RodzajPola.LiczbowyPodajnikTabela) && ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscN != null) dt.Rows[dt.Rows.Count - 1][" " + pInfo.Nazwa] = ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscN;
+                                    if (pInfo.Rodzaj == RodzajPola.Haczyk && ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscN != null) dt.Rows[dt.Rows.Count - 1][" " + pInfo.Nazwa] = (((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscN == lp);
+                                    if ((pInfo.Rodzaj == RodzajPola.Tekst || pInfo.Rodzaj == RodzajPola.WynikSQL_Tekst || pInfo.Rodzaj == RodzajPola.SlownikSQL_Tekst || pInfo.Rodzaj == RodzajPola.SlownikPGT_Tekst) && ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscS != null) dt.Rows[dt.Rows.Count - 1][" " + pInfo.Nazwa] = ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscS;
+                                    if ((pInfo.Rodzaj == RodzajPola.Data || pInfo.Rodzaj == RodzajPola.WynikSQL_Data || pInfo.Rodzaj == RodzajPola.SlownikSQL_Data || pInfo.Rodzaj == RodzajPola.SlownikPGT_Data) && ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscD != null) dt.Rows[dt.Rows.Count - 1][" " + pInfo.Nazwa] = ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscD;
+                                    if ((pInfo.Rodzaj == RodzajPola.Liczba || pInfo.Rodzaj == RodzajPola.WynikSQL_Liczba || pInfo.Rodzaj == RodzajPola.WynikMath_Liczba || pInfo.Rodzaj == RodzajPola.SlownikSQL_Liczba || pInfo.Rodzaj == RodzajPola.SlownikPGT_Liczba) && ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscN != null) dt.Rows[dt.Rows.Count - 1][" " + pInfo.Nazwa] = ((Bloczek)co.Objekt).PolaWlasne.Pola.First(p => p.Index == pInfo.Index).WartoscN;
                                 }
                             }
                         }
@@ -233,14 +233,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     {
                         // A number format is applied only when the field defines a non-blank
                         // format; numbers and dates are right-aligned.
-                        if (adGridScheme1.GridView.Columns.ColumnByFieldName(" " + pInfo.Nazwa) != null && (pInfo.Rodzaj == RodzajPola.Liczbowe || pInfo.Rodzaj == RodzajPola.LiczbowyPodajnik || pInfo.Rodzaj == RodzajPola.LiczbowyW_wTabeli || pInfo.Rodzaj == RodzajPola.LiczbowyPrzedzialow || pInfo.Rodzaj == RodzajPola.LiczbowyPodajnikTabela) && pInfo.Format.Trim() != "")
+                        if (adGridScheme1.GridView.Columns.ColumnByFieldName(" " + pInfo.Nazwa) != null && (pInfo.Rodzaj == RodzajPola.Liczba || pInfo.Rodzaj == RodzajPola.WynikSQL_Liczba || pInfo.Rodzaj == RodzajPola.WynikMath_Liczba || pInfo.Rodzaj == RodzajPola.SlownikSQL_Liczba || pInfo.Rodzaj == RodzajPola.SlownikPGT_Liczba) && pInfo.Format.Trim() != "")
                         {
                             adGridScheme1.GridView.Columns[" " + pInfo.Nazwa].DisplayFormat.FormatType = FormatType.Custom;
                             adGridScheme1.GridView.Columns[" " + pInfo.Nazwa].DisplayFormat.FormatString = pInfo.Format.Trim();
                             adGridScheme1.GridView.Columns[" " + pInfo.Nazwa].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         }
 
-                        if (adGridScheme1.GridView.Columns.ColumnByFieldName(" " + pInfo.Nazwa) != null && (pInfo.Rodzaj == RodzajPola.Data || pInfo.Rodzaj == RodzajPola.DataW_wTabeli || pInfo.Rodzaj == RodzajPola.DataCzasW_wTabeli || pInfo.Rodzaj == RodzajPola.WartoscOkresowa))
+                        if (adGridScheme1.GridView.Columns.ColumnByFieldName(" " + pInfo.Nazwa) != null && (pInfo.Rodzaj == RodzajPola.Data || pInfo.Rodzaj == RodzajPola.WynikSQL_Data || pInfo.Rodzaj == RodzajPola.SlownikSQL_Data || pInfo.Rodzaj == RodzajPola.SlownikPGT_Data))
                         {
                             adGridScheme1.GridView.Columns[" " + pInfo.Nazwa].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         }

@@ -32,22 +32,22 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // must stay identical or the settlement check and the warehouse choice will
                 // disagree.
                 if ((produkcja.Przydzial.NormaProdukcji != null && (
-                    produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NaZamówienie ||
-                    produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynProdukcji_Do_Wyboru ||
-                    produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynGłówny_Do_Wyboru ||
-                    produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.UwzględnijZliczenia)) ||
+                    produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                    produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                    produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                    produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM)) ||
                     (produkcja.Przydzial.NormaProdukcji == null &&
-                    (produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NaZamówienie ||
-                    produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynProdukcji_Do_Wyboru ||
-                    produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynGłówny_Do_Wyboru ||
-                    produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.UwzględnijZliczenia)))
+                    (produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                    produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                    produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                    produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)))
                 {
                     // When bulk elements are switched off, 0 is passed in place of the bulk
                     // feature id. The settlement check then runs without a feature filter.
                     if (!produkcja.Przydzial.CzyWyprodukowanoIOdrzuconoTyleCoWydanoIZwrocono(!Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? 0 : Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId,
                         Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
                     {
-                        produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                        produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                         produkcja.UwagaAutoAkceptacji = "Przydział produkcji nierozliczony z Magazynierem";
                         // Before any ERP document exists, only the auto-acceptance fields are
                         // saved. The full save with Zapisz is kept for later failures that have
@@ -62,7 +62,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             {
                 if (produkcja.Przydzial.NormaProdukcji == null)
                 {
-                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                     produkcja.UwagaAutoAkceptacji = "Przydział produkcji nie jest produkowany według Normy produkcji";
                     produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                     return;
@@ -75,7 +75,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // set, every run fails one of the two checks.
                 if (produkcja.Ilosc + produkcja.IloscUszkodzonych == 0)
                 {
-                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                     produkcja.UwagaAutoAkceptacji = "Przydział produkcji zakończony z ilością 0 szt.";
                     produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                     return;
@@ -85,7 +85,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             {
                 if (produkcja.Ilosc + produkcja.IloscUszkodzonych != 0)
                 {
-                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                     produkcja.UwagaAutoAkceptacji = "Przydział produkcji zakończony z ilością inną niż 0 szt.";
                     produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                     return;
@@ -114,7 +114,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 decimal wynik = ((czasZNorm / (czasZBloczkow > 0 ? czasZBloczkow : 1)) * 100);
                 if (wynik < (decimal)Ustawienia.Handler.ParametryMontazysta.AwpNormaOd || wynik > (decimal)Ustawienia.Handler.ParametryMontazysta.AwpNormaDo)
                 {
-                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                     produkcja.UwagaAutoAkceptacji = "Wynik Normy produkcji poza ustalonymi granicami";
                     produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                     return;
@@ -131,7 +131,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     if ((produkcja.Ilosc + produkcja.IloscUszkodzonych) / przydzial.Ilosc * 100 < (decimal)Ustawienia.Handler.ParametryMontazysta.AwpIloscOd ||
                         (produkcja.Ilosc + produkcja.IloscUszkodzonych) / przydzial.Ilosc * 100 > (decimal)Ustawienia.Handler.ParametryMontazysta.AwpIloscDo)
                     {
-                        produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                        produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                         produkcja.UwagaAutoAkceptacji = "Wynik wyprodukowanej ilości kompletów poza ustalonymi granicami";
                         produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                         return;
@@ -142,7 +142,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     if (produkcja.Ilosc / przydzial.Ilosc * 100 < (decimal)Ustawienia.Handler.ParametryMontazysta.AwpIloscOd ||
                         produkcja.Ilosc / przydzial.Ilosc * 100 > (decimal)Ustawienia.Handler.ParametryMontazysta.AwpIloscDo)
                     {
-                        produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                        produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                         produkcja.UwagaAutoAkceptacji = "Wynik wyprodukowanej ilości kompletów poza ustalonymi granicami";
                         produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                         return;
@@ -154,9 +154,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             {
                 // Only rejects of type Odpad are counted against AwpOdrzutyIlosc, and the
                 // comparison is strict, so a total equal to the limit passes.
-                if (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Odpad).Sum(o => o.Ilosc) > (decimal)Ustawienia.Handler.ParametryMontazysta.AwpOdrzutyIlosc)
+                if (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony).Sum(o => o.Ilosc) > (decimal)Ustawienia.Handler.ParametryMontazysta.AwpOdrzutyIlosc)
                 {
-                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                     produkcja.UwagaAutoAkceptacji = "Ilość powstałych odrzutów produkcji przekroczył dopuszczalny poziom";
                     produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                     return;
@@ -167,7 +167,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             {
                 if (produkcja.Przydzial.Anulowane)
                 {
-                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                     produkcja.UwagaAutoAkceptacji = "Przydział produkcji został wycofany";
                     produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                     return;
@@ -177,14 +177,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // Only norms that correct components through PW check their input pallets. A
             // deactivated pallet that still has a document line, or an active pallet without one,
             // stops acceptance until it is reactivated or removed.
-            if (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezPW || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.PW))
+            if (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
             {
                 if ((from o in produkcja.OdrzutyProdukcji where
-                     (o.Paleta != null && o.Paleta.Status == StatusPalety.Zdezaktywowana && o.Paleta.PozycjaDokumentu != null) ||
-                     (o.Paleta != null && o.Paleta.Status != StatusPalety.Zdezaktywowana && o.Paleta.PozycjaDokumentu == null)
+                     (o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu != null) ||
+                     (o.Paleta != null && o.Paleta.Status != StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu == null)
                      select o).Count() > 0)
                 {
-                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Blad;
+                    produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleNiePrzeszloWarunkow;
                     produkcja.UwagaAutoAkceptacji = "Na wejściu znajdują się " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo10Palety.ToLower() + ", które są zdezaktywowane lub wycofano ich dokumenty. Należy je aktywować albo usunąć z listy.";
                     produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                     return;
@@ -197,15 +197,15 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // configured, and the run fails.
             int magazynGlownyDo = produkcja.Przydzial.Hala.MagazynWejscia_Id;
             if ((produkcja.Przydzial.NormaProdukcji != null && (
-                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NaZamówienie ||
-                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynProdukcji_Do_Wyboru ||
-                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynGłówny_Do_Wyboru ||
-                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.UwzględnijZliczenia)) ||
+                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM)) ||
                 (produkcja.Przydzial.NormaProdukcji == null &&
-                (produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NaZamówienie ||
-                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynProdukcji_Do_Wyboru ||
-                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynGłówny_Do_Wyboru ||
-                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.UwzględnijZliczenia)))
+                (produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)))
             {
                 magazynGlownyDo = produkcja.Przydzial.Hala.MagazynWProdukcji_Id;
             }
@@ -219,7 +219,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
             if (magazynGlownyDo == 0)
             {
-                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                 produkcja.UwagaAutoAkceptacji = "Nie można przeprowadzić montażu na wskazanym w ustawieniach Magazynie";
                 produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                 return;
@@ -227,7 +227,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
             if (Ustawienia.Handler.ParametryMontazysta.AwpKonto == 0)
             {
-                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                 produkcja.UwagaAutoAkceptacji = "Nie można przeprowadzić montażu na wskazanym w ustawieniach Koncie użytkownika";
                 produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                 return;
@@ -239,7 +239,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             string B;
             if (!Program.BazaMagazyn.Uzytkownicy.PobierzUzytkownika(out kontoAWP, out B, Ustawienia.Handler.ParametryMontazysta.AwpKonto) || kontoAWP == null)
             {
-                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                 produkcja.UwagaAutoAkceptacji = "Błąd ładowania danych o koncie Użytkownika";
                 produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                 return;
@@ -249,15 +249,15 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // nothing is configured (0), and WP_MagazynWyjscia may override it as a last step.
             int idMagGlownyOZ = magazynGlownyDo;
             if ((produkcja.Przydzial.NormaProdukcji != null && (
-                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NaZamówienie ||
-                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynProdukcji_Do_Wyboru ||
-                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynGłówny_Do_Wyboru ||
-                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.UwzględnijZliczenia)) ||
+                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM)) ||
                 (produkcja.Przydzial.NormaProdukcji == null &&
-                (produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NaZamówienie ||
-                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynProdukcji_Do_Wyboru ||
-                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynGłówny_Do_Wyboru ||
-                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.UwzględnijZliczenia)))
+                (produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                produkcja.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)))
             {
                 idMagGlownyOZ = produkcja.Przydzial.Hala.MagazynWyjscia_Id;
             }
@@ -297,7 +297,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 magazyny = new int[1] { magazynGlownyDo };
             if (!Ustawienia.Handler.ParametryMontazysta.AwpIgnorujUprawnienia && F_BrakUprawnienGT.PopUp(kontoAWP, Ustawienia.Handler.ParametryOgolne.Uprawnienia_Monter, magazyny, true, false) != DialogResult.OK)
             {
-                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                 produkcja.UwagaAutoAkceptacji = "Brak wymaganych uprawnień Użytkownika Subiekta GT lub Navireo";
                 produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                 return;
@@ -320,13 +320,13 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // Nadmiarowy items are passed in as the third list.
             if(F_Braki2.PopUp(produkcja, magazynGlownyDo,
                                !bezRwWyrobyPolProd,
-                               produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezRW || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.RW),
-                                produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezPW || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.PW),
-                               !bezRw, produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Odpad).ToArray(),
-                               produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.WZmagazynuOdpad).ToArray(),
-                               produkcja.OdrzutyProdukcji.Where(o => (o.Paleta == null || (o.Paleta != null && o.Paleta.Status != StatusPalety.Zdezaktywowana)) && (o.RodzajOdrzutu == RodzajOdrzutu.WZmagazynu || o.RodzajOdrzutu == RodzajOdrzutu.Nadmiarowy)).ToArray(), false, null, kontoAWP) != DialogResult.OK)
+                               produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale),
+                                produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv),
+                               !bezRw, produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony).ToArray(),
+                               produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Surowiec).ToArray(),
+                               produkcja.OdrzutyProdukcji.Where(o => (o.Paleta == null || (o.Paleta != null && o.Paleta.Status != StatusPalety.Usunieta)) && (o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu)).ToArray(), false, null, kontoAWP) != DialogResult.OK)
             {
-                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                 produkcja.UwagaAutoAkceptacji = "Brak elementów wymaganych do wykonania akceptacji";
                 produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                 return;
@@ -414,7 +414,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                             produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyRW != 0 ? produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyRW : Ustawienia.Handler.ParametryMontazysta.DefiniowalneRW,
                                             produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyPW != 0 ? produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyPW : Ustawienia.Handler.ParametryMontazysta.DefiniowalnePW, Koszty))
                                         {
-                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                                             produkcja.UwagaAutoAkceptacji = "Błąd montażu: " + B;
                                             produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                                             return;
@@ -430,7 +430,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                             produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyRW != 0 ? produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyRW : Ustawienia.Handler.ParametryMontazysta.DefiniowalneRW,
                                             produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyPW != 0 ? produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyPW : Ustawienia.Handler.ParametryMontazysta.DefiniowalnePW, Koszty))
                                         {
-                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                                             produkcja.UwagaAutoAkceptacji = "Błąd montażu: " + B;
                                             produkcja.ZapiszTylkoAWP(Program.BazaProdukcji);
                                             return;
@@ -442,7 +442,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                     produkcja.Id_Dok_PW = produkcja.Montaz.DokumentPW_Id;
                                     produkcja.Id_Dok_RW = produkcja.Montaz.DokumentRW_Id;
 
-                                    if (bezPw == false && produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezPW || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.PW))
+                                    if (bezPw == false && produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                                     {
                                         // If pallets cannot be linked to the PW lines, the
                                         // assembly and its documents are removed. A removal that
@@ -460,14 +460,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                                         Data = Program.BazaProdukcji.CzasSerwera(false),
                                                         Nazwa = "UsunWrazZDokumentami",
                                                         Opis = "error 005: " + produkcja.Id,
-                                                        Rodzaj = RodzajLoguSerwisowego.Blad,
+                                                        Rodzaj = RodzajLoguSerwisowego.BladOgolny,
                                                         Serwisant = null,
-                                                        Status = StatusLoguSerwisowego.Oczekuje
+                                                        Status = StatusLoguSerwisowego.DoWyslania
                                                     }).Zapisz(Program.BazaProdukcji, false);
                                                 }
                                             }
                                             produkcja.Montaz = null;
-                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                                             produkcja.UwagaAutoAkceptacji = "Błąd powiązywania palet z PW: " + B;
                                             // From this point a failure saves the whole run with
                                             // Zapisz, so the cleared Montaz is also stored.
@@ -496,14 +496,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                                         Data = Program.BazaProdukcji.CzasSerwera(false),
                                                         Nazwa = "UsunWrazZDokumentami",
                                                         Opis = "error 006: " + produkcja.Id,
-                                                        Rodzaj = RodzajLoguSerwisowego.Blad,
+                                                        Rodzaj = RodzajLoguSerwisowego.BladOgolny,
                                                         Serwisant = null,
-                                                        Status = StatusLoguSerwisowego.Oczekuje
+                                                        Status = StatusLoguSerwisowego.DoWyslania
                                                     }).Zapisz(Program.BazaProdukcji, false);
                                                 }
                                             }
                                             produkcja.Montaz = null;
-                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                                             produkcja.UwagaAutoAkceptacji = "Błąd tworzenia dokumentu odrzutów";
                                             produkcja.Zapisz(Program.BazaProdukcji, true);
                                             return;
@@ -526,14 +526,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                                         Data = Program.BazaProdukcji.CzasSerwera(false),
                                                         Nazwa = "UsunWrazZDokumentami",
                                                         Opis = "error 007: " + produkcja.Id,
-                                                        Rodzaj = RodzajLoguSerwisowego.Blad,
+                                                        Rodzaj = RodzajLoguSerwisowego.BladOgolny,
                                                         Serwisant = null,
-                                                        Status = StatusLoguSerwisowego.Oczekuje
+                                                        Status = StatusLoguSerwisowego.DoWyslania
                                                     }).Zapisz(Program.BazaProdukcji, false);
                                                 }
                                             }
                                             produkcja.Montaz = null;
-                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                                            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                                             produkcja.UwagaAutoAkceptacji = "Błąd tworzenia dokumentu odrzutów";
                                             produkcja.Zapisz(Program.BazaProdukcji, true);
                                             return;
@@ -565,7 +565,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         //nie udało sią uruchomić sfery
                         produkcja.Id_Dok_RW_odrzuty = 0;
                         produkcja.Montaz = null;
-                        produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Niepowodzenie;
+                        produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoAleBladMontazu;
                         produkcja.UwagaAutoAkceptacji = "Błąd uruchamiania sfery.";
                         produkcja.Zapisz(Program.BazaProdukcji, true);
                         return;
@@ -595,16 +595,16 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             produkcja.DataAkceptacji = Ustawienia.Handler.CzasNow;
             // A null acceptor marks an automatic acceptance.
             produkcja.Akceptujacy = null;
-            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.Ok;
+            produkcja.WynikAutoAkceptacji = WynikAutoAkceptacji.AutoWykonanoAkceptacje;
             produkcja.UwagaAutoAkceptacji = "Wykonano automatyczną akceptację";
-            produkcja.StatusProdukcji = StatusProdukcji.Zakonczona;
+            produkcja.StatusProdukcji = StatusProdukcji.Do_Akceptacji;
             if (produkcja.OdrzutyProdukcji != null)
             {
                 // Withdrawn and to-production items become Nadmiarowy before the save, so the save
                 // stores their new type.
-                foreach (OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.WZmagazynu || o.RodzajOdrzutu == RodzajOdrzutu.NaProdukcję))
+                foreach (OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu))
                 {
-                    o.RodzajOdrzutu = RodzajOdrzutu.Nadmiarowy;
+                    o.RodzajOdrzutu = RodzajOdrzutu.RozchodPaletyPoMontazu;
                 }
             }
             produkcja.Zapisz(Program.BazaProdukcji, true);
@@ -613,12 +613,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // Rejects on deactivated pallets are deleted from the database after the save,
                 // then removed from the in-memory list so it matches.
                 foreach (OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(
-                    o => o.Paleta != null && o.Paleta.Status == StatusPalety.Zdezaktywowana))
+                    o => o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta))
                 {
                     o.doUsuniecia = true;
                     OdrzutProdukcji.Usun(Program.BazaProdukcji, o.Id);
                 }
-                produkcja.OdrzutyProdukcji.RemoveAll(o => o.Paleta != null && o.Paleta.Status == StatusPalety.Zdezaktywowana);
+                produkcja.OdrzutyProdukcji.RemoveAll(o => o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta);
             }
 
             // A station move is recorded only when bulk elements are on and have a feature id. A
@@ -630,7 +630,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 {
                     Id = 0,
                     Buffor = null,
-                    Rodzaj = RodzajRuchNaStanowisko.Rozchód_z_procesu_produkcji,
+                    Rodzaj = RodzajRuchNaStanowisko.RozchodzWewnetrzny,
                     Akceptowal = null,
                     DataAkceptacji = DateTime.Now,
                     Utowrzyl = null,
@@ -641,14 +641,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     PozycjeRuchuNaStanowisko = new List<PozycjaRuchuNaStanowisko>(),
                     PracownikStanowiska = produkcja.Przydzial.StanowiskoPracownika.Pracownik,
                     Produkcja = null,
-                    Status = StatusRuchuNaStanowisko.Zrealizowany,
+                    Status = StatusRuchuNaStanowisko.Zaakceptowane,
                     Stanowisko = produkcja.Przydzial.StanowiskoPracownika,
                     Uwagi = "(automatyczna akceptacja)"
                 };
                 if (!RS.WstawRozchodProdukcjiZeStanowiska(Ustawienia.Handler.WybranyUżytkownik, !bezRw,
-                    produkcja, !bezRwWyrobyPolProd, produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Odpad).ToArray(),
-                    produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezRW || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.RW),
-                    produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.WZmagazynuOdpad).ToArray(), Ustawienia.Handler.ParametryMontazysta.KodyDostaw,
+                    produkcja, !bezRwWyrobyPolProd, produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony).ToArray(),
+                    produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale),
+                    produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Surowiec).ToArray(), Ustawienia.Handler.ParametryMontazysta.KodyDostaw,
                     !Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? 0 : Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId,
                     Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
                 {
@@ -659,9 +659,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         Data = Program.BazaProdukcji.CzasSerwera(false),
                         Nazwa = "WstawRozchodProdukcjiZeStanowiska",
                         Opis = "WstawRozchodProdukcjiZeStanowiska",
-                        Rodzaj = RodzajLoguSerwisowego.Inny,
+                        Rodzaj = RodzajLoguSerwisowego.Informacja,
                         Serwisant = null,
-                        Status = StatusLoguSerwisowego.Oczekuje
+                        Status = StatusLoguSerwisowego.DoWyslania
                     };
                     log.Zapisz(Program.BazaProdukcji, false);
                 }
@@ -669,7 +669,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             bool przyAkceptacji;
             // Its out value is not used afterwards.
             IndywidualneRozwiazania.Talnerio.RI.PrzyAkceptacjiWP(out przyAkceptacji, produkcja.Przydzial.PozycjaZlecenia.Zlecenie, okno);
-            if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.BezRezerwacji)
+            if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
             {
                 // The reservation sync result is ignored. The sets flag is true for TylkoKomplety
                 // and KompletySurowce, and the raw-materials flag is true for TylkoSurowce and

@@ -138,7 +138,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.f_grupaWyroby.AppearanceCaption.Options.UseBackColor = true;
             this.f_grupaWyroby.AppearanceCaption.Options.UseFont = true;
             this.f_grupaWyroby.CaptionImagePadding = new Padding(-3, -1, 0, 0);
-            this.f_grupaWyroby.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.f_grupaWyroby.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.f_grupaWyroby.Controls.Add(this.f_wyroby);
             this.f_grupaWyroby.Cursor = Cursors.Arrow;
             this.f_grupaWyroby.Dock = DockStyle.Fill;
@@ -273,7 +273,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.f_grupaOdrzuty.AppearanceCaption.Options.UseBackColor = true;
             this.f_grupaOdrzuty.AppearanceCaption.Options.UseFont = true;
             this.f_grupaOdrzuty.CaptionImagePadding = new Padding(-3, -1, 0, 0);
-            this.f_grupaOdrzuty.CaptionKolor = adKontrolki.ZestawKolorow.Czerwony;
+            this.f_grupaOdrzuty.CaptionKolor = adKontrolki.ZestawKolorow.Czerwony_Kierownik;
             this.f_grupaOdrzuty.Controls.Add(this.f_odrzuty);
             this.f_grupaOdrzuty.Cursor = Cursors.Arrow;
             this.f_grupaOdrzuty.Dock = DockStyle.Fill;
@@ -541,7 +541,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGrupa4.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa4.AppearanceCaption.Options.UseFont = true;
             this.adGrupa4.CaptionImagePadding = new Padding(-3, -1, 0, 0);
-            this.adGrupa4.CaptionKolor = adKontrolki.ZestawKolorow.Błękitno_zielony;
+            this.adGrupa4.CaptionKolor = adKontrolki.ZestawKolorow.Morski_Szefostwo;
             this.adGrupa4.Controls.Add(this.f_koszty);
             this.adGrupa4.Cursor = Cursors.Arrow;
             this.adGrupa4.Dock = DockStyle.Fill;
@@ -782,7 +782,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Błękitno_zielony;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Morski_Szefostwo;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel7);
             this.adGrupa1.Cursor = Cursors.Arrow;
             this.adGrupa1.Dock = DockStyle.Fill;

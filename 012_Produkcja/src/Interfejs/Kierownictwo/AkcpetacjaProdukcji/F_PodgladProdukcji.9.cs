@@ -344,7 +344,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.adGrupa3.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa3.AppearanceCaption.Options.UseFont = true;
             this.adGrupa3.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Pomarańczowy;
+            this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Pomaranczowy;
             this.adGrupa3.Controls.Add(this.adGridControl1);
             this.adGrupa3.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa3.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -457,7 +457,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.groupControl4.AppearanceCaption.Options.UseBackColor = true;
             this.groupControl4.AppearanceCaption.Options.UseFont = true;
             this.groupControl4.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl4.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.groupControl4.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.groupControl4.Controls.Add(this.tableLayoutPanel2);
             this.groupControl4.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl4.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -74,7 +74,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             f_flaga.ValueControl.Items.Clear();
             f_flaga.ValueControl.Items.Add("(brak flagi)");
             FlagaWlasna[] flagi;
-            if (FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, TypObiektuEncji.Przydział) && flagi != null)
+            if (FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, TypObiektuEncji.PrzydzialProdukcji) && flagi != null)
                 foreach (var f in flagi.Where(f => f.Aktywna || f.Id == przydzial.FlagaWlasna_Id).OrderBy(f => f.Id))
                     f_flaga.ValueControl.Items.Add(f);
             wczytywanie = true;
@@ -133,7 +133,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 foreach (var skl in BazaSubiektExt.Skladniki(t_tw, produkcja.Przydzial.NormaProdukcji, produkcja.Przydzial.Buffor)
                     .Where(s => s.SkladnikKompletu != null).OrderBy(s => s.SkladnikKompletu.Symbol))
                 {
-                    var odrzuty = produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Odrzut && o.Id_tw == skl.SkladnikKompletu_Id).ToArray();
+                    var odrzuty = produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).ToArray();
                     f_odrzuty.Rows.Add(skl.SkladnikKompletu, skl.SkladnikKompletu.Symbol + " - " + skl.SkladnikKompletu.Nazwa, "-",
                         odrzuty.Sum(o => o.Ilosc), "+", string.Join("; ", odrzuty.Select(o => o.Uwagi).Where(u => !string.IsNullOrEmpty(u))));
                 }
@@ -259,7 +259,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             produkcja.Id_Dok_PW = 0;
             produkcja.Id_Dok_RW = 0;
             produkcja.Akceptujacy = null;
-            produkcja.StatusProdukcji = StatusProdukcji.ToSa;
+            produkcja.StatusProdukcji = StatusProdukcji.Do_Akceptacji;
             if (!produkcja.Zapisz(Program.BazaProdukcji, true))
                 MessageBox.Show("Błąd zapisu produkcji", "Wycofanie akceptacji", MessageBoxButtons.OK, MessageBoxIcon.Error);
             WczytajWynik();
@@ -274,7 +274,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             if (produkcja.Montaz != null)
                 return;
             produkcja.Akceptujacy = null;
-            produkcja.StatusProdukcji = StatusProdukcji.ToSa;
+            produkcja.StatusProdukcji = StatusProdukcji.Do_Akceptacji;
             if (!produkcja.Zapisz(Program.BazaProdukcji, true))
             {
                 MessageBox.Show("Błąd zapisu produkcji", "Montaż", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -316,7 +316,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
         private void F_PodgladProdukcji_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Produkcja, produkcja.Id, Ustawienia.Handler.WybranyUżytkownik);
+            Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Wynik_Produkcji, produkcja.Id, Ustawienia.Handler.WybranyUżytkownik);
         }
 
         #endregion

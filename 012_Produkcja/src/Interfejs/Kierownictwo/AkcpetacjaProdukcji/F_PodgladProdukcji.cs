@@ -31,7 +31,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 Program.BazaProdukcji,
                 Program.BazaMagazyn,
                 Program.BazaKadry,
-                adBazaProdukcja.Encje.TypObiektu.Produkcja,
+                adBazaProdukcja.Encje.TypObiektu.Wynik_Produkcji,
                 produkcja.Id,
                 Ustawienia.Handler.WybranyUżytkownik,
                 120))
@@ -85,14 +85,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // The pallet check applies only when the norm's correction mode removes produced raw
             // materials. Only in those modes do input pallets feed into documents that depend on
             // each pallet's status.
-            if (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.DodawajWyliczonaRlkSurowca_UsuwajProdukowaneSurowce || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.Dynamiczne_UsuwajProdukowaneSurowce))
+            if (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletami || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletamiAdv))
             {
                 // Rejects one of two inconsistent pallet states. In the first, the pallet is
                 // marked WycofanoDokumentRw but still has a document position. In the second, the
                 // pallet is not marked as withdrawn but has no document position. Either state
                 // blocks acceptance until the user reactivates the pallet or removes it from the
                 // list.
-                if (produkcja.OdrzutyProdukcji.Where(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.WycofanoDokumentRw && o.Paleta.PozycjaDokumentu != null || o.Paleta != null && o.Paleta.Status != adBazaProdukcja.Encje.StatusPalety.WycofanoDokumentRw && o.Paleta.PozycjaDokumentu == null).Count() > 0)
+                if (produkcja.OdrzutyProdukcji.Where(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu != null || o.Paleta != null && o.Paleta.Status != adBazaProdukcja.Encje.StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu == null).Count() > 0)
                 {
                     System.Windows.Forms.MessageBox.Show("Na wejściu znajdują się " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo10Palety.ToLower() + ", które są zdezaktywowane lub wycofano ich dokumenty. Należy je aktywować albo usunąć z listy.", "Nieaktywne serie", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
@@ -123,7 +123,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // roles keep the default, but the restrictive checks further down apply only to
             // Uzytkownik, so those roles are not limited by it.
             Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji dostęp = Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.BrakDostepu;
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Uzytkownik)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
             {
                 // A user assigned to the order position's workstation gets their own-results
                 // access level.
@@ -203,7 +203,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             Id_tw = ((tordeTo.Encje.ITowarERP)kom.Cells[0].Value).Id,
                             Ilosc = System.Convert.ToDecimal(kom.Cells[3].Value),
                             Uwagi = adWspolne.Extensions.NaString(kom.Cells[5].Value),
-                            RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.Komplet,
+                            RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony,
                             KodDostawy = "",
                             Paleta = null,
                             Raportujacy = null,
@@ -262,7 +262,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 Id_tw = ((tordeTo.Encje.ITowarERP)kom.Cells[0].Value).Id,
                                 Ilosc = System.Convert.ToDecimal(kom.Cells[2].Value),
                                 Uwagi = "",
-                                RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.RoboczyPrzychodMozna,
+                                RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.RI_Dobrane,
                                 KodDostawy = "",
                                 Paleta = null,
                                 Raportujacy = null,
@@ -281,7 +281,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 Id_tw = ((tordeTo.Encje.ITowarERP)kom.Cells[0].Value).Id,
                                 Ilosc = System.Convert.ToDecimal(kom.Cells[3].Value),
                                 Uwagi = "",
-                                RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.RoboczyPrzychodBezMoznaDoOceny,
+                                RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.RI_Domawiane,
                                 KodDostawy = "",
                                 Paleta = null,
                                 Raportujacy = null,
@@ -297,7 +297,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 // WejsciowkaPowrot entries are not shown in any grid. They are copied over from
                 // the current list so that passing odrzutyr does not lose them.
-                var odrzody = produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaPowrot).ToArray();
+                var odrzody = produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyZaplanowany).ToArray();
                 odrzuty.AddRange(odrzody);
                 odrzutyr = odrzuty.ToArray();
 
@@ -334,7 +334,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // one WejsciowkaOdLinii entry has a positive quantity. The entries are looked for
                 // in both the stored list and the freshly built odrzutyr. The odrzutyr test uses
                 // ?. because odrzutyr is null when the form was not edited.
-                if ((Ustawienia.Handler.LicencjaProgramu).Rodzaj != adLicencja.RodzajPosiadanejLicencji.Dodatkowe_panele && Ustawienia.Handler.ParametryOgolne.ZarzadzanieElementamiUszkodzonymi && (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaOdLinii).Count(o => o.Ilosc > 0) > 0 || odrzutyr?.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaOdLinii)?.Count(o => o.Ilosc > 0) > 0))
+                if ((Ustawienia.Handler.LicencjaProgramu).Rodzaj != adLicencja.RodzajPosiadanejLicencji.Dodatkowe_panele && Ustawienia.Handler.ParametryOgolne.ZarzadzanieElementamiUszkodzonymi && (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony).Count(o => o.Ilosc > 0) > 0 || odrzutyr?.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony)?.Count(o => o.Ilosc > 0) > 0))
                 {
                     System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Utworzyć dokument części uszkodzonych?", "Tworzenie dokumentu", System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
                     if (dr == System.Windows.Forms.DialogResult.Yes)
@@ -385,8 +385,8 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // types draw from the hall's in-production warehouse and must pass the
                 // issued-versus-used balance check. All other types let the user pick the
                 // warehouses.
-                if ((produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.ZM || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.AS || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.OE || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.INNA)) ||
-                (produkcja.Przydzial.NormaProdukcji == null && (produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.ZM || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.AS || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.OE || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.INNA)))
+                if ((produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM)) ||
+                (produkcja.Przydzial.NormaProdukcji == null && (produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM)))
                 {
                     idm = produkcja.Przydzial.Hala.MagazynWProdukcji_Id;
 
@@ -398,7 +398,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         // For the Uzytkownik role, every access level listed here blocks
                         // acceptance when the quantities differ. Only levels not listed here, and
                         // users with other roles, may continue after confirming.
-                        if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Uzytkownik && (dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.BrakDostepu || dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.TylkoPodglad || dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.TylkoModyfikacja || dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.AkceptacjaTylkoRozliczonych_BezModyfikacji || dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.AkceptacjaTylkoRozliczonych_PlusModyfikacja))
+                        if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Pracownik && (dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.BrakDostepu || dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.TylkoPodglad || dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.TylkoModyfikacja || dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.AkceptacjaTylkoRozliczonych_BezModyfikacji || dostęp == Produkcja.UstawieniaProdukcja.DostepDoWynikowProdukcji.AkceptacjaTylkoRozliczonych_PlusModyfikacja))
                         {
                             System.Windows.Forms.MessageBox.Show("Zużyte ilości do produkcji nie zgadzają się z ilościami elementów pobranych z magazynu. Nie masz wystarczających uprawnień by kontynuować.", "Różnice w ilościach elementów", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                             System.Windows.Forms.MessageBox.Show("Akceptacja przerwana", "Akceptacja przerwana", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -417,7 +417,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // WejsciowkaOdLinii rejects with a note but a quantity of zero or less will be
                     // skipped when the rejects document is issued. The user must confirm that the
                     // note will not appear on any document.
-                    if (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaOdLinii && o.Ilosc <= 0 && o.Uwagi.Trim().Length > 0).Count() > 0)
+                    if (produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony && o.Ilosc <= 0 && o.Uwagi.Trim().Length > 0).Count() > 0)
                     {
                         if (System.Windows.Forms.MessageBox.Show("Na liście udrzutów są elementy z adnotacją, ale ilością zero - takie elementy będą pomijane przy wystawianiu dokumentu odrzutów. Kontynuować?", "Uwagi na odrzutach zerowych", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
                         {
@@ -455,8 +455,8 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // For the same preparation types as above, the target is overridden by the hall's
             // output warehouse. This runs whether or not documents are issued. The installation
             // hook after it gets the final say over idmw.
-            if (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.ZM || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.AS || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.OE || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.INNA) ||
-                produkcja.Przydzial.NormaProdukcji == null && (produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.ZM || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.AS || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.OE || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.INNA))
+            if (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste || produkcja.Przydzial.NormaProdukcji.RodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM) ||
+                produkcja.Przydzial.NormaProdukcji == null && (produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste || produkcja.Przydzial.RodzajPrzygotowania_z_reki == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM))
                 idmw = produkcja.Przydzial.Hala.MagazynWyjscia_Id;
             idmw = Produkcja.IndywidualneRozwiazania.Rozwiazania.WP_MagazynWyjscia(produkcja, idmw, idm);
 
@@ -543,12 +543,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // rejects for the damaged-parts document. The two correction-mode flags tell it
                 // whether warehouse or produced raw materials are removed. Only return entries
                 // whose pallet has not had its document withdrawn are passed.
-                if (F_Braki2.PopUp(produkcja, idm, true, (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.DodawajWyliczonaRlkSurowca_UsuwajMagazynoweSurowce || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.Dynamiczne_UsuwajMagazynoweSurowce)), (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.DodawajWyliczonaRlkSurowca_UsuwajProdukowaneSurowce || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.Dynamiczne_UsuwajProdukowaneSurowce)), montuj && !montujForm, odrzutyr != null ? odrzutyr.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaOdLinii).ToArray() : produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaOdLinii).ToArray(), odrzutyr != null ? odrzutyr.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray() : produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray(), produkcja.OdrzutyProdukcji.Where(o => o.Paleta == null || (o.Paleta != null && o.Paleta.Status != adBazaProdukcja.Encje.StatusPalety.WycofanoDokumentRw)).Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaPowrot || o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaPowrotInnyMagazyn).ToArray(), true, this, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT) != System.Windows.Forms.DialogResult.OK)
+                if (F_Braki2.PopUp(produkcja, idm, true, (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladniki || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladnikiStale)), (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletami || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletamiAdv)), montuj && !montujForm, odrzutyr != null ? odrzutyr.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony).ToArray() : produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony).ToArray(), odrzutyr != null ? odrzutyr.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray() : produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray(), produkcja.OdrzutyProdukcji.Where(o => o.Paleta == null || (o.Paleta != null && o.Paleta.Status != adBazaProdukcja.Encje.StatusPalety.Usunieta)).Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyPoMontazu).ToArray(), true, this, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT) != System.Windows.Forms.DialogResult.OK)
                 {
                     // Declining in the dialog undoes the local acceptance: the accepting user is
                     // cleared and the status goes back to ToSa.
                     produkcja.Akceptujacy = null;
-                    produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.ToSa;
+                    produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji;
                     produkcja.Zapisz(Program.BazaProdukcji, true);
 
                     f_etap2.BackColor = System.Drawing.Color.Pink;
@@ -562,10 +562,10 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             {
                 // This is the same dialog as above, but with no damaged-parts document, so the
                 // damaged rejects argument is null.
-                if (F_Braki2.PopUp(produkcja, idm, false, (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.DodawajWyliczonaRlkSurowca_UsuwajMagazynoweSurowce || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.Dynamiczne_UsuwajMagazynoweSurowce)), (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.DodawajWyliczonaRlkSurowca_UsuwajProdukowaneSurowce || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.Dynamiczne_UsuwajProdukowaneSurowce)), montuj && !montujForm, null, odrzutyr != null ? odrzutyr.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray() : produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray(), produkcja.OdrzutyProdukcji.Where(o => o.Paleta == null || (o.Paleta != null && o.Paleta.Status != adBazaProdukcja.Encje.StatusPalety.WycofanoDokumentRw)).Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaPowrot || o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaPowrotInnyMagazyn).ToArray(), true, this, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT) != System.Windows.Forms.DialogResult.OK)
+                if (F_Braki2.PopUp(produkcja, idm, false, (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladniki || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladnikiStale)), (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletami || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletamiAdv)), montuj && !montujForm, null, odrzutyr != null ? odrzutyr.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray() : produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray(), produkcja.OdrzutyProdukcji.Where(o => o.Paleta == null || (o.Paleta != null && o.Paleta.Status != adBazaProdukcja.Encje.StatusPalety.Usunieta)).Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyPoMontazu).ToArray(), true, this, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT) != System.Windows.Forms.DialogResult.OK)
                 {
                     produkcja.Akceptujacy = null;
-                    produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.ToSa;
+                    produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji;
                     produkcja.Zapisz(Program.BazaProdukcji, true);
 
                     f_etap2.BackColor = System.Drawing.Color.Pink;
@@ -721,7 +721,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 // The assembly failed. The acceptance is rolled back to ToSa
                                 // before the user is told.
                                 produkcja.Akceptujacy = null;
-                                produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.ToSa;
+                                produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji;
                                 produkcja.Zapisz(Program.BazaProdukcji, true);
 
                                 f_etap3.BackColor = System.Drawing.Color.Pink;
@@ -740,7 +740,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 ))
                             {
                                 produkcja.Akceptujacy = null;
-                                produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.ToSa;
+                                produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji;
                                 produkcja.Zapisz(Program.BazaProdukcji, true);
 
                                 f_etap3.BackColor = System.Drawing.Color.Pink;
@@ -760,12 +760,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                             // Pallets are linked to PW positions only when a PW was issued and the
                             // norm removes produced raw materials.
-                            if (!pwForm && (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.DodawajWyliczonaRlkSurowca_UsuwajProdukowaneSurowce || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.Dynamiczne_UsuwajProdukowaneSurowce)))
+                            if (!pwForm && (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletami || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletamiAdv)))
                             {
                                 if (!Program.BazaProdukcji.PowiazPaletyDoPozycjiDokumentuPW(out bPZ, produkcja.Palety.ToArray(), produkcja.Id_Dok_PW))
                                 {
                                     produkcja.Akceptujacy = null;
-                                    produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.ToSa;
+                                    produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji;
                                     produkcja.Zapisz(Program.BazaProdukcji, true);
 
                                     f_etap3.BackColor = System.Drawing.Color.Pink;
@@ -785,9 +785,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                                 Data = Program.BazaProdukcji.CzasSerwera(false),
                                                 Nazwa = "UsunWrazZDokumentami",
                                                 Opis = "error 002: " + produkcja.Id,
-                                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Inny,
+                                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Informacja,
                                                 Serwisant = null,
-                                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Nie
+                                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                                             }).Zapisz(Program.BazaProdukcji, false);
                                         }
                                     }
@@ -810,7 +810,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             {
                                 Id = 0,
                                 Buffor = null,
-                                Rodzaj = adBazaProdukcja.Encje.RodzajRuchNaStanowisko.InnyRozchodZeStanowiska,
+                                Rodzaj = adBazaProdukcja.Encje.RodzajRuchNaStanowisko.RozchodzWewnetrzny,
                                 Akceptowal = null,
                                 DataAkceptacji = DateTime.Now,
                                 Utowrzyl = Ustawienia.Handler.WybranyUżytkownik,
@@ -821,15 +821,15 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 PozycjeRuchuNaStanowisko = new System.Collections.Generic.List<adBazaProdukcja.Encje.PozycjaRuchuNaStanowisko>(),
                                 PracownikStanowiska = produkcja.Przydzial.StanowiskoPracownika.Pracownik,
                                 Produkcja = null,
-                                Status = adBazaProdukcja.Encje.StatusRuchuNaStanowisko.Utworzony,
+                                Status = adBazaProdukcja.Encje.StatusRuchuNaStanowisko.TylkoZapisane,
                                 Stanowisko = produkcja.Przydzial.StanowiskoPracownika,
                                 Uwagi = ""
                             };
                             if (!dok.WstawRozchodProdukcjiZeStanowiska(Ustawienia.Handler.WybranyUżytkownik,
                                 montuj, produkcja,
                                 rw,
-                                (odrzutyr != null ? odrzutyr.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaOdLinii).ToArray() : produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaOdLinii).ToArray()),
-                                (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.DodawajWyliczonaRlkSurowca_UsuwajMagazynoweSurowce || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.Dynamiczne_UsuwajMagazynoweSurowce)),
+                                (odrzutyr != null ? odrzutyr.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony).ToArray() : produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony).ToArray()),
+                                (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladniki || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.TylkoSkladnikiStale)),
                                 (odrzutyr != null ? odrzutyr.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray() : produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Surowiec).ToArray()),
                                 Ustawienia.Handler.ParametryMontazysta.KodyDostaw, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
                             {
@@ -840,9 +840,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                     Data = Program.BazaProdukcji.CzasSerwera(false),
                                     Nazwa = "WstawRozchodProdukcjiZeStanowiska",
                                     Opis = "WstawRozchodProdukcjiZeStanowiska",
-                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Blad_danych,
+                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
                                     Serwisant = null,
-                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Nie
+                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                                 }).Zapisz(Program.BazaProdukcji, false);
                             }
                         }
@@ -881,7 +881,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 // so that no half-accepted state remains.
                                 produkcja.Id_Dok_RW_odrzuty = 0;
                                 produkcja.Akceptujacy = null;
-                                produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.ToSa;
+                                produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji;
                                 produkcja.Zapisz(Program.BazaProdukcji, true);
 
                                 f_etap4.BackColor = System.Drawing.Color.Pink;
@@ -897,9 +897,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                             Data = Program.BazaProdukcji.CzasSerwera(false),
                                             Nazwa = "UsunWrazZDokumentami",
                                             Opis = "error 003: " + produkcja.Id,
-                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Inny,
+                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Informacja,
                                             Serwisant = null,
-                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Nie
+                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                                         }).Zapisz(Program.BazaProdukcji, false);
                                     }
                                 }
@@ -916,7 +916,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             {
                                 produkcja.Id_Dok_RW_odrzuty = 0;
                                 produkcja.Akceptujacy = null;
-                                produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.ToSa;
+                                produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji;
                                 produkcja.Zapisz(Program.BazaProdukcji, true);
 
                                 f_etap4.BackColor = System.Drawing.Color.Pink;
@@ -932,9 +932,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                             Data = Program.BazaProdukcji.CzasSerwera(false),
                                             Nazwa = "UsunWrazZDokumentami",
                                             Opis = "error 004: " + produkcja.Id,
-                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Inny,
+                                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.Informacja,
                                             Serwisant = null,
-                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.Nie
+                                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
                                         }).Zapisz(Program.BazaProdukcji, false);
                                     }
                                 }
@@ -951,9 +951,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Zaakceptowane;
                         if ((produkcja.OdrzutyProdukcji != null))
                         {
-                            foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaPowrot || o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaPowrotInnyMagazyn))
+                            foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyPoMontazu))
                             {
-                                o.RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.DoOceny;
+                                o.RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyPoMontazu;
                             }
                         }
                         produkcja.Zapisz(Program.BazaProdukcji, true);
@@ -963,12 +963,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             // Rejects whose pallet document was withdrawn are deleted from the
                             // database and also removed from the in-memory list, so later saves do
                             // not write them back.
-                            foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.WycofanoDokumentRw))
+                            foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.Usunieta))
                             {
                                 o.doUsuniecia = true;
                                 adBazaProdukcja.Encje.OdrzutProdukcji.Usun(Program.BazaProdukcji, o.Id);
                             }
-                            produkcja.OdrzutyProdukcji.RemoveAll(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.WycofanoDokumentRw);
+                            produkcja.OdrzutyProdukcji.RemoveAll(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.Usunieta);
                         }
 
                         f_etap4.Checked = true;
@@ -980,9 +980,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Zaakceptowane;
                         if ((produkcja.OdrzutyProdukcji != null))
                         {
-                            foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaPowrot || o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.WejsciowkaPowrotInnyMagazyn))
+                            foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyPoMontazu))
                             {
-                                o.RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.DoOceny;
+                                o.RodzajOdrzutu = adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyPoMontazu;
                             }
                         }
                         // With no damaged-parts document, its id is cleared explicitly.
@@ -991,12 +991,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                         if ((produkcja.OdrzutyProdukcji != null))
                         {
-                            foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.WycofanoDokumentRw))
+                            foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in produkcja.OdrzutyProdukcji.Where(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.Usunieta))
                             {
                                 o.doUsuniecia = true;
                                 adBazaProdukcja.Encje.OdrzutProdukcji.Usun(Program.BazaProdukcji, o.Id);
                             }
-                            produkcja.OdrzutyProdukcji.RemoveAll(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.WycofanoDokumentRw);
+                            produkcja.OdrzutyProdukcji.RemoveAll(o => o.Paleta != null && o.Paleta.Status == adBazaProdukcja.Encje.StatusPalety.Usunieta);
                         }
                     }
 
@@ -1021,7 +1021,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // issued.
                     produkcja.Id_Dok_RW_odrzuty = 0;
                     produkcja.Akceptujacy = null;
-                    produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.ToSa;
+                    produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji;
                     produkcja.Zapisz(Program.BazaProdukcji, true);
 
                     f_etap4.BackColor = System.Drawing.Color.Pink;
@@ -1070,7 +1070,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
             // Reservations are synced only for the order position of this result. The reservation
             // setting decides whether sets, raw materials or both are reserved.
-            if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.NieRezerwujIgnoruj)
+            if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
             {
                 bool ro = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(produkcja.Przydzial.PozycjaZlecenia.Zlecenie_Id, new int[] { produkcja.Przydzial.PozycjaZlecenia_Id }, null, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, false, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne, false, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych);
             }

@@ -102,7 +102,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 Program.BazaProdukcji,
                 Program.BazaMagazyn,
                 Program.BazaKadry,
-                StatusProdukcji.Zakonczona,
+                StatusProdukcji.Do_Akceptacji,
                 adGridScheme1.Filtr1.WybranaOpcja!=null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null && !(adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int) ? (Pracownik)adGridScheme1.Filtr1.WybranaOpcja.Wartosc : null,
                 (adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int) ? (int)adGridScheme1.Filtr1.WybranaOpcja.Wartosc : 0,
                 adGridScheme1.Filtr2.WybranaOpcja==null ? null : (Stanowisko)adGridScheme1.Filtr2.WybranaOpcja.Wartosc,
@@ -149,17 +149,17 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // The same active-and-ordered selection of custom fields is repeated in three
                 // loops. All three must keep the same filter and order, or values and formats land
                 // in the wrong columns.
-                PolaWlasne pw = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Produkcja);
+                PolaWlasne pw = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.WynikProdukcji);
                 foreach (PoleWlasne pwp in pw.Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
                 {
                     ppok = true;
                     // Custom field columns get a leading space in their name, presumably to avoid
                     // clashing with the fixed column names. Every lookup below must use the same
                     // prefix.
-                    if (pwp.Rodzaj == RodzajPola.Bool) dt.Columns.Add(" " + pwp.Nazwa, typeof(bool));
-                    if (pwp.Rodzaj == RodzajPola.Tekst || pwp.Rodzaj == RodzajPola.Tekst_sl || pwp.Rodzaj == RodzajPola.Tekst_dod || pwp.Rodzaj == RodzajPola.TekstZdanie) dt.Columns.Add(" " + pwp.Nazwa, typeof(string));
-                    if (pwp.Rodzaj == RodzajPola.Data || pwp.Rodzaj == RodzajPola.Data_sl || pwp.Rodzaj == RodzajPola.Data_dod || pwp.Rodzaj == RodzajPola.Czas) dt.Columns.Add(" " + pwp.Nazwa, typeof(DateTime));
-                    if (pwp.Rodzaj == RodzajPola.Liczba || pwp.Rodzaj == RodzajPola.Liczba_sl || pwp.Rodzaj == RodzajPola.Liczba_dod || pwp.Rodzaj == RodzajPola.Decimal || pwp.Rodzaj == RodzajPola.Decimal_dod) dt.Columns.Add(" " + pwp.Nazwa, typeof(decimal));
+                    if (pwp.Rodzaj == RodzajPola.Haczyk) dt.Columns.Add(" " + pwp.Nazwa, typeof(bool));
+                    if (pwp.Rodzaj == RodzajPola.Tekst || pwp.Rodzaj == RodzajPola.WynikSQL_Tekst || pwp.Rodzaj == RodzajPola.SlownikSQL_Tekst || pwp.Rodzaj == RodzajPola.SlownikPGT_Tekst) dt.Columns.Add(" " + pwp.Nazwa, typeof(string));
+                    if (pwp.Rodzaj == RodzajPola.Data || pwp.Rodzaj == RodzajPola.WynikSQL_Data || pwp.Rodzaj == RodzajPola.SlownikSQL_Data || pwp.Rodzaj == RodzajPola.SlownikPGT_Data) dt.Columns.Add(" " + pwp.Nazwa, typeof(DateTime));
+                    if (pwp.Rodzaj == RodzajPola.Liczba || pwp.Rodzaj == RodzajPola.WynikSQL_Liczba || pwp.Rodzaj == RodzajPola.WynikMath_Liczba || pwp.Rodzaj == RodzajPola.SlownikSQL_Liczba || pwp.Rodzaj == RodzajPola.SlownikPGT_Liczba) dt.Columns.Add(" " + pwp.Nazwa, typeof(decimal));
                 }
 
                 //ładowanie powiązanych obiektów (żeby nie ładować po kolei tylko wszystko jednym wywołaniem)
@@ -250,7 +250,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             p.Przydzial.PozycjaZlecenia.Info,
                             p.Przydzial.DodatkoweInfo,
                             p.Uwagi,
-                            ((p.WynikAutoAkceptacji == WynikAutoAkceptacji.Nieokreslony) ? ("") : (ExWynikAutoAkceptacji.GetNapis(p.WynikAutoAkceptacji)) + ": ") + p.UwagaAutoAkceptacji
+                            ((p.WynikAutoAkceptacji == WynikAutoAkceptacji.NieAutoAkceptowany) ? ("") : (ExWynikAutoAkceptacji.GetNapis(p.WynikAutoAkceptacji)) + ": ") + p.UwagaAutoAkceptacji
                             );
                         // Custom field values go into the row just added, which is always the last
                         // row of the table.
@@ -260,13 +260,13 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             {
                                 // Each field's value is matched by Index. First throws if the
                                 // entity has no entry with that Index.
-                                if (ppwe.Rodzaj == RodzajPola.Bool && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null))
+                                if (ppwe.Rodzaj == RodzajPola.Haczyk && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null))
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN == _cerberon);
-                                if ((ppwe.Rodzaj == RodzajPola.Tekst || ppwe.Rodzaj == RodzajPola.Tekst_sl || ppwe.Rodzaj == RodzajPola.Tekst_dod || ppwe.Rodzaj == RodzajPola.TekstZdanie) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS != null))
+                                if ((ppwe.Rodzaj == RodzajPola.Tekst || ppwe.Rodzaj == RodzajPola.WynikSQL_Tekst || ppwe.Rodzaj == RodzajPola.SlownikSQL_Tekst || ppwe.Rodzaj == RodzajPola.SlownikPGT_Tekst) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS != null))
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS;
-                                if ((ppwe.Rodzaj == RodzajPola.Data || ppwe.Rodzaj == RodzajPola.Data_sl || ppwe.Rodzaj == RodzajPola.Data_dod || ppwe.Rodzaj == RodzajPola.Czas) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscD!=null))
+                                if ((ppwe.Rodzaj == RodzajPola.Data || ppwe.Rodzaj == RodzajPola.WynikSQL_Data || ppwe.Rodzaj == RodzajPola.SlownikSQL_Data || ppwe.Rodzaj == RodzajPola.SlownikPGT_Data) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscD!=null))
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscD;
-                                if ((ppwe.Rodzaj == RodzajPola.Liczba || ppwe.Rodzaj == RodzajPola.Liczba_sl || ppwe.Rodzaj == RodzajPola.Liczba_dod || ppwe.Rodzaj == RodzajPola.Decimal || ppwe.Rodzaj == RodzajPola.Decimal_dod) && p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null)
+                                if ((ppwe.Rodzaj == RodzajPola.Liczba || ppwe.Rodzaj == RodzajPola.WynikSQL_Liczba || ppwe.Rodzaj == RodzajPola.WynikMath_Liczba || ppwe.Rodzaj == RodzajPola.SlownikSQL_Liczba || ppwe.Rodzaj == RodzajPola.SlownikPGT_Liczba) && p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN;
                             }
                         }
@@ -298,19 +298,19 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             p.Przydzial.PozycjaZlecenia.Info,
                             p.Przydzial.DodatkoweInfo,
                             p.Uwagi,
-                            ((p.WynikAutoAkceptacji == WynikAutoAkceptacji.Nieokreslony) ? ("") : (ExWynikAutoAkceptacji.GetNapis(p.WynikAutoAkceptacji)) + ": ") + p.UwagaAutoAkceptacji
+                            ((p.WynikAutoAkceptacji == WynikAutoAkceptacji.NieAutoAkceptowany) ? ("") : (ExWynikAutoAkceptacji.GetNapis(p.WynikAutoAkceptacji)) + ": ") + p.UwagaAutoAkceptacji
                             );
                         if (ppok)
                         {
                             foreach (PoleWlasne ppwe in pw.Pola.Where(x => x.Aktywne).OrderBy(x => x.Kolejnosc))
                             {
-                                if (ppwe.Rodzaj == RodzajPola.Bool && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null))
+                                if (ppwe.Rodzaj == RodzajPola.Haczyk && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null))
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN == _cerberon);
-                                if ((ppwe.Rodzaj == RodzajPola.Tekst || ppwe.Rodzaj == RodzajPola.Tekst_sl || ppwe.Rodzaj == RodzajPola.Tekst_dod || ppwe.Rodzaj == RodzajPola.TekstZdanie) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS != null))
+                                if ((ppwe.Rodzaj == RodzajPola.Tekst || ppwe.Rodzaj == RodzajPola.WynikSQL_Tekst || ppwe.Rodzaj == RodzajPola.SlownikSQL_Tekst || ppwe.Rodzaj == RodzajPola.SlownikPGT_Tekst) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS != null))
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS;
-                                if ((ppwe.Rodzaj == RodzajPola.Data || ppwe.Rodzaj == RodzajPola.Data_sl || ppwe.Rodzaj == RodzajPola.Data_dod || ppwe.Rodzaj == RodzajPola.Czas) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscD != null))
+                                if ((ppwe.Rodzaj == RodzajPola.Data || ppwe.Rodzaj == RodzajPola.WynikSQL_Data || ppwe.Rodzaj == RodzajPola.SlownikSQL_Data || ppwe.Rodzaj == RodzajPola.SlownikPGT_Data) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscD != null))
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscD;
-                                if ((ppwe.Rodzaj == RodzajPola.Liczba || ppwe.Rodzaj == RodzajPola.Liczba_sl || ppwe.Rodzaj == RodzajPola.Liczba_dod || ppwe.Rodzaj == RodzajPola.Decimal || ppwe.Rodzaj == RodzajPola.Decimal_dod) && p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null)
+                                if ((ppwe.Rodzaj == RodzajPola.Liczba || ppwe.Rodzaj == RodzajPola.WynikSQL_Liczba || ppwe.Rodzaj == RodzajPola.WynikMath_Liczba || ppwe.Rodzaj == RodzajPola.SlownikSQL_Liczba || ppwe.Rodzaj == RodzajPola.SlownikPGT_Liczba) && p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN;
                             }
                         }
@@ -335,7 +335,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // Column 1 is the flag column and is pinned to 25 pixels.
                 adGridScheme1.GridView.Columns[1].MaxWidth = 25;
                 adGridScheme1.GridView.Columns[1].MinWidth = 25;
-                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Przydzial)) adGridScheme1.UkryjCalkowicieKolumny(1);
+                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PrzydzialProdukcji)) adGridScheme1.UkryjCalkowicieKolumny(1);
 
                 // Index map: 9 and 10 are the start and end date-times, 12 is the due date, and 14
                 // and 15 are the ordered and done quantities.
@@ -366,13 +366,13 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         // A custom number format is applied only when one is configured. Any error
                         // while setting a field's format is ignored, so one bad format string does
                         // not stop the rest of the grid setup.
-                        if (adGridScheme1.GridView.Columns.ColumnByFieldName(" " + pwe.Nazwa) != null && (pwe.Rodzaj == RodzajPola.Liczba || pwe.Rodzaj == RodzajPola.Liczba_sl || pwe.Rodzaj == RodzajPola.Liczba_dod || pwe.Rodzaj == RodzajPola.Decimal || pwe.Rodzaj == RodzajPola.Decimal_dod) && pwe.Format.Trim() != "")
+                        if (adGridScheme1.GridView.Columns.ColumnByFieldName(" " + pwe.Nazwa) != null && (pwe.Rodzaj == RodzajPola.Liczba || pwe.Rodzaj == RodzajPola.WynikSQL_Liczba || pwe.Rodzaj == RodzajPola.WynikMath_Liczba || pwe.Rodzaj == RodzajPola.SlownikSQL_Liczba || pwe.Rodzaj == RodzajPola.SlownikPGT_Liczba) && pwe.Format.Trim() != "")
                         {
                             adGridScheme1.GridView.Columns[" " + pwe.Nazwa].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
                             adGridScheme1.GridView.Columns[" " + pwe.Nazwa].DisplayFormat.FormatString = pwe.Format.Trim();
                             adGridScheme1.GridView.Columns[" " + pwe.Nazwa].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         }
-                        if (adGridScheme1.GridView.Columns.ColumnByFieldName(" " + pwe.Nazwa) != null && (pwe.Rodzaj == RodzajPola.Data || pwe.Rodzaj == RodzajPola.Data_sl || pwe.Rodzaj == RodzajPola.Data_dod || pwe.Rodzaj == RodzajPola.Czas))
+                        if (adGridScheme1.GridView.Columns.ColumnByFieldName(" " + pwe.Nazwa) != null && (pwe.Rodzaj == RodzajPola.Data || pwe.Rodzaj == RodzajPola.WynikSQL_Data || pwe.Rodzaj == RodzajPola.SlownikSQL_Data || pwe.Rodzaj == RodzajPola.SlownikPGT_Data))
                         {
                             adGridScheme1.GridView.Columns[" " + pwe.Nazwa].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         }

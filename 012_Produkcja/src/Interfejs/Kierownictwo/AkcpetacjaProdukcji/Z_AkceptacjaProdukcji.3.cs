@@ -100,7 +100,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 // The second date filter starts as "days back" and the third as today. Both become
                 // the defaults that a filter reset returns to.
-                adGridScheme2.FiltrDaty2.Visible = true; adGridScheme2.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.DniWstecz, true, null, null); adGridScheme2.FiltrDaty2.OpcjaDomyslna = adGridScheme2.FiltrDaty2.WybranaOpcja;
+                adGridScheme2.FiltrDaty2.Visible = true; adGridScheme2.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.Ostatnie7Dni, true, null, null); adGridScheme2.FiltrDaty2.OpcjaDomyslna = adGridScheme2.FiltrDaty2.WybranaOpcja;
 
                 adGridScheme2.FiltrDaty3.Visible = true; adGridScheme2.FiltrDaty3.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyDzien, true, null, null); adGridScheme2.FiltrDaty3.OpcjaDomyslna = adGridScheme2.FiltrDaty3.WybranaOpcja;
 
@@ -118,7 +118,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // Only finished production is loaded. Filtr1 may hold either a worker or an integer,
             // and only the matching argument gets the value. The other argument gets null or 0.
             if (adBazaProdukcja.Encje.Produkcja.Wczytaj_WgPracownikaBrygadzistyKierownikaAkceptujacegoDataRozpoczeciaDataZakonczeniaAkceptacja(ref produkcja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
-                                                                                                                                                             StatusProdukcji.Zakonczona,
+                                                                                                                                                             StatusProdukcji.Do_Akceptacji,
                                                                                                                                                              adGridScheme2.Filtr1.WybranaOpcja?.Wartosc is Pracownik ? (Pracownik)adGridScheme2.Filtr1.WybranaOpcja.Wartosc : null,
                                                                                                                                                              adGridScheme2.Filtr1.WybranaOpcja?.Wartosc is int        ?       (int)adGridScheme2.Filtr1.WybranaOpcja.Wartosc                              : 0,
                                                                                                                                                              (Uzytkownik)adGridScheme2.Filtr2.WybranaOpcja.Wartosc,
@@ -167,7 +167,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 bool czuPolaWlasne = false;
 
-                PolaWlasne polaWlasnePrzydzialow = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.AkceptacjaPrzydzialu);
+                PolaWlasne polaWlasnePrzydzialow = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.PrzydzialProdukcji);
 
                 foreach (PoleWlasne pw in polaWlasnePrzydzialow.Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
                 {
@@ -176,12 +176,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // Custom field columns get a leading space so they cannot collide with a fixed
                     // column of the same name. A user field called "Czas" becomes " Czas". Later
                     // lookups must use the same prefix.
-                    if (pw.Rodzaj == RodzajPola.TakNie)                             dt.Columns.Add(" " + pw.Nazwa, typeof(bool));
+                    if (pw.Rodzaj == RodzajPola.Haczyk)                             dt.Columns.Add(" " + pw.Nazwa, typeof(bool));
                     // Each field kind maps to exactly one column type. A kind not listed in these
                     // four groups gets no column, and its value is never written.
-                    if (pw.Rodzaj == RodzajPola.Lista || pw.Rodzaj == RodzajPola.ListaOgolna || pw.Rodzaj == RodzajPola.ListaUzytkownikowKategoria || pw.Rodzaj == RodzajPola.ListaOgolnaRozwijana)   dt.Columns.Add(" " + pw.Nazwa, typeof(string));
-                    if (pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.DataCzas || pw.Rodzaj == RodzajPola.DataGodzina || pw.Rodzaj == RodzajPola.DataCzasGodzina)   dt.Columns.Add(" " + pw.Nazwa, typeof(DateTime));
-                    if (pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.Liczba2MM || pw.Rodzaj == RodzajPola.LiczbaNiezalezne || pw.Rodzaj == RodzajPola.TekstWielowierszowy || pw.Rodzaj == RodzajPola.LiczbaWyliczana)                     dt.Columns.Add(" " + pw.Nazwa, typeof(decimal));
+                    if (pw.Rodzaj == RodzajPola.Tekst || pw.Rodzaj == RodzajPola.WynikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikPGT_Tekst)   dt.Columns.Add(" " + pw.Nazwa, typeof(string));
+                    if (pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.SlownikSQL_Data || pw.Rodzaj == RodzajPola.WynikSQL_Data || pw.Rodzaj == RodzajPola.SlownikPGT_Data)   dt.Columns.Add(" " + pw.Nazwa, typeof(DateTime));
+                    if (pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.WynikSQL_Liczba || pw.Rodzaj == RodzajPola.WynikMath_Liczba || pw.Rodzaj == RodzajPola.SlownikSQL_Liczba || pw.Rodzaj == RodzajPola.SlownikPGT_Liczba)                     dt.Columns.Add(" " + pw.Nazwa, typeof(decimal));
                 }
 
                 buffor.ZaladujPracownik();
@@ -271,7 +271,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                     p.Ilosc,
                                     p.Przydzial.Akordowy,
                                     p.DataAkceptacji,
-                                    p.WynikAutoAkceptacji == WynikAutoAkceptacji.AutoakceptacjaSystemowa ? "(Autoakceptacja)" : p.Akceptujacy != null ? ((Uzytkownik)p.Akceptujacy).ToString() : "--",
+                                    p.WynikAutoAkceptacji == WynikAutoAkceptacji.AutoWykonanoAkceptacje ? "(Autoakceptacja)" : p.Akceptujacy != null ? ((Uzytkownik)p.Akceptujacy).ToString() : "--",
                                     p.Przydzial.Akordowy ? (p.DataFinalizacji - p.Przydzial.DataStartu).HHmmss() : new TimeSpan(0, 0, 0, (int)p.Przydzial.Bloczki.Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds)).HHmmss(),
                                     p.Przydzial.PozycjaZlecenia.Zlecenie.Info,
                                     dokRW == null ? "" : dokRW.NrPelny,
@@ -288,13 +288,13 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 // First() requires every active field definition to have a
                                 // matching entry in p.PolaWlasne.Pola with the same Index. A null
                                 // value leaves the cell as DBNull, so the cell shows empty.
-                                if (pw.Rodzaj == RodzajPola.TakNie && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
+                                if (pw.Rodzaj == RodzajPola.Haczyk && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN == (decimal)ri;
-                                if ((pw.Rodzaj == RodzajPola.Lista || pw.Rodzaj == RodzajPola.ListaOgolna || pw.Rodzaj == RodzajPola.ListaUzytkownikowKategoria || pw.Rodzaj == RodzajPola.ListaOgolnaRozwijana) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS != null)
+                                if ((pw.Rodzaj == RodzajPola.Tekst || pw.Rodzaj == RodzajPola.WynikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikPGT_Tekst) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS;
-                                if ((pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.DataCzas || pw.Rodzaj == RodzajPola.DataGodzina || pw.Rodzaj == RodzajPola.DataCzasGodzina) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD != null)
+                                if ((pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.SlownikSQL_Data || pw.Rodzaj == RodzajPola.WynikSQL_Data || pw.Rodzaj == RodzajPola.SlownikPGT_Data) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD;
-                                if ((pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.Liczba2MM || pw.Rodzaj == RodzajPola.LiczbaNiezalezne || pw.Rodzaj == RodzajPola.TekstWielowierszowy || pw.Rodzaj == RodzajPola.LiczbaWyliczana) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
+                                if ((pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.WynikSQL_Liczba || pw.Rodzaj == RodzajPola.WynikMath_Liczba || pw.Rodzaj == RodzajPola.SlownikSQL_Liczba || pw.Rodzaj == RodzajPola.SlownikPGT_Liczba) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN;
                             }
                         }
@@ -320,7 +320,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                     zamowienie,
                                     p.Ilosc,
                                     p.DataAkceptacji,
-                                    p.WynikAutoAkceptacji == WynikAutoAkceptacji.AutoakceptacjaSystemowa ? "(Autoakceptacja)" : p.Akceptujacy != null ? ((Uzytkownik)p.Akceptujacy).ToString() : "--",
+                                    p.WynikAutoAkceptacji == WynikAutoAkceptacji.AutoWykonanoAkceptacje ? "(Autoakceptacja)" : p.Akceptujacy != null ? ((Uzytkownik)p.Akceptujacy).ToString() : "--",
                                     p.Przydzial.Akordowy ? (p.DataFinalizacji - p.Przydzial.DataStartu).HHmmss() : new TimeSpan(0, 0, 0, (int)p.Przydzial.Bloczki.Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds)).HHmmss(),
                                     p.Przydzial.PozycjaZlecenia.Zlecenie.Info,
                                     dokRW == null ? "" : dokRW.NrPelny,
@@ -334,13 +334,13 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         {
                             foreach (PoleWlasne pw in polaWlasnePrzydzialow.Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
                             {
-                                if (pw.Rodzaj == RodzajPola.TakNie && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
+                                if (pw.Rodzaj == RodzajPola.Haczyk && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN == (decimal)ri;
-                                if ((pw.Rodzaj == RodzajPola.Lista || pw.Rodzaj == RodzajPola.ListaOgolna || pw.Rodzaj == RodzajPola.ListaUzytkownikowKategoria || pw.Rodzaj == RodzajPola.ListaOgolnaRozwijana) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS != null)
+                                if ((pw.Rodzaj == RodzajPola.Tekst || pw.Rodzaj == RodzajPola.WynikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikPGT_Tekst) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS;
-                                if ((pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.DataCzas || pw.Rodzaj == RodzajPola.DataGodzina || pw.Rodzaj == RodzajPola.DataCzasGodzina) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD != null)
+                                if ((pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.SlownikSQL_Data || pw.Rodzaj == RodzajPola.WynikSQL_Data || pw.Rodzaj == RodzajPola.SlownikPGT_Data) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD;
-                                if ((pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.Liczba2MM || pw.Rodzaj == RodzajPola.LiczbaNiezalezne || pw.Rodzaj == RodzajPola.TekstWielowierszowy || pw.Rodzaj == RodzajPola.LiczbaWyliczana) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
+                                if ((pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.WynikSQL_Liczba || pw.Rodzaj == RodzajPola.WynikMath_Liczba || pw.Rodzaj == RodzajPola.SlownikSQL_Liczba || pw.Rodzaj == RodzajPola.SlownikPGT_Liczba) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN;
                             }
                         }
@@ -367,7 +367,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 adGridScheme2.GridView.Columns[1].MinWidth = 25;
                 // The flag column has a fixed width of 25 and is hidden entirely when flags are
                 // switched off for assignments.
-                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Przydział))
+                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PrzydzialProdukcji))
                     adGridScheme2.UkryjCalkowicieKolumny(1);
 
                 // With "Akordowy" present, Akceptacja is column 16, otherwise 15. Data rozpoczęcia
@@ -410,14 +410,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     {
                         // A custom number format is applied only when the field defines a
                         // non-blank one. Numeric and date fields are right-aligned.
-                        if (adGridScheme2.GridView.Columns.ColumnByFieldName(" " + pw.Nazwa) != null && (pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.Liczba2MM || pw.Rodzaj == RodzajPola.LiczbaNiezalezne || pw.Rodzaj == RodzajPola.TekstWielowierszowy || pw.Rodzaj == RodzajPola.LiczbaWyliczana) && pw.Format.Trim() != "")
+                        if (adGridScheme2.GridView.Columns.ColumnByFieldName(" " + pw.Nazwa) != null && (pw.Rodzaj == RodzajPola.Liczba || pw.Rodzaj == RodzajPola.WynikSQL_Liczba || pw.Rodzaj == RodzajPola.WynikMath_Liczba || pw.Rodzaj == RodzajPola.SlownikSQL_Liczba || pw.Rodzaj == RodzajPola.SlownikPGT_Liczba) && pw.Format.Trim() != "")
                         {
                             adGridScheme2.GridView.Columns[" " + pw.Nazwa].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
                             adGridScheme2.GridView.Columns[" " + pw.Nazwa].DisplayFormat.FormatString = pw.Format.Trim();
                             adGridScheme2.GridView.Columns[" " + pw.Nazwa].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
                         }
 
-                        if (adGridScheme2.GridView.Columns.ColumnByFieldName(" " + pw.Nazwa) != null && (pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.DataCzas || pw.Rodzaj == RodzajPola.DataGodzina || pw.Rodzaj == RodzajPola.DataCzasGodzina))
+                        if (adGridScheme2.GridView.Columns.ColumnByFieldName(" " + pw.Nazwa) != null && (pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.SlownikSQL_Data || pw.Rodzaj == RodzajPola.WynikSQL_Data || pw.Rodzaj == RodzajPola.SlownikPGT_Data))
                             adGridScheme2.GridView.Columns[" " + pw.Nazwa].AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
                     }
                     catch { }

@@ -91,7 +91,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             this.groupControl9.AppearanceCaption.Options.UseFont = true;
             this.groupControl9.CaptionImage = global::Produkcja.Properties.Resources.M_AkceptacjaProdukcjiM;
             this.groupControl9.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl9.CaptionKolor = adKontrolki.ZestawKolorow.DelicateImperialViolet;
+            this.groupControl9.CaptionKolor = adKontrolki.ZestawKolorow.Fioletowy;
             this.groupControl9.Controls.Add(this.xtraTabControl2);
             this.groupControl9.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl9.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -104,7 +104,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 xtraTabPage3.PageEnabled = false;
             }
 
-            if (Ustawienia.Handler.ParametryOgolne.KorygowanieWP != KorygowanieWP.Nie) f_koryguj.Visible = true;
+            if (Ustawienia.Handler.ParametryOgolne.KorygowanieWP != KorygowanieWP.Brak) f_koryguj.Visible = true;
 
             // The pallet tab is hidden only when both pallet production modes are off.
             if (!Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowa && !Ustawienia.Handler.ParametryTechnolog.ProdukcjaPaletowaAdv) 

@@ -151,7 +151,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 				// Every return or exception inside the try still reaches the finally that releases
 				// it.
 				if ( !adBazaProdukcja.Encje.Blokada.ZalozBlokade( out ok, out blokada, Program.BazaProdukcji,
-																  Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.Encje.TypObiektu.MontażGT, montazGT.Id,
+																  Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.Encje.TypObiektu.Montaz, montazGT.Id,
 																  Ustawienia.Handler.WybranyUżytkownik, 15 ) )
 					{
 					MessageBox.Show( "Błąd zakładania blokady na montażu", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error );
@@ -393,7 +393,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 					// refused permission check and an exception such as a malformed user GUID in
 					// Guid.Parse.
 					adBazaProdukcja.Encje.Blokada.ZdejmijBlokade( Program.BazaProdukcji,
-																  Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.Encje.TypObiektu.MontażGT, montazGT.Id,
+																  Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.Encje.TypObiektu.Montaz, montazGT.Id,
 																  Ustawienia.Handler.WybranyUżytkownik );
 					}
 				}

@@ -64,7 +64,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
                 // Positions of this kind are added from a chosen location with no item label, so
                 // the label, item and system quantity columns are hidden.
-                if (f.Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.WMS_BrakiLokalizacje)
+                if (f.Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.Masowa)
                 {
                     f.Column2.Visible = false;
                     f.Column3.Visible = false;
@@ -73,7 +73,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
                 // Positions of this kind are added without EAN_2, so the location column would
                 // stay empty.
-                if (f.Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.WMS_LokalizacjaPusta)
+                if (f.Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.Zaginione)
                 {
                     f.Column4.Visible = false; // kod lokalizacji
                 }
@@ -165,7 +165,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             // The position's EAN is the label code built from the chosen location, not an item
             // label.
-            if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.WMS_BrakiLokalizacje)
+            if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.Masowa)
             {
                 using (F_WybierzLokalizacjeWMS f = new F_WybierzLokalizacjeWMS())
                 {
@@ -197,7 +197,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 }
             }
 
-            if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.WMS_LokalizacjaPusta)
+            if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.Zaginione)
             {
                 using (adInputTextBox iet = new adInputTextBox())
                 {
@@ -208,7 +208,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         // All four spellings of the warehouse-management label kind are accepted,
                         // and the label must also carry WMS data. Otherwise the click ends
                         // silently.
-                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.EtykietaZarzadzaniemagazynem | etykieta.Rodzaj == RodzajEtykiety.EtykietyZarządzaniemagazynem | etykieta.Rodzaj == RodzajEtykiety.EtykietaZarządzaniemagazynem | etykieta.Rodzaj == RodzajEtykiety.EtykietyZarzadzaniemagazynem) && etykieta.WMS != null)
+                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
                         {
                             using (adInputNumericBox ild = new adInputNumericBox())
                             {
@@ -237,7 +237,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 }
             }
 
-            if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.WMS_LokalizacjaINieskan)
+            if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.Lokalizacji)
             {
                 using (adInputTextBox iet = new adInputTextBox())
                 {
@@ -245,7 +245,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     {
                         EAN13Etykiety etykieta = new EAN13Etykiety(iet.ResultValue, Program.BazaProdukcji);
 
-                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.EtykietaZarzadzaniemagazynem | etykieta.Rodzaj == RodzajEtykiety.EtykietyZarządzaniemagazynem | etykieta.Rodzaj == RodzajEtykiety.EtykietaZarządzaniemagazynem | etykieta.Rodzaj == RodzajEtykiety.EtykietyZarzadzaniemagazynem) && etykieta.WMS != null)
+                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
                         {
                             using (F_WybierzLokalizacjeWMS f = new F_WybierzLokalizacjeWMS())
                             {
@@ -283,7 +283,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                 }
             }
 
-            if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.WMS_LokalizacjaINieZgadza)
+            if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.Produktu)
             {
                 using (adInputTextBox iet = new adInputTextBox())
                 {
@@ -291,7 +291,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     {
                         EAN13Etykiety etykieta = new EAN13Etykiety(iet.ResultValue, Program.BazaProdukcji);
 
-                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.EtykietaZarzadzaniemagazynem | etykieta.Rodzaj == RodzajEtykiety.EtykietyZarządzaniemagazynem | etykieta.Rodzaj == RodzajEtykiety.EtykietaZarządzaniemagazynem | etykieta.Rodzaj == RodzajEtykiety.EtykietyZarzadzaniemagazynem) && etykieta.WMS != null)
+                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
                         {
                             using (F_WybierzLokalizacjeWMS f = new F_WybierzLokalizacjeWMS())
                             {
@@ -356,7 +356,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     // Defaults to No, so kinds other than the three below never ask and never
                     // issue RW/PW documents.
                     DialogResult wystawic = DialogResult.No;
-                    if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.WMS_BrakiLokalizacje || Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.WMS_LokalizacjaINieZgadza || Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.WMS_LokalizacjaINieskan)
+                    if (Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.Masowa || Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.Produktu || Inwentaryzacja.Rodzaj == RodzajInwentaryzacji.Lokalizacji)
                     {
                         wystawic = MessageBox.Show("Wystawić dokumenty RW/PW inwentaryzacji?", "Dokumenty ERP", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 

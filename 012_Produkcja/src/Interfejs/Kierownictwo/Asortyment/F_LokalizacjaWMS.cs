@@ -57,10 +57,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
           Magazyn1_Id = 0,
           Magazyn2_Id = 0,
           Magazyn3_Id = 0,
-          Priorytet = PriorytetLokalizacjiWMS._03_OgólnyGruntowy,
+          Priorytet = PriorytetLokalizacjiWMS.Sredni,
           Rodzaj = rodzaj,
           Status = StatusLokalizacjiWMS.Aktywna,
-          StatusEx = StatusExLokalizacjiWMS.Normalny,
+          StatusEx = StatusExLokalizacjiWMS.NONE,
           Buffor = null
         };
 
@@ -79,12 +79,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
       f_rodzaj.Value = ExRodzajLokalizacjiWMS.GetNapis(lokalizacja.Rodzaj);
 
       ((ComboBox)f_priorytet.ValueControl).Items.Clear();
-      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS._01_GruntowyDrogi);
-      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS._02_GruntowyŚredni);
-      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS._03_OgólnyGruntowy);
-      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS._04_OgólnyNiski);
-      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS._05_OgólnyŚredni);
-      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS._06_OgólnyWysoki);
+      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS.Najwyzszy);
+      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS.Wyskoki);
+      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS.Sredni);
+      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS.Niski);
+      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS.Najnizszy);
+      ((ComboBox)f_priorytet.ValueControl).Items.Add(PriorytetLokalizacjiWMS.Ukryty);
       ((ComboBox)f_priorytet.ValueControl).SelectedIndex = ((int)lokalizacja.Priorytet) - 1;
 
       ((ComboBox)f_magazyn1.ValueControl).Items.Clear();
@@ -299,7 +299,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
           Buffor = null,
           DoUsuniecia = false,
           LokalizacjaWMS = lokalizacja,
-          Rodzaj = RodzajElementuLokalizacjiWMS.ElementyMasowe
+          Rodzaj = RodzajElementuLokalizacjiWMS.Masowy
         };
 
         // A good that was assigned, unassigned and then assigned again in this session already has
@@ -311,7 +311,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
           towarWms = lokalizacja.ElementyMasowe.Single(o => o.Towar_Id == towarWms.Towar_Id);
           towarWms.DoUsuniecia = false;
-          towarWms.Rodzaj = RodzajElementuLokalizacjiWMS.ElementyMasowe;
+          towarWms.Rodzaj = RodzajElementuLokalizacjiWMS.Masowy;
         }
 
         this.f_nieokreslone.Rows.Remove(this.f_nieokreslone.SelectedRows[0]);

@@ -203,7 +203,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         // read, while 2 and 3 may be null. Empty symbols are dropped, so
                         // warehouses A, missing, C give "A, C".
                         TreeListNode r = adXtraTreeList1.Nodes.Add(new object[] {
-                            ExRodzajLokalizacjiWMS.GetNapis(o.Rodzaj) + " - " + ExRodzajLokalizacjiWMS.GetNapis(o.Status) + (o.StatusEx == StatusExLokalizacjiWMS.Brak ? "" : " ("+ ExRodzajLokalizacjiWMS.GetNapis(o.StatusEx) + ")"),
+                            ExRodzajLokalizacjiWMS.GetNapis(o.Rodzaj) + " - " + ExRodzajLokalizacjiWMS.GetNapis(o.Status) + (o.StatusEx == StatusExLokalizacjiWMS.NONE ? "" : " ("+ ExRodzajLokalizacjiWMS.GetNapis(o.StatusEx) + ")"),
                             new EAN13Etykiety(o).Kod,
                             o.Symbol,
                             o.Nazwa,
@@ -364,7 +364,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 // preselected, or nothing when there are none. An empty choice
                                 // prints nothing.
                                 if (o.ShowDialog("Drukowanie etykiety lokalizacji", "Wybierz drukarkę",
-                                        Ustawienia.Handler.ParametryBibliotekiPlikow.WzorLokalizacji != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorLokalizacji.Rodzaj == RodzajWzoruWydruku.Label
+                                        Ustawienia.Handler.ParametryBibliotekiPlikow.WzorLokalizacji != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorLokalizacji.Rodzaj == RodzajWzoruWydruku.LABEL_DYMO
                                             ? Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).ToArray()
                                             : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarki, "(wybierz)",
                                         Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).Count() == 0
@@ -543,13 +543,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     z.WMS_Opakowanie = null;
                     z.WMS_PodPrzydzial = null;
                     z.WMS_SposobPakowania = null;
-                    z.WMS_Status = StatusWMS.Zaakceptowany;
-                    z.WMS_StatusEx = StatusExWMS.Brak;
+                    z.WMS_Status = StatusWMS.Aktywny;
+                    z.WMS_StatusEx = StatusExWMS.NONE;
                     z.ZapiszTylkoDaneWMS(null);
                 }
 
 
-                if (z.Status == StatusEtykietaPozycjiZlecenia.Nowy || z.Status == StatusEtykietaPozycjiZlecenia.Wadliwy || z.Status == StatusEtykietaPozycjiZlecenia.PrzekierowanyDoPoprawki)
+                if (z.Status == StatusEtykietaPozycjiZlecenia.CzekaNaKontroleJakosci || z.Status == StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy || z.Status == StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy)
                 {
                     z.WMS_DataStatusu = z.DataUtworzenia;
                     z.WMS_IloscOpakowania = 0;
@@ -560,8 +560,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     z.WMS_Opakowanie = null;
                     z.WMS_PodPrzydzial = null;
                     z.WMS_SposobPakowania = null;
-                    z.WMS_Status = StatusWMS.Zaakceptowany;
-                    z.WMS_StatusEx = StatusExWMS.Brak;
+                    z.WMS_Status = StatusWMS.Aktywny;
+                    z.WMS_StatusEx = StatusExWMS.NONE;
                     z.ZapiszTylkoDaneWMS(null);
                 }
             }
@@ -813,7 +813,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                         // first quantity is the full label quantity and the second
                                         // is 0. Only these fields are saved. On a failed save the
                                         // values stay changed in memory.
-                                        wms.WMS_EtykietaPozycji.FlagaDrukowania = FlagaDrukowaniaEtykiety.Oczekuje;
+                                        wms.WMS_EtykietaPozycji.FlagaDrukowania = FlagaDrukowaniaEtykiety.PrzekierowanaDoDruku;
                                         wms.WMS_EtykietaPozycji.DataWydruku = Program.BazaProdukcji.CzasSerwera();
                                         wms.WMS_EtykietaPozycji.StacjaRoboczaWydruku = nn.ResultValue;
                                         wms.WMS_EtykietaPozycji.IloscNaWydruku = wms.WMS_EtykietaPozycji.Ilosc;
@@ -862,7 +862,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 using (adInputListBox<string> o = new adInputListBox<string>())
                                 {
                                     if (o.ShowDialog("Drukowanie etykiety towaru", "Wybierz drukarkę",
-                                            Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.Label
+                                            Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.LABEL_DYMO
                                                 ? Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).ToArray()
                                                 : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarki, "(wybierz)",
                                             Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).Count() == 0

@@ -263,7 +263,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     if (towar.Cechy.Any(x=>x.CechaTowaru_Id== Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId))
                     {
                         LokalizacjaWMSElement[] loc = null;
-                        LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(out loc, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, RodzajElementuLokalizacjiWMS.TowarWMS, null);
+                        LokalizacjaWMSElement.Wczytaj_WgTwRodzaj(out loc, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, RodzajElementuLokalizacjiWMS.Masowy, null);
                         // A storage place counts when any of its three warehouse slots is among
                         // the selected warehouses. A null magIds lets every place through.
                         foreach (LokalizacjaWMSElement lok in loc.Where(x=> magIds == null || magIds.Contains(x.LokalizacjaWMS.Magazyn1_Id) || magIds.Contains(x.LokalizacjaWMS.Magazyn2_Id) || magIds.Contains(x.LokalizacjaWMS.Magazyn3_Id)))
@@ -542,7 +542,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                         // Nothing is printed here. The label is marked with
                                         // Zapisaniewydruku, the server time, the chosen station
                                         // and its full quantity, and only those fields are saved.
-                                        wms.WMS_EtykietaPozycji.FlagaDrukowania = FlagaDrukowaniaEtykiety.Zapisaniewydruku;
+                                        wms.WMS_EtykietaPozycji.FlagaDrukowania = FlagaDrukowaniaEtykiety.PrzekierowanaDoDruku;
                                         wms.WMS_EtykietaPozycji.DataWydruku = Program.BazaProdukcji.CzasSerwera();
                                         wms.WMS_EtykietaPozycji.StacjaRoboczaWydruku = wybor.ResultValue;
                                         wms.WMS_EtykietaPozycji.IloscNaWydruku = wms.WMS_EtykietaPozycji.Ilosc;
@@ -584,7 +584,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                     // A ZPLv2 template offers only label printers, and any other
                                     // template offers all local printers. The first label printer
                                     // is preselected, or none when there are no label printers.
-                                    if (w.ShowDialog("Drukowanie etykiety towaru", "Wybierz drukarkę", (Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP!=null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.Etykieta_ZPLv2)? Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).ToArray() : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarki, "(wybierz)", Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).Count() == 0 ? null : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).First()) == DialogResult.OK && w.ResultValue.Length > 0)
+                                    if (w.ShowDialog("Drukowanie etykiety towaru", "Wybierz drukarkę", (Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP!=null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.ZEBRA)? Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).ToArray() : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarki, "(wybierz)", Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).Count() == 0 ? null : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).First()) == DialogResult.OK && w.ResultValue.Length > 0)
                                     {
                                         if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukujEtykieteNaklejki(out string bledy, wms.WMS_NaklejkaProsta, (int)wms.WMS_NaklejkaProsta.Ilosc, Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP, w.ResultValue, Program.BazaProdukcji))
                                             MessageBox.Show("Przesłano do drukarki", "Drukowanie etykiety towaru", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -183,7 +183,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             if (!this.adGridScheme1.FiltryWczytane)
             {
                 Uzytkownik[] lst_uzy;
-                Uzytkownik.Wczytaj_WgRoli(out lst_uzy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Rola.Kierownictwo);
+                Uzytkownik.Wczytaj_WgRoli(out lst_uzy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Rola.Kierownik);
                 // A null default value means "any user".
                 this.adGridScheme1.Filtr1.NapisDefault = "(dowolnego)"; this.adGridScheme1.Filtr1.WartoscDefault = null;
                 if (lst_uzy.Count() > 0)

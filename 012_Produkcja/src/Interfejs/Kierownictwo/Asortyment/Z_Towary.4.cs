@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                     // only for own-production items and only to users with the
                                     // Produkcja module.
                                     if (towar.Rodzaj == RodzajTowaruERP.Komplet)
-                                        if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja))
+                                        if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
                                             F_NormaProdukcji.PopUp(0, towar.Id);
                                 }
                             }
@@ -273,7 +273,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 using (adInputListBox<String> isb = new adInputListBox<string>())
                                 {
                                     if (isb.ShowDialog("Drukowanie etykiety towaru", "Wybierz drukarkę"
-                                        , Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.EtykietaDYMO ?
+                                        , Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.LABEL_DYMO ?
                                             Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).ToArray() : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarki
                                         , "(wybierz)", Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).Count() > 0 ? Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).First() : null) == DialogResult.OK && isb.ResultValue.Length > 0)
                                     {
@@ -304,7 +304,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 DokMagRuch = null,
                                 DokumentGT = null,
                                 DokumentNrPelny = "",
-                                FlagaDrukowania = FlagaDrukowania.Nieznana,
+                                FlagaDrukowania = FlagaDrukowania.NONE,
                                 Ilosc = 0M,
                                 KodDostawy = "",
                                 Kontrahent = null,
@@ -316,11 +316,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 Pracownik = null,
                                 Produkcja = null,
                                 Przydzial = null,
-                                Rodzaj = RodzajNaklejki.EtykietaDataYzatwierdzenia,
+                                Rodzaj = RodzajNaklejki.TowarPlaski,
                                 StacjaRobocza = null,
                                 Stanowisko = null,
                                 StacjaRoboczaWydruku = null,
-                                Status = StatusNaklejki.Nieznany,
+                                Status = StatusNaklejki.NONE,
                                 TowarGT = towarERP,
                                 Uwagi = "(z ręki)",
                                 Uzytkownik = null,
@@ -331,14 +331,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 WMS_LokalizacjaWMS = null,
                                 WMS_Magazyn_Id = 0,
                                 WMS_PodPrzydzial = null,
-                                WMS_Status = towarERP.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) ? StatusWMS.StanowiMasowa : StatusWMS.WLokalizacji
+                                WMS_Status = towarERP.Cechy.Any(x => x.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) ? StatusWMS.Masowy : StatusWMS.Aktywny
                             };
                             LokalizacjaWMS[] lokWMS = null;
                             LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokWMS, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1, RodzajLokalizacjiWMS.InOut);
                             // Only free locations are taken, and the highest Priorytet wins. If
                             // hall 1 has no free location of this kind, First throws and the outer
                             // catch ends the click with no sticker saved and nothing printed.
-                            LokalizacjaWMS lok = lokWMS.Where(x => x.Status == StatusLokalizacjiWMS.Wolna).OrderByDescending(x => x.Priorytet).First();
+                            LokalizacjaWMS lok = lokWMS.Where(x => x.Status == StatusLokalizacjiWMS.Aktywna).OrderByDescending(x => x.Priorytet).First();
                             naklejka.WMS_LokalizacjaWMS = lok;
                             // The sticker's warehouse is taken from the chosen location, so both
                             // always refer to the same place.
@@ -381,7 +381,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 using (adInputListBox<String> isb = new adInputListBox<string>())
                                 {
                                     if (isb.ShowDialog("Drukowanie etykiety towaru", "Wybierz drukarkę"
-                                        , Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.EtykietaDYMO ?
+                                        , Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP != null && Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyWP.Rodzaj == RodzajWzoruWydruku.LABEL_DYMO ?
                                             Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).ToArray() : Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarki
                                         , "(wybierz)", (Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).Count() > 0 ? Ustawienia.Handler.ParametryBibliotekiPlikow.LokalneDrukarkiLabel.Select(d => d.Name).First() : null)) == DialogResult.OK && isb.ResultValue.Length > 0)
                                     {

@@ -42,7 +42,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 				{
 					// Holders of the management module get the edit label and others get the view
 					// label, but both use action 2 and open the same recipe window.
-					if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Kierownictwo))
+					if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 					{
 						items.Add(new Tuple2<string, int, object>("Edytuj normę produkcji - " + n.WariantNumer + ". " + n.WariantNazwa, 2, n));
 					}
@@ -53,7 +53,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 				}
 				// A new recipe can be added only to a kit that has no recipe variant yet, and only
 				// by a holder of the management module.
-				if (handlerTw.Rodzaj == RodzajTowaruERP.Komplet && ns.Count() == 0 && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Kierownictwo))
+				if (handlerTw.Rodzaj == RodzajTowaruERP.Komplet && ns.Count() == 0 && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 				{
 					items.Add(new Tuple2<string, int, object>("Dodaj normę produkcji", 3, handlerTw));
 				}
@@ -70,7 +70,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 				}
 				// Taking recipes from another kit follows the same rule as adding one: a kit with
 				// no variants and the management module.
-				if (handlerTw.Rodzaj == RodzajTowaruERP.Komplet && ns.Count() == 0 && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Kierownictwo))
+				if (handlerTw.Rodzaj == RodzajTowaruERP.Komplet && ns.Count() == 0 && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 				{
 					items.Add(new Tuple2<string, int, object>("Nanieś normy produkcji", 6, handlerTw));
 				}
@@ -110,7 +110,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 										Nazwa = handlerTw.Nazwa,
 										Symbol = handlerTw.Symbol,
 										Kierownik = Ustawienia.Handler.WybranyUżytkownik,
-										RodzajProsby = RodzajProsby.EdytujNorme,
+										RodzajProsby = RodzajProsby.Aktualizacja,
 										Data = Ustawienia.Handler.CzasNow,
 										NormaProdukcji = (NormaProdukcji)fg.ResultValue.Item3,
 										Notka = fg2.ResultValue
@@ -142,7 +142,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 										Nazwa = handlerTw.Nazwa,
 										Symbol = handlerTw.Symbol,
 										Kierownik = Ustawienia.Handler.WybranyUżytkownik,
-										RodzajProsby = RodzajProsby.UtworzNorme,
+										RodzajProsby = RodzajProsby.Utworzenie,
 										Data = Ustawienia.Handler.CzasNow,
 										NormaProdukcji = null,
 										Notka = fg3.ResultValue

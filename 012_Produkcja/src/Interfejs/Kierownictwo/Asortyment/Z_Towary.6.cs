@@ -106,7 +106,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                     WariantNazwa = "Podstawowy",
                                     WariantNumer = 1,
 
-                                    RodzajPrzygotowania = RodzajPrzygotowania.Automatyczny,
+                                    RodzajPrzygotowania = RodzajPrzygotowania.Wymaga,
 
                                     BezRW = false,
                                     BezPW = false,
@@ -114,7 +114,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
                                     AutoPrzydzielanie = RodzajAutoPrzydzielania.WgStanowiska,
 
-                                    TrybPrzydzielania = TrybAutoPrzydzielania.Aut_Sekwencyjnie,
+                                    TrybPrzydzielania = TrybAutoPrzydzielania.NaKoniec,
 
                                     WzorWydruku = null,
                                     WzorWydrukuPalet = null,
@@ -127,7 +127,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                     DokumentDefiniowalnyRW = 0,
                                     DokumentDefiniowalnyRWo = 0,
 
-                                    RejestracjaFaktow = RejestracjaFaktow.NAktualna,
+                                    RejestracjaFaktow = RejestracjaFaktow.Brak,
 
                                     WagaKosztu = 100,
 
@@ -138,19 +138,19 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
                                     IloscEtykiet = 1,
 
-                                    TrybFaktow = TrybFaktow.Jak_Mechanizm,
-                                    TrybPomiarow = TrybPomiarow.Nie_Mierz,
+                                    TrybFaktow = TrybFaktow.DoZlecenCyklicznych,
+                                    TrybPomiarow = TrybPomiarow.BRAK,
                                     KartaPomiarowa = null,
                                     ParametrPomiaru = "",
                                     MagazynPW_Id = 0,
 
-                                    KorygowanieSkladnikowEx = RodzajKorygowaniaEx.Jak_Operacje,
+                                    KorygowanieSkladnikowEx = RodzajKorygowaniaEx.NONE,
                                     Brygady = new List<BrygadaNormy>(),
                                     DodatkowyOpis = "",
                                     DomyslnaBrygada = null,
                                     DomyslnieAkord = false,
                                     DomyslnieUwolniony = false,
-                                    KorygowanieSkladnikow = RodzajKorygowania.Jak_Operacje,
+                                    KorygowanieSkladnikow = RodzajKorygowania.Brak,
 
                                     PolaDoPomiaru = new List<PolePomiaru>(),
                                     SkladnikiWlasne = false,

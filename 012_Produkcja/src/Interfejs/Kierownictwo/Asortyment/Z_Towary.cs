@@ -86,7 +86,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         m.Items.Add(new DXMenuItem("&Zamień towar/y na komplet", f_zamien_Click, Resources.Business_Package_icon1));
                     // Norm templates appear only when the user has the Production module and norm
                     // templates are turned on in the technologist parameters.
-                    if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja) && Ustawienia.Handler.ParametryTechnolog.SzablonyNorm)
+                    if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog) && Ustawienia.Handler.ParametryTechnolog.SzablonyNorm)
                         m.Items.Add(new DXMenuItem("&Nanieś szablon Normy produkcji", f_naniesNorme_Click, Resources.hub32));
                     f_dodajEdytuj.DropDownControl = m;
                 }

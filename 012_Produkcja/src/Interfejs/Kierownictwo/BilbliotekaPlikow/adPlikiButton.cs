@@ -305,7 +305,7 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
 
              // With no user, or an anonymous one, only attaching, uploading and detaching are
              // blocked. Open, print and download stay available.
-             if (Ustawienia.Handler.WybranyUżytkownik != null && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Anonim)
+             if (Ustawienia.Handler.WybranyUżytkownik != null && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.BezUprawnien)
              {
                  f_dolacz.Enabled = true;
                  f_wgraj.Enabled = true;

@@ -19,7 +19,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
             {
                 // Nothing happens, not even the save dialog, unless at least one entry is PN,
                 // ESPRIT or AKCESORIA. Entries of any other category are ignored here.
-                if (pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.PN || t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.ESPRIT || t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.AKCESORIA).Count() > 0)
+                if (pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.SAP || t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.SSWiN || t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.ST).Count() > 0)
                 {
                     SaveFileDialog sfd = new SaveFileDialog();
                     sfd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
@@ -51,11 +51,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
 
                     // Each category goes to its own fixed sheet. An empty category still gets a
                     // call, which writes nothing to that sheet.
-                    UzupelnijStrone(ws1, pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.PN).ToArray());
+                    UzupelnijStrone(ws1, pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.SAP).ToArray());
 
-                    UzupelnijStrone(ws_arrow, pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.ESPRIT).ToArray());
+                    UzupelnijStrone(ws_arrow, pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.SSWiN).ToArray());
 
-                    UzupelnijStrone(ws_automatyka, pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.AKCESORIA).ToArray());
+                    UzupelnijStrone(ws_automatyka, pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.ST).ToArray());
 
                     // The workbook is saved before Excel is made visible, so the file on disk
                     // already holds the offer when the user sees it. The Excel instance is left
@@ -74,7 +74,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
             {
                 // Only PRZEMYSLOWE entries take part, and they are written to sheet 2 of the
                 // W22B.xlsx template.
-                if (pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.PRZEMYSLOWE).Count() > 0)
+                if (pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.AUT).Count() > 0)
                 {
                     SaveFileDialog sfd = new SaveFileDialog();
                     sfd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
@@ -95,7 +95,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
 
                     Worksheet ws1 = wb.Worksheets[2];
 
-                    UzupelnijStroneB(ws1, pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.PRZEMYSLOWE).ToArray());
+                    UzupelnijStroneB(ws1, pozycje.Where(t => t.CechaKategoria == adBazaProdukcja.Encje.CechaKategoria.AUT).ToArray());
 
                     wb.Save();
                     xla.Visible = true;
@@ -112,25 +112,25 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
 
             // A group gets a header row only if it has at least one item. The groups are written
             // in a fixed order, and entries of any other kind are left out.
-            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.OSPRZET_INSTALACYJNY).Count() > 0)
+            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.Instalacja).Count() > 0)
             {
                 WstawWierszNagłówka(ws, row, "Osprzęt instalacyjny");
                 row++;
             }
 
-            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.OSPRZET_INSTALACYJNY))
+            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.Instalacja))
             {
                 WstawWierszProduktu(ws, row, item);
                 row++;
             }
 
-            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.SYGNALIZATORY).Count() > 0)
+            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.Sygnalizator).Count() > 0)
             {
                 WstawWierszNagłówka(ws, row, "Sygnalizatory");
                 row++;
             }
 
-            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.SYGNALIZATORY))
+            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.Sygnalizator))
             {
                 WstawWierszProduktu(ws, row, item);
                 row++;
@@ -143,37 +143,37 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
             // layout.
             int row = 14; // obecny wiersz
 
-            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.KOLUMNY_SYGNALIZACYJNE).Count() > 0)
+            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.Kolumny).Count() > 0)
             {
                 WstawWierszNagłówkaB(ws, row, "Kolumny sygnalizacyjne");
                 row++;
             }
 
-            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.KOLUMNY_SYGNALIZACYJNE))
+            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.Kolumny))
             {
                 WstawWierszProduktuB(ws, row, item);
                 row++;
             }
 
-            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.SYGNALIZATORY_INNE).Count() > 0)
+            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.SygnalizatoryAut).Count() > 0)
             {
                 WstawWierszNagłówkaB(ws, row, "Sygnalizatory do Automatyki");
                 row++;
             }
 
-            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.SYGNALIZATORY_INNE))
+            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.SygnalizatoryAut))
             {
                 WstawWierszProduktuB(ws, row, item);
                 row++;
             }
 
-            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.WIEZE_SYGNALIZACYJNE).Count() > 0)
+            if (pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.WieżeSygnalizacyjne).Count() > 0)
             {
                 WstawWierszNagłówkaB(ws, row, "Wieże sygnalizacyjne");
                 row++;
             }
 
-            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.WIEZE_SYGNALIZACYJNE))
+            foreach (var item in pozycje_kategorii.Where(t => t.CechaRodzaj == adBazaProdukcja.Encje.CechaRodzaj.WieżeSygnalizacyjne))
             {
                 WstawWierszProduktuB(ws, row, item);
                 row++;

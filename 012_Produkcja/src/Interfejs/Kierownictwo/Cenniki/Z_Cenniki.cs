@@ -47,7 +47,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
 
             // The dictionary must contain the Cenniki key. Without the module, only preview stays
             // enabled.
-            if (!moduly[RodzajModulu.Cenniki])
+            if (!moduly[RodzajModulu.Handlowiec])
             {
                 f_usun_cennik.Enabled = false;
                 f_ustaw_w_GT.Enabled = false;
@@ -209,7 +209,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
                 Uzytkownik[] userzy;
                 Uzytkownik.Wczytaj_Wszystkich(out userzy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                 // Only users with the Cenniki module are offered as creator or updater.
-                userzy = userzy.Where(u => u.MaModul(RodzajModulu.Cenniki)).ToArray();
+                userzy = userzy.Where(u => u.MaModul(RodzajModulu.Handlowiec)).ToArray();
 
                 adGridScheme1.Filtr1.NapisDefault = "(dowolnego)";
                 adGridScheme1.Filtr1.WartoscDefault = null;

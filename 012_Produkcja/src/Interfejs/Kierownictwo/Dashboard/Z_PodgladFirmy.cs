@@ -15,7 +15,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Dashboard
 {
     public partial class Z_PodgladFirmy : UserControl
     {
-        private Rola rola = Rola.Brak;
+        private Rola rola = Rola.BezRoli;
         private Dictionary<RodzajModulu, bool> moduly;
 
         private Label f_firma;
@@ -95,7 +95,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Dashboard
             if (!Przydział.Wczytaj_WgStatusAktywne(out przydzialy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
                 przydzialy = new Przydział[0];
             // A foreman's overview covers his own workstations only, as his schedule does.
-            if ((rola == Rola.Brygadzista || rola == Rola.BrygadzistaStanowiskowy || rola == Rola.BrygadzistaSekcyjny) && Ustawienia.Handler.WybranyUzytkownikStanowisko != null)
+            if ((rola == Rola.Brygadzista || rola == Rola.Kierownik || rola == Rola.Brygadzista) && Ustawienia.Handler.WybranyUzytkownikStanowisko != null)
                 przydzialy = przydzialy.Where(p => Ustawienia.Handler.WybranyUzytkownikStanowiska(p.StanowiskoPracownika_Id)).ToArray();
             adBazaProdukcja.Encje.Produkcja[] wyniki;
             if (!adBazaProdukcja.Encje.Produkcja.Wczytaj_WgIdPracownikaDataFinalizacji(out wyniki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null, teraz.Date, teraz.Date.AddDays(1), null))

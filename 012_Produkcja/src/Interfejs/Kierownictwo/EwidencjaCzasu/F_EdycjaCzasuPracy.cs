@@ -36,7 +36,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                 if (f.bloczek != null)
                 {
-                    if (f.bloczek.Status != adBazaProdukcja.Encje.StatusBloczka.Zakonczony)
+                    if (f.bloczek.Status != adBazaProdukcja.Encje.StatusBloczka.Zamknięty)
                     {
                         System.Windows.Forms.MessageBox.Show("Edytować można tylko zamknięty bloczek", "Błąd edycji", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                         return System.Windows.Forms.DialogResult.Abort;
@@ -45,10 +45,10 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                 // Only the first alternative that matches runs, and it fills czas_min and czas_max
                 // with the employee's working hours on the day the entry ends. If none matches, or
                 // the lookup returns false, the dialog shows an error and returns Abort.
-                if ((f.bloczek != null && f.bloczek.Pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Czasowa && f.bloczek.Pracownik.PobierzGodzinyPracy(out bool wgharmonogramu, out f.czas_min, out f.czas_max, _bloczek.Data_Do.Date)) ||
-                    (f.bloczek != null && f.bloczek.Pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Zmianowa && f.bloczek.Pracownik.HarmonogramPracy.PobierzGodzinyPracy(out wgharmonogramu, out f.czas_min, out f.czas_max, _bloczek.Data_Do.Date)) ||
-                    (f.przerwa != null && f.przerwa.Pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Czasowa && f.przerwa.Pracownik.PobierzGodzinyPracy(out wgharmonogramu, out f.czas_min, out f.czas_max, _przerwa.DataDo.Date)) ||
-                    (f.przerwa != null && f.przerwa.Pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Zmianowa && f.przerwa.Pracownik.HarmonogramPracy.PobierzGodzinyPracy(out wgharmonogramu, out f.czas_min, out f.czas_max, _przerwa.DataDo.Date))
+                if ((f.bloczek != null && f.bloczek.Pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Kadry && f.bloczek.Pracownik.PobierzGodzinyPracy(out bool wgharmonogramu, out f.czas_min, out f.czas_max, _bloczek.Data_Do.Date)) ||
+                    (f.bloczek != null && f.bloczek.Pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Harmonogram && f.bloczek.Pracownik.HarmonogramPracy.PobierzGodzinyPracy(out wgharmonogramu, out f.czas_min, out f.czas_max, _bloczek.Data_Do.Date)) ||
+                    (f.przerwa != null && f.przerwa.Pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Kadry && f.przerwa.Pracownik.PobierzGodzinyPracy(out wgharmonogramu, out f.czas_min, out f.czas_max, _przerwa.DataDo.Date)) ||
+                    (f.przerwa != null && f.przerwa.Pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Harmonogram && f.przerwa.Pracownik.HarmonogramPracy.PobierzGodzinyPracy(out wgharmonogramu, out f.czas_min, out f.czas_max, _przerwa.DataDo.Date))
                     )
                 {
                     // Outside the schedule the time editors stay disabled and the min/max labels

@@ -182,7 +182,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                 // Administrator, Serwisant and Dyrektor see all employees. For other roles, or
                 // when positions fail to load, pracownicy stays null.
-                if (rola == Rola.Administrator || rola == Rola.Serwisant || rola == Rola.Dyrektor)
+                if (rola == Rola.Szef || rola == Rola.Serwisant || rola == Rola.Szef)
                 {
                     Encje.Pracownik.Wczytaj_Wszystkie(out pracownicy,
                         Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
@@ -193,7 +193,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                         // Only the user's first position counts here, so
                         // WybranyUzytkownikStanowisko must not be empty. An employee is included
                         // when their position's parent's parent is that position.
-                        case Rola.MistrzZmiany:
+                        case Rola.Brygadzista:
                             { Encje.Stanowisko[] stanowiska; if (Encje.Stanowisko.Wczytaj_Wszystkie(out stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)) pracownicy = stanowiska.Where(s => s.Pracownik != null && s.Ojciec != null && (s.Ojciec.Ojciec_Id == Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id)).Select(s => s.Pracownik).ToArray(); }
                             break;
 
@@ -308,7 +308,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
             {
                 this.adGridScheme1.GridControl.DataSource = this.adGridScheme1.Tabela;
 
-                PolaWlasne polaWlasne = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.PracownikCzasPracy);
+                PolaWlasne polaWlasne = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.BloczekCzasu);
 
                 // Column 0 holds the entity object and is shown only in service mode.
                 if (!Ustawienia.Handler.TrybSerwisowy)
@@ -441,7 +441,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                     }
                 }
 
-                if (rola == Rola.MistrzZmiany)
+                if (rola == Rola.Brygadzista)
                 {
                     Encje.Stanowisko[] ss;
                     if (Encje.Stanowisko.Wczytaj_Wszystkie(out ss,
@@ -487,7 +487,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                 bool jestPW = false;
 
-                PolaWlasne polaWlasne = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.PracownikCzasPracy);
+                PolaWlasne polaWlasne = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.BloczekCzasu);
 
                 foreach (var po in polaWlasne.Pola
                     .Where(p => p.Aktywne)

@@ -36,7 +36,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 Blokada bb;
                 // Locks are taken one by one with a 60 value. If a later item fails, the method
                 // returns Abort and the locks already taken stay held.
-                if (!Blokada.ZalozBlokade(out b, out bb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PozycjaZlecenia, pos.Id, Ustawienia.Handler.WybranyUżytkownik, 60))
+                if (!Blokada.ZalozBlokade(out b, out bb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Harmonogram_NowyPrzydzial, pos.Id, Ustawienia.Handler.WybranyUżytkownik, 60))
                 {
                     MessageBox.Show("Błąd zakładania blokady na Pozycji zlecenia", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return DialogResult.Abort;
@@ -73,7 +73,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
             // flagi is only assigned by this load. If it returns false, f_flaga is left as it is,
             // and the Przydział setup below still reads flagi.
-            if (FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, TypObiektuEncji.Przydział))
+            if (FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, TypObiektuEncji.PrzydzialProdukcji))
             {
                 if (flagi.Count(f => f.Aktywna) > 0)
                 {
@@ -102,7 +102,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // Targets come from the first item's Stanowisko_Id only, so every item is expected to
             // belong to the same team. An empty input list throws here. The kept stations are
             // child workstations with a worker, plus the team itself when it is a basket team.
-            stanowiska = stanowiska.Where(s => (s.Pracownik != null && s.Ojciec != null && s.Ojciec_Id == _pozycje[0].Stanowisko_Id) || (s.Rola == Rola.Brygada && s.Koszykowa && s.Id == _pozycje[0].Stanowisko_Id)).ToArray();
+            stanowiska = stanowiska.Where(s => (s.Pracownik != null && s.Ojciec != null && s.Ojciec_Id == _pozycje[0].Stanowisko_Id) || (s.Rola == Rola.Brygadzista && s.Koszykowa && s.Id == _pozycje[0].Stanowisko_Id)).ToArray();
             ParaStanowisk.Wczytaj_WgIdBrygady(out pary, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, _pozycje[0].Stanowisko_Id, generatorBloczkow.buffor);
             pary = pary.Where(p => p.AktywneStanowiska).ToArray();
 
@@ -123,7 +123,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 // Cancelled assignments do not count toward the quantity. For example, ordered 100
                 // with 60 assigned and 20 cancelled gives 40 open. Items with 0 or less open get
                 // no row.
-                if (poz.Ilosc_Zlecenia - poz.Przydziały.Where(pr => pr.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(pr => pr.Ilosc) <= 0)
+                if (poz.Ilosc_Zlecenia - poz.Przydziały.Where(pr => pr.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(pr => pr.Ilosc) <= 0)
                     continue;
                 // Akordowy is true when the settings allow only piecework, or allow both and the
                 // item defaults to piecework. StatusPrzydzialu repeats that same test: any
@@ -142,10 +142,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     Czas_z_reki = poz.Czas_z_reki,
                     DataStartu = DateTime.Now,
                     DodatkoweInfo = Ustawienia.Handler.ParametryOgolne.PrzenosUwagiNaPrzydzialy ? poz.Info : "",
-                    FlagaUwonienia = Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Produkcja] ? (poz.DomyslnieUwolniony ? FlagaUwonieniaPrzydzialu.Uwolniony : FlagaUwonieniaPrzydzialu.Standardowy) : FlagaUwonieniaPrzydzialu.Standardowy,
+                    FlagaUwonienia = Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Produkcja] ? (poz.DomyslnieUwolniony ? FlagaUwonieniaPrzydzialu.UwolnionyZKolejki : FlagaUwonieniaPrzydzialu.NormalnyTryb) : FlagaUwonieniaPrzydzialu.NormalnyTryb,
                     FlagaWlasna = poz.FlagaWlasna != null ? flagi.Where(f => f.Id == poz.FlagaWlasna_Id).FirstOrDefault() : flagi.Where(f => f.Domyslna).FirstOrDefault(),
                     FlagaWlasnaUwaga = poz.FlagaWlasna != null ? poz.FlagaWlasnaUwaga : "",
-                    Ilosc = poz.Ilosc_Zlecenia - poz.Przydziały.Where(pr => pr.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(pr => pr.Ilosc),
+                    Ilosc = poz.Ilosc_Zlecenia - poz.Przydziały.Where(pr => pr.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(pr => pr.Ilosc),
                     NormaProdukcji = poz.NormaProdukcji,
                     NumerPorzadkowy = 0,
                     NumerWkolejce = 0,
@@ -154,7 +154,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     RodzajPrzygotowania_z_reki = poz.NormaProdukcji == null ? poz.RodzajPrzygotowania_z_reki : poz.NormaProdukcji.RodzajPrzygotowania,
                     RuchyMagazynowe = new List<RuchMagazynowy>(),
                     StanowiskoPracownika = null,
-                    StatusPrzydzialu = Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoKolejkowe && poz.DomyslnieAkord) ? (((poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SpecjalnySetup) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SpecjalnySetup) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SpecjalnySetup2) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SpecjalnySetup2) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SpecjalnySetup3) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SpecjalnySetup3) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SpecjalnySetup4) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SpecjalnySetup4)) ? StatusPrzydzialu.SetupAkordowy : StatusPrzydzialu.Produkcja) : (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SpecjalnySetup || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SpecjalnySetup) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SpecjalnySetup2) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SpecjalnySetup2) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SpecjalnySetup3) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SpecjalnySetup3) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.SpecjalnySetup4) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.SpecjalnySetup4)) ? StatusPrzydzialu.Setup : StatusPrzydzialu.Nowy,
+                    StatusPrzydzialu = Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoKolejkowe && poz.DomyslnieAkord) ? (((poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce) : (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) || (poz.NormaProdukcji != null && poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) || (poz.NormaProdukcji == null && poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
                     WydanoJuzWszystkieElementy = false,
                     Hala = poz.Hala,
                     Sparowany = null,
@@ -178,7 +178,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     p.PozycjaZlecenia.Zlecenie.Nazwa.Replace("|","") + " | " + (p.PozycjaZlecenia.Zlecenie.Kontrahent?.AdresSiedziby?.Nazwa.Replace("|","")),
                     p.PozycjaZlecenia.TerminRealizacji().DataPL() + " | " + p.PozycjaZlecenia.Zlecenie.Info.Replace("|",""),
                     (p.NormaProdukcji != null ? p.NormaProdukcji.ToString().Replace("|","") : "(z ręki)") + " | " + poz.Info.Replace("|",""),
-                    p.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Uwolniony,
+                    p.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki,
                     p.Akordowy,
                     null,                                    // stanowisko na którym będzie zrobiony, jeśli nie podane to gdziekolwiek
                     "-",
@@ -199,10 +199,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             f_ustawWszedzie.WartoscDefault = null;
             // The team entries come first. The rest are then sorted by their workers' names or by
             // station name, following the user's schedule sorting setting.
-            foreach (var br in stanowiska.OrderByDescending(s => s.Rola == Rola.Brygada).ThenBy(s => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == SortowanieHarmonogramu.WgOperatora ? string.Join(" >> ", s.PracownicyZmian().Select(p => p.ToString())) : s.Nazwa))
+            foreach (var br in stanowiska.OrderByDescending(s => s.Rola == Rola.Brygadzista).ThenBy(s => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == SortowanieHarmonogramu.NazwiskoImie ? string.Join(" >> ", s.PracownicyZmian().Select(p => p.ToString())) : s.Nazwa))
             {
                 if (br.Rola == Rola.Pracownik)
-                    f_ustawWszedzie.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(br.Nazwa + " - " + string.Join(" >> ", br.PracownicyZmian().Select(p => p.ToString())) + (br.Tryb == TrybStanowiska.StandardoweLogowanie && br.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null ? " (" + br.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")" : ""), br), false);
+                    f_ustawWszedzie.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(br.Nazwa + " - " + string.Join(" >> ", br.PracownicyZmian().Select(p => p.ToString())) + (br.Tryb == TrybStanowiska.Wspoldzielone && br.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null ? " (" + br.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")" : ""), br), false);
                 else
                     f_ustawWszedzie.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("(na brygadę - " + br.Nazwa + ")", br), false);
             }

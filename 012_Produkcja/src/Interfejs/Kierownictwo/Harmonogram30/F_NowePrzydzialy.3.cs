@@ -30,8 +30,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     prz.StanowiskoPracownika = stanowiska[0];
                     // The piecework flag follows the station's task mode; any other mode leaves
                     // the flag as it was.
-                    if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.Akord) prz.Akordowy = true;
-                    if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.Godzinowy) prz.Akordowy = false;
+                    if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) prz.Akordowy = true;
+                    if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) prz.Akordowy = false;
                     cellCzcionki.Value = new PracownikDoWyboru() { _Stanowisko = prz.StanowiskoPracownika };
                 }
                 else
@@ -48,8 +48,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 if (stanowiska.Count(s => s.Id == prz.StanowiskoPracownika_Id) == 1)
                 {
                     prz.StanowiskoPracownika = stanowiska.Single(s => s.Id == prz.StanowiskoPracownika_Id);
-                    if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.Akord) prz.Akordowy = true;
-                    if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.Godzinowy) prz.Akordowy = false;
+                    if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) prz.Akordowy = true;
+                    if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) prz.Akordowy = false;
                     cellCzcionki.Value = new PracownikDoWyboru() { _Stanowisko = prz.StanowiskoPracownika };
                 }
                 else
@@ -88,7 +88,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 ToolStripMenuItem item = new ToolStripMenuItem();
                 if (pracownik._Stanowisko != null)
                 {
-                    if (pracownik._Stanowisko.Rola == Rola.Planista) item.Text = pracownik._Pracownik;
+                    if (pracownik._Stanowisko.Rola == Rola.Pracownik) item.Text = pracownik._Pracownik;
                     else
                     {
                         item.Text = pracownik._Stanowisko.Nazwa + " - " + pracownik._Pracownik;
@@ -139,8 +139,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (wybor.Item2._Stanowisko != null)
             {
                 cel.Item2.StanowiskoPracownika = wybor.Item2._Stanowisko;
-                if (cel.Item2.StanowiskoPracownika.TrybZadan == TrybZadan.Akord) cel.Item2.Akordowy = true;
-                if (cel.Item2.StanowiskoPracownika.TrybZadan == TrybZadan.Godzinowy) cel.Item2.Akordowy = false;
+                if (cel.Item2.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) cel.Item2.Akordowy = true;
+                if (cel.Item2.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) cel.Item2.Akordowy = false;
                 // Choosing a single station breaks any existing pairing with a second allocation.
                 cel.Item2.Sparowany = null;
                 cel.Item1.Value = wybor.Item2;
@@ -152,8 +152,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 // For a pair the first station goes to the current allocation and the second to a
                 // newly created linked allocation.
                 cel.Item2.StanowiskoPracownika = wybor.Item2._ParaStanowisk.Stanowisko1;
-                if (cel.Item2.StanowiskoPracownika.TrybZadan == TrybZadan.Akord) cel.Item2.Akordowy = true;
-                if (cel.Item2.StanowiskoPracownika.TrybZadan == TrybZadan.Godzinowy) cel.Item2.Akordowy = false;
+                if (cel.Item2.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) cel.Item2.Akordowy = true;
+                if (cel.Item2.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) cel.Item2.Akordowy = false;
                 Przydział prz1 = cel.Item2;
                 Przydział prz2 = new Przydział(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, prz1.PozycjaZlecenia.Buffor);
                 prz2.Id = 0;
@@ -171,7 +171,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 // The new allocation takes what remains of the order quantity after all
                 // allocations that are not cancelled. For example, an order of 10 with active
                 // allocations of 6 leaves 4.
-                prz2.Ilosc = prz1.PozycjaZlecenia.Ilosc_Zlecenia - prz1.PozycjaZlecenia.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Anulowano).Sum(p => p.Ilosc);
+                prz2.Ilosc = prz1.PozycjaZlecenia.Ilosc_Zlecenia - prz1.PozycjaZlecenia.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(p => p.Ilosc);
                 prz2.NormaProdukcji = prz1.PozycjaZlecenia.NormaProdukcji;
                 prz2.NumerPorzadkowy = 0;
                 prz2.NumerWkolejce = 0;
@@ -183,10 +183,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 prz2.RuchyMagazynowe = new List<RuchMagazynowy>();
                 prz2.StanowiskoPracownika = wybor.Item2._ParaStanowisk.Stanowisko2;
                 var rodzaj = prz1.PozycjaZlecenia.NormaProdukcji != null ? prz1.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania : prz1.PozycjaZlecenia.RodzajPrzygotowania_z_reki;
-                bool przygotowanie = rodzaj == RodzajPrzygotowania.Format1 || rodzaj == RodzajPrzygotowania.Format2 || rodzaj == RodzajPrzygotowania.Format3 || rodzaj == RodzajPrzygotowania.Format4;
+                bool przygotowanie = rodzaj == RodzajPrzygotowania.Wymaga || rodzaj == RodzajPrzygotowania.WymagaBezMM || rodzaj == RodzajPrzygotowania.WymagaProste || rodzaj == RodzajPrzygotowania.WymagaProsteBezMM;
                 // Piecework gives Akord, or NiepelnyAkord for the listed preparation formats;
                 // hourly work gives Czasowka, or ProszeOPrzygotowanie for those formats.
-                prz2.StatusPrzydzialu = prz1.Akordowy ? (przygotowanie ? StatusPrzydzialu.NiepelnyAkord : StatusPrzydzialu.Akord) : (przygotowanie ? StatusPrzydzialu.ProszeOPrzygotowanie : StatusPrzydzialu.Czasowka);
+                prz2.StatusPrzydzialu = prz1.Akordowy ? (przygotowanie ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce) : (przygotowanie ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce);
                 prz2.WydanoJuzWszystkieElementy = false;
                 prz2.Hala = prz1.PozycjaZlecenia.Hala;
                 // The two allocations point at each other, and a later single or empty choice

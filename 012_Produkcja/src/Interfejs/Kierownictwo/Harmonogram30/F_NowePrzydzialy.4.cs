@@ -32,7 +32,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             }
             else
             {
-                f_uwolniony.Value = prz.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Uwolniony;
+                f_uwolniony.Value = prz.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
             }
 
             if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoKolejkowe)
@@ -136,12 +136,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // name according to the user's setting.
             if(!prz.Akordowy)
             {
-                f_pracownik2.WstawTabele<PracownikDoWyboru>("_StanowiskoPracownik", "Id", stanowiskaDoWyboru.OrderByDescending(p=>p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.WgPracownikow ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
+                f_pracownik2.WstawTabele<PracownikDoWyboru>("_StanowiskoPracownik", "Id", stanowiskaDoWyboru.OrderByDescending(p=>p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.NazwiskoImie ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
                                                "_StanowiskoNazwa", "Stanowisko", "_Pracownik", "Pracownik", "_UwagaPracownika","Uwaga","_DataZakonczenia2","Czas rozpoczęcia");
             }
             else
             {
-                f_pracownik2.WstawTabele<PracownikDoWyboru>("_StanowiskoPracownik", "Id", stanowiskaDoWyboru.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.WgPracownikow ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
+                f_pracownik2.WstawTabele<PracownikDoWyboru>("_StanowiskoPracownik", "Id", stanowiskaDoWyboru.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.NazwiskoImie ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
                                                "_StanowiskoNazwa", "Stanowisko", "_Pracownik", "Pracownik", "_UwagaPracownika","Uwaga","_CzasLaczny","Czas około");
             }
 
@@ -165,13 +165,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
             // Upper limit is the order quantity minus everything already assigned in non-rejected
             // assignments. This includes prz itself when it already belongs to the collection.
-            f_ilosc.ValueControl.Maximum = prz.PozycjaZlecenia.Ilosc_Zlecenia - prz.PozycjaZlecenia.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Odrzucony).Sum(p => p.Ilosc);
+            f_ilosc.ValueControl.Maximum = prz.PozycjaZlecenia.Ilosc_Zlecenia - prz.PozycjaZlecenia.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(p => p.Ilosc);
             f_ilosc.Value = prz.Ilosc;
 
             if ((prz.StanowiskoPracownika != null))
             {
                 f_hala.Value = prz.Hala.Nazwa;
-                f_magazynierzy.Value = string.Join("; ", prz.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.KOMP_MAG)).Select(m => m.ToString()));
+                f_magazynierzy.Value = string.Join("; ", prz.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.Magazynier)).Select(m => m.ToString()));
             }
 
             f_rodzaj.Value = prz.NormaProdukcji != null ? ExRodzajPrzygotowania.GetNapis(prz.NormaProdukcji.RodzajPrzygotowania) : ExRodzajPrzygotowania.GetNapis(prz.RodzajPrzygotowania_z_reki);
@@ -182,8 +182,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 {
                     // With no blocks, a station whose role is not P shows "-". Otherwise it shows
                     // the error text, and so does no station at all.
-                    f_start.Value = prz.Bloczki.Count() > 0 ? prz.Bloczki.OrderBy(b => b.Data_Od).Select(b => b.Data_Od).FirstOrDefault().ToString(@"dd.MM.yyyy HH\:mm\:ss") : (prz.StanowiskoPracownika != null && prz.StanowiskoPracownika.Rola != Rola.P ? "-" : "(błąd wyznaczania)");
-                    f_stop.Value = prz.Bloczki.Count() > 0 ? prz.Bloczki.OrderBy(b => b.Data_Do).Select(b => b.Data_Do).LastOrDefault().ToString(@"dd.MM.yyyy HH\:mm\:ss") : (prz.StanowiskoPracownika != null && prz.StanowiskoPracownika.Rola != Rola.P ? "-" : "(błąd wyznaczania)");
+                    f_start.Value = prz.Bloczki.Count() > 0 ? prz.Bloczki.OrderBy(b => b.Data_Od).Select(b => b.Data_Od).FirstOrDefault().ToString(@"dd.MM.yyyy HH\:mm\:ss") : (prz.StanowiskoPracownika != null && prz.StanowiskoPracownika.Rola != Rola.Pracownik ? "-" : "(błąd wyznaczania)");
+                    f_stop.Value = prz.Bloczki.Count() > 0 ? prz.Bloczki.OrderBy(b => b.Data_Do).Select(b => b.Data_Do).LastOrDefault().ToString(@"dd.MM.yyyy HH\:mm\:ss") : (prz.StanowiskoPracownika != null && prz.StanowiskoPracownika.Rola != Rola.Pracownik ? "-" : "(błąd wyznaczania)");
                 }
                 else
                 {

@@ -34,8 +34,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 {
                     // With no blocks, the field shows a dash unless the workstation is missing or
                     // has the Sciany role; those cases show the error text instead.
-                    f_start.Value = prz.Bloczki.Count() > 0 ? prz.Bloczki.OrderBy(b => b.Data_Od).Select(b => b.Data_Od).FirstOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss") : (prz.StanowiskoPracownika != null && prz.StanowiskoPracownika.Rola != Rola.Sciany) ? "-" : "(błąd wyznaczania)";
-                    f_stop.Value = prz.Bloczki.Count() > 0 ? prz.Bloczki.OrderBy(b => b.Data_Do).Select(b => b.Data_Do).LastOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss") : (prz.StanowiskoPracownika != null && prz.StanowiskoPracownika.Rola != Rola.Sciany) ? "-" : "(błąd wyznaczania)";
+                    f_start.Value = prz.Bloczki.Count() > 0 ? prz.Bloczki.OrderBy(b => b.Data_Od).Select(b => b.Data_Od).FirstOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss") : (prz.StanowiskoPracownika != null && prz.StanowiskoPracownika.Rola != Rola.Pracownik) ? "-" : "(błąd wyznaczania)";
+                    f_stop.Value = prz.Bloczki.Count() > 0 ? prz.Bloczki.OrderBy(b => b.Data_Do).Select(b => b.Data_Do).LastOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss") : (prz.StanowiskoPracownika != null && prz.StanowiskoPracownika.Rola != Rola.Pracownik) ? "-" : "(błąd wyznaczania)";
                 }
                 else
                 {

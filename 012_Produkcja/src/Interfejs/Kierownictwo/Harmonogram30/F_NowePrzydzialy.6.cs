@@ -18,7 +18,7 @@ void OdswiezPrzydzialy(Przydział przydzial=null) {
         Przydział przyd = (Przydział)wiersz.Cells[0].Value;
         // A row can pull others onto its workstation only if it already has one and its norm lists
         // at least one incoming-element link.
-        if (przyd.NormaProdukcji!=null&&przyd.NormaProdukcji.PowiazaneKomplety.Count(x=>x.RodzajPowiazania==RodzajPowiazania.ElementWchodzacy)>0&&przyd.StanowiskoPracownika!=null) {
+        if (przyd.NormaProdukcji!=null&&przyd.NormaProdukcji.PowiazaneKomplety.Count(x=>x.RodzajPowiazania==RodzajPowiazania.Skojarzony)>0&&przyd.StanowiskoPracownika!=null) {
             foreach (DataGridViewRow wiersz2 in f_pozycja.Rows) {
                 if (wiersz!=wiersz2) {
                     Przydział przyd2=(Przydział)wiersz2.Cells[0].Value;
@@ -30,7 +30,7 @@ void OdswiezPrzydzialy(Przydział przydzial=null) {
                         // be one of the source norm's incoming elements. After it is taken its
                         // workstation is no longer null, so a later source row cannot take it
                         // again.
-                        if (przyd2.StanowiskoPracownika==null&&przyd.NormaProdukcji.PowiazaneKomplety.Count(k=>k.RodzajPowiazania==RodzajPowiazania.ElementWchodzacy&&k.Towar_Id==przyd2.PozycjaZlecenia.IdTw_Sub)>0) {
+                        if (przyd2.StanowiskoPracownika==null&&przyd.NormaProdukcji.PowiazaneKomplety.Count(k=>k.RodzajPowiazania==RodzajPowiazania.Skojarzony&&k.Towar_Id==przyd2.PozycjaZlecenia.IdTw_Sub)>0) {
                             przyd2.StanowiskoPracownika=przyd.StanowiskoPracownika;
                             // Pairing changes rows other than the one passed in, so the filter is
                             // dropped and every row is refreshed in the second pass.
@@ -51,7 +51,7 @@ void OdswiezPrzydzialy(Przydział przydzial=null) {
                             // Example: with 100 ordered and 40 and 25 already assigned, this gives
                             // 35. If the assigned total exceeds the order, the result goes
                             // negative.
-                            przyd3.Ilosc=przyd2.PozycjaZlecenia.Ilosc_Zlecenia-przyd2.PozycjaZlecenia.Przydziały.Where(p=>p.StatusPrzydzialu!=StatusPrzydzialu.AnulowanyWJednejCzesci).Sum(p=>p.Ilosc);
+                            przyd3.Ilosc=przyd2.PozycjaZlecenia.Ilosc_Zlecenia-przyd2.PozycjaZlecenia.Przydziały.Where(p=>p.StatusPrzydzialu!=StatusPrzydzialu.ZakonczonyAnulowany).Sum(p=>p.Ilosc);
                             przyd3.NormaProdukcji=przyd2.PozycjaZlecenia.NormaProdukcji;
                             przyd3.NumerPorzadkowy=0;
                             przyd3.NumerWkolejce=0;
@@ -65,7 +65,7 @@ void OdswiezPrzydzialy(Przydział przydzial=null) {
                             // otherwise a production status. The kind is read from the norm when
                             // there is one, otherwise from the manual value. Akordowy then chooses
                             // the piecework or time-based variant of that status.
-                            przyd3.StatusPrzydzialu=przyd2.Akordowy ? ((przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.Pakowanie||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.Pakowanie||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.Paletyzacja||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.Paletyzacja||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.WkladanieDoPudelek||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.WkladanieDoPudelek||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.FoliowanieFolią||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.FoliowanieFolią) ? StatusPrzydzialu.ZaplanowanePakowanieAkordowe : StatusPrzydzialu.ZaplanowanaProdukcjaAkordowa) : (przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.Pakowanie||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.Pakowanie||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.Paletyzacja||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.Paletyzacja||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.WkladanieDoPudelek||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.WkladanieDoPudelek||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.FoliowanieFolią||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.FoliowanieFolią) ? StatusPrzydzialu.ZaplanowanePakowanie : StatusPrzydzialu.ZaplanowanaProdukcja;
+                            przyd3.StatusPrzydzialu=przyd2.Akordowy ? ((przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.Wymaga||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.Wymaga||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.WymagaBezMM||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.WymagaBezMM||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.WymagaProste||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.WymagaProste||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.WymagaProsteBezMM||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce) : (przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.Wymaga||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.Wymaga||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.WymagaBezMM||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.WymagaBezMM||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.WymagaProste||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.WymagaProste||przyd2.PozycjaZlecenia.NormaProdukcji!=null&&przyd2.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania==RodzajPrzygotowania.WymagaProsteBezMM||przyd2.PozycjaZlecenia.NormaProdukcji==null&&przyd2.PozycjaZlecenia.RodzajPrzygotowania_z_reki==RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce;
                             przyd3.WydanoJuzWszystkieElementy=false;
                             przyd3.Hala=przyd2.PozycjaZlecenia.Hala;
                             // The link runs both ways. The partner points at przyd2 here, and
@@ -91,8 +91,8 @@ przyd2.Sparowany=przyd3;                            }
         } else {
             // Each cell is written only when its value differs, because every assignment to Value
             // raises the grid's change events.
-            if (((bool)wiersz.Cells[Column6.Index].Value&&przyd.FlagaUwonienia==FlagaUwonieniaPrzydzialu.Brak)||(!(bool)wiersz.Cells[Column6.Index].Value&&przyd.FlagaUwonienia==FlagaUwonieniaPrzydzialu.Uwoniony)) {
-                wiersz.Cells[Column6.Index].Value=przyd.FlagaUwonienia==FlagaUwonieniaPrzydzialu.Uwoniony;
+            if (((bool)wiersz.Cells[Column6.Index].Value&&przyd.FlagaUwonienia==FlagaUwonieniaPrzydzialu.NormalnyTryb)||(!(bool)wiersz.Cells[Column6.Index].Value&&przyd.FlagaUwonienia==FlagaUwonieniaPrzydzialu.UwolnionyZKolejki)) {
+                wiersz.Cells[Column6.Index].Value=przyd.FlagaUwonienia==FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
             }
             if ((bool)wiersz.Cells[Column7.Index].Value!=przyd.Akordowy) {
                 wiersz.Cells[Column7.Index].Value=przyd.Akordowy;
@@ -122,8 +122,8 @@ przyd2.Sparowany=przyd3;                            }
                     // latest block end. With no blocks, a workstation whose role is not
                     // KierownikSzkolenia shows "-". A missing workstation or that role shows the
                     // error text.
-                    dataOd=przyd.Bloczki.Count()>0 ? przyd.Bloczki.OrderBy(b=>b.Data_Od).Select(b=>b.Data_Od).FirstOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss") : (przyd.StanowiskoPracownika!=null&&przyd.StanowiskoPracownika.Rola!=Rola.KierownikSzkolenia) ? "-" : "(błąd wyznaczania)";
-                    dataDo=przyd.Bloczki.Count()>0 ? przyd.Bloczki.OrderBy(b=>b.Data_Do).Select(b=>b.Data_Do).LastOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss") : (przyd.StanowiskoPracownika!=null&&przyd.StanowiskoPracownika.Rola!=Rola.KierownikSzkolenia) ? "-" : "(błąd wyznaczania)";
+                    dataOd=przyd.Bloczki.Count()>0 ? przyd.Bloczki.OrderBy(b=>b.Data_Od).Select(b=>b.Data_Od).FirstOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss") : (przyd.StanowiskoPracownika!=null&&przyd.StanowiskoPracownika.Rola!=Rola.Pracownik) ? "-" : "(błąd wyznaczania)";
+                    dataDo=przyd.Bloczki.Count()>0 ? przyd.Bloczki.OrderBy(b=>b.Data_Do).Select(b=>b.Data_Do).LastOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss") : (przyd.StanowiskoPracownika!=null&&przyd.StanowiskoPracownika.Rola!=Rola.Pracownik) ? "-" : "(błąd wyznaczania)";
                 } else {
                     // A paired assignment with no blocks always shows the error text, whatever its
                     // workstation.

@@ -26,7 +26,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 //zamknij blokadę wszystkich pozycji
                 foreach (var pozycja in przydzialy.Select(s => s.Item1))
-                    Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PozycjaZlecenia, pozycja.Id, Ustawienia.Handler.WybranyUżytkownik);
+                    Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Harmonogram_NowyPrzydzial, pozycja.Id, Ustawienia.Handler.WybranyUżytkownik);
             }
         }
 
@@ -58,17 +58,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 if ((bool)f_pozycja.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)
                 {
-                    przydział.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Odebrany;
+                    przydział.FlagaUwonienia = FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
 
                     if (przydział.Sparowany != null)
-                        przydział.Sparowany.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Odebrany;
+                        przydział.Sparowany.FlagaUwonienia = FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
                 }
                 else
                 {
-                    przydział.FlagaUwonienia = FlagaUwonieniaPrzydzialu.NieOdebrany;
+                    przydział.FlagaUwonienia = FlagaUwonieniaPrzydzialu.NormalnyTryb;
 
                     if (przydział.Sparowany != null)
-                        przydział.Sparowany.FlagaUwonienia = FlagaUwonieniaPrzydzialu.NieOdebrany;
+                        przydział.Sparowany.FlagaUwonienia = FlagaUwonieniaPrzydzialu.NormalnyTryb;
                 }
 
                 // The detail panel is redrawn only when an assignment is shown in it, because Tag
@@ -117,8 +117,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // the line's non-cancelled assignments. For example, an order of 100 with 70
                     // assigned caps the entry at 30. Text that does not parse leaves the quantity
                     // unchanged, and the cell is rewritten with it.
-                    if (przydział.Ilosc > (przydział.PozycjaZlecenia.Ilosc_Zlecenia - przydział.PozycjaZlecenia.Przydziały.Where(prz => prz.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(prz => prz.Ilosc)))
-                        przydział.Ilosc = (przydział.PozycjaZlecenia.Ilosc_Zlecenia - przydział.PozycjaZlecenia.Przydziały.Where(prz => prz.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(prz => prz.Ilosc));
+                    if (przydział.Ilosc > (przydział.PozycjaZlecenia.Ilosc_Zlecenia - przydział.PozycjaZlecenia.Przydziały.Where(prz => prz.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(prz => prz.Ilosc)))
+                        przydział.Ilosc = (przydział.PozycjaZlecenia.Ilosc_Zlecenia - przydział.PozycjaZlecenia.Przydziały.Where(prz => prz.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(prz => prz.Ilosc));
                     // The quantity is shown with three decimals and a space as the thousands
                     // separator.
                     f_pozycja.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = string.Format("{0:# ##0.000}", przydział.Ilosc);
@@ -193,8 +193,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 // The plus button raises the quantity by one, up to the same remaining-quantity
                 // cap as typed entry.
                 przydział.Ilosc++;
-                if (przydział.Ilosc > (przydział.PozycjaZlecenia.Ilosc_Zlecenia - przydział.PozycjaZlecenia.Przydziały.Where(prz => prz.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(prz => prz.Ilosc)))
-                    przydział.Ilosc = (przydział.PozycjaZlecenia.Ilosc_Zlecenia - przydział.PozycjaZlecenia.Przydziały.Where(prz => prz.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(prz => prz.Ilosc));
+                if (przydział.Ilosc > (przydział.PozycjaZlecenia.Ilosc_Zlecenia - przydział.PozycjaZlecenia.Przydziały.Where(prz => prz.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(prz => prz.Ilosc)))
+                    przydział.Ilosc = (przydział.PozycjaZlecenia.Ilosc_Zlecenia - przydział.PozycjaZlecenia.Przydziały.Where(prz => prz.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(prz => prz.Ilosc));
                 f_pozycja.Rows[e.RowIndex].Cells[Column10.Index].Value = string.Format("{0:# ##0.000}", przydział.Ilosc);
                 if (f_przydzial.Tag != null)
                     PokazPrzydzial((Przydział)f_przydzial.Tag);
@@ -220,9 +220,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                         // The station's task mode decides the piece-rate flag. Any other mode
                         // keeps the flag already set.
-                        if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.Akordowo)
+                        if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe)
                             prz.Akordowy = true;
-                        if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.Godzinowo)
+                        if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe)
                             prz.Akordowy = false;
 
                         // Picking a single worker drops the link to any earlier partner
@@ -234,9 +234,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // The colour marks a match between the product's features and the worker's
                         // areas. Green means a match on the daily areas. Pink means a match on the
                         // monthly areas, and it wins over green because it is applied second.
-                        if (prz.StanowiskoPracownika.Pracownik != null && prz.PozycjaZlecenia.TowarGT.Cechy.Count(c => prz.StanowiskoPracownika.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Dzienny).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
+                        if (prz.StanowiskoPracownika.Pracownik != null && prz.PozycjaZlecenia.TowarGT.Cechy.Count(c => prz.StanowiskoPracownika.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Zalecany).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
                             f_pracownik2.ValueControl.BackColor = Color.LightGreen;
-                        if (prz.StanowiskoPracownika.Pracownik != null && prz.PozycjaZlecenia.TowarGT.Cechy.Count(c => prz.StanowiskoPracownika.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Miesiąc).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
+                        if (prz.StanowiskoPracownika.Pracownik != null && prz.PozycjaZlecenia.TowarGT.Cechy.Count(c => prz.StanowiskoPracownika.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Niezalecany).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
                             f_pracownik2.ValueControl.BackColor = Color.Pink;
                     }
                     else
@@ -244,9 +244,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         //para gniazd
                         prz.StanowiskoPracownika = f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt())._ParaStanowisk.Stanowisko1;
 
-                        if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.Akordowo)
+                        if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe)
                             prz.Akordowy = true;
-                        if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.Godzinowo)
+                        if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe)
                             prz.Akordowy = false;
 
                         var przd = prz;
@@ -267,7 +267,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             FlagaUwonienia = prz.FlagaUwonienia,
                             FlagaWlasna = prz.FlagaWlasna,
                             FlagaWlasnaUwaga = prz.FlagaWlasnaUwaga.NaString(),
-                            Ilosc = prz.PozycjaZlecenia.Ilosc_Zlecenia - prz.PozycjaZlecenia.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(p => p.Ilosc),
+                            Ilosc = prz.PozycjaZlecenia.Ilosc_Zlecenia - prz.PozycjaZlecenia.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(p => p.Ilosc),
                             NormaProdukcji = prz.PozycjaZlecenia.NormaProdukcji,
                             NumerPorzadkowy = 0,
                             NumerWkolejce = 0,
@@ -276,17 +276,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             RodzajPrzygotowania_z_reki = prz.PozycjaZlecenia.NormaProdukcji == null ? prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki : prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania,
                             RuchyMagazynowe = new List<RuchMagazynowy>(),
                             StanowiskoPracownika = f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt())._ParaStanowisk.Stanowisko2,
-                            StatusPrzydzialu = prz.Akordowy ? (((prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CzynnościPowtarzanieSztuk) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CzynnościPowtarzanieSztuk) ||
-                                                                                  (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.PodrozSkretówkowa) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.PodrozSkretówkowa) ||
-                                                                                  (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.AkordAkcept) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.AkordAkcept) ||
-                                                                                  (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.AkordAkceptWykonczenie) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.AkordAkceptWykonczenie))
-                                                                                    ? StatusPrzydzialu.Wykonany_w_115
-                                                                                    : StatusPrzydzialu.Wykonany_w_120) : ((prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CzynnościPowtarzanieSztuk) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CzynnościPowtarzanieSztuk) ||
-                                                                                    (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.PodrozSkretówkowa) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.PodrozSkretówkowa) ||
-                                                                                    (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.AkordAkcept) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.AkordAkcept) ||
-                                                                                    (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.AkordAkceptWykonczenie) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.AkordAkceptWykonczenie))
-                                                                                  ? StatusPrzydzialu.Oczekujący
-                                                                                  : StatusPrzydzialu.Planowany,
+                            StatusPrzydzialu = prz.Akordowy ? (((prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+                                                                                  (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                                  (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+                                                                                  (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM))
+                                                                                    ? StatusPrzydzialu.Akord_DoPrzygotowania
+                                                                                    : StatusPrzydzialu.Akord_W_kolejce) : ((prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+                                                                                    (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                                    (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+                                                                                    (prz.PozycjaZlecenia.NormaProdukcji != null && prz.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) || (prz.PozycjaZlecenia.NormaProdukcji == null && prz.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM))
+                                                                                  ? StatusPrzydzialu.DoPrzygotowania
+                                                                                  : StatusPrzydzialu.DoPrzygotowania,
                             WydanoJuzWszystkieElementy = false,
                             Hala = prz.PozycjaZlecenia.Hala,
                             Sparowany = prz,
@@ -407,7 +407,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 Przydział prz = (Przydział)f_przydzial.Tag;
                 // A release set in the panel changes only this assignment and is not copied to the
                 // partner, unlike the grid check box.
-                prz.FlagaUwonienia = f_uwolniony.Value == true ? FlagaUwonieniaPrzydzialu.Odebrany : FlagaUwonieniaPrzydzialu.NieOdebrany;
+                prz.FlagaUwonienia = f_uwolniony.Value == true ? FlagaUwonieniaPrzydzialu.UwolnionyZKolejki : FlagaUwonieniaPrzydzialu.NormalnyTryb;
 
                 editWgore = true;
                 OdswiezPrzydzialy(prz);

@@ -17,7 +17,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 przydzial.Bloczki = new System.Collections.Generic.List<adBazaProdukcja.Encje.Bloczek>();
 
-                if (przydzial.StanowiskoPracownika != null && przydzial.Ilosc > 0 && przydzial.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Ciecie)
+                if (przydzial.StanowiskoPracownika != null && przydzial.Ilosc > 0 && przydzial.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
                 {
                     if (!listaPracownikow.ContainsKey(przydzial.StanowiskoPracownika_Id))
                         listaPracownikow.Add(przydzial.StanowiskoPracownika_Id, new System.Collections.Generic.List<adBazaProdukcja.Encje.Przydział>());
@@ -88,7 +88,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     if (
                             (adBazaProdukcja.Encje.Przydział)row.Cells[0].Value is adBazaProdukcja.Encje.Przydział p_od_ciecia &&
                             p_od_ciecia.NormaProdukcji != null &&
-                            p_od_ciecia.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == adBazaProdukcja.Encje.RodzajPowiazania.Montaz) > 0 &&
+                            p_od_ciecia.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == adBazaProdukcja.Encje.RodzajPowiazania.Skojarzony) > 0 &&
                             p_od_ciecia.StanowiskoPracownika != null)
                     {
                         foreach (System.Windows.Forms.DataGridViewRow row2 in f_pozycja.Rows)
@@ -108,7 +108,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     p_od_ciecia.PozycjaZlecenia.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny ||
                                     p_od_montazu.PozycjaZlecenia.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny
                                 ) &&
-                            p_od_ciecia.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == adBazaProdukcja.Encje.RodzajPowiazania.Montaz && x.Towar_Id == p_od_montazu.PozycjaZlecenia.IdTw_Sub) > 0
+                            p_od_ciecia.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == adBazaProdukcja.Encje.RodzajPowiazania.Skojarzony && x.Towar_Id == p_od_montazu.PozycjaZlecenia.IdTw_Sub) > 0
                                 )
                             {
                                 if (p_od_montazu.StanowiskoPracownika != p_od_ciecia.StanowiskoPracownika)
@@ -189,13 +189,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // there is no norm.
                     przydzial.StatusPrzydzialu =
                         (
-                            rodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.PoczatekRoboczy ||
-                            rodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.PrzegotowanyRoboczy ||
-                            rodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.PlanowanieDrogi ||
-                            rodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.PlanowanieBruforu
+                            rodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.Wymaga ||
+                            rodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaBezMM ||
+                            rodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProste ||
+                            rodzajPrzygotowania == adBazaProdukcja.Encje.RodzajPrzygotowania.WymagaProsteBezMM
                         ) ?
-                            (przydzial.Akordowy ? adBazaProdukcja.Encje.StatusPrzydzialu.Nowy : adBazaProdukcja.Encje.StatusPrzydzialu.DoPrzygotowania) :
-                            (przydzial.Akordowy ? adBazaProdukcja.Encje.StatusPrzydzialu.Potwierdzony : adBazaProdukcja.Encje.StatusPrzydzialu.Dowolny);
+                            (przydzial.Akordowy ? adBazaProdukcja.Encje.StatusPrzydzialu.W_kolejce : adBazaProdukcja.Encje.StatusPrzydzialu.DoPrzygotowania) :
+                            (przydzial.Akordowy ? adBazaProdukcja.Encje.StatusPrzydzialu.Akord_W_kolejce : adBazaProdukcja.Encje.StatusPrzydzialu.W_kolejce);
 
                     przydzial.Bloczki = new System.Collections.Generic.List<adBazaProdukcja.Encje.Bloczek>();
 
@@ -339,19 +339,19 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         if (pr.Sparowany == null)
                         {
-                            if (pr.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Ciecie)
+                            if (pr.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
                             {
                                 e.Value = string.Join(" >> ", pr.StanowiskoPracownika.PracownicyZmian().Select(p => p.ToString()));
 
                                 // Green marks a product feature inside the worker's main area for
                                 // today. The pink check runs after it, so when both match, pink
                                 // wins.
-                                if (pr.PozycjaZlecenia.TowarGT.Cechy.Count(c => pr.StanowiskoPracownika.Pracownik.ObszaryNaDzien(System.DateTime.Now, adBazaProdukcja.Encje.RodzajObszaru.Glowny).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
+                                if (pr.PozycjaZlecenia.TowarGT.Cechy.Count(c => pr.StanowiskoPracownika.Pracownik.ObszaryNaDzien(System.DateTime.Now, adBazaProdukcja.Encje.RodzajObszaru.Zalecany).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
                                 {
                                     e.CellStyle.BackColor = System.Drawing.Color.LightGreen;
                                 }
                                 ;
-                                if (pr.PozycjaZlecenia.TowarGT.Cechy.Count(c => pr.StanowiskoPracownika.Pracownik.ObszaryNaDzien(System.DateTime.Now, adBazaProdukcja.Encje.RodzajObszaru.Odbycia).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
+                                if (pr.PozycjaZlecenia.TowarGT.Cechy.Count(c => pr.StanowiskoPracownika.Pracownik.ObszaryNaDzien(System.DateTime.Now, adBazaProdukcja.Encje.RodzajObszaru.Niezalecany).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
                                 {
                                     e.CellStyle.BackColor = System.Drawing.Color.Pink;
                                 }

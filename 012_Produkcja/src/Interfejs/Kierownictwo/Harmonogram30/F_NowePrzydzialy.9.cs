@@ -26,8 +26,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         Przydział p = (Przydział)f_pozycja.SelectedCells[k].OwningRow.Cells[0].Value;
                         p.StanowiskoPracownika = (Stanowisko)f_ustawWszedzie.WybranaOpcja.Wartosc;
                         // Any other TrybZadan leaves Akordowy as it was.
-                        if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Akordowe) p.Akordowy = true;
-                        if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Indywidualne) p.Akordowy = false;
+                        if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) p.Akordowy = true;
+                        if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) p.Akordowy = false;
                         // A single station ends any earlier pairing.
                         p.Sparowany = null;
                     }
@@ -44,8 +44,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         Przydział p = (Przydział)f_pozycja.SelectedCells[k].OwningRow.Cells[0].Value;
                         p.StanowiskoPracownika = ((ParaStanowisk)f_ustawWszedzie.WybranaOpcja.Wartosc).Stanowisko1;
 
-                        if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Akordowe) p.Akordowy = true;
-                        if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Indywidualne) p.Akordowy = false;
+                        if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) p.Akordowy = true;
+                        if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) p.Akordowy = false;
 
                         Przydział pn = p;
                         // The second half of the pair goes on Stanowisko2 and takes the order
@@ -72,7 +72,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             FlagaUwonienia = p.FlagaUwonienia,
                             FlagaWlasna = p.FlagaWlasna,
                             FlagaWlasnaUwaga = p.FlagaWlasnaUwaga.NaString(),
-                            Ilosc = p.PozycjaZlecenia.Ilosc_Zlecenia - p.PozycjaZlecenia.Przydziały.Where(p2 => p2.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(p2 => p2.Ilosc),
+                            Ilosc = p.PozycjaZlecenia.Ilosc_Zlecenia - p.PozycjaZlecenia.Przydziały.Where(p2 => p2.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(p2 => p2.Ilosc),
                             NormaProdukcji = p.PozycjaZlecenia.NormaProdukcji,
                             NumerPorzadkowy = 0,
                             NumerWkolejce = 0,
@@ -81,7 +81,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             RodzajPrzygotowania_z_reki = p.PozycjaZlecenia.NormaProdukcji == null ? p.PozycjaZlecenia.RodzajPrzygotowania_z_reki : p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania,
                             RuchyMagazynowe = new List<RuchMagazynowy>(),
                             StanowiskoPracownika = ((ParaStanowisk)f_ustawWszedzie.WybranaOpcja.Wartosc).Stanowisko2,
-                            StatusPrzydzialu = p.Akordowy ? ((p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.NiePrzygotowuj) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.NiePrzygotowuj) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.PrzygotowywujTylkoDlaWydajnosci) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.PrzygotowywujTylkoDlaWydajnosci) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.PrzygotowywujZawszePopSpraw) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.PrzygotowywujZawszePopSpraw) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.PrzygotowywujZawszePierw) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.PrzygotowywujZawszePierw)) ? StatusPrzydzialu.Nadany2 : StatusPrzydzialu.Nadany : ((p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.NiePrzygotowuj) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.NiePrzygotowuj) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.PrzygotowywujTylkoDlaWydajnosci) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.PrzygotowywujTylkoDlaWydajnosci) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.PrzygotowywujZawszePopSpraw) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.PrzygotowywujZawszePopSpraw) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.PrzygotowywujZawszePierw) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.PrzygotowywujZawszePierw)) ? StatusPrzydzialu.Nadany1 : StatusPrzydzialu.Dowydania_bezprzygotowania,
+                            StatusPrzydzialu = p.Akordowy ? ((p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.Wymaga) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.Wymaga) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.WymagaBezMM) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.WymagaBezMM) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.WymagaProste) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.WymagaProste) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.WymagaProsteBezMM) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.WymagaProsteBezMM)) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce : ((p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.Wymaga) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.Wymaga) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.WymagaBezMM) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.WymagaBezMM) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.WymagaProste) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.WymagaProste) && (p.PozycjaZlecenia.NormaProdukcji == null || p.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.WymagaProsteBezMM) && (p.PozycjaZlecenia.NormaProdukcji != null || p.PozycjaZlecenia.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.WymagaProsteBezMM)) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
                             WydanoJuzWszystkieElementy = false,
                             Hala = p.PozycjaZlecenia.Hala,
                             Sparowany = p,
@@ -127,8 +127,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 if (stanowiska.Count(s => s.PracownicyZmian().Count(p2 => p2.Id == ostatni) > 0) == 1)
                                 {
                                     p.StanowiskoPracownika = stanowiska.Where(s => s.PracownicyZmian().Count(p2 => p2.Id == ostatni) > 0).FirstOrDefault();
-                                    if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Akordowe) p.Akordowy = true;
-                                    if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Indywidualne) p.Akordowy = false;
+                                    if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) p.Akordowy = true;
+                                    if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) p.Akordowy = false;
                                     p.Sparowany = null;
                                 }
                             }
@@ -229,8 +229,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         if (p.StanowiskoPracownika == null && !p.Akordowy && ns != null)
                         {
                             p.StanowiskoPracownika = ns;
-                            if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Akordowe) p.Akordowy = true;
-                            if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Indywidualne) p.Akordowy = false;
+                            if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) p.Akordowy = true;
+                            if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) p.Akordowy = false;
                             p.Sparowany = null;
                         }
                         if (p.StanowiskoPracownika == null && p.Akordowy && p_min.Count() > 0)
@@ -238,8 +238,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // OrderBy is stable, so among equal loads the station listed first
                             // wins.
                             p.StanowiskoPracownika = p_min.OrderBy(s => s.Item2).First().Item1;
-                            if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Akordowe) p.Akordowy = true;
-                            if (p.StanowiskoPracownika.TrybZadan == TrybZadan.Indywidualne) p.Akordowy = false;
+                            if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) p.Akordowy = true;
+                            if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) p.Akordowy = false;
                             p.Sparowany = null;
                             // The item's own time is added to the chosen station, so the next item
                             // sees the new load. For example, with A at 3600 s and B at 1200 s, a

@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // Green means at least one feature of the edited position's product appears
                     // among the worker's work areas for today. f_przydzial.Tag must hold a
                     // Przydział here; the cast throws if it holds another type.
-                    if (pdw._Stanowisko.Pracownik != null && f_przydzial.Tag != null && ((Przydział)f_przydzial.Tag).PozycjaZlecenia.TowarGT.Cechy.Count(c => (pdw._Stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Praca).Select(z => z.CechaTowaru_Id)).Contains(c.CechaTowaru_Id)) > 0)
+                    if (pdw._Stanowisko.Pracownik != null && f_przydzial.Tag != null && ((Przydział)f_przydzial.Tag).PozycjaZlecenia.TowarGT.Cechy.Count(c => (pdw._Stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Zalecany).Select(z => z.CechaTowaru_Id)).Contains(c.CechaTowaru_Id)) > 0)
                     {
                         // Both BackColor and BackColor2 are set so a gradient fill still shows one
                         // solid colour.
@@ -116,7 +116,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     }
                     // The packing check runs after the work check and overwrites it, so a worker
                     // matching both area kinds is shown pink, never green.
-                    if (pdw._Stanowisko.Pracownik != null && f_przydzial.Tag != null && ((Przydział)f_przydzial.Tag).PozycjaZlecenia.TowarGT.Cechy.Count(c => (pdw._Stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Pakowanie).Select(z => z.CechaTowaru_Id)).Contains(c.CechaTowaru_Id)) > 0)
+                    if (pdw._Stanowisko.Pracownik != null && f_przydzial.Tag != null && ((Przydział)f_przydzial.Tag).PozycjaZlecenia.TowarGT.Cechy.Count(c => (pdw._Stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Niezalecany).Select(z => z.CechaTowaru_Id)).Contains(c.CechaTowaru_Id)) > 0)
                     {
                         e.Appearance.BackColor = Color.Pink;
                         e.Appearance.BackColor2 = Color.Pink;

@@ -148,7 +148,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.PoleTekstowe;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel1);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -197,7 +197,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             this.f_przydzial.AppearanceCaption.Options.UseBackColor = true;
             this.f_przydzial.AppearanceCaption.Options.UseFont = true;
             this.f_przydzial.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.f_przydzial.CaptionKolor = adKontrolki.ZestawKolorow.Kierownik;
+            this.f_przydzial.CaptionKolor = adKontrolki.ZestawKolorow.Czerwony_Kierownik;
             this.f_przydzial.Controls.Add(this.tableLayoutPanel4);
             this.f_przydzial.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_przydzial.HasloWiki = "";

@@ -49,9 +49,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // set. A task mode other than akord or baza leaves the box unchanged.
                         if (wybranoPracownika)
                         {
-                            if (stanowisko.TrybZadan == TrybZadan.akord)
+                            if (stanowisko.TrybZadan == TrybZadan.TylkoAkordowe)
                                 f_akordowy.Value = true;
-                            if (stanowisko.TrybZadan == TrybZadan.baza)
+                            if (stanowisko.TrybZadan == TrybZadan.TylkoKolejkowe)
                                 f_akordowy.Value = false;
                         }
 
@@ -63,22 +63,22 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         ValuePrzydzial1 = new Przydział(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         {
                             PozycjaZlecenia = pozycja,
-                            StatusPrzydzialu = f_akordowy.Value ? (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Automatyczne ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Automatyczne ||
-                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Manualne ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Manualne ||
-                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezMagazyniera ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezMagazyniera) ? StatusPrzydzialu.PowstalZewnetrznie : StatusPrzydzialu.WtrakcieKompletacji : (
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Automatyczne ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Automatyczne ||
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Manualne ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Manualne ||
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezMagazyniera ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezMagazyniera) ? StatusPrzydzialu.Planowany : StatusPrzydzialu.WKolejce,
+                            StatusPrzydzialu = f_akordowy.Value ? (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce : (
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
                             StanowiskoPracownika = stanowisko,
                             Bloczki = new List<Bloczek>(),
                             Ilosc = f_ilosc.Value,
@@ -97,10 +97,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                         // Blocks are estimated only for a non-piecework assembler. In every other
                         // case Bloczki stays empty and start and stop show a dash.
-                        if (!f_akordowy.Value && stanowisko.Rola == Rola.Montazysta)
+                        if (!f_akordowy.Value && stanowisko.Rola == Rola.Pracownik)
                             generatorBloczkow.OszacujPrzydzialDodawany(ValuePrzydzial1, this);
 
-                        if (!f_akordowy.Value && stanowisko.Rola == Rola.Montazysta)
+                        if (!f_akordowy.Value && stanowisko.Rola == Rola.Pracownik)
                         {
                             // Start is the earliest block start and stop is the latest block end.
                             // If estimation produced no blocks, an error text is shown instead of
@@ -122,7 +122,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         f_hala.Value = pozycja.Hala.Nazwa;
                         // Only hall warehouse staff who have the Admin module are listed,
                         // separated by "; ".
-                        f_magazynierzy.Value = string.Join("; ", pozycja.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.Admin)).Select(m => $"{m}"));
+                        f_magazynierzy.Value = string.Join("; ", pozycja.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.Magazynier)).Select(m => $"{m}"));
 
                         // Poz is the line's ordinal in the order, counted by Id. For example,
                         // three lines with smaller or equal Id give Poz 3. Prz is the number of
@@ -133,14 +133,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // Green means a product feature lies in the worker's work areas for today.
                         f_pracownik2.ValueControl.BackColor = Color.White;
 
-                        if (stanowisko.Pracownik != null && pozycja.TowarGT.Cechy.Count(c => stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Pracy).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
+                        if (stanowisko.Pracownik != null && pozycja.TowarGT.Cechy.Count(c => stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Zalecany).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
                         {
                             f_pracownik2.ValueControl.BackColor = Color.LightGreen;
                         }
 
                         // This is checked after the green test, so pink wins when the feature is
                         // in both work and picking areas.
-                        if (stanowisko.Pracownik != null && pozycja.TowarGT.Cechy.Count(c => stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Kompletacji).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
+                        if (stanowisko.Pracownik != null && pozycja.TowarGT.Cechy.Count(c => stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Niezalecany).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
                         {
                             f_pracownik2.ValueControl.BackColor = Color.Pink;
                         }
@@ -154,9 +154,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                         if (wybranoPracownika)
                         {
-                            if (stanowisko1.TrybZadan == TrybZadan.akord)
+                            if (stanowisko1.TrybZadan == TrybZadan.TylkoAkordowe)
                                 f_akordowy.Value = true;
-                            if (stanowisko1.TrybZadan == TrybZadan.baza)
+                            if (stanowisko1.TrybZadan == TrybZadan.TylkoKolejkowe)
                                 f_akordowy.Value = false;
                         }
 
@@ -166,22 +166,22 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         ValuePrzydzial1 = new Przydział(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         {
                             PozycjaZlecenia = pozycja,
-                            StatusPrzydzialu = f_akordowy.Value ? (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Automatyczne ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Automatyczne ||
-                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Manualne ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Manualne ||
-                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezMagazyniera ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezMagazyniera) ? StatusPrzydzialu.PowstalZewnetrznie : StatusPrzydzialu.WtrakcieKompletacji : (
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Automatyczne ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Automatyczne ||
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Manualne ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Manualne ||
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezMagazyniera ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezMagazyniera) ? StatusPrzydzialu.Planowany : StatusPrzydzialu.WKolejce,
+                            StatusPrzydzialu = f_akordowy.Value ? (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce : (
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
                             StanowiskoPracownika = stanowisko1,
                             Bloczki = new List<Bloczek>(),
                             Ilosc = f_ilosc.Value < 3 ? f_ilosc.Value / 2 : Math.Ceiling(f_ilosc.Value / 2),
@@ -200,22 +200,22 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         ValuePrzydzial2 = new Przydział(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         {
                             PozycjaZlecenia = pozycja,
-                            StatusPrzydzialu = f_akordowy.Value ? (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Automatyczne ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Automatyczne ||
-                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Manualne ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Manualne ||
-                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezMagazyniera ||
-                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezMagazyniera) ? StatusPrzydzialu.PowstalZewnetrznie : StatusPrzydzialu.WtrakcieKompletacji : (
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Automatyczne ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Automatyczne ||
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Manualne ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Manualne ||
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezPracownika ||
-                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RcznePrzezMagazyniera ||
-                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RcznePrzezMagazyniera) ? StatusPrzydzialu.Planowany : StatusPrzydzialu.WKolejce,
+                            StatusPrzydzialu = f_akordowy.Value ? (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                   pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM ||
+                                                                   pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce : (
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga ||
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                       pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM ||
+                                                                       pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
                             StanowiskoPracownika = stanowisko2,
                             Bloczki = new List<Bloczek>(),
                             Ilosc = f_ilosc.Value - ValuePrzydzial1.Ilosc,
@@ -259,7 +259,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         f_praca.Value = pozycja.NormaProdukcji != null ? TimeSpan.FromSeconds((double)pozycja.NormaProdukcji.CzasPotrzebnySekundNaSzt(f_ilosc.Value / 2, Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, "")).HHmmss() :
                                                                         TimeSpan.FromSeconds((double)(pozycja.CzasJednejSztukiSekundy(rozdzielczosc: Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji) * f_ilosc.Value / 2)).HHmmss();
                         f_hala.Value = pozycja.Hala.Nazwa;
-                        f_magazynierzy.Value = string.Join("; ", pozycja.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.Admin)).Select(m => $"{m}"));
+                        f_magazynierzy.Value = string.Join("; ", pozycja.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.Magazynier)).Select(m => $"{m}"));
 
                         // The label names both stations joined by " + ". Prz is still the existing
                         // count plus one.
@@ -281,9 +281,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         // The task mode changes the piecework box only if a different station than
                         // the assignment's current one was picked.
-                        if (przydzial.StanowiskoPracownika_Id != stanowisko.Id && stanowisko.TrybZadan == TrybZadan.akord)
+                        if (przydzial.StanowiskoPracownika_Id != stanowisko.Id && stanowisko.TrybZadan == TrybZadan.TylkoAkordowe)
                             f_akordowy.Value = true;
-                        if (przydzial.StanowiskoPracownika_Id != stanowisko.Id && stanowisko.TrybZadan == TrybZadan.baza)
+                        if (przydzial.StanowiskoPracownika_Id != stanowisko.Id && stanowisko.TrybZadan == TrybZadan.TylkoKolejkowe)
                             f_akordowy.Value = false;
                     }
 
@@ -309,7 +309,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     };
                     ValuePrzydzial2 = null;
 
-                    if (!f_akordowy.Value && stanowisko.Rola == Rola.Montazysta)
+                    if (!f_akordowy.Value && stanowisko.Rola == Rola.Pracownik)
                     {
                         // The same station is estimated as an edit of its existing assignment. A
                         // new station is estimated as if the assignment were being added.
@@ -319,7 +319,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             generatorBloczkow.OszacujPrzydzialEdytowany(ValuePrzydzial1, this);
                     }
 
-                    if (!f_akordowy.Value && stanowisko.Rola == Rola.Montazysta)
+                    if (!f_akordowy.Value && stanowisko.Rola == Rola.Pracownik)
                     {
                         f_start.Value = ValuePrzydzial1.Bloczki.OrderBy(b => b.Data_Od).Select(b => b.Data_Od).FirstOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss");
                         f_stop.Value = ValuePrzydzial1.Bloczki.OrderBy(b => b.Data_Do).Select(b => b.Data_Do).LastOrDefault().ToString("dd.MM.yyyy HH\\:mm\\:ss");
@@ -336,7 +336,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                                         TimeSpan.FromSeconds((double)(przydzial.PozycjaZlecenia.CzasJednejSztukiSekundy(rozdzielczosc: Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji) * f_ilosc.Value)).HHmmss());
                     f_hala.Value = przydzial.PozycjaZlecenia.Hala.Nazwa;
 
-                    f_magazynierzy.Value = string.Join("; ", przydzial.PozycjaZlecenia.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.Admin)).Select(m => $"{m}"));
+                    f_magazynierzy.Value = string.Join("; ", przydzial.PozycjaZlecenia.Hala.Magazynierzy.Where(m => m.MaModul(RodzajModulu.Magazynier)).Select(m => $"{m}"));
 
                     if (przydzial.Sparowany == null)
                     {
@@ -358,12 +358,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                     // The product is taken from the order line when one is set, otherwise from the
                     // assignment's line.
-                    if (stanowisko.Pracownik != null && (pozycja != null ? pozycja.TowarGT : przydzial.PozycjaZlecenia.TowarGT).Cechy.Count(c => stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Pracy).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
+                    if (stanowisko.Pracownik != null && (pozycja != null ? pozycja.TowarGT : przydzial.PozycjaZlecenia.TowarGT).Cechy.Count(c => stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Zalecany).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
                     {
                         f_pracownik2.ValueControl.BackColor = Color.LightGreen;
                     }
 
-                    if (stanowisko.Pracownik != null && (pozycja != null ? pozycja.TowarGT : przydzial.PozycjaZlecenia.TowarGT).Cechy.Count(c => stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Kompletacji).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
+                    if (stanowisko.Pracownik != null && (pozycja != null ? pozycja.TowarGT : przydzial.PozycjaZlecenia.TowarGT).Cechy.Count(c => stanowisko.Pracownik.ObszaryNaDzien(DateTime.Now, RodzajObszaru.Niezalecany).Select(z => z.CechaTowaru_Id).Contains(c.CechaTowaru_Id)) > 0)
                     {
                         f_pracownik2.ValueControl.BackColor = Color.Pink;
                     }

@@ -54,7 +54,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     }
                     // A machine workstation needs at least one assigned user, while a worker
                     // workstation needs its worker set.
-                    if (ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Maszyna)
+                    if (ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                     {
                         if (ValuePrzydzial1.StanowiskoPracownika == null || ValuePrzydzial1.StanowiskoPracownika.Uzytkownicy.Count() == 0)
                         {
@@ -130,32 +130,32 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         ValuePrzydzial1.FlagaWlasnaUwaga = f_uwagaFlagi.Value;
                     }
                     if (f_uwolniony.Value)
-                        ValuePrzydzial1.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Uwolniony;
+                        ValuePrzydzial1.FlagaUwonienia = FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
                     else
-                        ValuePrzydzial1.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Brak;
+                        ValuePrzydzial1.FlagaUwonienia = FlagaUwonieniaPrzydzialu.NormalnyTryb;
                     ValuePrzydzial1.Akordowy = f_akordowy.Value;
                     // Piecework picks between the two Akordowy statuses, and non-piecework between
                     // the two NadanieZlecenia ones. The "wlicza_Proc_przygot" variant applies when
                     // the preparation kind is one of the four percent kinds. That kind comes from
                     // the production norm when one is set, otherwise from the hand-entered
                     // RodzajPrzygotowania_z_reki.
-                    ValuePrzydzial1.StatusPrzydzialu = (f_akordowy.Value ? ((pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_dodany) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_dodany) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_juz_wliczony) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_juz_wliczony) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_wlicza_na_stanowisko) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_wlicza_na_stanowisko) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_wlicza_na_stanowisko_w_naliczenia_i_Otx) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_wlicza_na_stanowisko_w_naliczenia_i_Otx) ? StatusPrzydzialu.NadanieZlecenia_Akordowy_wlicza_Proc_przygot_na_stanowisko : StatusPrzydzialu.Akordowy_W_Trakcie_Realizacji) :
-                                                                       (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_dodany) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_dodany) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_juz_wliczony) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_juz_wliczony) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_wlicza_na_stanowisko) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_wlicza_na_stanowisko) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_wlicza_na_stanowisko_w_naliczenia_i_Otx) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_wlicza_na_stanowisko_w_naliczenia_i_Otx) ? 
-                                                                        StatusPrzydzialu.NadanieZlecenia_wlicza_Proc_przygot_na_stanowisko : StatusPrzydzialu.NadanieZlecenia);
+                    ValuePrzydzial1.StatusPrzydzialu = (f_akordowy.Value ? ((pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce) :
+                                                                       (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? 
+                                                                        StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce);
 
                     // The block list is replaced with an empty list before the insert.
                     ValuePrzydzial1.Bloczki = new List<Bloczek>();
@@ -171,29 +171,29 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             ValuePrzydzial2.FlagaWlasnaUwaga = f_uwagaFlagi.Value;
                         }
                         if (f_uwolniony.Value)
-                            ValuePrzydzial2.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Uwolniony;
+                            ValuePrzydzial2.FlagaUwonienia = FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
                         else
-                            ValuePrzydzial2.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Brak;
+                            ValuePrzydzial2.FlagaUwonienia = FlagaUwonieniaPrzydzialu.NormalnyTryb;
                         ValuePrzydzial2.Akordowy = f_akordowy.Value;
                         // This is the same status rule as for the first assignment, so both halves
                         // of a pair always get the same status. Change both expressions together.
-                        ValuePrzydzial2.StatusPrzydzialu = (f_akordowy.Value ? ((pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_dodany) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_dodany) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_juz_wliczony) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_juz_wliczony) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_wlicza_na_stanowisko) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_wlicza_na_stanowisko) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_wlicza_na_stanowisko_w_naliczenia_i_Otx) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_wlicza_na_stanowisko_w_naliczenia_i_Otx) ? StatusPrzydzialu.NadanieZlecenia_Akordowy_wlicza_Proc_przygot_na_stanowisko : StatusPrzydzialu.Akordowy_W_Trakcie_Realizacji) :
-                                                                       (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_dodany) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_dodany) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_juz_wliczony) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_juz_wliczony) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_wlicza_na_stanowisko) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_wlicza_na_stanowisko) ||
-                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Procent_wlicza_na_stanowisko_w_naliczenia_i_Otx) ||
-                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Procent_wlicza_na_stanowisko_w_naliczenia_i_Otx) ?
-                                                                        StatusPrzydzialu.NadanieZlecenia_wlicza_Proc_przygot_na_stanowisko : StatusPrzydzialu.NadanieZlecenia);
+                        ValuePrzydzial2.StatusPrzydzialu = (f_akordowy.Value ? ((pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Akord_W_kolejce) :
+                                                                       (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+                                                                            (pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+                                                                            (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ?
+                                                                        StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce);
 
                         ValuePrzydzial2.Bloczki = new List<Bloczek>();
 
@@ -266,7 +266,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         else
                             f_pracownik2.Error = false;
                     }
-                    if (ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Maszyna)
+                    if (ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                     {
                         if (ValuePrzydzial1.StanowiskoPracownika == null || ValuePrzydzial1.StanowiskoPracownika.Uzytkownicy.Count() == 0)
                         {
@@ -296,9 +296,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         ValuePrzydzial1.FlagaWlasnaUwaga = f_uwagaFlagi.Value;
                     }
                     if (f_uwolniony.Value)
-                        ValuePrzydzial1.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Uwolniony;
+                        ValuePrzydzial1.FlagaUwonienia = FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
                     else
-                        ValuePrzydzial1.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Brak;
+                        ValuePrzydzial1.FlagaUwonienia = FlagaUwonieniaPrzydzialu.NormalnyTryb;
                     ValuePrzydzial1.Akordowy = f_akordowy.Value;
                     // The completion deadline is taken again from the order item on every edit.
                     ValuePrzydzial1.TerminZP = przydzial.PozycjaZlecenia.TerminRealizacji();
@@ -357,7 +357,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (przydzial != null)
                 Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, przydzial.Id, Ustawienia.Handler.WybranyUżytkownik);
             if (pozycja != null)
-                Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PozycjaZlecenia, pozycja.Id, Ustawienia.Handler.WybranyUżytkownik);
+                Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Harmonogram_NowyPrzydzial, pozycja.Id, Ustawienia.Handler.WybranyUżytkownik);
         }
 
         /// <summary>

@@ -48,17 +48,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // The norm's kind is used when a norm exists, and the hand-entered kind only when it
             // is null.
             Przydział przydzial_doPorownaniaNowego = new Przydział(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { PozycjaZlecenia = pozycja, StatusPrzydzialu = f_akordowy.Value ? (
-                pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoCiagle10 || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoCiagle10) ||
-                pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoKonsolowe || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoKonsolowe) ||
-                pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoCiecia || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoCiecia) ||
-                pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoAluminium || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoAluminium) ? StatusPrzydzialu.Akord_o :
-                StatusPrzydzialu.Akord_z) :
+                pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+                pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+                pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+                pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.Akord_DoPrzygotowania :
+                StatusPrzydzialu.Akord_W_kolejce) :
                 (
-                        pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoCiagle10 || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoCiagle10) ||
-                        pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoKonsolowe || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoKonsolowe) ||
-                        pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoCiecia || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoCiecia) ||
-                        pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoAluminium || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoAluminium) ? StatusPrzydzialu.Wykonywany_o :
-                        StatusPrzydzialu.Wykonywany_z),
+                        pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+                        pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+                        pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+                        pozycja.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || (pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ? StatusPrzydzialu.DoPrzygotowania :
+                        StatusPrzydzialu.W_kolejce),
                 StanowiskoPracownika = null, Bloczki = new List<Bloczek>(), Ilosc = f_ilosc.Value, Hala = pozycja.Hala, Akordowy = f_akordowy.Value, TerminZP = pozycja.TerminRealizacji(), SzacowanaDataOd = null, SzacowanaDataDo = null, ModyfikatorSkladnikowPrzydzialu = pozycja.ModyfikatorSkladnikow, Pomiary = new List<Pomiar>(), DataPrzydzielenia = DateTime.Now
             };
 
@@ -71,7 +71,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 DateTime najmniejszaData = DateTime.MaxValue;
                 Stanowisko stanowiskoTymczasowo = przydzial_doPorownaniaNowego.StanowiskoPracownika;
                 foreach (Stanowisko s in stanowiska.Where(
-                    r => r.Pracownik != null && r.Rola == Rola.Wydajnosciowy
+                    r => r.Pracownik != null && r.Rola == Rola.Pracownik
                     ))
                 {
                     // One probe object is reused for every candidate. Its blocks are reset first
@@ -214,10 +214,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // never both show. It applies only to the same four station kinds that use the _o
             // statuses.
             if(f_pracownik2.Enabled && przydzial != null && Ustawienia.Handler.ParametryZaopatrzenie.BlokadaPrzydzialowZWydaniami)
-                if(przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoCiecia || (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoCiecia)
-                    || przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoKonsolowe || (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoKonsolowe)
-                    || przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoCiagle10 || (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoCiagle10)
-                    || przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.GniazdoAluminium || (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.GniazdoAluminium))
+                if(przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste)
+                    || przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM)
+                    || przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga)
+                    || przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM))
                     if (!przydzial.CzyJestWyzerowany(!Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? 0 : Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
                 {
                     System.Windows.Forms.MessageBox.Show("Przydział ten ma niewyzerowane wydania magazynowe dlatego zmiana Stanowiska została zablokowana.", "Blokada zmiany Stanowiska", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);

@@ -40,7 +40,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             Przygotuj(_przydzial.PozycjaZlecenia, _generatorBloczkow);
             f_ilosc.Value = przydzial.Ilosc;
             f_akordowy.Value = przydzial.Akordowy;
-            f_uwolniony.Value = przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Uwniony;
+            f_uwolniony.Value = przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
             f_dodatkoweUwagi.Value = przydzial.DodatkoweInfo ?? "";
             f_uwagaFlagi.Value = przydzial.FlagaWlasnaUwaga.NaString();
             if (przydzial.FlagaWlasna != null)
@@ -56,12 +56,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         /// <summary>Adds an assignment for an order item; Abort when the item cannot be locked.</summary>
         public DialogResult ShowDialog(PozycjaZlecenia _pozycja, GeneratorBloczkow _generatorBloczkow)
         {
-            if (!Zablokuj(TypObiektu.PozycjaZlecenia, _pozycja.Id, "Pozycji zlecenia"))
+            if (!Zablokuj(TypObiektu.Harmonogram_NowyPrzydzial, _pozycja.Id, "Pozycji zlecenia"))
                 return DialogResult.Abort;
             pozycja = _pozycja;
             Przygotuj(_pozycja, _generatorBloczkow);
             pozycja.Przydziały = null;
-            f_ilosc.Value = Math.Max(0, pozycja.Ilosc_Zlecenia - pozycja.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(p => p.Ilosc));
+            f_ilosc.Value = Math.Max(0, pozycja.Ilosc_Zlecenia - pozycja.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(p => p.Ilosc));
             f_akordowy.Value = Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe
                 || (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoKolejkowe && pozycja.DomyslnieAkord);
             f_gdzie.Visible = true;
@@ -96,7 +96,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         {
             generatorBloczkow = _generatorBloczkow;
             Stanowisko.Wczytaj_Wszystkie(out stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, generatorBloczkow.buffor);
-            stanowiska = stanowiska.Where(s => (s.Pracownik != null && s.Ojciec != null && s.Ojciec_Id == poz.Stanowisko_Id) || (s.Rola == Rola.Brygada && s.Koszykowa && s.Id == poz.Stanowisko_Id)).ToArray();
+            stanowiska = stanowiska.Where(s => (s.Pracownik != null && s.Ojciec != null && s.Ojciec_Id == poz.Stanowisko_Id) || (s.Rola == Rola.Brygadzista && s.Koszykowa && s.Id == poz.Stanowisko_Id)).ToArray();
             ParaStanowisk.Wczytaj_WgIdBrygady(out pary, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, poz.Stanowisko_Id, generatorBloczkow.buffor);
             pary = pary.Where(p => p.AktywneStanowiska).ToArray();
             f_uwagiZlecenia.Value = poz.Zlecenie.Info ?? "";
@@ -104,7 +104,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             f_flaga.ValueControl.Items.Clear();
             f_flaga.ValueControl.Items.Add("(brak)");
             f_flaga.ValueControl.SelectedIndex = 0;
-            if (FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, TypObiektuEncji.Przydział))
+            if (FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, TypObiektuEncji.PrzydzialProdukcji))
                 foreach (var flaga in flagi.Where(f => f.Aktywna).OrderBy(f => f.Opis))
                     f_flaga.ValueControl.Items.Add(flaga);
             f_flaga.Visible = f_flaga.ValueControl.Items.Count > 1;

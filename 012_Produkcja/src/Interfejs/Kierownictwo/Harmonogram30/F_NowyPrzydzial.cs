@@ -46,26 +46,26 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 						PozycjaZlecenia = przydzial.PozycjaZlecenia,
 						StatusPrzydzialu = f_akordowy.Value ?
 											(
-											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Drukarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Drukarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Przycinarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Przycinarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CentralaMiarowa) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CentralaMiarowa) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Etykieciarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Etykieciarka)
-											) ? StatusPrzydzialu.NieRozpoczęto : StatusPrzydzialu.Wstrzymany
+											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
+											) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Spauzowane
 											: 
 											(
-											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Drukarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Drukarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Przycinarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Przycinarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CentralaMiarowa) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CentralaMiarowa) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Etykieciarka) ||
-											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Etykieciarka)
-											) ? StatusPrzydzialu.Bufor : StatusPrzydzialu.PoDodawaniu1,
+											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji != null && przydzial.PozycjaZlecenia.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+											(przydzial.PozycjaZlecenia.NormaProdukcji == null && przydzial.PozycjaZlecenia.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
+											) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
 						StanowiskoPracownika = st,
 						Bloczki = new List<Bloczek>(),
 						Ilosc = f_ilosc.Value,
@@ -81,7 +81,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 
 					// Only APR-role workstations are estimated. Any other workstation keeps an
 					// empty Bloczki list, so it shows the server time and no apbrirazote duration.
-					if(st.Rola == Rola.APR)
+					if(st.Rola == Rola.Pracownik)
 						generatorBloczkow.OszacujPrzydzialDodawany(przydzialDodac, this);
 
 					// The start time is the earliest Data_Od among the estimated blocks, or the
@@ -102,7 +102,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 					f_pracownik2.WstawTabele(
 						"_StanowiskoPracownik",
 						"Id",
-						l.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.WgPracownika ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
+						l.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.NazwiskoImie ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
 						"_StanowiskoNazwa", "Stanowisko",
 						"_Pracownik", "Pracownik",
 						"_UwagaPracownika", "Uwaga",
@@ -112,7 +112,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 					f_pracownik2.WstawTabele(
 						"_StanowiskoPracownik",
 						"Id",
-						l.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.WgPracownika ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
+						l.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.NazwiskoImie ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
 
 						"_StanowiskoNazwa", "Stanowisko",
 						"_Pracownik", "Pracownik",
@@ -175,26 +175,26 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 							PozycjaZlecenia = pozycja,
 							StatusPrzydzialu = f_akordowy.Value ?
 											(
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Etykieciarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Etykieciarka)
-											) ? StatusPrzydzialu.NieRozpoczęto : StatusPrzydzialu.Wstrzymany
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
+											) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Spauzowane
 											:
 											(
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Etykieciarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Etykieciarka)
-											) ? StatusPrzydzialu.Bufor : StatusPrzydzialu.PoDodawaniu1,
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
+											) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
 							StanowiskoPracownika = st,
 							Bloczki = new List<Bloczek>(),
 							Ilosc = f_ilosc.Value,
@@ -208,7 +208,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 							DataPrzydzielenia=DateTime.Now,
 						};
 
-						if(st.Rola == Rola.APR)
+						if(st.Rola == Rola.Pracownik)
 							generatorBloczkow.OszacujPrzydzialDodawany(przydzialDodac, this);
 						l.Add(new PracownikDoWyboru() {
 							_Stanowisko = st,
@@ -227,26 +227,26 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 							PozycjaZlecenia = pozycja,
 							StatusPrzydzialu = f_akordowy.Value ?
 											(
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Etykieciarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Etykieciarka)
-											) ? StatusPrzydzialu.NieRozpoczęto : StatusPrzydzialu.Wstrzymany
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
+											) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Spauzowane
 											:
 											(
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Etykieciarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Etykieciarka)
-										) ? StatusPrzydzialu.Bufor : StatusPrzydzialu.PoDodawaniu1,
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
+										) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
 							StanowiskoPracownika = pa.Stanowisko1,
 							Bloczki = new List<Bloczek>(),
 							Ilosc = f_ilosc.Value / 2,
@@ -268,26 +268,26 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 							PozycjaZlecenia = pozycja,
 							StatusPrzydzialu = f_akordowy.Value ?
 											(
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Etykieciarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Etykieciarka)
-											) ? StatusPrzydzialu.NieRozpoczęto : StatusPrzydzialu.Wstrzymany
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
+											) ? StatusPrzydzialu.Akord_DoPrzygotowania : StatusPrzydzialu.Spauzowane
 											:
 											(
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Drukarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Przycinarka) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.CentralaMiarowa) ||
-											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Etykieciarka) ||
-											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Etykieciarka)
-											) ? StatusPrzydzialu.Bufor : StatusPrzydzialu.PoDodawaniu1,
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+											(pozycja.NormaProdukcji != null && pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+											(pozycja.NormaProdukcji == null && pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)
+											) ? StatusPrzydzialu.DoPrzygotowania : StatusPrzydzialu.W_kolejce,
 							StanowiskoPracownika = pa.Stanowisko2,
 							Bloczki = new List<Bloczek>(),
 							Ilosc = f_ilosc.Value / 2,
@@ -345,7 +345,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 					f_pracownik2.WstawTabele(
 						"_StanowiskoPracownik",
 						"Id",
-						l.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.WgPracownika ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
+						l.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.NazwiskoImie ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
 						"_StanowiskoNazwa", "Stanowisko",
 						"_Pracownik", "Pracownik",
 						"_UwagaPracownika", "Uwaga",
@@ -355,7 +355,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 					f_pracownik2.WstawTabele(
 						"_StanowiskoPracownik",
 						"Id",
-						l.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.WgPracownika ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
+						l.OrderByDescending(p => p._Stanowisko != null).ThenBy(p => Ustawienia.Handler.ParametryIndywidualne.SortowanieHarmonogramu(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.SortowanieHarmonogramu.NazwiskoImie ? p._Pracownik : p._StanowiskoNazwa).ToArray(),
 
 						"_StanowiskoNazwa", "Stanowisko",
 						"_Pracownik", "Pracownik",

@@ -48,7 +48,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 // branch on it.
                 f.pozycja.Zlecenie.OdswiezTryb();
 
-                if (!tylkoPodglad && f.pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.Ukryte)
+                if (!tylkoPodglad && f.pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.ProstyNONE)
                 {
                     return DialogResult.OK;
                 }
@@ -67,7 +67,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     f.f_napis.Text = "Wybrana pozycja jest częściowo zależna od innych pozycji zlecenia i moga pojawić się opóźnienia w jej realizacji.";
                     f.f_napis.ForeColor = System.Drawing.Color.DarkGoldenrod;
                 }
-                if (f.pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.Ukryte || f.pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.Otwarte)
+                if (f.pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.ProstyNONE || f.pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyMozliwy)
                 {
                     f.f_napis.Text = "Wybrana pozycja jest gotowa do realizacji.";
                     f.f_napis.ForeColor = System.Drawing.Color.Green;
@@ -80,9 +80,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                 // The lock buttons appear only for orders in Normalny mode and for a signed-in
                 // Konsultant or Kierownik. With no user selected they stay hidden.
-                if (f.pozycja.Zlecenie.Tryb == TrybZlecenia.Normalny
+                if (f.pozycja.Zlecenie.Tryb == TrybZlecenia.Prosty
                     && Ustawienia.Handler.WybranyUżytkownik != null
-                    && (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Konsultant || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik))
+                    && (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik))
                 {
                     f.f_ustawG.Visible = true;
                     f.f_ustawY.Visible = true;
@@ -129,16 +129,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 pozycja.Nazwa,
                 pozycja.KodDostawy,
                 pozycja.Ilosc_Zlecenia,
-                pozycja.Przydziały.Where(p => !(p.StatusPrzydzialu == StatusPrzydzialu.Usunięty)).Sum(x => x.Ilosc),
-                pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.Wyprodukowany || p.StatusPrzydzialu == StatusPrzydzialu.Zaakceptowany)).Sum(x => x.Ilosc),
-                pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.Wyprodukowany || p.StatusPrzydzialu == StatusPrzydzialu.Zaakceptowany) && p.Produkcja.StatusProdukcji == StatusProdukcji.Zakończona).Sum(x => x.Ilosc)
+                pozycja.Przydziały.Where(p => !(p.StatusPrzydzialu == StatusPrzydzialu.Usuniety)).Sum(x => x.Ilosc),
+                pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x => x.Ilosc),
+                pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone) && p.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane).Sum(x => x.Ilosc)
             });
             node.Tag = pozycja;
             // Indexes 0–2 point into imageList1. Otwarte sets no index, so that node keeps the
             // tree's default.
-            if (pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.Ukryte) node.StateImageIndex = 0;
+            if (pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.ProstyNONE) node.StateImageIndex = 0;
             if (pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.Zablokowane) node.StateImageIndex = 1;
-            if (pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.Ostrzeżenie) node.StateImageIndex = 2;
+            if (pozycja.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy) node.StateImageIndex = 2;
 
             // At this point the root is the only node. Its branches are filled recursively.
             foreach (DevExpress.XtraTreeList.Nodes.TreeListNode tn in f_pozycje.Nodes)
@@ -183,14 +183,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         p.Nazwa,
                         p.KodDostawy,
                         p.Ilosc_Zlecenia,
-                        p.Przydziały.Where(f => !(f.StatusPrzydzialu == StatusPrzydzialu.Usunięty)).Sum(x => x.Ilosc),
-                        p.Przydziały.Where(f => f.Produkcja != null && (f.StatusPrzydzialu == StatusPrzydzialu.Wyprodukowany || f.StatusPrzydzialu == StatusPrzydzialu.Zaakceptowany)).Sum(x => x.Ilosc),
-                        p.Przydziały.Where(f => f.Produkcja != null && (f.StatusPrzydzialu == StatusPrzydzialu.Wyprodukowany || f.StatusPrzydzialu == StatusPrzydzialu.Zaakceptowany) && f.Produkcja.StatusProdukcji == StatusProdukcji.Zakończona).Sum(x => x.Ilosc)
+                        p.Przydziały.Where(f => !(f.StatusPrzydzialu == StatusPrzydzialu.Usuniety)).Sum(x => x.Ilosc),
+                        p.Przydziały.Where(f => f.Produkcja != null && (f.StatusPrzydzialu == StatusPrzydzialu.Zakończone || f.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x => x.Ilosc),
+                        p.Przydziały.Where(f => f.Produkcja != null && (f.StatusPrzydzialu == StatusPrzydzialu.Zakończone || f.StatusPrzydzialu == StatusPrzydzialu.Zakończone) && f.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane).Sum(x => x.Ilosc)
                         });
                         node.Tag = p;
-                        if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.Ukryte) node.StateImageIndex = 0;
+                        if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.ProstyNONE) node.StateImageIndex = 0;
                         if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.Zablokowane) node.StateImageIndex = 1;
-                        if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.Ostrzeżenie) node.StateImageIndex = 2;
+                        if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy) node.StateImageIndex = 2;
                         add_node = true;
                     };
                 }
@@ -205,14 +205,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         p.Nazwa,
                         p.KodDostawy,
                         p.Ilosc_Zlecenia,
-                        p.Przydziały.Where(f => !(f.StatusPrzydzialu == StatusPrzydzialu.Usunięty)).Sum(x => x.Ilosc),
-                        p.Przydziały.Where(f => f.Produkcja != null && (f.StatusPrzydzialu == StatusPrzydzialu.Wyprodukowany || f.StatusPrzydzialu == StatusPrzydzialu.Zaakceptowany)).Sum(x => x.Ilosc),
-                        p.Przydziały.Where(f => f.Produkcja != null && (f.StatusPrzydzialu == StatusPrzydzialu.Wyprodukowany || f.StatusPrzydzialu == StatusPrzydzialu.Zaakceptowany) && f.Produkcja.StatusProdukcji == StatusProdukcji.Zakończona).Sum(x => x.Ilosc)
+                        p.Przydziały.Where(f => !(f.StatusPrzydzialu == StatusPrzydzialu.Usuniety)).Sum(x => x.Ilosc),
+                        p.Przydziały.Where(f => f.Produkcja != null && (f.StatusPrzydzialu == StatusPrzydzialu.Zakończone || f.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x => x.Ilosc),
+                        p.Przydziały.Where(f => f.Produkcja != null && (f.StatusPrzydzialu == StatusPrzydzialu.Zakończone || f.StatusPrzydzialu == StatusPrzydzialu.Zakończone) && f.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane).Sum(x => x.Ilosc)
                         });
                         node.Tag = p;
-                        if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.Ukryte) node.StateImageIndex = 0;
+                        if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.ProstyNONE) node.StateImageIndex = 0;
                         if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.Zablokowane) node.StateImageIndex = 1;
-                        if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.Ostrzeżenie) node.StateImageIndex = 2;
+                        if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy) node.StateImageIndex = 2;
                         add_node = true;
                     }
                 }
@@ -248,7 +248,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         // The status is changed in memory and saved before the icon changes. The
                         // icon index follows the same 0/1/2 mapping as PokazZaleznosci.
-                        sp.StatusTrybu = StatusTrybuPozycjiZlecenia.Ukryte;
+                        sp.StatusTrybu = StatusTrybuPozycjiZlecenia.ProstyNONE;
                         sp.ZapiszTylkoStatusTrybu();
                         f_pozycje.Selection[0].StateImageIndex = 0;
                     }
@@ -282,7 +282,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     PozycjaZlecenia sp = ((PozycjaZlecenia)f_pozycje.Selection[0].Tag);
                     if (MessageBox.Show("Zmienić status blokady pozycji: " + sp.Wspolrzedne + " " + sp.Symbol + "-" + sp.Nazwa + "?", "Zmiana statusu pozycji", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        sp.StatusTrybu = StatusTrybuPozycjiZlecenia.Ostrzeżenie;
+                        sp.StatusTrybu = StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy;
                         sp.ZapiszTylkoStatusTrybu();
                         f_pozycje.Selection[0].StateImageIndex = 2;
                     }

@@ -38,9 +38,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     .Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga))
                 {
                     decimal wydano =
-                        p.RuchyMagazynowe.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.Wydanie || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiarowe) && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+                        p.RuchyMagazynowe.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję) && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
                             .SelectMany(r => r.PozycjeRuchuMagazynowego).Where(r => r.Id_tw == skl.SkladnikKompletu_Id).Sum(r => r.Ilosc)
-                        - p.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.Przyjęcie && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+                        - p.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
                             .SelectMany(r => r.PozycjeRuchuMagazynowego).Where(r => r.Id_tw == skl.SkladnikKompletu_Id).Sum(r => r.Ilosc);
                     decimal brak = p.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm - wydano;
                     if (brak <= 0)

@@ -17,7 +17,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         /// load in the group methods.
         /// </summary>
         private Tuple<string, DateTime, PozycjaZlecenia, decimal, decimal, decimal>[] Buffor_pozycjeZleceniaBrygadzisty { get {
-                PozycjaZlecenia.Wczytaj_WgStatusNieanulowaneStanowiskaBrygadzisty(ref buffor_pozycjeZleceniaBrygadzisty, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, StatusZlecenia.ZwolnionoDoProdukcji, stanowiskoBrygadzisty);
+                PozycjaZlecenia.Wczytaj_WgStatusNieanulowaneStanowiskaBrygadzisty(ref buffor_pozycjeZleceniaBrygadzisty, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, StatusZlecenia.Aktywne, stanowiskoBrygadzisty);
                 return buffor_pozycjeZleceniaBrygadzisty;
             } }
         private Dictionary<int, ITowarERP> buffor_towary;
@@ -47,11 +47,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         {
             if (buffor_stanowiska == null)
             {
-                if (uzytkownik.Rola == Rola.KierownikProdukcji || uzytkownik.Rola == Rola.Operator || uzytkownik.Rola == Rola.Brygadzista || uzytkownik.Rola == Rola.Gos)
+                if (uzytkownik.Rola == Rola.Kierownik || uzytkownik.Rola == Rola.Pracownik || uzytkownik.Rola == Rola.Brygadzista || uzytkownik.Rola == Rola.Kierownik)
                     Program.BazaProdukcji.PobierzStanowiskaDlaSzefa2(out buffor_stanowiska);
                 if (uzytkownik.Rola == Rola.Kierownik)
                     Program.BazaProdukcji.PobierzStanowiskaDlaKierownika2(out buffor_stanowiska, stanowisko.Id);
-                if (uzytkownik.Rola == Rola.Stanowisko)
+                if (uzytkownik.Rola == Rola.Pracownik)
                     Program.BazaProdukcji.PobierzStanowiskaDlaBrygadzisty2(out buffor_stanowiska, stanowisko.Id);
             }
             return buffor_stanowiska;
@@ -103,19 +103,19 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                 // Order matters: completed, then cancelled, then active assignments, each by
                 // NumerPorzadkowy. Each group continues the time chain left by the previous one.
-                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakonczony).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakończone).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     wczesniej_przeliczone.Add(przydzial);
                     stanMaszyny = przydzial.NormaProdukcji != null ? przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() : "";
                 }
-                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Anulowany).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     wczesniej_przeliczone.Add(przydzial);
                     stanMaszyny = przydzial.NormaProdukcji != null ? przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() : "";
                 }
-                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Aktywny || p.StatusPrzydzialu == StatusPrzydzialu.AktywnyPodwykonawca || p.StatusPrzydzialu == StatusPrzydzialu.AktywnyPrzerwa).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_tolku || p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || p.StatusPrzydzialu == StatusPrzydzialu.Spauzowane).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     wczesniej_przeliczone.Add(przydzial);
@@ -125,12 +125,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 // Ptlowany assignments get a fresh machine state from the station. They are not
                 // added to wczesniej_przeliczone, so their estimates are not saved below.
                 stanMaszyny = buffor.GetStanowisko(idStanowiskaPracownika).StanMaszyny(Program.BazaProdukcji.CzasSerwera());
-                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Ptlowany).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     stanMaszyny = przydzial.NormaProdukcji != null ? przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() : "";
                 }
-                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.AnulowanyPtlowany || p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyPtlowany || p.StatusPrzydzialu == StatusPrzydzialu.AktywnyPtlowany).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.W_tolku).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     stanMaszyny = przydzial.NormaProdukcji != null ? przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() : "";
@@ -153,21 +153,21 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 buffor_przydzialyStanowisk.Add(idStanowiskaPracownika, new List<Przydział>(przydzialy));
 
                 string stanMaszyny = buffor.GetStanowisko(idStanowiskaPracownika).StanMaszyny(Program.BazaProdukcji.CzasSerwera());
-                foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakonczony).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakończone).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     wczesniej_przeliczone.Add(przydzial);
                     stanMaszyny = przydzial.NormaProdukcji != null ? przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() : "";
                 }
 
-                foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Anulowany).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     wczesniej_przeliczone.Add(przydzial);
                     stanMaszyny = przydzial.NormaProdukcji != null ? przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() : "";
                 }
 
-                foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Aktywny || p.StatusPrzydzialu == StatusPrzydzialu.AktywnyPodwykonawca || p.StatusPrzydzialu == StatusPrzydzialu.AktywnyPrzerwa).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_tolku || p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || p.StatusPrzydzialu == StatusPrzydzialu.Spauzowane).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     wczesniej_przeliczone.Add(przydzial);
@@ -175,12 +175,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 }
 
                 stanMaszyny = buffor.GetStanowisko(idStanowiskaPracownika).StanMaszyny(Program.BazaProdukcji.CzasSerwera());
-                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Ptlowany).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     stanMaszyny = przydzial.NormaProdukcji != null ? przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() : "";
                 }
-                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.AnulowanyPtlowany || p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyPtlowany || p.StatusPrzydzialu == StatusPrzydzialu.AktywnyPtlowany).OrderBy(p => p.NumerPorzadkowy))
+                foreach (var przydzial in buffor_przydzialyStanowisk[idStanowiskaPracownika].Where(p => p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.W_tolku).OrderBy(p => p.NumerPorzadkowy))
                 {
                     if (!OszacujPrzydzial(przydzial, false, stanMaszyny)) { error = true; return new Przydział[0]; }
                     stanMaszyny = przydzial.NormaProdukcji != null ? przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() : "";
@@ -321,9 +321,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             else
             {
                 Przydział[] przydzialy;
-                if (Przydział.Wczytaj_WgStanowiskaDataStartuOd(out przydzialy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Stanowisko_Id, DateTime.Today) && przydzialy != null && przydzialy.Where(p=>p.Akordowy && (p.StatusPrzydzialu == StatusPrzydzialu.AktywnyAkordowy || p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAkordowy)).Count()>0)
+                if (Przydział.Wczytaj_WgStanowiskaDataStartuOd(out przydzialy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Stanowisko_Id, DateTime.Today) && przydzialy != null && przydzialy.Where(p=>p.Akordowy && (p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Count()>0)
                 {
-                    przyblizonyCzasStartuDnia[Stanowisko_Id] = przydzialy.Where(p => p.Akordowy && (p.StatusPrzydzialu == StatusPrzydzialu.AktywnyAkordowy || p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAkordowy)).Min(x=>x.DataStartu);
+                    przyblizonyCzasStartuDnia[Stanowisko_Id] = przydzialy.Where(p => p.Akordowy && (p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Min(x=>x.DataStartu);
                     return przyblizonyCzasStartuDnia[Stanowisko_Id];
                 }
                 else return DateTime.Now;
@@ -344,7 +344,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             }
             else
             {
-                if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Ptlowany)
+                if (przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce)
                 {
                     przyblizonyCzasStartu = przydzial.DataStartu;
                 }
@@ -353,13 +353,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     DateTime praca_do = DateTime.Now;
                     bool error;
 
-                    foreach (var aktywny in Buffor_przydzialyStanowisk(out error, przydzial.StanowiskoPracownika_Id, false, null, null,okno).Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Ptlowany))
+                    foreach (var aktywny in Buffor_przydzialyStanowisk(out error, przydzial.StanowiskoPracownika_Id, false, null, null,okno).Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce))
                     {
                         DateTime m = aktywny.DataStartu.AddSeconds((double)aktywny.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, aktywny.StanMaszynyPrzyStarcie));
                         if (m > praca_do) praca_do = m;
                     }
 
-                    foreach (var poprzedni in Buffor_przydzialyStanowisk(out error, przydzial.StanowiskoPracownika_Id, false, null, null,okno).Where(p => p.StatusPrzydzialu == StatusPrzydzialu.AnulowanyPtlowany || p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyPtlowany || p.StatusPrzydzialu == StatusPrzydzialu.AktywnyPtlowany).OrderBy(p => p.NumerPorzadkowy))
+                    foreach (var poprzedni in Buffor_przydzialyStanowisk(out error, przydzial.StanowiskoPracownika_Id, false, null, null,okno).Where(p => p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.W_tolku).OrderBy(p => p.NumerPorzadkowy))
                     {
                         // Reference comparison. The assignment must be the same instance as in the
                         // station cache, or all earlier ones are summed.
@@ -593,7 +593,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 					}
 				}
 
-				if (przydzial.Bloczki.Any(b=>b.Status==StatusBloczka.AktywnyPlanowany))
+				if (przydzial.Bloczki.Any(b=>b.Status==StatusBloczka.Otwarty))
                 {
                     // Total standard time in seconds for the machine state recorded at start. The
                     // check below only overwrites PasujeStanMaszyny when both states are
@@ -606,7 +606,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
 					// Seconds already spent in finished blocks. This sum also includes any Id -1
 					// blocks still on the assignment.
-					decimal juz_odpracowane = (decimal)przydzial.Bloczki.Where(b => b.Status == StatusBloczka.ZrealizowanyPlanowany).Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds);
+					decimal juz_odpracowane = (decimal)przydzial.Bloczki.Where(b => b.Status == StatusBloczka.Zamknięty).Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds);
                     decimal ile_dzis_pracowal = 0;
                     // Worker of the current shift. Their working day on the date of the active
                     // block gives the window used below (Item1 works that day, Item2 start, Item3
@@ -614,7 +614,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     int pracownik_id = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana).Id;
 					// Single requires exactly one AktywnyPlanowany block here; Any above only
 					// guarantees at least one.
-					DateTime data_aktywnego_bloczka = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).Data_Od;
+					DateTime data_aktywnego_bloczka = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).Data_Od;
 					var wymiar_czasu_pracy = Buffor_dzienPracyPracownika(pracownik_id, data_aktywnego_bloczka.Date);
                     if (wymiar_czasu_pracy.Item1)
                     {
@@ -622,11 +622,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // the working day, or up to the server time if the day has not ended yet.
                         if (wymiar_czasu_pracy.Item3 < _czasSerwera)
                         {
-                            ile_dzis_pracowal = (decimal)wymiar_czasu_pracy.Item3.Subtract(przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).Data_Od).TotalSeconds;
+                            ile_dzis_pracowal = (decimal)wymiar_czasu_pracy.Item3.Subtract(przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).Data_Od).TotalSeconds;
                         }
                         else
                         {
-                            ile_dzis_pracowal = (decimal)_czasSerwera.Subtract(przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).Data_Od).TotalSeconds;
+                            ile_dzis_pracowal = (decimal)_czasSerwera.Subtract(przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).Data_Od).TotalSeconds;
                         }
                     }
 
@@ -635,8 +635,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // earlier of day end and server time.
                     if (ile <= juz_odpracowane + ile_dzis_pracowal)
                     {
-                        przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).Data_Do = wymiar_czasu_pracy.Item3 < _czasSerwera ? wymiar_czasu_pracy.Item3 : _czasSerwera;
-                        przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).zmiana = zmiana;
+                        przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).Data_Do = wymiar_czasu_pracy.Item3 < _czasSerwera ? wymiar_czasu_pracy.Item3 : _czasSerwera;
+                        przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).zmiana = zmiana;
                         if (!fantomowy)
                         {
                             if (!buffor_stanowiskoOstatniPrzydzial.ContainsKey(przydzial.StanowiskoPracownika_Id)) buffor_stanowiskoOstatniPrzydzial.Add(przydzial.StanowiskoPracownika_Id, przydzial);
@@ -650,12 +650,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         {
 							// The rest fits before today's end. Example: active block from 10:00,
 							// norm 7200 s, 1800 s finished, so it ends at 11:30.
-							if (((decimal)wymiar_czasu_pracy.Item3.Subtract(przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).Data_Od).TotalSeconds) >= ile - juz_odpracowane)
+							if (((decimal)wymiar_czasu_pracy.Item3.Subtract(przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).Data_Od).TotalSeconds) >= ile - juz_odpracowane)
 							{
-								var bl = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany);
-								DateTime data_aktywnego_bloczka2 = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).Data_Od;
+								var bl = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty);
+								DateTime data_aktywnego_bloczka2 = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).Data_Od;
 								bl.Data_Do = data_aktywnego_bloczka2.AddSeconds((double)(ile - juz_odpracowane));
-								przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).zmiana = zmiana;
+								przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).zmiana = zmiana;
 								if (!fantomowy)
 								{
 									if (!buffor_stanowiskoOstatniPrzydzial.ContainsKey(przydzial.StanowiskoPracownika_Id)) buffor_stanowiskoOstatniPrzydzial.Add(przydzial.StanowiskoPracownika_Id, przydzial);
@@ -668,11 +668,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 								// The rest does not fit today. The active block is stretched to
 								// the day's end, and the remainder is laid over the following
 								// shifts and days.
-								var bloczek=przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany);
+								var bloczek=przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty);
 								bloczek.Data_Do = wymiar_czasu_pracy.Item3;
 								bloczek.zmiana = zmiana;
 
-								DateTime nast_dzien = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).Data_Do;
+								DateTime nast_dzien = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).Data_Do;
                                 nast_dzien = nast_dzien.AddDays(1);
                                 DateTime data_sprawdzania = nast_dzien.Date;
 								int zabezpieczenie = 0;
@@ -696,11 +696,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 													// The last block is rounded up to whole seconds and
 													// is never shorter than 1 s. Example: 0.4 s
 													// remaining gives a 1 s block.
-													przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item2.AddSeconds(Math.Max(Math.Ceiling((double)(ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds))), 1)), Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+													przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item2.AddSeconds(Math.Max(Math.Ceiling((double)(ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds))), 1)), Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.Zamknięty, zmiana = zmiana });
 													break;
 												}
 
-												przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item3, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+												przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item3, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.Zamknięty, zmiana = zmiana });
 											}
 											else
 											{
@@ -736,14 +736,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // The worker has no working day at the active block's date. Advance
                             // shift by shift until a slot's working day contains the server time,
                             // or until the shift count wraps to the next day.
-                            DateTime data_sprawdzania = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).Data_Do;
+                            DateTime data_sprawdzania = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).Data_Do;
                             while (true)
                             {
                                 zmiana++;
                                 if (zmiana >= Ustawienia.Handler.ParametryOgolne.IloscZmian)
                                 {
                                     zmiana = 0;
-                                    DateTime nast_dzien = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.AktywnyPlanowany).Data_Do;
+                                    DateTime nast_dzien = przydzial.Bloczki.Single(b => b.Status == StatusBloczka.Otwarty).Data_Do;
                                     nast_dzien = nast_dzien.AddDays(1);
                                     data_sprawdzania = nast_dzien.Date;
                                     break;
@@ -775,11 +775,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                             // with one rounded block here.
                                             if (ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds) <= (decimal)wymiar_czasu_pracy2.Item3.Subtract(wymiar_czasu_pracy2.Item2).TotalSeconds)
                                             {
-                                                przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item2.AddSeconds(Math.Max(Math.Ceiling((double)(ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds))), 1)), Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+                                                przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item2.AddSeconds(Math.Max(Math.Ceiling((double)(ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds))), 1)), Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.Zamknięty, zmiana = zmiana });
                                                 break;
                                             }
 
-                                            przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item3, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+                                            przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item3, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.Zamknięty, zmiana = zmiana });
                                         }
                                         else
                                         {
@@ -812,8 +812,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // Cancelled assignments use the machine state recorded at their start. Others
                     // use the state left by the previous assignment in the chain, which the caller
                     // passes in.
-                    decimal ile = przydzial.StatusPrzydzialu == StatusPrzydzialu.Anulowany ? przydzial.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, przydzial.StanMaszynyPrzyStarcie) : przydzial.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, stanMaszyny);
-                    if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Anulowany)
+                    decimal ile = przydzial.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany ? przydzial.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, przydzial.StanMaszynyPrzyStarcie) : przydzial.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, stanMaszyny);
+                    if (przydzial.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany)
                     {
                         if (przydzial.StanMaszynyPrzyStarcie != "" && przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.StanMaszyny != "")
                         {
@@ -828,7 +828,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         }
                     }
 
-                    decimal juz_odpracowane = (decimal)przydzial.Bloczki.Where(b => b.Status == StatusBloczka.ZrealizowanyPlanowany).Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds);
+                    decimal juz_odpracowane = (decimal)przydzial.Bloczki.Where(b => b.Status == StatusBloczka.Zamknięty).Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds);
 
                     // The norm is already covered by finished blocks. A zero-length block is added
                     // at the first reachable working moment, so the assignment still has a
@@ -843,7 +843,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 								var start = _czasSerwera;
 								// Within today's working window, but not before its start.
 								if (start < wymiar_czasu_pracy.Item2) start = wymiar_czasu_pracy.Item2;
-								przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = start, Data_Do = start, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).Pracownik, Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+								przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = start, Data_Do = start, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).Pracownik, Status = StatusBloczka.Zamknięty, zmiana = zmiana });
 								if (!fantomowy)
 								{
 									if (!buffor_stanowiskoOstatniPrzydzial.ContainsKey(przydzial.StanowiskoPracownika_Id)) buffor_stanowiskoOstatniPrzydzial.Add(przydzial.StanowiskoPracownika_Id, przydzial);
@@ -888,7 +888,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 									var wymiar_czasu_pracy2 = Buffor_dzienPracyPracownika(buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana).Id, data_szukania.Date);
 									if (wymiar_czasu_pracy2.Item1)
 									{
-										przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item2, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+										przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item2, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.Zamknięty, zmiana = zmiana });
 										if (!fantomowy)
 										{
 											if (!buffor_stanowiskoOstatniPrzydzial.ContainsKey(przydzial.StanowiskoPracownika_Id)) buffor_stanowiskoOstatniPrzydzial.Add(przydzial.StanowiskoPracownika_Id, przydzial);
@@ -925,7 +925,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 							// remainder yields one block 14:30 to 14:50, and the method returns.
 							if (ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds) <= (decimal)wymiar_czasu_pracy3.Item3.Subtract(start).TotalSeconds)
 							{
-								przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = start, Data_Do = start.AddSeconds(Math.Max(Math.Ceiling((double)(ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds))), 1)), Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).Pracownik, Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+								przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = start, Data_Do = start.AddSeconds(Math.Max(Math.Ceiling((double)(ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds))), 1)), Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).Pracownik, Status = StatusBloczka.Zamknięty, zmiana = zmiana });
 								if (!fantomowy)
 								{
 									if (!buffor_stanowiskoOstatniPrzydzial.ContainsKey(przydzial.StanowiskoPracownika_Id)) buffor_stanowiskoOstatniPrzydzial.Add(przydzial.StanowiskoPracownika_Id, przydzial);
@@ -935,7 +935,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 							}
 							// Does not fit. Today's block runs to the day end and the loop below
 							// carries the rest over.
-							przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = start, Data_Do = wymiar_czasu_pracy3.Item3, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).Pracownik, Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+							przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = start, Data_Do = wymiar_czasu_pracy3.Item3, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).Pracownik, Status = StatusBloczka.Zamknięty, zmiana = zmiana });
 						}
 					}
 
@@ -977,11 +977,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 									zabezp = 0;
 									if (ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds) <= (decimal)wymiar_czasu_pracy2.Item3.Subtract(wymiar_czasu_pracy2.Item2).TotalSeconds)
 									{
-										przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item2.AddSeconds(Math.Max(Math.Ceiling((double)(ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds))), 1)), Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+										przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item2.AddSeconds(Math.Max(Math.Ceiling((double)(ile - (decimal)przydzial.Bloczki.Sum(b => b.Data_Do.Subtract(b.Data_Od).TotalSeconds))), 1)), Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.Zamknięty, zmiana = zmiana });
 										break;
 									}
 
-									przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item3, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.ZrealizowanyPlanowany, zmiana = zmiana });
+									przydzial.Bloczki.Add(new Bloczek(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = -1, Data_Od = wymiar_czasu_pracy2.Item2, Data_Do = wymiar_czasu_pracy2.Item3, Przydzial = przydzial, Pracownik = buffor.GetStanowisko(przydzial.StanowiskoPracownika_Id).PracownikZmiany(zmiana), Status = StatusBloczka.Zamknięty, zmiana = zmiana });
 								}
 								else
 								{
@@ -1015,7 +1015,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 // Piecework: Ptlowany uses the state recorded at its own start. Other statuses use
                 // the state handed over from the previous assignment.
-                if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Ptlowany)
+                if (przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce)
                 {
                     if (przydzial.StanMaszynyPrzyStarcie != "" && przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.StanMaszyny != "")
                     {
@@ -1162,8 +1162,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // Components count as issued through the warehouse only for the ...ZPrzesunieciem
             // preparation kinds. The norm's kind is used when there is a norm, otherwise the one
             // set by hand.
-            if ((przydział.NormaProdukcji == null && (przydział.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.TylkoPrzygotowaczZPrzesunieciem || przydział.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.TylkoZaopatrzeniowcemZPrzesunieciem || przydział.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.TylkoPrzygotowaczZPrzesunieciemPasek || przydział.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.TylkoZaopatrzeniowcemZPrzesunieciemPasek))
-                || (przydział.NormaProdukcji != null && (przydział.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.TylkoPrzygotowaczZPrzesunieciem || przydział.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.TylkoZaopatrzeniowcemZPrzesunieciem || przydział.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.TylkoPrzygotowaczZPrzesunieciemPasek || przydział.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.TylkoZaopatrzeniowcemZPrzesunieciemPasek)))
+            if ((przydział.NormaProdukcji == null && (przydział.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga || przydział.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM || przydział.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste || przydział.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM))
+                || (przydział.NormaProdukcji != null && (przydział.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || przydział.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || przydział.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || przydział.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM)))
             {
                 ma_magazyn = true;
             }

@@ -31,10 +31,6 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         PozostaloDoPrzydzielenia = 2,
         PrzydzielonoWszystko = 3,
         PozostaloDoPrzydzieleniaTylkoDopuszczone = 4,
-        /// <summary>
-        /// The name the schedule's filter gives NONE ("(dowolnym)": every item is kept).
-        /// </summary>
-        Wszystko = NONE,
     }
 
     public enum StatusTerminu

@@ -60,12 +60,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 if (this._Stanowisko != null)
                 {
-                    if (this._Stanowisko.Rola == Rola.Wykonawstwo)
+                    if (this._Stanowisko.Rola == Rola.Pracownik)
                     {
                         // A creation stand shows its assigned worker even when shifts are on, plus
                         // the last logged-in worker in brackets. The server time and that lookup
                         // are fetched twice per read.
-                        if(!(Ustawienia.Handler.ParametryOgolne.Zmianowki) || _Stanowisko.Tryb == TrybStanowiska.StoiskoTworzenia) return (this._Stanowisko.Pracownik == null ? "" : this._Stanowisko.Pracownik + "") + (_Stanowisko.Tryb == TrybStanowiska.StoiskoTworzenia && _Stanowisko.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + _Stanowisko.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) + ")": "");                        
+                        if(!(Ustawienia.Handler.ParametryOgolne.Zmianowki) || _Stanowisko.Tryb == TrybStanowiska.Wspoldzielone) return (this._Stanowisko.Pracownik == null ? "" : this._Stanowisko.Pracownik + "") + (_Stanowisko.Tryb == TrybStanowiska.Wspoldzielone && _Stanowisko.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) != null ? " (" + _Stanowisko.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera(false)) + ")": "");                        
                         else return string.Join(" >> ", _Stanowisko.PracownicyZmian().Select(p => p + ""));
                     }
                     else
@@ -90,7 +90,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 if (this._Stanowisko != null)
                 {
-                    if (this._Stanowisko.Rola == Rola.Wykonawstwo)
+                    if (this._Stanowisko.Rola == Rola.Pracownik)
                     {
                         if (!(Ustawienia.Handler.ParametryOgolne.Zmianowki)) return this._Stanowisko.Nazwa + " - " + (this._Stanowisko.Pracownik == null ? "" : this._Stanowisko.Pracownik + "");
                         else return this._Stanowisko.Nazwa + " - " + string.Join(" >> ", _Stanowisko.PracownicyZmian().Select(p => p + ""));
@@ -124,7 +124,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 if (this._Stanowisko != null)
                 {
-                    if (this._Stanowisko.Rola == Rola.Wykonawstwo) return this._Stanowisko.Pracownik == null ? "" : this._Stanowisko.Pracownik.Uwaga;
+                    if (this._Stanowisko.Rola == Rola.Pracownik) return this._Stanowisko.Pracownik == null ? "" : this._Stanowisko.Pracownik.Uwaga;
                     else return "(brygada koszykowa)";
                 }
                 else
@@ -141,7 +141,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (_Stanowisko != null)
             {
                 // Koszykowa stations never list shift workers, even when shifts are on.
-                if (!(Ustawienia.Handler.ParametryOgolne.Zmianowki) || _Stanowisko.Rola == Rola.Koszykowa) return _Stanowisko + "";
+                if (!(Ustawienia.Handler.ParametryOgolne.Zmianowki) || _Stanowisko.Rola == Rola.Pracownik) return _Stanowisko + "";
                 else return _Stanowisko.ToStringAll();
             }
             else if (_ParaStanowisk != null) return "para - " + this._ParaStanowisk.Nazwa + " " + _ParaStanowisk.Stanowisko1.ToStringAll() + " + " + _ParaStanowisk.Stanowisko2.ToStringAll();

@@ -130,13 +130,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (ri.Node.Tag != null && ri.Node.Tag is Stanowisko)
             {
                 Stanowisko stanowisko = (Stanowisko)ri.Node.Tag;
-                if (stanowisko.Rola == Rola.Indywidualne)
+                if (stanowisko.Rola == Rola.Kierownik)
                     ((StyleObjectInfoArgs)ri).Appearance.BackColor = Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(stanowisko.Rola)), 128));
-                if (stanowisko.Rola == Rola.Zespolowe)
+                if (stanowisko.Rola == Rola.Brygadzista)
                     ((StyleObjectInfoArgs)ri).Appearance.BackColor = Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(stanowisko.Rola)), 128));
                 // Leave periods take the employee-role colour, lightened by 64 instead of 128.
-                if (stanowisko.Rola == Rola.Urlop)
-                    ((StyleObjectInfoArgs)ri).Appearance.BackColor = Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(Rola.Pracownicze)), 64));
+                if (stanowisko.Rola == Rola.Pracownik)
+                    ((StyleObjectInfoArgs)ri).Appearance.BackColor = Color.FromArgb(128, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(Rola.Pracownik)), 64));
             }
             // Przydział
             try
@@ -197,7 +197,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (ri.Node.Tag != null && ri.Node.Tag is Stanowisko)
             {
                 Stanowisko stanowisko = (Stanowisko)ri.Node.Tag;
-                if (stanowisko.Rola == Rola.Indywidualne || stanowisko.Rola == Rola.Zespolowe)
+                if (stanowisko.Rola == Rola.Kierownik || stanowisko.Rola == Rola.Brygadzista)
                 {
                     // Keeps the first three line entries and drops the remaining vertical lines,
                     // so the merged cell is not crossed by separators.
@@ -225,7 +225,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     }
                 }
 
-                if (stanowisko.Rola == Rola.Transport)
+                if (stanowisko.Rola == Rola.Pracownik)
                 {
                     // Transport rows need at least eight cells for the fixed indexes below;
                     // shorter rows keep the default layout.
@@ -274,7 +274,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         cl.EditorViewInfo.Bounds = r3;
                         // Same condition as at the rebuild below; both must stay identical so the
                         // widened cell 5 is the one that replaces cell 2.
-                        if (!(pokazujRodzaje != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && stanowisko.TrybZadan != TrybZadan.Akordowo) || adWspolne.Extensions.NaString(c05.Value).Contains("Czas około"))
+                        if (!(pokazujRodzaje != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && stanowisko.TrybZadan != TrybZadan.TylkoAkordowe) || adWspolne.Extensions.NaString(c05.Value).Contains("Czas około"))
                         {
                             Rectangle r2 = new Rectangle(c02.Bounds.Location, new Size(c05.Bounds.Right - c02.Bounds.Left, c02.Bounds.Height));
                             c05.CalcViewInfo(GInfo.Graphics, Point.Empty, r2);
@@ -290,7 +290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         ri.Lines.Add(l00);
                         ri.Cells.Add(c01);
                         ri.Lines.Add(l01);
-                        if (!(pokazujRodzaje != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && stanowisko.TrybZadan != TrybZadan.Akordowo) || adWspolne.Extensions.NaString(c05.Value).Contains("Czas około"))
+                        if (!(pokazujRodzaje != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && stanowisko.TrybZadan != TrybZadan.TylkoAkordowe) || adWspolne.Extensions.NaString(c05.Value).Contains("Czas około"))
                         {
                             ri.Cells.Add(c05);
                             ri.Lines.Add(l05);
@@ -336,7 +336,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (ri.Node.Tag != null && ri.Node.Tag is Przydział)
             {
                 // Skracanie kolumny masy jeśli nie przyjęte wyłączone lub potrzeba licznika
-                if (!(((Przydział)ri.Node.Tag).StatusPrzydzialu != StatusPrzydzialu.PrzyjętyDoRealizacji && ((Przydział)ri.Node.Tag).StatusPrzydzialu != StatusPrzydzialu.Archiwalny && ((Przydział)ri.Node.Tag).StatusPrzydzialu != StatusPrzydzialu.WycofanyZProdukcji) || ((Przydział)ri.Node.Tag).StanowiskoPracownika.Rola == Rola.Zespolowe)
+                if (!(((Przydział)ri.Node.Tag).StatusPrzydzialu != StatusPrzydzialu.W_kolejce && ((Przydział)ri.Node.Tag).StatusPrzydzialu != StatusPrzydzialu.Zakończone && ((Przydział)ri.Node.Tag).StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany) || ((Przydział)ri.Node.Tag).StanowiskoPracownika.Rola == Rola.Brygadzista)
                 {
                     {
                         // Assumes the row has at least five line entries; the one at index 4 is

@@ -88,18 +88,18 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                 adBazaProdukcja.Encje.Przydział pt = (adBazaProdukcja.Encje.Przydział)tn.Tag;
                 pt.Palety = null;
-                if (!pt.Akordowy && pt.StatusPrzydzialu == StatusPrzydzialu.Rozliczony)
+                if (!pt.Akordowy && pt.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
                 {
                     // Time counts finished STOP blocks in full and running START blocks up to the
                     // server clock. Blocks with Id 0 or below are skipped. Example: a 1800 s STOP
                     // block plus a START block open for 600 s gives 2400 s.
-                    decimal czas = (decimal)(pt.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.STOP).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds))
-                        + (decimal)(pt.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.START).Sum(b => (Program.BazaProdukcji.CzasSerwera(false) - b.Data_Od).TotalSeconds));
+                    decimal czas = (decimal)(pt.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.Zamknięty).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds))
+                        + (decimal)(pt.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.Otwarty).Sum(b => (Program.BazaProdukcji.CzasSerwera(false) - b.Data_Od).TotalSeconds));
                     // Column 9 holds the bar. With a 3600 s norm, 2400 s gives 66, and anything at
                     // or above the norm gives 100. In quantity mode, 30 of 120 gives 25.
                     tn.SetValue(9, pokazIloscGotowa == false ? (czas >= pt.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji,pt.PasujeStanMaszyny) ? 100 : (int)(czas / pt.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji,pt.PasujeStanMaszyny) * 100)) : Math.Min(100, (decimal)pt.Palety.Sum(p => p.Ilosc) / pt.Ilosc * 100));
                 }
-                if (pt.Akordowy && pt.StatusPrzydzialu == StatusPrzydzialu.Ręczny)
+                if (pt.Akordowy && pt.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku)
                 {
                     // For piecework, the time runs from DataStartu to the server clock. The norm
                     // is floored at 1 s so a zero norm cannot divide by zero.

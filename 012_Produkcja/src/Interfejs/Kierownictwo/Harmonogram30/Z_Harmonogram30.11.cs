@@ -89,7 +89,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 						// liquidated or ready for completion. Within each group they follow
 						// NumerPorzadkowy. Piecework statuses are not in these filters and go in
 						// the section below.
-						foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zaplanowany)
+						foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce)
 							.OrderBy(p => p.NumerPorzadkowy).ToList())
 						{
 							decimal sumasekund;
@@ -100,8 +100,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 							// finished blocks of 1800 s and 1200 s plus one started 600 s ago give
 							// 3600 s. It is always 0 when IloscGotowaHarmonogramu is set, because
 							// progress then comes from pallets.
-							sumasekund = nieUwzgledniajIloscGotowej ? 0 : ((decimal)przydzial.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.Zakonczony).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds) +
-							(decimal)przydzial.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.WTrakcie).Sum(b =>
+							sumasekund = nieUwzgledniajIloscGotowej ? 0 : ((decimal)przydzial.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.Zamknięty).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds) +
+							(decimal)przydzial.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.Otwarty).Sum(b =>
 								(Program.BazaProdukcji.CzasSerwera(false) - b.Data_Od).TotalSeconds));
 
 							// Position in this array decides the column. Positions 2 and 3 hold
@@ -123,7 +123,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                             (przydzial.Sparowany != null ? "*" : "") + String.Format("{0:# ##0.000}", przydzial.Ilosc),
                                                             przydzial.Ilosc * (generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub) == null ? 0 : generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub).Masa),
                                                             ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu),
-                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Tak,
+                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki,
                                                             przydzial.Akordowy,
 															(!(nieUwzgledniajIloscGotowej) ? (decimal)(sumasekund >= ((decimal)przydzial.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, przydzial.PasujeStanMaszyny)) ? 100 : (int)((sumasekund / ((decimal)przydzial.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, przydzial.PasujeStanMaszyny))) * 100)) : Math.Min(100, (decimal)przydzial.Palety.Sum(p => p.Ilosc) / przydzial.Ilosc * 100)),
 
@@ -140,13 +140,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 							// index is still -1 (no icon), so reordering these steps changes which
 							// icon shows.
 							n.StateImageIndex = -1;
-							if (trybyZP != DostepneTrybyZP.Bez && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.WstrzymanoZPowoduBrakuMagazynu)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Wstrzymany)
 								n.StateImageIndex = 3;
 							if (iksy && n.StateImageIndex == -1)
 								n.StateImageIndex = generatorBloczkow.CzySaWszystkieSurowcePrzydzialu(przydzial, st) ? -1 : 0;
-							if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
 								n.StateImageIndex = 2;
-							if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
 								n.StateImageIndex = 1;
 							// If the flag lookup throws for this FlagaWlasna_Id, the exception is
 							// swallowed and the row keeps both image indexes as they were.
@@ -159,13 +159,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 						}
 
 						//Rozpoczęty
-						foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Rozpoczety)
+						foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
 							.OrderBy(p => p.NumerPorzadkowy).ToList())
 						{
 							decimal sumasekund;
 
-							sumasekund = nieUwzgledniajIloscGotowej ? 0 : ((decimal)przydzial.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.Zakonczony).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds) +
-							(decimal)przydzial.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.WTrakcie).Sum(b =>
+							sumasekund = nieUwzgledniajIloscGotowej ? 0 : ((decimal)przydzial.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.Zamknięty).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds) +
+							(decimal)przydzial.Bloczki.Where(b => b.Id > 0 && b.Status == StatusBloczka.Otwarty).Sum(b =>
 								(Program.BazaProdukcji.CzasSerwera(false) - b.Data_Od).TotalSeconds));
 
 							var n = e.Node.Nodes.Add(new object[] {
@@ -177,7 +177,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                             (przydzial.Sparowany != null ? "*" : "") + String.Format("{0:# ##0.000}", przydzial.Ilosc),
                                                             przydzial.Ilosc * (generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub) == null ? 0 : generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub).Masa),
                                                             ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu),
-                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Tak,
+                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki,
                                                             przydzial.Akordowy,
 															(!(nieUwzgledniajIloscGotowej) ? (decimal)(sumasekund >= ((decimal)przydzial.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, przydzial.PasujeStanMaszyny)) ? 100 : (int)((sumasekund / ((decimal)przydzial.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, przydzial.PasujeStanMaszyny))) * 100)) : Math.Min(100, (decimal)przydzial.Palety.Sum(p => p.Ilosc) / przydzial.Ilosc * 100)),
 
@@ -188,13 +188,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 														});
 							n.Tag = przydzial;
 							n.StateImageIndex = -1;
-							if (trybyZP != DostepneTrybyZP.Bez && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.WstrzymanoZPowoduBrakuMagazynu)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Wstrzymany)
 								n.StateImageIndex = 3;
 							if (iksy && n.StateImageIndex == -1)
 								n.StateImageIndex = generatorBloczkow.CzySaWszystkieSurowcePrzydzialu(przydzial, st) ? -1 : 0;
-							if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
 								n.StateImageIndex = 2;
-							if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
 								n.StateImageIndex = 1;
 							try
 							{
@@ -205,7 +205,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 						}
 
 						//Zakończony i inne
-						foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakonczony || p.StatusPrzydzialu == StatusPrzydzialu.Zlikwidowany || p.StatusPrzydzialu == StatusPrzydzialu.GotoweDoKompletacji).OrderBy(p => p.NumerPorzadkowy).ToList())
+						foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone).OrderBy(p => p.NumerPorzadkowy).ToList())
 						{
 							// Finished rows skip the worked-time calculation, and their progress
 							// is shown as 0.
@@ -218,7 +218,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                             (przydzial.Sparowany != null ? "*" : "") + String.Format("{0:# ##0.000}", przydzial.Ilosc),
                                                             przydzial.Ilosc * (generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub) == null ? 0 : generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub).Masa),
                                                             ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu),
-                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Tak,
+                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki,
                                                             przydzial.Akordowy,
                                                             0,
 
@@ -229,13 +229,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 														});
 							n.Tag = przydzial;
 							n.StateImageIndex = -1;
-							if (trybyZP != DostepneTrybyZP.Bez && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.WstrzymanoZPowoduBrakuMagazynu)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Wstrzymany)
 								n.StateImageIndex = 3;
 							if (iksy && n.StateImageIndex == -1)
 								n.StateImageIndex = generatorBloczkow.CzySaWszystkieSurowcePrzydzialu(przydzial, st) ? -1 : 0;
-							if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
 								n.StateImageIndex = 2;
-							if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
 								n.StateImageIndex = 1;
 							try
 							{
@@ -261,9 +261,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 							// Reached only when there is no non-piecework assignment and ok is
 							// false. The "(brak przydziałów)" row is added only under the Bez or
 							// Wszystkie setting and a task mode other than Ciągły.
-							if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.Bez || Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.Wszystkie)
+							if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoKolejkowe || Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.Wszystkie)
 							{
-								if (st.TrybZadan != TrybZadan.Ciągły)
+								if (st.TrybZadan != TrybZadan.TylkoAkordowe)
 								{
 									var n = e.Node.Nodes.Add(new object[] { "(brak przydziałów)", " " });
 									// A non-null Tag marks a label row. It also stops the guard at
@@ -284,10 +284,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 							// The header shows when there are non-piecework assignments or the
 							// setting is Bez or Wszystkie. It is left out when a Ciągły station
 							// has only piecework assignments.
-							if (!(przydzialy.Count(p => !p.Akordowy) <= 0 && Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.Bez) ||
+							if (!(przydzialy.Count(p => !p.Akordowy) <= 0 && Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoKolejkowe) ||
 							Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.Wszystkie)
 							{
-								if (przydzialy.Count(p => !p.Akordowy) == 0 && st.TrybZadan == TrybZadan.Ciągły)
+								if (przydzialy.Count(p => !p.Akordowy) == 0 && st.TrybZadan == TrybZadan.TylkoAkordowe)
 								{
 								}
 								else
@@ -298,7 +298,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 							}
 
 							//Rozpoczęty
-							foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zaplanowany_Akordowy).OrderBy(p => p.NumerPorzadkowy).ToList())
+							foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce).OrderBy(p => p.NumerPorzadkowy).ToList())
 							{
 								// Planned piecework rows end at DataStartu plus the norm for
 								// StanMaszynyPrzyStarcie. Progress is elapsed seconds since
@@ -314,7 +314,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                             (przydzial.Sparowany != null ? "*" : "") + String.Format("{0:# ##0.000}", przydzial.Ilosc),
                                                             przydzial.Ilosc * (generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub) == null ? 0 : generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub).Masa),
                                                             ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu),
-                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Tak,
+                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki,
                                                             przydzial.Akordowy,
                                                             (!(nieUwzgledniajIloscGotowej) ? (decimal)(Math.Min(100, (int)((Program.BazaProdukcji.CzasSerwera(false) - przydzial.DataStartu).TotalSeconds / Math.Max(1, przydzial.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, przydzial.StanMaszynyPrzyStarcie)) * 100))) : Math.Min(100, (decimal)przydzial.Palety.Sum(p => p.Ilosc) / przydzial.Ilosc * 100)),
 
@@ -325,13 +325,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 														});
 								n.Tag = przydzial;
 								n.StateImageIndex = -1;
-								if (trybyZP != DostepneTrybyZP.Bez && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.WstrzymanoZPowoduBrakuMagazynu)
+								if (trybyZP != DostepneTrybyZP.TylkoProsty && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Wstrzymany)
 									n.StateImageIndex = 3;
 								if (iksy && n.StateImageIndex == -1)
 									n.StateImageIndex = generatorBloczkow.CzySaWszystkieSurowcePrzydzialu(przydzial, st) ? -1 : 0;
-								if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
+								if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
 									n.StateImageIndex = 2;
-								if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
+								if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
 									n.StateImageIndex = 1;
 								try
 								{
@@ -342,7 +342,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 							}
 
 							//Zakończony i inne
-							foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakonczony_Akordowy || p.StatusPrzydzialu == StatusPrzydzialu.AutomatycznieZaraportowany || p.StatusPrzydzialu == StatusPrzydzialu.GotoweDoKompletacji_Akordowy).OrderBy(p => p.NumerPorzadkowy).ToList())
+							foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone).OrderBy(p => p.NumerPorzadkowy).ToList())
 							{
 								// Finished piecework rows show the norm duration as "Czas: " text
 								// in the start column. The end column stays empty and progress is
@@ -356,7 +356,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                             (przydzial.Sparowany != null ? "*" : "") + String.Format("{0:# ##0.000}", przydzial.Ilosc),
                                                             przydzial.Ilosc * (generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub) == null ? 0 : generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub).Masa),
                                                             ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu),
-                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Tak,
+                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki,
                                                             przydzial.Akordowy,
                                                             0,
 
@@ -366,13 +366,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 														});
 								n.Tag = przydzial;
 								n.StateImageIndex = -1;
-								if (trybyZP != DostepneTrybyZP.Bez && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.WstrzymanoZPowoduBrakuMagazynu)
+								if (trybyZP != DostepneTrybyZP.TylkoProsty && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Wstrzymany)
 									n.StateImageIndex = 3;
 								if (iksy && n.StateImageIndex == -1)
 									n.StateImageIndex = generatorBloczkow.CzySaWszystkieSurowcePrzydzialu(przydzial, st) ? -1 : 0;
-								if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
+								if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
 									n.StateImageIndex = 2;
-								if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
+								if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
 									n.StateImageIndex = 1;
 								try
 								{
@@ -398,7 +398,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 						#region Estymacja
 
 						if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe ||
-							st.TrybZadan == TrybZadan.Ciągły)
+							st.TrybZadan == TrybZadan.TylkoAkordowe)
 						{
 							generatorBloczkow.PrzyblizoneCzasy = null;
 
@@ -477,7 +477,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
 						// Every status except Oczekujący goes into one list ordered by
 						// NumerPorzadkowy, with no status grouping and no piecework section.
-						foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Oczekujący).OrderBy(p => p.NumerPorzadkowy).ToList())
+						foreach (var przydzial in przydzialy.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.DoPrzygotowania).OrderBy(p => p.NumerPorzadkowy).ToList())
 						{
 							// Norm time here uses an empty machine state, and progress is always
 							// 0.
@@ -490,7 +490,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                             (przydzial.Sparowany != null ? "*" : "") + String.Format("{0:# ##0.000}", przydzial.Ilosc),
                                                             przydzial.Ilosc * (generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub) == null ? 0 : generatorBloczkow.buffor.GetTowarGT(przydzial.PozycjaZlecenia.IdTw_Sub).Masa),
                                                             ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu),
-                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Tak,
+                                                            przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki,
                                                             przydzial.Akordowy,
                                                             0,
 
@@ -500,14 +500,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 														});
 							n.Tag = przydzial;
 							n.StateImageIndex = -1;
-							if (trybyZP != DostepneTrybyZP.Bez && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.WstrzymanoZPowoduBrakuMagazynu)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Wstrzymany)
 								n.StateImageIndex = 3;
 							// The material check runs against the brigade's station.
 							if (iksy && n.StateImageIndex == -1)
 								n.StateImageIndex = generatorBloczkow.CzySaWszystkieSurowcePrzydzialu(przydzial, st) ? -1 : 0;
-							if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieZamowione)
 								n.StateImageIndex = 2;
-							if (trybyZP != DostepneTrybyZP.Bez && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
+							if (trybyZP != DostepneTrybyZP.TylkoProsty && n.StateImageIndex == -1 && przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.SurowceWMagazynieNiezamowione)
 								n.StateImageIndex = 1;
 							try
 							{

@@ -20,7 +20,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // Assignments that are finished, awaiting director acceptance, in preparation or in
             // progress with MG shortages are never moved. For a null or refused assignment both
             // out values are null and the result is false.
-            if (p != null && (p.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny_Potwierdzony && p.StatusPrzydzialu != StatusPrzydzialu.Zaczeto_przygotowanie && p.StatusPrzydzialu != StatusPrzydzialu.W_Realizacji_z_braki_MG && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczono))
+            if (p != null && (p.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.StatusPrzydzialu != StatusPrzydzialu.PrzygotowaneCzesciowo && p.StatusPrzydzialu != StatusPrzydzialu.W_tolku && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone))
             {
                 // Both out values are passed to the caller only when the database reports success.
                 if (Program.BazaProdukcji.PrzesunPrzydzial(p.Id, 2, out docelPrzydzial, out tenPrzyd))
@@ -43,7 +43,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         private bool PrzesuńPóźniej(Przydział p, out Przydział docelony, out Przydział tenPrzydzial)
         {
             Przydział docelPrzydzial, tenPrzyd;
-            if (p != null && (p.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny_Potwierdzony && p.StatusPrzydzialu != StatusPrzydzialu.Zaczeto_przygotowanie && p.StatusPrzydzialu != StatusPrzydzialu.W_Realizacji_z_braki_MG && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczono))
+            if (p != null && (p.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.StatusPrzydzialu != StatusPrzydzialu.PrzygotowaneCzesciowo && p.StatusPrzydzialu != StatusPrzydzialu.W_tolku && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone))
             {
                 // Direction code 1.
                 if (Program.BazaProdukcji.PrzesunPrzydzial(p.Id, 1, out docelPrzydzial, out tenPrzyd))
@@ -66,7 +66,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         private bool PrzesuńWcześniej(Przydział p, out Przydział docelony, out Przydział tenPrzydzial)
         {
             Przydział docelPrzydzial, tenPrzyd;
-            if (p != null && (p.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny_Potwierdzony && p.StatusPrzydzialu != StatusPrzydzialu.Zaczeto_przygotowanie && p.StatusPrzydzialu != StatusPrzydzialu.W_Realizacji_z_braki_MG && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczono))
+            if (p != null && (p.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.StatusPrzydzialu != StatusPrzydzialu.PrzygotowaneCzesciowo && p.StatusPrzydzialu != StatusPrzydzialu.W_tolku && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone))
             {
                 // Direction code -1.
                 if (Program.BazaProdukcji.PrzesunPrzydzial(p.Id, -1, out docelPrzydzial, out tenPrzyd))
@@ -92,7 +92,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
             // This is the same status guard as the other move methods. Keep the four in step when
             // statuses change.
-            if (p != null && (p.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny_Potwierdzony && p.StatusPrzydzialu != StatusPrzydzialu.Zaczeto_przygotowanie && p.StatusPrzydzialu != StatusPrzydzialu.W_Realizacji_z_braki_MG && p.StatusPrzydzialu != StatusPrzydzialu.Zakonczono))
+            if (p != null && (p.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.StatusPrzydzialu != StatusPrzydzialu.PrzygotowaneCzesciowo && p.StatusPrzydzialu != StatusPrzydzialu.W_tolku && p.StatusPrzydzialu != StatusPrzydzialu.Zakończone))
             {
                 // Direction code -2. max3miejsce is passed only by this method, as a named
                 // argument.
@@ -125,7 +125,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // && binds tighter than ||, so exactly one of the two dialogs is shown, chosen by
             // Akordowy. The piecework text omits the date range. The default button is No. With no
             // blocks, both dates read "(---)".
-            if ((!p.Akordowy && System.Windows.Forms.MessageBox.Show(string.Format("Czy na pewno chcesz skasować przydział Pracownika [{0}] {1} od {2} do {3} dla Zlecenia numer {4} ?", p.StanowiskoPracownika.Nazwa, p.StanowiskoPracownika.Pracownik != null ? p.StanowiskoPracownika.Pracownik.ToString() : p.StanowiskoPracownika.Rola == Rola.Brygada ? "(na brygadzie)" : "---", p.Bloczki.Count() > 0 ? p.Bloczki.OrderBy(b => b.Data_Od).First().Data_Od.ToString("dd.MM.yyyy HH:mm") : "(---)", p.Bloczki.Count() > 0 ? p.Bloczki.OrderByDescending(b => b.Data_Do).First().Data_Do.ToString("dd.MM.yyyy HH:mm") : "(---)", p.PozycjaZlecenia.Zlecenie.Nazwa), Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) || p.Akordowy && System.Windows.Forms.MessageBox.Show(string.Format("Czy na pewno chcesz skasować przydział Pracownika [{0}] {1} dla Zlecenia numer {2} ?", p.StanowiskoPracownika.Nazwa, p.StanowiskoPracownika.Pracownik != null ? p.StanowiskoPracownika.Pracownik.ToString() : p.StanowiskoPracownika.Rola == Rola.Brygada ? "(na brygadzie)" : "---", p.PozycjaZlecenia.Zlecenie.Nazwa), Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            if ((!p.Akordowy && System.Windows.Forms.MessageBox.Show(string.Format("Czy na pewno chcesz skasować przydział Pracownika [{0}] {1} od {2} do {3} dla Zlecenia numer {4} ?", p.StanowiskoPracownika.Nazwa, p.StanowiskoPracownika.Pracownik != null ? p.StanowiskoPracownika.Pracownik.ToString() : p.StanowiskoPracownika.Rola == Rola.Brygadzista ? "(na brygadzie)" : "---", p.Bloczki.Count() > 0 ? p.Bloczki.OrderBy(b => b.Data_Od).First().Data_Od.ToString("dd.MM.yyyy HH:mm") : "(---)", p.Bloczki.Count() > 0 ? p.Bloczki.OrderByDescending(b => b.Data_Do).First().Data_Do.ToString("dd.MM.yyyy HH:mm") : "(---)", p.PozycjaZlecenia.Zlecenie.Nazwa), Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) || p.Akordowy && System.Windows.Forms.MessageBox.Show(string.Format("Czy na pewno chcesz skasować przydział Pracownika [{0}] {1} dla Zlecenia numer {2} ?", p.StanowiskoPracownika.Nazwa, p.StanowiskoPracownika.Pracownik != null ? p.StanowiskoPracownika.Pracownik.ToString() : p.StanowiskoPracownika.Rola == Rola.Brygadzista ? "(na brygadzie)" : "---", p.PozycjaZlecenia.Zlecenie.Nazwa), Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 string komunikat;
                 // Linked kits and the paired assignment are considered only after this deletion
@@ -137,14 +137,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 else
                 {
                     // czy skasowano komplet powiązany (głowica)  - też wtedy skasuj to co powiązane (komplety)
-                    if (p.NormaProdukcji != null && p.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == RodzajPowiazania.Głowa) > 0
-                        && p.StanowiskoPracownika != null && (p.StanowiskoPracownika.Rola == Rola.Stanowisko || p.StanowiskoPracownika.Rola == Rola.Brygada))
+                    if (p.NormaProdukcji != null && p.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == RodzajPowiazania.Skojarzony) > 0
+                        && p.StanowiskoPracownika != null && (p.StanowiskoPracownika.Rola == Rola.Pracownik || p.StanowiskoPracownika.Rola == Rola.Brygadzista))
                     {
                         bool Zsynchronizowany;
                         // Stations and brigades are read from different buffers, and only the
                         // station call gets the form. Other roles never reach this point because
                         // of the role check above.
-                        Przydział[] wszystkiePrzydziały = p.StanowiskoPracownika.Rola == Rola.Stanowisko ? generatorBloczkow.Buffor_przydzialyStanowisk(out Zsynchronizowany, p.StanowiskoPracownika.Id, odNowa: true, p1: null, p2: null, okno: this.FindForm())
+                        Przydział[] wszystkiePrzydziały = p.StanowiskoPracownika.Rola == Rola.Pracownik ? generatorBloczkow.Buffor_przydzialyStanowisk(out Zsynchronizowany, p.StanowiskoPracownika.Id, odNowa: true, p1: null, p2: null, okno: this.FindForm())
                             : generatorBloczkow.Buffor_przydzialyBrygad(out Zsynchronizowany, p.StanowiskoPracownika.Id, odNowa: true, p1: null, p2: null);
                         foreach (var pz in wszystkiePrzydziały)
                         {
@@ -153,12 +153,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             if (pz.Id != p.Id && pz.PozycjaZlecenia.Zlecenie_Id == p.PozycjaZlecenia.Zlecenie_Id && pz.StanowiskoPracownika_Id == p.StanowiskoPracownika.Id)
                             {
                                 // jeżeli stan przydziału pozwala na kasowanie
-                                if (pz.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && pz.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny && pz.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny_Potwierdzony && pz.StatusPrzydzialu != StatusPrzydzialu.Zakonczono && pz.StatusPrzydzialu != StatusPrzydzialu.Zakonczono_Z_brakami || pz.StatusPrzydzialu == StatusPrzydzialu.Nierozpoczęta)
+                                if (pz.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && pz.StatusPrzydzialu != StatusPrzydzialu.Zakończone && pz.StatusPrzydzialu != StatusPrzydzialu.Zakończone && pz.StatusPrzydzialu != StatusPrzydzialu.Zakończone && pz.StatusPrzydzialu != StatusPrzydzialu.Zakończone || pz.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania)
                                 {
                                     // jeżeli to przydział w kolejce dla danumgo stanowiska
                                     if ((!Ustawienia.Handler.ParametryMontazysta.KodyDostaw || (Ustawienia.Handler.ParametryMontazysta.KodyDostaw && pz.PozycjaZlecenia.KodDostawy == p.PozycjaZlecenia.KodDostawy)
                                         || (Ustawienia.Handler.ParametryMontazysta.KodyDostaw && (pz.PozycjaZlecenia.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny || p.PozycjaZlecenia.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny)))
-                                        && p.NormaProdukcji.PowiazaneKomplety.Count(k => k.RodzajPowiazania == RodzajPowiazania.Głowa && k.Towar_Id == pz.PozycjaZlecenia.IdTw_Sub) > 0)
+                                        && p.NormaProdukcji.PowiazaneKomplety.Count(k => k.RodzajPowiazania == RodzajPowiazania.Skojarzony && k.Towar_Id == pz.PozycjaZlecenia.IdTw_Sub) > 0)
                                     {
                                         // to czy to powiązanie kompletu głowicy
                                         if (MessageBox.Show("Stanowisko to ma także przydzielony komplet powiązany: " + pz.PozycjaZlecenia.TowarGT.Nazwa + ". Usunąć powiązane komplety?", "Komplety powiązane", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -173,7 +173,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                 // The linked assignment is locked before deletion so
                                                 // that a record another user is editing is not
                                                 // removed.
-                                                if (!Blokada.ZalozBlokade(out pozwoleniezablokade, out p_blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PrzydzialProdukcji, pz.Id, Ustawienia.Handler.WybranyUżytkownik, 15))
+                                                if (!Blokada.ZalozBlokade(out pozwoleniezablokade, out p_blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, pz.Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                                                 {
                                                     System.Windows.Forms.MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                                 }
@@ -202,7 +202,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                 // The release runs in finally, so it also happens if
                                                 // deletion throws, and after a refused or failed
                                                 // lock.
-                                                Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PrzydzialProdukcji, pz.Id, Ustawienia.Handler.WybranyUżytkownik);
+                                                Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, pz.Id, Ustawienia.Handler.WybranyUżytkownik);
                                             }
                                         }
                                     }
@@ -215,7 +215,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     if (p.Sparowany != null)
                     {
                         // This uses the same status rule as the linked kits.
-                        if (p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny && p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Zakonczony_Niepelny_Potwierdzony && p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Zakonczono && p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Zakonczono_Z_brakami || p.Sparowany.StatusPrzydzialu == StatusPrzydzialu.Nierozpoczęta)
+                        if (p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Akceptacja_Dyrektora && p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Zakończone && p.Sparowany.StatusPrzydzialu != StatusPrzydzialu.Zakończone || p.Sparowany.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania)
                         {
                             // Only Yes deletes the paired assignment. Cancel is treated like No.
                             if (MessageBox.Show("Przydział ten jest sparowany z: " + p.Sparowany.ToString() + ". Usunąć także drugi Przydział?", "Przydziały sparowane", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -227,7 +227,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     bool pozwoleniezablokade;
                                     // The lock, deletion and release follow the same order as for
                                     // linked kits.
-                                    if (!Blokada.ZalozBlokade(out pozwoleniezablokade, out p_blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PrzydzialProdukcji, p.Sparowany.Id, Ustawienia.Handler.WybranyUżytkownik, 15))
+                                    if (!Blokada.ZalozBlokade(out pozwoleniezablokade, out p_blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, p.Sparowany.Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                                     {
                                         System.Windows.Forms.MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                     }
@@ -248,7 +248,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 }
                                 finally
                                 {
-                                    Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PrzydzialProdukcji, p.Sparowany.Id, Ustawienia.Handler.WybranyUżytkownik);
+                                    Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, p.Sparowany.Id, Ustawienia.Handler.WybranyUżytkownik);
                                 }
                             }
                         }
@@ -264,13 +264,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         {
             if (p != null)
             {
-                if (p.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Obecny)
+                if (p.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NormalnyTryb)
                 {
                     // A workstation without an employee is shown as "(na brygadę)". Blocks give
                     // the earliest start and latest end, or "(---)" when there are none.
                     if (System.Windows.Forms.MessageBox.Show(string.Format("Czy na pewno chcesz uwolnić przydział Pracownika [{0}] {1} od {2} do {3} dla Zlecenia numer {4} ?", p.StanowiskoPracownika.Nazwa, p.StanowiskoPracownika.Pracownik == null ? "(na brygadę)" : p.StanowiskoPracownika.Pracownik.ToString(), p.Bloczki.Count() > 0 ? p.Bloczki.OrderBy(b => b.Data_Od).First().Data_Od.ToString("dd.MM.yyyy HH:mm") : "(---)", p.Bloczki.Count() > 0 ? p.Bloczki.OrderByDescending(b => b.Data_Do).First().Data_Do.ToString("dd.MM.yyyy HH:mm") : "(---)", p.PozycjaZlecenia.Zlecenie.Nazwa), Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
-                        p.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Nieobecny;
+                        p.FlagaUwonienia = FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
                         // Only the release flag is saved.
                         if (!p.ZapiszTylkoFlagaUwonienia(Program.BazaProdukcji))
                             System.Windows.Forms.MessageBox.Show("Uwolnienie przydziału nie udało się.", Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -280,7 +280,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 {
                     if (System.Windows.Forms.MessageBox.Show(string.Format("Czy na pewno chcesz odebrać uwolnienie przydziału Pracownika [{0}] {1} od {2} do {3} dla Zlecenia numer {4} ?", p.StanowiskoPracownika.Nazwa, p.StanowiskoPracownika.Pracownik == null ? "(na brygadę)" : p.StanowiskoPracownika.Pracownik.ToString(), p.Bloczki.Count() > 0 ? p.Bloczki.OrderBy(b => b.Data_Od).First().Data_Od.ToString("dd.MM.yyyy HH:mm") : "(---)", p.Bloczki.Count() > 0 ? p.Bloczki.OrderByDescending(b => b.Data_Do).First().Data_Do.ToString("dd.MM.yyyy HH:mm") : "(---)", p.PozycjaZlecenia.Zlecenie.Nazwa), Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
-                        p.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Obecny;
+                        p.FlagaUwonienia = FlagaUwonieniaPrzydzialu.NormalnyTryb;
                         if (!p.ZapiszTylkoFlagaUwonienia(Program.BazaProdukcji))
                             System.Windows.Forms.MessageBox.Show("Odbieranie zwolnienia przydziału nie udało się.", Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
@@ -310,7 +310,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             Harmonogram_Przygotuj(Ustawienia.Handler.WybranyUżytkownik.Rola, Ustawienia.Handler.WybranyUżytkownik.DostepneModuly());
             // After reloading, all assignment locks held by this user's session are released. This
             // includes any left behind by interrupted deletions.
-            Blokada.ZdejmijWszystkieBlokadyTypuUzytkownikaSesji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PrzydzialProdukcji, Ustawienia.Handler.WybranyUżytkownik);
+            Blokada.ZdejmijWszystkieBlokadyTypuUzytkownikaSesji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, Ustawienia.Handler.WybranyUżytkownik);
         }
         #endregion
     }

@@ -63,11 +63,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // The lock is keyed on the worker's station, not on the assignment, so one
                     // lock covers that worker's whole queue. xx and xb are read only when this
                     // call returns true.
-                    bool xx; Blokada xb; if (!Blokada.ZalozBlokade(out xx, out xb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PrzydziałProdukcji, ((Przydział)n.Tag).StanowiskoPracownika.Id, Ustawienia.Handler.WybranyUżytkownik, 15))
+                    bool xx; Blokada xb; if (!Blokada.ZalozBlokade(out xx, out xb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, ((Przydział)n.Tag).StanowiskoPracownika.Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         bool buforuj;
-                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                             generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
                             generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -97,7 +97,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " + xb.Użytkownik + " od: " + xb.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         bool buforuj;
-                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                             generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
                             generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -114,7 +114,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     else
                     {
                         // Any other status ends the click with no move and no message.
-                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany2 || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynieWSkanowaniu || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.WkoleNaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Przerwany) //zaplanowany lub bieżący
+                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.W_kolejce || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.W_tolku || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.W_kolejce || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Spauzowane) //zaplanowany lub bieżący
                         {
                             Przydział x;
                             Przydział z;
@@ -129,7 +129,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // buffer, which also receives the owning form. Every other role
                                 // uses the brigade buffer.
                                 bool buforuj;
-                                if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                                if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                                     generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z, FindForm());
                                 else
                                     generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z);
@@ -140,7 +140,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             {
                                 Przydział tt = (Przydział)n.Tag;
                                 bool buforuj;
-                                if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                                if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                                     generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                                 else
                                     generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -187,11 +187,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // This uses StanowiskoPracownika_Id where f_VV_Click uses
                     // StanowiskoPracownika.Id. Both must name the same station, or the three
                     // buttons would lock different objects.
-                    bool xx; Blokada xb; if (!Blokada.ZalozBlokade(out xx, out xb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PrzydziałProdukcji, ((Przydział)n.Tag).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
+                    bool xx; Blokada xb; if (!Blokada.ZalozBlokade(out xx, out xb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, ((Przydział)n.Tag).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         bool buforuj;
-                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                             generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
                             generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -209,7 +209,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " + xb.Użytkownik + " od: " + xb.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         bool buforuj;
-                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                             generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
                             generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -225,7 +225,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     }
                     else
                     {
-                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany2 || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynieWSkanowaniu || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.WkoleNaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Przerwany) //zaplanowany lub bieżący
+                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.W_kolejce || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.W_tolku || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.W_kolejce || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Spauzowane) //zaplanowany lub bieżący
                         {
                             bool alt = ModifierKeys.HasFlag(Keys.Alt);
 
@@ -242,7 +242,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 if (PrzesuńPóźniej((Przydział)n.Tag, out var x, out var z))
                                 {
                                     bool buforuj;
-                                    if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                                    if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                                         generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z, FindForm());
                                     else
                                         generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z);
@@ -268,7 +268,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // cleared, so it can be selected again in the rebuilt branch.
                                 Przydział tt = (Przydział)n.Tag;
                                 bool buforuj;
-                                if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                                if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                                     generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                                 else
                                     generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -311,11 +311,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         MessageBox.Show("Nie masz uprawnień by dokonywać zmian na Harmonogramach swoich Brygadzistów", "Brak uprawnień", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    bool xx; Blokada xb; if (!Blokada.ZalozBlokade(out xx, out xb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.PrzydziałProdukcji, ((Przydział)n.Tag).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
+                    bool xx; Blokada xb; if (!Blokada.ZalozBlokade(out xx, out xb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, ((Przydział)n.Tag).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         bool buforuj;
-                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                             generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
                             generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -333,7 +333,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " + xb.Użytkownik + " od: " + xb.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         bool buforuj;
-                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                        if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                             generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
                             generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -349,7 +349,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     }
                     else
                     {
-                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Zaplanowany2 || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.NaMaszynieWSkanowaniu || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.WkoleNaMaszynie || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Przerwany) //zaplanowany lub bieżący
+                        if (((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.W_kolejce || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.W_tolku || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.W_kolejce || ((Przydział)n.Tag).StatusPrzydzialu == StatusPrzydzialu.Spauzowane) //zaplanowany lub bieżący
                         {
                             bool alt = ModifierKeys.HasFlag(Keys.Alt);
 
@@ -362,7 +362,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 {
 
                                     bool buforuj;
-                                    if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                                    if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                                         generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z, FindForm());
                                     else
                                         generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z);
@@ -382,7 +382,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             {
                                 Przydział tt = (Przydział)n.Tag;
                                 bool buforuj;
-                                if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Operator)
+                                if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                                     generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                                 else
                                     generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);

@@ -42,12 +42,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // The preparation kind comes from the norm, or from RodzajPrzygotowania_z_reki
                     // when there is no norm. Only the four pallet and cutting kinds on a
                     // Blachownia station open the preparation dialog.
-                    if (pp.StanowiskoPracownika.Rola == Rola.Blachownia && (pp.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.PalowanieBlach || pp.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.PalowanieRury || (pp.NormaProdukcji == null && pp.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.PalowanieBlach) || (pp.NormaProdukcji == null && pp.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.PalowanieRury) || pp.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.RozkrojPalPowierzchnia || pp.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.RozkrojPalOda || (pp.NormaProdukcji == null && pp.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RozkrojPalPowierzchnia) || (pp.NormaProdukcji == null && pp.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.RozkrojPalOda)))
+                    if (pp.StanowiskoPracownika.Rola == Rola.Pracownik && (pp.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || pp.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || (pp.NormaProdukcji == null && pp.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga) || (pp.NormaProdukcji == null && pp.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM) || pp.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || pp.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM || (pp.NormaProdukcji == null && pp.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) || (pp.NormaProdukcji == null && pp.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)))
                     {
                         F_PrzygotowanieProdukcji.PopUp(pp, true);
 
                         bool no_x;
-                        if (pp.StanowiskoPracownika.Rola == Rola.Blachownia)
+                        if (pp.StanowiskoPracownika.Rola == Rola.Pracownik)
                             this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else
                             this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, pp.StanowiskoPracownika_Id, true, null, null);
@@ -78,7 +78,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // RegulaNominalPol or RegulaNominalNieregularne, and RezerwacjaPalet
                         // switched on. Every other case, including no norm at all, opens the
                         // materials dialog.
-                        if (pp.NormaProdukcji != null && (pp.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.RegulaNominalPol || pp.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.RegulaNominalNieregularne)
+                        if (pp.NormaProdukcji != null && (pp.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || pp.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv)
                             && Ustawienia.Handler.ParametryTechnolog.RezerwacjaPalet)
                         {
                             var result = F_RezerwacjaPalet.PopUp(pp.Id, true);
@@ -87,7 +87,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             if (result == DialogResult.Abort || result == DialogResult.OK)
                             {
                                 bool no_x;
-                                if (pp.StanowiskoPracownika.Rola == Rola.Blachownia)
+                                if (pp.StanowiskoPracownika.Rola == Rola.Pracownik)
                                     this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                 else
                                     this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, pp.StanowiskoPracownika_Id, true, null, null);
@@ -110,7 +110,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                             // After the materials dialog, only column 7 of the focused row is
                             // updated from FlagaUwonienia; the branch is not rebuilt.
-                            f_przydzialy.FocusedNode[7] = (pp.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Uwniony);
+                            f_przydzialy.FocusedNode[7] = (pp.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki);
                         }
                     }
                 }
@@ -128,7 +128,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // An operator may edit an assignment whose order item belongs to a station
                         // outside the user's own only when DostepDoHarmonogramow is neither
                         // BrakDostepu nor TylkoPodglad.
-                        if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Operator && !Ustawienia.Handler.WybranyUzytkownikStanowiska(((Przydział)o.Tag).PozycjaZlecenia.Stanowisko_Id))
+                        if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && !Ustawienia.Handler.WybranyUzytkownikStanowiska(((Przydział)o.Tag).PozycjaZlecenia.Stanowisko_Id))
                             if (Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(Ustawienia.Handler.WybranyUżytkownik) == DostepDoHarmonogramow.BrakDostepu || Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(Ustawienia.Handler.WybranyUżytkownik) == DostepDoHarmonogramow.TylkoPodglad)
                             {
                                 MessageBox.Show("Nie masz uprawnień by dokonywać zmian na Harmonogramie innej brygady", "Brak uprawnień", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -160,7 +160,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // branch are refreshed before returning, so the user sees the
                                 // current state.
                                 bool no_x;
-                                if (((Przydział)o.Tag).StanowiskoPracownika.Rola == Rola.Blachownia)
+                                if (((Przydział)o.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                                     this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                 else
                                     this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -186,7 +186,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                             {
                                 bool no_x;
-                                if (((Przydział)o.Tag).StanowiskoPracownika.Rola == Rola.Blachownia)
+                                if (((Przydział)o.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
                                     this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                 else
                                     this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
@@ -209,12 +209,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         Przydział prz = (Przydział)o.Tag;
                         // Only these six statuses can be edited; any other status just shows a
                         // warning.
-                        if (prz.StatusPrzydzialu == StatusPrzydzialu.Nowy ||
-                            prz.StatusPrzydzialu == StatusPrzydzialu.Anulowany ||
-                            prz.StatusPrzydzialu == StatusPrzydzialu.New ||
-                            prz.StatusPrzydzialu == StatusPrzydzialu.InProgress ||
-                            prz.StatusPrzydzialu == StatusPrzydzialu.UwolnionyNieprzygotowany
-                            || prz.StatusPrzydzialu == StatusPrzydzialu.UwolnionyPrzygotowane)
+                        if (prz.StatusPrzydzialu == StatusPrzydzialu.W_kolejce ||
+                            prz.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany ||
+                            prz.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce ||
+                            prz.StatusPrzydzialu == StatusPrzydzialu.Akord_PrzygotowaneCzesciowo ||
+                            prz.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania
+                            || prz.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo)
                         {
                             // The 1-second timer is stopped while the modal dialog is open. It is
                             // restarted with a full countdown after the dialog closes, whatever
@@ -232,7 +232,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     if (stano.Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
                                     {
                                         bool no_x;
-                                        if (stano.Rola == Rola.Blachownia)
+                                        if (stano.Rola == Rola.Pracownik)
                                             this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm());
                                         else
                                             this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
@@ -254,14 +254,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         // norm lists KompletAlums kits and the new station is
                                         // Blachownia. Otherwise only the tree is refreshed.
                                         if (fp.ValuePrzydzial1.NormaProdukcji != null)
-                                            if (fp.ValuePrzydzial1.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == RodzajPowiazania.KompletAlums) > 0)
-                                                if (fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Blachownia)
+                                            if (fp.ValuePrzydzial1.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == RodzajPowiazania.Skojarzony) > 0)
+                                                if (fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                                                 {
                                                     bool no_x;
                                                     // The old station's buffer is rebuilt first, and its
                                                     // assignments are scanned for linked kits.
                                                     Przydział[] buff =
-                                                    stano.Rola == Rola.Blachownia ? 
+                                                    stano.Rola == Rola.Pracownik ? 
                                                     this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm()) :
                                                     this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
 
@@ -280,16 +280,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                         if (pz.Id != fp.ValuePrzydzial1.Id)
                                                             if (pz.PozycjaZlecenia.Zlecenie_Id == fp.ValuePrzydzial1.PozycjaZlecenia.Zlecenie_Id)
                                                                 if (pz.StanowiskoPracownika_Id == stano.Id)
-                                                                    if (pz.StatusPrzydzialu == StatusPrzydzialu.Nowy ||
-                                                                pz.StatusPrzydzialu == StatusPrzydzialu.Anulowany ||
-                                                                pz.StatusPrzydzialu == StatusPrzydzialu.UwolnionyPrzygotowane ||
-                                                                pz.StatusPrzydzialu == StatusPrzydzialu.New || 
-                                                                pz.StatusPrzydzialu == StatusPrzydzialu.InProgress ||
-                                                                pz.StatusPrzydzialu == StatusPrzydzialu.UwolnionyNieprzygotowany)
+                                                                    if (pz.StatusPrzydzialu == StatusPrzydzialu.W_kolejce ||
+                                                                pz.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany ||
+                                                                pz.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo ||
+                                                                pz.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || 
+                                                                pz.StatusPrzydzialu == StatusPrzydzialu.Akord_PrzygotowaneCzesciowo ||
+                                                                pz.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania)
                                                                         if (!Ustawienia.Handler.ParametryMontazysta.KodyDostaw || Ustawienia.Handler.ParametryMontazysta.KodyDostaw && pz.PozycjaZlecenia.KodDostawy == fp.ValuePrzydzial1.PozycjaZlecenia.KodDostawy ||
                                                                 Ustawienia.Handler.ParametryMontazysta.KodyDostaw && (pz.PozycjaZlecenia.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny || fp.ValuePrzydzial1.PozycjaZlecenia.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny)
                                                                 )
-                                                                            if (fp.ValuePrzydzial1.NormaProdukcji.PowiazaneKomplety.Count(k => k.RodzajPowiazania == RodzajPowiazania.KompletAlums && k.Towar_Id == pz.PozycjaZlecenia.IdTw_Sub) > 0)
+                                                                            if (fp.ValuePrzydzial1.NormaProdukcji.PowiazaneKomplety.Count(k => k.RodzajPowiazania == RodzajPowiazania.Skojarzony && k.Towar_Id == pz.PozycjaZlecenia.IdTw_Sub) > 0)
                                                                             {
                                                                                 // Yes moves this kit to the new worker. No and
                                                                                 // Cancel match no case, so either way the loop goes
@@ -368,7 +368,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                             // without kits: it rebuilds the old station's buffer
                                             // and the branch that held the edited row.
                                             bool no_x;
-                                            if (stano.Rola == Rola.Blachownia)
+                                            if (stano.Rola == Rola.Pracownik)
                                                 this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm());
                                             else
                                                 this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
@@ -388,12 +388,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         // PrzyblizoneCzasy and PrzyblizoneCzasyKolejkowe are read
                                         // below.
                                         bool no_x2;
-                                        if (fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Blachownia)
+                                        if (fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                                             this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x2, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                         else
                                             this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x2, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null);
 
-                                        if (stano.Rola == Rola.Blachownia || fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Blachownia)
+                                        if (stano.Rola == Rola.Pracownik || fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                                         {
                                             // The new Blachownia station can appear at the top
                                             // level, under a foreman or operator station, or one
@@ -406,7 +406,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                 // placeholder row is rebuilt. Its previous expanded
                                                 // state is kept instead of being forced open.
                                                 if ((item.Nodes.Count > 1 || (item.Nodes.Count == 1 && item.Nodes[0][0] != "1" && item.Nodes[0][1] != "2"))
-                                                    && item.Tag != null && item.Tag is Stanowisko && ((Stanowisko)item.Tag).Rola == Rola.Blachownia && ((Stanowisko)item.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                    && item.Tag != null && item.Tag is Stanowisko && ((Stanowisko)item.Tag).Rola == Rola.Pracownik && ((Stanowisko)item.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                 {
                                                     int topvisible = f_przydzialy.TopVisibleNodeIndex;
                                                     item.Expanded = false;
@@ -417,7 +417,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                                                     f_przydzialy.TopVisibleNodeIndex = topvisible;
                                                 }
-                                                if (item.Tag is Stanowisko && ((Stanowisko)item.Tag).Rola == Rola.Blachownia && ((Stanowisko)item.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                if (item.Tag is Stanowisko && ((Stanowisko)item.Tag).Rola == Rola.Pracownik && ((Stanowisko)item.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                 {
                                                     // Exactly one of the two estimates applies.
                                                     // PrzyblizoneCzasy is used when PrzydzialyAkordowe
@@ -430,14 +430,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                     // RozdzielczoscNormyProdukcji before HHmmss formats
                                                     // it, e.g. 450 with a resolution of 100 gives 270.
                                                     if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe
-                                                        || ((Stanowisko)item.Tag).TrybZadan == TrybZadan.ZtablicyWyklejanejAnkiet)
+                                                        || ((Stanowisko)item.Tag).TrybZadan == TrybZadan.TylkoAkordowe)
                                                          && this.generatorBloczkow.PrzyblizoneCzasy.Any(p => p.Item1 == ((Stanowisko)item.Tag).Id)
                                                          )
                                                         item.SetValue(this.treeListColumn9.AbsoluteIndex, 
                                                             "(" + this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item2 + 
                                                             ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                     if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe
-                                                        && ((Stanowisko)item.Tag).TrybZadan != TrybZadan.ZtablicyWyklejanejAnkiet &&
+                                                        && ((Stanowisko)item.Tag).TrybZadan != TrybZadan.TylkoAkordowe &&
                                                         this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(p => p.Item1 == ((Stanowisko)item.Tag).Id))
                                                         item.SetValue(this.treeListColumn9.AbsoluteIndex,
                                                             "(" + this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)item.Tag).Id).Item2 +
@@ -445,12 +445,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                 }
                                                 // Children are searched only under foreman and
                                                 // operator stations.
-                                                if (item.Tag is Stanowisko && (((Stanowisko)item.Tag).Rola == Rola.Brygadzista || ((Stanowisko)item.Tag).Rola == Rola.Operator))
+                                                if (item.Tag is Stanowisko && (((Stanowisko)item.Tag).Rola == Rola.Brygadzista || ((Stanowisko)item.Tag).Rola == Rola.Pracownik))
                                                 foreach (TreeListNode sub in item.Nodes)//proces
                                                 {
                                                     bool exp2 = sub.Expanded;
                                                     if ((sub.Nodes.Count > 1 || (sub.Nodes.Count == 1 && sub.Nodes[0][0] != "1" && sub.Nodes[0][1] != "2")) 
-                                                        && sub.Tag != null && sub.Tag is Stanowisko && ((Stanowisko)sub.Tag).Rola == Rola.Blachownia && ((Stanowisko)sub.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                        && sub.Tag != null && sub.Tag is Stanowisko && ((Stanowisko)sub.Tag).Rola == Rola.Pracownik && ((Stanowisko)sub.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                     {
                                                         int topvisible = f_przydzialy.TopVisibleNodeIndex;
                                                         sub.Expanded = false;
@@ -461,28 +461,28 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                                                         f_przydzialy.TopVisibleNodeIndex = topvisible;
                                                     }
-                                                    if (sub.Tag is Stanowisko && ((Stanowisko)sub.Tag).Rola == Rola.Blachownia && ((Stanowisko)sub.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                    if (sub.Tag is Stanowisko && ((Stanowisko)sub.Tag).Rola == Rola.Pracownik && ((Stanowisko)sub.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                     {
                                                         if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe
-                                                            || ((Stanowisko)sub.Tag).TrybZadan == TrybZadan.ZtablicyWyklejanejAnkiet)
+                                                            || ((Stanowisko)sub.Tag).TrybZadan == TrybZadan.TylkoAkordowe)
                                                             && this.generatorBloczkow.PrzyblizoneCzasy.Any(p => p.Item1 == ((Stanowisko)sub.Tag).Id)
                                                             )
                                                             sub.SetValue(this.treeListColumn9.AbsoluteIndex,
                                                                 "(" + this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item2 +
                                                                 ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                         if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe
-                                                            && ((Stanowisko)sub.Tag).TrybZadan != TrybZadan.ZtablicyWyklejanejAnkiet &&
+                                                            && ((Stanowisko)sub.Tag).TrybZadan != TrybZadan.TylkoAkordowe &&
                                                             this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(p => p.Item1 == ((Stanowisko)sub.Tag).Id))
                                                             sub.SetValue(this.treeListColumn9.AbsoluteIndex,
                                                                 "(" + this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item2 +
                                                                 ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                     }
-                                                    if (sub.Tag is Stanowisko && (((Stanowisko)sub.Tag).Rola == Rola.Brygadzista || ((Stanowisko)sub.Tag).Rola == Rola.Operator))
+                                                    if (sub.Tag is Stanowisko && (((Stanowisko)sub.Tag).Rola == Rola.Brygadzista || ((Stanowisko)sub.Tag).Rola == Rola.Pracownik))
                                                     foreach (TreeListNode sub2 in sub.Nodes)//pracownik
                                                     {
                                                         bool exp3 = sub2.Expanded; ;
                                                         if ((sub2.Nodes.Count > 1 || (sub2.Nodes.Count == 1 && sub2.Nodes[0][0] != "1" && sub2.Nodes[0][1] != "2"))
-                                                            && sub2.Tag != null && sub2.Tag is Stanowisko && ((Stanowisko)sub2.Tag).Rola == Rola.Blachownia && ((Stanowisko)sub2.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                            && sub2.Tag != null && sub2.Tag is Stanowisko && ((Stanowisko)sub2.Tag).Rola == Rola.Pracownik && ((Stanowisko)sub2.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                         {
                                                             int topvisible = f_przydzialy.TopVisibleNodeIndex;
                                                             sub2.Expanded = false;
@@ -493,17 +493,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                                                             f_przydzialy.TopVisibleNodeIndex = topvisible;
                                                         }
-                                                        if (sub2.Tag is Stanowisko && ((Stanowisko)sub2.Tag).Rola == Rola.Blachownia && ((Stanowisko)sub2.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                        if (sub2.Tag is Stanowisko && ((Stanowisko)sub2.Tag).Rola == Rola.Pracownik && ((Stanowisko)sub2.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                         {
                                                             if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe 
-                                                                || ((Stanowisko)sub2.Tag).TrybZadan == TrybZadan.ZtablicyWyklejanejAnkiet) 
+                                                                || ((Stanowisko)sub2.Tag).TrybZadan == TrybZadan.TylkoAkordowe) 
                                                                 && this.generatorBloczkow.PrzyblizoneCzasy.Any(p => p.Item1 == ((Stanowisko)sub2.Tag).Id)
                                                                 )
                                                                 sub2.SetValue(this.treeListColumn9.AbsoluteIndex, 
                                                                 "(" + this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item2 + 
                                                                 ") Czas około: " + (this.generatorBloczkow.PrzyblizoneCzasy.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
                                                             if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe
-                                                                && ((Stanowisko)sub2.Tag).TrybZadan != TrybZadan.ZtablicyWyklejanejAnkiet &&
+                                                                && ((Stanowisko)sub2.Tag).TrybZadan != TrybZadan.TylkoAkordowe &&
                                                                 this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(p => p.Item1 == ((Stanowisko)sub2.Tag).Id))
                                                                 sub2.SetValue(this.treeListColumn9.AbsoluteIndex,
                                                                 "(" + this.generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(p => p.Item1 == ((Stanowisko)sub2.Tag).Id).Item2 +
@@ -519,7 +519,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         // found at the top level or under a foreman. It is matched
                                         // by its Tag type, its "tabulator" text and its first
                                         // cell.
-                                        if (stano.Rola == Rola.Operator || fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Operator)
+                                        if (stano.Rola == Rola.Pracownik || fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                                             foreach (TreeListNode item in f_przydzialy.Nodes)
                                             {
                                                 if (item.Tag is Stanowisko && ((Stanowisko)item.Tag).Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
@@ -527,7 +527,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                     {
                                                         bool exptab = subtab.Expanded;
                                                         if ((subtab.Nodes.Count > 1 || (subtab.Nodes.Count == 1 && subtab.Nodes[0][0] != "1" && subtab.Nodes[0][1] != "2"))
-                                                            && subtab.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)subtab.Tag).Item2.Rola == Rola.Operator && subtab.Tag.ToString() == "tabulator" && subtab[0] == "Przydziały na brygadzie:")
+                                                            && subtab.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)subtab.Tag).Item2.Rola == Rola.Pracownik && subtab.Tag.ToString() == "tabulator" && subtab[0] == "Przydziały na brygadzie:")
                                                         {
                                                             int topvisible = f_przydzialy.TopVisibleNodeIndex;
                                                             subtab.Expanded = false;
@@ -547,7 +547,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                             {
                                                                 bool exptab = subtab.Expanded;
                                                                 if ((subtab.Nodes.Count > 1 || (subtab.Nodes.Count == 1 && subtab.Nodes[0][0] != "1" && subtab.Nodes[0][1] != "2"))
-                                                                    && subtab.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)subtab.Tag).Item2.Rola == Rola.Operator && subtab.Tag.ToString() == "tabulator" && subtab[0] == "Przydziały na brygadzie:")
+                                                                    && subtab.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)subtab.Tag).Item2.Rola == Rola.Pracownik && subtab.Tag.ToString() == "tabulator" && subtab[0] == "Przydziały na brygadzie:")
                                                                 {
                                                                     int topvisible = f_przydzialy.TopVisibleNodeIndex;
                                                                     subtab.Expanded = false;

@@ -60,7 +60,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // blocks the others. A false result is an error. Success with czy_zaladowano
                     // false means another user already holds the lock, and blokada describes that
                     // user.
-                    if (!Blokada.ZalozBlokade(out czy_zaladowano, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydział,
+                    if (!Blokada.ZalozBlokade(out czy_zaladowano, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial,
                         (wezel.Tag as Przydział).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -69,7 +69,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // The buffer is refreshed even when the lock fails, so the user sees data
                         // another user may have changed. Pomocnik stations reload the station
                         // buffer, and every other role reloads the brigade buffer.
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pomocnik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         // Assumes an assignment node always has a parent; a top-level Przydział
                         // node would leave wezel_parent null.
@@ -96,7 +96,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             " od: " + blokada.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // odswiezenie
                         bool dane_zmienione;
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pomocnik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         DevExpress.XtraTreeList.Nodes.TreeListNode wezel_parent = wezel.ParentNode;
                         int visible_przydzialy = f_przydzialy.TopVisibleNodeIndex;
@@ -116,7 +116,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         bool dane_zmienione;
                         // The deleted Przydział is still read here for its station, so Usuń has to
                         // leave StanowiskoPracownika readable on the in-memory object.
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pomocnik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         DevExpress.XtraTreeList.Nodes.TreeListNode wezel_parent = wezel.ParentNode;
                         int visible_przydzialy = f_przydzialy.TopVisibleNodeIndex;
@@ -171,13 +171,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     }
                     bool czy_zaladowano;
                     Blokada blokada;
-                    if (!Blokada.ZalozBlokade(out czy_zaladowano, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydział,
+                    if (!Blokada.ZalozBlokade(out czy_zaladowano, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial,
                         (wezel.Tag as Przydział).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // odswiezenie
                         bool dane_zmienione;
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pomocnik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         DevExpress.XtraTreeList.Nodes.TreeListNode wezel_parent = wezel.ParentNode;
                         int visible_przydzialy = f_przydzialy.TopVisibleNodeIndex;
@@ -195,7 +195,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             " od: " + blokada.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // odswiezenie
                         bool dane_zmienione;
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pomocnik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         DevExpress.XtraTreeList.Nodes.TreeListNode wezel_parent = wezel.ParentNode;
                         int visible_przydzialy = f_przydzialy.TopVisibleNodeIndex;
@@ -210,7 +210,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     Zwolnij((wezel.Tag as Przydział));
                     // Releasing does not rebuild the tree. Only column 7 of this node is updated,
                     // from the flag Zwolnij leaves on the object.
-                    wezel[7] = (wezel.Tag as Przydział).FlagaUwonienia == FlagaUwonieniaPrzydzialu.Uwolniony;
+                    wezel[7] = (wezel.Tag as Przydział).FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
                 }
             }
         }
@@ -328,7 +328,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         {
             if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
-                if (!(Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.DzialTechniczny) ||
+                if (!(Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik) ||
                     (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.BrakDostepu))
                 {
                     if (f_zlecenia.Selection.Count > 0)
@@ -360,7 +360,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         {
             if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
-                if (!(Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.DzialTechniczny) ||
+                if (!(Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik) ||
                     (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.BrakDostepu))
                 {
                     if (f_zlecenia2.Selection.Count > 0)
@@ -390,7 +390,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         {
             if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
-                if (!(Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.DzialTechniczny) ||
+                if (!(Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik) ||
                     (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.BrakDostepu))
                 {
                     if (f_zlecenia3.Selection.Count > 0)

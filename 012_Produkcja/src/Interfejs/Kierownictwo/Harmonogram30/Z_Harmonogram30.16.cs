@@ -59,21 +59,21 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // RodzajPrzygotowania_z_reki is consulted only when NormaProdukcji
                                 // is null. Four kinds lead to the preparation dialog: the two
                                 // production issue kinds and the two standard issue kinds.
-                                if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.WydanieNaProdukcejPrzeladunek)
+                                if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.Wymaga)
                                     zawieszAktualizacje = true;
-                                else if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.WydanieNaProdukcjeMagazynieRegal2PalecioludzieMax)
+                                else if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.WymagaBezMM)
                                     zawieszAktualizacje = true;
-                                else if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.WydanieNaProdukcejPrzeladunek)
+                                else if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.Wymaga)
                                     zawieszAktualizacje = true;
-                                else if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.WydanieNaProdukcjeMagazynieRegal2PalecioludzieMax)
+                                else if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.WymagaBezMM)
                                     zawieszAktualizacje = true;
-                                else if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.WydanieStandardoweNieznanaLokalizcja)
+                                else if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.WymagaProste)
                                     zawieszAktualizacje = true;
-                                else if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.WydanieStandardoweWyrob)
+                                else if (przydzial.NormaProdukcji != null && przydzial.NormaProdukcji.RodzajPrzygotowania == Encje.RodzajPrzygotowania.WymagaProsteBezMM)
                                     zawieszAktualizacje = true;
-                                else if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.WydanieStandardoweNieznanaLokalizcja)
+                                else if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.WymagaProste)
                                     zawieszAktualizacje = true;
-                                else if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.WydanieStandardoweWyrob)
+                                else if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == Encje.RodzajPrzygotowania.WymagaProsteBezMM)
                                     zawieszAktualizacje = true;
                                 else
                                     zawieszAktualizacje = false;
@@ -127,7 +127,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // RezerwacjaPalet setting. Without a norm, every non-preparation
                                 // assignment opens the materials dialog.
                                 if (przydzial.NormaProdukcji != null
-                                    && (przydzial.NormaProdukcji.KorygowanieSkladnikow == Encje.RodzajKorygowania.ReplenishmentEin || przydzial.NormaProdukcji.KorygowanieSkladnikow == Encje.RodzajKorygowania.ReplenishmentVier)
+                                    && (przydzial.NormaProdukcji.KorygowanieSkladnikow == Encje.RodzajKorygowania.ProdukcjaPaletami || przydzial.NormaProdukcji.KorygowanieSkladnikow == Encje.RodzajKorygowania.ProdukcjaPaletamiAdv)
                                     && Ustawienia.Handler.ParametryTechnolog.RezerwacjaPalet)
                                 {
                                     Boolean alt = ModifierKeys.HasFlag(Keys.Alt);
@@ -162,7 +162,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     // After the materials dialog, only column 7 of this row is
                                     // updated, from the flag being PROGRAM. The branch is not
                                     // reloaded.
-                                    node[7] = przydzial.FlagaUwonienia == Encje.FlagaUwonieniaPrzydzialu.PROGRAM;
+                                    node[7] = przydzial.FlagaUwonienia == Encje.FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
                                 }
                             }
                         }
@@ -325,7 +325,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         {
             var userRole = Ustawienia.Handler.WybranyUżytkownik.Rola;
             ///Obsługa przycisków dla roli zaopatrzeniowca
-            if (userRole == Encje.Rola.Zakupowiec || userRole == Encje.Rola.Zaopatrzeniowiec)
+            if (userRole == Encje.Rola.Pracownik || userRole == Encje.Rola.Pracownik)
             {
                 if (f_przydzialy.Selection.Count > 0)
                 {
@@ -345,7 +345,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             }
 
             ///Obsługa przycisków dla ról kierowniczych i uwalniających
-            if (userRole == Encje.Rola.Kierownik || userRole == Encje.Rola.KierownikWydzialu || userRole == Encje.Rola.Uwalniacze)
+            if (userRole == Encje.Rola.Kierownik || userRole == Encje.Rola.Kierownik || userRole == Encje.Rola.Brygadzista)
             {
                 if (f_przydzialy.Selection.Count > 0)
                 {
@@ -399,7 +399,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             }
                         }
 
-                        if (userRole == Encje.Rola.KierownikWydzialu)
+                        if (userRole == Encje.Rola.Kierownik)
                         {
                             // KierownikWydzialu is checked against the order's station or that
                             // station's parent, not the position's station. It also uses the
@@ -457,7 +457,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             }
                         }
 
-                        if (userRole == Encje.Rola.Uwalniacze)
+                        if (userRole == Encje.Rola.Brygadzista)
                         {
                             // For Uwalniacze only the release button changes, and only PelnyDostep
                             // enables it.

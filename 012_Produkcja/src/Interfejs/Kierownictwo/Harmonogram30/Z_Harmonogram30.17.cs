@@ -54,7 +54,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // assignments, and only when both have a norm with a non-blank
                         // StanMaszyny. Only the text before the first '-' is compared, so "A-1"
                         // and "A - 2" match.
-                        if (tenPrz.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Pracownik_linii)
+                        if (tenPrz.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
                         {
                             if (tenPrz.NormaProdukcji != null && przNast.NormaProdukcji != null)
                             {
@@ -195,7 +195,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         }
                         // Piecework assignments not yet done get day marks derived from the
                         // estimated start plus the norm time.
-                        if (e.Column.AbsoluteIndex == 0 && tenPrz.Akordowy && tenPrz.StatusPrzydzialu != StatusPrzydzialu.Wykonany) // przedstawia zakończenie w dniach przy przydziale akordowym
+                        if (e.Column.AbsoluteIndex == 0 && tenPrz.Akordowy && tenPrz.StatusPrzydzialu != StatusPrzydzialu.Zakończone) // przedstawia zakończenie w dniach przy przydziale akordowym
                         {
                             DateTime start = generatorBloczkow.PrzyblizonyCzasStartuPrzydzialu(tenPrz, FindForm());
                             DateTime koniec = start.AddSeconds((double)tenPrz.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, tenPrz.PasujeStanMaszyny));
@@ -274,7 +274,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (e.Column.AbsoluteIndex == 9 && e.Node.Tag != null && e.Node.Tag is adBazaProdukcja.Encje.Przydział)
             {
                 var tenPrz = (adBazaProdukcja.Encje.Przydział)e.Node.Tag;
-                if (tenPrz.Akordowy && tenPrz.StatusPrzydzialu != StatusPrzydzialu.Wykonany)
+                if (tenPrz.Akordowy && tenPrz.StatusPrzydzialu != StatusPrzydzialu.Zakończone)
                 {
                     Rectangle rect = e.Bounds;
                     // Shrinking by one pixel at the top or bottom keeps the state and norm lines
@@ -333,7 +333,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     bool otwarto_nowa; adBazaProdukcja.Encje.Blokada blo;
                     // If the lock fails or is held by another user, the user is told and the view
                     // refreshed, and nothing is changed.
-                    if (!adBazaProdukcja.Encje.Blokada.ZalozBlokade(out otwarto_nowa, out blo, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Zlecenie, pz.Zlecenie_Id, Ustawienia.Handler.WybranyUżytkownik, 60))
+                    if (!adBazaProdukcja.Encje.Blokada.ZalozBlokade(out otwarto_nowa, out blo, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, pz.Zlecenie_Id, Ustawienia.Handler.WybranyUżytkownik, 60))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Zleceniu produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         f_odswiezWszystko_Click(sender, e);
@@ -366,7 +366,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     // is set for TylkoKomplety or KompletySurowce, the second for
                                     // TylkoSurowce or KompletySurowce. The mass-element feature id
                                     // is passed as 0 when mass elements are off.
-                                    if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Nie)
+                                    if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
                                     {
                                         Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(
                                                 pz.Zlecenie_Id,
@@ -400,7 +400,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // automatic refresh does not come right after the explicit one below.
                             czas_do_odswiezenia = czas_do_odswiezenia_max;
                             timer_1s.Enabled = true;
-                            adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Zlecenie, pz.Zlecenie_Id, Ustawienia.Handler.WybranyUżytkownik);
+                            adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, pz.Zlecenie_Id, Ustawienia.Handler.WybranyUżytkownik);
 
                             f_odswiezWszystko_Click(sender, e);
 

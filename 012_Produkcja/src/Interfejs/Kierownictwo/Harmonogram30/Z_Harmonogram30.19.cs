@@ -162,7 +162,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 {
                     // The dependency check applies only to orders in REALIZACJA mode whose first
                     // item has AnulujP or AnulujOP status.
-                    if (prod[0].Zlecenie.Tryb == TrybZlecenia.REALIZACJA)
+                    if (prod[0].Zlecenie.Tryb == TrybZlecenia.Kaskadowy)
                     {
                         if (prod[0].StatusTrybu == StatusTrybuPozycjiZlecenia.AnulujP || prod[0].StatusTrybu == StatusTrybuPozycjiZlecenia.AnulujOP)
                         {
@@ -189,7 +189,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                             // The branch is chosen by the role of the first assignment's station.
                             // A second assignment is refreshed along the machine path only.
-                            if (nP.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Maszyna)
+                            if (nP.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                             {
                                 bool flaga;
                                 // The second assignment's station is reloaded only when the dialog
@@ -210,7 +210,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     // task rows is reset, and one showing just the placeholder is
                                     // skipped.
                                     if ((node.Nodes.Count > 1 || (node.Nodes.Count == 1 && node.Nodes[0][0] != "1" && node.Nodes[0][1] != "2")) && node.Tag != null
-                                        && node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Maszyna && ((Stanowisko)node.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                        && node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Pracownik && ((Stanowisko)node.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
                                     {
                                         // The scroll position is saved before the collapse and
                                         // restored after the re-expand, so the list does not jump
@@ -233,7 +233,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     }
 
 
-                                    if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Maszyna && ((Stanowisko)node.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                    if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Pracownik && ((Stanowisko)node.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
                                     {
                                         // Piecework mode, set globally as TylkoAkordowe or per
                                         // station as Akordowy, reads PrzyblizoneCzasy. Any other
@@ -243,12 +243,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         // RozdzielczoscNormyProdukcji is formatted by HHmmss. For
                                         // example, Item3 = 90 with a resolution of 60 gives 90 *
                                         // 60 / 60 = 90.
-                                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)node.Tag).TrybZadan == TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)node.Tag).TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                             node.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                         // If the station has no entry in the list for its mode,
                                         // column 9 keeps the text it had before.
-                                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)node.Tag).TrybZadan != TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)node.Tag).TrybZadan != TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                             node.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                     }
@@ -256,7 +256,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     // Machines are looked for at the root, under a department or
                                     // brigade, and one nesting level below that. Anything deeper
                                     // is not visited.
-                                    if (node.Tag is Stanowisko && (((Stanowisko)node.Tag).Rola == Rola.Wydzial || ((Stanowisko)node.Tag).Rola == Rola.Brygada))
+                                    if (node.Tag is Stanowisko && (((Stanowisko)node.Tag).Rola == Rola.Kierownik || ((Stanowisko)node.Tag).Rola == Rola.Brygadzista))
                                     {
                                         var childs = node.Nodes.Cast<TreeListNode>().ToArray();
                                         foreach (var child in childs)
@@ -266,7 +266,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                             // Same rebuild rule as for root nodes, applied one
                                             // level down.
                                             if ((child.Nodes.Count > 1 || (child.Nodes.Count == 1 && child.Nodes[0][0] != "1" && child.Nodes[0][1] != "2")) && child.Tag != null
-                                                && child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Maszyna && ((Stanowisko)child.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                && child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Pracownik && ((Stanowisko)child.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
                                             {
                                                 int val = f_przydzialy.TopVisibleNodeIndex;
                                                 child.Expanded = false;
@@ -278,19 +278,19 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                             }
 
 
-                                            if (child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Maszyna && ((Stanowisko)child.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                            if (child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Pracownik && ((Stanowisko)child.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
                                             {
-                                                if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child.Tag).TrybZadan == TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                                if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child.Tag).TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                     child.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
-                                                if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child.Tag).TrybZadan != TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                                if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child.Tag).TrybZadan != TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                     child.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                             }
 
                                             // Second nesting level under a department or brigade,
                                             // the deepest one checked.
-                                            if (child.Tag is Stanowisko && (((Stanowisko)child.Tag).Rola == Rola.Wydzial || ((Stanowisko)child.Tag).Rola == Rola.Brygada))
+                                            if (child.Tag is Stanowisko && (((Stanowisko)child.Tag).Rola == Rola.Kierownik || ((Stanowisko)child.Tag).Rola == Rola.Brygadzista))
                                             {
                                                 var childs2 = child.Nodes.Cast<TreeListNode>().ToArray();
                                                 foreach (var child2 in childs2)
@@ -298,7 +298,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                     ex = child2.Expanded;
 
                                                     if ((child2.Nodes.Count > 1 || (child2.Nodes.Count == 1 && child2.Nodes[0][0] != "1" && child2.Nodes[0][1] != "2")) && child2.Tag != null
-                                                        && child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Maszyna && ((Stanowisko)child2.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                        && child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Pracownik && ((Stanowisko)child2.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                     {
                                                         int val = f_przydzialy.TopVisibleNodeIndex;
                                                         child2.Expanded = false;
@@ -310,12 +310,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                     }
 
 
-                                                    if (child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Maszyna && ((Stanowisko)child2.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                    if (child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Pracownik && ((Stanowisko)child2.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                     {
-                                                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child2.Tag).TrybZadan == TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child2.Tag).TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                             child2.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
-                                                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child2.Tag).TrybZadan != TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child2.Tag).TrybZadan != TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                             child2.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                                     }
@@ -336,7 +336,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         bool ex = node.Expanded;
 
                                         if ((node.Nodes.Count > 1 || (node.Nodes.Count == 1 && node.Nodes[0][0] != "1" && node.Nodes[0][1] != "2")) && node.Tag != null
-                                            && node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Maszyna && ((Stanowisko)node.Tag).Id == nP.ValuePrzydzial2.StanowiskoPracownika_Id)
+                                            && node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Pracownik && ((Stanowisko)node.Tag).Id == nP.ValuePrzydzial2.StanowiskoPracownika_Id)
                                         {
                                             int val = f_przydzialy.TopVisibleNodeIndex;
                                             node.Expanded = false;
@@ -348,17 +348,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         }
 
 
-                                        if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Maszyna && ((Stanowisko)node.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                        if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Pracownik && ((Stanowisko)node.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
                                         {
-                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)node.Tag).TrybZadan == TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)node.Tag).TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                 node.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
-                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)node.Tag).TrybZadan != TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)node.Tag).TrybZadan != TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                 node.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                         }
 
-                                        if (node.Tag is Stanowisko && (((Stanowisko)node.Tag).Rola == Rola.Wydzial || ((Stanowisko)node.Tag).Rola == Rola.Brygada))
+                                        if (node.Tag is Stanowisko && (((Stanowisko)node.Tag).Rola == Rola.Kierownik || ((Stanowisko)node.Tag).Rola == Rola.Brygadzista))
                                         {
                                             var childs = node.Nodes.Cast<TreeListNode>().ToArray();
                                             foreach (var child in childs)
@@ -366,7 +366,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                 ex = child.Expanded;
 
                                                 if ((child.Nodes.Count > 1 || (child.Nodes.Count == 1 && child.Nodes[0][0] != "1" && child.Nodes[0][1] != "2")) && child.Tag != null
-                                                    && child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Maszyna && ((Stanowisko)child.Tag).Id == nP.ValuePrzydzial2.StanowiskoPracownika_Id)
+                                                    && child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Pracownik && ((Stanowisko)child.Tag).Id == nP.ValuePrzydzial2.StanowiskoPracownika_Id)
                                                 {
                                                     int val = f_przydzialy.TopVisibleNodeIndex;
                                                     child.Expanded = false;
@@ -378,17 +378,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                 }
 
 
-                                                if (child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Maszyna && ((Stanowisko)child.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                if (child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Pracownik && ((Stanowisko)child.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                 {
-                                                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child.Tag).TrybZadan == TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child.Tag).TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                         child.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
-                                                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child.Tag).TrybZadan != TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child.Tag).TrybZadan != TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                         child.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                                 }
 
-                                                if (child.Tag is Stanowisko && (((Stanowisko)child.Tag).Rola == Rola.Wydzial || ((Stanowisko)child.Tag).Rola == Rola.Brygada))
+                                                if (child.Tag is Stanowisko && (((Stanowisko)child.Tag).Rola == Rola.Kierownik || ((Stanowisko)child.Tag).Rola == Rola.Brygadzista))
                                                 {
                                                     var childs2 = child.Nodes.Cast<TreeListNode>().ToArray();
                                                     foreach (var child2 in childs2)
@@ -396,7 +396,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                         ex = child2.Expanded;
 
                                                         if ((child2.Nodes.Count > 1 || (child2.Nodes.Count == 1 && child2.Nodes[0][0] != "1" && child2.Nodes[0][1] != "2")) && child2.Tag != null
-                                                            && child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Maszyna && ((Stanowisko)child2.Tag).Id == nP.ValuePrzydzial2.StanowiskoPracownika_Id)
+                                                            && child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Pracownik && ((Stanowisko)child2.Tag).Id == nP.ValuePrzydzial2.StanowiskoPracownika_Id)
                                                         {
                                                             int val = f_przydzialy.TopVisibleNodeIndex;
                                                             child2.Expanded = false;
@@ -408,12 +408,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                         }
 
 
-                                                        if (child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Maszyna && ((Stanowisko)child2.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
+                                                        if (child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Pracownik && ((Stanowisko)child2.Tag).Id == nP.ValuePrzydzial1.StanowiskoPracownika_Id)
                                                         {
-                                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child2.Tag).TrybZadan == TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child2.Tag).TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                                 child2.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
-                                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child2.Tag).TrybZadan != TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
+                                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child2.Tag).TrybZadan != TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id))
                                                                 child2.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == nP.ValuePrzydzial1.StanowiskoPracownika_Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                                         }
@@ -449,7 +449,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                             // exact caption in column 0. Renaming the caption
                                             // stops this match.
                                             if ((child.Nodes.Count > 1 || (child.Nodes.Count == 1 && child.Nodes[0][0] != "1" && child.Nodes[0][1] != "2"))
-                                                && (child.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)child.Tag).Item2.Rola == Rola.Brygada && child.Tag.ToString() == "tabulator") && child[0] == ("Przydziały na brygadzie:"))
+                                                && (child.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)child.Tag).Item2.Rola == Rola.Brygadzista && child.Tag.ToString() == "tabulator") && child[0] == ("Przydziały na brygadzie:"))
                                             {
                                                 int val = f_przydzialy.TopVisibleNodeIndex;
                                                 child.Expanded = false;
@@ -466,7 +466,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     // A brigade placed directly under a department root is handled
                                     // here. A brigade at the root is handled above, and deeper
                                     // brigades are not searched.
-                                    if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Wydzial)
+                                    if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Kierownik)
                                     {
                                         var childs = node.Nodes.Cast<TreeListNode>().ToArray();
                                         foreach (var child in childs)
@@ -479,7 +479,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                     bool ex = child2.Expanded;
 
                                                     if ((child2.Nodes.Count > 1 || (child2.Nodes.Count == 1 && child2.Nodes[0][0] != "1" && child2.Nodes[0][1] != "2"))
-                                                        && (child2.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)child2.Tag).Item2.Rola == Rola.Brygada && child2.Tag.ToString() == "tabulator") && child2[0] == ("Przydziały na brygadzie:"))
+                                                        && (child2.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)child2.Tag).Item2.Rola == Rola.Brygadzista && child2.Tag.ToString() == "tabulator") && child2[0] == ("Przydziały na brygadzie:"))
                                                     {
                                                         int val = f_przydzialy.TopVisibleNodeIndex;
                                                         child2.Expanded = false;
@@ -527,7 +527,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             {
                                 // Here each station's own role decides the path, unlike the single
                                 // dialog, where the first assignment decides.
-                                if (stanowisko.Rola == Rola.Maszyna)
+                                if (stanowisko.Rola == Rola.Pracownik)
                                 {
                                     bool flaga;
                                     // Called once for each machine station. The apbrirazote-time
@@ -543,7 +543,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         // Same rebuild rule as in the single-dialog path, matched
                                         // against the current station.
                                         if ((node.Nodes.Count > 1 || (node.Nodes.Count == 1 && node.Nodes[0][0] != "1" && node.Nodes[0][1] != "2")) && node.Tag != null
-                                            && node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Maszyna && ((Stanowisko)node.Tag).Id == stanowisko.Id)
+                                            && node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Pracownik && ((Stanowisko)node.Tag).Id == stanowisko.Id)
                                         {
                                             int val = f_przydzialy.TopVisibleNodeIndex;
                                             node.Expanded = false;
@@ -558,19 +558,19 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         // Same label rule as in the single-dialog path. Piecework
                                         // reads PrzyblizoneCzasy, and any other mode reads the
                                         // queued list.
-                                        if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Maszyna && ((Stanowisko)node.Tag).Id == stanowisko.Id)
+                                        if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Pracownik && ((Stanowisko)node.Tag).Id == stanowisko.Id)
                                         {
-                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)node.Tag).TrybZadan == TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == stanowisko.Id))
+                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)node.Tag).TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == stanowisko.Id))
                                                 node.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == stanowisko.Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == stanowisko.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
-                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)node.Tag).TrybZadan != TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == stanowisko.Id))
+                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)node.Tag).TrybZadan != TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == stanowisko.Id))
                                                 node.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == stanowisko.Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == stanowisko.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                         }
 
                                         // Same two-level walk under department and brigade nodes
                                         // as in the single-dialog path.
-                                        if (node.Tag is Stanowisko && (((Stanowisko)node.Tag).Rola == Rola.Wydzial || ((Stanowisko)node.Tag).Rola == Rola.Brygada))
+                                        if (node.Tag is Stanowisko && (((Stanowisko)node.Tag).Rola == Rola.Kierownik || ((Stanowisko)node.Tag).Rola == Rola.Brygadzista))
                                         {
                                             var childs = node.Nodes.Cast<TreeListNode>().ToArray();
                                             foreach (var child in childs)
@@ -578,7 +578,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                 ex = child.Expanded;
 
                                                 if ((child.Nodes.Count > 1 || (child.Nodes.Count == 1 && child.Nodes[0][0] != "1" && child.Nodes[0][1] != "2")) && child.Tag != null
-                                                    && child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Maszyna && ((Stanowisko)child.Tag).Id == stanowisko.Id)
+                                                    && child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Pracownik && ((Stanowisko)child.Tag).Id == stanowisko.Id)
                                                 {
                                                     int val = f_przydzialy.TopVisibleNodeIndex;
                                                     child.Expanded = false;
@@ -590,17 +590,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                 }
 
 
-                                                if (child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Maszyna && ((Stanowisko)child.Tag).Id == stanowisko.Id)
+                                                if (child.Tag is Stanowisko && ((Stanowisko)child.Tag).Rola == Rola.Pracownik && ((Stanowisko)child.Tag).Id == stanowisko.Id)
                                                 {
-                                                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child.Tag).TrybZadan == TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == stanowisko.Id))
+                                                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child.Tag).TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == stanowisko.Id))
                                                         child.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == stanowisko.Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == stanowisko.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
-                                                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child.Tag).TrybZadan != TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == stanowisko.Id))
+                                                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child.Tag).TrybZadan != TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == stanowisko.Id))
                                                         child.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == stanowisko.Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == stanowisko.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                                 }
 
-                                                if (child.Tag is Stanowisko && (((Stanowisko)child.Tag).Rola == Rola.Wydzial || ((Stanowisko)child.Tag).Rola == Rola.Brygada))
+                                                if (child.Tag is Stanowisko && (((Stanowisko)child.Tag).Rola == Rola.Kierownik || ((Stanowisko)child.Tag).Rola == Rola.Brygadzista))
                                                 {
                                                     var childs2 = child.Nodes.Cast<TreeListNode>().ToArray();
                                                     foreach (var child2 in childs2)
@@ -608,7 +608,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                         ex = child2.Expanded;
 
                                                         if ((child2.Nodes.Count > 1 || (child2.Nodes.Count == 1 && child2.Nodes[0][0] != "1" && child2.Nodes[0][1] != "2")) && child2.Tag != null
-                                                            && child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Maszyna && ((Stanowisko)child2.Tag).Id == stanowisko.Id)
+                                                            && child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Pracownik && ((Stanowisko)child2.Tag).Id == stanowisko.Id)
                                                         {
                                                             int val = f_przydzialy.TopVisibleNodeIndex;
                                                             child2.Expanded = false;
@@ -620,12 +620,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                         }
 
 
-                                                        if (child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Maszyna && ((Stanowisko)child2.Tag).Id == stanowisko.Id)
+                                                        if (child2.Tag is Stanowisko && ((Stanowisko)child2.Tag).Rola == Rola.Pracownik && ((Stanowisko)child2.Tag).Id == stanowisko.Id)
                                                         {
-                                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child2.Tag).TrybZadan == TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == stanowisko.Id))
+                                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || ((Stanowisko)child2.Tag).TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == stanowisko.Id))
                                                                 child2.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == stanowisko.Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == stanowisko.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
-                                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child2.Tag).TrybZadan != TrybZadan.Akordowy) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == stanowisko.Id))
+                                                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && ((Stanowisko)child2.Tag).TrybZadan != TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == stanowisko.Id))
                                                                 child2.SetValue(treeListColumn9.AbsoluteIndex, "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == stanowisko.Id).Item2.ToString() + ") Czas około: " + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == stanowisko.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss());
 
                                                         }
@@ -656,7 +656,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                 // The tab is matched by the same tag text and
                                                 // caption as in the single-dialog path.
                                                 if ((child.Nodes.Count > 1 || (child.Nodes.Count == 1 && child.Nodes[0][0] != "1" && child.Nodes[0][1] != "2"))
-                                                    && (child.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)child.Tag).Item2.Rola == Rola.Brygada && child.Tag.ToString() == "tabulator") && child[0] == ("Przydziały na brygadzie:"))
+                                                    && (child.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)child.Tag).Item2.Rola == Rola.Brygadzista && child.Tag.ToString() == "tabulator") && child[0] == ("Przydziały na brygadzie:"))
                                                 {
                                                     int val = f_przydzialy.TopVisibleNodeIndex;
                                                     child.Expanded = false;
@@ -671,7 +671,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                                         // Only one level under a department root is searched for
                                         // the brigade.
-                                        if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Wydzial)
+                                        if (node.Tag is Stanowisko && ((Stanowisko)node.Tag).Rola == Rola.Kierownik)
                                         {
                                             var childs = node.Nodes.Cast<TreeListNode>().ToArray();
                                             foreach (var childToPrzydzielD in childs)
@@ -684,7 +684,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                                         bool ex = child2.Expanded;
 
                                                         if ((child2.Nodes.Count > 1 || (child2.Nodes.Count == 1 && child2.Nodes[0][0] != "1" && child2.Nodes[0][1] != "2"))
-                                                            && (child2.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)child2.Tag).Item2.Rola == Rola.Brygada && child2.Tag.ToString() == "tabulator") && child2[0] == ("Przydziały na brygadzie:"))
+                                                            && (child2.Tag is Tuple2<string, Stanowisko> && ((Tuple2<string, Stanowisko>)child2.Tag).Item2.Rola == Rola.Brygadzista && child2.Tag.ToString() == "tabulator") && child2[0] == ("Przydziały na brygadzie:"))
                                                         {
                                                             int val = f_przydzialy.TopVisibleNodeIndex;
                                                             child2.Expanded = false;

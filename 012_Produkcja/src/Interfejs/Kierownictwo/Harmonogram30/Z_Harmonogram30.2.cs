@@ -45,7 +45,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 f_zlecenia3.StateImageList = imageList2;
             }
 
-            if(Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.Zlecenie))
+            if(Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.ZlecenieProdukcji))
             {
                 f_zlecenia.SelectImageList = imageList3;
                 f_zlecenia2.SelectImageList = imageList3;
@@ -77,7 +77,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 FlagaIdFlagaIndex = new Dictionary<int, int>();
                 FlagaIdFlagaIndex.Add(0, 0);
                 adBazaProdukcja.Encje.FlagaWlasna[] flagi;
-                if(adBazaProdukcja.Encje.FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, adBazaProdukcja.Encje.TypObiektuEncji.OperacjaFazowa))
+                if(adBazaProdukcja.Encje.FlagaWlasna.Wczytaj_WgTyp(out flagi, Program.BazaProdukcji, Program.BazaMagazyn, adBazaProdukcja.Encje.TypObiektuEncji.PrzydzialProdukcji))
                 {
                     foreach(adBazaProdukcja.Encje.FlagaWlasna flaga in flagi.OrderBy(f => f.Id))
                     {
@@ -105,13 +105,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Kierownik)
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Slave) f_zaleznosciPozycji.Enabled = true;
-                if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Slave && (int)Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramowKierownika(Ustawienia.Handler.WybranyUżytkownik) >= (int)DostepDoHarmonogramow.ChciałbymEdytować)
+                if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Slave && (int)Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramowKierownika(Ustawienia.Handler.WybranyUżytkownik) >= (int)DostepDoHarmonogramow.TylkoEdycja)
                 {
                     f_rozbieznosciTerminow.Enabled = true;
                     f_posortujWgTerminu.Enabled = true;
                     f_posortujWybraneTowarem.Enabled = true;
                 }
-                if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Slave && (int)Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramowKierownika(Ustawienia.Handler.WybranyUżytkownik) >= (int)DostepDoHarmonogramow.ChciałbymEdytować)
+                if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Slave && (int)Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramowKierownika(Ustawienia.Handler.WybranyUżytkownik) >= (int)DostepDoHarmonogramow.TylkoEdycja)
                 {
                     // Discrepancies are shown only when the server time is later than the date
                     // stored for this user.
@@ -122,7 +122,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 }
             }
 
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Planista)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Slave) f_zaleznosciPozycji.Enabled = true;
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Slave)
@@ -140,14 +140,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 }
             }
 
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Administrator || Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.TesterAdministrator)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Szef)
             {
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Slave) f_zaleznosciPozycji.Enabled = true;
             }
 
             // This runs after the role-based enabling above, so every role except Planista always
             // loses these actions here.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Planista)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Pracownik)
             {
                 f_przydziel.Enabled = false;
                 f_XX.Enabled = false;
@@ -161,7 +161,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
             // This comes after the licence check, so the warehouse module enables raw-material
             // ordering even without that licence, except under Nexo.
-            if (Ustawienia.Handler.WybranyUżytkownik.MaModul(adBazaProdukcja.Encje.RodzajModulu.Magazyn)
+            if (Ustawienia.Handler.WybranyUżytkownik.MaModul(adBazaProdukcja.Encje.RodzajModulu.Magazynier)
                 && Ustawienia.Handler.RodzajERP != RodzajERP.Nexo)
 
                 f_zamowSurowce.Enabled = true;

@@ -120,9 +120,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         Data = Program.BazaProdukcji.CzasSerwera(false),
                                         Nazwa = "PosortujPrzydzialyStanowiskaWgTowarow ERROR",
                                         Opis = opis,
-                                        Rodzaj = RodzajLoguSerwisowego.Inny,
+                                        Rodzaj = RodzajLoguSerwisowego.Informacja,
                                         Serwisant = null,
-                                        Status = StatusLoguSerwisowego.Blad
+                                        Status = StatusLoguSerwisowego.DoWyslania
                                     }.Zapisz(Program.BazaProdukcji, false);
                                 }
                             }
@@ -134,9 +134,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     Data = Program.BazaProdukcji.CzasSerwera(false),
                                     Nazwa = "PosortujPrzydzialyStanowiskaWgTowarow",
                                     Opis = opis,
-                                    Rodzaj = RodzajLoguSerwisowego.Inny,
+                                    Rodzaj = RodzajLoguSerwisowego.Informacja,
                                     Serwisant = null,
-                                    Status = StatusLoguSerwisowego.Ok
+                                    Status = StatusLoguSerwisowego.Brak
                                 }.Zapisz(Program.BazaProdukcji, false);
                             }
 

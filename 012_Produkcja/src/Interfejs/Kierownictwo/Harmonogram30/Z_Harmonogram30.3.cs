@@ -142,13 +142,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                 }
 
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.BrygadzistaPOW)
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista)
                 {
                     // ograniczenia co do drzewka POW - sam stanowisko hala
                     s = s.Where(p => p.Rola == Rola.Brygadzista && p.Użytkownik != null && p.Ojciec != null && p.Ojciec_Id == Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id).ToArray();
                 }
 
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Zaopatrzeniowiec)
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik)
                 {
                     // A supplier sees only brigades in their own hall unless hall limits are
                     // lifted in the supply settings.
@@ -167,8 +167,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                 // Kierownik is also exempt. Roles matched by no block keep every brigadier station
                 // that has a user.
-                if ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Konfekcjoner)||
-                    (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Administrator) ||
+                if ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik)||
+                    (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef) ||
                     (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik )
                     )
                 {

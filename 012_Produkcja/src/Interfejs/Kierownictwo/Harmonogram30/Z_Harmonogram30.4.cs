@@ -36,7 +36,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 var tt = towar.Value.ToArray();
 
                 // At most one of the following branches matches. Wszystko keeps every item.
-                if (f_filtrStatus.WybranaOpcja != null && (StatusPrzydzielania)f_filtrStatus.WybranaOpcja.Wartosc != StatusPrzydzielania.Wszystko)
+                if (f_filtrStatus.WybranaOpcja != null && (StatusPrzydzielania)f_filtrStatus.WybranaOpcja.Wartosc != StatusPrzydzielania.NONE)
                 {
                     if ((StatusPrzydzielania)f_filtrStatus.WybranaOpcja.Wartosc == StatusPrzydzielania.NiePrzydzielonoNic)
                         tt = tt.Where(p => p.Item4 == Decimal.Zero).ToArray();
@@ -47,7 +47,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // Like PozostaloDoPrzydzielenia, but items in Zakonczone mode are also
                     // dropped.
                     if ((StatusPrzydzielania)f_filtrStatus.WybranaOpcja.Wartosc == StatusPrzydzielania.PozostaloDoPrzydzieleniaTylkoDopuszczone)
-                        tt = tt.Where(p => p.Item4 < p.Item3).Where(p => p.Item1.StatusTrybu != StatusTrybuPozycjiZlecenia.Zakonczone).ToArray();
+                        tt = tt.Where(p => p.Item4 < p.Item3).Where(p => p.Item1.StatusTrybu != StatusTrybuPozycjiZlecenia.KaskadowyGotowy).ToArray();
                 }
 
                 if (f_filtrUkryj.Checked)
@@ -97,12 +97,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // other mode leaves the icon unset.
                             if (Ustawienia.Handler.ParametryOgolne.TrybyZP > 0)
                             {
-                                if (t.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.Proponowane) pozycja.StateImageIndex = 0;
-                                if (t.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.Aktywne) pozycja.StateImageIndex = 1;
-                                if (t.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.Zakonczone) pozycja.StateImageIndex = 2;
+                                if (t.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy) pozycja.StateImageIndex = 0;
+                                if (t.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyMozliwy) pozycja.StateImageIndex = 1;
+                                if (t.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyGotowy) pozycja.StateImageIndex = 2;
                             }
 
-                            if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.ZlecenieProdukcyjne))
+                            if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.ZlecenieProdukcji))
                             {
                                 // The flag id is used directly as the image index.
                                 pozycja.ImageIndex = t.Item1.FlagaWlasna_Id;
@@ -153,12 +153,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                         if (Ustawienia.Handler.ParametryOgolne.TrybyZP > 0)
                         {
-                            if (tt[0].Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.Proponowane) g.StateImageIndex = 0;
-                            if (tt[0].Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.Aktywne) g.StateImageIndex = 1;
-                            if (tt[0].Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.Zakonczone) g.StateImageIndex = 2;
+                            if (tt[0].Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy) g.StateImageIndex = 0;
+                            if (tt[0].Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyMozliwy) g.StateImageIndex = 1;
+                            if (tt[0].Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyGotowy) g.StateImageIndex = 2;
                         }
 
-                        if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.ZlecenieProdukcyjne))
+                        if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.ZlecenieProdukcji))
                         {
                             g.ImageIndex = tt[0].Item1.FlagaWlasna_Id;
                             g.SelectImageIndex = tt[0].Item1.FlagaWlasna_Id;

@@ -82,7 +82,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             if (o.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.Potwierdzona)
                                 x7.StateImageIndex = 2;
                         }
-                        if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Pozycja))
+                        if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PozycjaZlecenia))
                         {
                             // The flag id is used directly as the image index.
                             x7.ImageIndex = o.Item1.FlagaWlasna_Id;

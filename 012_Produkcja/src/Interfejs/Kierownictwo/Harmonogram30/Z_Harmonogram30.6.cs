@@ -54,9 +54,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30{
                         nTow.Tag = p.Item1;
                         if (zaznaczenie != null && p.Item1.Id == zaznaczenie.Id) dodany = nTow;
                         if (Ustawienia.Handler.ParametryOgolne.TrybyZP != TrybyZP.Brak) {
-                            if (p.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.ikMin) nTow.StateImageIndex = 0;
-                            if (p.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.ikPodOdpowiedzialnoscia) nTow.StateImageIndex = 1;
-                            if (p.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.ikPelne) nTow.StateImageIndex = 2;
+                            if (p.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy) nTow.StateImageIndex = 0;
+                            if (p.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyMozliwy) nTow.StateImageIndex = 1;
+                            if (p.Item1.StatusTrybu == StatusTrybuPozycjiZlecenia.KaskadowyGotowy) nTow.StateImageIndex = 2;
                         }
                         if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PozycjaZlecenia)) {
                             // The flag id is used directly as the image index.

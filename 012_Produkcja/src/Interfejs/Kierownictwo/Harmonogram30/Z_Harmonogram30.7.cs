@@ -70,14 +70,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik
                 || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista
                 || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Serwisant
-                || (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Zaopatrzeniowiec && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Operatorski))
-                || (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Zaopatrzeniowiec && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Narzędziowy))
+                || (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Magazynier))
+                || (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Magazynier))
                 )
             {
                 // A Zaopatrzeniowiec with the Operatorski module sees only stations in halls of
                 // his own stations. ZniesOgraniczeniaHal widens the match to a station's Hala2 as
                 // well. With only the Narzędziowy module no hall limit applies.
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Zaopatrzeniowiec && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Operatorski))
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Magazynier))
                 {
                     if (!Ustawienia.Handler.ParametryZaopatrzenie.ZniesOgraniczeniaHal)
                         stanowiskaOC = stanowiskaOC.Where(x => x.Hala != null && Ustawienia.Handler.WybranyUzytkownikStanowisko.HasItem(y => y.Hala.HasItem(z => z.Id == x.Hala.Id))).ToArray();
@@ -127,7 +127,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         foreach (var pr in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.BrygadzistyIPracownikow && x.Przelozony(br) && x.Dostepne == true).OrderBy(x => x.Nazwa))
                         {
                             string autentyczni = pr.Pracownik.ToString();
-                            if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Produkcyjny)
+                            if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Normalny)
                             {
                                 // The hand-over chain starts at the current shift and visits each
                                 // of the other IloscZmian - 1 shifts once, wrapping to 0 after the
@@ -148,7 +148,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                             // A team station also names the worker who logged in last, checked at
                             // server time.
-                            if (pr.Tryb == TrybStanowiska.Zespolowy && pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)
+                            if (pr.Tryb == TrybStanowiska.Wspoldzielone && pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)
                             {
                                 autentyczni += " (" + pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")";
                             }
@@ -161,12 +161,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // nadczasy. Item3 * 60 / RozdzielczoscNormyProdukcji goes to HHmmss.
                             // For example, Item3 = 30 with a resolution of 10 gives 180. The
                             // resolution must not be zero.
-                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe || pr.TrybZadan == TrybZadan.AkordKross) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == pr.Id))
+                            if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe || pr.TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == pr.Id))
                                 nadczasy = "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == pr.Id).Item2.ToString()
                                     + ") Czas około: "
                                     + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == pr.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss();
 
-                            if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && pr.TrybZadan != TrybZadan.AkordKross && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == pr.Id))
+                            if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && pr.TrybZadan != TrybZadan.TylkoAkordowe && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == pr.Id))
                                 nadczasy = "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == pr.Id).Item2.ToString()
                                     + ") Czas około: "
                                     + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == pr.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss();
@@ -177,7 +177,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // use the one that is present, or stay empty. Both notes must be
                             // non-null. The machine state is shown only when StanMaszyny at server
                             // time is non-empty, but the text comes from OstatniStanMaszyny.
-                            TreeListNode k4 = k2.Nodes.Add(new object[] { "Stanowisko " + (pr.Tryb == TrybStanowiska.Indywidualny ? "Pracownika" : "Zespołu") + " [" + pr.Nazwa + "]",
+                            TreeListNode k4 = k2.Nodes.Add(new object[] { "Stanowisko " + (pr.Tryb == TrybStanowiska.NONE ? "Pracownika" : "Zespołu") + " [" + pr.Nazwa + "]",
                                 autentyczni, czasy, nadczasy, "", "", (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Uwaga + ": " + pr.Pracownik.Uwaga : (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length == 0 ? "Uwagi: " + pr.Uwaga : (pr.Uwaga.Length == 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Pracownik.Uwaga : ""))), "", "", "", "", (pr.StanMaszyny(Program.BazaProdukcji.CzasSerwera()) == "" ? "" : "Stan maszyny: " + pr.OstatniStanMaszyny) });
 
                             k4.Tag = pr;
@@ -197,11 +197,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // The role tests of the three blocks do not overlap, so at most one of them rebuilds
             // the tree. Roles matched by none of them leave the previous nodes in place. An
             // administrator keeps the buffered station list, while a Montażysta reloads it below.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.AdministratorSystemu ||
-                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Montażysta && Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(Ustawienia.Handler.WybranyUżytkownik) != UstawieniaProdukcja.DostepDoHarmonogramow.BrakDostepu) ||
-                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Montażysta && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() > 1))
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef ||
+                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(Ustawienia.Handler.WybranyUżytkownik) != UstawieniaProdukcja.DostepDoHarmonogramow.BrakDostepu) ||
+                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() > 1))
             {
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Montażysta && Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(Ustawienia.Handler.WybranyUżytkownik) != UstawieniaProdukcja.DostepDoHarmonogramow.BrakDostepu)
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(Ustawienia.Handler.WybranyUżytkownik) != UstawieniaProdukcja.DostepDoHarmonogramow.BrakDostepu)
                 {
                     // Schedule access is tested before the station count, so a Montażysta who has
                     // access and several stations gets every available station, not only his own.
@@ -209,7 +209,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                     stanowiskaOC = stanowiskaOC.Where(x => x.Dostepne == true).ToArray();
                 }
-                else if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Montażysta && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() > 1)
+                else if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() > 1)
                 {
                     Stanowisko.Wczytaj_Wszystkie(out stanowiskaOC, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
 
@@ -241,10 +241,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         }
                     }
 
-                    foreach (var pr in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.Indywidualny && x.Dostepne == true).OrderBy(x => x.Nazwa))
+                    foreach (var pr in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.NONE && x.Dostepne == true).OrderBy(x => x.Nazwa))
                     {
                         string autentyczni = pr.Pracownik.ToString();
-                        if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Produkcyjny)
+                        if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Normalny)
                         {
                             int kazanieczka = pr.AktualnaZmiana;
                             for (int i = 0; i < Ustawienia.Handler.ParametryOgolne.IloscZmian - 1; i++)
@@ -257,24 +257,24 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             }
                         }
 
-                        if (pr.Tryb == TrybStanowiska.Zespolowy && pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)
+                        if (pr.Tryb == TrybStanowiska.Wspoldzielone && pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)
                         {
                             autentyczni += " (" + pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")";
                         }
 
                         var czasy = "";
                         var nadczasy = "";
-                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe || pr.TrybZadan == TrybZadan.AkordKross) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == pr.Id))
+                        if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe || pr.TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == pr.Id))
                             nadczasy = "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == pr.Id).Item2.ToString()
                                 + ") Czas około: "
                                 + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == pr.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss();
 
-                        if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && pr.TrybZadan != TrybZadan.AkordKross && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == pr.Id))
+                        if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && pr.TrybZadan != TrybZadan.TylkoAkordowe && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == pr.Id))
                             nadczasy = "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == pr.Id).Item2.ToString()
                                 + ") Czas około: "
                                 + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == pr.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss();
 
-                        TreeListNode k4 = k2.Nodes.Add(new object[] { "Stanowisko " + (pr.Tryb == TrybStanowiska.Indywidualny ? "Pracownika" : "Zespołu") + " [" + pr.Nazwa + "]",
+                        TreeListNode k4 = k2.Nodes.Add(new object[] { "Stanowisko " + (pr.Tryb == TrybStanowiska.NONE ? "Pracownika" : "Zespołu") + " [" + pr.Nazwa + "]",
                                 autentyczni, czasy, nadczasy, "", "", (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Uwaga + ": " + pr.Pracownik.Uwaga : (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length == 0 ? "Uwagi: " + pr.Uwaga : (pr.Uwaga.Length == 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Pracownik.Uwaga : ""))), "", "", "", "", (pr.StanMaszyny(Program.BazaProdukcji.CzasSerwera()) == "" ? "" : "Stan maszyny: " + pr.OstatniStanMaszyny) });
 
                         k4.Tag = pr;
@@ -289,7 +289,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             // This block takes the Montażysta with exactly one station and no schedule access,
             // which the block above excludes. There is no brigade or manager level here:
             // everything is added at the root, taken from the buffered list.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Montażysta && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() == 1 && Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.DostepDoHarmonogramow.BrakDostepu)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() == 1 && Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.DostepDoHarmonogramow.BrakDostepu)
             {
                 f_przydzialy.BeginUpdate();
                 f_przydzialy.ClearNodes();
@@ -314,10 +314,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     }
                 }
 
-                foreach (var pr in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.Indywidualny && x.Dostepne == true).OrderBy(x => x.Nazwa))
+                foreach (var pr in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.NONE && x.Dostepne == true).OrderBy(x => x.Nazwa))
                 {
                     string autentyczni = pr.Pracownik.ToString();
-                    if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Produkcyjny)
+                    if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Normalny)
                     {
                         int kazanieczka = pr.AktualnaZmiana;
                         for (int i = 0; i < Ustawienia.Handler.ParametryOgolne.IloscZmian - 1; i++)
@@ -330,24 +330,24 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         }
                     }
 
-                    if (pr.Tryb == TrybStanowiska.Zespolowy && pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)
+                    if (pr.Tryb == TrybStanowiska.Wspoldzielone && pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)
                     {
                         autentyczni += " (" + pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")";
                     }
 
                     var czasy = "";
                     var nadczasy = "";
-                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe || pr.TrybZadan == TrybZadan.AkordKross) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == pr.Id))
+                    if ((Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe || pr.TrybZadan == TrybZadan.TylkoAkordowe) && generatorBloczkow.PrzyblizoneCzasy.Any(x => x.Item1 == pr.Id))
                         nadczasy = "(" + generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == pr.Id).Item2.ToString()
                             + ") Czas około: "
                             + (generatorBloczkow.PrzyblizoneCzasy.First(x => x.Item1 == pr.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss();
 
-                    if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && pr.TrybZadan != TrybZadan.AkordKross && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == pr.Id))
+                    if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe && pr.TrybZadan != TrybZadan.TylkoAkordowe && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Any(x => x.Item1 == pr.Id))
                         nadczasy = "(" + generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == pr.Id).Item2.ToString()
                             + ") Czas około: "
                             + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == pr.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss();
 
-                    TreeListNode k4 = f_przydzialy.Nodes.Add(new object[] { "Stanowisko " + (pr.Tryb == TrybStanowiska.Indywidualny ? "Pracownika" : "Zespołu") + " [" + pr.Nazwa + "]",
+                    TreeListNode k4 = f_przydzialy.Nodes.Add(new object[] { "Stanowisko " + (pr.Tryb == TrybStanowiska.NONE ? "Pracownika" : "Zespołu") + " [" + pr.Nazwa + "]",
                                 autentyczni, czasy, nadczasy, "", "", (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Uwaga + ": " + pr.Pracownik.Uwaga : (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length == 0 ? "Uwagi: " + pr.Uwaga : (pr.Uwaga.Length == 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Pracownik.Uwaga : ""))), "", "", "", "", (pr.StanMaszyny(Program.BazaProdukcji.CzasSerwera()) == "" ? "" : "Stan maszyny: " + pr.OstatniStanMaszyny) });
 
                     k4.Tag = pr;

@@ -42,25 +42,25 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 if (e.Node.Tag is Stanowisko)
                 {
                     Stanowisko st = (Stanowisko)e.Node.Tag;
-                    if(st.Rola == Rola.Elektromontaż)
+                    if(st.Rola == Rola.Kierownik)
                     {
                         e.Appearance.BackColor = Color.FromArgb(64, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(st.Rola)), 128));
                     }
-                    if (st.Rola == Rola.Mechanika)
+                    if (st.Rola == Rola.Brygadzista)
                     {
                         e.Appearance.BackColor = Color.FromArgb(64, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(st.Rola)), 128));
                     }
-                    if (st.Rola == Rola.SzafaSterownicza)
+                    if (st.Rola == Rola.Pracownik)
                     {
                         // Control-cabinet stations use the Wiązanie palette, lightened by 64
                         // instead of 128 like the other roles, at alpha 64.
-                        e.Appearance.BackColor = Color.FromArgb(64, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(Rola.Wiązanie)), 64));
+                        e.Appearance.BackColor = Color.FromArgb(64, Kolorystyka.RozjasnijKolor(Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(Rola.Pracownik)), 64));
                         // The queue warning colours only this one column. The rest of the row
                         // keeps the role colour.
                         if (e.Column.AbsoluteIndex == treeListColumn9.AbsoluteIndex)
                         {
                             //wyliczenie czy nie maszyna bedzie za długo pracować bez dozoru
-                            if (generatorBloczkow != null && (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || st.TrybZadan == TrybZadan.Akordowo))
+                            if (generatorBloczkow != null && (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoAkordowe || st.TrybZadan == TrybZadan.TylkoAkordowe))
                             {
                                 // The Count guard keeps First from throwing when the station has
                                 // no entry. With duplicate entries only the first is used.
@@ -85,7 +85,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 }
                             }
                             //jeśli mieszany tryb pracy to w celu wskazania potencjalnie niebezpiecznych ustawień można policzyc kolejki
-                            if (generatorBloczkow != null && (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && !(st.TrybZadan == TrybZadan.Akordowo)))
+                            if (generatorBloczkow != null && (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != RodzajePrzydzialow.TylkoAkordowe && !(st.TrybZadan == TrybZadan.TylkoAkordowe)))
                             {
                                 if (generatorBloczkow.PrzyblizoneCzasyKolejkowe != null && generatorBloczkow.PrzyblizoneCzasyKolejkowe.Count(c => c.Item1 == st.Id) > 0)
                                 {

@@ -46,12 +46,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             f_przydzialy.BeginUpdate();
             int i = 0;
             bool symbolWyswietlanyNaGant = Ustawienia.Handler.ParametryOgolne.PokazSymbolNaHarmonogramie;
-            if (tb.Rola == adBazaProdukcja.Encje.Rola.Brygada)
+            if (tb.Rola == adBazaProdukcja.Encje.Rola.Brygadzista)
             {
                 // Crew rows drop cancelled assignments and list the rest in NumerPorzadkowy order.
                 // Regular and piece-work rows are mixed there, with no header and no grouping by
                 // status.
-                foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Anulowany).OrderBy(p => p.NumerPorzadkowy))
+                foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.ZakonczonyAnulowany).OrderBy(p => p.NumerPorzadkowy))
                 {
                     // Regular crew rows show the norm time and progress 0, and refresh the time
                     // when the row is reused. Piece-work crew rows show progress null and are left
@@ -75,7 +75,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // found in the buffer. For example, 12.5 × 2.0 gives 25.
                             tp.Nodes[i].SetValue(5, p.Ilosc * (generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub) == null ? 0M : generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub).Masa));
                             tp.Nodes[i].SetValue(6, adBazaProdukcja.Encje.ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu));
-                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.Uwolniona);
+                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.UwolnionyZKolejki);
                             tp.Nodes[i].SetValue(8, p.Akordowy);
                             tp.Nodes[i].SetValue(9, 0);
                             // The due date is the position's own date when it has one, otherwise
@@ -134,7 +134,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             tp.Nodes[i].SetValue(4, ((p.Sparowany != null ? "*" : "") + string.Format("{0:# ##0.000}", p.Ilosc)));
                             tp.Nodes[i].SetValue(5, p.Ilosc * (generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub) == null ? 0M : generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub).Masa));
                             tp.Nodes[i].SetValue(6, adBazaProdukcja.Encje.ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu));
-                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.Uwolniona);
+                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.UwolnionyZKolejki);
                             tp.Nodes[i].SetValue(8, p.Akordowy);
                             tp.Nodes[i].SetValue(9, null);
                             tp.Nodes[i].SetValue(10, (p.PozycjaZlecenia.TerminPozycji.HasValue ? p.PozycjaZlecenia.TerminPozycji.Value : generatorBloczkow.buffor.GetZlecenie(p.PozycjaZlecenia.Zlecenie_Id).Termin).ToString("dd.MM.yy"));
@@ -180,7 +180,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 {
                     //// Prace aktywne.
 
-                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.WToku).OrderBy(p => p.NumerPorzadkowy))
+                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku).OrderBy(p => p.NumerPorzadkowy))
                     {
                         if (tp.Nodes.Count <= i) tp.Nodes.Add(new object[] { "", "" });
                         // A row is rewritten in full when it is new, when it held another
@@ -200,7 +200,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // server clock. Blocks with Id ≤ 0 are not counted. The sum is skipped
                             // in percent mode, where progress comes from pallets.
                             if (!ilosciProcentami)
-                                sumaZakonczone = (decimal)p.Bloczki.Where(b => b.Id > 0 && b.Status == adBazaProdukcja.Encje.StatusBloczka.Zakonczony).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds) + (decimal)p.Bloczki.Where(b => b.Id > 0 && b.Status == adBazaProdukcja.Encje.StatusBloczka.Aktywny).Sum(b => (Program.BazaProdukcji.CzasSerwera(false) - b.Data_Od).TotalSeconds);
+                                sumaZakonczone = (decimal)p.Bloczki.Where(b => b.Id > 0 && b.Status == adBazaProdukcja.Encje.StatusBloczka.Zamknięty).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds) + (decimal)p.Bloczki.Where(b => b.Id > 0 && b.Status == adBazaProdukcja.Encje.StatusBloczka.Otwarty).Sum(b => (Program.BazaProdukcji.CzasSerwera(false) - b.Data_Od).TotalSeconds);
 
                             tp.Nodes[i].SetValue(0, p.ToString());
                             tp.Nodes[i].SetValue(1, ((symbolWyswietlanyNaGant ? p.PozycjaZlecenia.Symbol + " - " : "") + p.PozycjaZlecenia.Nazwa + (p.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + p.PozycjaZlecenia.KodDostawy + "]")));
@@ -212,7 +212,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             tp.Nodes[i].SetValue(4, ((p.Sparowany != null ? "*" : "") + string.Format("{0:# ##0.000}", p.Ilosc)));
                             tp.Nodes[i].SetValue(5, p.Ilosc * (generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub) == null ? 0M : generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub).Masa));
                             tp.Nodes[i].SetValue(6, adBazaProdukcja.Encje.ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu));
-                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.Uwolniona);
+                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.UwolnionyZKolejki);
                             tp.Nodes[i].SetValue(8, p.Akordowy);
                             // In time mode, progress is worked seconds over the norm, truncated,
                             // and 100 once the work reaches the norm. For example, 1800 s finished
@@ -253,7 +253,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                     //// Prace wstrzymane.
 
-                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Wstrzymany).OrderBy(p => p.NumerPorzadkowy))
+                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Spauzowane).OrderBy(p => p.NumerPorzadkowy))
                     {
                         if (tp.Nodes.Count <= i) tp.Nodes.Add(new object[] { "", "" });
                         if (tp.Nodes[i].Tag == null || (tp.Nodes[i].Tag is adBazaProdukcja.Encje.Przydział && ((adBazaProdukcja.Encje.Przydział)tp.Nodes[i].Tag).Id != p.Id) || zmianaWKolejceWyswietlania)
@@ -261,7 +261,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             if (tp.Nodes[i].Tag is adBazaProdukcja.Encje.Przydział && ((adBazaProdukcja.Encje.Przydział)tp.Nodes[i].Tag).Id != p.Id) zmianaWKolejceWyswietlania = true;
                             decimal sumaZakonczone = 0;
                             if (!ilosciProcentami)
-                                sumaZakonczone = (decimal)p.Bloczki.Where(b => b.Id > 0 && b.Status == adBazaProdukcja.Encje.StatusBloczka.Zakonczony).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds) + (decimal)p.Bloczki.Where(b => b.Id > 0 && b.Status == adBazaProdukcja.Encje.StatusBloczka.Aktywny).Sum(b => (Program.BazaProdukcji.CzasSerwera(false) - b.Data_Od).TotalSeconds);
+                                sumaZakonczone = (decimal)p.Bloczki.Where(b => b.Id > 0 && b.Status == adBazaProdukcja.Encje.StatusBloczka.Zamknięty).Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds) + (decimal)p.Bloczki.Where(b => b.Id > 0 && b.Status == adBazaProdukcja.Encje.StatusBloczka.Otwarty).Sum(b => (Program.BazaProdukcji.CzasSerwera(false) - b.Data_Od).TotalSeconds);
 
                             tp.Nodes[i].SetValue(0, p.ToString());
                             tp.Nodes[i].SetValue(1, ((symbolWyswietlanyNaGant ? p.PozycjaZlecenia.Symbol + " - " : "") + p.PozycjaZlecenia.Nazwa + (p.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + p.PozycjaZlecenia.KodDostawy + "]")));
@@ -270,7 +270,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             tp.Nodes[i].SetValue(4, ((p.Sparowany != null ? "*" : "") + string.Format("{0:# ##0.000}", p.Ilosc)));
                             tp.Nodes[i].SetValue(5, p.Ilosc * (generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub) == null ? 0M : generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub).Masa));
                             tp.Nodes[i].SetValue(6, adBazaProdukcja.Encje.ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu));
-                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.Uwolniona);
+                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.UwolnionyZKolejki);
                             tp.Nodes[i].SetValue(8, p.Akordowy);
                             // Same progress rule as for running work: time over norm, or pallets
                             // over Ilosc, both ending at 100.
@@ -307,7 +307,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                     //// Prace do wykonania, prace zawieszone.
 
-                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.DoWykonania || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Zawieszony || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Zapisany).OrderBy(p => p.NumerPorzadkowy))
+                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_kolejce || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Spauzowane || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku).OrderBy(p => p.NumerPorzadkowy))
                     {
                         if (tp.Nodes.Count <= i) tp.Nodes.Add(new object[] { "", "" });
                         if (tp.Nodes[i].Tag == null || (tp.Nodes[i].Tag is adBazaProdukcja.Encje.Przydział && ((adBazaProdukcja.Encje.Przydział)tp.Nodes[i].Tag).Id != p.Id) || zmianaWKolejceWyswietlania)
@@ -320,7 +320,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             tp.Nodes[i].SetValue(4, ((p.Sparowany != null ? "*" : "") + string.Format("{0:# ##0.000}", p.Ilosc)));
                             tp.Nodes[i].SetValue(5, p.Ilosc * (generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub) == null ? 0M : generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub).Masa));
                             tp.Nodes[i].SetValue(6, adBazaProdukcja.Encje.ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu));
-                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.Uwolniona);
+                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.UwolnionyZKolejki);
                             tp.Nodes[i].SetValue(8, p.Akordowy);
                             // Waiting assignments always show 0 progress, whatever blocks they
                             // have.
@@ -366,12 +366,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 if (przydzialy.Count(p => p.Akordowy) > 0)
                 {
                     // Oddzielenie Akordów i Prac jeżeli są wyświetlane jednocześnie.
-                    if (!(przydzialy.Count(p => p.Akordowy == false) <= 0 && Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != UstawieniaProdukcja.RodzajePrzydzialow.Niekatywne) || Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.Wszystkie)
+                    if (!(przydzialy.Count(p => p.Akordowy == false) <= 0 && Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe != UstawieniaProdukcja.RodzajePrzydzialow.TylkoKolejkowe) || Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.Wszystkie)
                     {
                         // This block is reached when regular assignments exist, or when the
                         // setting is Niekatywne or Wszystkie. Inside it, a station in Akordowe
                         // mode with no regular work gets no header row.
-                        if (przydzialy.Count(p => p.Akordowy == false) == 0 && tb.TrybZadan == adBazaProdukcja.Encje.TrybZadan.Akordowe)
+                        if (przydzialy.Count(p => p.Akordowy == false) == 0 && tb.TrybZadan == adBazaProdukcja.Encje.TrybZadan.TylkoAkordowe)
                         {
                             // The decrement takes back the row skipped by i = 1 above, so
                             // piece-work starts at row 0.
@@ -390,7 +390,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                     //// Prace akordowe Wykonane w Aktywne.
 
-                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Wykonany).OrderBy(p => p.NumerPorzadkowy))
+                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Zakończone).OrderBy(p => p.NumerPorzadkowy))
                     {
                         // Finished piece-work comes first. Running, waiting and suspended
                         // piece-work follow in a second group.
@@ -407,7 +407,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             tp.Nodes[i].SetValue(4, ((p.Sparowany != null ? "*" : "") + string.Format("{0:# ##0.000}", p.Ilosc)));
                             tp.Nodes[i].SetValue(5, p.Ilosc * (generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub) == null ? 0M : generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub).Masa));
                             tp.Nodes[i].SetValue(6, adBazaProdukcja.Encje.ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu));
-                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.Uwolniona);
+                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.UwolnionyZKolejki);
                             tp.Nodes[i].SetValue(8, p.Akordowy);
                             // Finished piece-work shows the time since DataStartu over the norm,
                             // with the norm floored at 1 s so a zero norm cannot divide by zero;
@@ -439,7 +439,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         i++;
                     }
                     //// Prace akordowe Aktywne i do Wykonania.
-                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.AWToku || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.ADoWykonania || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.AZawieszony).OrderBy(p => p.NumerPorzadkowy))
+                    foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Akord_W_toku || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Akord_W_kolejce || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Spauzowane).OrderBy(p => p.NumerPorzadkowy))
                     {
                         if (tp.Nodes.Count <= i) tp.Nodes.Add(new object[] { "", "" });
                         if (tp.Nodes[i].Tag == null || (tp.Nodes[i].Tag is adBazaProdukcja.Encje.Przydział && ((adBazaProdukcja.Encje.Przydział)tp.Nodes[i].Tag).Id != p.Id) || zmianaWKolejceWyswietlania)
@@ -454,7 +454,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             tp.Nodes[i].SetValue(4, ((p.Sparowany != null ? "*" : "") + string.Format("{0:# ##0.000}", p.Ilosc)));
                             tp.Nodes[i].SetValue(5, p.Ilosc * (generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub) == null ? 0M : generatorBloczkow.buffor.GetTowarGT(p.PozycjaZlecenia.IdTw_Sub).Masa));
                             tp.Nodes[i].SetValue(6, adBazaProdukcja.Encje.ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu));
-                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.Uwolniona);
+                            tp.Nodes[i].SetValue(7, p.FlagaUwonienia == adBazaProdukcja.Encje.FlagaUwonieniaPrzydzialu.UwolnionyZKolejki);
                             tp.Nodes[i].SetValue(8, p.Akordowy);
                             tp.Nodes[i].SetValue(9, null);
                             tp.Nodes[i].SetValue(10, (p.PozycjaZlecenia.TerminPozycji.HasValue ? p.PozycjaZlecenia.TerminPozycji.Value : generatorBloczkow.buffor.GetZlecenie(p.PozycjaZlecenia.Zlecenie_Id).Termin).ToString("dd.MM.yy"));

@@ -166,7 +166,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 			this.adGrupa1.AppearanceCaption.Options.UseFont = true;
 			this.adGrupa1.CaptionImage = Produkcja.Properties.Resources.M_HarmonogramM1;
 			this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-			this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Blue;
+			this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
 			this.adGrupa1.Controls.Add(this.splitContainer1);
 			this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
 			this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -214,7 +214,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 			this.adGrupa2.AppearanceCaption.Options.UseBackColor = true;
 			this.adGrupa2.AppearanceCaption.Options.UseFont = true;
 			this.adGrupa2.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-			this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Orange;
+			this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Pomaranczowy;
 			this.adGrupa2.Controls.Add(this.f_minimalizuj);
 			this.adGrupa2.Controls.Add(this.tableLayoutPanel2);
 			this.adGrupa2.Cursor = System.Windows.Forms.Cursors.Arrow;
@@ -1124,7 +1124,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 			this.adGrupa3.AppearanceCaption.Options.UseBackColor = true;
 			this.adGrupa3.AppearanceCaption.Options.UseFont = true;
 			this.adGrupa3.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-			this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Green;
+			this.adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
 			this.adGrupa3.Controls.Add(this.tableLayoutPanel3);
 			this.adGrupa3.Cursor = System.Windows.Forms.Cursors.Arrow;
 			this.adGrupa3.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -90,7 +90,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         private void f_zlecenia_SelectionChanged(object sender, EventArgs e)
         {
             TreeList tl = sender as TreeList;
-            if (tl == null || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Planista)
+            if (tl == null || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik)
                 return;
 
             bool mozna = false;
@@ -118,7 +118,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 return Ustawienia.Handler.WybranyUzytkownikStanowiska(pozycja.Stanowisko_Id)
                     || (dostep != UstawieniaProdukcja.DostepDoHarmonogramow.BrakDostepu && dostep != UstawieniaProdukcja.DostepDoHarmonogramow.TylkoPodglad);
             }
-            if (uzytkownik.Rola == Rola.KierownikWydzialu)
+            if (uzytkownik.Rola == Rola.Kierownik)
                 return (Ustawienia.Handler.WybranyUzytkownikStanowiska(pozycja.Zlecenie.Stanowisko_Id)
                         || (pozycja.Zlecenie.Stanowisko.Ojciec != null && Ustawienia.Handler.WybranyUzytkownikStanowiska(pozycja.Zlecenie.Stanowisko.Ojciec_Id)))
                     && Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramowKierownika(uzytkownik) != UstawieniaProdukcja.DostepDoHarmonogramow.TylkoPodglad;
@@ -188,9 +188,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 Data = Program.BazaProdukcji.CzasSerwera(false),
                 Nazwa = b ? "PosortujPrzydzialyStanowiskaWgTerminu" : "PosortujPrzydzialyStanowiskaWgTerminu ERROR",
                 Opis = "Wywołano PosortujPrzydzialyStanowiskaWgTerminu na " + stanowiska[0].ToString() + ", przez: " + Ustawienia.Handler.WybranyUżytkownik.ToString(),
-                Rodzaj = RodzajLoguSerwisowego.Inny,
+                Rodzaj = RodzajLoguSerwisowego.Informacja,
                 Serwisant = null,
-                Status = b ? StatusLoguSerwisowego.Ok : StatusLoguSerwisowego.Blad
+                Status = b ? StatusLoguSerwisowego.Brak : StatusLoguSerwisowego.DoWyslania
             }.Zapisz(Program.BazaProdukcji, false);
             if (!b)
                 MessageBox.Show("Wystąpił nieokreślony błąd", "Szereguj według terminu", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -247,17 +247,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             #region brygady/hale/stanowiska
             Stanowisko.Wczytaj_Wszystkie(out Stanowisko[] stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
             // Only active production workstations are candidates before any per-user narrowing.
-            stanowiska = stanowiska.Where(s => s.Rola == Rola.Produkcja && s.Aktywne).ToArray();
+            stanowiska = stanowiska.Where(s => s.Rola == Rola.Pracownik && s.Aktywne).ToArray();
             // Supply users with this module see only their own hall's workstations, unless
             // ZniesOgraniczeniaHal lifts that limit.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Zaopatrzenie && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Работа))
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Magazynier))
             {
                 if (!Ustawienia.Handler.ParametryZaopatrzenie.ZniesOgraniczeniaHal)
                     stanowiska = stanowiska.Where(s => s.Hala_Id == Ustawienia.Handler.WybranyUżytkownik.Hala_Id).ToArray();
                 else
                     stanowiska = stanowiska.ToArray();
             }
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Produkcja)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik)
             {
                 if (Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(Ustawienia.Handler.WybranyUżytkownik) != DostepDoHarmonogramow.PoStanowiskach)
                     stanowiska = stanowiska.Where(s => s.Ojciec_Id == Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Ojciec_Id).ToArray();

@@ -46,7 +46,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // The lock is keyed by StanowiskoPracownika_Id, so it covers the whole
                     // worker's or team's queue, not just the selected assignment.
                     if (!Blokada.ZalozBlokade(out bool Otwarta, out Blokada blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 
-                        TypObiektu.PrzydzialProdukcji, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
+                        TypObiektu.Przydzial, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error); 
                         // A Pracownik queue is rebuilt per station. Any other role is rebuilt as a
@@ -97,12 +97,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // Passes only when the status is Utworzony, Zmieniony, Opóźniony, Oczekiwanie,
                     // Wykonywany or PauzaTechnologiczna. Any other status leaves the click with no
                     // change and no message.
-                    if (!((f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.Utworzony &&
-                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.Zmieniony && 
-                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.Opóźniony &&
-                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.Oczekiwanie &&
-                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.Wykonywany) ||
-                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu == StatusPrzydzialu.PauzaTechnologiczna)
+                    if (!((f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.DoPrzygotowania &&
+                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.PrzygotowaneCzesciowo && 
+                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.W_kolejce &&
+                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.W_kolejce &&
+                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu != StatusPrzydzialu.W_tolku) ||
+                        (f_przydzialy.Selection[0].Tag as Przydział).StatusPrzydzialu == StatusPrzydzialu.Spauzowane)
                     {
                         // Holding Alt while clicking passes the force flag to the move.
                         bool wymuszenie = ModifierKeys.HasFlag(Keys.Alt);

@@ -532,7 +532,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             this.adGrupa6.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa6.AppearanceCaption.Options.UseFont = true;
             this.adGrupa6.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa6.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.adGrupa6.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa6.Controls.Add(this.tableLayoutPanel4);
             this.adGrupa6.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa6.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -783,7 +783,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             this.adGrupa7.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa7.AppearanceCaption.Options.UseFont = true;
             this.adGrupa7.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa7.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.adGrupa7.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa7.Controls.Add(this.f_stareHarmonogramy);
             this.adGrupa7.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa7.Dock = System.Windows.Forms.DockStyle.Fill;

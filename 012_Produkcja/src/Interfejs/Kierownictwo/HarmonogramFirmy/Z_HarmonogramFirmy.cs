@@ -199,7 +199,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
                     // schedule are listed. If the employee load returns null, no child nodes are
                     // added.
                     if (pracownicy != null)
-                        foreach (var pr in pracownicy.Where(p => p.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Pracownik && p.HarmonogramPracy_Id == hp.Id))
+                        foreach (var pr in pracownicy.Where(p => p.RodzajEwidencjiCzasu == RodzajEwidencjiCzasu.Harmonogram && p.HarmonogramPracy_Id == hp.Id))
                             n.Nodes.Add(new object[]
                             {
                                 pr.ToString(),

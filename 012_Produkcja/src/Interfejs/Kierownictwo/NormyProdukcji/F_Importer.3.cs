@@ -58,8 +58,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                         Data = DateTime.Now,
                         Nazwa = "Import Norm",
                         Opis = "Uruchamianie Navireo " + Blad,
-                        Rodzaj = RodzajLoguSerwisowego.Info,
-                        Status = StatusLoguSerwisowego.NieZaakceptowany,
+                        Rodzaj = RodzajLoguSerwisowego.ImportNorm,
+                        Status = StatusLoguSerwisowego.DoWyslania,
                     }.Zapisz();
                     MessageBox.Show("Błąd uruchamiania Navireo. " + Blad, "Błąd uruchamiania Navireo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     f_importuj.Enabled = true;
@@ -84,8 +84,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Błąd dodawania nowego półproduktu " + p.Symbol + ". " + Blad,
-                                Rodzaj = RodzajLoguSerwisowego.Blad,
-                                Status = StatusLoguSerwisowego.Zaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                Status = StatusLoguSerwisowego.Brak,
                             }.Zapisz();
                             return;
                         }
@@ -101,8 +101,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Błąd pobierania danych o nowym półprodukcie " + p.Symbol + ". " + Blad,
-                                Rodzaj = RodzajLoguSerwisowego.Blad,
-                                Status = StatusLoguSerwisowego.Zaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                Status = StatusLoguSerwisowego.Brak,
                             }.Zapisz();
                             return;
                         }
@@ -113,8 +113,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             Data = DateTime.Now,
                             Nazwa = "Import Norm",
                             Opis = "Dodanie półproduktu " + p._TowarGT.Symbol,
-                            Rodzaj = RodzajLoguSerwisowego.Info,
-                            Status = StatusLoguSerwisowego.NieZaakceptowany,
+                            Rodzaj = RodzajLoguSerwisowego.ImportNorm,
+                            Status = StatusLoguSerwisowego.DoWyslania,
                         }.Zapisz();
                     }
                     else
@@ -129,8 +129,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Błąd aktualizacji półproduktu " + p.Symbol + ". " + Blad,
-                                Rodzaj = RodzajLoguSerwisowego.Blad,
-                                Status = StatusLoguSerwisowego.Zaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                Status = StatusLoguSerwisowego.Brak,
                             }.Zapisz();
                             return;
                         }
@@ -140,8 +140,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             Data = DateTime.Now,
                             Nazwa = "Import Norm",
                             Opis = "Aktualizacja półproduktu " + p._TowarGT.Symbol,
-                            Rodzaj = RodzajLoguSerwisowego.Info,
-                            Status = StatusLoguSerwisowego.NieZaakceptowany,
+                            Rodzaj = RodzajLoguSerwisowego.ImportNorm,
+                            Status = StatusLoguSerwisowego.DoWyslania,
                         }.Zapisz();
                     }
                     // An existing norm counts as unchanged only when both times, the trimmed
@@ -169,7 +169,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             DomyslnieUwolniony = false,
                             Id_Tw = p._TowarGT.Id,
                             TowarGT = p._TowarGT,
-                            KorygowanieSkladnikow = RodzajKorygowania.BezKorygowania,
+                            KorygowanieSkladnikow = RodzajKorygowania.Brak,
                             Nazwa = p._TowarGT.Nazwa,
                             Symbol = p._TowarGT.Symbol,
                             Testowy = false,
@@ -179,7 +179,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             CzasSprzatania = p.Sprzatanie,
                             WariantNazwa = "MEP",
                             WariantNumer = 1,
-                            RodzajPrzygotowania = RodzajPrzygotowania.Automatycznie,
+                            RodzajPrzygotowania = RodzajPrzygotowania.Wymaga,
                             StanMaszyny = p._Surowiec.Symbol.ToUpper().Trim(),
                             SkladnikiWlasne = false,
                             PowiazaneKomplety = new List<PowiazanyKompletNormy>(),
@@ -193,7 +193,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             BezRW = false,
                             BezPW = false,
                             BezRWodpadow = false,
-                            AutoPrzydzielanie = RodzajAutoPrzydzielania.BezAutoPrzydzielania,
+                            AutoPrzydzielanie = RodzajAutoPrzydzielania.NiePrzydzialaj,
                             TrybPrzydzielania = TrybAutoPrzydzielania.Objetosc,
                             WzorWydruku = null,
                             WzorWydrukuPalet = null,
@@ -203,18 +203,18 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             DokumentDefiniowalnyPW = 0,
                             DokumentDefiniowalnyRW = 0,
                             DokumentDefiniowalnyRWo = 0,
-                            RejestracjaFaktow = RejestracjaFaktow.Rejestruj,
+                            RejestracjaFaktow = RejestracjaFaktow.Brak,
                             WagaKosztu = 100,
                             RodzinaWyrobu = null,
                             Usluga = null,
                             MnoznikUslugi = 1,
                             IloscEtykiet = 1,
-                            TrybFaktow = TrybFaktow.MaszynaCzas,
-                            TrybPomiarow = TrybPomiarow.BezPomiarow,
+                            TrybFaktow = TrybFaktow.DoZlecenCyklicznych,
+                            TrybPomiarow = TrybPomiarow.BRAK,
                             KartaPomiarowa = null,
                             ParametrPomiaru = "",
                             MagazynPW_Id = 0,
-                            KorygowanieSkladnikowEx = RodzajKorygowaniaEx.BezKorygowania,
+                            KorygowanieSkladnikowEx = RodzajKorygowaniaEx.NONE,
                         };
                         nowa.Brygady.Add(new BrygadaNormy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                         {
@@ -257,8 +257,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Błąd tworzenia normy produkcji półproduktu " + p.Symbol + ". " + Blad,
-                                Rodzaj = RodzajLoguSerwisowego.Blad,
-                                Status = StatusLoguSerwisowego.Zaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                Status = StatusLoguSerwisowego.Brak,
                             }.Zapisz();
                             return;
                         }
@@ -268,8 +268,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             Data = DateTime.Now,
                             Nazwa = "Import Norm",
                             Opis = "Utworzenie normy produkcji półproduktu " + p.Symbol,
-                            Rodzaj = RodzajLoguSerwisowego.Info,
-                            Status = StatusLoguSerwisowego.NieZaakceptowany,
+                            Rodzaj = RodzajLoguSerwisowego.ImportNorm,
+                            Status = StatusLoguSerwisowego.DoWyslania,
                         }.Zapisz();
                     }
                     else if (!(p._Norma.CzasSzykowania == p.Przezbrojenie &&
@@ -295,8 +295,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Błąd aktualizacji normy produkcji półproduktu " + p.Symbol + ". " + Blad,
-                                Rodzaj = RodzajLoguSerwisowego.Blad,
-                                Status = StatusLoguSerwisowego.Zaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                Status = StatusLoguSerwisowego.Brak,
                             }.Zapisz();
                             return;
                         }
@@ -306,8 +306,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             Data = DateTime.Now,
                             Nazwa = "Import Norm",
                             Opis = "Aktualizacja normy produkcji półproduktu " + p.Symbol,
-                            Rodzaj = RodzajLoguSerwisowego.Info,
-                            Status = StatusLoguSerwisowego.NieZaakceptowany,
+                            Rodzaj = RodzajLoguSerwisowego.ImportNorm,
+                            Status = StatusLoguSerwisowego.DoWyslania,
                         }.Zapisz();
                     }
                     // A failure while updating the progress display is ignored so it cannot stop
@@ -337,8 +337,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Błąd dodawania nowego wyrobu gotowego " + k.Symbol + ". " + Blad,
-                                Rodzaj = RodzajLoguSerwisowego.Blad,
-                                Status = StatusLoguSerwisowego.Zaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                Status = StatusLoguSerwisowego.Brak,
                             }.Zapisz();
                             return;
                         }
@@ -354,8 +354,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Błąd pobierania danych o nowym wyrobie gotowym " + k.Symbol + ". " + Blad,
-                                Rodzaj = RodzajLoguSerwisowego.Blad,
-                                Status = StatusLoguSerwisowego.Zaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                Status = StatusLoguSerwisowego.Brak,
                             }.Zapisz();
                             return;
                         }
@@ -366,8 +366,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             Data = DateTime.Now,
                             Nazwa = "Import Norm",
                             Opis = "Dodanie wyrobu gotowego " + k._TowarGT.Symbol,
-                            Rodzaj = RodzajLoguSerwisowego.Info,
-                            Status = StatusLoguSerwisowego.NieZaakceptowany,
+                            Rodzaj = RodzajLoguSerwisowego.ImportNorm,
+                            Status = StatusLoguSerwisowego.DoWyslania,
                         }.Zapisz();
                     }
                     else
@@ -383,8 +383,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Błąd aktualizacji wyrobu gotowego " + k.Symbol + ". " + Blad,
-                                Rodzaj = RodzajLoguSerwisowego.Blad,
-                                Status = StatusLoguSerwisowego.Zaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                Status = StatusLoguSerwisowego.Brak,
                             }.Zapisz();
                             return;
                         }
@@ -394,8 +394,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             Data = DateTime.Now,
                             Nazwa = "Import Norm",
                             Opis = "Aktualizacja wyrobu gotowego " + k._TowarGT.Symbol,
-                            Rodzaj = RodzajLoguSerwisowego.Info,
-                            Status = StatusLoguSerwisowego.NieZaakceptowany,
+                            Rodzaj = RodzajLoguSerwisowego.ImportNorm,
+                            Status = StatusLoguSerwisowego.DoWyslania,
                         }.Zapisz();
                     }
                     if (k._Norma == null)
@@ -417,7 +417,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             DomyslnieUwolniony = false,
                             Id_Tw = k._TowarGT.Id,
                             TowarGT = k._TowarGT,
-                            KorygowanieSkladnikow = RodzajKorygowania.BezKorygowania,
+                            KorygowanieSkladnikow = RodzajKorygowania.Brak,
                             Nazwa = k._TowarGT.Nazwa,
                             Symbol = k._TowarGT.Symbol,
                             Testowy = false,
@@ -427,7 +427,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             CzasSprzatania = k.Sprzatanie,
                             WariantNazwa = k.MEP == true ? "Spawanie" : "Linia",
                             WariantNumer = k.MEP == true ? 1 : 2,
-                            RodzajPrzygotowania = k.MEP == true ? RodzajPrzygotowania.Zapytaj : RodzajPrzygotowania.Automatycznie,
+                            RodzajPrzygotowania = k.MEP == true ? RodzajPrzygotowania.Zapytaj : RodzajPrzygotowania.Wymaga,
                             StanMaszyny = "",
                             SkladnikiWlasne = true,
                             PowiazaneKomplety = new List<PowiazanyKompletNormy>(),
@@ -441,7 +441,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             BezRW = false,
                             BezPW = false,
                             BezRWodpadow = false,
-                            AutoPrzydzielanie = RodzajAutoPrzydzielania.BezAutoPrzydzielania,
+                            AutoPrzydzielanie = RodzajAutoPrzydzielania.NiePrzydzialaj,
                             TrybPrzydzielania = TrybAutoPrzydzielania.Objetosc,
                             WzorWydruku = null,
                             WzorWydrukuPalet = null,
@@ -451,18 +451,18 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             DokumentDefiniowalnyPW = 0,
                             DokumentDefiniowalnyRW = 0,
                             DokumentDefiniowalnyRWo = 0,
-                            RejestracjaFaktow = RejestracjaFaktow.Rejestruj,
+                            RejestracjaFaktow = RejestracjaFaktow.Brak,
                             WagaKosztu = 100,
                             RodzinaWyrobu = null,
                             Usluga = null,
                             MnoznikUslugi = 1,
                             IloscEtykiet = 1,
-                            TrybFaktow = TrybFaktow.MaszynaCzas,
-                            TrybPomiarow = TrybPomiarow.BezPomiarow,
+                            TrybFaktow = TrybFaktow.DoZlecenCyklicznych,
+                            TrybPomiarow = TrybPomiarow.BRAK,
                             KartaPomiarowa = null,
                             ParametrPomiaru = "",
                             MagazynPW_Id = 0,
-                            KorygowanieSkladnikowEx = RodzajKorygowaniaEx.BezKorygowania,
+                            KorygowanieSkladnikowEx = RodzajKorygowaniaEx.NONE,
                         };
                         if (k.MEP == true)
                         {
@@ -537,8 +537,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                         Data = DateTime.Now,
                                         Nazwa = "Import Norm",
                                         Opis = "Błąd pobierania danych o składniku wyrobiu gotowego " + s.Item2 + ". " + Blad,
-                                        Rodzaj = RodzajLoguSerwisowego.Blad,
-                                        Status = StatusLoguSerwisowego.Zaakceptowany,
+                                        Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                        Status = StatusLoguSerwisowego.Brak,
                                     }.Zapisz();
                                     return;
                                 }
@@ -568,8 +568,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Błąd tworzenia normy produkcji wyrobu gotowego " + k.Symbol + ". " + Blad,
-                                Rodzaj = RodzajLoguSerwisowego.Blad,
-                                Status = StatusLoguSerwisowego.Zaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                Status = StatusLoguSerwisowego.Brak,
                             }.Zapisz();
                             return;
                         }
@@ -579,8 +579,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             Data = DateTime.Now,
                             Nazwa = "Import Norm",
                             Opis = "Utworzenie normy produkcji półproduktu " + k.Symbol,
-                            Rodzaj = RodzajLoguSerwisowego.Info,
-                            Status = StatusLoguSerwisowego.NieZaakceptowany,
+                            Rodzaj = RodzajLoguSerwisowego.ImportNorm,
+                            Status = StatusLoguSerwisowego.DoWyslania,
                         }.Zapisz();
                     }
                     else
@@ -602,8 +602,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                         Data = DateTime.Now,
                                         Nazwa = "Import Norm",
                                         Opis = "Błąd pobierania danych o składniku wyrobiu gotowego " + s.Item2 + ". " + Blad,
-                                        Rodzaj = RodzajLoguSerwisowego.Blad,
-                                        Status = StatusLoguSerwisowego.Zaakceptowany,
+                                        Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                        Status = StatusLoguSerwisowego.Brak,
                                     }.Zapisz();
                                     return;
                                 }
@@ -685,8 +685,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                     Data = DateTime.Now,
                                     Nazwa = "Import Norm",
                                     Opis = "Błąd aktualizacji normy produkcji wyrobu gotowego " + k.Symbol + ". " + Blad,
-                                    Rodzaj = RodzajLoguSerwisowego.Blad,
-                                    Status = StatusLoguSerwisowego.Zaakceptowany,
+                                    Rodzaj = RodzajLoguSerwisowego.BladOgolny,
+                                    Status = StatusLoguSerwisowego.Brak,
                                 }.Zapisz();
                                 return;
                             }
@@ -696,8 +696,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 Data = DateTime.Now,
                                 Nazwa = "Import Norm",
                                 Opis = "Aktualizacja normy produkcji wyrobu gotowego " + k.Symbol,
-                                Rodzaj = RodzajLoguSerwisowego.Info,
-                                Status = StatusLoguSerwisowego.NieZaakceptowany,
+                                Rodzaj = RodzajLoguSerwisowego.ImportNorm,
+                                Status = StatusLoguSerwisowego.DoWyslania,
                             }.Zapisz();
                         }
                     }

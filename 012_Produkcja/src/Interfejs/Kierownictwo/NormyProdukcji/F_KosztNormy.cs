@@ -35,9 +35,9 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                         Grupa = null,
                         Mnoznik = 1.0M,
                         Norma = form.norma,
-                        Rodzaj = RodzajKosztuNormy.RobociznaLiczonaWgCzasuWynikuProdukcji,
+                        Rodzaj = RodzajKosztuNormy.WedlugCzasuWP,
                         TowarGT = null,
-                        Widocznosc = WidocznoscKosztuNormy.WidocznyDlaPracownika,
+                        Widocznosc = WidocznoscKosztuNormy.WidocznyNaSR,
                         Nazwa = ""
                     };
 
@@ -52,9 +52,9 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 form.tw = form.koszt.TowarGT;
 
                 form.f_rodzaj.ValueControl.Items.Clear();
-                form.f_rodzaj.ValueControl.Items.Add(new adWspolne.Tuple2<string, RodzajKosztuNormy>("Liczony wg. czasu wyniku produkcji", RodzajKosztuNormy.RobociznaLiczonaWgCzasuWynikuProdukcji));
-                form.f_rodzaj.ValueControl.Items.Add(new adWspolne.Tuple2<string, RodzajKosztuNormy>("Liczony wg. podanego parametru", RodzajKosztuNormy.KosztStaly));
-                form.f_rodzaj.ValueControl.Items.Add(new adWspolne.Tuple2<string, RodzajKosztuNormy>("Liczony wg. procentu kosztu magazynowego", RodzajKosztuNormy.PowiekszonyOProcentKosztuMagazynowego));
+                form.f_rodzaj.ValueControl.Items.Add(new adWspolne.Tuple2<string, RodzajKosztuNormy>("Liczony wg. czasu wyniku produkcji", RodzajKosztuNormy.WedlugCzasuWP));
+                form.f_rodzaj.ValueControl.Items.Add(new adWspolne.Tuple2<string, RodzajKosztuNormy>("Liczony wg. podanego parametru", RodzajKosztuNormy.WedlugPodanegoParametru));
+                form.f_rodzaj.ValueControl.Items.Add(new adWspolne.Tuple2<string, RodzajKosztuNormy>("Liczony wg. procentu kosztu magazynowego", RodzajKosztuNormy.ProcentKosztuMagazynowego));
 
                 foreach (object o in form.f_rodzaj.ValueControl.Items)
                 {
@@ -103,8 +103,8 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 form.f_mnoznik.Value = form.koszt.Mnoznik;
 
                 form.f_widocznosc.ValueControl.Items.Clear();
-                form.f_widocznosc.ValueControl.Items.Add(new adWspolne.Tuple2<string, WidocznoscKosztuNormy>("Widoczny dla Pracownika", WidocznoscKosztuNormy.WidocznyDlaPracownika));
-                form.f_widocznosc.ValueControl.Items.Add(new adWspolne.Tuple2<string, WidocznoscKosztuNormy>("Niewidoczny dla Pracownika", WidocznoscKosztuNormy.NiewidocznyDlaPracownika));
+                form.f_widocznosc.ValueControl.Items.Add(new adWspolne.Tuple2<string, WidocznoscKosztuNormy>("Widoczny dla Pracownika", WidocznoscKosztuNormy.WidocznyNaSR));
+                form.f_widocznosc.ValueControl.Items.Add(new adWspolne.Tuple2<string, WidocznoscKosztuNormy>("Niewidoczny dla Pracownika", WidocznoscKosztuNormy.NiewidocznyNaSR));
                 foreach(object o in form.f_widocznosc.ValueControl.Items)
                 {
                     if (((adWspolne.Tuple2<string, WidocznoscKosztuNormy>)o).Item2 == form.koszt.Widocznosc)

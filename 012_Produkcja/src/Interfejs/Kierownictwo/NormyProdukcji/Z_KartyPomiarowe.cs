@@ -51,7 +51,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             buffor = new adBazaProdukcja.Encje._Buffor(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
 
             // zarządzanie polami
-            if (!moduly[adBazaProdukcja.Encje.RodzajModulu.Kartyrodzajedeklaracji])
+            if (!moduly[adBazaProdukcja.Encje.RodzajModulu.Technolog])
             {
                 f_Sz_dodaj.Enabled = false;
                 // Only the caption changes here; the edit button and double-click still call the

@@ -67,7 +67,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
 
             // The indexer throws KeyNotFoundException if moduly has no TechnologiaProdukcji entry.
             // Without the module the button reads "Podgląd" and shows no menu.
-            if (!moduly[RodzajModulu.TechnologiaProdukcji])
+            if (!moduly[RodzajModulu.Technolog])
             {
                 f_edytuj.Text = "&Podgląd";
                 f_edytuj.HideDropDown();
@@ -348,9 +348,9 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
 
                 adGridScheme1.Filtr2.NapisDefault = "(dowolne)";
                 adGridScheme1.Filtr2.WartoscDefault = null;
-                adGridScheme1.Filtr2.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.NaMagazynieWyrobowGotowych), RodzajPrzygotowania.NaMagazynieWyrobowGotowych));
-                adGridScheme1.Filtr2.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.NaSerwisie), RodzajPrzygotowania.NaSerwisie));
-                adGridScheme1.Filtr2.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.NaStanowisku), RodzajPrzygotowania.NaStanowisku));
+                adGridScheme1.Filtr2.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.NieWymaga), RodzajPrzygotowania.NieWymaga));
+                adGridScheme1.Filtr2.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.Wymaga), RodzajPrzygotowania.Wymaga));
+                adGridScheme1.Filtr2.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExRodzajPrzygotowania.GetNapis(RodzajPrzygotowania.WymagaProste), RodzajPrzygotowania.WymagaProste));
                 adGridScheme1.Filtr2.OpcjaDomyslna = adGridScheme1.Filtr2.WybranaOpcja;
 
                 adGridScheme1.Filtr3.NapisDefault = "(dowolny)";

@@ -396,7 +396,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 Wspolne.Uzytkownik[] uzytkownicy;
                 // If loading the managers fails, the manager filter keeps only its default
                 // "(dowolnego)".
-                if (Wspolne.Uzytkownik.Wczytaj_WgRoli(out uzytkownicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Wspolne.Rola.kierownik_produkcji_male))
+                if (Wspolne.Uzytkownik.Wczytaj_WgRoli(out uzytkownicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Wspolne.Rola.Kierownik))
                 {
                     adGridScheme1.Filtr1.NapisDefault =  "(dowolnego)";
                     adGridScheme1.Filtr1.WartoscDefault = null;
@@ -407,7 +407,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 }
                 adGridScheme1.Filtr2.NapisDefault = "(dowolna)";
                 adGridScheme1.Filtr2.WartoscDefault = null;
-                adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(Wspolne.RodzajProsby.Nowa.ToString(), Wspolne.RodzajProsby.Nowa, false), false, false, -1);
+                adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(Wspolne.RodzajProsby.Utworzenie.ToString(), Wspolne.RodzajProsby.Utworzenie, false), false, false, -1);
                 adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(Wspolne.RodzajProsby.Aktualizacja.ToString(), Wspolne.RodzajProsby.Aktualizacja, false), false, false, -1);
                 adGridScheme1.FiltryWczytane = true;
             }

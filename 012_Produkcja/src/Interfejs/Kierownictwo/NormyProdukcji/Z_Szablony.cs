@@ -33,7 +33,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             // adGridScheme1_ZaladujListe calls WyczyscBufory on null.
             buffor = new _Buffor(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
             // The Dictionary indexer throws if the Normy key is absent, so callers must supply it.
-            if (!moduly[RodzajModulu.Normy])
+            if (!moduly[RodzajModulu.Technolog])
             {
                 f_Sz_dodaj.Enabled = false;
                 f_Sz_edytuj.Text = "&Podgląd";

@@ -45,13 +45,13 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             nowaZakladka.Size = new Size(1080, 418);
             nowaZakladka.Tag = ruch;
             // Only these three kinds get a title. Any other kind leaves the tab text empty.
-            if (ruch.Rodzaj == RodzajRuchuMagazynowego.Wydanie)
+            if (ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję)
                 nowaZakladka.Text = "Wydanie " + numer.ToString() + ".";
-            if (ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiarowe)
+            if (ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję)
                 nowaZakladka.Text = "Wydanie nadmiarowe " + numer.ToString() + ".";
-            if (ruch.Rodzaj == RodzajRuchuMagazynowego.Przyjęcie)
+            if (ruch.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
                 nowaZakladka.Text = "Przyjęcie " + numer.ToString() + ".";
-            if(ruch.Status == StatusRuchuMagazynowego.W_trakcie)
+            if(ruch.Status == StatusRuchuMagazynowego.TylkoZapisane)
                 nowaZakladka.Text += " *";
 
             ruchTag.Dock = DockStyle.Fill;
@@ -70,7 +70,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     {
                         // The " *" marker added for an in-progress movement is dropped once the
                         // movement has been approved.
-                        if (((RuchMagazynowy)z.Tag).Status == StatusRuchuMagazynowego.Zatwierdzony)
+                        if (((RuchMagazynowy)z.Tag).Status == StatusRuchuMagazynowego.Zaakceptowane)
                             z.Text = z.Text.Replace(" *","");
                         ((L_RuchMagazynowy)c).OdswiezDane((RuchMagazynowy)z.Tag);
                     }
@@ -94,8 +94,8 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         /// </summary>
         void ZmienStatusNaGotowe()
         {
-            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Wymagania_spełnione ||
-                przydzial.StatusPrzydzialu == StatusPrzydzialu.Spełnione_wymagania_akordowe)
+            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce ||
+                przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce)
             {
                 // Starts as true and stays true only when no component is short. It also stays
                 // true when the product cannot be loaded or has no counted components, so the
@@ -118,15 +118,15 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     // approved returns + approved excess issues. Example: 10 pieces × 2 per set
                     // with both converters at 1 and no reject gives 20 required; 25 issued minus 5
                     // returned is 20, so nothing is missing.
-                    foreach (var skl in BazaSubiektExt.SkladnikiPlus(tw, przydzial.NormaProdukcji, przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usługa_procesu && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usługa_zewnętrzna))
+                    foreach (var skl in BazaSubiektExt.SkladnikiPlus(tw, przydzial.NormaProdukcji, przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Oplata))
                         if (((przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm + 
-                            (przydzial.Produkcja == null || przydzial.Produkcja.OdrzutyProdukcji.Count(o=>o.RodzajOdrzutu== RodzajOdrzutu.SkładnikPrzydziału && o.Id_tw== skl.SkladnikKompletu_Id)!=1 ? 
-                                        0 : przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.SkładnikPrzydziału && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc))>
-                            przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.Wydanie && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+                            (przydzial.Produkcja == null || przydzial.Produkcja.OdrzutyProdukcji.Count(o=>o.RodzajOdrzutu== RodzajOdrzutu.ElementUszkodzony && o.Id_tw== skl.SkladnikKompletu_Id)!=1 ? 
+                                        0 : przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc))>
+                            przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
                                 .SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc) - 
-                            przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.Przyjęcie && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+                            przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
                                 .SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc) + 
-                            przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiarowe && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+                            przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
                                 .SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc) )
                         {
                             blokuj = false;
@@ -137,17 +137,17 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 if (blokuj)
                 {
                     if (!przydzial.Akordowy)
-                        przydzial.StatusPrzydzialu = StatusPrzydzialu.Możliwy_do_wykonania;
+                        przydzial.StatusPrzydzialu = StatusPrzydzialu.W_kolejce;
                     else
-                        przydzial.StatusPrzydzialu = StatusPrzydzialu.Możliwy_do_wykonania_akordowo;
+                        przydzial.StatusPrzydzialu = StatusPrzydzialu.Akord_W_kolejce;
                     przydzial.WydanoJuzWszystkieElementy = true;
                 }
                 else
                 {
                     if (!przydzial.Akordowy)
-                        przydzial.StatusPrzydzialu = StatusPrzydzialu.Wymagania_niespełnione;
+                        przydzial.StatusPrzydzialu = StatusPrzydzialu.PrzygotowaneCzesciowo;
                     else
-                        przydzial.StatusPrzydzialu = StatusPrzydzialu.Niespełnione_wymagania_akordowe;
+                        przydzial.StatusPrzydzialu = StatusPrzydzialu.Akord_PrzygotowaneCzesciowo;
                     przydzial.WydanoJuzWszystkieElementy = false;
                 }
                 // Only the status and the all-issued flag are written, so other unsaved changes to
@@ -180,24 +180,24 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             {
                 // At most one issue may be in progress at a time. If one exists, the dialog
                 // reopens it instead of creating a new issue.
-                if (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.Wydanie && r.Status == StatusRuchuMagazynowego.W_trakcie) == 0)
+                if (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.TylkoZapisane) == 0)
                 {
 
-                    DialogResult wynik = ruch.ShowDialog(przydzial, null, RodzajRuchuMagazynowego.Wydanie);
+                    DialogResult wynik = ruch.ShowDialog(przydzial, null, RodzajRuchuMagazynowego.WydanieNaProdukcję);
                     if (wynik == DialogResult.OK)
                     {
                         przydzial.RuchyMagazynowe.Add(ruch.Ruch);
                         // The status is recalculated only after an approved issue, and only while
                         // not everything has been issued yet.
-                        if (ruch.Ruch.Status == StatusRuchuMagazynowego.Zatwierdzony && !przydzial.WydanoJuzWszystkieElementy)
+                        if (ruch.Ruch.Status == StatusRuchuMagazynowego.Zaakceptowane && !przydzial.WydanoJuzWszystkieElementy)
                         {
                             AktualizujStatus();
                         }
                         // The readiness question needs the status that was just recalculated, so
                         // it must come after AktualizujStatus.
-                        if (!przydzial.Anulowane && ruch.Ruch.Status == StatusRuchuMagazynowego.Zatwierdzony &&
-                            (przydzial.StatusPrzydzialu == StatusPrzydzialu.Wymagania_spełnione ||
-                            przydzial.StatusPrzydzialu == StatusPrzydzialu.Spełnione_wymagania_akordowe))
+                        if (!przydzial.Anulowane && ruch.Ruch.Status == StatusRuchuMagazynowego.Zaakceptowane &&
+                            (przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce ||
+                            przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce))
                         {
                             if (!Ustawienia.Handler.ParametryZaopatrzenie.NiePytajOczesciowe)
                             {
@@ -216,10 +216,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         // A cancelled assignment in a started order is settled here. It becomes
                         // closed only when the issues already made allow it; otherwise staff are
                         // told to return every issued component.
-                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Rozpoczęte && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zamknięte)
+                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone)
                         {
                             Program.BazaProdukcji.AnulujPrzydzialWymagajacyPrzygotowania(przydzial, Ustawienia.Handler.WybranyUżytkownik, Program.BazaMagazyn);
-                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zamknięte)
+                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone)
                             {
                                 MessageBox.Show("Ten Przydział produkcji właśnie został anulowany i rozliczony", "Przedział anulowany", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 Program.BazaProdukcji.CzyZamowienieAnulowaneCalkowicie(przydzial.PozycjaZlecenia.Zlecenie_Id);
@@ -260,16 +260,16 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 {
                     // Passes the issue that is currently in progress, so the dialog edits it
                     // instead of creating another one.
-                    DialogResult wynik = ruch.ShowDialog(przydzial, przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.Wydanie && r.Status == StatusRuchuMagazynowego.W_trakcie).First(), RodzajRuchuMagazynowego.Wydanie);
+                    DialogResult wynik = ruch.ShowDialog(przydzial, przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.TylkoZapisane).First(), RodzajRuchuMagazynowego.WydanieNaProdukcję);
                     if (wynik == DialogResult.OK)
                     {
-                        if (ruch.Ruch.Status == StatusRuchuMagazynowego.Zatwierdzony && !przydzial.WydanoJuzWszystkieElementy)
+                        if (ruch.Ruch.Status == StatusRuchuMagazynowego.Zaakceptowane && !przydzial.WydanoJuzWszystkieElementy)
                         {
                             AktualizujStatus();
                         }
-                        if (!przydzial.Anulowane && ruch.Ruch.Status == StatusRuchuMagazynowego.Zatwierdzony &&
-                            (przydzial.StatusPrzydzialu == StatusPrzydzialu.Wymagania_spełnione ||
-                            przydzial.StatusPrzydzialu == StatusPrzydzialu.Spełnione_wymagania_akordowe))
+                        if (!przydzial.Anulowane && ruch.Ruch.Status == StatusRuchuMagazynowego.Zaakceptowane &&
+                            (przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce ||
+                            przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce))
                         {
                             if (!Ustawienia.Handler.ParametryZaopatrzenie.NiePytajOczesciowe)
                             {
@@ -279,10 +279,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                                 }
                             }
                         }
-                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Rozpoczęte && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zamknięte)
+                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone)
                         {
                             Program.BazaProdukcji.AnulujPrzydzialWymagajacyPrzygotowania(przydzial, Ustawienia.Handler.WybranyUżytkownik, Program.BazaMagazyn);
-                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zamknięte)
+                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone)
                             {
                                 MessageBox.Show("Ten Przydział produkcji właśnie został anulowany i rozliczony", "Przedział anulowany", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 Program.BazaProdukcji.CzyZamowienieAnulowaneCalkowicie(przydzial.PozycjaZlecenia.Zlecenie_Id);

@@ -27,9 +27,9 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 // Without a finished overflow issue, the dialog opens empty (null) to create a new
                 // one. Otherwise the first finished overflow issue is opened instead of adding
                 // another.
-                if (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiarowe && r.Status == StatusRuchuMagazynowego.Zakonczony) == 0)
+                if (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane) == 0)
                 {
-                    if (f.ShowDialog(przydzial, null, RodzajRuchuMagazynowego.WydanieNadmiarowe) == DialogResult.OK)
+                    if (f.ShowDialog(przydzial, null, RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję) == DialogResult.OK)
                     {
                         przydzial.RuchyMagazynowe.Add(f.Ruch);
                         // The tab position is one more than the number of moves of the same kind
@@ -41,7 +41,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         // Settlement is attempted only after a move has been recorded. It requires
                         // an approved order and a cancelled assignment that is not yet finished,
                         // because the returned or issued stock may have just zeroed the balance.
-                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Zatwierdzone && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakonczony)
+                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone)
                         {
                             // This call may or may not finish the assignment. The status is read
                             // again right after it instead of being assumed.
@@ -50,7 +50,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             // Finished means settlement succeeded. Only then are the order check,
                             // the reservation sync, the status notice and closing this form run,
                             // in that order.
-                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakonczony)
+                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone)
                             {
                                 MessageBox.Show("Ten Przydział produkcji właśnie został anulowany i rozliczony", "Przedział anulowany",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -110,16 +110,16 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 {
                     // Only the first finished overflow issue is passed, even if there are several.
                     DialogResult result = f.ShowDialog(przydzial,
-                        przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiarowe && r.Status == StatusRuchuMagazynowego.Zakonczony).First(),
-                        RodzajRuchuMagazynowego.WydanieNadmiarowe);
+                        przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane).First(),
+                        RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję);
                     if (result == DialogResult.OK)
                     {
                         // Wydanie na magazyn zostało zapisane
-                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Zatwierdzone && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakonczony)
+                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone)
                         {
                             Program.BazaProdukcji.AnulujPrzydzialWymagajacyPrzygotowania(przydzial, Ustawienia.Handler.WybranyUżytkownik, Program.BazaMagazyn);
 
-                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakonczony)
+                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone)
                             {
                                 MessageBox.Show("Ten Przydział produkcji właśnie został anulowany i rozliczony", "Przedział anulowany",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -174,23 +174,23 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             {
                 // The same rule applies as for overflow issues. Without a finished overflow
                 // receipt a new one is created; otherwise the first finished one is reopened.
-                if (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjecieNadmiarowe && r.Status == StatusRuchuMagazynowego.Zakonczony) == 0)
+                if (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane) == 0)
                 {
-                    if (f.ShowDialog(przydzial, null, RodzajRuchuMagazynowego.PrzyjecieNadmiarowe) == DialogResult.OK)
+                    if (f.ShowDialog(przydzial, null, RodzajRuchuMagazynowego.PrzyjęcieZProdukcji) == DialogResult.OK)
                     {
                         przydzial.RuchyMagazynowe.Add(f.Ruch);
                         // A new receipt still in progress changes the assignment's state, so the
                         // status is refreshed before the tab is built.
-                        if (f.Ruch.Status == StatusRuchuMagazynowego.W_trakcie)
+                        if (f.Ruch.Status == StatusRuchuMagazynowego.TylkoZapisane)
                             AktualizujStatus();
                         this.WstawZalkadke(przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == f.Ruch.Rodzaj && r.Id < f.Ruch.Id) + 1, f.Ruch);
                         PokazPodsumowanie();
                         UstawPrzyciski();
-                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Zatwierdzone && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakonczony)
+                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone)
                         {
                             Program.BazaProdukcji.AnulujPrzydzialWymagajacyPrzygotowania(przydzial, Ustawienia.Handler.WybranyUżytkownik, Program.BazaMagazyn);
 
-                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakonczony)
+                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone)
                             {
                                 MessageBox.Show("Ten Przydział produkcji właśnie został anulowany i rozliczony", "Przedział anulowany",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -233,16 +233,16 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 else
                 {
                     DialogResult result = f.ShowDialog(przydzial,
-                        przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjecieNadmiarowe && r.Status == StatusRuchuMagazynowego.Zakonczony).First(),
-                        RodzajRuchuMagazynowego.PrzyjecieNadmiarowe);
+                        przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane).First(),
+                        RodzajRuchuMagazynowego.PrzyjęcieZProdukcji);
                     if (result == DialogResult.OK)
                     {
                         // Przyjęcie na magazyn zostało zapisane
-                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Zatwierdzone && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakonczony)
+                        if (przydzial.PozycjaZlecenia.Zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane && przydzial.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone)
                         {
                             Program.BazaProdukcji.AnulujPrzydzialWymagajacyPrzygotowania(przydzial, Ustawienia.Handler.WybranyUżytkownik, Program.BazaMagazyn);
 
-                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakonczony)
+                            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone)
                             {
                                 MessageBox.Show("Ten Przydział produkcji właśnie został anulowany i rozliczony", "Przedział anulowany",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -272,7 +272,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
                         // On an existing receipt, the status is refreshed only after the
                         // cancellation settlement has had its chance to run.
-                        if (f.Ruch.Status == StatusRuchuMagazynowego.W_trakcie)
+                        if (f.Ruch.Status == StatusRuchuMagazynowego.TylkoZapisane)
                             AktualizujStatus();
                     }
                     if (result == DialogResult.Ignore)
@@ -298,7 +298,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         {
             // The lock on this assignment is released whenever the form closes, whatever the
             // dialog result.
-            Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydział, przydzial.Id, Ustawienia.Handler.WybranyUżytkownik);
+            Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, przydzial.Id, Ustawienia.Handler.WybranyUżytkownik);
         }
         
         private void f_ustawGotowosc_Click(object sender, EventArgs e)
@@ -330,7 +330,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             {
                 // The partial print offer appears only if at least one move is still in progress.
                 // With none, or with a No answer, the full card is printed.
-                if (przydzial.RuchyMagazynowe.Count(x => x.Status == StatusRuchuMagazynowego.W_trakcie) > 0 &&
+                if (przydzial.RuchyMagazynowe.Count(x => x.Status == StatusRuchuMagazynowego.TylkoZapisane) > 0 &&
                         MessageBox.Show("Wydrukować tylko pozostałe elementy do wydania?", "Wydruk karty produkcyjnej",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -363,19 +363,19 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             // at the station the shortfall is 15. Once production has started the shortfall counts
             // as 0, so nothing passes the filter. Math.Max keeps a surplus at the station from
             // going negative.
-            if (F_RuchNaStanowisko.PopUp(RodzajRuchNaStanowisko.Wejście, przydzial.StanowiskoPracownika_Id,
+            if (F_RuchNaStanowisko.PopUp(RodzajRuchNaStanowisko.RuchNaStanowisko, przydzial.StanowiskoPracownika_Id,
             adBazaProdukcja.BazaSubiektExt.Skladniki(przydzial.PozycjaZlecenia.TowarGT, przydzial.PozycjaZlecenia.NormaProdukcji, przydzial.Buffor)
-                .Where(x => (x.SkladnikKompletu != null) && (x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.Usluga) && (x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.TowarWirtualny)) // Pomijamy usługi i towary wirtualne
+                .Where(x => (x.SkladnikKompletu != null) && (x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.Usluga) && (x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.Oplata)) // Pomijamy usługi i towary wirtualne
                 .Where(s => s.SkladnikKompletu.Cechy.Count(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) > 0
                 && przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(s.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne) //Dodanie sprawdzenia cechy
-                && (przydzial.Produkcja == null || przydzial.Produkcja.StatusProdukcji == StatusProdukcji.Nierozpoczęta ?
+                && (przydzial.Produkcja == null || przydzial.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji ?
                 Math.Max(0, przydzial.Ilosc * s.Ilosc / s.Komplet.PrzelicznikJm * s.SkladnikKompletu.PrzelicznikJm -
                 (przydzial.StanowiskoPracownika.StanyMagazynowe
                 .Where(q => q.Id_tw == s.SkladnikKompletu_Id && q.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy)
                 .Sum(q => q.Ilosc))) : 0) > 0)
                 .Select(s => new adWspolne.Tuple2<int, string, decimal>(s.SkladnikKompletu_Id, przydzial.PozycjaZlecenia.KodDostawy,
                 przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(s.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne) ? 0 :
-                (przydzial.Produkcja == null || przydzial.Produkcja.StatusProdukcji == StatusProdukcji.Nierozpoczęta ?
+                (przydzial.Produkcja == null || przydzial.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji ?
                 Math.Max(0, przydzial.Ilosc * s.Ilosc / s.Komplet.PrzelicznikJm * s.SkladnikKompletu.PrzelicznikJm -
                 (przydzial.StanowiskoPracownika.StanyMagazynowe
                 .Where(q => q.Id_tw == s.SkladnikKompletu_Id && q.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy)

@@ -23,7 +23,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         private void f_drukujWszystkieEtykiety_Click(object sender, EventArgs e)
         {
             var towary = new List<Tuple<ITowarERP, decimal>>();
-            foreach (var skl in BazaSubiektExt.SkladnikiPlus(przydzial.PozycjaZlecenia.TowarGT, przydzial.NormaProdukcji, przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.PozycjaKatalogowa && x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.Bonifikata).OrderBy(x => x.SkladnikKompletu.Symbol))
+            foreach (var skl in BazaSubiektExt.SkladnikiPlus(przydzial.PozycjaZlecenia.TowarGT, przydzial.NormaProdukcji, przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != tordeTo.Encje.RodzajTowaruERP.Oplata).OrderBy(x => x.SkladnikKompletu.Symbol))
             {
                 if (Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe && Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId != 0 && (from c in skl.SkladnikKompletu.Cechy where c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId select c).Count() > 0 && przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(skl.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
                     continue;

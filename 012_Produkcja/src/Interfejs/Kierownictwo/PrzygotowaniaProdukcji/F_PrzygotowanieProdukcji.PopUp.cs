@@ -22,7 +22,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         {
             bool czyZalozono;
             Blokada blokada;
-            if (!Blokada.ZalozBlokade(out czyZalozono, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydział, _przydzial.Id, Ustawienia.Handler.WybranyUżytkownik, 60))
+            if (!Blokada.ZalozBlokade(out czyZalozono, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, _przydzial.Id, Ustawienia.Handler.WybranyUżytkownik, 60))
             {
                 MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji.", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tylkoPodglad = true;
@@ -58,17 +58,17 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         void UstawPrzyciski()
         {
             bool edycja = !tylkoPodglad
-                && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zamknięte
-                && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakonczony;
-            bool wydano = przydzial.RuchyMagazynowe.Any(r => (r.Rodzaj == RodzajRuchuMagazynowego.Wydanie || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiarowe)
-                && r.Status == StatusRuchuMagazynowego.Zatwierdzony);
+                && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone
+                && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone;
+            bool wydano = przydzial.RuchyMagazynowe.Any(r => (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję)
+                && r.Status == StatusRuchuMagazynowego.Zaakceptowane);
 
             f_dodajWydanie.Enabled = edycja;
             f_dodajWydanieNadmiarowe.Enabled = edycja && wydano;
             f_dodajPrzyjecie.Enabled = edycja && wydano;
             f_dodajMasowe.Enabled = edycja && Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe && Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId != 0;
             f_ustawGotowosc.Enabled = edycja && !przydzial.Anulowane
-                && (przydzial.StatusPrzydzialu == StatusPrzydzialu.Wymagania_spełnione || przydzial.StatusPrzydzialu == StatusPrzydzialu.Spełnione_wymagania_akordowe);
+                && (przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce);
         }
     }
 }

@@ -28,8 +28,8 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 		{
 			// The "issued all / partly" suffix is added only while the assignment is still open.
 			// Wylane, Blad, Anulowane and Zamkniete show the bare status text.
-			if (przydzial.StatusPrzydzialu != StatusPrzydzialu.Wylane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Blad
-				&& przydzial.StatusPrzydzialu != StatusPrzydzialu.Anulowane && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zamkniete)
+			if (przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone && przydzial.StatusPrzydzialu != StatusPrzydzialu.Blad
+				&& przydzial.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && przydzial.StatusPrzydzialu != StatusPrzydzialu.Zakończone)
 				f_status2.Value = ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu) + (przydzial.WydanoJuzWszystkieElementy ? " -wydano wszystkie elementy" : " -wydano częściowo elementy");
 			else f_status2.Value = ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu);
 
@@ -47,10 +47,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 			// && binds tighter than ||, so this reads as four separate cases. The manually chosen
 			// preparation kind is used only when there is no norm. Otherwise the norm's own kind
 			// decides.
-			if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NaStanowisko
-				|| przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NaLiniowe
-				|| przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.NaStanowisko
-				|| przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.NaLiniowe)
+			if (przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste
+				|| przydzial.NormaProdukcji == null && przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM
+				|| przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste
+				|| przydzial.NormaProdukcji?.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM)
 			{
 				// These two columns are hidden for workstation and line preparation. Nothing in
 				// this method makes them visible again.
@@ -91,8 +91,8 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 				// skipped. Rows are added in item-name order, which the colouring relies on: each
 				// colour is applied to the row just added (Rows.Count - 1).
 				foreach (var skl in adBazaProdukcja.BazaSubiektExt.SkladnikiPlus(tow, przydzial.NormaProdukcji, przydzial.Buffor)
-					.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.RobociznaUslugi
-					&& x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.UslugaRealizowanaPowNieprodukcyjny)
+					.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga
+					&& x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Oplata)
 					.OrderBy(x => x.SkladnikKompletu.Nazwa))
 				{
 					// Podział na tabele
@@ -123,11 +123,11 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									.Where(s => s.Id_tw == skl.SkladnikKompletu_Id && s.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy)
 									.Sum(s => s.Ilosc)),
 								String.Format("{0:# ##0.000}", 
-									przydzial.Produkcja != null && przydzial.Produkcja.StatusProdukcji != StatusProdukcji.Zarejestrowana ? 0 : 
+									przydzial.Produkcja != null && przydzial.Produkcja.StatusProdukcji != StatusProdukcji.Do_Akceptacji ? 0 : 
 									Math.Max(0, przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm 
 										- przydzial.StanowiskoPracownika.StanyMagazynowe.Where(s => s.Id_tw == skl.SkladnikKompletu_Id 
 											&& s.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy).Sum(s => s.Ilosc))),
-								String.Format("{0:# ##0.000}", przydzial.Produkcja != null && przydzial.Produkcja.StatusProdukcji != StatusProdukcji.Zarejestrowana ? 0 : 
+								String.Format("{0:# ##0.000}", przydzial.Produkcja != null && przydzial.Produkcja.StatusProdukcji != StatusProdukcji.Do_Akceptacji ? 0 : 
 									Math.Max(0, przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm 
 										- przydzial.StanowiskoPracownika.StanyMagazynowe.Where(s => s.Id_tw == skl.SkladnikKompletu_Id 
 											&& s.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy).Sum(s => s.Ilosc)) * skl.SkladnikKompletu.Masa),
@@ -144,18 +144,18 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									 string.Format("{0:# ##0.000}",
 									(skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == przydzial.Hala.MagazynWejscia_Id
 									 && s.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)),
-								(przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-										|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania))
+								(przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+										|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
 										? (przydzial.Produkcja != null && (przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-										o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
+										o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
 							   przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-										o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
+										o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
 								: (przydzial.Produkcja != null ? string.Format("{0:# ##0.000}",
 									(przydzial.Produkcja.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm)) : "-"),
 								(przydzial.Produkcja != null && (przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-										o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
+										o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
 							   przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-										o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
+										o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
 							});
 
 								// Kolorowanie
@@ -188,12 +188,12 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 										.Where(s => s.Id_tw == skl.SkladnikKompletu_Id)
 										.Sum(s => s.Ilosc)),
 									String.Format("{0:# ##0.000}",
-										przydzial.Produkcja != null && przydzial.Produkcja.StatusProdukcji != StatusProdukcji.Zarejestrowana ? 0 :
+										przydzial.Produkcja != null && przydzial.Produkcja.StatusProdukcji != StatusProdukcji.Do_Akceptacji ? 0 :
 										Math.Max(0, przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
 											- przydzial.StanowiskoPracownika.StanyMagazynowe.Where(s => s.Id_tw == skl.SkladnikKompletu_Id)
 												.Sum(s => s.Ilosc))),
 									String.Format("{0:# ##0.000}",
-										przydzial.Produkcja != null && przydzial.Produkcja.StatusProdukcji != StatusProdukcji.Zarejestrowana ? 0 :
+										przydzial.Produkcja != null && przydzial.Produkcja.StatusProdukcji != StatusProdukcji.Do_Akceptacji ? 0 :
 										Math.Max(0, przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
 											- przydzial.StanowiskoPracownika.StanyMagazynowe.Where(s => s.Id_tw == skl.SkladnikKompletu_Id)
 												.Sum(s => s.Ilosc)) * skl.SkladnikKompletu.Masa),
@@ -210,18 +210,18 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 										string.Format("{0:# ##0.000}",
 										(skl.SkladnikKompletu.StanyMagazynowe.Where(s => s.Magazyn_Id == przydzial.Hala.MagazynWejscia_Id)
 											.Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)),
-									(przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-											|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania))
+									(przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+											|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
 											? (przydzial.Produkcja != null && (przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-											o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
+											o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
 												przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-											o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
+											o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
 									: (przydzial.Produkcja != null ? string.Format("{0:# ##0.000}",
 										(przydzial.Produkcja.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm)) : "-"),
 									(przydzial.Produkcja != null && (przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-											o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
+											o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
 												przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-											o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
+											o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
 								});
 
 								// Kolorowanie
@@ -258,49 +258,49 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							string.Format("{0:# ##0.000}", (przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm) * skl.SkladnikKompletu.PrzelicznikJm),
 							skl.SkladnikKompletu.PrzelicznikJm == 1 ? skl.SkladnikKompletu.Jm : skl.SkladnikKompletu.JmPrzelicznika,
 							string.Format("{0:# ##0.000}",
-							przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc))
-							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Tworzony &&
+							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.TylkoZapisane &&
 								r.PozycjeRuchuMagazynowego.Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc) > 0) == 0 ? "" : "*"),
-							string.Format("{0:# ##0.000}", Zakres(((przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-						|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania)) && przydzial.Produkcja != null
-							? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+							string.Format("{0:# ##0.000}", Zakres(((przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+						|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale)) && przydzial.Produkcja != null
+							? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
 							: (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm)
 							+ (przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
 							? przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)
-							- przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)
+							- przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
-							.Sum(p => p.Ilosc) + przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							.Sum(p => p.Ilosc) + przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
-							.Sum(p => p.Ilosc) - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							.Sum(p => p.Ilosc) - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc), 0m, (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
 							+ (przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
 							? przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0m))),
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0m))),
 							string.Format("{0:# ##0.000}",
-							Zakres(((przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-						|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania)) && przydzial.Produkcja != null
-							? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+							Zakres(((przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+						|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale)) && przydzial.Produkcja != null
+							? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
 							: (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm)
 							+ (przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
 							? przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)
-							- przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)
+							- przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
-							.Sum(p => p.Ilosc) + przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							.Sum(p => p.Ilosc) + przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
-							.Sum(p => p.Ilosc) - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							.Sum(p => p.Ilosc) - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc), 0m, (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
 							+ (przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
 							? przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0m))
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0m))
 							* skl.SkladnikKompletu.Masa),
 							//Rezerwacja
 							przydzial.Produkcja != null ? string.Format("{0:# ##0.000}",
@@ -315,26 +315,26 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							 string.Format("{0:# ##0.000}",
 							(skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == przydzial.Hala.MagazynWejscia_Id
 							&& s.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)),
-							string.Format("{0:# ##0.000}", przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							string.Format("{0:# ##0.000}", przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc))
-							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Tworzony &&
+							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.TylkoZapisane &&
 							r.PozycjeRuchuMagazynowego.Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc) > 0) == 0 ? "" : "*"),
-							(przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-							|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania))
+							(przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+							|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
 							? (przydzial.Produkcja != null && (przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
+							o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
 							przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
+							o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
 							: (przydzial.Produkcja != null ? string.Format("{0:# ##0.000}",
 							(przydzial.Produkcja.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm)) : "-"),
 							(przydzial.Produkcja != null && (przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
 							przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-"),
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-"),
 							String.Format("{0:# ##0.000}",
-							przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc))
-							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Tworzony &&
+							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.TylkoZapisane &&
 							r.PozycjeRuchuMagazynowego.Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc) > 0) == 0 ? "" : "*")
 						});
 						}
@@ -351,49 +351,49 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							string.Format("{0:# ##0.000}", (przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm) * skl.SkladnikKompletu.PrzelicznikJm),
 							skl.SkladnikKompletu.PrzelicznikJm == 1 ? skl.SkladnikKompletu.Jm : skl.SkladnikKompletu.JmPrzelicznika,
 							string.Format("{0:# ##0.000}",
-							przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc))
-							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Tworzony &&
+							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.TylkoZapisane &&
 								r.PozycjeRuchuMagazynowego.Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc) > 0) == 0 ? "" : "*"),
-							string.Format("{0:# ##0.000}", Zakres(((przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-						|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania)) && przydzial.Produkcja != null
-							? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+							string.Format("{0:# ##0.000}", Zakres(((przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+						|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale)) && przydzial.Produkcja != null
+							? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
 							: (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm)
 							+ (przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
 							? przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)
-							- przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)
+							- przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
-							.Sum(p => p.Ilosc) + przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							.Sum(p => p.Ilosc) + przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
-							.Sum(p => p.Ilosc) - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							.Sum(p => p.Ilosc) - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc), 0m, (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
 							+ (przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
 							? przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0m))),
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0m))),
 							string.Format("{0:# ##0.000}",
-							Zakres(((przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-						|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania)) && przydzial.Produkcja != null
-							? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+							Zakres(((przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+						|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale)) && przydzial.Produkcja != null
+							? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
 							: (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm)
 							+ (przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
 							? przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)
-							- przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)
+							- przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
-							.Sum(p => p.Ilosc) + przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							.Sum(p => p.Ilosc) + przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
-							.Sum(p => p.Ilosc) - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							.Sum(p => p.Ilosc) - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc), 0m, (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm
 							+ (przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
 							? przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0m))
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0m))
 							* skl.SkladnikKompletu.Masa),
 							//Rezerwacja
 							przydzial.Produkcja != null ? string.Format("{0:# ##0.000}",
@@ -408,26 +408,26 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							 string.Format("{0:# ##0.000}",
 							(skl.SkladnikKompletu.StanyMagazynowe.Where(s => s.Magazyn_Id == przydzial.Hala.MagazynWejscia_Id)
 							.Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)),
-							string.Format("{0:# ##0.000}", przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							string.Format("{0:# ##0.000}", przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc))
-							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Tworzony &&
+							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.TylkoZapisane &&
 							r.PozycjeRuchuMagazynowego.Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc) > 0) == 0 ? "" : "*"),
-							(przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-							|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania))
+							(przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+							|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
 							? (przydzial.Produkcja != null && (przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
+							o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
 							przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
+							o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-")
 							: (przydzial.Produkcja != null ? string.Format("{0:# ##0.000}",
 							(przydzial.Produkcja.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm)) : "-"),
 							(przydzial.Produkcja != null && (przydzial.Produkcja.OdrzutyProdukcji.Count(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1) ? string.Format("{0:# ##0.000}",
 							przydzial.Produkcja.OdrzutyProdukcji.Single(o =>
-							o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-"),
+							o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc) : "-"),
 							String.Format("{0:# ##0.000}",
-							przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc))
-							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Tworzony &&
+							+ (przydzial.RuchyMagazynowe.Count(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.TylkoZapisane &&
 							r.PozycjeRuchuMagazynowego.Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc) > 0) == 0 ? "" : "*")
 						});
 						}
@@ -436,26 +436,26 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// row is only checked for balance. It turns pink when planned use + Braki
 						// differs from (issued to workstation + moved to auxiliary) − returned.
 						// Otherwise it keeps the default colour.
-						if ((przydzial.StatusPrzydzialu == StatusPrzydzialu.WydaneRW || przydzial.StatusPrzydzialu == StatusPrzydzialu.ZmienioneRW) && przydzial.Produkcja != null)
+						if ((przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone || przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone) && przydzial.Produkcja != null)
 						{
 							// Here Braki is a plain sum, so several Braki records add up. The
 							// display columns above instead show "-" when there is more than one.
-							decimal planowaneZuzycie = (przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-								|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania))
-								? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+							decimal planowaneZuzycie = (przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+								|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale))
+								? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
 								: przydzial.Produkcja.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm;
 
-							decimal braki = przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id)
+							decimal braki = przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id)
 								.Sum(o => o.Ilosc);
 
 							// Example: planned 20, Braki 2, issued 18, to auxiliary 5, returned 1.
 							// Then 22 ≠ 22 is false, so no pink.
-							decimal wydanoDoMon = przydzial.RuchyMagazynowe.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu
-								|| r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego) && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							decimal wydanoDoMon = przydzial.RuchyMagazynowe.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję
+								|| r.Rodzaj == RodzajRuchuMagazynowego.DoMagazynuPomocniczego) && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 								.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 								.Sum(p => p.Ilosc);
 
-							decimal oddano=przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							decimal oddano=przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 								.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 								.Sum(p => p.Ilosc);
 
@@ -468,15 +468,15 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						{
 							// Before RW issue, the colour reflects how much is still missing after
 							// approved issues net of returns.
-							decimal wydano = przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							decimal wydano = przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc);
 
-							decimal naStanowisku = przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+							decimal naStanowisku = przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynuPomocniczego && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id).Sum(p => p.Ilosc);
 
-							decimal zuzyto = (przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Korygowanie
-								|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.BezWygenerowania)) && przydzial.Produkcja != null
-								? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.WydaneLaczne && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+							decimal zuzyto = (przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki
+								|| przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale)) && przydzial.Produkcja != null
+								? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Surowiec && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
 								: (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm;
 
 							// Green when use − (issued − returned) ≤ 0, i.e. nothing is missing.
@@ -500,7 +500,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 										// returns. Warehouse stock is filtered by the order line's
 										// delivery code.
 										if (przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm -
-	   przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+	   przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 	  .SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 	  .Sum(p => p.Ilosc) <= skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == magId
 												&& s.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)
@@ -513,7 +513,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									{
 										// Same test on stock summed over all delivery codes.
 										if (przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm -
-										przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+										przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 										.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 										.Sum(p => p.Ilosc) <= skl.SkladnikKompletu.StanyMagazynowe.Where(s => s.Magazyn_Id == magId).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)
 										{
@@ -531,7 +531,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 									{
 										if (przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm -
-	   przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+	   przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 	  .SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 	  .Sum(p => p.Ilosc) <= skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == magId
 												&& s.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)
@@ -543,7 +543,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									else
 									{
 										if (przydzial.Ilosc * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm -
-								przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.ZWMagazynu && r.Status == StatusRuchuMagazynowego.Zatwierdzony)
+								przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 								.SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 								.Sum(p => p.Ilosc) <= skl.SkladnikKompletu.StanyMagazynowe.Where(s => s.Magazyn_Id == magId).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm)
 										{

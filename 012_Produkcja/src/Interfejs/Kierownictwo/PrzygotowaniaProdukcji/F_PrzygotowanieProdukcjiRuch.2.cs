@@ -121,11 +121,11 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         // Column12 for issues and PW_Magazyn. For receipts the cap is Column13,
                         // and the base is Column8 once production exists or an approved PW_Magazyn
                         // exists; otherwise Column6 is used.
-                        if (Ruch.Rodzaj == RodzajRuchuMagazynowego.Wydanie || Ruch.Rodzaj == RodzajRuchuMagazynowego.PW_Magazyn)
+                        if (Ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || Ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję)
                             f_elementy.Rows[e.RowIndex].Cells[Column4.Index].Value = string.Format("{0:# ##0.000}", Math.Min(Math.Max(Convert.ToDecimal(f_elementy.Rows[e.RowIndex].Cells[Column8.Index].Value), 0), Convert.ToDecimal(f_elementy.Rows[e.RowIndex].Cells[Column12.Index].Value)));
                         else
                         {
-                            if (przydzial.Produkcja != null || przydzial.RuchyMagazynowe.Any(x => x.Rodzaj == RodzajRuchuMagazynowego.PW_Magazyn && x.Status == StatusRuchuMagazynowego.Zatwierdzony))
+                            if (przydzial.Produkcja != null || przydzial.RuchyMagazynowe.Any(x => x.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && x.Status == StatusRuchuMagazynowego.Zaakceptowane))
                             {
                                 f_elementy.Rows[e.RowIndex].Cells[Column4.Index].Value = string.Format("{0:# ##0.000}", Math.Min(Math.Max(Convert.ToDecimal(f_elementy.Rows[e.RowIndex].Cells[Column8.Index].Value), 0), Convert.ToDecimal(f_elementy.Rows[e.RowIndex].Cells[Column13.Index].Value)));
                             }
@@ -150,7 +150,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             // For the NaDane or NaUklad preparation type, taken from the norm when one exists and
             // otherwise from the manual setting, only the prepared count is set to its maximum and
             // the rows are left unchanged.
-            if ((Ruch.Przydzial.NormaProdukcji == null) && (Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NaDane) || (Ruch.Przydzial.NormaProdukcji == null) && (Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NaUklad) || (Ruch.Przydzial.NormaProdukcji != null) && (Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NaDane) || (Ruch.Przydzial.NormaProdukcji != null) && (Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NaUklad))
+            if ((Ruch.Przydzial.NormaProdukcji == null) && (Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) || (Ruch.Przydzial.NormaProdukcji == null) && (Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) || (Ruch.Przydzial.NormaProdukcji != null) && (Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste) || (Ruch.Przydzial.NormaProdukcji != null) && (Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM))
             {
                 f_terazPrzygotowano.Value = ((NumericUpDown)f_terazPrzygotowano.ValueControl).Maximum;
             }
@@ -160,7 +160,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 {
                     if (!r.ReadOnly)
                     {
-                        if (Ruch.Rodzaj == RodzajRuchuMagazynowego.Wydanie || Ruch.Rodzaj == RodzajRuchuMagazynowego.PW_Magazyn)
+                        if (Ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || Ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję)
                         {
 
                             // A feature with Id 0 selects components that have no features at all.
@@ -173,7 +173,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         }
                         else
                         {
-                            if (przydzial.Produkcja != null || przydzial.RuchyMagazynowe.Any(x => x.Rodzaj == RodzajRuchuMagazynowego.PW_Magazyn && x.Status == StatusRuchuMagazynowego.Zatwierdzony))
+                            if (przydzial.Produkcja != null || przydzial.RuchyMagazynowe.Any(x => x.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && x.Status == StatusRuchuMagazynowego.Zaakceptowane))
                             {
                                 decimal maksymalna = Math.Min(Math.Max(r.Cells[Column8.Index].Value.NaDecimal(), 0), r.Cells[Column13.Index].Value.NaDecimal());
                                 r.Cells[Column4.Index].Value = string.Format("{0:# ##0.000}", maksymalna);
@@ -220,7 +220,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             }
             else
             {
-                if (Ruch.Rodzaj == RodzajRuchuMagazynowego.Wydanie)
+                if (Ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję)
                 {
                     int waga = Column12.Index;
                     foreach (DataGridViewRow r in f_elementy.Rows)
@@ -242,7 +242,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         return false;
                     }
                 }
-                if (Ruch.Rodzaj == RodzajRuchuMagazynowego.PW_Magazyn)
+                if (Ruch.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję)
                 {
                     foreach (DataGridViewRow r in f_elementy.Rows)
                     {
@@ -262,7 +262,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         return false;
                     }
                 }
-                if (Ruch.Rodzaj == RodzajRuchuMagazynowego.PW_Produkcja)
+                if (Ruch.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
                 {
                     int w = Column13.Index;
                     foreach (DataGridViewRow r in f_elementy.Rows)
@@ -284,10 +284,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             // approved PW_Produkcja receipts already brought back, floored at 0.
                             // Example: issued 10, already received 4, so at most 6 more can be
                             // entered.
-                            decimal wydawanie = przydzial.RuchyMagazynowe.Where(rm => rm.Status == StatusRuchuMagazynowego.Zatwierdzony && (rm.Rodzaj == RodzajRuchuMagazynowego.Wydanie || rm.Rodzaj == RodzajRuchuMagazynowego.PW_Magazyn))
+                            decimal wydawanie = przydzial.RuchyMagazynowe.Where(rm => rm.Status == StatusRuchuMagazynowego.Zaakceptowane && (rm.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || rm.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję))
                                                                          .SelectMany(rm => rm.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
                                                                          .Sum(p => p.Ilosc);
-                            decimal przyjmowanie = przydzial.RuchyMagazynowe.Where(rm => rm.Status == StatusRuchuMagazynowego.Zatwierdzony && rm.Rodzaj == RodzajRuchuMagazynowego.PW_Produkcja)
+                            decimal przyjmowanie = przydzial.RuchyMagazynowe.Where(rm => rm.Status == StatusRuchuMagazynowego.Zaakceptowane && rm.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
                                                                          .SelectMany(rm => rm.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
                                                                          .Sum(p => p.Ilosc);
                             // Math.Max keeps the limit at 0 when earlier receipts already exceed

@@ -52,14 +52,14 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             // status Przydzielony or Zajety, and UtworzonyKonfekcjonowanie is
                             // always rejected.
                             if (!r.Ean13.Towar.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) 
-                                && (r.Ean13.WMS.WMS_Status != StatusWMS.Przydzielony && r.Ean13.WMS.WMS_Status != StatusWMS.Zajety || r.Ean13.WMS.WMS_Status == StatusWMS.UtworzonyKonfekcjonowanie))
+                                && (r.Ean13.WMS.WMS_Status != StatusWMS.Aktywny && r.Ean13.WMS.WMS_Status != StatusWMS.Aktywny || r.Ean13.WMS.WMS_Status == StatusWMS.Nieaktywny))
                             {
                                 MessageBox.Show("Nie można wykonać wydania towaru " + r.Ean13.Towar.Symbol + "-" + r.Ean13.Towar.Nazwa + " z nieaktywnej etykiety " + r.Ean, "Błędna etykieta",
                                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
                             }
                             // A location under stocktaking blocks the issue even for bulk goods.
-                            if (r.Ean13.WMS.WMS_LokalizacjaWMS != null && r.Ean13.WMS.WMS_LokalizacjaWMS.Status == StatusLokalizacjiWMS.Inwentaryzacja)
+                            if (r.Ean13.WMS.WMS_LokalizacjaWMS != null && r.Ean13.WMS.WMS_LokalizacjaWMS.Status == StatusLokalizacjiWMS.Inwentura)
                             {
                                 MessageBox.Show("Nie można wykonać wydania towaru " + r.Ean13.Towar.Symbol + "-" + r.Ean13.Towar.Nazwa + " z etykiety " + r.Ean + " ponieważ na lokalizacji " +
                                     r.Ean13.LokalizacjaWMS.Symbol + " trwa inwentaryzacja", "Błędna etykieta",
@@ -119,7 +119,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     // document exists.
                     Ruch.Akceptowal = Ustawienia.Handler.WybranyUżytkownik;
                     Ruch.DataAkceptacji = Ustawienia.Handler.CzasNow;
-                    Ruch.Status = adBazaProdukcja.Encje.StatusRuchuMagazynowego.Rozliczony;
+                    Ruch.Status = adBazaProdukcja.Encje.StatusRuchuMagazynowego.Zaakceptowane;
                     if (Ruch.Zapisz(Program.BazaProdukcji, true))
                     {
                         // Brak skips synchronisation. TylkoKomplety reserves kits, TylkoSurowce
@@ -141,9 +141,9 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         {
                             // WyWewn is booked in WMS as an issue and PrModelowa as a receipt.
                             // Other movement kinds make no WMS call.
-                            if (Ruch.Rodzaj == adBazaProdukcja.Encje.RodzajRuchuMagazynowego.WyWewn)
+                            if (Ruch.Rodzaj == adBazaProdukcja.Encje.RodzajRuchuMagazynowego.WydanieNaProdukcję)
                                 Program.BazaProdukcji.WMSWydanieElementow(out blad, this.Ruch);
-                            if (Ruch.Rodzaj == adBazaProdukcja.Encje.RodzajRuchuMagazynowego.PrModelowa)
+                            if (Ruch.Rodzaj == adBazaProdukcja.Encje.RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
                                 Program.BazaProdukcji.WMSPrzyjecieElementow(out blad, this.Ruch);
                         }
 

@@ -79,7 +79,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					Pracownik = null,
 					Przydzial = _przydzial,
 					Rodzaj = rodzaj,
-					Status = StatusRuchuMagazynowego.Przygotowany,
+					Status = StatusRuchuMagazynowego.TylkoZapisane,
 					Utowrzyl = Ustawienia.Handler.WybranyUżytkownik,
 					Uwagi = "",
                     RuchyEtykietWMS = new List<RuchEtykietyWMS>()
@@ -103,7 +103,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 			}
 
 			//jeżeli wydanie na produkcję
-			if (rodzaj == RodzajRuchuMagazynowego.RW)
+			if (rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję)
 			{
 				// The caption shows the order position name. The delivery code is appended in
 				// brackets only when it is not empty.
@@ -119,10 +119,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
 				// The preparation type comes from the norm when there is one, and from the
 				// manually set type otherwise. Both plan-based types get the kit-driven layout.
-				if ((Ruch.Przydzial.NormaProdukcji == null && Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ZPlanuProdukcji) ||
-					(Ruch.Przydzial.NormaProdukcji == null && Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ZPlanuProdukcji_Magazynowy) ||
-                    (Ruch.Przydzial.NormaProdukcji != null && Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ZPlanuProdukcji) ||
-				    (Ruch.Przydzial.NormaProdukcji != null && Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ZPlanuProdukcji_Magazynowy))
+				if ((Ruch.Przydzial.NormaProdukcji == null && Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ||
+					(Ruch.Przydzial.NormaProdukcji == null && Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+                    (Ruch.Przydzial.NormaProdukcji != null && Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+				    (Ruch.Przydzial.NormaProdukcji != null && Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste))
 				{
 					// In plan-based mode the quantity and mass entry columns are read-only. The
 					// amount is driven by the kit count instead of per-row input.
@@ -147,7 +147,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					// feature, and matches the workstation rule. Kit counts are derived from this
 					// component's issued quantities.
 					var skladnik = adBazaProdukcja.BazaSubiektExt.Skladniki(Ruch.Przydzial.PozycjaZlecenia.TowarGT, Ruch.Przydzial.NormaProdukcji, Ruch.Buffor)
-						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju)
+						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Oplata)
 						.Where(x => !x.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) &&
 							przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(x.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
 						.FirstOrDefault();
@@ -160,7 +160,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// kit, kit conversion 1, component conversion 1, 10 issued → 5 kits
 						// already prepared.
 						f_juzPrzygotowano.Value = (przydzial.RuchyMagazynowe
-							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego)
 							.Where(p => p.Id_tw == skladnik.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc) /
@@ -169,7 +169,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// Accepted PW returns of the reference component, converted to kits the
 						// same way.
 						f_juzWrocilo.Value = (przydzial.RuchyMagazynowe
-							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego)
 							.Where(p => p.Id_tw == skladnik.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc) /
@@ -182,7 +182,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// set on the line before, so this value is checked against it. Example for
 						// the limit: 20 kits, 12 prepared, 2 returned → at most 10 kits now.
 						f_terazPrzygotowano.Value = (przydzial.RuchyMagazynowe
-							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Przygotowany)
+							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.TylkoZapisane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego)
 							.Where(p => p.Id_tw == skladnik.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc) /
@@ -208,7 +208,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						f_bezSkanowania.Visible = true;
 						// Only the manager, foreman and technician roles may issue without
 						// scanning.
-						if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Technik)
+						if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik)
 						{
 							f_bezSkanowania.Enabled = true;
 						}
@@ -238,7 +238,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 			}
 
 			//jeżeli wydanie nadmiarowe na produkcję
-			if (rodzaj == RodzajRuchuMagazynowego.RWN)
+			if (rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję)
 			{
 				// An extra issue keeps the regular issue layout. It never gets the kit-driven
 				// mode, whatever the preparation type.
@@ -253,7 +253,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 			}
 
 			//jeżeli przyjęcie z produkcji
-			if (rodzaj == RodzajRuchuMagazynowego.PW)
+			if (rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
 			{
 				// For a return, the headers change to what was issued, what was already taken back
 				// and what should come back.
@@ -272,10 +272,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
 				// Same plan-based test as for the issue. It decides whether returns are entered as
 				// kits.
-				if ((Ruch.Przydzial.NormaProdukcji == null && Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ZPlanuProdukcji) ||
-					(Ruch.Przydzial.NormaProdukcji == null && Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ZPlanuProdukcji_Magazynowy) ||
-						(Ruch.Przydzial.NormaProdukcji != null && Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ZPlanuProdukcji) || 
-						(Ruch.Przydzial.NormaProdukcji != null && Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ZPlanuProdukcji_Magazynowy))
+				if ((Ruch.Przydzial.NormaProdukcji == null && Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM) ||
+					(Ruch.Przydzial.NormaProdukcji == null && Ruch.Przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste) ||
+						(Ruch.Przydzial.NormaProdukcji != null && Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) || 
+						(Ruch.Przydzial.NormaProdukcji != null && Ruch.Przydzial.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste))
 				{
 					Column16.Visible = false;
 					Column3.Visible = false;
@@ -290,7 +290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					tableLayoutPanel1.RowStyles[1].Height = 27;
 
 					var skladnik = adBazaProdukcja.BazaSubiektExt.Skladniki(Ruch.Przydzial.PozycjaZlecenia.TowarGT, Ruch.Przydzial.NormaProdukcji, Ruch.Buffor)
-						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju)
+						.Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Oplata)
 						.Where(x => !x.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) &&
 							przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(x.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
 						.FirstOrDefault();
@@ -301,13 +301,13 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						f_iloscKompletow.Value = przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc;
 
 						f_juzPrzygotowano.Value = (przydzial.RuchyMagazynowe
-							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego)
 							.Where(p => p.Id_tw == skladnik.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc) /
 							(skladnik.Ilosc / skladnik.Komplet.PrzelicznikJm * skladnik.SkladnikKompletu.PrzelicznikJm));
 						f_juzWrocilo.Value = (przydzial.RuchyMagazynowe
-							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego)
 							.Where(p => p.Id_tw == skladnik.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc) /
@@ -317,7 +317,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// Quantity already held in prepared but not accepted PW movements, as
 						// kits.
 						f_terazPrzygotowano.Value = (przydzial.RuchyMagazynowe
-							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Przygotowany)
+							.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.TylkoZapisane)
 							.SelectMany(p => p.PozycjeRuchuMagazynowego)
 							.Where(p => p.Id_tw == skladnik.SkladnikKompletu_Id)
 							.Sum(p => p.Ilosc) /
@@ -357,7 +357,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 				// SkladnikiPlus is used here, while the reference component above comes from
 				// Skladniki. Rows are sorted by component name. Services and components without a
 				// kind never get a row.
-				foreach (ISkladnikERP skl in adBazaProdukcja.BazaSubiektExt.SkladnikiPlus(mainTW, _przydzial.NormaProdukcji, _przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.BrakRodzaju).OrderBy(x => x.SkladnikKompletu.Nazwa))
+				foreach (ISkladnikERP skl in adBazaProdukcja.BazaSubiektExt.SkladnikiPlus(mainTW, _przydzial.NormaProdukcji, _przydzial.Buffor).Where(x => x.SkladnikKompletu != null && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Usluga && x.SkladnikKompletu.Rodzaj != RodzajTowaruERP.Oplata).OrderBy(x => x.SkladnikKompletu.Nazwa))
 				{
 					//jeżeli element masowy i taka cecha istnieje, i wybór stanowiskowy tego jeszcze ze składnikiem pasuje TO POMIŃ NIE PRZYGOTOWUJ TEGO
 					if (Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe &&
@@ -371,12 +371,12 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					}
 
                     // Extra issues use the same row layout as regular issues.
-                    if (rodzaj == RodzajRuchuMagazynowego.RW || rodzaj == RodzajRuchuMagazynowego.RWN)
+                    if (rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję)
 					{
 						// Components delivered under delivery codes show stock only for the
 						// order's delivery code, or for the universal code when one is set. An
 						// empty universal code never matches.
-						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 						{
 							// Required quantity for the row: when the norm corrects components by
 							// percentage or universally and production exists, it is the sum of
@@ -395,76 +395,76 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									skl.SkladnikKompletu.Symbol,
 									skl.SkladnikKompletu.Nazwa + (Ruch.Przydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + Ruch.Przydzial.PozycjaZlecenia.KodDostawy + "]"),
 									string.Join(", ", skl.SkladnikKompletu.Cechy.Select(x => x.CechaTowaru.Nazwa).OrderBy(x=>x).ToArray()),
-									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm),
 									0,
 									skl.SkladnikKompletu.PrzelicznikJm == 1 ? skl.SkladnikKompletu.Jm : skl.SkladnikKompletu.JmPrzelicznika,
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RWN && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									Zakres(
-									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) +
-									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id) == 1
-                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0) -
+									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) +
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RWN && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									0,
 									(_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm +
-									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id) == 1
-                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)),
+									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)),
 									Zakres(
-									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) +
-									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id) == 1
-                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0) -
+									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) +
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RWN && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									0,
 									(_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm +
-									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id) == 1
-                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)) * skl.SkladnikKompletu.Masa,
+									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)) * skl.SkladnikKompletu.Masa,
 								      (_przydzial.Hala.MagazynPomocniczy == null ? 0 : skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynPomocniczy_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm),
 								      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWejscia_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
                                       skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWProdukcji_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
@@ -489,76 +489,76 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									skl.SkladnikKompletu.Symbol,
 									skl.SkladnikKompletu.Nazwa,
 									string.Join(", ", skl.SkladnikKompletu.Cechy.Select(x => x.CechaTowaru.Nazwa).OrderBy(x=>x).ToArray()),
-									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm),
 									0,
 									skl.SkladnikKompletu.PrzelicznikJm == 1 ? skl.SkladnikKompletu.Jm : skl.SkladnikKompletu.JmPrzelicznika,
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RWN && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									Zakres(
-									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) +
-									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id) == 1
-                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0) -
+									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) +
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RWN && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									0,
 									(_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm +
-									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id) == 1
-                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)),
+									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)),
 									Zakres(
-									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) +
-									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id) == 1
-                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0) -
+									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) +
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RWN && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									0,
 									(_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm +
-									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id) == 1
-                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)) * skl.SkladnikKompletu.Masa,
+									(przydzial.Produkcja != null && przydzial.Produkcja.OdrzutyProdukcji.Count(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id) == 1
+                                        ? przydzial.Produkcja.OdrzutyProdukcji.Single(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Ilosc : 0)) * skl.SkladnikKompletu.Masa,
 								      (_przydzial.Hala.MagazynPomocniczy == null ? 0 : skl.SkladnikKompletu.StanyMagazynowe.Where(st => st.Magazyn_Id == _przydzial.Hala.MagazynPomocniczy_Id).Sum(st => st.Stan) * skl.SkladnikKompletu.PrzelicznikJm),
 								      skl.SkladnikKompletu.StanyMagazynowe.Where(st => st.Magazyn_Id == _przydzial.Hala.MagazynWejscia_Id).Sum(st => st.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
                                       skl.SkladnikKompletu.StanyMagazynowe.Where(st => st.Magazyn_Id == _przydzial.Hala.MagazynWProdukcji_Id).Sum(st => st.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
@@ -576,16 +576,16 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// The colour is based on the net issue: accepted RW minus accepted PW. RWN
 						// is not counted. Example: required 150, issued 160, returned 10 → 150 −
 						// 150 = 0 → green.
-						var wymaganaIlosc = przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && przydzial.Produkcja != null
-                                ? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+						var wymaganaIlosc = przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && przydzial.Produkcja != null
+                                ? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                 : (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm;
 					    var wydano = przydzial.RuchyMagazynowe
-					        .Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+					        .Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 					        .SelectMany(p => p.PozycjeRuchuMagazynowego)
 					        .Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 					        .Sum(p => p.Ilosc);
 					    var zwrocono = przydzial.RuchyMagazynowe
-					        .Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+					        .Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 					        .SelectMany(p => p.PozycjeRuchuMagazynowego)
 					        .Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 					        .Sum(p => p.Ilosc);
@@ -599,13 +599,13 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							// Only the entry warehouse counts for the colour. The auxiliary and
 							// production warehouses shown in the row are ignored.
 							int magId = _przydzial.Hala.MagazynWejscia_Id;
-							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 							{
-								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                     : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) -
 								_przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc)
@@ -616,11 +616,11 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							}
 							else
 							{
-								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                     : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) -
 								_przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc)
@@ -633,13 +633,13 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
 						// An extra issue is allowed only for components whose required quantity
 						// has been fully issued by RW.
-						if (rodzaj == RodzajRuchuMagazynowego.RWN)
+						if (rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję)
 						{
-							if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+							if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                     : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) >
 								_przydzial.RuchyMagazynowe
-								.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+								.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 								.SelectMany(p => p.PozycjeRuchuMagazynowego)
 								.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 								.Sum(p => p.Ilosc))
@@ -658,9 +658,9 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					}
 
 					// A return counts RW and RWN together as issued.
-					if (rodzaj == RodzajRuchuMagazynowego.PW)
+					if (rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
 					{
-						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+						if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 						{
 							// Expected return = max(0, issued − accepted PW − (required + all
 							// ZwrotNaStan rejects)). Example: 170 − 0 − (150 + 5) = 15. Unlike the
@@ -672,54 +672,54 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									skl.SkladnikKompletu.Symbol,
 									skl.SkladnikKompletu.Nazwa + (Ruch.Przydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + Ruch.Przydzial.PozycjaZlecenia.KodDostawy + "]"),
 									string.Join(", ", skl.SkladnikKompletu.Cechy.Select(x => x.CechaTowaru.Nazwa).OrderBy(x=>x).ToArray()),
-									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm),
-									(_przydzial.Produkcja == null ? "-" : string.Format("{0:# ##0.000}", _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc))),
+									(_przydzial.Produkcja == null ? "-" : string.Format("{0:# ##0.000}", _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc))),
 									skl.SkladnikKompletu.PrzelicznikJm == 1 ? skl.SkladnikKompletu.Jm : skl.SkladnikKompletu.JmPrzelicznika,
 									przydzial.RuchyMagazynowe
-									.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.RW || r.Rodzaj == RodzajRuchuMagazynowego.RWN) && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję) && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc),
 									666,
 									Math.Max(0,
 									przydzial.RuchyMagazynowe
-									.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.RW || r.Rodzaj == RodzajRuchuMagazynowego.RWN) && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję) && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) - (
-									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) +
 									(_przydzial.Produkcja == null ? 0 :
-                                        _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)))),
+                                        _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)))),
 									Math.Max(0,
 									przydzial.RuchyMagazynowe
-									.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.RW || r.Rodzaj == RodzajRuchuMagazynowego.RWN) && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję) && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) -
 									przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc) - (
-									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+									(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                        ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                         : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) +
 									(_przydzial.Produkcja == null ? 0 :
-                                        _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)))) * skl.SkladnikKompletu.Masa,
+                                        _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)))) * skl.SkladnikKompletu.Masa,
 								      (_przydzial.Hala.MagazynPomocniczy == null ? 0 : skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynPomocniczy_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm),
 								      skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWejscia_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
                                       skl.SkladnikKompletu.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == _przydzial.Hala.MagazynWProdukcji_Id && (s.KodDostawy == Ruch.Przydzial.PozycjaZlecenia.KodDostawy || (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && s.KodDostawy == Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))).Sum(s => s.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
@@ -744,54 +744,54 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 										skl.SkladnikKompletu.Symbol,
 										skl.SkladnikKompletu.Nazwa,
 										string.Join(", ", skl.SkladnikKompletu.Cechy.Select(x => x.CechaTowaru.Nazwa).OrderBy(x=>x).ToArray()),
-										(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                            ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+										(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                            ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                             : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm),
-										(_przydzial.Produkcja == null ? "-" : string.Format("{0:# ##0.000}", _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc))),
+										(_przydzial.Produkcja == null ? "-" : string.Format("{0:# ##0.000}", _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc))),
 										skl.SkladnikKompletu.PrzelicznikJm == 1 ? skl.SkladnikKompletu.Jm : skl.SkladnikKompletu.JmPrzelicznika,
 										przydzial.RuchyMagazynowe
-										.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.RW || r.Rodzaj == RodzajRuchuMagazynowego.RWN) && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+										.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję) && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 										.SelectMany(p => p.PozycjeRuchuMagazynowego)
 										.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 										.Sum(p => p.Ilosc),
 										przydzial.RuchyMagazynowe
-										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 										.SelectMany(p => p.PozycjeRuchuMagazynowego)
 										.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 										.Sum(p => p.Ilosc),
 										666,
 										Math.Max(0,
 										przydzial.RuchyMagazynowe
-										.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.RW || r.Rodzaj == RodzajRuchuMagazynowego.RWN) && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+										.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję) && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 										.SelectMany(p => p.PozycjeRuchuMagazynowego)
 										.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 										.Sum(p => p.Ilosc) -
 										przydzial.RuchyMagazynowe
-										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 										.SelectMany(p => p.PozycjeRuchuMagazynowego)
 										.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 										.Sum(p => p.Ilosc) - (
-										(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                            ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+										(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                            ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                             : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) +
 										(_przydzial.Produkcja == null ? 0 :
-                                            _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)))),
+                                            _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)))),
 										Math.Max(0,
 										przydzial.RuchyMagazynowe
-										.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.RW || r.Rodzaj == RodzajRuchuMagazynowego.RWN) && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+										.Where(r => (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.WydanieNadmiaroweNaProdukcję) && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 										.SelectMany(p => p.PozycjeRuchuMagazynowego)
 										.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 										.Sum(p => p.Ilosc) -
 										przydzial.RuchyMagazynowe
-										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 										.SelectMany(p => p.PozycjeRuchuMagazynowego)
 										.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 										.Sum(p => p.Ilosc) - (
-										(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                            ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+										(_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                            ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                             : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) +
 										(_przydzial.Produkcja == null ? 0 :
-                                            _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ZwrotNaStan && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)))) * skl.SkladnikKompletu.Masa,
+                                            _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)))) * skl.SkladnikKompletu.Masa,
 								      (_przydzial.Hala.MagazynPomocniczy == null ? 0 : skl.SkladnikKompletu.StanyMagazynowe.Where(st => st.Magazyn_Id == _przydzial.Hala.MagazynPomocniczy_Id).Sum(st => st.Stan) * skl.SkladnikKompletu.PrzelicznikJm),
 								      skl.SkladnikKompletu.StanyMagazynowe.Where(st => st.Magazyn_Id == _przydzial.Hala.MagazynWejscia_Id).Sum(st => st.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
                                       skl.SkladnikKompletu.StanyMagazynowe.Where(st => st.Magazyn_Id == _przydzial.Hala.MagazynWProdukcji_Id).Sum(st => st.Stan) * skl.SkladnikKompletu.PrzelicznikJm,
@@ -808,16 +808,16 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						// Return rows are coloured by exactly the same rule as issue rows: net
 						// accepted RW minus PW against the requirement, then entry warehouse
 						// stock.
-						var wymaganaIlosc = przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && przydzial.Produkcja != null
-                                ? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+						var wymaganaIlosc = przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && przydzial.Produkcja != null
+                                ? przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                 : (przydzial.Produkcja == null ? przydzial.Ilosc : przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm;
 					    var wydano = przydzial.RuchyMagazynowe
-					        .Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+					        .Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 					        .SelectMany(p => p.PozycjeRuchuMagazynowego)
 					        .Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 					        .Sum(p => p.Ilosc);
 					    var zwrocono = przydzial.RuchyMagazynowe
-					        .Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+					        .Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 					        .SelectMany(p => p.PozycjeRuchuMagazynowego)
 					        .Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 					        .Sum(p => p.Ilosc);
@@ -828,13 +828,13 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						else
 						{
 							int magId = _przydzial.Hala.MagazynWejscia_Id;
-							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.TowarDostarczany && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+							if (skl.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
 							{
-								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                     : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) -
 								_przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc)
@@ -845,11 +845,11 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							}
 							else
 							{
-								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Procentowe || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Uniwersalne) && _przydzial.Produkcja != null
-                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.Braki && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
+								if ((_przydzial.NormaProdukcji != null && (_przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || _przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) && _przydzial.Produkcja != null
+                                    ? _przydzial.Produkcja.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.ElementUszkodzony && o.Id_tw == skl.SkladnikKompletu_Id).Sum(o => o.Ilosc)
                                     : (_przydzial.Produkcja == null ? _przydzial.Ilosc : _przydzial.Produkcja.Ilosc) * skl.Ilosc / skl.Komplet.PrzelicznikJm * skl.SkladnikKompletu.PrzelicznikJm) -
 								_przydzial.RuchyMagazynowe
-									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.RW && r.Status == StatusRuchuMagazynowego.Zaakceptowany)
+									.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję && r.Status == StatusRuchuMagazynowego.Zaakceptowane)
 									.SelectMany(p => p.PozycjeRuchuMagazynowego)
 									.Where(p => p.Id_tw == skl.SkladnikKompletu_Id)
 									.Sum(p => p.Ilosc)

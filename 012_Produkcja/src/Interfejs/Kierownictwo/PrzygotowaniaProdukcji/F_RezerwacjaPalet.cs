@@ -38,16 +38,16 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     {
                         // Only these five statuses can be opened. Any other returns Abort before a
                         // lock is attempted.
-                        if (f.przydzial.StatusPrzydzialu != StatusPrzydzialu.Nierozpoczęty && f.przydzial.StatusPrzydzialu != StatusPrzydzialu.AnulowanyNierozpoczęty
-                            && f.przydzial.StatusPrzydzialu != StatusPrzydzialu.RozpoczętyWstrzymany && f.przydzial.StatusPrzydzialu != StatusPrzydzialu.RozpoczętyRezerwacjaPalet
-                            && f.przydzial.StatusPrzydzialu != StatusPrzydzialu.Rozpoczęty)
+                        if (f.przydzial.StatusPrzydzialu != StatusPrzydzialu.DoPrzygotowania && f.przydzial.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany
+                            && f.przydzial.StatusPrzydzialu != StatusPrzydzialu.Spauzowane && f.przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku
+                            && f.przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku)
                         {
                             return DialogResult.Abort;
                         }
 
                         // Editing needs both a non-preview call and the production-manager module.
                         // Every other case forces read-only and disables both save buttons.
-                        if (!_tylkoPodglad && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.kierownikProdukcji))
+                        if (!_tylkoPodglad && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
                         {
                             f.tylkoPodglad = false;
 
@@ -211,7 +211,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 // Drops entries marked for removal and entries on a cancelled pallet. A cancelled
                 // pallet is kept only when it still has a document line. Entries without a pallet
                 // are kept.
-                foreach (OdrzutProdukcji o in przydzial.OdrzutyProdukcji.Where(x => x.doUsuniecia == false && (!(x.Paleta != null && x.Paleta.Status == StatusPalety.Anulowana) || x.Paleta.PozycjaDokumentu != null)).OrderBy(o => o.TowarGT.Symbol))
+                foreach (OdrzutProdukcji o in przydzial.OdrzutyProdukcji.Where(x => x.doUsuniecia == false && (!(x.Paleta != null && x.Paleta.Status == StatusPalety.Usunieta) || x.Paleta.PozycjaDokumentu != null)).OrderBy(o => o.TowarGT.Symbol))
                 {
                     EAN13Etykiety eti = null;
                     if (o.Paleta != null) eti = new EAN13Etykiety(o.Paleta);
@@ -234,19 +234,19 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         {
                             // First throws when the pallet has no field with this Index, so every
                             // active field must exist on each pallet.
-                            if (po.Rodzaj == RodzajPola.TakNie && o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN != null)
+                            if (po.Rodzaj == RodzajPola.Haczyk && o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN != null)
                                 this.f_in.Rows[r].Cells[pw].Value = (o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN == h);
 
-                            if ((po.Rodzaj == RodzajPola.Tekst || po.Rodzaj == RodzajPola.WielkiTekst || po.Rodzaj == RodzajPola.ListaJednokrotna || po.Rodzaj == RodzajPola.ListaWielokrotna) &&
+                            if ((po.Rodzaj == RodzajPola.Tekst || po.Rodzaj == RodzajPola.WynikSQL_Tekst || po.Rodzaj == RodzajPola.SlownikSQL_Tekst || po.Rodzaj == RodzajPola.SlownikPGT_Tekst) &&
                                 o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscS != null)
                                 this.f_in.Rows[r].Cells[pw].Value = o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscS;
 
-                            if ((po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.DataGodzina || po.Rodzaj == RodzajPola.ListaWielokomponentowaData || po.Rodzaj == RodzajPola.ListaWielokomponentowaDataGodzina) &&
+                            if ((po.Rodzaj == RodzajPola.Data || po.Rodzaj == RodzajPola.WynikSQL_Data || po.Rodzaj == RodzajPola.SlownikSQL_Data || po.Rodzaj == RodzajPola.SlownikPGT_Data) &&
                                 o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscD != null)
                                 this.f_in.Rows[r].Cells[pw].Value = o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscD.Value.DataPL();
 
-                            if ((po.Rodzaj == RodzajPola.ListaWielokomponentowaIleg || po.Rodzaj == RodzajPola.ListaWielokomponentowaSIleg || po.Rodzaj == RodzajPola.ListaWielokomponentowaWaga || po.Rodzaj == RodzajPola.ListaWielokomponentowaProcent ||
-                                po.Rodzaj == RodzajPola.ListaWielokomponentowaLiczba) && o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN != null)
+                            if ((po.Rodzaj == RodzajPola.Liczba || po.Rodzaj == RodzajPola.WynikSQL_Liczba || po.Rodzaj == RodzajPola.WynikMath_Liczba || po.Rodzaj == RodzajPola.SlownikSQL_Liczba ||
+                                po.Rodzaj == RodzajPola.SlownikPGT_Liczba) && o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN != null)
                                 this.f_in.Rows[r].Cells[pw].Value = (o.Paleta.PolaWlasne.Pola.First(p => p.Index == po.Index).WartoscN.Value.ValueNaProcent(po.Format)
                                 ).ToString(po.Format);
                             pw++;
@@ -254,7 +254,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     }
 
                     // Over-plan receipts are shown in light sky blue.
-                    if (o.RodzajOdrzutu == RodzajOdrzutu.NadprogramowePrzyjęcie)
+                    if (o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety)
                         this.f_in.Rows[r].DefaultCellStyle.BackColor = Color.LightSkyBlue;
 
                     // Clears any selection left by Rows.Add, so only the row restored below ends
@@ -305,10 +305,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                                 kom.Ilosc / kom.Komplet.PrzelicznikJm * kom.SkladnikKompletu.PrzelicznikJm,
                                 kom.Ilosc / kom.Komplet.PrzelicznikJm * przydzial.Ilosc * kom.SkladnikKompletu.PrzelicznikJm,                                
                                 kom.SkladnikKompletu.PrzelicznikJm == 1 ? kom.SkladnikKompletu.Jm : kom.SkladnikKompletu.JmPrzelicznika,
-                                przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.Wypisanie || o.RodzajOdrzutu == RodzajOdrzutu.PrzygotowanieWozDoWysylki) && 
-                                    o.Id_tw == kom.SkladnikKompletu_Id && !(o.Paleta != null && o.Paleta.Status == StatusPalety.Anulowana && o.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc),
-                                przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.NadprogramowePrzyjęcie && 
-                                    o.Id_tw == kom.SkladnikKompletu_Id && !(o.Paleta != null && o.Paleta.Status == StatusPalety.Anulowana && o.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc),
+                                przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu) && 
+                                    o.Id_tw == kom.SkladnikKompletu_Id && !(o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc),
+                                przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety && 
+                                    o.Id_tw == kom.SkladnikKompletu_Id && !(o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc),
                             });
                         }
                         else
@@ -325,10 +325,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                                 kom.Ilosc / kom.Komplet.PrzelicznikJm * kom.SkladnikKompletu.PrzelicznikJm,
                                 kom.Ilosc / kom.Komplet.PrzelicznikJm * przydzial.Ilosc * kom.SkladnikKompletu.PrzelicznikJm,                                
                                 kom.SkladnikKompletu.PrzelicznikJm == 1 ? kom.SkladnikKompletu.Jm : kom.SkladnikKompletu.JmPrzelicznika,
-                                przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.Wypisanie || o.RodzajOdrzutu == RodzajOdrzutu.PrzygotowanieWozDoWysylki) && 
-                                    nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && !(o.Paleta != null && o.Paleta.Status == StatusPalety.Anulowana && o.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc),
-                                przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.NadprogramowePrzyjęcie && 
-                                    nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && !(o.Paleta != null && o.Paleta.Status == StatusPalety.Anulowana && o.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc),
+                                przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu) && 
+                                    nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && !(o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc),
+                                przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety && 
+                                    nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && !(o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta && o.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc),
                             });
                         }
                     }
@@ -401,7 +401,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
                 // The scanned column appears only when the norm corrects by Odrzut or Braki. The
                 // reserved column additionally needs RezerwacjaPalet.
-                if (przydzial != null && przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Odrzut || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.Braki))
+                if (przydzial != null && przydzial.NormaProdukcji != null && (przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                 {
                     this.adGridScheme2.GridControl.GridView.Columns[6].Width = 60;
                     this.adGridScheme2.GridControl.GridView.Columns[6].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
@@ -446,7 +446,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         {
             // The release flag is written on its own before the reservations are saved. If Zapisz
             // fails, the dialog stays open, but the flag write has already happened.
-            this.przydzial.FlagaUwonienia = FlagaUwonieniaPrzydzialu.DoUwolnienia;
+            this.przydzial.FlagaUwonienia = FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
             this.przydzial.ZapiszTylkoFlagaUwonienia();
 
             if (Zapisz())
@@ -491,7 +491,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         // Sums every entry for this component that is not marked for removal,
                         // whatever its kind. Entries on a cancelled pallet with no document line
                         // are excluded.
-                        decimal doTejPory = przydzial.OdrzutyProdukcji.Where(x => x.doUsuniecia == false && x.Id_tw == skl.SkladnikKompletu_Id && !(x.Paleta != null && x.Paleta.Status == StatusPalety.Anulowana && x.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc);
+                        decimal doTejPory = przydzial.OdrzutyProdukcji.Where(x => x.doUsuniecia == false && x.Id_tw == skl.SkladnikKompletu_Id && !(x.Paleta != null && x.Paleta.Status == StatusPalety.Usunieta && x.Paleta.PozycjaDokumentu == null)).Sum(o => o.Ilosc);
                         // The bands use ±10% of the required total. With a total of 100, below 90
                         // is khaki, 90 to 110 inclusive is green, and above 110 is pink. With a
                         // total of 0 and nothing used, both bounds are 0, so the row is green.

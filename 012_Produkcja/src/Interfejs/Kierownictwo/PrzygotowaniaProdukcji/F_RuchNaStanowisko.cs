@@ -25,7 +25,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 			using (F_RuchNaStanowisko f = new F_RuchNaStanowisko())
 			{
 				// Users without the Produkcja module get Abort before anything is loaded.
-				if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja)) return DialogResult.Abort;
+				if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog)) return DialogResult.Abort;
 
 				Stanowisko stanowisko = null;
 				if (stanowisko_Id != 0) Stanowisko.Wczytaj(out stanowisko, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, stanowisko_Id, false);
@@ -56,7 +56,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
 				// The column headers name the hall's warehouses, so hala must be set before this
 				// point.
-				if (rodzaj == RodzajRuchNaStanowisko.Wydanie)
+				if (rodzaj == RodzajRuchNaStanowisko.RuchNaStanowisko)
 				{
 					f.Text = "Wydanie masowe na Stanowisko";
 					f.Column16.HeaderText = "Stan na Stanowisku | Stan na " + f.hala.MagazynWejscia.Symbol;
@@ -66,7 +66,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					}
 				}
 
-				if (rodzaj == RodzajRuchNaStanowisko.Przyjecie)
+				if (rodzaj == RodzajRuchNaStanowisko.RuchZeStanowiska)
 				{
 					f.Text = "Przyjęcie masowe ze Stanowisk1";
 					f.adGrupa1.Text = "Przyjęcie ze Stanowiska";
@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 					PozycjeRuchuNaStanowisko = new System.Collections.Generic.List<PozycjaRuchuNaStanowisko>(),
 					PracownikStanowiska = stanowisko == null ? null : stanowisko.Pracownik,
 					Produkcja = null,
-					Status = StatusRuchuNaStanowisko.Nowy,
+					Status = StatusRuchuNaStanowisko.TylkoZapisane,
 					Stanowisko = stanowisko,
 					Uwagi = ""
 				};
@@ -165,7 +165,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 			f_stanowiska.ValueControl.SelectedIndex = 0;
 			// Only active stations with role Stanowisko in the chosen hall are offered, sorted by
 			// name.
-			foreach (Stanowisko s in wszystkieStanowiska.Where(s => s.Rola == Rola.Stanowisko && s.Aktywne && s.Ojciec.Hala_Id == hala.Id).OrderBy(st => st.Nazwa))
+			foreach (Stanowisko s in wszystkieStanowiska.Where(s => s.Rola == Rola.Pracownik && s.Aktywne && s.Ojciec.Hala_Id == hala.Id).OrderBy(st => st.Nazwa))
 			{
 				f_stanowiska.ValueControl.Items.Add(new ItemObject<Stanowisko>(s, s.ToString()));
 				if (ruch.Stanowisko != null && s.Id == ruch.Stanowisko.Id) f_stanowiska.ValueControl.SelectedIndex = f_stanowiska.ValueControl.Items.Count - 1;
@@ -215,7 +215,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 		/// </summary>
 		private void WstawPozycje(PozycjaRuchuNaStanowisko poz)
 		{
-			if (ruch.Rodzaj == RodzajRuchNaStanowisko.Wydanie)
+			if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchNaStanowisko)
 			{
 				// The shortage cell is max(0, max − station stock); for example, max 50 and
 				// station 20 give 30. When masses are shown, the cell also holds that value ×
@@ -237,7 +237,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 			});
 			}
 
-			if (ruch.Rodzaj == RodzajRuchNaStanowisko.Przyjecie)
+			if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchZeStanowiska)
 			{
 				// The surplus cell is max(0, station stock − max); for example, station 65 and max
 				// 50 give 15. A station below its max shows 0.
@@ -266,13 +266,13 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 		private void f_dodajPozycje_Click(object sender, EventArgs e)
 		{
 			using (adKontrolkiADVv2.adWybierzTowary f = new adKontrolkiADVv2.adWybierzTowary())
-				if (f.PopUp(tordeTo.Encje.RodzajTowaruERP.Kompletacyjny, 0, false, true, true, false, ruch.PozycjeRuchuNaStanowisko.Select(p => new Tuple2<int, string>(p.Id_tw, p.KodDostawy)).ToArray(), null, false, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId, 0) == DialogResult.OK)
+				if (f.PopUp(tordeTo.Encje.RodzajTowaruERP.Surowiec, 0, false, true, true, false, ruch.PozycjeRuchuNaStanowisko.Select(p => new Tuple2<int, string>(p.Id_tw, p.KodDostawy)).ToArray(), null, false, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId, 0) == DialogResult.OK)
 				{
 					foreach (var tw in f.Value_Towary)
 					{
 						if (ruch.PozycjeRuchuNaStanowisko.Count(p => p.Id_tw == tw.Id) == 0)
 						{
-							if (ruch.Rodzaj == RodzajRuchNaStanowisko.Wydanie)
+							if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchNaStanowisko)
 							{
 								PozycjaRuchuNaStanowisko pozycja = new PozycjaRuchuNaStanowisko(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
 								{
@@ -292,7 +292,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
 							// For receipts the default quantity is the station's surplus over its
 							// maximum.
-							if (ruch.Rodzaj == RodzajRuchNaStanowisko.Przyjecie)
+							if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchZeStanowiska)
 							{
 								PozycjaRuchuNaStanowisko pozycja = new PozycjaRuchuNaStanowisko(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
 								{
@@ -406,7 +406,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 							return;
 						}
 
-					if (ruch.Rodzaj == RodzajRuchNaStanowisko.Wydanie)
+					if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchNaStanowisko)
 					{
 						if (MessageBox.Show("Wydać elementy na Stanowisko: " + ruch.Stanowisko.ToString() + "?",
 							"Wydanie elementów", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question)
@@ -441,7 +441,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 									// KompletySurowce, raw materials for TylkoSurowce or
 									// KompletySurowce, and the mass feature id is 0 when
 									// ElementyMasowe is off.
-									if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.BrakAutomatu)
+									if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
 										Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(0, null, ruch.PozycjeRuchuNaStanowisko.Select(x => x.Id_tw).ToArray()
 										, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce
 										, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, false
@@ -460,7 +460,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 						}
 					}
 
-					if (ruch.Rodzaj == RodzajRuchNaStanowisko.Przyjecie)
+					if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchZeStanowiska)
 					{
 						if (MessageBox.Show("Przyjąć elementy ze Stanowiska: " + ruch.Stanowisko.ToString() + "?",
 							"Przyjęcie elementów", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question)
@@ -486,7 +486,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 								}
 								else
 								{
-									if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.BrakAutomatu)
+									if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
 										Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(0, null, ruch.PozycjeRuchuNaStanowisko.Select(x => x.Id_tw).ToArray()
 										, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce
 										, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, false
@@ -609,7 +609,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 			// saving. przekroczonoStan, by contrast, only asks for confirmation.
 			bool stanNiedostatečny = true;
 
-			if (ruch.Rodzaj == RodzajRuchNaStanowisko.Wydanie)
+			if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchNaStanowisko)
 			{
 				foreach (DataGridViewRow r in f_masowe.Rows)
 				{
@@ -641,7 +641,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 				}
 			}
 
-			if (ruch.Rodzaj == RodzajRuchNaStanowisko.Przyjecie)
+			if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchZeStanowiska)
 			{
 				foreach (DataGridViewRow r in f_masowe.Rows)
 				{
@@ -687,10 +687,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
 			if (przekroczonoStan)
 			{
-				if (ruch.Rodzaj == RodzajRuchNaStanowisko.Wydanie)
+				if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchNaStanowisko)
 					if (MessageBox.Show("Niektóre wybrane elementy po wydaniu przekroczą stan maksymalny, kontynuować?", "Przekroczenie stanów maksymalnych", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 						return false;
-				if (ruch.Rodzaj == RodzajRuchNaStanowisko.Przyjecie)
+				if (ruch.Rodzaj == RodzajRuchNaStanowisko.RuchZeStanowiska)
 					if (MessageBox.Show("Niektóre wybrane elementy po przyjęciu spadną poniżej stanu minimalnego, kontynuować?", "Przekroczenie stanów minimalnych", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 						return false;
 			}

@@ -72,7 +72,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
                 // The release button starts hidden and disabled, and only an unreleased assignment
                 // reveals it.
-                if (_przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NieUwolniony)
+                if (_przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NormalnyTryb)
                 {
                     frm.f_ustawGotowosc.Visible = true;
                     frm.f_ustawGotowosc.Enabled = true;
@@ -266,7 +266,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     // Only goods, products and services are coloured, red when the requirement
                     // exceeds stock and green otherwise. Rows of any other kind keep the grid's
                     // own colours.
-                    if ((wawNa > wawAkk) && (towar.Rodzaj == RodzajTowaruERP.Towar || towar.Rodzaj == RodzajTowaruERP.Produkt || towar.Rodzaj == RodzajTowaruERP.Usluga))
+                    if ((wawNa > wawAkk) && (towar.Rodzaj == RodzajTowaruERP.Towar || towar.Rodzaj == RodzajTowaruERP.Komplet || towar.Rodzaj == RodzajTowaruERP.Usluga))
                     {
                         // An incoming back colour of exactly this grey gets a darker shade, and
                         // any other colour gets the plain one. This keeps the two kinds of rows
@@ -282,7 +282,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             e.Appearance.BackColor2 = Color.Pink;
                         }
                     }
-                    if ((wawNa <= wawAkk) && (towar.Rodzaj == RodzajTowaruERP.Towar || towar.Rodzaj == RodzajTowaruERP.Produkt || towar.Rodzaj == RodzajTowaruERP.Usluga))
+                    if ((wawNa <= wawAkk) && (towar.Rodzaj == RodzajTowaruERP.Towar || towar.Rodzaj == RodzajTowaruERP.Komplet || towar.Rodzaj == RodzajTowaruERP.Usluga))
                     {
                         if (e.Appearance.BackColor == Color.FromArgb(255, 240, 240, 240))
                         {
@@ -320,7 +320,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             {
                 if (MessageBox.Show("Czy przygotowanie jest wystarczające aby Pracownik mógł zacząć pracę?", "Zmiana statusu", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    przydzial.FlagaUwonienia = FlagaUwonieniaPrzydzialu.Uwolniony;
+                    przydzial.FlagaUwonienia = FlagaUwonieniaPrzydzialu.UwolnionyZKolejki;
                     // Only the release flag is written to the production database.
                     if (!przydzial.ZapiszTylkoFlagaUwonienia(Program.BazaProdukcji))
                         MessageBox.Show("Uwolnienie przydziału nie udało się.", Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -41,7 +41,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
         {
             f_naglowek.Text = ruch.Rodzaj.ToString().Replace('_', ' ') + ", status: " + ruch.Status.ToString().Replace('_', ' ')
                 + ", utworzony: " + ruch.DataUtworzenia.ToString("dd.MM.yyyy HH:mm") + (ruch.Utowrzyl == null ? "" : " (" + ruch.Utowrzyl + ")")
-                + (ruch.Status == StatusRuchuMagazynowego.Zatwierdzony ? ", zatwierdzony: " + ruch.DataAkceptacji.ToString("dd.MM.yyyy HH:mm") + (ruch.Akceptowal == null ? "" : " (" + ruch.Akceptowal + ")") : "")
+                + (ruch.Status == StatusRuchuMagazynowego.Zaakceptowane ? ", zatwierdzony: " + ruch.DataAkceptacji.ToString("dd.MM.yyyy HH:mm") + (ruch.Akceptowal == null ? "" : " (" + ruch.Akceptowal + ")") : "")
                 + (ruch.Id_Dok_MM != 0 ? ", dokument MM Id " + ruch.Id_Dok_MM : "")
                 + (string.IsNullOrEmpty(ruch.Uwagi) ? "" : "\r\nUwagi: " + ruch.Uwagi);
             f_pozycje.Rows.Clear();

@@ -190,8 +190,8 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             (przydzial.Produkcja == null ? DateTime.MinValue : przydzial.Produkcja.DataFinalizacji),
                             przydzial.PozycjaZlecenia.Zlecenie.Nazwa,
                             string.Join(", ", przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Select(d => d.NrPelny + (d.NrPelnyOryginalu.Trim().Length > 0 ? " (" + d.NrPelnyOryginalu.Trim() + ")" : ""))),
-                            (przydzial.StatusPrzydzialu != StatusPrzydzialu.Oczekuje && przydzial.StatusPrzydzialu != StatusPrzydzialu.DostepneMaterialy),
-                            (przydzial.WydanoJuzWszystkieElementy ? "Całkowite" : przydzial.StatusPrzydzialu == StatusPrzydzialu.Oczekuje || przydzial.StatusPrzydzialu == StatusPrzydzialu.DostepneMaterialy ? "Brak wydań" : "Częściowe"),
+                            (przydzial.StatusPrzydzialu != StatusPrzydzialu.DoPrzygotowania && przydzial.StatusPrzydzialu != StatusPrzydzialu.PrzygotowaneCzesciowo),
+                            (przydzial.WydanoJuzWszystkieElementy ? "Całkowite" : przydzial.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || przydzial.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo ? "Brak wydań" : "Częściowe"),
                             ExStatusPrzydziału.GetNapis(przydzial.StatusPrzydzialu),
                             przydzial.PozycjaZlecenia.TerminRealizacji(),
                             przydzial.Ilosc,
@@ -219,7 +219,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 adGridScheme2.GridView.Columns[1].MaxWidth = 25;
                 adGridScheme2.GridView.Columns[1].MinWidth = 25;
 
-                if(!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Przydzial)) adGridScheme2.UkryjCalkowicieKolumny(1);
+                if(!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PrzydzialProdukcji)) adGridScheme2.UkryjCalkowicieKolumny(1);
 
                 // typowanie
 

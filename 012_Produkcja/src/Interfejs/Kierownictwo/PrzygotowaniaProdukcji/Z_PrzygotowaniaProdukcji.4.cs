@@ -40,9 +40,9 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                             // The order form opens only for Operator, Administrator and
                             // KierownikProdukcji. Other roles get no reaction, and the click still
                             // returns without opening the preparation dialog.
-                            if ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Operator) ||
-                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Administrator) ||
-                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikProdukcji))
+                            if ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik) ||
+                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef) ||
+                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik))
                                 Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji.F_Zlecenie.PopUp(((Przydział)rowView.Row.ItemArray[0]).PozycjaZlecenia.Zlecenie_Id);
                             return;
                         }
@@ -97,7 +97,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     // When it is off, only assignments whose post role is GłównyMagazynier open.
                     // Other rows in this grid ignore the double-click.
                     if (!Ustawienia.Handler.ParametryZaopatrzenie.WydaniaNaBrygade &&
-                        ((Przydział)rowView.Row.ItemArray[0]).StanowiskoPracownika.Rola == Rola.GłównyMagazynier ? true : Ustawienia.Handler.ParametryZaopatrzenie.WydaniaNaBrygade)
+                        ((Przydział)rowView.Row.ItemArray[0]).StanowiskoPracownika.Rola == Rola.Brygadzista ? true : Ustawienia.Handler.ParametryZaopatrzenie.WydaniaNaBrygade)
                     {
                         // The dialog result is ignored. Buffers are cleared and the list reloads
                         // after every close, so edits made in the dialog always show.
@@ -132,9 +132,9 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         }
                         else if (e.Column.FieldName == "Zlecenie")
                         {
-                            if ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Operator) ||
-                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Administrator) ||
-                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikProdukcji))
+                            if ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik) ||
+                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef) ||
+                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik))
                                 Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji.F_Zlecenie.PopUp(((Przydział)rowView.Row.ItemArray[0]).PozycjaZlecenia.Zlecenie_Id);
                             return;
                         }
@@ -207,9 +207,9 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         }
                         else if (e.Column.FieldName == "Zlecenie")
                         {
-                            if ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Operator) ||
-                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Administrator) ||
-                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikProdukcji))
+                            if ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik) ||
+                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef) ||
+                                (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik))
                                 Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji.F_Zlecenie.PopUp(((Przydział)rowView.Row.ItemArray[0]).PozycjaZlecenia.Zlecenie_Id);
                             return;
                         }

@@ -267,7 +267,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
                         // On this tab the dialog opens only when the assignment's workstation role
                         // is Magazynier. Other roles do nothing.
-                        if (((adBazaProdukcja.Encje.Przydział)rowView.Row.ItemArray[0]).StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Magazynier)
+                        if (((adBazaProdukcja.Encje.Przydział)rowView.Row.ItemArray[0]).StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
                         {
                             if (F_PrzygotowanieProdukcji.PopUp((adBazaProdukcja.Encje.Przydział)rowView.Row.ItemArray[0], false) == DialogResult.OK)
                             {

@@ -102,7 +102,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             this.groupControl9.AppearanceCaption.Options.UseFont = true;
             this.groupControl9.CaptionImage = global::Produkcja.Properties.Resources.M_PrzygotowanieProdukcjiM;
             this.groupControl9.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl9.CaptionKolor = adKontrolki.ZestawKolorow.szary;
+            this.groupControl9.CaptionKolor = adKontrolki.ZestawKolorow.Wyszarzony;
             this.groupControl9.Controls.Add(this.xtraTabControl2);
             this.groupControl9.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl9.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -34,7 +34,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
             rowStyle2 = new Dictionary<int, Hashtable>();
 
-            if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.NarzędziaMagazyny))
+            if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Magazynier))
             {
                 // The button is only ever enabled here, never disabled.
                 f_zamowSurowce.Enabled = true;
@@ -177,7 +177,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
                 adGridScheme1.Filtr2.NapisDefault = "(dowolnego)";
                 adGridScheme1.Filtr2.WartoscDefault = null;
-                foreach (var s in stanowisko.Where(s => s.Rola == Rola.Brygada).OrderBy(p => p.ToStringAll()))
+                foreach (var s in stanowisko.Where(s => s.Rola == Rola.Brygadzista).OrderBy(p => p.ToStringAll()))
                     adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(s.ToStringAll(), s));
 
                 adGridScheme1.Filtr3.NapisDefault = "(dowolnego)";
@@ -245,15 +245,15 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 // reserved or started states (partial or complete), plus those on hold. Any other
                 // status is dropped before buffering and display.
                 przydział = przydział.Where(p =>
-                        !(p.StatusPrzydzialu != StatusPrzydzialu.ZaplanowanoCzęściowo
-                        && p.StatusPrzydzialu != StatusPrzydzialu.ZaplanowanoCałkowicie
-                        && p.StatusPrzydzialu != StatusPrzydzialu.DostarczonoCzęściowo
-                        && p.StatusPrzydzialu != StatusPrzydzialu.DostarczonoCałkowicie
-                        && p.StatusPrzydzialu != StatusPrzydzialu.ZarezerwowanoCzęściowo
-                        && p.StatusPrzydzialu != StatusPrzydzialu.ZarezerwowanoCałkowicie
-                        && p.StatusPrzydzialu != StatusPrzydzialu.RozpoczętoCzęściowo
-                        && p.StatusPrzydzialu != StatusPrzydzialu.RozpoczętoCałkowicie)
-                        || p.StatusPrzydzialu == StatusPrzydzialu.Wstrzymano).ToArray();
+                        !(p.StatusPrzydzialu != StatusPrzydzialu.DoPrzygotowania
+                        && p.StatusPrzydzialu != StatusPrzydzialu.W_kolejce
+                        && p.StatusPrzydzialu != StatusPrzydzialu.PrzygotowaneCzesciowo
+                        && p.StatusPrzydzialu != StatusPrzydzialu.W_kolejce
+                        && p.StatusPrzydzialu != StatusPrzydzialu.PrzygotowaneCzesciowo
+                        && p.StatusPrzydzialu != StatusPrzydzialu.W_kolejce
+                        && p.StatusPrzydzialu != StatusPrzydzialu.W_tolku
+                        && p.StatusPrzydzialu != StatusPrzydzialu.W_tolku)
+                        || p.StatusPrzydzialu == StatusPrzydzialu.Spauzowane).ToArray();
 
                 // Preloads only the entities the kept rows read below. The order matters: Zlecenie
                 // ids are read through PozycjaZlecenia, so order items must be loaded first.
@@ -269,7 +269,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 // workers' own assignments are shown. With it on, every assignment passes. Rows
                 // are listed newest Id first.
                 foreach (var p in przydział
-                            .Where(p => !(brygad || p.StanowiskoPracownika.Rola != Rola.Robotnik) || brygad)
+                            .Where(p => !(brygad || p.StanowiskoPracownika.Rola != Rola.Pracownik) || brygad)
                             .OrderByDescending(p => p.Id))
                     dt2.Rows.Add(
                         p,
@@ -277,14 +277,14 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                         p.ToString(),
                         p.PozycjaZlecenia.Symbol,
                         p.PozycjaZlecenia.Nazwa + (p.PozycjaZlecenia.KodDostawy == "" ? "" : $" [{p.PozycjaZlecenia.KodDostawy}]"),
-                        p.StanowiskoPracownika.Rola == Rola.Brygada ? "(na brygadę)" : String.Join(" >> ", p.StanowiskoPracownika.PracownicyZmian().Select(u => u.ToString().Trim())),
+                        p.StanowiskoPracownika.Rola == Rola.Brygadzista ? "(na brygadę)" : String.Join(" >> ", p.StanowiskoPracownika.PracownicyZmian().Select(u => u.ToString().Trim())),
                         p.Brygadzista,                        
                         p.PozycjaZlecenia.Zlecenie.Użytkownik,
                         p.PozycjaZlecenia.Zlecenie.Nazwa,
                         string.Join(", ", p.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(
                             d => $"{d.NrPelny}{(d.NrPelnyOryginalu.Trim().Length > 0 ? $" ({d.NrPelnyOryginalu.Trim()})" : "")}")),
-                        Convert.ToBoolean((p.StatusPrzydzialu == StatusPrzydzialu.ZaplanowanoCzęściowo || p.StatusPrzydzialu == StatusPrzydzialu.ZaplanowanoCałkowicie) ? 0 : 1),
-                        p.WydanoJuzWszystkieElementy ? "Całkowite" : (p.StatusPrzydzialu == StatusPrzydzialu.ZaplanowanoCzęściowo || p.StatusPrzydzialu == StatusPrzydzialu.ZaplanowanoCałkowicie) ? "Brak wydań" : "Częściowe",
+                        Convert.ToBoolean((p.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce) ? 0 : 1),
+                        p.WydanoJuzWszystkieElementy ? "Całkowite" : (p.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce) ? "Brak wydań" : "Częściowe",
                         ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu),
                         p.PozycjaZlecenia.TerminRealizacji(),
                         p.Ilosc,
@@ -305,7 +305,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
                 adGridScheme1.GridView.Columns[1].MaxWidth = 25;
                 adGridScheme1.GridView.Columns[1].MinWidth = 25;
-                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Przydzial)) adGridScheme1.UkryjCalkowicieKolumny(1);
+                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PrzydzialProdukcji)) adGridScheme1.UkryjCalkowicieKolumny(1);
                 adGridScheme1.UstawTypDaty(13);
                 adGridScheme1.UstawTypDecimal(14);
                 adGridScheme1.UstawTypCzasuHHmmss(15);

@@ -39,9 +39,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             f_zawieszki.Columns.Add("Pracownik", "Pracownik");
             f_zawieszki.Columns.Add("Status", "Status");
             f_doNaprawy = new DevExpress.XtraEditors.SimpleButton { Text = "Wycofaj do naprawy", Width = 150 };
-            f_doNaprawy.Click += (s, e) => Akcja(StatusEtykietaPozycjiZlecenia.CofnietaDoNaprawy);
+            f_doNaprawy.Click += (s, e) => Akcja(StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy);
             f_akceptuj = new DevExpress.XtraEditors.SimpleButton { Text = "Akceptuj paczkę", Width = 130 };
-            f_akceptuj.Click += (s, e) => Akcja(StatusEtykietaPozycjiZlecenia.Zatwierdzona);
+            f_akceptuj.Click += (s, e) => Akcja(StatusEtykietaPozycjiZlecenia.Sprawdzone);
             panelPrzyciskow = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             panelPrzyciskow.Controls.Add(f_akceptuj);
             panelPrzyciskow.Controls.Add(f_doNaprawy);

@@ -43,7 +43,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                 // All users are loaded once, and each action filters its own list from them.
                 adBazaProdukcja.Encje.Uzytkownik.Wczytaj_Wszystkich(out uzytkownicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
 
-                if(_akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnietaDoNaprawy) {
+                if(_akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy) {
                     f.f_grupa.Text = "Wycofaj do naprawy";
                     f.f_ok.Text = "Wycofaj do naprawy";
 
@@ -67,7 +67,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                         f.f_user.ReadOnly = true;
                 }
 
-                if (_akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Zatwierdzona) {
+                if (_akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Sprawdzone) {
                     if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Kierownik) {
                         MessageBox.Show("Akceptację paczki z poziomu biura może dokonać tylko Kierownik. Brygadziści muszą to wykonać za pomocą kolektorów po zeskanowaniu etykiety.", "Akceptacja paczki", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return DialogResult.Abort;
@@ -94,7 +94,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                     f.f_notatka.Visible = false;
                 }
 
-                if (_akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Magazyn) {
+                if (_akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.OdstawionePrzezWozek) {
 
                     
 
@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                     f.f_user.ValueControl.Items.Add("(wybierz)");
                     f.f_user.ValueControl.SelectedIndex = 0;
                     // Warehouse staff are picked by the Magazyn module, not by role.
-                    foreach (var item in uzytkownicy.Where(u=> u.Aktywny && u.MaModul(adBazaProdukcja.Encje.RodzajModulu.Magazyn)).OrderBy(u => u.ToString())) {
+                    foreach (var item in uzytkownicy.Where(u=> u.Aktywny && u.MaModul(adBazaProdukcja.Encje.RodzajModulu.Magazynier)).OrderBy(u => u.ToString())) {
                         f.f_user.ValueControl.Items.Add(item);
                         if (item.Id == Ustawienia.Handler.WybranyUżytkownik.Id)
                             f.f_user.ValueControl.SelectedItem = item;
@@ -148,14 +148,14 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
 
                 // A reason is required only when sending back to repair. Whitespace alone counts
                 // as empty.
-                if (akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnietaDoNaprawy && f_notatka.Value.Trim().Length == 0) {
+                if (akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy && f_notatka.Value.Trim().Length == 0) {
                     MessageBox.Show("Należy podac przyczynę cofnięcia paczki.", "Brak notatki", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
                 
                 ////////////////////////////////////// Wycofaj paczkę  //////////////////////////////////////////////
-                if (akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnietaDoNaprawy) {
+                if (akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.CofnieteDoNaprawy) {
                     if (Kolektory.Kolektory_KontrolaJakosciCofnij(Program.BazaProdukcji, out wiadomosc, ean.Kod, ((adBazaProdukcja.Encje.Uzytkownik)this.f_user.ValueControl.SelectedItem).Id, f_notatka.Value)) {
                         MessageBox.Show("Paczka została wycofana do naprawy", "Wycofywanie do naprawy", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // Setting DialogResult closes the modal dialog. Failure paths leave it
@@ -169,7 +169,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                 }
 
                 ////////////////////////////////////// Zatwierdź paczkę  //////////////////////////////////////////////
-                if (akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Zatwierdzona) {
+                if (akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Sprawdzone) {
                     var ok = false;
                     InsERT.Navireo nav = null;
                     try {
@@ -236,7 +236,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                     
                 }
 
-                if (akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Magazyn) {
+                if (akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.OdstawionePrzezWozek) {
                     
                     var ok = false;
                     InsERT.Navireo nav = null;
@@ -246,7 +246,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                         // Aktywny.
                         if (ean.WMS.WMS_Status == adBazaProdukcja.Encje.StatusWMS.Aktywny) {
                             adBazaProdukcja.Encje.LokalizacjaWMS[] lok = null;
-                            adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lok, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Produkcja.IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_H4S, adBazaProdukcja.Encje.RodzajLokalizacjiWMS.Magazyn, null);
+                            adBazaProdukcja.Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lok, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Produkcja.IndywidualneRozwiazania.Cyvavo.RI_ZP.Cyvavo_H4S, adBazaProdukcja.Encje.RodzajLokalizacjiWMS.PodElementy, null);
                             // && binds tighter than ||, so this keeps two alternatives: a Cel of 0
                             // keeps locations whose Magazyn1_Id is Cyvavo_MagazynWyrobowH45, and a
                             // positive Cel keeps those in Cyvavo_MagazynOdprawH45. A negative Cel

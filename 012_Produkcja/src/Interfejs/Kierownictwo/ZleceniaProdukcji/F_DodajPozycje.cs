@@ -122,7 +122,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // Stock is read for the hall's input warehouse and, when it has one, its in-production
             // warehouse (0 otherwise). If the fetch fails nothing below runs, and the grid keeps
             // its previous rows.
-            if (!Program.BazaMagazyn.Towary.PobierzTowaryZeStanamiMagazynow(out produkty, out pWynik, (DowolnieTak) adGridScheme1.Filtr3.WybranaOpcja.Wartosc != DowolnieTak.Dowolnie ? tw_ids : null, (DowolnieTak) adGridScheme1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.Tak ? RodzajTowaruERP.WszystkoPrócz : RodzajTowaruERP.Produkt, adGridScheme1.Filtr1.WybranaOpcja == null ? null : (IGrupaTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, null, null, new int[] { hala.MagazynWejscia.Id, hala.MagazynWProdukcji == null ? 0 : hala.MagazynWProdukcji.Id}))
+            if (!Program.BazaMagazyn.Towary.PobierzTowaryZeStanamiMagazynow(out produkty, out pWynik, (DowolnieTak) adGridScheme1.Filtr3.WybranaOpcja.Wartosc != DowolnieTak.Dowolnie ? tw_ids : null, (DowolnieTak) adGridScheme1.Filtr4.WybranaOpcja.Wartosc == DowolnieTak.Tak ? RodzajTowaruERP.Dowolny : RodzajTowaruERP.Komplet, adGridScheme1.Filtr1.WybranaOpcja == null ? null : (IGrupaTowaruERP)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, null, null, new int[] { hala.MagazynWejscia.Id, hala.MagazynWProdukcji == null ? 0 : hala.MagazynWProdukcji.Id}))
             {
             }
             else
@@ -504,7 +504,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                     foreach (ISkladnikERP s in rozbite_surowce)
                     {
-                        if (s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Produkt)
+                        if (s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
                         {
                             PozycjaZlecenia p2;
                             if (f_brygady.ValueControl.SelectedIndex != 0)
@@ -517,7 +517,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                 p2 = PozycjaZlecenia.KompletNaPozycje(s.SkladnikKompletu, hala, null, true, -1, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                             }
 
-                            if (s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Produkt)
+                            if (s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
                             {
                                 if (ilosci[k.Id].przeliczyc)
                                 {
@@ -1311,7 +1311,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel1);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -103,13 +103,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             {
                                 // Semi-products and classic or labour items each get their own
                                 // shade. Any other kind keeps the default colour.
-                                if (((ITowarERP) (e.Node.Tag)).Rodzaj == RodzajTowaruERP.Półprodukt)
+                                if (((ITowarERP) (e.Node.Tag)).Rodzaj == RodzajTowaruERP.Komplet)
                                 {
                                     e.Appearance.BackColor = Color.LightSkyBlue;
                                     e.Appearance.BackColor2 = Color.LightSkyBlue;
                                 }
                                 if (((ITowarERP)(e.Node.Tag)).Rodzaj == RodzajTowaruERP.Towar ||
-                                    ((ITowarERP)(e.Node.Tag)).Rodzaj == RodzajTowaruERP.Robocizna)
+                                    ((ITowarERP)(e.Node.Tag)).Rodzaj == RodzajTowaruERP.Usluga)
                                 {
                                     e.Appearance.BackColor = Color.LightSteelBlue;
                                     e.Appearance.BackColor2 = Color.LightSteelBlue;
@@ -171,7 +171,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // The outcome of the lock is not checked, so the editor opens even when a lock
                     // was not obtained.
                     Blokada.ZalozBlokade(out blokada, out b, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
-                        TypObiektu.ZamówienieKlienta, zk.Id, Ustawienia.Handler.WybranyUżytkownik, 30);
+                        TypObiektu.ZlecenieProdukcji, zk.Id, Ustawienia.Handler.WybranyUżytkownik, 30);
             }
 
             var Potomne = new List<KreatorZasob>();
@@ -264,7 +264,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // A zero subtree contributes neither children nor elements.
                 if (tn.GetValue(treeListColumn10).NaDecimal() > 0)
                 {
-                    if (tw.Rodzaj == RodzajTowaruERP.Półprodukt)
+                    if (tw.Rodzaj == RodzajTowaruERP.Komplet)
                     {
                         KreatorZasob kz = null;
                         // When positions are not split, entries are merged on item, norm and team.
@@ -346,7 +346,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // example, 2 and 3 of the same item give 5.
                 if (tn.GetValue(treeListColumn10).NaDecimal() > 0
                     && (((ITowarERP) (tn.Tag)).Rodzaj == RodzajTowaruERP.Towar ||
-                        ((ITowarERP) (tn.Tag)).Rodzaj == RodzajTowaruERP.Robocizna))
+                        ((ITowarERP) (tn.Tag)).Rodzaj == RodzajTowaruERP.Usluga))
                 {
                     if (!Elementy.ContainsKey(tw.Id))
                         Elementy.Add(tw.Id, tn.GetValue(treeListColumn10).NaDecimal());
@@ -354,7 +354,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 }
                 // Semi-products on the top level are skipped here, so only nested ones count as
                 // on-stock kits. Both column 4 and column 9 must be positive.
-                if (tw.Rodzaj == RodzajTowaruERP.Półprodukt && !pierwszyPoziom)
+                if (tw.Rodzaj == RodzajTowaruERP.Komplet && !pierwszyPoziom)
                 {
                     if (tn.GetValue(treeListColumn4).NaDecimal() > 0 && tn.GetValue(treeListColumn9).NaDecimal() > 0)
                     {
@@ -523,7 +523,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             if (wybraneZK != null)
                 foreach (var zk in wybraneZK)
                     Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
-                        TypObiektu.ZamówienieKlienta, zk.Id, Ustawienia.Handler.WybranyUżytkownik);
+                        TypObiektu.ZlecenieProdukcji, zk.Id, Ustawienia.Handler.WybranyUżytkownik);
 
             var skin = DevExpress.Skins.GridSkins.GetSkin(f_rozbite.LookAndFeel);
             // Turns off the tree lines in the skin used by the tree. The skin is shared through

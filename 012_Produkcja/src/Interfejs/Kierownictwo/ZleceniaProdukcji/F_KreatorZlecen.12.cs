@@ -231,9 +231,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                   {
                     // Only these product kinds with a product attached are checked. Every other
                     // line counts as available.
-                    if ((poz.RodzajTowaru == RodzajTowaruERP.TowarInny ||
-                         poz.RodzajTowaru == RodzajTowaruERP.KompletKomponentow ||
-                         poz.RodzajTowaru == RodzajTowaruERP.KompletProduktow) &&
+                    if ((poz.RodzajTowaru == RodzajTowaruERP.Towar ||
+                         poz.RodzajTowaru == RodzajTowaruERP.Komplet ||
+                         poz.RodzajTowaru == RodzajTowaruERP.Komplet) &&
                          poz.Towar != null)
                     {
                       if (Ustawienia.Handler.ParametryMontazysta.KodyDostaw)

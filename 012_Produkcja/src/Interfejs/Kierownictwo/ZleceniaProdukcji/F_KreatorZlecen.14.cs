@@ -106,7 +106,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGrupa5.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa5.AppearanceCaption.Options.UseFont = true;
             this.adGrupa5.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa5.CaptionKolor = ZestawKolorow.Oliwkowy;
+            this.adGrupa5.CaptionKolor = ZestawKolorow.Zolty;
             this.adGrupa5.Controls.Add(this.f_mag_surowce);
             this.adGrupa5.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa5.Dock = System.Windows.Forms.DockStyle.Fill;

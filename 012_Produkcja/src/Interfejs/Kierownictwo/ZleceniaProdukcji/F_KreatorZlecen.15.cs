@@ -314,7 +314,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
             adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             adGrupa1.AppearanceCaption.Options.UseFont = true;
             adGrupa1.CaptionImagePadding = new Padding(-3, -1, 0, 0);
-            adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.PomaranczowyCiemny;
+            adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Pomaranczowy;
             adGrupa1.Controls.Add(this.tableLayoutPanel12);
             adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             adGrupa1.Dock = DockStyle.Fill;

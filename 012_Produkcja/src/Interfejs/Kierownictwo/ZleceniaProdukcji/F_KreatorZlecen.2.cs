@@ -34,7 +34,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // The lock is taken again on each order every time a forward step is
                     // confirmed. The same is done when leaving the warehouse step.
                     Blokada.ZalozBlokade(out wykonanoBlokade, out zdobytaBlokada,
-                        Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.IDokumentERP_Id, dokERP.Id,
+                        Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, dokERP.Id,
                         Ustawienia.Handler.WybranyUżytkownik, 15);
                 }
             }
@@ -54,7 +54,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         IPozycjaDokumentuERP pozERPkz = (IPozycjaDokumentuERP)pod_node.Tag;
                         // Column 0 of a child node must hold a bool checkbox value. Only checked
                         // KZ-type positions are taken; any other row is skipped.
-                        if ((bool)pod_node.GetValue(0) && pozERPkz.RodzajTowaru == RodzajTowaruERP.KZ)
+                        if ((bool)pod_node.GetValue(0) && pozERPkz.RodzajTowaru == RodzajTowaruERP.Komplet)
                         {
                             IPozycjaDokumentuERP pozERP;
                             string _blad;
@@ -243,7 +243,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     Blokada zdobytaBlokada;
 
                     Blokada.ZalozBlokade(out wykonanoBlokade, out zdobytaBlokada,
-                        Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.IDokumentERP_Id, dokERP.Id,
+                        Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, dokERP.Id,
                         Ustawienia.Handler.WybranyUżytkownik, 15);
                 }
             }

@@ -204,7 +204,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 		{
 			f_panelKodyDostaw.Visible = false;
 			using (adKontrolkiADVv2.adWybierzTowary f = new adKontrolkiADVv2.adWybierzTowary())
-				if (f.PopUp(tordeTo.Encje.RodzajTowaruERP.Nieznany, 0, true, false, false, false, wybranePozycje.Select(p => new adWspolne.Tuple2<int, string>(p.Towar_Id, p.NumerSeryjny)).ToArray(), null, false, 0, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) == DialogResult.OK)
+				if (f.PopUp(tordeTo.Encje.RodzajTowaruERP.Dowolny, 0, true, false, false, false, wybranePozycje.Select(p => new adWspolne.Tuple2<int, string>(p.Towar_Id, p.NumerSeryjny)).ToArray(), null, false, 0, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) == DialogResult.OK)
 				{
 					foreach (tordeTo.Encje.ITowarERP t in f.Value_Towary)
 					{

@@ -62,7 +62,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // Positions already on the list are passed as (Towar_Id, NumerSeryjny) pairs, so
                 // the picker can tell which goods and delivery codes are taken. The dialog must
                 // return OK with at least one good or one good with a code.
-                if (odp.PopUp(tordeTo.Encje.RodzajTowaruERP.WszystkieTowary, 0, true, true, true, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, wybranePozycje.Select(p => new adWspolne.Tuple2<int, string>(p.Towar_Id, p.NumerSeryjny)).ToArray(), null, false, 0, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) == System.Windows.Forms.DialogResult.OK && (odp.Value_Towary.Count() > 0 || odp.Value_TowaryKody.Count() > 0))
+                if (odp.PopUp(tordeTo.Encje.RodzajTowaruERP.Dowolny, 0, true, true, true, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, wybranePozycje.Select(p => new adWspolne.Tuple2<int, string>(p.Towar_Id, p.NumerSeryjny)).ToArray(), null, false, 0, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) == System.Windows.Forms.DialogResult.OK && (odp.Value_Towary.Count() > 0 || odp.Value_TowaryKody.Count() > 0))
                 {                    
                         // 1 means up to the minimum and 2 up to the maximum. 3 and 4 do the same
                         // but also count demand from open orders. It stays 1 for any ERP not
@@ -222,19 +222,19 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                                 decimal ilmSkl = ((poz.Ilosc_Zlecenia - poz.Przypisano) / buffor.GetTowarGT(poz.IdTw_Sub).PrzelicznikJm * skl.Ilosc * buffor.GetTowarGT(skl.SkladnikKompletu_Id).PrzelicznikJm);
                                                 potrzebneIlosci += ilmSkl;
 
-                                                foreach (var przydzial in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Usunięty))
+                                                foreach (var przydzial in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Usuniety))
                                                 {
-                                                    if (przydzial.Produkcja == null || przydzial.Produkcja.StatusProdukcji == StatusProdukcji.NierozpoczętaW)
+                                                    if (przydzial.Produkcja == null || przydzial.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)
                                                     {
                                                         decimal ilePt = przydzial.Ilosc / buffor.GetTowarGT(poz.IdTw_Sub).PrzelicznikJm * skl.Ilosc * buffor.GetTowarGT(skl.SkladnikKompletu_Id).PrzelicznikJm;
                                                         decimal suma = 0;
-                                                        if (poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Pobranie
-                                                            || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Rezerwacja || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ZleceniePobrania
-                                                            || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ZlecenieRezerwacji) || (poz.NormaProdukcji == null && (poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Pobranie
-                                                            || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Rezerwacja || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ZleceniePobrania
-                                                            || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ZlecenieRezerwacji)))
-                                                            suma = (przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.Pobranie || r.Rodzaj == RodzajRuchuMagazynowego.Rezerwacja).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc)
-                                                                  - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.Zwrot).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc));
+                                                        if (poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga
+                                                            || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste
+                                                            || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) || (poz.NormaProdukcji == null && (poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga
+                                                            || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste
+                                                            || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)))
+                                                            suma = (przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.Rezerwacja).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc)
+                                                                  - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc));
                                                         // Each allocation whose production has not started,
                                                         // or has none, adds its component need less what was
                                                         // already taken or reserved, net of returns. A
@@ -251,7 +251,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                     // production. For a cancelled one, only its not-deleted,
                                     // not-started allocations count. Each position is floored at
                                     // 0.
-                                    ileMamy = zlecenia.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Sum(p => Math.Max(0, !p.Anulowana ? (p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.Zrealizowany || r.StatusPrzydzialu == StatusPrzydzialu.Częściowo) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Zatwierdzony).Sum(r => r.Ilosc)) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Usunięty && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.NierozpoczętaW)).Sum(r => r.Ilosc)));
+                                    ileMamy = zlecenia.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Sum(p => Math.Max(0, !p.Anulowana ? (p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.Zakończone || r.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane).Sum(r => r.Ilosc)) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Usuniety && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)).Sum(r => r.Ilosc)));
                                 }
 
 
@@ -301,25 +301,25 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                             decimal ilmSkl = ((poz.Ilosc_Zlecenia - poz.Przypisano) / buffor.GetTowarGT(poz.IdTw_Sub).PrzelicznikJm * skl.Ilosc * buffor.GetTowarGT(skl.SkladnikKompletu_Id).PrzelicznikJm);
                                             potrzebneIlosci += ilmSkl;
 
-                                            foreach (var przydzial in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Usunięty))
+                                            foreach (var przydzial in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Usuniety))
                                             {
-                                                if (przydzial.Produkcja == null || przydzial.Produkcja.StatusProdukcji == StatusProdukcji.NierozpoczętaW)
+                                                if (przydzial.Produkcja == null || przydzial.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)
                                                 {
                                                     decimal ilePt = przydzial.Ilosc / buffor.GetTowarGT(poz.IdTw_Sub).PrzelicznikJm * skl.Ilosc * buffor.GetTowarGT(skl.SkladnikKompletu_Id).PrzelicznikJm;
                                                     decimal suma = 0;
-                                                    if (poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Pobranie
-                                                        || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Rezerwacja || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ZleceniePobrania
-                                                            || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.ZlecenieRezerwacji) || (poz.NormaProdukcji == null && (poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Pobranie
-                                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Rezerwacja || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ZleceniePobrania
-                                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.ZlecenieRezerwacji)))
-                                                        suma = (przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.Pobranie || r.Rodzaj == RodzajRuchuMagazynowego.Rezerwacja).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Item1.Id).Sum(p => p.Ilosc)
-                                                              - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.Zwrot).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Item1.Id).Sum(p => p.Ilosc));
+                                                    if (poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga
+                                                        || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste
+                                                            || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) || (poz.NormaProdukcji == null && (poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga
+                                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste
+                                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)))
+                                                        suma = (przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.Rezerwacja).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Item1.Id).Sum(p => p.Ilosc)
+                                                              - przydzial.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Item1.Id).Sum(p => p.Ilosc));
                                                     potrzebneIlosci += Math.Max(0, ilePt - suma);
                                                 }
                                             }
                                         }
                                     }
-                                    ileMamy = zlecenia.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Item1.Id).Sum(p => Math.Max(0, !p.Anulowana ? (p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.Zrealizowany || r.StatusPrzydzialu == StatusPrzydzialu.Częściowo) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Zatwierdzony).Sum(r => r.Ilosc)) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Usunięty && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.NierozpoczętaW)).Sum(r => r.Ilosc)));
+                                    ileMamy = zlecenia.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Item1.Id).Sum(p => Math.Max(0, !p.Anulowana ? (p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.Zakończone || r.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane).Sum(r => r.Ilosc)) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Usuniety && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)).Sum(r => r.Ilosc)));
                                 }
 
                                 decimal mamy;

@@ -37,7 +37,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     decimal a = __poz.Ilosc_Zlecenia;
                     // Allocations in progress or done whose production has not started are taken
                     // off the ordered amount. All others leave the full amount counted.
-                    foreach (var prz in __poz.Przydziały) if ((prz.StatusPrzydzialu == StatusPrzydzialu.W_trakcie || prz.StatusPrzydzialu == StatusPrzydzialu.Wykonany) && prz.Produkcja != null && prz.Produkcja.StatusProdukcji == StatusProdukcji.Nierozpoczeta) a -= prz.Ilosc;
+                    foreach (var prz in __poz.Przydziały) if ((prz.StatusPrzydzialu == StatusPrzydzialu.W_tolku || prz.StatusPrzydzialu == StatusPrzydzialu.Zakończone) && prz.Produkcja != null && prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji) a -= prz.Ilosc;
                     // Rows are keyed by item, delivery code and warehouse. Single relies on this
                     // check having kept that key unique.
                     if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWyjscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, __poz.Hala.MagazynWyjscia_Id, a , 0));
@@ -48,7 +48,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     decimal b = 0;
                     // On a cancelled line only live allocations still planned, or with no
                     // production yet, keep stock tied to the output warehouse.
-                    foreach (var prz in __poz.Przydziały) if (prz.StatusPrzydzialu != StatusPrzydzialu.Anulowany && (prz.Produkcja == null || prz.Produkcja != null && prz.Produkcja.StatusProdukcji == StatusProdukcji.Zaplanowana)) b += prz.Ilosc;
+                    foreach (var prz in __poz.Przydziały) if (prz.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && (prz.Produkcja == null || prz.Produkcja != null && prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)) b += prz.Ilosc;
                     if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWyjscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, __poz.Hala.MagazynWyjscia_Id, b, 0));
                     else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWyjscia_Id).Item4 += b;
                 }
@@ -86,28 +86,28 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWejscia_Id).Item5 += Math.Max(0, br);
                         }
 
-                        foreach (var prz in __poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Anulowany))
+                        foreach (var prz in __poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany))
                         {
-                            if (prz.Produkcja == null || prz.Produkcja.StatusProdukcji == StatusProdukcji.Zaplanowana)
+                            if (prz.Produkcja == null || prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)
                             {
                                 decimal dd = (prz.Ilosc / buffor2.GetTowarGT(__poz.IdTw_Sub).PrzelicznikJm * sklad.Ilosc) * buffor2.GetTowarGT(sklad.SkladnikKompletu_Id).PrzelicznikJm;
                                 decimal di = 0;
 
-                                if (__poz.NormaProdukcji != null && (__poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WykonujKoszt_LubZRuchu ||
-                                                                     __poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WykonujZRuchu_LubZKosztu ||
-                                                                     __poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WykonujJakoKoszt ||
-                                                                     __poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WykonujJakoRuch) ||
-                                                                     (__poz.NormaProdukcji == null && (__poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WykonujKoszt_LubZRuchu || 
-                                                                                                       __poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WykonujZRuchu_LubZKosztu ||
-                                                                                                       __poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WykonujJakoKoszt ||
-                                                                                                       __poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WykonujJakoRuch))
+                                if (__poz.NormaProdukcji != null && (__poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                                                                     __poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                                                                     __poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                                                                     __poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+                                                                     (__poz.NormaProdukcji == null && (__poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga || 
+                                                                                                       __poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                                                       __poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                                                       __poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM))
                                                                                                        )
                                 {
                                     // For these preparation kinds, stock already issued or moved
                                     // for this component on the allocation counts as consumed.
                                     // Type-5 issues are subtracted back out, so the net di is what
                                     // has really left the warehouse.
-                                    di += prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydaniePWZ || r.Rodzaj == RodzajRuchuMagazynowego.PrzesunięcieMiedzyMagazynem).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == twId).Sum(p => p.Ilosc);
+                                    di += prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == twId).Sum(p => p.Ilosc);
                                     di -= prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydaniePWZTypu5).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == twId).Sum(p => p.Ilosc);
                                 }
 

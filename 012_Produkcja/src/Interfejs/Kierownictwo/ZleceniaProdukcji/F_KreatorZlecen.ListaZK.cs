@@ -50,7 +50,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 adGridScheme1.Filtr5.DodajOpcje(new FiltrOpcja("(wybierz komplet...)", -1, true), false);
 
                 // Filtr6 - own flag of the order, shown only where flags are defined
-                if (!Program.BazaMagazyn.Flagi.PobierzFlagiGrupy(out flagi, GrupaFW_ERP.ZK, out err))
+                if (!Program.BazaMagazyn.Flagi.PobierzFlagiGrupy(out flagi, GrupaFW_ERP.Dokumenty, out err))
                     flagi = null;
                 if (flagi != null && flagi.Count() > 0)
                     foreach (IFlagaERP f in flagi.OrderBy(f => f.Numer))

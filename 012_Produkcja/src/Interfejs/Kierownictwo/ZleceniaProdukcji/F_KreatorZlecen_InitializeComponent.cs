@@ -628,7 +628,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.adGrupa2.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa2.AppearanceCaption.Options.UseFont = true;
             this.adGrupa2.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Zielony;
+            this.adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             this.adGrupa2.Controls.Add(this.f_mag_gotowe);
             this.adGrupa2.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa2.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -31,13 +31,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             #region Sprawdzanie czy dokument nie jest edytowany
             foreach (IDokumentERP dok in this.wybraneZK)
             {
-                IInsBlokadaERP insBlok = Program.BazaMagazyn.InsBlokady.CzyObiektMaBlokade(dok.Id, TypInsBlokadyERP.dokumentSprzedazy_Zlecenie, 240);
+                IInsBlokadaERP insBlok = Program.BazaMagazyn.InsBlokady.CzyObiektMaBlokade(dok.Id, TypInsBlokadyERP.DokumentZK, 240);
                 if (insBlok != null)
                 {
                     // A lock seen on the first check gets one more chance after a one second
                     // pause, so a lock that is just being released does not stop the wizard.
                     System.Threading.Thread.Sleep(1000);
-                    insBlok = Program.BazaMagazyn.InsBlokady.CzyObiektMaBlokade(dok.Id, TypInsBlokadyERP.dokumentSprzedazy_Zlecenie, 240);
+                    insBlok = Program.BazaMagazyn.InsBlokady.CzyObiektMaBlokade(dok.Id, TypInsBlokadyERP.DokumentZK, 240);
                     if (insBlok != null)
                     {
                         MessageBox.Show("Nie można kontynuować, ponieważ dokument: "
@@ -54,13 +54,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             {
                 bool sukces;
                 Blokada blokada;
-                if ((Blokada.ZalozBlokade(out sukces, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.dokumentERP, dok.Id, Ustawienia.Handler.WybranyUżytkownik, 15) == false) || sukces == false)
+                if ((Blokada.ZalozBlokade(out sukces, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, dok.Id, Ustawienia.Handler.WybranyUżytkownik, 15) == false) || sukces == false)
                 {
                     // One failed lock releases the locks on every selected order, including ones
                     // this loop never locked, so no partial set of locks stays behind.
                     foreach (IDokumentERP d in this.wybraneZK)
                     {
-                        Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.dokumentERP, d.Id, Ustawienia.Handler.WybranyUżytkownik);
+                        Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, d.Id, Ustawienia.Handler.WybranyUżytkownik);
                     }
                     // A null lock object means the lock call itself failed; otherwise the returned
                     // lock names the user who holds the order.
@@ -91,7 +91,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 {
                     foreach (IDokumentERP dok in this.wybraneZK)
                     {
-                        adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.dokumentERP, dok.Id, Ustawienia.Handler.WybranyUżytkownik);
+                        adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, dok.Id, Ustawienia.Handler.WybranyUżytkownik);
                     }
                     return;
                 }
@@ -106,7 +106,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     {
                         foreach (IDokumentERP dok in this.wybraneZK)
                         {
-                            adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.dokumentERP, dok.Id, Ustawienia.Handler.WybranyUżytkownik);
+                            adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, dok.Id, Ustawienia.Handler.WybranyUżytkownik);
                         }
                         return;
                     }
@@ -120,7 +120,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         this.ListaWybranychZK();
                         foreach (IDokumentERP dok in this.wybraneZK)
                         {
-                            adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.dokumentERP, dok.Id, Ustawienia.Handler.WybranyUżytkownik);
+                            adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, dok.Id, Ustawienia.Handler.WybranyUżytkownik);
                         }
                         return;
                     }
@@ -288,9 +288,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         // type TowarPozycjiZKObcej linked to it, when such an element exists.
                         if (!zleceniaDoId.Any(x => x.Item1 == poz.Id))
                         {
-                            if (zlecenia.Any(x => x.PozycjaDokGT_Id == poz.Id && x.Rodzaj == RodzajElementu.TowarPozycjiZKObcej))
+                            if (zlecenia.Any(x => x.PozycjaDokGT_Id == poz.Id && x.Rodzaj == RodzajElementu.PodpietaPozycja))
                             {
-                                zleceniaDoId.Add(new Tuple2<int, string>(poz.Id, zlecenia.First(x => x.PozycjaDokGT_Id == poz.Id && x.Rodzaj == RodzajElementu.TowarPozycjiZKObcej).Zlecenie.Nazwa));
+                                zleceniaDoId.Add(new Tuple2<int, string>(poz.Id, zlecenia.First(x => x.PozycjaDokGT_Id == poz.Id && x.Rodzaj == RodzajElementu.PodpietaPozycja).Zlecenie.Nazwa));
                             }
                         }
                     }
@@ -340,7 +340,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             nodePoz.Tag = "niekomplet";
                         }
                     }
-                    else if (poz.RodzajTowaru == RodzajTowaruERP.Usluga || poz.RodzajTowaru == RodzajTowaruERP.Usluga_jednorazowa)
+                    else if (poz.RodzajTowaru == RodzajTowaruERP.Usluga || poz.RodzajTowaru == RodzajTowaruERP.Usluga)
                     {
                         if (poz.Towar == null)
                         {
@@ -405,7 +405,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             {
                 foreach (IDokumentERP dok in this.wybraneZK)
                 {
-                    adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.dokumentERP, dok.Id, Ustawienia.Handler.WybranyUżytkownik);
+                    adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, dok.Id, Ustawienia.Handler.WybranyUżytkownik);
                 }
             }
             this.f_grupa_pozycjeZK.Enabled = false;

@@ -86,15 +86,15 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     }
 
                     sum_zaleznosci_iloscZlecona += pozycja.Ilosc_Zlecenia;
-                    sum_zaleznosci_przydzielono += pozycja.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(x => x.Ilosc);
+                    sum_zaleznosci_przydzielono += pozycja.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(x => x.Ilosc);
                     // Ready counts the allocation quantity once production is ready or moved as
                     // ready. Allocations with no production count the quantity on their pallets
                     // instead. The same expression fills the ready column below.
-                    sum_zaleznosci_gotowe += pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.ProdukcjaGotowa || p.StatusPrzydzialu == StatusPrzydzialu.PrzeniesionoGotowa)).Sum(x=>x.Ilosc)
+                    sum_zaleznosci_gotowe += pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x=>x.Ilosc)
                         + pozycja.Przydziały.Where(p => p.Produkcja == null).SelectMany(p => p.Palety).Sum(p => p.Ilosc);
                     // Completed sums the produced quantity rather than the allocated one, so it
                     // can differ from ready for the same allocations.
-                    sum_zaleznosci_wykonano += pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.ProdukcjaGotowa || p.StatusPrzydzialu == StatusPrzydzialu.PrzeniesionoGotowa)).Sum(x => x.Produkcja.Ilosc);
+                    sum_zaleznosci_wykonano += pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x => x.Produkcja.Ilosc);
 
                     // Progress is ready / (quantity + marked) * 100, truncated to int, and 0 when
                     // the divisor is 0. For example, 30 / (50 + 10) gives 50. With
@@ -107,28 +107,28 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     pozycja.Nazwa,
                     pozycja.KodDostawy,
                     pozycja.Ilosc_Zlecenia,
-                    pozycja.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Anulowany).Sum(x => x.Ilosc),
-                    pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.ProdukcjaGotowa || p.StatusPrzydzialu == StatusPrzydzialu.PrzeniesionoGotowa)).Sum(x=>x.Ilosc)
+                    pozycja.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(x => x.Ilosc),
+                    pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x=>x.Ilosc)
                         + pozycja.Przydziały.Where(p=>p.Produkcja==null).SelectMany(p=>p.Palety).Sum(p=>p.Ilosc),
-                    pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.ProdukcjaGotowa || p.StatusPrzydzialu == StatusPrzydzialu.PrzeniesionoGotowa)).Sum(x=>x.Produkcja.Ilosc),
+                    pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x=>x.Produkcja.Ilosc),
                     pozycja.Przydziały.SelectMany(p => p.Palety).Sum(p => p.IloscOdprawionaBezDokNULL),
                     (ilosc + zaznacz) == 0 ? 0 : (int)(ilosc_gotowe / (ilosc + zaznacz) * 100),
                     !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ? (ilosc_ZZewnatrz + zaznacz_ZZewnatrz) == 0 ? 0 : (int)(ilosc_gotowe_ZZewnatrz / (ilosc_ZZewnatrz + zaznacz_ZZewnatrz) * 100) :
                         pozycja.Ilosc_Zlecenia <= 0 ? 0 :
-                            (pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.ProdukcjaGotowa || p.StatusPrzydzialu == StatusPrzydzialu.PrzeniesionoGotowa)).Sum(x=>x.Ilosc)
+                            (pozycja.Przydziały.Where(p => p.Produkcja != null && (p.StatusPrzydzialu == StatusPrzydzialu.Zakończone || p.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x=>x.Ilosc)
                             + pozycja.Przydziały.Where(p=>p.Produkcja == null).SelectMany(p=>p.Palety).Sum(p=>p.Ilosc)) / pozycja.Ilosc_Zlecenia * 100
                         ,
                     pozycja.Ilosc_Zlecenia <= 0 ? 0 :
-                        (int)(pozycja.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Anulowany && p.Produkcja != null && p.Produkcja.StatusProdukcji == StatusProdukcji.Zakończona).Sum(p => p.Ilosc) 
+                        (int)(pozycja.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && p.Produkcja != null && p.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane).Sum(p => p.Ilosc) 
                         / pozycja.Ilosc_Zlecenia * 100)
                     });
                     // Tag holds the item, which the branch builder and other handlers read back
                     // from the node.
                     nod.Tag = pozycja;
                     // Any status other than these three leaves the default state image.
-                    if (pozycja.StatusTrybu == adBazaProdukcja.Encje.StatusTrybuPozycjiZlecenia.Zlecona) nod.StateImageIndex = 0;
-                    if (pozycja.StatusTrybu == adBazaProdukcja.Encje.StatusTrybuPozycjiZlecenia.Przydzielona) nod.StateImageIndex = 1;
-                    if (pozycja.StatusTrybu == adBazaProdukcja.Encje.StatusTrybuPozycjiZlecenia.NaMagazynie) nod.StateImageIndex = 2;
+                    if (pozycja.StatusTrybu == adBazaProdukcja.Encje.StatusTrybuPozycjiZlecenia.KaskadowyCzekajacy) nod.StateImageIndex = 0;
+                    if (pozycja.StatusTrybu == adBazaProdukcja.Encje.StatusTrybuPozycjiZlecenia.KaskadowyMozliwy) nod.StateImageIndex = 1;
+                    if (pozycja.StatusTrybu == adBazaProdukcja.Encje.StatusTrybuPozycjiZlecenia.KaskadowyGotowy) nod.StateImageIndex = 2;
 
                     // This indexer throws if the item's flag id has no entry in FlagaIdFlagaIndex.
                     nod.ImageIndex = (FlagaIdFlagaIndex[pozycja.FlagaWlasna_Id]);

@@ -83,13 +83,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // every row added since they were last cleared.
                     sum_zaleznosci_iloscZlecona += p.Ilosc_Zlecenia;
                     sum_zaleznosci_przydzielono += p.Przydziały
-                        .Where(x => x.StatusPrzydzialu != StatusPrzydzialu.WycofanyLubZastapionyInnym)
+                        .Where(x => x.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany)
                         .Sum(x => x.Ilosc);
                     // "Ready" counts the assigned quantity of finished or bounced assignments that
                     // have a production record. It adds the pallet quantity of assignments without
                     // a production record.
                     sum_zaleznosci_gotowe += p.Przydziały
-                        .Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończony || x.StatusPrzydzialu == StatusPrzydzialu.Odbity))
+                        .Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończone || x.StatusPrzydzialu == StatusPrzydzialu.Zakończone))
                         .Sum(x => x.Ilosc)
                         + p.Przydziały
                         .Where(x => x.Produkcja == null)
@@ -98,7 +98,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // "Done" uses the quantity on the production record, not the assigned
                     // quantity. The two can differ.
                     sum_zaleznosci_wykonano += p.Przydziały
-                        .Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończony || x.StatusPrzydzialu == StatusPrzydzialu.Odbity))
+                        .Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończone || x.StatusPrzydzialu == StatusPrzydzialu.Zakończone))
                         .Sum(x => x.Produkcja.Ilosc);
 
                     // Values must stay in column order, because the footer handler reads columns 4
@@ -107,19 +107,19 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // denominator gives 0.
                     TreeListNode na = tn.Nodes.Add(new object[] { 
                         p.Wspolrzedne, p.Symbol, p.Nazwa, p.KodDostawy, p.Ilosc_Zlecenia, 
-                        p.Przydziały.Where(x => x.StatusPrzydzialu != StatusPrzydzialu.WycofanyLubZastapionyInnym).Sum(x => x.Ilosc),
-                        p.Przydziały.Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończony || x.StatusPrzydzialu == StatusPrzydzialu.Odbity))
+                        p.Przydziały.Where(x => x.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Sum(x => x.Ilosc),
+                        p.Przydziały.Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończone || x.StatusPrzydzialu == StatusPrzydzialu.Zakończone))
                         .Sum(x => x.Ilosc) + p.Przydziały.Where(x => x.Produkcja == null).SelectMany(x => x.Palety).Sum(x => x.Ilosc),
-                        p.Przydziały.Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończony || x.StatusPrzydzialu == StatusPrzydzialu.Odbity))
+                        p.Przydziały.Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończone || x.StatusPrzydzialu == StatusPrzydzialu.Zakończone))
                         .Sum(x => x.Produkcja.Ilosc),
                         p.Przydziały.SelectMany(x => x.Palety).Sum(x => x.IloscOdprawionaBezDokNULL),
                         IloscZlecona + zostaloDoZrobienia == 0 ? 0 : (int)(IloscWyprodukowana / (IloscZlecona + zostaloDoZrobienia) * 100),
                         !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ?
                         (int)(IloscGotowa + gotoweZZakonczonychPrzydzialow == 0 ? 0 : (int)(WyprodukowanoZPalet / (IloscGotowa + gotoweZZakonczonychPrzydzialow) * 100)) :
-                        (p.Przydziały.Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończony || x.StatusPrzydzialu == StatusPrzydzialu.Odbity)).Sum(x => x.Ilosc) +
+                        (p.Przydziały.Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończone || x.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x => x.Ilosc) +
                         p.Przydziały.Where(x => x.Produkcja == null).SelectMany(x => x.Palety).Sum(x => x.Ilosc)) / p.Ilosc_Zlecenia * 100,
-                        (int)(p.Przydziały.Where(x => x.StatusPrzydzialu != StatusPrzydzialu.WycofanyLubZastapionyInnym)
-                        .Where(x => x.Produkcja != null && x.Produkcja.StatusProdukcji == StatusProdukcji.Zakończone).Sum(x => x.Ilosc) / p.Ilosc_Zlecenia * 100),
+                        (int)(p.Przydziały.Where(x => x.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany)
+                        .Where(x => x.Produkcja != null && x.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane).Sum(x => x.Ilosc) / p.Ilosc_Zlecenia * 100),
                 });
                     na.Tag = p;
                     if (p.StatusTrybu == StatusTrybuPozycjiZlecenia.PołączonyZProdukcją) na.StateImageIndex = 0;
@@ -215,7 +215,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         {
             // Only a saved order (Id not 0) can hold an edit lock, so only then is the lock
             // released for the selected user.
-            if (zlecenie != null && zlecenie.Id != 0) Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Zlecenie, zlecenie.Id, Ustawienia.Handler.WybranyUżytkownik);
+            if (zlecenie != null && zlecenie.Id != 0) Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, zlecenie.Id, Ustawienia.Handler.WybranyUżytkownik);
         }
 
         private void adGrupa5_ZwinietyChanged(object sender, EventArgs e)
@@ -243,7 +243,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // The list is rebuilt from scratch for each selected item. Withdrawn or replaced
             // assignments are never shown.
             f_przydzialyTree.Nodes.Clear();
-            foreach (adBazaProdukcja.Encje.Przydział p in m.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.WycofanyLubZastapionyInnym))
+            foreach (adBazaProdukcja.Encje.Przydział p in m.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany))
             {
                 if (!p.Akordowy)
                 {
@@ -261,10 +261,10 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // dividing by zero. With the setting on, progress is (pallet quantity, or good
                     // + damaged) / assigned quantity × 100.
                     TreeListNode t = f_przydzialyTree.Nodes.Add(new object[] {
-                        p.ToString(), p.PozycjaZlecenia.Stanowisko.ToString(), p.Produkcja==null ? ((p.StanowiskoPracownika.Rola==Rola.Brygadzista)?p.StanowiskoPracownika.ToString()+((p.StanowiskoPracownika.Tryb==TrybStanowiska.Ręczny && (p.StanowiskoPracownika.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera())!=null))?(" ("+p.StanowiskoPracownika.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString()+")"):""):"(przydział na brygadę)") 
+                        p.ToString(), p.PozycjaZlecenia.Stanowisko.ToString(), p.Produkcja==null ? ((p.StanowiskoPracownika.Rola==Rola.Brygadzista)?p.StanowiskoPracownika.ToString()+((p.StanowiskoPracownika.Tryb==TrybStanowiska.Wspoldzielone && (p.StanowiskoPracownika.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera())!=null))?(" ("+p.StanowiskoPracownika.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString()+")"):""):"(przydział na brygadę)") 
                                                                                                                                                          : p.Produkcja.Stanowisko.Nazwa + " - (" + p.Produkcja.Pracownik + ")", 
-                        p.Ilosc, p.DodatkoweInfo, ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu), p.FlagaUwonienia, p.Akordowy, (p.StatusPrzydzialu==StatusPrzydzialu.Odbity || p.StatusPrzydzialu==StatusPrzydzialu.Rozpoczęty || p.StatusPrzydzialu==StatusPrzydzialu.Zakończony || p.StatusPrzydzialu==StatusPrzydzialu.Przerwany)? (DateTime?)p.DataStartu : null, !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ?
-                        (p.StatusPrzydzialu==StatusPrzydzialu.Zakończony || p.StatusPrzydzialu==StatusPrzydzialu.Odbity ? 100 : (sumaCzasu>0 ? (int)(sumaCzasu / Math.Max(1, czasWgNormy) * 100) : 0)) :
+                        p.Ilosc, p.DodatkoweInfo, ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu), p.FlagaUwonienia, p.Akordowy, (p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.W_tolku || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.Spauzowane)? (DateTime?)p.DataStartu : null, !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ?
+                        (p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone ? 100 : (sumaCzasu>0 ? (int)(sumaCzasu / Math.Max(1, czasWgNormy) * 100) : 0)) :
                         (p.Ilosc>0 ? (((p.Produkcja==null ? (decimal)p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych) / p.Ilosc) * 100) : 0)
                         , p.Produkcja==null ? null : (DateTime?)p.Produkcja.DataFinalizacji,
                         p.Produkcja==null ? p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych,
@@ -276,7 +276,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // Pallets are listed under the assignment only when the norm corrects
                     // components by pallet owner or by individual pallet feeding. Pallet rows
                     // always show 100 and use the creation date for both dates.
-                    if (p.NormaProdukcji != null && (p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ZalogowanieUżytkownikaWłaścicielaPalety || p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.IndywidualneZasilanieWgPalet))
+                    if (p.NormaProdukcji != null && (p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                     {
                         // dodaj palety jako podwieszone wezly
                         foreach (Paleta pa in p.Palety)
@@ -292,15 +292,15 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // For piecework, time runs from start to finalization. While in progress it
                     // runs to the current server time, and otherwise it is 0.
                     decimal sumaCzasu = p.Produkcja != null ? Convert.ToDecimal((p.Produkcja.DataFinalizacji - p.DataStartu).TotalSeconds)
-                        : (p.StatusPrzydzialu == StatusPrzydzialu.WToku ? Convert.ToDecimal((Program.BazaProdukcji.CzasSerwera() - p.DataStartu).TotalSeconds) : 0);
+                        : (p.StatusPrzydzialu == StatusPrzydzialu.W_tolku ? Convert.ToDecimal((Program.BazaProdukcji.CzasSerwera() - p.DataStartu).TotalSeconds) : 0);
                     decimal czasWgNormy = p.Produkcja == null ? p.CzasSekundyWgNormy(p.Ilosc, Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, p.StanMaszynyPrzyStarcie) :
                         p.CzasSekundyWgNormy(p.Produkcja.Ilosc + p.Produkcja.IloscUszkodzonych, Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, p.StanMaszynyPrzyStarcie);
                     // Here the start date is shown for in-progress, finished or bounced
                     // assignments, a different set of statuses from the non-piecework branch.
-                    TreeListNode t = f_przydzialyTree.Nodes.Add(new object[] { p.ToString(), p.PozycjaZlecenia.Stanowisko.ToString(), p.Produkcja == null ? ((p.StanowiskoPracownika.Rola == Rola.Brygadzista) ? p.StanowiskoPracownika.ToString() + ((p.StanowiskoPracownika.Tryb == TrybStanowiska.Ręczny && (p.StanowiskoPracownika.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)) ? (" (" + p.StanowiskoPracownika.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")") : "") : "(przydział na brygadę)")
+                    TreeListNode t = f_przydzialyTree.Nodes.Add(new object[] { p.ToString(), p.PozycjaZlecenia.Stanowisko.ToString(), p.Produkcja == null ? ((p.StanowiskoPracownika.Rola == Rola.Brygadzista) ? p.StanowiskoPracownika.ToString() + ((p.StanowiskoPracownika.Tryb == TrybStanowiska.Wspoldzielone && (p.StanowiskoPracownika.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)) ? (" (" + p.StanowiskoPracownika.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")") : "") : "(przydział na brygadę)")
                                                                                                                        : p.Produkcja.Stanowisko.Nazwa + " - (" + p.Produkcja.Pracownik + ")", 
-                    p.Ilosc, p.DodatkoweInfo, ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu), p.FlagaUwonienia, p.Akordowy, (p.StatusPrzydzialu==StatusPrzydzialu.WToku || p.StatusPrzydzialu==StatusPrzydzialu.Zakończony || p.StatusPrzydzialu==StatusPrzydzialu.Odbity)? (DateTime?)p.DataStartu : null, !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ?
-                        (p.StatusPrzydzialu==StatusPrzydzialu.Zakończony || p.StatusPrzydzialu==StatusPrzydzialu.Odbity ? 100 : (int)((sumaCzasu / Math.Max(1, czasWgNormy)) * 100)) :
+                    p.Ilosc, p.DodatkoweInfo, ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu), p.FlagaUwonienia, p.Akordowy, (p.StatusPrzydzialu==StatusPrzydzialu.W_tolku || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone)? (DateTime?)p.DataStartu : null, !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ?
+                        (p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone ? 100 : (int)((sumaCzasu / Math.Max(1, czasWgNormy)) * 100)) :
                         (p.Ilosc>0 ? (((p.Produkcja==null ? (decimal)p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych) / p.Ilosc) * 100) : 0), 
                         p.Produkcja==null ? null : (DateTime?)p.Produkcja.DataFinalizacji,
                         p.Produkcja==null ? p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych,
@@ -309,7 +309,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     t.Tag = p;
                     t.SelectImageIndex = FlagaIdFlagaIndex[p.FlagaWlasna == null ? (int)0 : p.FlagaWlasna_Id];
 
-                    if (p.NormaProdukcji != null && (p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ZalogowanieUżytkownikaWłaścicielaPalety || p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.IndywidualneZasilanieWgPalet))
+                    if (p.NormaProdukcji != null && (p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                     {
                         // dodaj palety jako podwieszone wezly
                         foreach (Paleta pa in p.Palety)

@@ -95,7 +95,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // Any assignment in one of these statuses blocks the crew change; only lines
                     // whose assignments are all in other statuses, or that have none, may move to
                     // another crew.
-                    if (p.Przydziały.Count(q => q.StatusPrzydzialu == StatusPrzydzialu.CzekaNaSurowiec || q.StatusPrzydzialu == StatusPrzydzialu.CzekaNaZalezny || q.StatusPrzydzialu == StatusPrzydzialu.MaterialPrzygotowany || q.StatusPrzydzialu == StatusPrzydzialu.MaterialWydany || q.StatusPrzydzialu == StatusPrzydzialu.Gotowy || q.StatusPrzydzialu == StatusPrzydzialu.Wstrzymany || q.StatusPrzydzialu == StatusPrzydzialu.Niewydane || q.StatusPrzydzialu == StatusPrzydzialu.TrwaWydawanie || q.StatusPrzydzialu == StatusPrzydzialu.WWykonaniu || q.StatusPrzydzialu == StatusPrzydzialu.Zaakceptowany || q.StatusPrzydzialu == StatusPrzydzialu.Zapytanie) == 0)
+                    if (p.Przydziały.Count(q => q.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || q.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || q.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo || q.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || q.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || q.StatusPrzydzialu == StatusPrzydzialu.Spauzowane || q.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || q.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo || q.StatusPrzydzialu == StatusPrzydzialu.W_tolku || q.StatusPrzydzialu == StatusPrzydzialu.Zakończone || q.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania) == 0)
                     {
                         if (MessageBox.Show("Czy na pewno chcesz zmienić brygadę pozycji: " + p.Wspolrzedne.NaString() + " z towarem: " + p.TowarGT.Symbol + " - " + p.TowarGT.Nazwa + "?", "Zmiana brygady", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                         {
@@ -103,7 +103,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             Stanowisko.Wczytaj_Wszystkie(out ss, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
                             // Only active workstations with the crew role are offered; the list
                             // shown is then sorted by name.
-                            ss = ss.Where(s => s.Aktywne && s.Rola == Rola.Brygady).ToArray();
+                            ss = ss.Where(s => s.Aktywne && s.Rola == Rola.Brygadzista).ToArray();
                             using (adInputListBox<Stanowisko> l = new adInputListBox<Stanowisko>())
                                 if (l.ShowDialog("Zmiana Brygady", "Wybierz Brygadę:", ss.OrderBy(s => s.Nazwa).ToArray()) == System.Windows.Forms.DialogResult.OK && l.ResultValue != null)
                                 {
@@ -131,7 +131,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                         // A successful change is logged already marked as read; a
                                         // failed save below is logged with status Niepoprawne
                                         // instead.
-                                        log.Status = StatusLoguSerwisowego.Odczytany;
+                                        log.Status = StatusLoguSerwisowego.Brak;
                                         log.Zapisz(Program.BazaProdukcji);
 
                                         MessageBox.Show("Brygada została zmieniona", "Zmiana brygady", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -149,7 +149,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                         log.Opis = "Błąd zapisu Zmiana Brygady na: " + p.Wspolrzedne + "; " + sOryg.Id + "; " + hOryg.Id + "; " + p.Stanowisko.Id + "; " + p.Hala.Id + ", przez: " + Ustawienia.Handler.WybranyUżytkownik;
                                         log.Rodzaj = RodzajLoguSerwisowego.Informacja;
                                         log.Serwisant = null;
-                                        log.Status = StatusLoguSerwisowego.Niepoprawne;
+                                        log.Status = StatusLoguSerwisowego.DoWyslania;
                                         log.Zapisz(Program.BazaProdukcji);
                                         MessageBox.Show("Wystąpił błąd podczas zapisu Brygady", "Błąd zmiany brygady", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -175,7 +175,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // completed; otherwise only "False" is shown.
             if (Program.BazaProdukcji.CzyZamowienieZrealizowaneCalkowicie(zlecenie.Id)==true)
             {
-                if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Nie)
+                if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
                 {
                     // The two flags are derived from one setting: TylkoKomplety syncs kits only,
                     // TylkoSurowce raw materials only, KompletySurowce both. The mass-element
@@ -206,7 +206,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         // order, as opposed to just this line.
                         if (Program.BazaProdukcji.AnulujZlecenie(out Anulowano, zlecenie.Id, p.Id, Ustawienia.Handler.WybranyUżytkownik, zlecenie.Stanowisko, Program.BazaMagazyn))
                         {
-                            if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Nie)
+                            if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
                             {
                                 Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(zlecenie.Id, null, null, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == Produkcja.UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, true, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne, false, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych);
                             }

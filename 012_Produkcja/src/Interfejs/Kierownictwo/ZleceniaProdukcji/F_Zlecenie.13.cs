@@ -48,11 +48,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             // Produkcja. The kind comes from NormaProdukcji, or from
                             // RodzajPrzygotowania_z_reki when there is no norm. With none
                             // eligible, only the line quantity changes.
-                            if (pozycja.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.NieZatwierdzony || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_OBraki || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_BezPalet || p.StatusPrzydzialu == StatusPrzydzialu.Nieprodukowane || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_BrakStanu_Manual).Where(p=>p.NormaProdukcji ==null && p.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Produkcja || ((p.NormaProdukcji != null && p.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Produkcja))).Count() > 0)
+                            if (pozycja.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || p.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo || p.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || p.StatusPrzydzialu == StatusPrzydzialu.Akord_DoPrzygotowania).Where(p=>p.NormaProdukcji ==null && p.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NieWymaga || ((p.NormaProdukcji != null && p.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NieWymaga))).Count() > 0)
                             {
                                 // The whole increase goes to the first eligible assignment in
                                 // collection order.
-                                Przydział przydzial = pozycja.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.NieZatwierdzony || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_OBraki || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_BezPalet || p.StatusPrzydzialu == StatusPrzydzialu.Nieprodukowane || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_BrakStanu_Manual).Where(p => p.NormaProdukcji == null && p.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Produkcja || ((p.NormaProdukcji != null && p.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Produkcja))).First();
+                                Przydział przydzial = pozycja.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || p.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo || p.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || p.StatusPrzydzialu == StatusPrzydzialu.Akord_DoPrzygotowania).Where(p => p.NormaProdukcji == null && p.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NieWymaga || ((p.NormaProdukcji != null && p.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NieWymaga))).First();
                                 przydzial.Ilosc += zmiana;
 
                                 przydzial.ZapiszTylkoIlosc();
@@ -61,7 +61,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             pozycja.ZapiszTylkoIlosc();
 
                             // Any quantity change reopens the order, whatever its previous status.
-                            zlecenie.StatusZlecenia = StatusZlecenia.Otwarte;
+                            zlecenie.StatusZlecenia = StatusZlecenia.Aktywne;
                             zlecenie.Zapisz(Program.BazaProdukcji, false);
                             // If this form was shown with ShowDialog, this closes it and returns
                             // Retry to the caller.
@@ -69,11 +69,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         }
                         if (zmiana < 0)
                         {
-                            if (pozycja.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.NieZatwierdzony || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_OBraki || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_BezPalet || p.StatusPrzydzialu == StatusPrzydzialu.Nieprodukowane || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_BrakStanu_Manual).Where(p => p.NormaProdukcji == null && p.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Produkcja || ((p.NormaProdukcji != null && p.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Produkcja))).Count() > 0)
+                            if (pozycja.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || p.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo || p.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || p.StatusPrzydzialu == StatusPrzydzialu.Akord_DoPrzygotowania).Where(p => p.NormaProdukcji == null && p.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NieWymaga || ((p.NormaProdukcji != null && p.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NieWymaga))).Count() > 0)
                             {
                                 // The decrease is taken from the largest eligible assignment only.
                                 // Any part it cannot absorb is not passed on to other assignments.
-                                Przydział przydzial = pozycja.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.NieZatwierdzony || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_OBraki || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_BezPalet || p.StatusPrzydzialu == StatusPrzydzialu.Nieprodukowane || p.StatusPrzydzialu == StatusPrzydzialu.ZZatw_BrakStanu_Manual).Where(p => p.NormaProdukcji == null && p.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Produkcja || ((p.NormaProdukcji != null && p.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Produkcja))).OrderByDescending(p => p.Ilosc).First();
+                                Przydział przydzial = pozycja.Przydziały.Where(p => p.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || p.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo || p.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania || p.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || p.StatusPrzydzialu == StatusPrzydzialu.Akord_DoPrzygotowania).Where(p => p.NormaProdukcji == null && p.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NieWymaga || ((p.NormaProdukcji != null && p.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.NieWymaga))).OrderByDescending(p => p.Ilosc).First();
                                 // The result never drops below 1, or below the current amount if
                                 // that is already under 1. For example, 40 - 50 gives 1, and 0.5 -
                                 // 2 stays 0.5.
@@ -84,7 +84,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                             pozycja.ZapiszTylkoIlosc();
 
-                            zlecenie.StatusZlecenia = StatusZlecenia.Otwarte;
+                            zlecenie.StatusZlecenia = StatusZlecenia.Aktywne;
                             zlecenie.Zapisz(Program.BazaProdukcji, false);
 
                             // This runs only when the quantity is decreased.

@@ -33,7 +33,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // Lock the order for 60 for the current user. When czyZalozono comes back false,
             // another user holds the lock, which is named in the message, and the form then opens
             // read-only.
-            if (!Blokada.ZalozBlokade(out czyZalozono, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Z_PRODUKCJI, id_zlecenia, Ustawienia.Handler.WybranyUżytkownik, 60))
+            if (!Blokada.ZalozBlokade(out czyZalozono, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, id_zlecenia, Ustawienia.Handler.WybranyUżytkownik, 60))
             {
                 MessageBox.Show("Błąd zakładania blokady na Zleceniu produkcji.", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -83,7 +83,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // parent, with the same rule for inactive stations.
                     if (form.zlecenie.Stanowisko.Rola == Rola.Pracownik) form.stanowiskaBrygadzistów = form.stanowiskaBrygadzistów.Where(s => (s.Rola == Rola.Pracownik) && (s.Ojciec_Id == form.zlecenie.Stanowisko.Ojciec_Id) && (s.Aktywne || form.zlecenie.StatusZlecenia != StatusZlecenia.Zakonczone)).ToArray();
 
-                    form.rodzaje_przygotowania = ExRodzajPrzygotowania.GetAllRodzaje(RodzajPrzygotowania.N_A);
+                    form.rodzaje_przygotowania = ExRodzajPrzygotowania.GetAllRodzaje(RodzajPrzygotowania.NONE);
 
                     // A finished order is editable only when the user's first workstation matches
                     // it. That means the same foreman, the foreman of the order's worker, the
@@ -190,7 +190,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     MessageBox.Show("Błąd wczytywania Zlecenia produkcji", "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Loading failed, so release the lock taken above before returning Abort. This
                     // lets other users open the order.
-                    Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Z_PRODUKCJI, id_zlecenia, Ustawienia.Handler.WybranyUżytkownik);
+                    Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, id_zlecenia, Ustawienia.Handler.WybranyUżytkownik);
                     return DialogResult.Abort;
                 }
             }

@@ -54,7 +54,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // The file control works on the order's own file manager. Flags are shown only
                 // when enabled for orders, and can be changed only outside view-only mode.
                 f_pliki.PlikMgr = this.zlecenie.PlikiMgr;
-                if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Zlecenie))
+                if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.ZlecenieProdukcji))
                 {
                     f_zmianaFlagi.Visible = true;
                     if (!tylkoPodglad) f_zmianaFlagi.Enabled = true;
@@ -66,7 +66,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
             // && binds tighter than ||, so updating is disabled in view-only mode or for any role
             // other than section manager, production manager or secretariat.
-            if (tylkoPodglad || Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.KierownikSekcji && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.KierownikProdukcji && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Sekretariat)
+            if (tylkoPodglad || Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Kierownik && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Kierownik && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Analityk)
             {
                 f_aktualizacja.Enabled = false;
             }
@@ -87,7 +87,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             Column13.HeaderText = "Norma prod. [min./" + Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji.NaInt().NaString() + " szt.]";
             Column7.HeaderText = "Stan magazynowy  | Dostępna ilość";
             // The deadline caption needs the setting and a saved, non-draft order.
-            if (Ustawienia.Handler.ParametryOgolne.ObslugaTerminowPozycji && this.zlecenie.Id != 0 && zlecenie.StatusZlecenia != StatusZlecenia.Szkic)
+            if (Ustawienia.Handler.ParametryOgolne.ObslugaTerminowPozycji && this.zlecenie.Id != 0 && zlecenie.StatusZlecenia != StatusZlecenia.TylkoZapisane)
             {
                 Column12.HeaderText = "Notatka | Termin realizacji";
             }
@@ -98,7 +98,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
             // Drafts allow selecting single cells for editing. Other statuses select whole rows
             // and show column 11.
-            if (zlecenie.StatusZlecenia == StatusZlecenia.Szkic)
+            if (zlecenie.StatusZlecenia == StatusZlecenia.TylkoZapisane)
             {
                 f_pozycje.SelectionMode = DataGridViewSelectionMode.CellSelect;
                 Column11.Visible = false;
@@ -141,12 +141,12 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // Section manager branch. It reads WybranyUzytkownikStanowisko[0], so the user must
             // have at least one workstation. It matches when that workstation is the order's own
             // or the parent of the order's workstation.
-            if (!tylkoPodglad && Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Podglad && zlecenie.StatusZlecenia == StatusZlecenia.Zlecony &&
-                Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikSekcji && (Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id == zlecenie.Stanowisko_Id || (zlecenie.Stanowisko.Ojciec != null && Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id == zlecenie.Stanowisko.Ojciec_Id)))
+            if (!tylkoPodglad && Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Podglad && zlecenie.StatusZlecenia == StatusZlecenia.Aktywne &&
+                Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && (Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id == zlecenie.Stanowisko_Id || (zlecenie.Stanowisko.Ojciec != null && Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id == zlecenie.Stanowisko.Ojciec_Id)))
             {
                 menu.Items.Add(new DXMenuItem("&Anuluj pozycję", f_anulujPozycje_Click, Resources.stop));
                 this.f_anulujZlecenie.Enabled = true;
-                if (!tylkoPodglad && Ustawienia.Handler.ParametryMontazysta.KodyDostaw && (zlecenie.StatusZlecenia == StatusZlecenia.Zlecony || zlecenie.StatusZlecenia == StatusZlecenia.Niezlecony))
+                if (!tylkoPodglad && Ustawienia.Handler.ParametryMontazysta.KodyDostaw && (zlecenie.StatusZlecenia == StatusZlecenia.Aktywne || zlecenie.StatusZlecenia == StatusZlecenia.TylkoZapisane))
                     menu.Items.Add(new DXMenuItem("&Zmień kody dostaw", f_zmienKod_Click, Resources.edit1));
 
                 if (Ustawienia.Handler.ParametryOgolne.ZmianaBrygady && zlecenie.Id != 0)
@@ -162,15 +162,15 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // Production manager branch. It needs the order's workstation among the user's own, or
             // the user's first workstation as its child, plus edit or full access. It cannot run
             // together with the branch above, because the roles differ.
-            if (!tylkoPodglad && Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Podglad && zlecenie.StatusZlecenia == StatusZlecenia.Zlecony
-                && Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikProdukcji
+            if (!tylkoPodglad && Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Podglad && zlecenie.StatusZlecenia == StatusZlecenia.Aktywne
+                && Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik
                 && (Ustawienia.Handler.WybranyUzytkownikStanowiska(zlecenie.Stanowisko_Id) || Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Ojciec_Id == zlecenie.Stanowisko_Id)
                 && (Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.TylkoEdycja ||
                 Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.PelnyDostep))
             {
                 menu.Items.Add(new DXMenuItem("&Anuluj pozycję", f_anulujPozycje_Click, Resources.stop));
                 this.f_anulujZlecenie.Enabled = true;
-                if (!tylkoPodglad && Ustawienia.Handler.ParametryMontazysta.KodyDostaw && (zlecenie.StatusZlecenia == StatusZlecenia.Zlecony || zlecenie.StatusZlecenia == StatusZlecenia.Niezlecony))
+                if (!tylkoPodglad && Ustawienia.Handler.ParametryMontazysta.KodyDostaw && (zlecenie.StatusZlecenia == StatusZlecenia.Aktywne || zlecenie.StatusZlecenia == StatusZlecenia.TylkoZapisane))
                     menu.Items.Add(new DXMenuItem("&&Zmień kody dostaw", f_zmienKod_Click, Resources.edit1));
                 if (Ustawienia.Handler.ParametryOgolne.ZmianaBrygady && zlecenie.Id != 0)
                 {
@@ -183,13 +183,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
             // && binds tighter than ||. A production manager falls in here only with no access or
             // view-only access, while the other three roles always do.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Sekretariat || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Magazynier || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Operator
-                || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikProdukcji && (Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.BrakDostepu || Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.TylkoPodglad))
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Analityk || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik
+                || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && (Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.BrakDostepu || Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.TylkoPodglad))
             {
                 f_aktualizacja.Enabled = false;
                 f_uwagi.ReadOnly = true;
             }
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikProdukcji && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.PelnyDostep)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.PelnyDostep)
                 f_akceptuj.Enabled = false;
 
             if (Ustawienia.Handler.ParametryOgolne.UkryjNaZPzakladkeZD)
@@ -204,7 +204,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 xtraTabPage7.PageEnabled = false;
             }
 
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.KierownikSekcji && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Sekretariat && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Magazynier && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.FormatkaOperator)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Kierownik && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Analityk && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Pracownik && Ustawienia.Handler.WybranyUżytkownik.Rola != Rola.Pracownik)
             {
                 if (Ustawienia.Handler.ParametryIndywidualne.DostepDoSymulacjiKreatoraZlecen(Ustawienia.Handler.WybranyUżytkownik) == DostepDoSymulacjiKreatoraZlecen.TylkoEkrany345_BezElementow
                     || Ustawienia.Handler.ParametryIndywidualne.DostepDoSymulacjiKreatoraZlecen(Ustawienia.Handler.WybranyUżytkownik) == DostepDoSymulacjiKreatoraZlecen.WszystkieEkrany_BezElementow
@@ -228,7 +228,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
             // A saved draft can be deleted outright, so the cancel button is relabelled and
             // re-enabled as a delete action.
-            if (this.moznaEdytowac && tylkoPodglad == false && this.zlecenie.StatusZlecenia == StatusZlecenia.Szkic && this.zlecenie.Id != 0)
+            if (this.moznaEdytowac && tylkoPodglad == false && this.zlecenie.StatusZlecenia == StatusZlecenia.TylkoZapisane && this.zlecenie.Id != 0)
             {
                 this.f_anulujZlecenie.Text = "Usuń zlecenie";
                 this.f_anulujZlecenie.Image = Resources.delete;
@@ -269,7 +269,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
             // This block has the final say on tab 8 and overrides the licence check above. The tab
             // shows only for a saved, non-draft order outside simulation mode on a full licence.
-            if (!symulacja && this.zlecenie.Id != 0 && zlecenie.StatusZlecenia != StatusZlecenia.Szkic && Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Podglad)
+            if (!symulacja && this.zlecenie.Id != 0 && zlecenie.StatusZlecenia != StatusZlecenia.TylkoZapisane && Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Podglad)
             {
                 xtraTabPage8.PageVisible = true;
                 xtraTabPage8.PageEnabled = true;
@@ -293,7 +293,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             if (Ustawienia.Handler.ParametryOgolne.TrybyZP == DostepneTrybyZP.TylkoProsty || Ustawienia.Handler.ParametryOgolne.TrybyZP == DostepneTrybyZP.TylkoKaskadowy) f_tryb.ReadOnly = true;
             // For a new or draft order the mode is forced when only one is allowed: index 0 for
             // simple only, 1 for cascade only. Saved orders keep their stored mode.
-            if (zlecenie.Id == 0 || zlecenie.StatusZlecenia == StatusZlecenia.Szkic)
+            if (zlecenie.Id == 0 || zlecenie.StatusZlecenia == StatusZlecenia.TylkoZapisane)
             {
                 if (Ustawienia.Handler.ParametryOgolne.TrybyZP == DostepneTrybyZP.TylkoProsty) this.f_tryb.ValueControl.SelectedIndex = 0;
                 if (Ustawienia.Handler.ParametryOgolne.TrybyZP == DostepneTrybyZP.TylkoKaskadowy) this.f_tryb.ValueControl.SelectedIndex = 1;
@@ -308,21 +308,21 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     this.button3.Visible = true;
                 }
             }
-            if (Ustawienia.Handler.ParametryOgolne.ZmianaIlosciPozZP && zlecenie.StatusZlecenia != StatusZlecenia.Szkic)
+            if (Ustawienia.Handler.ParametryOgolne.ZmianaIlosciPozZP && zlecenie.StatusZlecenia != StatusZlecenia.TylkoZapisane)
             {
 
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikProdukcji && (Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.PelnyDostep))
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && (Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.PelnyDostep))
                 {
                     menu.Items.Add(new DXMenuItem("&Zmień zleconą ilość", f_zmienIlosc_Click, Resources.edit1));
                 }
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.KierownikSekcji)
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik)
                 {
                     menu.Items.Add(new DXMenuItem("&Zmień zleconą ilość", f_zmienIlosc_Click, Resources.edit1));
                 }
             }
             // Column 17 is offered only while the order is new or a draft, and only if automatic
             // assignment is not switched off.
-            if (zlecenie.Id == 0 || zlecenie.StatusZlecenia == StatusZlecenia.Szkic)
+            if (zlecenie.Id == 0 || zlecenie.StatusZlecenia == StatusZlecenia.TylkoZapisane)
             {
                 if (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == ParametryKadr.AutomatycznePrzydzielanie.Wylaczone)
                 {
@@ -333,7 +333,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             {
                 Column17.Visible = false;
             }
-            if(Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.Operacja))
+            if(Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PrzydzialProdukcji))
                 f_przydzialyTree.SelectImageList = imageList2;
             // The drop-down is attached only once. An unsaved order has no items to act on, so the
             // button is hidden and its layout column collapsed to zero width.

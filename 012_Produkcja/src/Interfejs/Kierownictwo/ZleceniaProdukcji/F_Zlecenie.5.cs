@@ -283,7 +283,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 {
                     // Only a new line that has not been saved yet (Id 0) gets full preparation as
                     // its default. Saved lines keep their stored manual type.
-                    if (nowoWstawiana && poz.Id == 0) poz.RodzajPrzygotowania_z_reki = RodzajPrzygotowania.Pelne;
+                    if (nowoWstawiana && poz.Id == 0) poz.RodzajPrzygotowania_z_reki = RodzajPrzygotowania.Wymaga;
 
                     komorka.Value = ExRodzajPrzygotowania.GetNapis(poz.RodzajPrzygotowania_z_reki);
                 }
@@ -302,13 +302,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                 // Brak is left out of the list. Each detailed or simple variant appears only if
                 // the plant's supply settings enable it.
-                foreach (RodzajPrzygotowania rod in ExRodzajPrzygotowania.GetAllRodzaje(RodzajPrzygotowania.Brak))
+                foreach (RodzajPrzygotowania rod in ExRodzajPrzygotowania.GetAllRodzaje(RodzajPrzygotowania.NieWymaga))
                 {
-                    if (rod == RodzajPrzygotowania.Szczegolowe && Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegolowe == false) continue;
-                    if (rod == RodzajPrzygotowania.SzczegoloweBezMM && Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegoloweBezMM == false) continue;
+                    if (rod == RodzajPrzygotowania.Wymaga && Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegolowe == false) continue;
+                    if (rod == RodzajPrzygotowania.WymagaBezMM && Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieSzczegoloweBezMM == false) continue;
 
-                    if (rod == RodzajPrzygotowania.Proste && Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProste == false) continue;
-                    if (rod == RodzajPrzygotowania.ProsteBezMM && Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProsteBezMM == false) continue;
+                    if (rod == RodzajPrzygotowania.WymagaProste && Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProste == false) continue;
+                    if (rod == RodzajPrzygotowania.WymagaProsteBezMM && Ustawienia.Handler.ParametryZaopatrzenie.PrzygotowanieProsteBezMM == false) continue;
 
 
                     ToolStripMenuItem Przygotowanie = new ToolStripMenuItem();

@@ -376,7 +376,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
             using (adWybierzTowary awt = new adWybierzTowary())
             {
-                if (awt.PopUp(RodzajTowaruERP.TowarUslugaUsluga_BezmagazynowaTransportowa, 0) == System.Windows.Forms.DialogResult.OK)
+                if (awt.PopUp(RodzajTowaruERP.Dowolny, 0) == System.Windows.Forms.DialogResult.OK)
                 {
                     // sprawdź czy nie dodawany jest towar który już znajduje się na liście składników
                     ITowarERP[] it = awt.Value_Towary;
@@ -384,7 +384,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     {
 
 
-                        if (tw.Rodzaj == RodzajTowaruERP.Towar || tw.Rodzaj == RodzajTowaruERP.Usluga || tw.Rodzaj == RodzajTowaruERP.Wersja)
+                        if (tw.Rodzaj == RodzajTowaruERP.Towar || tw.Rodzaj == RodzajTowaruERP.Usluga || tw.Rodzaj == RodzajTowaruERP.Komplet)
                         {
                             // A product already on the list and not marked for removal is
                             // rejected. A removed entry with the same product does not block
@@ -401,7 +401,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                     Towar_Id = tw.Id,
                                     Zlecenie = zlecenie,
                                     Ilosc = 0,
-                                    Rodzaj = RodzajElementu.Potrzebny,
+                                    Rodzaj = RodzajElementu.TowaryDoZamowienia,
                                     Zrealizowano = 0
                                 };
                                 zlecenie.Elementy.Add(ze);

@@ -300,13 +300,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         {
             if (xtraTabControl1.SelectedTabPage == xtraTabPage2 && f_elementy.Enabled == false)
             {
-                DodajElementy(zlecenie.Elementy.Where(t => t.Rodzaj == RodzajElementu.Towar).ToArray());
+                DodajElementy(zlecenie.Elementy.Where(t => t.Rodzaj == RodzajElementu.TowaryDoZamowienia).ToArray());
                 f_elementy.Enabled = true;
             }
 
             if (xtraTabControl1.SelectedTabPage == xtraTabPage7 && f_kompletyRezerwacji.Enabled == false)
             {
-                DodajKompletyNaRezerwacji(zlecenie.Elementy.Where(t => t.Rodzaj == RodzajElementu.Kompletacja || t.Rodzaj == RodzajElementu.TowarZaopatzenie).ToArray());
+                DodajKompletyNaRezerwacji(zlecenie.Elementy.Where(t => t.Rodzaj == RodzajElementu.KompletyNaStanie || t.Rodzaj == RodzajElementu.WyrobyNaStanie).ToArray());
                 f_kompletyRezerwacji.Enabled = true;
             }
 
@@ -319,7 +319,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 DodajDokumenty(zlecenie.Dokumenty[TypDokumentuGT.ZD].ToArray(), null);
                 DodajDokumenty(zlecenie.Dokumenty[TypDokumentuGT.MM].ToArray(), null);
                 DodajDokumenty(zlecenie.Dokumenty[TypDokumentuGT.WZ].ToArray(), null);
-                DodajDokumenty(null, zlecenie.Elementy.Where(x => x.Rodzaj == RodzajElementu.Material).ToArray());
+                DodajDokumenty(null, zlecenie.Elementy.Where(x => x.Rodzaj == RodzajElementu.PodpietaPozycja).ToArray());
 
                 f_dokumenty.Enabled = true;
                 f_dokumenty.ClearSelection();
@@ -447,7 +447,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         /// </summary>
         private void f_anulujZlecenie_Click(object sender, EventArgs e)
         {
-            if (zlecenie.StatusZlecenia == StatusZlecenia.AnulowanyNowy)
+            if (zlecenie.StatusZlecenia == StatusZlecenia.TylkoZapisane)
             {
                 if (MessageBox.Show("Czy chcesz usunąć całkowicie to zlecenie?", "Usuwanie zlecenia", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {

@@ -54,7 +54,7 @@ public partial class F_Zlecenie : Form
 				int numer = 0;
 				// The counter is drawn only for an order with an empty name, so re-accepting a
 				// saved order keeps its number.
-				if (Program.BazaProdukcji.PobierzNumerator(out numer, zlecenie.DataUtworzenia, TypObiektu.ZleceniaProdukcji, false))
+				if (Program.BazaProdukcji.PobierzNumerator(out numer, zlecenie.DataUtworzenia, TypObiektu.ZlecenieProdukcji, false))
 				{
 					// Number 7 gives "ZP 0007/" plus the current year; PadLeft only pads, so 12345
 					// stays five digits. The year comes from the current time, not from
@@ -74,7 +74,7 @@ public partial class F_Zlecenie : Form
 				// One ZD per supplier: elements are grouped by the default supplier id of their
 				// goods.
 				var towaryZP = new Dictionary<int, List<adBazaProdukcja.Encje.ZlecenieElement>>(); // id dostawcy => towary
-				foreach (var towar in zlecenie.Elementy.Where(x => x.Rodzaj == RodzajElementu.Towar && !x.DoUsuniecia))
+				foreach (var towar in zlecenie.Elementy.Where(x => x.Rodzaj == RodzajElementu.TowaryDoZamowienia && !x.DoUsuniecia))
 				{
 					if (!towaryZP.ContainsKey(towar.TowarGT.PodstDostawca_Id)) towaryZP.Add(towar.TowarGT.PodstDostawca_Id, new List<adBazaProdukcja.Encje.ZlecenieElement>());
 					towaryZP[towar.TowarGT.PodstDostawca_Id].Add(towar);
@@ -87,7 +87,7 @@ public partial class F_Zlecenie : Form
 					// Only towar, kompletujący and usługa elements go onto the ZD; other kinds
 					// grouped under this supplier are left off. uprawnionyDoMagazynu is non-null
 					// here because the same condition forced a warehouse choice earlier.
-					if (Sfera.WystawZDNaElementy(out idWystawionegoDokumentu, zlecenie.Nazwa, towarKontrahenta.Key, zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.DokumentGT).ToArray(), towarKontrahenta.Value.Where(x => x.TowarGT.Rodzaj == RodzajTowaruERP.TowarKompletujacy || x.TowarGT.Rodzaj == RodzajTowaruERP.Towar || x.TowarGT.Rodzaj == RodzajTowaruERP.Usluga).ToDictionary(x => x.Towar_Id, x => x.Ilosc), true, uprawnionyDoMagazynu.Id))
+					if (Sfera.WystawZDNaElementy(out idWystawionegoDokumentu, zlecenie.Nazwa, towarKontrahenta.Key, zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.DokumentGT).ToArray(), towarKontrahenta.Value.Where(x => x.TowarGT.Rodzaj == RodzajTowaruERP.Towar || x.TowarGT.Rodzaj == RodzajTowaruERP.Towar || x.TowarGT.Rodzaj == RodzajTowaruERP.Usluga).ToDictionary(x => x.Towar_Id, x => x.Ilosc), true, uprawnionyDoMagazynu.Id))
 					{
 						idDokumentowZD.Add(idWystawionegoDokumentu);
 					}
@@ -115,11 +115,11 @@ public partial class F_Zlecenie : Form
 			// customer.
 			if (f_kontrahent.ValueControl.SelectedIndex == 0 || f_kontrahent.ValueControl.SelectedIndex == 1) zlecenie.Kontrahent = null;
 			else zlecenie.Kontrahent = (IKontrahentERP)f_kontrahent.ValueControl.SelectedItem;
-			zlecenie.Tryb = adBazaProdukcja.Encje.ExStatusZlecenia.StringNaTryb(TrybZlecenia.ToDecyzji, f_tryb.ValueControl.SelectedItem.NaString());
+			zlecenie.Tryb = adBazaProdukcja.Encje.ExStatusZlecenia.StringNaTryb(TrybZlecenia.NONE, f_tryb.ValueControl.SelectedItem.NaString());
 			zlecenie.Info = f_uwagi.Value;
 			// Acceptance fields are set before saving; if the save fails they are rolled back in
 			// the else branch.
-			zlecenie.StatusZlecenia = StatusZlecenia.Zaakceptowane;
+			zlecenie.StatusZlecenia = StatusZlecenia.Aktywne;
 			zlecenie.Akceptujacy = Ustawienia.Handler.WybranyUżytkownik;
 			zlecenie.DataAkceptacji = Program.BazaProdukcji.CzasSerwera(false);
 			zlecenie.StanowiskoAkceptujacy = Ustawienia.Handler.WybranyUzytkownikStanowisko[0];
@@ -152,7 +152,7 @@ public partial class F_Zlecenie : Form
 						// Only positions already in the database (Id != 0), not marked for removal
 						// and flagged AutoRodzaj are assigned. The settings pick team, single
 						// workstation, or single workstation then team.
-						if (Program.BazaProdukcji.AutomatyczniePrzydziel(out stanowiska, zlecenie.Pozycje.Where(p => !p.DoUsuniecia && p.Id != 0 && p.AutoRodzaj).ToArray(), Ustawienia.Handler.WybranyUżytkownik, (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == UstawieniaProdukcja.ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNabrygade ? RodzajAutoPrzydzielania.Zespol : (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == UstawieniaProdukcja.ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNa1stanowisko ? RodzajAutoPrzydzielania.Sprawdz1Stanowisko : RodzajAutoPrzydzielania.Sprawdz1PozniejZespol)), Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.Na3miejsce, Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.WedlugTerminu, Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.WedlugMaszyny,Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe,Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoKolejkowe, Ustawienia.Handler.ParametryOgolne.PrzenosUwagiNaPrzydzialy, Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Specjalna1]))
+						if (Program.BazaProdukcji.AutomatyczniePrzydziel(out stanowiska, zlecenie.Pozycje.Where(p => !p.DoUsuniecia && p.Id != 0 && p.AutoRodzaj).ToArray(), Ustawienia.Handler.WybranyUżytkownik, (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == UstawieniaProdukcja.ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNabrygade ? RodzajAutoPrzydzielania.NaBrygade : (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == UstawieniaProdukcja.ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNa1stanowisko ? RodzajAutoPrzydzielania.Na1Stanowisko : RodzajAutoPrzydzielania.Sprawdz1PozniejZespol)), Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.Na3miejsce, Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.WedlugTerminu, Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.WedlugMaszyny,Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe,Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoKolejkowe, Ustawienia.Handler.ParametryOgolne.PrzenosUwagiNaPrzydzialy, Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Specjalna1]))
 						{
 							// Workstations returned by the assignment have their schedule blocks
 							// rebuilt one by one.
@@ -176,7 +176,7 @@ public partial class F_Zlecenie : Form
 					}
 
 					// rezerwacja towarów
-					if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Nie)
+					if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
 					{
 						try
 						{
@@ -219,7 +219,7 @@ public partial class F_Zlecenie : Form
 			{
 				// Restores the planning state so the form shows an unaccepted order after a failed
 				// save. DataAkceptacji is set to server time again rather than cleared.
-				zlecenie.StatusZlecenia = StatusZlecenia.Planowanie;
+				zlecenie.StatusZlecenia = StatusZlecenia.TylkoZapisane;
 				zlecenie.Akceptujacy = null;
 				zlecenie.DataAkceptacji = Program.BazaProdukcji.CzasSerwera(false);
 				zlecenie.StanowiskoAkceptujacy = null;
@@ -243,9 +243,9 @@ public partial class F_Zlecenie : Form
 		zlecenie.Termin = f_termin.Value;
 		if (f_kontrahent.ValueControl.SelectedIndex == 0 || f_kontrahent.ValueControl.SelectedIndex == 1) zlecenie.Kontrahent = null;
 		else zlecenie.Kontrahent = (IKontrahentERP)f_kontrahent.ValueControl.SelectedItem;
-		zlecenie.Tryb = adBazaProdukcja.Encje.ExStatusZlecenia.StringNaTryb(TrybZlecenia.ToDecyzji, f_tryb.ValueControl.SelectedItem.NaString());
+		zlecenie.Tryb = adBazaProdukcja.Encje.ExStatusZlecenia.StringNaTryb(TrybZlecenia.NONE, f_tryb.ValueControl.SelectedItem.NaString());
 		zlecenie.Info = f_uwagi.Value;
-		zlecenie.StatusZlecenia = StatusZlecenia.Planowanie;
+		zlecenie.StatusZlecenia = StatusZlecenia.TylkoZapisane;
 		// Captured before saving, since saving a new order gives it an Id.
 		bool nowe = zlecenie.Id == 0;
 
@@ -256,7 +256,7 @@ public partial class F_Zlecenie : Form
 			if (nowe)
 			{
 				// rezerwacja towarów
-				if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Nie)
+				if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
 				{
 					// The result is ignored, as in acceptance; the draft counts as saved even if
 					// reservation fails.
@@ -293,7 +293,7 @@ public partial class F_Zlecenie : Form
 
 		// Only an accepted order in an editable form is saved at once; drafts and new orders keep
 		// the date until a button is pressed.
-		if (adGrupa1.Enabled && zlecenie.StatusZlecenia == StatusZlecenia.Zaakceptowane)
+		if (adGrupa1.Enabled && zlecenie.StatusZlecenia == StatusZlecenia.Aktywne)
 		{
 			// Only the date part is stored here, while the buttons store the full picker value.
 			zlecenie.Termin = f_termin.Value.Date;
@@ -304,7 +304,7 @@ public partial class F_Zlecenie : Form
 	private void f_uwagi_ValueControl_TextChanged(object sender, EventArgs e)
 	{
 		// Saves on every keystroke, one database write per character typed in an accepted order.
-		if (adGrupa1.Enabled && zlecenie.StatusZlecenia == StatusZlecenia.Zaakceptowane)
+		if (adGrupa1.Enabled && zlecenie.StatusZlecenia == StatusZlecenia.Aktywne)
 		{
 			zlecenie.Info = f_uwagi.Value;
 			zlecenie.ZapiszTylkoDrobneZmiany(Program.BazaProdukcji);

@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             else
                 f_status.Value = adBazaProdukcja.Encje.ExStatusZlecenia.GetNapis(zlecenie.StatusZlecenia);
 
-            if (zlecenie.StatusZlecenia != adBazaProdukcja.Encje.StatusZlecenia.ZatwierdzoneBezUwag)
+            if (zlecenie.StatusZlecenia != adBazaProdukcja.Encje.StatusZlecenia.TylkoZapisane)
             {
                 f_akceptujacy.Visible = true;
                 f_akceptujacy.Value = zlecenie.StanowiskoAkceptujacy.Nazwa + " - " + zlecenie.Akceptujacy.ToString();
@@ -135,7 +135,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 f_postep.Visible = false;
             }
 
-            if (zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.Zatwierdzone || zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.Anulowane)
+            if (zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.Wycofywane || zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.AnulowaneZakonczone)
             {
                 f_anulujacy.Visible = true;
                 f_anulujacy.Value = zlecenie.StanowiskoAnulujacy.Nazwa + " - " + zlecenie.Anulujacy.ToString();
@@ -161,11 +161,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
 
             f_uwagi.Value = zlecenie.Info;
-            if (zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.ZatwierdzoneBezUwag)
+            if (zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.TylkoZapisane)
                 f_uwagi.ReadOnly = false;
             else
                 f_uwagi.ReadOnly = true;
-            if (zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.Szkic)
+            if (zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.TylkoZapisane)
             {
                 if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Kierownik &&
                     (
@@ -248,7 +248,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 }
             }
 
-            if (adGrupa1.Enabled && (zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.Szkic || !f_kontrahent.ReadOnly))
+            if (adGrupa1.Enabled && (zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.TylkoZapisane || !f_kontrahent.ReadOnly))
             {
                 if (f_kontrahent.ValueControl.SelectedIndex == 0 || f_kontrahent.ValueControl.SelectedIndex == 1)
                     zlecenie.Kontrahent = null;

@@ -150,7 +150,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 }
 
                 //Pobranie rodzajów przygotowania
-                f.rodzaje_przygotowania = ExRodzajPrzygotowania.GetAllRodzaje(RodzajPrzygotowania.Brak);
+                f.rodzaje_przygotowania = ExRodzajPrzygotowania.GetAllRodzaje(RodzajPrzygotowania.NieWymaga);
 
                 // przekazanie parametrów
                 f.poziomDostepu = _poziomDostepu;
@@ -166,9 +166,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     Nazwa = "",
                     Kontrahent = null,
 
-                    StatusZlecenia = StatusZlecenia.Utworzone,
+                    StatusZlecenia = StatusZlecenia.TylkoZapisane,
                     Termin = Program.BazaProdukcji.CzasSerwera(false).Date,
-                    Tryb = TrybZlecenia.Normalny,
+                    Tryb = TrybZlecenia.Prosty,
                     Użytkownik = Ustawienia.Handler.WybranyUżytkownik,
                     DataUtworzenia = Program.BazaProdukcji.CzasSerwera(false),
                     Stanowisko = (Ustawienia.Handler.WybranyUzytkownikStanowisko != null ? (Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() != 0 ? Ustawienia.Handler.WybranyUzytkownikStanowisko[0] : _kierownik) : (_kierownik)),
@@ -256,7 +256,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                 Towar_Id = el.Key,
                                 Ilosc = el.Value,
                                 Zlecenie = f.zlecenie,
-                                Rodzaj = RodzajElementu.PozostaleElementy,
+                                Rodzaj = RodzajElementu.TowaryDoZamowienia,
                                 KodDostawy = "",
                                 Zrealizowano = 0
                             });
@@ -282,7 +282,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                 Towar_Id = el.Towar.Id,
                                 Ilosc = el.Ilosc,
                                 Zlecenie = f.zlecenie,
-                                Rodzaj = RodzajElementu.Kompletacja,
+                                Rodzaj = RodzajElementu.KompletyNaStanie,
                                 KodDostawy = el.KodDostawy,
                                 Zrealizowano = 0
                             });
@@ -306,7 +306,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                 Towar_Id = el.Towar.Id,
                                 Ilosc = el.Ilosc,
                                 Zlecenie = f.zlecenie,
-                                Rodzaj = RodzajElementu.Przebudowa,
+                                Rodzaj = RodzajElementu.WyrobyNaStanie,
                                 KodDostawy = el.KodDostawy,
                                 Zrealizowano = 0
                             });

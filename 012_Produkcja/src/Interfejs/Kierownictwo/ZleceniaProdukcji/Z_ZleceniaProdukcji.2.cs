@@ -46,7 +46,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                 adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(StatusZlecenia.AktywneIWycofane.GetNapis(), StatusZlecenia.AktywneIWycofane), false, false);
                 adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(StatusZlecenia.Aktywne.GetNapis(), StatusZlecenia.Aktywne), false, false);
-                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(StatusZlecenia.Wycofane.GetNapis(), StatusZlecenia.Wycofane), false, false);
+                adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(StatusZlecenia.Wycofywane.GetNapis(), StatusZlecenia.Wycofywane), false, false);
 
                 adGridScheme1.Filtr2.NapisDefault = "(dowolne)";
                 adGridScheme1.Filtr2.WartoscDefault = null;
@@ -96,7 +96,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 adGridScheme1.Filtr4.WartoscDefault = null;
 
                 adGridScheme1.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(TrybZlecenia.Prosty.ToString(), TrybZlecenia.Prosty), false, false);
-                adGridScheme1.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(TrybZlecenia.Zaawansowany.ToString(), TrybZlecenia.Zaawansowany), false, false);
+                adGridScheme1.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(TrybZlecenia.Kaskadowy.ToString(), TrybZlecenia.Kaskadowy), false, false);
 
                 adGridScheme1.FiltrDaty1.Visible = true;
                 adGridScheme1.FiltrDaty2.Visible = true;
@@ -107,7 +107,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 if (Ustawienia.Handler.ParametryOgolne.TrybyZP == DostepneTrybyZP.TylkoProsty)
                     adGridScheme1.Filtr4.Visible = false;
 
-                adGridScheme1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Ostatnie, true);
+                adGridScheme1.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.Ostatnie30Dni, true);
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;
 
                 adGridScheme1.FiltryWczytane = true;

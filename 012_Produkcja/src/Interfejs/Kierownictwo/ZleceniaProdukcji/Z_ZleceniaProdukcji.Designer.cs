@@ -188,7 +188,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.groupControl12.AppearanceCaption.Options.UseFont = true;
             this.groupControl12.CaptionImage = global::Produkcja.Properties.Resources.M_ZleceniaProdukcjiM;
             this.groupControl12.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.groupControl12.CaptionKolor = adKontrolki.ZestawKolorow.Tematyczny;
+            this.groupControl12.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.groupControl12.Controls.Add(this.xtraTabControl2);
             this.groupControl12.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.groupControl12.Dock = System.Windows.Forms.DockStyle.Fill;

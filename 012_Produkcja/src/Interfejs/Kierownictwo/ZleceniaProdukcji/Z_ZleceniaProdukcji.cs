@@ -70,25 +70,25 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // preparation is dropped before the list is reloaded.
             buffor = new _Buffor(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
 
-            if (rola == Rola.HR)
+            if (rola == Rola.Analityk)
             {
                 f_Zp_dodaj.Enabled = false;
                 f_ZP_kreator.Enabled = false;
             }
 
-            if (rola == Rola.ITAplikacji)
+            if (rola == Rola.Serwisant)
             {
                 f_Zp_dodaj.Enabled = false;
                 f_ZP_kreator.Enabled = false;
             }
 
             // Kierownictwo only enables adding; the wizard button is not touched for this role.
-            if (rola == Rola.Kierownictwo)
+            if (rola == Rola.Kierownik)
             {
                 f_Zp_dodaj.Enabled = true;
             }
 
-            if (rola == Rola.KierownikProdukcji)
+            if (rola == Rola.Kierownik)
             {
                 // Adding an order needs individual access of full or edit-only. Any other level
                 // disables it even for a production manager. The rights are looked up twice for
@@ -109,13 +109,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         f_ZP_kreator.Enabled = true;
             }
 
-            if (rola == Rola.Tłumacz)
+            if (rola == Rola.BezRoli)
             {
                 f_Zp_dodaj.Enabled = false;
                 f_ZP_kreator.Enabled = false;
             }
 
-            if (rola == Rola.PelnomocnikJakosci)
+            if (rola == Rola.BezUprawnien)
             {
                 f_Zp_dodaj.Enabled = false;
                 f_ZP_kreator.Enabled = false;
@@ -303,7 +303,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         // Status colours apply only when the deadline test above failed. An
                         // approved or draft order that is already due keeps its deadline colour on
                         // Termin and gets status colours on its other columns.
-                        if (zlecenie.StatusZlecenia == StatusZlecenia.Zatwierdzone)
+                        if (zlecenie.StatusZlecenia == StatusZlecenia.Wycofywane)
                         {
                             if (e.Appearance.BackColor == Color.FromArgb(255, 250, 250, 250))
                             {
@@ -319,7 +319,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                         // Drafts reuse the due-today yellow pair, so in this tab yellow means
                         // either "draft" or "due today" depending on the column.
-                        if (zlecenie.StatusZlecenia == StatusZlecenia.Szkic)
+                        if (zlecenie.StatusZlecenia == StatusZlecenia.TylkoZapisane)
                         {
                             if (e.Appearance.BackColor == Color.FromArgb(255, 250, 250, 250))
                             {
@@ -350,7 +350,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                     // In the history tab colour depends only on status: green for completed and
                     // pink for cancelled. Any other status keeps the default background.
-                    if (zlecenie.StatusZlecenia == StatusZlecenia.Zrealizowane)
+                    if (zlecenie.StatusZlecenia == StatusZlecenia.Zakonczone)
                     {
                         if (e.Appearance.BackColor == Color.FromArgb(255, 250, 250, 250))
                         {
@@ -364,7 +364,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         }
                     }
 
-                    if (zlecenie.StatusZlecenia == StatusZlecenia.Anulowane)
+                    if (zlecenie.StatusZlecenia == StatusZlecenia.AnulowaneZakonczone)
                     {
                         if (e.Appearance.BackColor == Color.FromArgb(255, 250, 250, 250))
                         {

@@ -25,12 +25,12 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             if (!adGridScheme2.FiltryWczytane)
             {
                 Uzytkownik[] UżytkownicyLista, UżytkownicyKierownicyLista; 
-                Uzytkownik.Wczytaj_WgRoli(out UżytkownicyLista, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Rola.Magazynier);
+                Uzytkownik.Wczytaj_WgRoli(out UżytkownicyLista, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Rola.Pracownik);
                 Uzytkownik.Wczytaj_WgRoli(out UżytkownicyKierownicyLista, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Rola.Kierownik);
                 adGridScheme2.Filtr1.NapisDefault = "(Anulowane i Zakończone)";
                 adGridScheme2.Filtr1.WartoscDefault = null;
-                adGridScheme2.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExStatusZlecenia.GetNapis(StatusZlecenia.Anulowane), StatusZlecenia.Anulowane, false), false, false);
-                adGridScheme2.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExStatusZlecenia.GetNapis(StatusZlecenia.Zakończone), StatusZlecenia.Zakończone, false), false, false);
+                adGridScheme2.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExStatusZlecenia.GetNapis(StatusZlecenia.AnulowaneZakonczone), StatusZlecenia.AnulowaneZakonczone, false), false, false);
+                adGridScheme2.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(ExStatusZlecenia.GetNapis(StatusZlecenia.Zakonczone), StatusZlecenia.Zakonczone, false), false, false);
                 adGridScheme2.Filtr2.NapisDefault = "(dowolnego)";
                 adGridScheme2.Filtr2.WartoscDefault = null;
                 // Warehouse users are offered first. If one of them is the logged-in user, that
@@ -74,7 +74,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 adGridScheme2.Filtr4.NapisDefault = "(dowolnym)";
                 adGridScheme2.Filtr4.WartoscDefault = null;
                 adGridScheme2.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(TrybZlecenia.Prosty.ToString(), TrybZlecenia.Prosty, false), false, false);
-                adGridScheme2.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(TrybZlecenia.Zaawansowany.ToString(), TrybZlecenia.Zaawansowany, false), false, false);
+                adGridScheme2.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(TrybZlecenia.Kaskadowy.ToString(), TrybZlecenia.Kaskadowy, false), false, false);
 
                 adGridScheme2.FiltrDaty1.Visible = true;
                 adGridScheme2.FiltrDaty2.Visible = true;
@@ -164,7 +164,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         {
             //porządkuje
             if (Zlecenie.Wczytaj_Wszystkie(out Zlecenie[] ListaZP, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
-                foreach (Zlecenie z in ListaZP.Where(z => z.StatusZlecenia == StatusZlecenia.Rozpoczęte))
+                foreach (Zlecenie z in ListaZP.Where(z => z.StatusZlecenia == StatusZlecenia.Wycofywane))
                     if (!Program.BazaProdukcji.AnulujZlecenie(out bool KomponentyWyczysczone, z.Id, null, Ustawienia.Handler.WybranyUżytkownik, Ustawienia.Handler.WybranyUzytkownikStanowisko[0], Program.BazaMagazyn))
                     {
                         // These steps run only when AnulujZlecenie returns false. Reservation

@@ -182,8 +182,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             ns = ns + zap;
                         }
 
-                        foreach (var prz in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Anulowany))
-                            if (prz.Produkcja == null || prz.Produkcja.StatusProdukcji == StatusProdukcji.Nowa)
+                        foreach (var prz in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany))
+                            if (prz.Produkcja == null || prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)
                             {
 
                                 // Each non-cancelled assignment whose production is missing or
@@ -195,20 +195,20 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                 // Issued quantities count only when the item is prepared from a
                                 // warehouse. The kind of preparation comes from the norm or, when
                                 // there is no norm, from the item's manual setting.
-                                if (poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynNarzedziowy
-                                                                   || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynSurowcowy
-                                                                   || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynPolproduktow
-                                                                   || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.MagazynWyrobowGotowych)
+                                if (poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga
+                                                                   || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM
+                                                                   || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste
+                                                                   || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM)
                                     || poz.NormaProdukcji == null
-                                    && (poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynNarzedziowy
-                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynSurowcowy
-                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynPolproduktow
-                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.MagazynWyrobowGotowych))
+                                    && (poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga
+                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM
+                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste
+                                        || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM))
                                 {
                                     // Production and outflow-correction movements for this kit
                                     // count as issued. Inflow corrections take issued quantity
                                     // back.
-                                    wyd = wyd + prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.Produkcja || r.Rodzaj == RodzajRuchuMagazynowego.KorektaRozchodu).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc);
+                                    wyd = wyd + prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.KorektaRozchodu).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc);
                                     wyd = wyd - prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.KorektaPrzychodu).SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc);
                                 }
 
@@ -255,7 +255,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // its live assignments with no production or a new one. Each item is floored at
                 // zero. Example: stock 20, ordered 15 with 5 realized, demand 12 gives 18.
                 var t = buffor.GetTowarGT(tw.Id).StanyMagazynowe.Where(m => mag == null || m.Magazyn_Id == mag.Id).Sum(s => s.Stan) * tw.PrzelicznikJm
-                        + zlecenia.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => (mag == null || (mag != null && mag.Id == p.Hala.MagazynWyjscia_Id))).Sum(p => Math.Max(0, p.Anulowana == false ? p.Ilosc_Zlecenia - p.Przydziały.Where(r => r.StatusPrzydzialu == StatusPrzydzialu.Wstrzymany || r.StatusPrzydzialu == StatusPrzydzialu.Zaakceptowany).Where(r => r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Zrealizowana).Sum(r => r.Ilosc) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Anulowany && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Nowa)).Sum(r => r.Ilosc))) - ns;
+                        + zlecenia.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => (mag == null || (mag != null && mag.Id == p.Hala.MagazynWyjscia_Id))).Sum(p => Math.Max(0, p.Anulowana == false ? p.Ilosc_Zlecenia - p.Przydziały.Where(r => r.StatusPrzydzialu == StatusPrzydzialu.Spauzowane || r.StatusPrzydzialu == StatusPrzydzialu.Zakończone).Where(r => r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane).Sum(r => r.Ilosc) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)).Sum(r => r.Ilosc))) - ns;
                 // Codes 0 to 4 test the computed stock and 11 to 14 the plain warehouse stock. A
                 // minimum or maximum of zero hides the kit from any filter on that limit. A stock
                 // equal to the limit fails both the below and the above tests.
@@ -316,7 +316,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                   ))),
                     zlecenia.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id)
                                                        .Where(p => (mag == null || (mag != null && mag.Id == p.Hala.MagazynWyjscia_Id)))
-                                                       .Sum(p => Math.Max(0, p.Anulowana == false ? p.Ilosc_Zlecenia - p.Przydziały.Where(r => r.StatusPrzydzialu == StatusPrzydzialu.Wstrzymany || r.StatusPrzydzialu == StatusPrzydzialu.Zaakceptowany).Where(r => r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Zrealizowana).Sum(r => r.Ilosc) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Anulowany && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Nowa)).Sum(r => r.Ilosc))),
+                                                       .Sum(p => Math.Max(0, p.Anulowana == false ? p.Ilosc_Zlecenia - p.Przydziały.Where(r => r.StatusPrzydzialu == StatusPrzydzialu.Spauzowane || r.StatusPrzydzialu == StatusPrzydzialu.Zakończone).Where(r => r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane).Sum(r => r.Ilosc) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)).Sum(r => r.Ilosc))),
                     ns,
                     t,
                     tw.StanMin,

@@ -44,7 +44,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Szary;
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Wyszarzony;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel3);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -116,8 +116,8 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
 
             gridControl1.EndUpdate();
 
-            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.Przygotowany
-                || przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcieRealizacji)
+            if (przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce
+                || przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
             {
 
                 // A measurement interval of zero or less means no expected count: one active
@@ -129,13 +129,13 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     {
                         gridView1.Appearance.Empty.BackColor = Color.LightGreen;
                         gridView1.Appearance.Empty.BackColor2 = Color.LightGreen;
-                        adGrupa1.CaptionKolor = ZestawKolorow.Zielony;
+                        adGrupa1.CaptionKolor = ZestawKolorow.Zielony_Brygadzista;
                     }
                     else
                     {
                         gridView1.Appearance.Empty.BackColor = Color.LightPink;
                         gridView1.Appearance.Empty.BackColor2 = Color.LightPink;
-                        adGrupa1.CaptionKolor = ZestawKolorow.Czerwony;
+                        adGrupa1.CaptionKolor = ZestawKolorow.Czerwony_Kierownik;
                     }
                 }
                 else
@@ -150,13 +150,13 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     {
                         gridView1.Appearance.Empty.BackColor = Color.LightGreen;
                         gridView1.Appearance.Empty.BackColor2 = Color.LightGreen;
-                        adGrupa1.CaptionKolor = ZestawKolorow.Zielony;
+                        adGrupa1.CaptionKolor = ZestawKolorow.Zielony_Brygadzista;
                     }
                     else
                     {
                         gridView1.Appearance.Empty.BackColor = Color.LightPink;
                         gridView1.Appearance.Empty.BackColor2 = Color.LightPink;
-                        adGrupa1.CaptionKolor = ZestawKolorow.Czerwony;
+                        adGrupa1.CaptionKolor = ZestawKolorow.Czerwony_Kierownik;
                     }
                 }
 
@@ -168,7 +168,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                 adGrupa1.Text = "Pomiary (0)";
                 gridView1.Appearance.Empty.BackColor = Color.White;
                 gridView1.Appearance.Empty.BackColor2 = Color.White;
-                adGrupa1.CaptionKolor = ZestawKolorow.Szary;
+                adGrupa1.CaptionKolor = ZestawKolorow.Wyszarzony;
             }
 
             PokazanoPomiary?.Invoke(null, null);
@@ -176,8 +176,8 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             adGrupa1.Enabled = true;
             adGrupa1.Visible = true;
 
-            if(przydzial.StatusPrzydzialu == StatusPrzydzialu.Przygotowany 
-                || przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcieRealizacji)
+            if(przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce 
+                || przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
             {
                 f_dodaj.Enabled = true;
                 // Preview needs at least one active measurement to show.

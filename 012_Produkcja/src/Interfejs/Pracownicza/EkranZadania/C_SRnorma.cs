@@ -138,7 +138,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                 // compared against the machine state recorded at its start.
                                 // Otherwise it is compared against the station's current state at
                                 // server time.
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcie || _przydzial.StatusPrzydzialu == StatusPrzydzialu.Wstrzymany || _przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakonczony)
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku || _przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane || _przydzial.StatusPrzydzialu == StatusPrzydzialu.Zakończone)
                                 {
                                     // Only the part before the first '-' is compared, trimmed, so
                                     // "A - x" and "A - y" count as the same setup. A match means

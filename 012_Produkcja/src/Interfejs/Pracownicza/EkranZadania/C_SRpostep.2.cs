@@ -44,16 +44,16 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             StatusPrzydzialu status = _przydzial.StatusPrzydzialu;
 
             if (!_przydzial.Akordowy)
-                UstawWidocznosc(status == StatusPrzydzialu.Rozpoczety || status == StatusPrzydzialu.Wstrzymany);
+                UstawWidocznosc(status == StatusPrzydzialu.W_tolku || status == StatusPrzydzialu.Spauzowane);
             else
-                UstawWidocznosc(status == StatusPrzydzialu.AkordRozpoczety);
+                UstawWidocznosc(status == StatusPrzydzialu.Akord_W_toku);
 
             if (_przydzial.Bloczki != null && _przydzial.Bloczki.Any())
             {
                 // This stays 0 for statuses other than started or paused, so the bar shows no
                 // elapsed time.
                 int przepracowano = 0;
-                if (status == StatusPrzydzialu.Rozpoczety || status == StatusPrzydzialu.Wstrzymany)
+                if (status == StatusPrzydzialu.W_tolku || status == StatusPrzydzialu.Spauzowane)
                 {
                     f_czas_start.Text = EtykietaStart + adWspolne.Extensions.DataTimePL(_przydzial.Bloczki.OrderBy(x => x.Data_Od).First().Data_Od);
                     OdswiezPlanowanyKoniec(_przydzial, _generatorBloczkow);
@@ -63,9 +63,9 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     // finished plus 120 running gives 1020. Paused jobs count finished blocks
                     // only.
                     przepracowano = (int)_przydzial.Bloczki
-                        .Where(b => b.Status == StatusBloczka.Zakonczony)
+                        .Where(b => b.Status == StatusBloczka.Zamknięty)
                         .Sum(x => (x.Data_Do - x.Data_Od).TotalSeconds);
-                    if (status == StatusPrzydzialu.Rozpoczety)
+                    if (status == StatusPrzydzialu.W_tolku)
                         przepracowano += (int)(Ustawienia.Handler.CzasNow - _przydzial.Bloczki.OrderBy(x => x.Data_Do).Last().Data_Od).TotalSeconds;
 
                     f_czas_przepracowano.Text = EtykietaMinelo + new TimeSpan(0, 0, przepracowano).ToString();
@@ -87,7 +87,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                 return;
             }
 
-            if (status == StatusPrzydzialu.AkordRozpoczety)
+            if (status == StatusPrzydzialu.Akord_W_toku)
             {
                 f_czas_start.Text = EtykietaStart + adWspolne.Extensions.DataTimePL(_przydzial.DataStartu);
 
@@ -112,7 +112,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
 
             UstawCzasStop();
 
-            if (status == StatusPrzydzialu.AkordRozpoczety && Uplynelo(_przydzial) >= CzasWgNormy(_przydzial))
+            if (status == StatusPrzydzialu.Akord_W_toku && Uplynelo(_przydzial) >= CzasWgNormy(_przydzial))
                 UstawKolor(!f_czasPasek.NaCzerwono);
             else
                 UstawKolor(false);
@@ -160,7 +160,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             StatusPrzydzialu status = przydzial.StatusPrzydzialu;
             // Started, paused or piecework-started jobs use the machine state recorded at start.
             // Others use the station's current state at server time.
-            string stanMaszyny = (status == StatusPrzydzialu.Rozpoczety || status == StatusPrzydzialu.Wstrzymany || status == StatusPrzydzialu.AkordRozpoczety)
+            string stanMaszyny = (status == StatusPrzydzialu.W_tolku || status == StatusPrzydzialu.Spauzowane || status == StatusPrzydzialu.Akord_W_toku)
                 ? przydzial.StanMaszynyPrzyStarcie
                 : stanowisko.StanMaszyny(Program.BazaProdukcji.CzasSerwera(false));
 

@@ -81,7 +81,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                 // the full rules. The rest see finish and pause only once the start is approved,
                 // and otherwise only release. For example, with a limit of 3, positions 0 to 2 get
                 // the full rules and position 3 does not.
-                if (_przydzial.NumerWkolejce < Ustawienia.Handler.ParametryOgolne.IloscPrzeskokowUPracownika || _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Uwolniony)                // standardowy, bez filtra
+                if (_przydzial.NumerWkolejce < Ustawienia.Handler.ParametryOgolne.IloscPrzeskokowUPracownika || _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki)                // standardowy, bez filtra
                 {
                     Przydział _start = null;
                     // If this lookup returns false, no visibility is changed, so the tiles keep
@@ -90,7 +90,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     {
                         // When another assignment on this station is in ZakonczonyStart, every
                         // button for this one is hidden, whatever its own status.
-                        if (_start != null && _start.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyStart && _start.Id != _przydzial.Id)
+                        if (_start != null && _start.StatusPrzydzialu == StatusPrzydzialu.W_tolku && _start.Id != _przydzial.Id)
                         {
                             UkryjWszystkie();
                         }
@@ -101,19 +101,19 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                 UkryjWszystkie();
                                 // A cancelled assignment can only be finished, and only once its
                                 // start has happened or been approved.
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyStart || _przydzial.StatusPrzydzialu == StatusPrzydzialu.StartZatwierdzony) f_zakoncz.Visible = true;
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku || _przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku) f_zakoncz.Visible = true;
                             }
                             else
                             {
                                 // These status checks are separate ifs over distinct statuses, so
                                 // at most one applies. A status not listed here leaves the tiles
                                 // as they were.
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.Przydzielony)
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce)
                                 {
                                     f_start.Visible = true; f_zakoncz.Visible = true; f_anuluj.Visible = false; f_pauza.Visible = false; f_uwolnij.Visible = false; f_blokada.Visible = false;
                                     if (Ustawienia.Handler.ParametryOgolne.OpcjaAnulowaniaStartuPrzydzialuKolejkowego) f_anuluj.Visible = true;
                                 }
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.Rozpoczety || _przydzial.StatusPrzydzialu == StatusPrzydzialu.ZindeksowanyPrzydział)
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku || _przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
                                 {
                                     // A locked order line offers only the unlock tile.
                                     if (_przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Zablokowane)
@@ -134,21 +134,21 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                     // released-only production the release tile therefore shows
                                     // even next to the unlock tile. Moving it earlier would let
                                     // those assignments reset it.
-                                    if (_przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony && Ustawienia.Handler.ParametryKadr.RodzajProdukcji == Produkcja.UstawieniaProdukcja.ParametryKadr.ProdukjcaUwolniona.TylkoUwolniona)
+                                    if (_przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NormalnyTryb && Ustawienia.Handler.ParametryKadr.RodzajProdukcji == Produkcja.UstawieniaProdukcja.ParametryKadr.ProdukjcaUwolniona.TylkoUwolniona)
                                     {
                                         f_uwolnij.Visible = true;
                                     }
                                 }
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.StartZatwierdzony)
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
                                 {
                                     f_start.Visible = false; f_zakoncz.Visible = true; f_anuluj.Visible = false; f_pauza.Visible = true; f_uwolnij.Visible = false; f_blokada.Visible = false;
                                 }
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.PauzaPrzydzial)
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane)
                                 {
                                     f_start.Visible = false; f_zakoncz.Visible = false; f_anuluj.Visible = false; f_pauza.Visible = false;
                                     // Release needs both the licence permission and an assignment
                                     // that is not yet released.
-                                    if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
+                                    if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NormalnyTryb) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
                                     f_blokada.Visible = false;
                                 }
                             }
@@ -157,14 +157,14 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                 }
                 else
                 {
-                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.StartZatwierdzony)
+                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
                     {
                         f_start.Visible = false; f_zakoncz.Visible = true; f_anuluj.Visible = false; f_pauza.Visible = true; f_uwolnij.Visible = false; f_blokada.Visible = false;
                     }
                     else
                     {
                         f_start.Visible = false; f_zakoncz.Visible = false; f_anuluj.Visible = false; f_pauza.Visible = false;
-                        if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
+                        if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NormalnyTryb) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
                         f_blokada.Visible = false;
                     }
                 }
@@ -173,9 +173,9 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             {
                 // Piecework uses its own skip limit and otherwise mirrors the split in the
                 // standard branch.
-                if (_przydzial.NumerWkolejce < Ustawienia.Handler.ParametryOgolne.IloscPrzeskokowAkordowychUPracownika || _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Uwolniony)                // standardowy, bez filtra
+                if (_przydzial.NumerWkolejce < Ustawienia.Handler.ParametryOgolne.IloscPrzeskokowAkordowychUPracownika || _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki)                // standardowy, bez filtra
                 {
-                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.StartZatwierdzony || _przydzial.StatusPrzydzialu == StatusPrzydzialu.ProdukcjaUwolniona)
+                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku || _przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce)
                     {
                         if (_przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Zablokowane)
                         {
@@ -197,7 +197,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                 if (blokada)
                                 {
                                     f_start.Visible = false; f_zakoncz.Visible = false;
-                                    if (_przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true;
+                                    if (_przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NormalnyTryb) f_uwolnij.Visible = true;
                                 }
                                 else
                                 {
@@ -223,14 +223,14 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                         // This is the same override as in the standard branch. It comes after the
                         // locked and custom-rule cases so that it wins over their f_uwolnij
                         // setting.
-                        if (_przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony && Ustawienia.Handler.ParametryKadr.RodzajProdukcji == Produkcja.UstawieniaProdukcja.ParametryKadr.ProdukjcaUwolniona.TylkoUwolniona)
+                        if (_przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NormalnyTryb && Ustawienia.Handler.ParametryKadr.RodzajProdukcji == Produkcja.UstawieniaProdukcja.ParametryKadr.ProdukjcaUwolniona.TylkoUwolniona)
                         {
                             f_uwolnij.Visible = true;
                         }
                     }
                     else
                     {
-                        if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcie)
+                        if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
                         {
                             f_start.Visible = false; f_zakoncz.Visible = true; f_pauza.Visible = false; f_uwolnij.Visible = false; f_blokada.Visible = false;
                             if (Ustawienia.Handler.ParametryOgolne.OpcjaAnulowaniaStartuPrzydzialuAkordowego) f_anuluj.Visible = true;
@@ -238,14 +238,14 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                         else
                         {
                             f_start.Visible = false; f_zakoncz.Visible = false; f_anuluj.Visible = false; f_pauza.Visible = false;
-                            if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
+                            if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NormalnyTryb) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
                             f_blokada.Visible = false;
                         }
                     }
                 }
                 else
                 {
-                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.WTrakcie)
+                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
                     {
                         f_start.Visible = false; f_zakoncz.Visible = true; f_anuluj.Visible = false; f_pauza.Visible = false;
                         if (Ustawienia.Handler.ParametryOgolne.OpcjaAnulowaniaStartuPrzydzialuAkordowego) f_anuluj.Visible = true;
@@ -253,7 +253,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     else
                     {
                         f_start.Visible = false; f_zakoncz.Visible = false; f_anuluj.Visible = false; f_pauza.Visible = false;
-                        if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.Nieuwolniony) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
+                        if (Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Uwalnianie] && _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.NormalnyTryb) f_uwolnij.Visible = true; else f_uwolnij.Visible = false;
                         f_blokada.Visible = false;
                     }
                 }

@@ -98,7 +98,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             // assignment's manual kind is z_gory. Every other case gets the issued-and-prepared
             // layout in the else branch. A null assignment always lands here and yields an empty
             // table with these columns.
-            if (_przydzial == null || (norma == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.z_gory) || (norma != null && norma.RodzajPrzygotowania == RodzajPrzygotowania.z_gory))
+            if (_przydzial == null || (norma == null && _przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.NieWymaga) || (norma != null && norma.RodzajPrzygotowania == RodzajPrzygotowania.NieWymaga))
             {
                 try
                 {
@@ -127,7 +127,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                             // two correction modes. Other modes pass null. The column setup
                             // further down tests the same condition to decide whether those
                             // columns are shown.
-                            if (norma != null && (norma.KorygowanieSkladnikow == RodzajKorygowania.wedlugIlosciGotowychWyrobowWBufoze || norma.KorygowanieSkladnikow == RodzajKorygowania.wedlugIlosciGotowychWyrobowNaStanowisku))
+                            if (norma != null && (norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                             {
                                 var skladniki = BazaSubiektExt.Skladniki(towar, norma, buffor);
                                 for (int x = 0; x < skladniki.Length; x++)
@@ -159,8 +159,8 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                                 kom.Ilosc / kom.Komplet.PrzelicznikJm * kom.SkladnikKompletu.PrzelicznikJm,
                                                 kom.Ilosc / kom.Komplet.PrzelicznikJm * _przydzial.Ilosc * kom.SkladnikKompletu.PrzelicznikJm,
                                                 (kom.SkladnikKompletu.PrzelicznikJm == 1) ? kom.SkladnikKompletu.Jm : kom.SkladnikKompletu.JmPrzelicznika,
-                                                _przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.wyrob_na_buforze || o.RodzajOdrzutu == RodzajOdrzutu.wyrob_na_magazynie) && o.Id_tw == kom.SkladnikKompletu_Id && ((o.Paleta != null && o.Paleta.Status == StatusPalety.przeksiegowane) == false || o.Paleta.PozycjaDokumentu != null)).Sum(o => o.Ilosc),
-                                                _przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.zaliczenie_rozchodu && o.Id_tw == kom.SkladnikKompletu_Id && ((o.Paleta != null && o.Paleta.Status == StatusPalety.przeksiegowane) == false || o.Paleta.PozycjaDokumentu != null)).Sum(o => o.Ilosc)
+                                                _przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu) && o.Id_tw == kom.SkladnikKompletu_Id && ((o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta) == false || o.Paleta.PozycjaDokumentu != null)).Sum(o => o.Ilosc),
+                                                _przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety && o.Id_tw == kom.SkladnikKompletu_Id && ((o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta) == false || o.Paleta.PozycjaDokumentu != null)).Sum(o => o.Ilosc)
                                                 );
                                         }
                                         else
@@ -183,8 +183,8 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                                 kom.Ilosc / kom.Komplet.PrzelicznikJm * kom.SkladnikKompletu.PrzelicznikJm,
                                                 kom.Ilosc / kom.Komplet.PrzelicznikJm * _przydzial.Ilosc * kom.SkladnikKompletu.PrzelicznikJm,
                                                 (kom.SkladnikKompletu.PrzelicznikJm == 1) ? kom.SkladnikKompletu.Jm : kom.SkladnikKompletu.JmPrzelicznika,
-                                                _przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.wyrob_na_buforze || o.RodzajOdrzutu == RodzajOdrzutu.wyrob_na_magazynie) && nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && ((o.Paleta != null && o.Paleta.Status == StatusPalety.przeksiegowane) == false || o.Paleta.PozycjaDokumentu != null)).Sum(o => o.Ilosc),
-                                                _przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.zaliczenie_rozchodu && nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && ((o.Paleta != null && o.Paleta.Status == StatusPalety.przeksiegowane) == false || o.Paleta.PozycjaDokumentu != null)).Sum(o => o.Ilosc)
+                                                _przydzial.OdrzutyProdukcji.Where(o => (o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyZaplanowany || o.RodzajOdrzutu == RodzajOdrzutu.RozchodPaletyPoMontazu) && nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && ((o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta) == false || o.Paleta.PozycjaDokumentu != null)).Sum(o => o.Ilosc),
+                                                _przydzial.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == RodzajOdrzutu.RezerwacjaPalety && nn2.Select(n => n.Id_Tw).Contains(o.Id_tw) && ((o.Paleta != null && o.Paleta.Status == StatusPalety.Usunieta) == false || o.Paleta.PozycjaDokumentu != null)).Sum(o => o.Ilosc)
                                                 );
                                         }
                                     }
@@ -193,7 +193,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                         // Delivery-code components get the assignment's delivery
                                         // code appended in brackets when that setting is on. An
                                         // empty code adds nothing.
-                                        if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.towarKodyDostawy && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                                        if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                                         {
                                             pozycje_surowce.Rows.Add(
                                             kom.SkladnikKompletu,
@@ -224,7 +224,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                 ISkladnikERP[] skladniki = BazaSubiektExt.Skladniki(towar, norma, buffor);
                                 foreach (ISkladnikERP kom in skladniki)
                                 {
-                                    if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.towarKodyDostawy && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                                    if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                                     {
                                         pozycje_surowce.Rows.Add(
                                         kom.SkladnikKompletu,
@@ -290,7 +290,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
 
                     // Must match the correction-mode test used when filling rows, so columns 6 and
                     // 7 appear only when they carry values.
-                    if (_przydzial != null && norma != null && (norma.KorygowanieSkladnikow == RodzajKorygowania.wedlugIlosciGotowychWyrobowWBufoze || norma.KorygowanieSkladnikow == RodzajKorygowania.wedlugIlosciGotowychWyrobowNaStanowisku))
+                    if (_przydzial != null && norma != null && (norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || norma.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                     {
                         f_surowce_view.Columns[6].Width = 60;
                         f_surowce_view.Columns[6].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
@@ -321,7 +321,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
 
                     f_surowce.EndUpdate();
 
-                    f_surowce_grupa.CaptionKolor = ZestawKolorow.Color2;
+                    f_surowce_grupa.CaptionKolor = ZestawKolorow.Niebieski;
                 }
                 catch
                 {
@@ -353,7 +353,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                             for (int x = 0; x < skladniki.Length; x++)
                             {
                                 ISkladnikERP kom = skladniki[x];
-                                        if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.towarKodyDostawy && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
+                                        if (kom.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar && Ustawienia.Handler.ParametryMontazysta.KodyDostaw)
                                         {
                                             pozycje_surowce.Rows.Add(
                                                 kom.SkladnikKompletu,
@@ -367,22 +367,22 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                                     _przydzial.RuchyMagazynowe
                                                     .Where(
                                                     r => 
-                                                    r.Status == StatusRuchuMagazynowego.zatwierdzony &&
-                                                        (r.Rodzaj == RodzajRuchuMagazynowego.przyjecieWewnetrzne || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami))
+                                                    r.Status == StatusRuchuMagazynowego.Zaakceptowane &&
+                                                        (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami))
                                                     .SelectMany(r => r.PozycjeRuchuMagazynowego)
                                                     .Where(p => p.Id_tw == kom.SkladnikKompletu_Id).Sum(p => p.Ilosc)
                                                     -
                                                     _przydzial.RuchyMagazynowe
                                                     .Where(
                                                     r =>
-                                                    r.Status == StatusRuchuMagazynowego.zatwierdzony &&
-                                                        r.Rodzaj == RodzajRuchuMagazynowego.wydanieWewnetrzne)
+                                                    r.Status == StatusRuchuMagazynowego.Zaakceptowane &&
+                                                        r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
                                                     .SelectMany(r => r.PozycjeRuchuMagazynowego)
                                                     .Where(p => p.Id_tw == kom.SkladnikKompletu_Id).Sum(p => p.Ilosc)
                                                     : _stanowisko.StanyMagazynowe.Where(s => s.Id_tw == kom.SkladnikKompletu_Id && s.KodDostawy == _przydzial.PozycjaZlecenia.KodDostawy).Sum(s => s.Ilosc),
                                                 _przydzial.RuchyMagazynowe
-                                                  .Where(r => r.Status == StatusRuchuMagazynowego.roboczy &&
-                                                      (r.Rodzaj == RodzajRuchuMagazynowego.przyjecieWewnetrzne || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami))
+                                                  .Where(r => r.Status == StatusRuchuMagazynowego.TylkoZapisane &&
+                                                      (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami))
                                                   .SelectMany(r => r.PozycjeRuchuMagazynowego)
                                                   .Where(p => p.Id_tw == kom.SkladnikKompletu_Id).Sum(p => p.Ilosc)
                                                 );
@@ -400,22 +400,22 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                                             _przydzial.RuchyMagazynowe
                                                             .Where(
                                                             r =>
-                                                            r.Status == StatusRuchuMagazynowego.zatwierdzony &&
-                                                                (r.Rodzaj == RodzajRuchuMagazynowego.przyjecieWewnetrzne || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami))
+                                                            r.Status == StatusRuchuMagazynowego.Zaakceptowane &&
+                                                                (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami))
                                                             .SelectMany(r => r.PozycjeRuchuMagazynowego)
                                                             .Where(p => p.Id_tw == kom.SkladnikKompletu_Id).Sum(p => p.Ilosc)
                                                             -
                                                             _przydzial.RuchyMagazynowe
                                                             .Where(
                                                             r =>
-                                                            r.Status == StatusRuchuMagazynowego.zatwierdzony &&
-                                                                r.Rodzaj == RodzajRuchuMagazynowego.wydanieWewnetrzne)
+                                                            r.Status == StatusRuchuMagazynowego.Zaakceptowane &&
+                                                                r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
                                                             .SelectMany(r => r.PozycjeRuchuMagazynowego)
                                                             .Where(p => p.Id_tw == kom.SkladnikKompletu_Id).Sum(p => p.Ilosc)
                                                             : _stanowisko.StanyMagazynowe.Where(s => s.Id_tw == kom.SkladnikKompletu_Id).Sum(s => s.Ilosc),
                                     _przydzial.RuchyMagazynowe
-                                      .Where(r => r.Status == StatusRuchuMagazynowego.roboczy &&
-                                          (r.Rodzaj == RodzajRuchuMagazynowego.przyjecieWewnetrzne || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami))
+                                      .Where(r => r.Status == StatusRuchuMagazynowego.TylkoZapisane &&
+                                          (r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami))
                                       .SelectMany(r => r.PozycjeRuchuMagazynowego)
                                       .Where(p => p.Id_tw == kom.SkladnikKompletu_Id).Sum(p => p.Ilosc)
                                     );
@@ -465,9 +465,9 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     // A red-style caption marks an assignment with elements still to issue. The
                     // plan-and-scan layout always uses Color2.
                     if (!_przydzial.WydanoJuzWszystkieElementy)
-                        f_surowce_grupa.CaptionKolor = ZestawKolorow.Color5;
+                        f_surowce_grupa.CaptionKolor = ZestawKolorow.Pomaranczowy;
                     else
-                        f_surowce_grupa.CaptionKolor = ZestawKolorow.Color2;
+                        f_surowce_grupa.CaptionKolor = ZestawKolorow.Niebieski;
                 }
                 catch
                 {
@@ -691,7 +691,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             this.f_surowce_grupa.AppearanceCaption.Options.UseBackColor = true;
             this.f_surowce_grupa.AppearanceCaption.Options.UseFont = true;
             this.f_surowce_grupa.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.f_surowce_grupa.CaptionKolor = adKontrolki.ZestawKolorow.Color2;
+            this.f_surowce_grupa.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.f_surowce_grupa.Controls.Add(this.tableLayoutPanel1);
             this.f_surowce_grupa.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.f_surowce_grupa.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -46,9 +46,9 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             if (!edycja)
             {
                 f_uwagi.ReadOnly = true;
-                adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Ciemny;
-                adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Ciemny;
-                adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Ciemny;
+                adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
+                adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
+                adGrupa3.CaptionKolor = adKontrolki.ZestawKolorow.Zielony_Brygadzista;
             }
         }
     }

@@ -52,13 +52,13 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
             {
                 tableLayoutPanel1.RowCount =
                 _pola.Pola.Where(p => (p.Aktywne == true &&
-                (p.Widocznosc == WidocznoscPola.Widoczne || p.Widocznosc == WidocznoscPola.TylkoProgramista || p.Widocznosc == WidocznoscPola.Technolog || p.Widocznosc == WidocznoscPola.ProgramistaTechnolog))).Count();
+                (p.Widocznosc == WidocznoscPola.Wszedzie || p.Widocznosc == WidocznoscPola.TylkoProgramista || p.Widocznosc == WidocznoscPola.Technolog || p.Widocznosc == WidocznoscPola.ProgramistaTechnolog))).Count();
             }
             else
             {
                 tableLayoutPanel1.RowCount =
                 _pola.Pola.Where(p => (p.Aktywne == true &&
-                (p.Widocznosc == WidocznoscPola.Widoczne || p.Widocznosc == WidocznoscPola.TylkoProgramista || p.Widocznosc == WidocznoscPola.Technolog || p.Widocznosc == WidocznoscPola.ProgramistaTechnolog) &&
+                (p.Widocznosc == WidocznoscPola.Wszedzie || p.Widocznosc == WidocznoscPola.TylkoProgramista || p.Widocznosc == WidocznoscPola.Technolog || p.Widocznosc == WidocznoscPola.ProgramistaTechnolog) &&
                 (norma.PolaDoPomiaru.Any(q => q.NumerPola == p.Index))
                 )).Count();
             }
@@ -78,14 +78,14 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
             // This filter must select exactly the rows counted into RowCount above. Any extra
             // match would index past the row styles or land in a row that was never sized.
             foreach (PoleWlasne pole in _pola.Pola.Where(p => (p.Aktywne == true &&
-                (p.Widocznosc == WidocznoscPola.Widoczne || p.Widocznosc == WidocznoscPola.TylkoProgramista || p.Widocznosc == WidocznoscPola.Technolog || p.Widocznosc == WidocznoscPola.ProgramistaTechnolog) &&
+                (p.Widocznosc == WidocznoscPola.Wszedzie || p.Widocznosc == WidocznoscPola.TylkoProgramista || p.Widocznosc == WidocznoscPola.Technolog || p.Widocznosc == WidocznoscPola.ProgramistaTechnolog) &&
                 (norma == null || (norma != null && norma.PolaDoPomiaru.Any(q => q.NumerPola == p.Index)))
                 )).OrderBy(p => p.Kolejnosc))
             {
                 tableLayoutPanel1.RowStyles[j].SizeType = SizeType.Absolute;
                 tableLayoutPanel1.RowStyles[j].Height = 57;
 
-                if (pole.Rodzaj == RodzajPola.Tekst || pole.Rodzaj == RodzajPola.TekstObliczanie)
+                if (pole.Rodzaj == RodzajPola.Tekst || pole.Rodzaj == RodzajPola.WynikSQL_Tekst)
                 {
                     C_PoleText cpText = new C_PoleText();
                     cpText.Pole = pole;
@@ -109,7 +109,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
                         cpText.Zablokuj();
                 }
 
-                if (pole.Rodzaj == RodzajPola.TakNie)
+                if (pole.Rodzaj == RodzajPola.Haczyk)
                 {
                     C_PoleHaczyk cpHaczyk = new C_PoleHaczyk();
                     cpHaczyk.Pole = pole;
@@ -130,7 +130,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
                         cpHaczyk.Zablokuj();
                 }
 
-                if (pole.Rodzaj == RodzajPola.Liczba || pole.Rodzaj == RodzajPola.Przelicznik || pole.Rodzaj == RodzajPola.LiczbaObliczenie)
+                if (pole.Rodzaj == RodzajPola.Liczba || pole.Rodzaj == RodzajPola.WynikMath_Liczba || pole.Rodzaj == RodzajPola.WynikSQL_Liczba)
                 {
                     C_PoleLiczba cpLiczba = new C_PoleLiczba();
                     cpLiczba.Pole = pole;
@@ -150,7 +150,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
                         cpLiczba.Zablokuj();
                 }
 
-                if (pole.Rodzaj == RodzajPola.Data || pole.Rodzaj == RodzajPola.DataObliczane)
+                if (pole.Rodzaj == RodzajPola.Data || pole.Rodzaj == RodzajPola.WynikSQL_Data)
                 {
                     C_PoleData cpData = new C_PoleData();
                     cpData.Pole = pole;
@@ -169,7 +169,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
                         cpData.Zablokuj();
                 }
 
-                if (pole.Rodzaj == RodzajPola.SlownikPGT || pole.Rodzaj == RodzajPola.SlownikPGTPelnaNazwa || pole.Rodzaj == RodzajPola.Technologie)
+                if (pole.Rodzaj == RodzajPola.SlownikPGT_Tekst || pole.Rodzaj == RodzajPola.SlownikPGT_Data || pole.Rodzaj == RodzajPola.SlownikPGT_Liczba)
                 {
                     C_PoleText cpText = new C_PoleText();
                     cpText.Pole = pole;
@@ -185,16 +185,16 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
                         if (pole.Slownik(Program.BazaProdukcji).DefinicjaPol.Pola.Where(p => p.Aktywne == true).Count() > 0)
                         {
                             pol = pole.Slownik(Program.BazaProdukcji).DefinicjaPol.Pola.Where(p => p.Aktywne == true).OrderBy(x => x.Kolejnosc).First();
-                            if (pol.Rodzaj == RodzajPola.TakNie)
+                            if (pol.Rodzaj == RodzajPola.Haczyk)
                                 wpisy = wpisy.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == pol.Index).WartoscN).ToArray();
 
-                            if (pol.Rodzaj == RodzajPola.Tekst || pol.Rodzaj == RodzajPola.TekstObliczanie || pol.Rodzaj == RodzajPola.TekstSQL || pol.Rodzaj == RodzajPola.SlownikPGT)
+                            if (pol.Rodzaj == RodzajPola.Tekst || pol.Rodzaj == RodzajPola.WynikSQL_Tekst || pol.Rodzaj == RodzajPola.SlownikSQL_Tekst || pol.Rodzaj == RodzajPola.SlownikPGT_Tekst)
                                 wpisy = wpisy.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == pol.Index).WartoscS).ToArray();
 
-                            if (pol.Rodzaj == RodzajPola.Liczba || pol.Rodzaj == RodzajPola.Przelicznik || pol.Rodzaj == RodzajPola.LiczbaObliczenie || pol.Rodzaj == RodzajPola.LiczbaSQL || pol.Rodzaj == RodzajPola.Technologie)
+                            if (pol.Rodzaj == RodzajPola.Liczba || pol.Rodzaj == RodzajPola.WynikMath_Liczba || pol.Rodzaj == RodzajPola.WynikSQL_Liczba || pol.Rodzaj == RodzajPola.SlownikSQL_Liczba || pol.Rodzaj == RodzajPola.SlownikPGT_Liczba)
                                 wpisy = wpisy.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == pol.Index).WartoscN).ToArray();
 
-                            if (pol.Rodzaj == RodzajPola.Data || pol.Rodzaj == RodzajPola.DataObliczane || pol.Rodzaj == RodzajPola.DataSQL || pol.Rodzaj == RodzajPola.SlownikPGTPelnaNazwa)
+                            if (pol.Rodzaj == RodzajPola.Data || pol.Rodzaj == RodzajPola.WynikSQL_Data || pol.Rodzaj == RodzajPola.SlownikSQL_Data || pol.Rodzaj == RodzajPola.SlownikPGT_Data)
                                 wpisy = wpisy.OrderBy(o => o.PolaWlasne.Pola.First(p => p.Index == pol.Index).WartoscD).ToArray();
                         }
 
@@ -228,7 +228,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
                         cpText.Zablokuj();
                 }
 
-                if (pole.Rodzaj == RodzajPola.DataSQL || pole.Rodzaj == RodzajPola.LiczbaSQL || pole.Rodzaj == RodzajPola.TekstSQL)
+                if (pole.Rodzaj == RodzajPola.SlownikSQL_Data || pole.Rodzaj == RodzajPola.SlownikSQL_Liczba || pole.Rodzaj == RodzajPola.SlownikSQL_Tekst)
                 {
                     C_PoleText cpText = new C_PoleText();
                     cpText.Pole = pole;
@@ -346,13 +346,13 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
             if (pola.TypObiektu == TypObiektuEncji.Paleta)
                 ((adBazaProdukcja.Encje.Paleta)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
 
-            if (pola.TypObiektu == TypObiektuEncji.ObiektSlownika)
+            if (pola.TypObiektu == TypObiektuEncji.SlownikWlasny)
                 ((ObiektWlasny)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
 
-            if (pola.TypObiektu == TypObiektuEncji.Bloczek)
+            if (pola.TypObiektu == TypObiektuEncji.BloczekCzasu)
                 ((adBazaProdukcja.Encje.Bloczek)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
 
-            if (pola.TypObiektu == TypObiektuEncji.Pomiar)
+            if (pola.TypObiektu == TypObiektuEncji.KartaPomiarowa)
                 ((adBazaProdukcja.Encje.Pomiar)obiekt).PrzeliczPolaWlasne(pola, odswiez, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii);
         }
 
@@ -370,7 +370,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
                 // date and yes/no controls keep what the user typed.
                 foreach (var pole in kratki)
                 {
-                    if (pole.Item1.Rodzaj == RodzajPola.LiczbaObliczenie)
+                    if (pole.Item1.Rodzaj == RodzajPola.WynikSQL_Liczba)
                     {
                         C_PoleLiczba pl = (C_PoleLiczba)pole.Item2;
                         // A null result is passed to the control as decimal.MinValue. Date fields
@@ -378,19 +378,19 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
                         pl.Value = (dane.Pola[Array.IndexOf(pola.Pola, pole.Item1)].WartoscN == null ? decimal.MinValue : (decimal)dane.Pola[Array.IndexOf(pola.Pola, pole.Item1)].WartoscN);
                     }
 
-                    if (pole.Item1.Rodzaj == RodzajPola.TekstObliczanie)
+                    if (pole.Item1.Rodzaj == RodzajPola.WynikSQL_Tekst)
                     {
                         C_PoleText pt = (C_PoleText)pole.Item2;
                         pt.Value = dane.Pola[Array.IndexOf(pola.Pola, pole.Item1)].WartoscS == null ? "" : dane.Pola[Array.IndexOf(pola.Pola, pole.Item1)].WartoscS;
                     }
 
-                    if (pole.Item1.Rodzaj == RodzajPola.DataObliczane)
+                    if (pole.Item1.Rodzaj == RodzajPola.WynikSQL_Data)
                     {
                         C_PoleData pd = (C_PoleData)pole.Item2;
                         pd.Value = dane.Pola[Array.IndexOf(pola.Pola, pole.Item1)].WartoscD == null ? DateTime.MinValue : (DateTime)dane.Pola[Array.IndexOf(pola.Pola, pole.Item1)].WartoscD;
                     }
 
-                    if (pole.Item1.Rodzaj == RodzajPola.Przelicznik)
+                    if (pole.Item1.Rodzaj == RodzajPola.WynikMath_Liczba)
                     {
                         C_PoleLiczba pl = (C_PoleLiczba)pole.Item2;
                         pl.Value = (dane.Pola[Array.IndexOf(pola.Pola, pole.Item1)].WartoscN == null ? decimal.MinValue : (decimal)dane.Pola[Array.IndexOf(pola.Pola, pole.Item1)].WartoscN);

@@ -21,7 +21,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
             {
                 pole = value;
                 f_nazwa.Text = value.Nazwa + "-" + value.Opis + ":";
-                if (value.Rodzaj == RodzajPola.DataObliczane)
+                if (value.Rodzaj == RodzajPola.WynikSQL_Data)
                 {
                     f_data.Enabled = false;
                     f_przycisk.Visible = false;

@@ -51,7 +51,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
 
                 }
 
-                if (value.Rodzaj == RodzajPola.Obliczenie || value.Rodzaj == RodzajPola.Odczyt)
+                if (value.Rodzaj == RodzajPola.WynikMath_Liczba || value.Rodzaj == RodzajPola.WynikSQL_Liczba)
                 {
                     f_minus.Visible = false;
                     f_plus.Visible = false;

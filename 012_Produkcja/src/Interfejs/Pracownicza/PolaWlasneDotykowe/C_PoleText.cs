@@ -25,8 +25,8 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
         {
             get
             {
-                return pole != null && (pole.Rodzaj == RodzajPola.SlownikPGT || pole.Rodzaj == RodzajPola.SlownikPGTPelnaNazwa || pole.Rodzaj == RodzajPola.Technologie
-                    || pole.Rodzaj == RodzajPola.DataSQL || pole.Rodzaj == RodzajPola.LiczbaSQL || pole.Rodzaj == RodzajPola.TekstSQL);
+                return pole != null && (pole.Rodzaj == RodzajPola.SlownikPGT_Tekst || pole.Rodzaj == RodzajPola.SlownikPGT_Data || pole.Rodzaj == RodzajPola.SlownikPGT_Liczba
+                    || pole.Rodzaj == RodzajPola.SlownikSQL_Data || pole.Rodzaj == RodzajPola.SlownikSQL_Liczba || pole.Rodzaj == RodzajPola.SlownikSQL_Tekst);
             }
         }
 
@@ -44,7 +44,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
                     f_tekst.ReadOnly = true;
                     f_przycisk.Text = "(wybierz)";
                 }
-                if (value.Rodzaj == RodzajPola.TekstObliczanie)
+                if (value.Rodzaj == RodzajPola.WynikSQL_Tekst)
                 {
                     f_tekst.ReadOnly = true;
                     f_przycisk.Visible = false;
@@ -119,7 +119,7 @@ namespace Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe
             // query) and a last item that clears the choice.
             ContextMenuStrip menu = new ContextMenuStrip();
             menu.Font = new Font(Font.FontFamily, 14);
-            if (pole.Rodzaj == RodzajPola.DataSQL || pole.Rodzaj == RodzajPola.LiczbaSQL || pole.Rodzaj == RodzajPola.TekstSQL)
+            if (pole.Rodzaj == RodzajPola.SlownikSQL_Data || pole.Rodzaj == RodzajPola.SlownikSQL_Liczba || pole.Rodzaj == RodzajPola.SlownikSQL_Tekst)
             {
                 var wpisy = pole.SlownikSQL(Program.BazaProdukcji);
                 if (wpisy != null)

@@ -183,7 +183,7 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
 
                     #region  produkcja
 
-                    if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.Brak) {
+                    if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.BrakObslugi) {
                         // The text filter is applied while the table is built, not in the grid. It
                         // is a case-insensitive substring match on product name, symbol or worker.
                         // The delivery code is also matched only when kody is set. An empty filter
@@ -257,7 +257,7 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
 
                     #region  produkcja
 
-                    if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.Brak) {
+                    if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.BrakObslugi) {
                         foreach (var w in dane_Prod.Where(w =>
                                     (f_filtr.Text.Length > 0 && (buffor.GetTowarGT(w.Id_tw)?.Nazwa ?? "").ToLower().Contains(f_filtr.Text.ToLower())) ||
                                     (f_filtr.Text.Length > 0 && (buffor.GetTowarGT(w.Id_tw)?.Symbol ?? "").ToLower().Contains(f_filtr.Text.ToLower())) ||
@@ -346,7 +346,7 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
 
                     #region  naklejki
 
-                    if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietNAK != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.Brak) {
+                    if (Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietNAK != Produkcja.UstawieniaProdukcja.DrukowanieEtykiet.BrakObslugi) {
                         foreach (var w in dane_Naklejka.Where(w =>
                                     (f_filtr.Text.Length > 0 && (buffor.GetTowarGT(w.Id_tw)?.Nazwa ?? "").ToLower().Contains(f_filtr.Text.ToLower())) ||
                                     (f_filtr.Text.Length > 0 && (buffor.GetTowarGT(w.Id_tw)?.Symbol ?? "").ToLower().Contains(f_filtr.Text.ToLower())) ||

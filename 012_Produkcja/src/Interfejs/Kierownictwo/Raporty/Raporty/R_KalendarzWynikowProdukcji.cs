@@ -148,7 +148,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                             // A block still in progress ends at the current server time, so it
                             // grows on each reload.
-                            if (b.Status == StatusBloczka.Rozpoczety) data_Do = Zaokraglij(Program.BazaProdukcji.CzasSerwera(false));
+                            if (b.Status == StatusBloczka.Otwarty) data_Do = Zaokraglij(Program.BazaProdukcji.CzasSerwera(false));
 
                             if ((data_Do - Zaokraglij(b.Data_Od)).TotalMinutes < 1) data_Do = Zaokraglij(b.Data_Od).AddMinutes(1);
 

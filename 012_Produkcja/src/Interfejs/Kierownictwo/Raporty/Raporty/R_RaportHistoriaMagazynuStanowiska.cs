@@ -46,15 +46,15 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
         {
           adGridScheme1.Filtr1.NapisDefault = "(dowolnego)";
           adGridScheme1.Filtr1.WartoscDefault = null;
-          foreach(Stanowisko stanowisko in stanowiska.Where(s => s.Rola == Rola.Magazyn).OrderBy(p => p.Nazwa))
+          foreach(Stanowisko stanowisko in stanowiska.Where(s => s.Rola == Rola.Pracownik).OrderBy(p => p.Nazwa))
             adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(stanowisko.ToString(), stanowisko), false, false);
         }
 
         adGridScheme1.Filtr2.NapisDefault = "(dowolnego)";
         adGridScheme1.Filtr2.WartoscDefault = null;
-        adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajRuchNaStanowisko.GetNapis(RodzajRuchNaStanowisko.Przyjecie), RodzajRuchNaStanowisko.Przyjecie), false);
-        adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajRuchNaStanowisko.GetNapis(RodzajRuchNaStanowisko.Wydanie), RodzajRuchNaStanowisko.Wydanie), false);
-        adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajRuchNaStanowisko.GetNapis(RodzajRuchNaStanowisko.WydajNadmiar), RodzajRuchNaStanowisko.WydajNadmiar), false);
+        adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajRuchNaStanowisko.GetNapis(RodzajRuchNaStanowisko.RuchZeStanowiska), RodzajRuchNaStanowisko.RuchZeStanowiska), false);
+        adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajRuchNaStanowisko.GetNapis(RodzajRuchNaStanowisko.RuchNaStanowisko), RodzajRuchNaStanowisko.RuchNaStanowisko), false);
+        adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajRuchNaStanowisko.GetNapis(RodzajRuchNaStanowisko.RozchodzWewnetrzny), RodzajRuchNaStanowisko.RozchodzWewnetrzny), false);
         // The current selection is captured as the default only after all options exist, so
         // resetting the filter returns here.
         adGridScheme1.Filtr2.OpcjaDomyslna = adGridScheme1.Filtr2.WybranaOpcja;
@@ -138,7 +138,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
               pozycja.TowarGT.GrupaTowaru == null ? "-" : pozycja.TowarGT.GrupaTowaru.Nazwa,
               pozycja.StanPrzed,
               pozycja.Ilosc,
-              pozycja.RuchNaStanowisko.Rodzaj == RodzajRuchNaStanowisko.Przyjecie ? pozycja.StanPrzed + pozycja.Ilosc : Math.Max(0m, pozycja.StanPrzed - pozycja.Ilosc),
+              pozycja.RuchNaStanowisko.Rodzaj == RodzajRuchNaStanowisko.RuchZeStanowiska ? pozycja.StanPrzed + pozycja.Ilosc : Math.Max(0m, pozycja.StanPrzed - pozycja.Ilosc),
               pozycja.TowarGT.PrzelicznikJm == 1 ? pozycja.TowarGT.Jm : pozycja.TowarGT.JmPrzelicznika,
               pozycja.RuchNaStanowisko.Produkcja != null ? pozycja.RuchNaStanowisko.Produkcja.Przydzial + "" : "-"
             );

@@ -131,7 +131,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 {
                     foreach (adBazaProdukcja.Encje.FlagaWlasna flagaWlasna in from f in flagi
 
-                                                                               where f.Aktywna && (f.Opcja1 == adBazaProdukcja.Encje.OpcjeFlagi.WidocznaWZleceniu)
+                                                                               where f.Aktywna && (f.Opcja1 == adBazaProdukcja.Encje.OpcjeFlagi.FW_Prz_NaZP)
                                                                                select f)
                     {
                         this.adGridScheme1.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(flagaWlasna.Opis, flagaWlasna), false, false, -1);
@@ -202,8 +202,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                                                     where !p.Anulowana
 
                                                                     where (this.adGridScheme1.Filtr2.WybranaOpcja.Wartosc == null)
-                                                                      || (((bool)this.adGridScheme1.Filtr2.WybranaOpcja.Wartosc && p.Zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.ToDo)
-                                                                      || ((!(bool)this.adGridScheme1.Filtr2.WybranaOpcja.Wartosc) && p.Zlecenie.StatusZlecenia != adBazaProdukcja.Encje.StatusZlecenia.ToDo))
+                                                                      || (((bool)this.adGridScheme1.Filtr2.WybranaOpcja.Wartosc && p.Zlecenie.StatusZlecenia == adBazaProdukcja.Encje.StatusZlecenia.Aktywne)
+                                                                      || ((!(bool)this.adGridScheme1.Filtr2.WybranaOpcja.Wartosc) && p.Zlecenie.StatusZlecenia != adBazaProdukcja.Encje.StatusZlecenia.Aktywne))
                                                                     where this.adGridScheme1.Filtr3.WybranaOpcja == null || this.adGridScheme1.Filtr3.WybranaOpcja.Wartosc == null || p.Zlecenie.Kontrahent_Id == ((tordeTo.Encje.IKontrahentERP)this.adGridScheme1.Filtr3.WybranaOpcja.Wartosc).Id
                                                                     where this.adGridScheme1.Filtr4.WybranaOpcja == null || this.adGridScheme1.Filtr4.WybranaOpcja.Wartosc == null || p.FlagaWlasna_Id == ((adBazaProdukcja.Encje.FlagaWlasna)this.adGridScheme1.Filtr4.WybranaOpcja.Wartosc).Id
 
@@ -222,10 +222,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                                   p.Wspolrzedne, p.Zlecenie.Kontrahent_Id == 0 || this.buffor.GetKontrahentGT(p.Zlecenie.Kontrahent_Id) == null ? "(brak)" : this.buffor.GetKontrahentGT(p.Zlecenie.Kontrahent_Id).AdresSiedziby == null ? "-" : this.buffor.GetKontrahentGT(p.Zlecenie.Kontrahent_Id).AdresSiedziby.Nazwa,
                                                   p.Zlecenie.Info, p.Zlecenie.DataUtworzenia, p.TerminRealizacji(),
                                                   p.Stanowisko.ToStringAll(), p.Symbol, p.Nazwa + (p.KodDostawy == "" ? "" : " [" + p.KodDostawy + "]"),
-                                                  p.Ilosc_Zlecenia, p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Anulowany).Sum(pr => pr.Ilosc),
-                                                  p.Ilosc_Zlecenia - p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Anulowany).Sum(pr => pr.Ilosc),
-                                                  p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Anulowany).Where(pr => pr.Produkcja != null).Sum(pr => pr.Produkcja.Ilosc),
-                                                  p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Anulowany).Where(pr => (pr.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Niezatwierdzony || pr.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Planowany) && (pr.Produkcja != null)).Sum(pr => pr.Produkcja.Ilosc)
+                                                  p.Ilosc_Zlecenia, p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.ZakonczonyAnulowany).Sum(pr => pr.Ilosc),
+                                                  p.Ilosc_Zlecenia - p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.ZakonczonyAnulowany).Sum(pr => pr.Ilosc),
+                                                  p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.ZakonczonyAnulowany).Where(pr => pr.Produkcja != null).Sum(pr => pr.Produkcja.Ilosc),
+                                                  p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.ZakonczonyAnulowany).Where(pr => (pr.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_kolejce || pr.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.DoPrzygotowania) && (pr.Produkcja != null)).Sum(pr => pr.Produkcja.Ilosc)
 
                         });
                     }
@@ -235,10 +235,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                                   p.Wspolrzedne, p.Zlecenie.Kontrahent_Id == 0 || this.buffor.GetKontrahentGT(p.Zlecenie.Kontrahent_Id) == null ? "(brak)" : this.buffor.GetKontrahentGT(p.Zlecenie.Kontrahent_Id).AdresSiedziby == null ? "-" : this.buffor.GetKontrahentGT(p.Zlecenie.Kontrahent_Id).AdresSiedziby.Nazwa,
                                                   p.Zlecenie.Info, p.Zlecenie.DataUtworzenia, p.TerminRealizacji(),
                                                   p.Stanowisko.ToStringAll(), p.Symbol, p.Nazwa + (p.KodDostawy == "" ? "" : " [" + p.KodDostawy + "]"),
-                                                  p.Ilosc_Zlecenia, p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Anulowany).Sum(pr => pr.Ilosc),
-                                                  p.Ilosc_Zlecenia - p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Anulowany).Sum(pr => pr.Ilosc),
-                                                  p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Anulowany).Where(pr => pr.Produkcja != null).Sum(pr => pr.Produkcja.Ilosc),
-                                                  p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.Anulowany).Where(pr => (pr.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Niezatwierdzony || pr.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Planowany) && (pr.Produkcja != null)).Sum(pr => pr.Produkcja.Ilosc), p.DomyslnieAkord
+                                                  p.Ilosc_Zlecenia, p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.ZakonczonyAnulowany).Sum(pr => pr.Ilosc),
+                                                  p.Ilosc_Zlecenia - p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.ZakonczonyAnulowany).Sum(pr => pr.Ilosc),
+                                                  p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.ZakonczonyAnulowany).Where(pr => pr.Produkcja != null).Sum(pr => pr.Produkcja.Ilosc),
+                                                  p.Przydziały.Where(pr => pr.StatusPrzydzialu != adBazaProdukcja.Encje.StatusPrzydzialu.ZakonczonyAnulowany).Where(pr => (pr.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_kolejce || pr.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.DoPrzygotowania) && (pr.Produkcja != null)).Sum(pr => pr.Produkcja.Ilosc), p.DomyslnieAkord
                         });
                     }
                 }

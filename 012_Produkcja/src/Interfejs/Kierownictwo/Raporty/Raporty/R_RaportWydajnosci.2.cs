@@ -379,7 +379,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     List<Tuple<int, decimal>> grupyProduktowe = new List<Tuple<int, decimal>>();
                     foreach (int obId in obszaryTowarow.Select(o => o.Item1))
                     {
-                        decimal wyrplnosc = (decimal)prod.Where(p => p.Pracownik_Id == pracownik.Id && p.TowarGT != null && p.TowarGT.Cechy.Count(c => c.CechaTowaru_Id == obId) == 1 && pracownik.ObszaryNaDzien(p.DataFinalizacji, RodzajObszaru.Macierzysty).Count(c => c.CechaTowaru_Id == obId) == 0 && p.Przydzial.NormaProdukcji != null && p.Przydzial.FlagaWlasna_Id != Produkcja.IndywidualneRozwiazania.W2.RI.W2FlagaWlasnaNauka && p.Przydzial.FlagaWlasna_Id != Produkcja.IndywidualneRozwiazania.W2.RI.W2FlagaWlasnaDoNienormowanych).Where(p => p.Przydzial.Bloczki.Count > 0).SelectMany(p => p.Przydzial.Bloczki).Sum(b => ((b.Data_Do - b.Data_Od).TotalSeconds));
+                        decimal wyrplnosc = (decimal)prod.Where(p => p.Pracownik_Id == pracownik.Id && p.TowarGT != null && p.TowarGT.Cechy.Count(c => c.CechaTowaru_Id == obId) == 1 && pracownik.ObszaryNaDzien(p.DataFinalizacji, RodzajObszaru.Zalecany).Count(c => c.CechaTowaru_Id == obId) == 0 && p.Przydzial.NormaProdukcji != null && p.Przydzial.FlagaWlasna_Id != Produkcja.IndywidualneRozwiazania.W2.RI.W2FlagaWlasnaNauka && p.Przydzial.FlagaWlasna_Id != Produkcja.IndywidualneRozwiazania.W2.RI.W2FlagaWlasnaDoNienormowanych).Where(p => p.Przydzial.Bloczki.Count > 0).SelectMany(p => p.Przydzial.Bloczki).Sum(b => ((b.Data_Do - b.Data_Od).TotalSeconds));
 
                         grupyProduktowe.Add(new Tuple<int, decimal>(obId, wyrplnosc));
                     }

@@ -331,7 +331,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                     foreach ( int ob in obszary.Select(o => o.Item1) )
                     {
-                        decimal masBloczkow = (decimal)prod.Where(p => p.Pracownik_Id == pra.Id && p.TowarGT != null && ( p.TowarGT.Cechy.Count(c => c.CechaTowaru_Id == ob) == 1 && pra.ObszaryNaDzien( p.DataFinalizacji, RodzajObszaru.MacierzystyNormowany ).Count(c => c.CechaTowaru_Id == ob) == 0 && p.Przydzial.NormaProdukcji != null && p.Przydzial.FlagaWlasna_Id != Produkcja.IndywidualneRozwiazania.W2.RI.W2FlagaWlasnaNauka && p.Przydzial.FlagaWlasna_Id != Produkcja.IndywidualneRozwiazania.W2.RI.W2FlagaWlasnaDoNienormowanych ) ).Select(p => p.Przydzial.Bloczki).Where(l => l.Count > 0).SelectMany(l => l).Sum(b => ( b.Data_Do - b.Data_Od).TotalSeconds );
+                        decimal masBloczkow = (decimal)prod.Where(p => p.Pracownik_Id == pra.Id && p.TowarGT != null && ( p.TowarGT.Cechy.Count(c => c.CechaTowaru_Id == ob) == 1 && pra.ObszaryNaDzien( p.DataFinalizacji, RodzajObszaru.Zalecany ).Count(c => c.CechaTowaru_Id == ob) == 0 && p.Przydzial.NormaProdukcji != null && p.Przydzial.FlagaWlasna_Id != Produkcja.IndywidualneRozwiazania.W2.RI.W2FlagaWlasnaNauka && p.Przydzial.FlagaWlasna_Id != Produkcja.IndywidualneRozwiazania.W2.RI.W2FlagaWlasnaDoNienormowanych ) ).Select(p => p.Przydzial.Bloczki).Where(l => l.Count > 0).SelectMany(l => l).Sum(b => ( b.Data_Do - b.Data_Od).TotalSeconds );
                         mapOb.Add(new Tuple<int, decimal>(ob, masBloczkow));
                     }
 

@@ -346,7 +346,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                             (decimal) pw.Where(p =>
                                         p.Pracownik_Id == pra.Id && p.TowarGT != null &&
                                         p.TowarGT.Cechy.Count(c => c.CechaTowaru_Id == ob) == 1 &&
-                                        pra.ObszaryNaDzien(p.DataFinalizacji, RodzajObszaru.GTPrzydzial)
+                                        pra.ObszaryNaDzien(p.DataFinalizacji, RodzajObszaru.Zalecany)
                                             .Count(c => c.CechaTowaru_Id == ob) == 0 &&
                                         p.Przydzial.NormaProdukcji != null &&
                                         p.Przydzial.FlagaWlasna_Id != W2FlagaWlasnaNauka &&

@@ -148,7 +148,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                 // If reading the users fails, Filtr3 gets no options besides its default, and the
                 // load passes null for it.
-                if (adBazaPro.Encje.Uzytkownik.Wczytaj_WgModulu(out uzytkownicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaPro.Encje.RodzajModulu.ProdukcjaMagazyn))
+                if (adBazaPro.Encje.Uzytkownik.Wczytaj_WgModulu(out uzytkownicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaPro.Encje.RodzajModulu.Magazynier))
                 {
                     this.adGridScheme1.Filtr3.NapisDefault = "(dowolnego)";
                     this.adGridScheme1.Filtr3.WartoscDefault = null;

@@ -388,7 +388,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                     // corrects by components in either of these two modes and the
                                     // result has pallets. Otherwise it gives one row.
                                     if (p.Przydzial.NormaProdukcji != null &&
-                                        (p.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.WgSkladnikowNormatywnych || p.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.DocelowoWgSkladnikow) &&
+                                        (p.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladniki || p.Przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.TylkoSkladnikiStale) &&
                                         p.Palety.Count > 0)
                                     {
                                         #region rozbicie na pracowników z poszczególnych palet
@@ -436,7 +436,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                         // External workers are shown with the reporting worker in
                                         // parentheses.
                                         tabela.Rows.Add(p, (p.Przydzial.FlagaWlasna == null ? "" : p.Przydzial.FlagaWlasna.Opis + ": " + p.Przydzial.FlagaWlasnaUwaga), p.DataFinalizacji,
-                                            p.Przydzial.ToString(), (p.Pracownik.Rodzaj == RodzajPracownika.Wewnetrzny ? p.Pracownik.ToString() : p.Pracownik.ToString() + " (" + p.PracownikRaportujacy.ToString() + ")"),
+                                            p.Przydzial.ToString(), (p.Pracownik.Rodzaj == RodzajPracownika.Normalny ? p.Pracownik.ToString() : p.Pracownik.ToString() + " (" + p.PracownikRaportujacy.ToString() + ")"),
                                             p.TowarGT.Symbol, p.TowarGT.Nazwa + (p.Przydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + p.Przydzial.PozycjaZlecenia.KodDostawy + "]"), p.TowarGT.Opis,
                                             (p.TowarGT.GrupaTowaru != null ? p.TowarGT.GrupaTowaru.ToString() : "---"),
                                             String.Join("; ", p.TowarGT.Cechy.Select(c => c.CechaTowaru.Nazwa)), p.Przydzial.Ilosc, p.Ilosc,
@@ -471,7 +471,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     if (!Ustawienia.Handler.TrybSerwisowy) adGridScheme1.UkryjCalkowicieKolumny(0);
                     // The flag column is hidden unless flags are shown for this object type. Its
                     // width is pinned at 25 so the 14-pixel icon drawn 2 pixels in fits.
-                    if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.PlanowanieProdukcjiRodzajFlagaNiebezpieczna)) adGridScheme1.UkryjCalkowicieKolumny(1);
+                    if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.WynikProdukcji)) adGridScheme1.UkryjCalkowicieKolumny(1);
                     adGridScheme1.GridView.Columns[1].MaxWidth = 25;
                     adGridScheme1.GridView.Columns[1].MinWidth = 25;
 

@@ -338,7 +338,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     if (!Ustawienia.Handler.TrybSerwisowy) adGridScheme1.UkryjCalkowicieKolumny(0);
                     // The flag column is hidden entirely when flags are switched off for test
                     // objects.
-                    if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.W_Testy))  adGridScheme1.UkryjCalkowicieKolumny(1);
+                    if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(TypObiektuEncji.WynikProdukcji))  adGridScheme1.UkryjCalkowicieKolumny(1);
                     // Column 1 is FW, held at 25 px to fit the 14 px flag icon drawn 2 px from the
                     // cell edge.
                     adGridScheme1.GridView.Columns[1].MaxWidth = 25;

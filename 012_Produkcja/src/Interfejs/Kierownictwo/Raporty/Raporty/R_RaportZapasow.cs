@@ -44,7 +44,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             if (!this.adGridScheme1.FiltryWczytane)
             {
                 //dostepy
-                if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Zaopatrzenie))
+                if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Magazynier))
                 {
                     this.f_dalej.Visible = false;
                     // Collapsing the second row hides the order button's space for users without
@@ -343,9 +343,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                             }
 
                             //wyprodukowane i niezarejestrowane
-                            foreach (var prz in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Zrealizowany))
+                            foreach (var prz in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.Zakończone))
                             {
-                                if (prz.Produkcja == null || prz.Produkcja.StatusProdukcji == StatusProdukcji.Niewykonana)
+                                if (prz.Produkcja == null || prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)
                                 {
                                     //naleznosc
                                     var zzz = ((prz.Ilosc / poz.TowarGT.PrzelicznikJm * skl.Ilosc * tw.PrzelicznikJm));
@@ -358,8 +358,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                     // against demand. The kind comes from the norm, or from the
                                     // hand-set kind when there is no norm. The offset can be
                                     // negative, which raises demand.
-                                    if ((poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.na_zlecenie || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.na_zlecenie_bez_niewniosku || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.na_zlecenie_na_technologii || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.bez_producenta)) ||
-                                        (poz.NormaProdukcji == null && (poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.na_zlecenie || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.na_zlecenie_bez_niewniosku || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.na_zlecenie_na_technologii || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.bez_producenta)))
+                                    if ((poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM)) ||
+                                        (poz.NormaProdukcji == null && (poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste || poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM)))
                                     {
                                         przychody = prz.RuchyMagazynowe.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji || r.Rodzaj == RodzajRuchuMagazynowego.PrzyjecieZOdwolania)
                                             .SelectMany(p => p.PozycjeRuchuMagazynowego).Where(p => p.Id_tw == tw.Id).Sum(p => p.Ilosc);
@@ -401,7 +401,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     }
 
                     //stan
-                    var stanYY = buffor.GetTowarGT(tw.Id).StanyMagazynowe.Where(m => mag == null || mag.Count(o => o.Id == m.Magazyn_Id) > 0).Sum(s => s.Stan) * tw.PrzelicznikJm + wszyZ.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => mag == null || (mag != null && mag.Count(o => o.Id == p.Hala.MagazynWyjscia_Id) > 0)).Sum(p => Math.Max(0, !p.Anulowana ? p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.Wykonywany || r.StatusPrzydzialu == StatusPrzydzialu.Wstrzymany) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.WTrakcie).Sum(r => r.Ilosc) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Zrealizowany && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Niewykonana)).Sum(r => r.Ilosc))) - naZleceniYY;
+                    var stanYY = buffor.GetTowarGT(tw.Id).StanyMagazynowe.Where(m => mag == null || mag.Count(o => o.Id == m.Magazyn_Id) > 0).Sum(s => s.Stan) * tw.PrzelicznikJm + wszyZ.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => mag == null || (mag != null && mag.Count(o => o.Id == p.Hala.MagazynWyjscia_Id) > 0)).Sum(p => Math.Max(0, !p.Anulowana ? p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.W_tolku || r.StatusPrzydzialu == StatusPrzydzialu.Spauzowane) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji).Sum(r => r.Ilosc) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Zakończone && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)).Sum(r => r.Ilosc))) - naZleceniYY;
 
                     //do dostawcow
                     var pozDoDostYY = dkm.SelectMany(z => z.PozycjeDokumentu).Where(p => p.Towar_Id == tw.Id);
@@ -424,9 +424,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         buffor.GetTowarGT(tw.Id).StanyMagazynowe.Where(m => mag == null || mag.Count(o => o.Id == m.Magazyn_Id) > 0).Sum(s => s.Stan) * tw.PrzelicznikJm,
                         tw.PrzelicznikJm == 1 ? tw.Jm : tw.JmPrzelicznika,
                         wszyZ.Count() == 0 ? "" : String.Join(Environment.NewLine + ";", wszyZ.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id && !p.Anulowana).GroupBy(p => p.Zlecenie_Id).Select(p => p.First().Zlecenie.Nazwa + " | " + string.Format("{0:# ##0.000}", p.Sum(a => a.Ilosc_Zlecenia * tw.PrzelicznikJm)) + " | " + p.First().Zlecenie.Termin.DataPL()).ToArray()),
-                        wszyZ.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => mag == null || (mag != null && mag.Count(o => o.Id == p.Hala.MagazynWyjscia_Id) > 0)).Sum(p => Math.Max(0, !p.Anulowana ? p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.Wykonywany || r.StatusPrzydzialu == StatusPrzydzialu.Wstrzymany) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.WTrakcie).Sum(r => r.Ilosc) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Zrealizowany && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Niewykonana)).Sum(r => r.Ilosc))),
+                        wszyZ.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => mag == null || (mag != null && mag.Count(o => o.Id == p.Hala.MagazynWyjscia_Id) > 0)).Sum(p => Math.Max(0, !p.Anulowana ? p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.W_tolku || r.StatusPrzydzialu == StatusPrzydzialu.Spauzowane) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji).Sum(r => r.Ilosc) : p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.Zakończone && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)).Sum(r => r.Ilosc))),
                         naZleceniYY,
-                        naZlecenia.Count() == 0 ? "" : String.Join(Environment.NewLine, naZlecenia.Select(p => p.Zlecenie).Where(p => p.StatusZlecenia == StatusZlecenia.Aktywne || p.StatusZlecenia == StatusZlecenia.Planowanie).Select(p => p.Nazwa).Distinct().OrderBy(x => x)),
+                        naZlecenia.Count() == 0 ? "" : String.Join(Environment.NewLine, naZlecenia.Select(p => p.Zlecenie).Where(p => p.StatusZlecenia == StatusZlecenia.Aktywne || p.StatusZlecenia == StatusZlecenia.TylkoZapisane).Select(p => p.Nazwa).Distinct().OrderBy(x => x)),
                         stanYY,
                         tw.StanMin,
                         tw.StanMaks,

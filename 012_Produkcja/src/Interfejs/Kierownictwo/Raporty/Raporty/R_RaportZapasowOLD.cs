@@ -78,7 +78,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 			{
 				// Without the production module the order button is hidden and its layout row
 				// collapsed to zero height.
-				if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Produkcja))
+				if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 				{
 					f_dalej.Visible = false;
 					tableLayoutPanel1.RowStyles[1].Height = 0;
@@ -322,7 +322,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
 							// Only assignments not cancelled-pending, and either without
 							// production or with production still planned.
-							foreach (var prz in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.AnulowanyDoAkceptacji).Where(p => p.Produkcja == null || p.Produkcja.StatusProdukcji == StatusProdukcji.Planowana))
+							foreach (var prz in poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany).Where(p => p.Produkcja == null || p.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji))
 							{
 								decimal iloscPrzypisana = prz.Ilosc / norma.PrzelicznikJm * skladnik.Ilosc * tw.PrzelicznikJm;
 								if (iloscPrzypisana > 0 && !poleceniaTow.Any(q => q.Id == poz.Id))
@@ -332,15 +332,15 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 								// For preparation kinds R, RP, W and P, stock already taken for
 								// this item is netted against the assigned need: picks plus
 								// realization transfers minus put-backs.
-								if (poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.R || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.RP || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.W || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.P))
+								if (poz.NormaProdukcji != null && (poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste || poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM))
 								{
 									pobraneMagazynowo = prz.RuchyMagazynowe
-										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PobranieSurowców || r.Rodzaj == RodzajRuchuMagazynowego.PrzesunięcieReaizacji)
+										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję || r.Rodzaj == RodzajRuchuMagazynowego.przesuniecieMiedzyMagazynami)
 										.SelectMany(p => p.PozycjeRuchuMagazynowego)
 										.Where(p => p.Id_tw == tw.Id)
 										.Sum(p => p.Ilosc);
 									pobraneMagazynowo -= prz.RuchyMagazynowe
-										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.OdłożenieSurowców)
+										.Where(r => r.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji)
 										.SelectMany(p => p.PozycjeRuchuMagazynowego)
 										.Where(p => p.Id_tw == tw.Id)
 										.Sum(p => p.Ilosc);										
@@ -393,7 +393,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 				// amounts in running production. Each position is clamped at 0. Example: 50 + (30
 				// − 10) − 45 = 25.
 				decimal stanMag = buffor.GetTowarGT(tw.Id).StanyMagazynowe.Where(m => mag == null || mag.Count(o => o.Id == m.Magazyn_Id) > 0).Sum(s => s.Stan) * tw.PrzelicznikJm +
-					zlec.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => mag == null || (mag != null && mag.Count(o => o.Id == p.Hala.MagazynWyjscia_Id) > 0)).Sum(p => Math.Max(0, p.Anulowana ? p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.AnulowanyDoAkceptacji && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Planowana)).Sum(r => r.Ilosc) : p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.WykonanyDoAkceptacji || r.StatusPrzydzialu == StatusPrzydzialu.AnulowanyWykonanyDoAkceptacji) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.TrwajacaWRealizacji).Sum(r => r.Ilosc))) - suma;
+					zlec.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => mag == null || (mag != null && mag.Count(o => o.Id == p.Hala.MagazynWyjscia_Id) > 0)).Sum(p => Math.Max(0, p.Anulowana ? p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)).Sum(r => r.Ilosc) : p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.Zakończone || r.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji).Sum(r => r.Ilosc))) - suma;
 
 				// Codes 0–4 test projected stock and 11–14 test raw warehouse stock. A min or max
 				// of 0 counts as unset, so the item is skipped for those codes.
@@ -425,10 +425,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 						buffor.GetTowarGT(tw.Id).StanyMagazynowe.Where(m => mag == null || mag.Count(o => o.Id == m.Magazyn_Id) > 0).Sum(s => s.Stan) * tw.PrzelicznikJm,
 						tw.PrzelicznikJm == 1 ? tw.Jm : tw.JmPrzelicznika,
 						(zlec.Count() == 0 ? "" : string.Join(Environment.NewLine + ";", zlec.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id && !p.Anulowana).GroupBy(p => p.Zlecenie_Id).Select(p => p.First().Zlecenie.Nazwa + " | " + string.Format("{0:# ##0.000}", p.Sum(a => a.Ilosc_Zlecenia * tw.PrzelicznikJm)) + " | " + p.First().Zlecenie.Termin.DataPL()).ToArray())),
-						zlec.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => (mag == null || (mag != null && mag.Count(o => o.Id == p.Hala.MagazynWyjscia_Id) > 0))).Sum(p => Math.Max(0, p.Anulowana ? p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.AnulowanyDoAkceptacji && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Planowana)).Sum(r => r.Ilosc) : p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.WykonanyDoAkceptacji || r.StatusPrzydzialu == StatusPrzydzialu.AnulowanyWykonanyDoAkceptacji) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.TrwajacaWRealizacji).Sum(r => r.Ilosc))),
+						zlec.SelectMany(z => z.Pozycje).Where(p => p.IdTw_Sub == tw.Id).Where(p => (mag == null || (mag != null && mag.Count(o => o.Id == p.Hala.MagazynWyjscia_Id) > 0))).Sum(p => Math.Max(0, p.Anulowana ? p.Przydziały.Where(r => r.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && (r.Produkcja == null || r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)).Sum(r => r.Ilosc) : p.Ilosc_Zlecenia - p.Przydziały.Where(r => (r.StatusPrzydzialu == StatusPrzydzialu.Zakończone || r.StatusPrzydzialu == StatusPrzydzialu.ZakonczonyAnulowany) && r.Produkcja != null && r.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji).Sum(r => r.Ilosc))),
 						suma,
 						poleceniaTow.Count() == 0 ? "" : string.Join(Environment.NewLine,
-							poleceniaTow.Select(p => p.Zlecenie).Where(p => p.StatusZlecenia == StatusZlecenia.Aktywne || p.StatusZlecenia == StatusZlecenia.DoAkceptacji).Select(p => p.Nazwa).Distinct().OrderBy(x => x)),
+							poleceniaTow.Select(p => p.Zlecenie).Where(p => p.StatusZlecenia == StatusZlecenia.Aktywne || p.StatusZlecenia == StatusZlecenia.TylkoZapisane).Select(p => p.Nazwa).Distinct().OrderBy(x => x)),
 						stanMag,
 						tw.StanMin,
 						tw.StanMaks,

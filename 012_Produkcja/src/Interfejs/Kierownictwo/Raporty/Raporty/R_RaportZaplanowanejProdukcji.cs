@@ -121,13 +121,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         s.PozycjaZlecenia.Symbol,
                         s.PozycjaZlecenia.Nazwa + (s.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + s.PozycjaZlecenia.KodDostawy + "]"),
                         s.PozycjaZlecenia.Zlecenie.Nazwa,
-                        s.StanowiskoPracownika.Pracownik != null ? String.Join(" >> ", s.StanowiskoPracownika.PracownicyZmian().Select(p => p.ToString()).ToArray()) : s.StanowiskoPracownika.Rola==Rola.Operator ? "(przydział na brygadę)" : "(---)",
-                        s.StanowiskoPracownika.Pracownik != null ? s.StanowiskoPracownika.Pracownik.Identyfikator : s.StanowiskoPracownika.Rola == Rola.Operator ? "(brygada koszykowa)" : "(---)",
+                        s.StanowiskoPracownika.Pracownik != null ? String.Join(" >> ", s.StanowiskoPracownika.PracownicyZmian().Select(p => p.ToString()).ToArray()) : s.StanowiskoPracownika.Rola==Rola.Pracownik ? "(przydział na brygadę)" : "(---)",
+                        s.StanowiskoPracownika.Pracownik != null ? s.StanowiskoPracownika.Pracownik.Identyfikator : s.StanowiskoPracownika.Rola == Rola.Pracownik ? "(brygada koszykowa)" : "(---)",
                         s.StanowiskoPracownika.Nazwa,
                         s.PozycjaZlecenia.Stanowisko.ToStringAll(),
                         s.PozycjaZlecenia.Ilosc_Zlecenia,
                         s.Ilosc,
-                        s.NormaProdukcji != null ? s.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.Brak : s.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.Brak,
+                        s.NormaProdukcji != null ? s.NormaProdukcji.RodzajPrzygotowania != RodzajPrzygotowania.NieWymaga : s.RodzajPrzygotowania_z_reki != RodzajPrzygotowania.NieWymaga,
                         s.Akordowy
                         );
                 }

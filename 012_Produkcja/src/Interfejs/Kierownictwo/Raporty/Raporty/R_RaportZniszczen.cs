@@ -254,7 +254,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 {
                     // Only technical rejects are listed, and RW lines are read inside this loop. A
                     // production without technical rejects adds no rows, not even its RW lines.
-                    foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in p.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.Techniczny))
+                    foreach (adBazaProdukcja.Encje.OdrzutProdukcji o in p.OdrzutyProdukcji.Where(o => o.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony))
                     {
 
                         IDokumentERP dok = buffor.GetDokumentGT(p.Id_Dok_RW_odrzuty);
@@ -331,7 +331,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                 , dok == null || dok.PozycjeDokumentu.Any(poz => poz.Towar_Id == n.Id) == false ? "-" : dok.PozycjeDokumentu.Where(poz => poz.Towar_Id == n.Id).First().Jm
                                 , dok == null || dok.PozycjeDokumentu.Any(poz => poz.Towar_Id == n.Id) == false ? 0 : dok.PozycjeDokumentu.Where(poz => poz.Towar_Id == n.Id).First().CenaNetto
                                 , dok == null || dok.PozycjeDokumentu.Any(poz => poz.Towar_Id == n.Id) == false ? 0 : dok.PozycjeDokumentu.Where(poz => poz.Towar_Id == n.Id).Sum(x => x.WartoscNetto)
-                                , dok == null ? p.StatusProdukcji == StatusProdukcji.Wykonana ? "(brak)" : "(usunięty)" : dok.NrPelny
+                                , dok == null ? p.StatusProdukcji == StatusProdukcji.Do_Akceptacji ? "(brak)" : "(usunięty)" : dok.NrPelny
                                 , dok == null || dok.PozycjeDokumentu.Any(poz => poz.Towar_Id == n.Id) == false ? o.Uwagi : dok.PozycjeDokumentu.Where(poz => poz.Towar_Id == n.Id).First().Opis);
                         }
                     }

@@ -70,7 +70,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     adBazaProdukcja.Encje.Produkcja pro = array[i];
                     if (!pro.Przydzial.Akordowy)
                     {
-                        if ((pro.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.NaPodstawiePaletyPracownikaSumuj || pro.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.NaPodstawiePaletyPracownikaSeriami) && pro.Palety.Count > 0)
+                        if ((pro.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletami || pro.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletamiAdv) && pro.Palety.Count > 0)
                         {
                             using (System.Collections.Generic.List<adBazaProdukcja.Encje.Paleta>.Enumerator enumerator = pro.Palety.GetEnumerator())
                             {
@@ -114,7 +114,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     }
                     else
                     {
-                        if ((pro.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.NaPodstawiePaletyPracownikaSumuj || pro.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.NaPodstawiePaletyPracownikaSeriami) && pro.Palety.Count > 0)
+                        if ((pro.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletami || pro.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletamiAdv) && pro.Palety.Count > 0)
                         {
                             using (System.Collections.Generic.List<adBazaProdukcja.Encje.Paleta>.Enumerator enumerator2 = pro.Palety.GetEnumerator())
                             {
@@ -189,7 +189,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 f_normowane_view.Columns[0].OptionsColumn.ShowInCustomizationForm = false;
                 f_normowane_view.Columns[1].MaxWidth = 25;
                 f_normowane_view.Columns[1].MinWidth = 25;
-                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.PlanPracyPracownika))
+                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.WynikProdukcji))
                 {
                     f_normowane_view.Columns[1].Visible = false;
                     f_normowane_view.Columns[1].OptionsColumn.ShowInCustomizationForm = false;
@@ -265,7 +265,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 f_normowaneAkordowe_view.Columns[0].OptionsColumn.ShowInCustomizationForm = false;
                 f_normowaneAkordowe_view.Columns[1].MaxWidth = 25;
                 f_normowaneAkordowe_view.Columns[1].MinWidth = 25;
-                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.PlanPracyPracownika))
+                if (!Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.WynikProdukcji))
                 {
                     f_normowaneAkordowe_view.Columns[1].Visible = false;
                     f_normowaneAkordowe_view.Columns[1].OptionsColumn.ShowInCustomizationForm = false;

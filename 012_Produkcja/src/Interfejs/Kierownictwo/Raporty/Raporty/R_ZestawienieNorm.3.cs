@@ -48,7 +48,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             // Every load must succeed in order; if any step fails, the grid is left unchanged but
             // the layout is still restored and grid 2 is re-enabled.
             if (wier != null && NormaProdukcji.Wczytaj_WgIdTwWariant(out norms, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor, wier.Item1.Id_Tw, wier.Item1.WariantNumer)
-                && ProsbaONorme.Wczytaj_WgIdTwRodzaj(out prosN, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, norms.Select(n => n.Id_Tw).ToArray(), RodzajProsby.NorUst, buffor)
+                && ProsbaONorme.Wczytaj_WgIdTwRodzaj(out prosN, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, norms.Select(n => n.Id_Tw).ToArray(), RodzajProsby.Aktualizacja, buffor)
                 && Produkcja.Wczytaj_WgIdNormy(ref prodKol, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, norms.Select(n => n.Id).ToArray(), buffor)
                 && Produkcja.Wczytaj_WgIdNormyAkordy(ref prodAkord, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, norms.Select(n => n.Id).ToArray(), buffor)
                 && NormaProdukcji.Wczytaj_CzasyPotrzebneSekundNaSzt(ref czasyWg, Program.BazaProdukcji, Program.BazaMagazyn, norms.Select(n => n.Id).ToArray(), Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, badanaIlosc)

@@ -104,7 +104,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         p.Przydzial.PozycjaZlecenia.Info,
                         p.Przydzial.DodatkoweInfo,
                         p.Uwagi,
-                        (p.WynikAutoAkceptacji == WynikAutoAkceptacji.Nieokreślony ? "" : p.WynikAutoAkceptacji.GetNapis() + ": ") + p.UwagaAutoAkceptacji
+                        (p.WynikAutoAkceptacji == WynikAutoAkceptacji.NieAutoAkceptowany ? "" : p.WynikAutoAkceptacji.GetNapis() + ": ") + p.UwagaAutoAkceptacji
                         );
                     }
                     else
@@ -135,7 +135,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         p.Przydzial.PozycjaZlecenia.Info,
                         p.Przydzial.DodatkoweInfo,
                         p.Uwagi,
-                        (p.WynikAutoAkceptacji == WynikAutoAkceptacji.Nieokreślony ? "" : p.WynikAutoAkceptacji.GetNapis() + ": ") + p.UwagaAutoAkceptacji
+                        (p.WynikAutoAkceptacji == WynikAutoAkceptacji.NieAutoAkceptowany ? "" : p.WynikAutoAkceptacji.GetNapis() + ": ") + p.UwagaAutoAkceptacji
                         );
                     }
                 }
