@@ -1141,7 +1141,7 @@ namespace DevExpress.XtraEditors
         public CheckState CheckState { get => CheckStateOf(EditValue); set => EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed; }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
-        public override string Text { get => Properties.Caption; set { Properties.Caption = value; Box.Text = value; } }
+        public override string Text { get => Properties.Caption ?? ""; set { Properties.Caption = value; Box.Text = value; } }
     }
 
     /// <summary>Numeric editor on a NumericUpDown; EditValue is a decimal.</summary>
@@ -1231,8 +1231,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>List box (data-bound or items) on a ListBox.</summary>
-    public class BaseListBoxControl : ListBox
+    public class BaseListBoxControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public BorderStyles BorderStyle { get; set; }
@@ -1263,8 +1265,10 @@ namespace DevExpress.XtraEditors
     public class ListBoxControl : BaseListBoxControl { }
 
     /// <summary>Checked list on a CheckedListBox; Items are CheckedListBoxItem with a value and check state.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public CheckedListBoxControl() { CheckOnClick = true; Items = new CheckedListBoxItemCollection(this); ItemCheck += (s, e) => { if (syncing) return; var it = Items.ItemAt(e.Index); if (it != null) it.CheckState = e.NewValue; BeginInvokeChecked(e.Index); }; }
         bool syncing;
         void BeginInvokeChecked(int index) { if (IsHandleCreated) BeginInvoke(new Action(() => ItemChecking(index))); else ItemChecking(index); }

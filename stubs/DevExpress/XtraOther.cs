@@ -383,7 +383,8 @@ namespace DevExpress.XtraEditors
                 var h = it.ItemSize == TileItemSize.Small ? size / 2 : it.ItemSize == TileItemSize.Large ? size * 2 + gap : size;
                 b.Size = new Size(w, h);
             }
-            b.Text = string.Join(Environment.NewLine, it.Elements.Where(e => !string.IsNullOrEmpty(e.Text)).Select(e => e.Text));
+            // HTML text formatting (<size=20>, <br>, ...) is drawn as plain text: line breaks kept, tags dropped.
+            b.Text = System.Text.RegularExpressions.Regex.Replace(string.Join(Environment.NewLine, it.Elements.Where(e => !string.IsNullOrEmpty(e.Text)).Select(e => e.Text)).Replace("<br>", Environment.NewLine), "<[^>]*>", "");
             b.Image = it.Elements.Select(e => e.Image).FirstOrDefault(i => i != null);
             b.Enabled = it.Enabled;
             var a = new AppearanceObject();
@@ -473,7 +474,7 @@ namespace DevExpress.XtraSplashScreen
             else if (form is SplashScreen s) s.ProcessCommand(cmd, arg);
             form?.Refresh();
         }
-        public void WaitForSplashFormClose() { }
+        public void WaitForSplashFormClose() { while (IsSplashFormVisible) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
         public void Invoke(Action a) => a();
     }
 }

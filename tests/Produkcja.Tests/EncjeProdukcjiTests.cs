@@ -101,5 +101,40 @@ namespace Produkcja.Tests
             Assert.Equal((25 + 5 + 10) * 60, przydzial.CzasSekundyWgNormy(1m, ""));
             Assert.Equal((25 + 5) * 60, przydzial.CzasSekundyWgNormy(1m, "Frez-A - zmiana 2"));
         }
+
+        [Fact]
+        public void Lista_pilnych_zadan_magazyniera_to_braki_w_magazynie_hali_przygotowywane_najpierw()
+        {
+            var bp = BazaWWersjiProgramu("ProdukcjaPilne");
+            var erp = serwer.Erp;
+            // The migration's hall takes from MAG (stock: 40 tops, 150 legs, 3000 screws); a table needs 1, 4 and 16.
+            Assert.True(Hala.Wczytaj(out Hala hala, bp, erp, erp, 1, false));
+            var brygada = new Stanowisko(bp, erp, erp) { Id = 0, Rola = Rola.Brygadzista, Nazwa = "Brygada", Aktywne = true, Uwaga = "", Hala = hala };
+            Assert.True(brygada.Zapisz(bp));
+            Przydział Przydzial(int il, RodzajPrzygotowania rp, StatusPrzydzialu status, int dni)
+            {
+                var st = new Stanowisko(bp, erp, erp) { Id = 0, Rola = Rola.Pracownik, Nazwa = "S" + il, Aktywne = true, Uwaga = "", Ojciec = brygada };
+                var norma = new NormaProdukcji(bp, erp, erp) { Id = 0, Id_Tw = 4, Symbol = "STOL-01", Nazwa = "Stół", DataUtworzenia = DateTime.Today, DataDeaktywacji = DateTime.Today,
+                    Aktywna = true, WariantNazwa = "", StanMaszyny = "", RodzajPrzygotowania = rp, PozycjeNormy = new List<PozycjaNormy>() };
+                var zl = new Zlecenie(bp, erp, erp) { Id = 0, Nazwa = "ZP", Info = "", Termin = DateTime.Today, DataUtworzenia = DateTime.Today, DataAktualizacji = DateTime.Today,
+                    DataAkceptacji = DateTime.Today, DataAnulowania = DateTime.Today, Pozycje = new List<PozycjaZlecenia> {
+                        new PozycjaZlecenia(bp, erp, erp) { Id = 0, IdTw_Sub = 4, Symbol = "STOL-01", Nazwa = "Stół", Ilosc_Zlecenia = il, NormaProdukcji = norma } } };
+                Assert.True(st.Zapisz(bp) && norma.Zapisz(bp, true) && zl.Zapisz(bp, true));
+                var p = new Przydział(bp, erp, erp) { Id = 0, StanowiskoPracownika = st, PozycjaZlecenia = zl.Pozycje[0], NormaProdukcji = norma, Ilosc = il, StatusPrzydzialu = status,
+                    RodzajPrzygotowania_z_reki = rp, TerminZP = DateTime.Today.AddDays(dni), DataStartu = DateTime.Now, DataPrzydzielenia = DateTime.Now, Hala = hala,
+                    DodatkoweInfo = "", StanMaszynyPrzyStarcie = "", FlagaWlasnaUwaga = "", ModyfikatorSkladnikowPrzydzialu = "" };
+                Assert.True(p.Zapisz(bp));
+                return p;
+            }
+            var wymaga = Przydzial(50, RodzajPrzygotowania.Wymaga, StatusPrzydzialu.DoPrzygotowania, 3);
+            var bez = Przydzial(60, RodzajPrzygotowania.NieWymaga, StatusPrzydzialu.W_kolejce, 1);
+            Przydzial(70, RodzajPrzygotowania.Wymaga, StatusPrzydzialu.Zakończone, 0);
+
+            Assert.True(Przydział.ListaPilnychZadanMagazyniera(out PilneZadanie[] zadania, hala.Id, bp, erp, erp, 0, false, "", true, 0, ""));
+            // Only what the hall's warehouse lacks (no screws), the finished assignment not at all; the assignment to
+            // prepare is sorted first, though the other one's group (nearer deadline) is listed first.
+            Assert.Equal(new[] { "2 BLAT-01 20 2", "2 NOGA-01 90 2", "1 BLAT-01 10 1", "1 NOGA-01 50 1" },
+                zadania.Select(z => (z.Przydzial.Id == wymaga.Id ? 1 : z.Przydzial.Id == bez.Id ? 2 : 0) + " " + z.Towar.Symbol + " " + z.Potrzeba.ToString("0") + " " + z.NrSortowania));
+        }
     }
 }

@@ -609,6 +609,14 @@ namespace tordeTo.Encje
         /// </summary>
         decimal StanMaksymalnyStanowiska { get; set; }
         /// <summary>
+        /// Whether the goods are issued to a station (not a service or a fee), what is left of them in
+        /// stock counted in the upper unit and in grams, and whether they are a kit (Komplet).
+        /// </summary>
+        bool CzyPrzydzielalny { get; }
+        decimal IloscPozostalaWJednostceNadrzednej { get; }
+        decimal IloscPozostalaWGramach { get; }
+        bool CzyJestPodTowaremSkompletowanym { get; }
+        /// <summary>
         /// Właściwość określa wysokość towaru.
         /// </summary>
         decimal Wysokosc { get; set; }

@@ -15,6 +15,7 @@ namespace tordeTo.Encje
         decimal Stan { get; set; }
         // Other name the callers use for Stan.
         decimal StanMagazynowy { get; }
+        decimal Ilosc { get; }
         decimal StanMinimalny { get; set; }
         decimal StanRezerwacji { get; set; }
         decimal StanMaksymalny { get; set; }

@@ -109,10 +109,14 @@ namespace adKontrolki.Layout
             }
         }
 
+        /// <summary>
+        /// DateTime.MinValue stands for "no date" in the callers; the picker cannot hold a date
+        /// before its MinDate, so such a value is kept as MinDate and shown as empty text.
+        /// </summary>
         public DateTime Value
         {
             get { return adDate1.Value; }
-            set { adDate1.Value = value; }
+            set { adDate1.Value = value < adDate1.MinDate ? adDate1.MinDate : value; }
         }
 
         public bool ReadOnly
@@ -157,7 +161,7 @@ namespace adKontrolki.Layout
 
         private void adDate1_ValueChanged(object sender, EventArgs e)
         {
-            adText21.EditValue = adDate1.Value.ToString(format);
+            adText21.EditValue = adDate1.Value == adDate1.MinDate ? "" : adDate1.Value.ToString(format);
         }
     }
 }

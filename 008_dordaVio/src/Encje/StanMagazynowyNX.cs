@@ -83,6 +83,7 @@ namespace dordaVio.Encje {
         /// </summary>
         public decimal Stan { get; set; }
         public decimal StanMagazynowy => Stan;
+        public decimal Ilosc => Stan;
         public decimal IloscWybrana => Stan;
         public int GrupaMagazynowa_Id => Magazyn_Id;
         public int StanowiskoLNID => Magazyn_Id;

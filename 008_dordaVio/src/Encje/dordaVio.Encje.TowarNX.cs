@@ -592,6 +592,11 @@ namespace dordaVio.Encje
                 stanMaksymalnyStanowiska = value;
             }
         }
+        public bool CzyPrzydzielalny => Rodzaj != RodzajTowaruERP.Usluga && Rodzaj != RodzajTowaruERP.Oplata;
+        // Stock of all warehouses in the upper unit (PrzelicznikJm units make one) and in grams (Masa in kg).
+        public decimal IloscPozostalaWJednostceNadrzednej => (StanyMagazynowe ?? new IStanMagazynowyERP[0]).Sum(s => s.Stan) / (PrzelicznikJm == 0 ? 1 : PrzelicznikJm);
+        public decimal IloscPozostalaWGramach => (StanyMagazynowe ?? new IStanMagazynowyERP[0]).Sum(s => s.Stan) * Masa * 1000;
+        public bool CzyJestPodTowaremSkompletowanym => Rodzaj == RodzajTowaruERP.Komplet;
         public decimal Wysokosc { get; set; }
         public decimal Szerokosc { get; set; }
         public decimal Glebokosc { get; set; }

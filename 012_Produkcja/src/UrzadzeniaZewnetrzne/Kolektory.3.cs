@@ -49,7 +49,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                             // never get success without an array.
                             if (Przydział.ListaPilnychZadanMagazyniera(out _zadania, LUBhalaId == 0 ? uzytkownik.Hala_Id : LUBhalaId, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, poleUstawienia.Wartosc.NaInt(), false, "",
                                 Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne, Ustawienia.Handler.ParametryZaopatrzenie.PorcjowanieMasowe, Ustawienia.Handler.ParametryZaopatrzenie.PolePorcjowanieMasowe,
-                                PriorytetPilnegoZadania.FiltrujPriorytetFLPL, null, true, Ustawienia.Handler.ParametryZaopatrzenie.WydaniaNaBrygade) && _zadania != null)
+                                PriorytetPilnegoZadania.Pilne, null, true, Ustawienia.Handler.ParametryZaopatrzenie.WydaniaNaBrygade) && _zadania != null)
                             {
                                 err = "";
                                 zadania = _zadania;
@@ -61,7 +61,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 zadania = null;
                                 // Codes 001 to 004 and 000 tell the failure points apart in the
                                 // log; each entry carries magazynierId to trace the scanner user.
-                                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 001 " + magazynierId.ToString(), Rodzaj = RodzajLoguSerwisowego.WlasnyTekst, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
+                                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 001 " + magazynierId.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                                 return false;
                             }
                         }
@@ -69,7 +69,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         {
                             err = "Błąd wczytywania danych o ustawieniu cechy elementów masowych.";
                             zadania = null;
-                            new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 002 " + magazynierId.ToString(), Rodzaj = RodzajLoguSerwisowego.WlasnyTekst, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
+                            new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 002 " + magazynierId.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                             return false;
                         }
 
@@ -78,7 +78,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     {
                         err = "Użytkownik nie jest magazynierem albo ma nie określoną halę pracy.";
                         zadania = null;
-                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 003 " + magazynierId.ToString(), Rodzaj = RodzajLoguSerwisowego.WlasnyTekst, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
+                        new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 003 " + magazynierId.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                         return false;
                     }
                 }
@@ -86,7 +86,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 {
                     err = "Błąd wczytywania danych o użytkowniku.";
                     zadania = null;
-                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 004 " + magazynierId.ToString(), Rodzaj = RodzajLoguSerwisowego.WlasnyTekst, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
+                    new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 004 " + magazynierId.ToString(), Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                     return false;
                 }
             }
@@ -96,7 +96,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 zadania = null;
                 // Only the exception message is logged, not the stack trace. If writing the log
                 // entry throws here, the exception leaves the method.
-                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 000 " + magazynierId.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.WlasnyTekst, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
+                new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ListaPilnychZaadan", Opis = "error 000 " + magazynierId.ToString() + " " + ex.Message, Rodzaj = RodzajLoguSerwisowego.BladOgolny, Serwisant = null, Status = StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT);
                 return false;
             }
         }

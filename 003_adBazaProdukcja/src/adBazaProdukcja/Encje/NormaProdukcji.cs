@@ -322,7 +322,8 @@ namespace adBazaProdukcja.Encje
         }
         private List<BrygadaNormy> brygady;
         /// <summary>
-        /// Read on first use for a saved record (Id above 0); a new record starts with no list.
+        /// Read on first use for a saved record (Id above 0); a new record starts with an empty list,
+        /// which the norm dialog fills from the crews.
         /// </summary>
         public List<BrygadaNormy> Brygady
         {
@@ -330,13 +331,16 @@ namespace adBazaProdukcja.Encje
             {
                 if (brygady == null && Id > 0)
                     BrygadaNormy.WczytajBrygadyNormy(this, bazaProdukcji, bazaMagazyn, bazaKadry);
+                else if (brygady == null)
+                    brygady = new List<BrygadaNormy>();
                 return brygady;
             }
             set { brygady = value; }
         }
         private List<PolePomiaru> polaDoPomiaru;
         /// <summary>
-        /// Read on first use for a saved record (Id above 0); a new record starts with no list.
+        /// Read on first use for a saved record (Id above 0); a new record starts with an empty list
+        /// (BazaProdukcji.ZapiszNorme walks it).
         /// </summary>
         public List<PolePomiaru> PolaDoPomiaru
         {
@@ -344,6 +348,8 @@ namespace adBazaProdukcja.Encje
             {
                 if (polaDoPomiaru == null && Id > 0)
                     PolePomiaru.WczytajPolaPomiaruNormy(this, bazaProdukcji, bazaMagazyn, bazaKadry);
+                else if (polaDoPomiaru == null)
+                    polaDoPomiaru = new List<PolePomiaru>();
                 return polaDoPomiaru;
             }
             set { polaDoPomiaru = value; }

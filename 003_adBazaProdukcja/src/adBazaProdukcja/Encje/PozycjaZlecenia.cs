@@ -48,6 +48,7 @@ namespace adBazaProdukcja.Encje
         // Other names the callers use for IdTw_Sub, the product's ERP id.
         public int TowarID => IdTw_Sub;
         public int Towar_Id => IdTw_Sub;
+        public int TowarGT_Id => IdTw_Sub;
         // Other names the callers use for TowarGT, the product, and for Id.
         public ITowarERP Wyrob => TowarGT;
         public ITowarERP Towar => TowarGT;

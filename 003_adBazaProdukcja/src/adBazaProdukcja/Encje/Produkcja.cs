@@ -680,9 +680,10 @@ namespace adBazaProdukcja.Encje
 
         /// <summary>
         /// Id 0 inserts and takes the new identity into Id; any other Id updates that row. A passed
-        /// database replaces the one held by the object. Any exception gives false.
+        /// database replaces the one held by the object. Any exception gives false. By default the
+        /// rejects, costs and pallets go with it: the callers that want the row alone pass false.
         /// </summary>
-        public bool Zapisz(BazaProdukcji _bazaProdukcji = null, bool zapis_kaskadowy = false)
+        public bool Zapisz(BazaProdukcji _bazaProdukcji = null, bool zapis_kaskadowy = true)
         {
             try
             {
@@ -1069,8 +1070,8 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
-        /// Saves the rejects (deleting those marked doUsuniecia), the cost data and the custom
-        /// fields with this result as their parent.
+        /// Saves the rejects (deleting those marked doUsuniecia), the cost data, the pallets and the
+        /// custom fields with this result as their parent.
         /// </summary>
         private bool ZapiszKaskadowo(BazaProdukcji baza)
         {
@@ -1091,6 +1092,13 @@ namespace adBazaProdukcja.Encje
                 {
                     d.Produkcja = this;
                     wynik &= d.Zapisz(baza);
+                }
+            // The output pallets the task made (F_KonczenieProdukcji hands them over) belong to this result.
+            if (palety != null)
+                foreach (var p in palety)
+                {
+                    p.Produkcja = this;
+                    wynik &= p.Zapisz(baza);
                 }
             if (polaWlasne != null)
             {

@@ -460,6 +460,12 @@ namespace adBazaProdukcja.Encje
         public DateTime? SzacowanaDataDo { get; set; }
         public string ModyfikatorSkladnikowPrzydzialu { get; set; }
         public DateTime? DataPrzydzielenia { get; set; }
+        /// <summary>
+        /// A backward assignment: started with a start date earlier than the moment it was assigned
+        /// (work entered after the fact), so the storekeeper has nothing to bring for it.
+        /// </summary>
+        public bool CzyAktualnyJestPrzydzialWstecznyCzyNie => (StatusPrzydzialu == StatusPrzydzialu.W_tolku || StatusPrzydzialu == StatusPrzydzialu.Spauzowane || StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku)
+            && DataPrzydzielenia.HasValue && DataStartu < DataPrzydzielenia.Value;
         public Boolean? PasujeStanMaszyny = null;
 
         /// <summary>

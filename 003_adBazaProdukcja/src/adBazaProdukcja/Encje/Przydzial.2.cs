@@ -423,6 +423,53 @@ namespace adBazaProdukcja.Encje
             }
         }
 
+        /// <summary>
+        /// The active assignments (the statuses of Wczytaj_WgStatusAktywneKazdegoRodzaju) of the given
+        /// worker stations, the work a storekeeper supplies, grouped by their order position.
+        /// </summary>
+        public static bool Wczytaj_WgAktywneWymagajaceMagazyniweraStanowisk(out Dictionary<int, List<Przydział>> encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn,
+            IBazaERP bazaKadry, int[] stanowiska_ids, _Buffor buffor = null)
+        {
+            encje = new Dictionary<int, List<Przydział>>();
+            if (stanowiska_ids == null || stanowiska_ids.Length == 0) return true;
+            try
+            {
+                int[] statusy = { 1, 2, 3, 7, 8, 11, 12, 17, 18 };
+                int[] ids = stanowiska_ids.Distinct().ToArray();
+                using (DataTable dane = bazaProdukcji.Baza.Zapytanie(@"
+                        SELECT pr.* FROM _produkcjaGT_Przydzial pr
+                        WHERE pr.StatusPrzydzialu IN (" + string.Join(", ", statusy.Select((s, i) => "@st" + i)) + @")
+                            AND pr.StanowiskoPracownika_Id IN (" + string.Join(", ", ids.Select((s, i) => "@sp" + i)) + ")",
+                    statusy.Select((s, i) => new SqlParameter("@st" + i, s)).Concat(ids.Select((s, i) => new SqlParameter("@sp" + i, s))).ToArray()))
+                {
+                    if (dane == null) { encje = null; return false; }
+                    foreach (DataRow wiersz in dane.Rows)
+                    {
+                        Przydział pr = Przydział.EncjaZRow(wiersz, bazaProdukcji, bazaMagazyn, bazaKadry, "");
+                        pr.Buffor = buffor;
+                        if (!encje.ContainsKey(pr.PozycjaZlecenia_Id)) encje[pr.PozycjaZlecenia_Id] = new List<Przydział>();
+                        encje[pr.PozycjaZlecenia_Id].Add(pr);
+                    }
+                    return true;
+                }
+            }
+            catch { encje = null; return false; }
+        }
+
+        /// <summary>
+        /// Rules of ListaPilnychZadanMagazyniera: an assignment needs the storekeeper when its norm
+        /// (or, without a norm, its own setting) requires preparation; assignments go by the days
+        /// left to their deadline (TerminZP), and groups by the nearest of those.
+        /// </summary>
+        private static bool elWym(Przydział p)
+        {
+            RodzajPrzygotowania r = p.NormaProdukcji != null ? p.NormaProdukcji.RodzajPrzygotowania : p.RodzajPrzygotowania_z_reki;
+            return r == RodzajPrzygotowania.Wymaga || r == RodzajPrzygotowania.WymagaBezMM || r == RodzajPrzygotowania.WymagaProste || r == RodzajPrzygotowania.WymagaProsteBezMM;
+        }
+        private static bool elBezWym(Przydział p) => !elWym(p);
+        private static int odleglosc_dostawyDNI(Przydział p) => (p.TerminZP.Date - DateTime.Today).Days;
+        private static int jestPrzyDostawieDaty(KeyValuePair<int, List<Przydział>> grupa) => grupa.Value.Min(odleglosc_dostawyDNI);
+
         public static bool Wczytaj_WgStatusAktywneKazdegoRodzajuSparowaneMojejPary(out Przydział[] encje, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn,
             IBazaERP bazaKadry, int IdmojegoStanowiska, _Buffor buffor = null)
         {

@@ -15,7 +15,7 @@ namespace adBazaProdukcja.Encje
         /// that already exists is left as it is, so the first call for a product (or product and
         /// code) decides its values. braki is changed in place.
         /// </summary>
-        private void DodajBrakSurowcowy(List<BrakiSurowcow> braki, int cechaMasowaId, int idMagazynu, Boolean kodyDostaw, ITowarERP tw, decimal wKomplecieSzt, string kodUniwerslany, bool masoweNeutralne, Boolean tylkoPrzygotowanie, Boolean zeSparowanym, bool paleta, string kodPalety, int idMagazynu2, Boolean ignorujStanyMasowe)
+        private void DodajBrakSurowcowy(List<BrakiSurowcow> braki, int cechaMasowaId, int idMagazynu, Boolean kodyDostaw, ITowarERP tw, decimal wKomplecieSzt, string kodUniwerslany, bool masoweNeutralne, Boolean tylkoPrzygotowanie, Boolean zeSparowanym, bool paleta = false, string kodPalety = null, int idMagazynu2 = 0, Boolean ignorujStanyMasowe = false)
         {
             Boolean czyMasowy = false;
             // A cechaMasowaId of 0 means the product is never treated as bulk. Otherwise it must

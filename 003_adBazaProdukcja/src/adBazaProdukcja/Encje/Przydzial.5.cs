@@ -65,11 +65,11 @@ namespace adBazaProdukcja.Encje
                     // Buffers are filled before the loops so that lookups inside them hit the
                     // buffer. Order items must be loaded first, because the next calls read
                     // PozycjaZlecenia.TowarGT.
-                    buf.ZaladujPozycjaZlecenia(przydzialyI.SelectMany(przzz => przzz.Value).Select(przzz => przzz.pozycjaZlecenia_Id).ToArray());
+                    buf.ZaladujPozycjaZlecenia(przydzialyI.SelectMany(przzz => przzz.Value).Select(przzz => przzz.PozycjaZlecenia_Id).ToArray());
                     buf.ZaladujNormyProdukcjiPlus(przydzialyI.SelectMany(przzz => przzz.Value).Select(przzz => przzz.NormaProdukcji_Id).ToArray());
                     // Loads the products and their assignable components in one batch. The Union
                     // removes duplicate ids.
-                    buf.ZaladujTowaryGTplus(przydzialyI.SelectMany(przzz => przzz.Value).Where(przzz => przzz.PozycjaZlecenia.TowarGT != null).SelectMany(przzz =>przzz.Skladniki(buf).Where(sk=> sk.SkladnikKompletu != null)).Select(pz => pz.SkladnikKompletu_Id)
+                    buf.ZaladujTowaryGTplus(przydzialyI.SelectMany(przzz => przzz.Value).Where(przzz => przzz.PozycjaZlecenia.TowarGT != null).SelectMany(przzz =>przzz.PozycjaZlecenia.TowarGT.Skladniki(przzz.NormaProdukcji, buf).Where(sk=> sk.SkladnikKompletu != null)).Select(pz => pz.SkladnikKompletu_Id)
                         .Union(przydzialyI.SelectMany(przzz =>przzz.Value).Select(przzz => przzz.PozycjaZlecenia.TowarGT_Id)).ToArray());
                     // Loads every worker of every station, up to four per station.
                     buf.ZaladujPracownik(stanowiskaPracownicze.Select(x=> x.Pracownik_Id).Union(stanowiskaPracownicze.Select(x=> x.Pracownik2_Id)).Union(stanowiskaPracownicze.Select(x=> x.Pracownik3_Id)).Union(stanowiskaPracownicze.Select(x=> x.Pracownik4_Id)).ToArray());
@@ -83,9 +83,9 @@ namespace adBazaProdukcja.Encje
                         var mFull = towaryZeStanami.Where(x => x.Cechy.Any(y => y.Id == cechaMasowaIdA4)).ToArray(); //wszystkie masowe
                         // With masoweNeutralne the stations that have bulk elements are used.
                         // Otherwise the selection is replaced by the stations that have none.
-                        var mk = stanowiskaPracownicze.Where(x =>x.ElementyMasowe).ToArray();
+                        var mk = stanowiskaPracownicze.Where(x =>x.ElementyMasowe.Any()).ToArray();
                         if (!masoweNeutralne)
-                            mk = stanowiskaPracownicze.Where(x=> !x.ElementyMasowe).ToArray();
+                            mk = stanowiskaPracownicze.Where(x=> !x.ElementyMasowe.Any()).ToArray();
                         foreach (var row1 in mk) //kolejno kazde stanowisko X
                         {
                             foreach (var towar in mFull)
@@ -1006,7 +1006,7 @@ namespace adBazaProdukcja.Encje
                 // Finished assignments do not count towards coverage.
                 przydzialyMasowe = przydzialyMasowe.Where(x=> x.StatusPrzydzialu != StatusPrzydzialu.Zakończone).ToArray();
                 buf.ZaladujNormyProdukcjiPlus(przydzialyMasowe.Select(x => x.NormaProdukcji_Id).ToArray());
-                buf.ZaladujPozycjaZlecenia(przydzialyMasowe.Select(x=> x.pozycjaZlecenia_Id).ToArray());
+                buf.ZaladujPozycjaZlecenia(przydzialyMasowe.Select(x=> x.PozycjaZlecenia_Id).ToArray());
                 // Reads PozycjaZlecenia, so it must stay after the order items are loaded on the
                 // line above.
                 buf.ZaladujTowaryGTplus(przydzialyMasowe.Select(x=> x.PozycjaZlecenia).Select(x=> x.TowarGT_Id).ToArray());
@@ -1071,8 +1071,8 @@ namespace adBazaProdukcja.Encje
                                 // balance below.
                                 if (!stanowiskoPracownika8_9.CzyPasujeMUElementMasowy(skl.SkladnikKompletu_Id, masoweNeutralne))
                                 {
-                                    decimal wydano = przzz.RuchyMagazynowe.Where(x => x.TypRuchu == TypRuchuMagazynowego.WydanieWewnetrzne).SelectMany(x => x.PozycjeRuchu).Where(poz => poz.TowarId == zad.Towar.Id).Sum(x => x.Ilosc);
-                                    decimal zwrocono = przzz.RuchyMagazynowe.Where(x => x.TypRuchu == TypRuchuMagazynowego.PrzyjecieWewnetrzne).SelectMany(x => x.PozycjeRuchu).Where(poz => poz.TowarId == zad.Towar.Id).Sum(x => x.Ilosc);
+                                    decimal wydano = przzz.RuchyMagazynowe.Where(x => x.Rodzaj == RodzajRuchuMagazynowego.WydanieNaProdukcję).SelectMany(x => x.PozycjeRuchuMagazynowego).Where(poz => poz.Id_tw == zad.Towar.Id).Sum(x => x.Ilosc);
+                                    decimal zwrocono = przzz.RuchyMagazynowe.Where(x => x.Rodzaj == RodzajRuchuMagazynowego.PrzyjęcieZProdukcji).SelectMany(x => x.PozycjeRuchuMagazynowego).Where(poz => poz.Id_tw == zad.Towar.Id).Sum(x => x.Ilosc);
 
                                     // What the assignment still needs is planned minus issued plus
                                     // returned, never below zero. Example: 12 - 10 + 3 = 5.

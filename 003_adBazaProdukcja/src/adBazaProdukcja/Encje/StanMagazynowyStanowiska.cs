@@ -65,6 +65,22 @@ namespace adBazaProdukcja.Encje
         public int Id_tw { get; set; }		
         // Other name the callers use for Id_tw (the Subiekt goods id).
         public int SubiektTowarId => Id_tw;
+        public int Towar_Id => Id_tw;
+        private tordeTo.Encje.ITowarERP towar;
+        /// <summary>
+        /// The ERP goods of Id_tw, from the buffer when there is one (so that it is the same object
+        /// the buffer gives everyone else), else read once.
+        /// </summary>
+        public tordeTo.Encje.ITowarERP Towar
+        {
+            get
+            {
+                if (towar == null && Id_tw != 0)
+                    if (Buffor == null) bazaMagazyn.Towary.PobierzTowar(out towar, out string komunikat, Id_tw);
+                    else towar = Buffor.GetTowarGT(Id_tw);
+                return towar;
+            }
+        }
         public decimal Ilosc { get; set; }		
         /// <summary>
         /// The stock a demand is worked out from, and the part of it already settled: the station's

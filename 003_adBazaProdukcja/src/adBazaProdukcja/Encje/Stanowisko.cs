@@ -566,6 +566,18 @@ namespace adBazaProdukcja.Encje
         /// </summary>
         public Hala Hala2 => Ojciec != null && Ojciec.Hala != null ? Ojciec.Hala : Hala;
         /// <summary>
+        /// Other names the storekeeper's task list uses: the ERP warehouse the station is supplied
+        /// from (its hall's input warehouse, as the issue to a station is written) and its second
+        /// source (the hall's auxiliary warehouse); the workers of the second to fourth shift; and
+        /// whether an assignment's worker station is this one.
+        /// </summary>
+        public int Magazyn_Id => Hala2 == null ? 0 : Hala2.MagazynWejscia_Id;
+        public int MagazynAwaryjny_Id => Hala2 == null ? 0 : Hala2.MagazynPomocniczy_Id;
+        public int Pracownik2_Id => Pracownik20_Id;
+        public int Pracownik3_Id => Pracownik30_Id;
+        public int Pracownik4_Id => Pracownik40_Id;
+        public bool CzyPasujePracownik(int stanowiskoPracownika_Id) => Id == stanowiskoPracownika_Id;
+        /// <summary>
         /// The department (Wydzial) the station belongs to: the nearest station above it with the
         /// manager role; null when there is none.
         /// </summary>
@@ -1561,6 +1573,7 @@ namespace adBazaProdukcja.Encje
                                 if (staId != 0 && !enc.StanyMagazynowe.Any(x => x.Id == staId))
                                 {
                                     StanMagazynowyStanowiska smt = StanMagazynowyStanowiska.EncjaZRow(dr, bazaProdukcji, bazaMagazyn, bazaKadry, "sta_");
+                                    smt.Buffor = buffor;
                                     enc.StanyMagazynowe.Add(smt);
                                 }
                             }
@@ -1579,6 +1592,7 @@ namespace adBazaProdukcja.Encje
                                 if (staId != 0 && !tmp.StanyMagazynowe.Any(x => x.Id == staId))
                                 {
                                     StanMagazynowyStanowiska smt = StanMagazynowyStanowiska.EncjaZRow(dr, bazaProdukcji, bazaMagazyn, bazaKadry, "sta_");
+                                    smt.Buffor = buffor;
                                     tmp.StanyMagazynowe.Add(smt);
                                 }
                             }

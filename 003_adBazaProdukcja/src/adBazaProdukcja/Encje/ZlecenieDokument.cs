@@ -308,13 +308,17 @@ namespace adBazaProdukcja.Encje
                     if (dt != null)
                     {
                         // The dictionary is rebuilt on every call, so earlier in-memory links of
-                        // this order are discarded; the four known types always get a list, even
+                        // this order are discarded; the known types always get a list, even
                         // if empty.
                         zlecenie.Dokumenty = new Dictionary<TypDokumentuGT, List<ZlecenieDokument>>();
                         zlecenie.Dokumenty.Add(TypDokumentuGT.PZ, new List<ZlecenieDokument>());
                         zlecenie.Dokumenty.Add(TypDokumentuGT.WZ, new List<ZlecenieDokument>());
                         zlecenie.Dokumenty.Add(TypDokumentuGT.RW, new List<ZlecenieDokument>());
                         zlecenie.Dokumenty.Add(TypDokumentuGT.MM, new List<ZlecenieDokument>());
+                        // The order's own documents, which the callers index directly (Dokumenty[TypDokumentuGT.ZK]).
+                        zlecenie.Dokumenty.Add(TypDokumentuGT.ZK, new List<ZlecenieDokument>());
+                        zlecenie.Dokumenty.Add(TypDokumentuGT.ZD, new List<ZlecenieDokument>());
+                        zlecenie.Dokumenty.Add(TypDokumentuGT.PW, new List<ZlecenieDokument>());
 
                         foreach (DataRow r in dt.Rows)
                         {

@@ -98,7 +98,8 @@
 
           private void cbBazaDanych_Validating(object sender, CancelEventArgs e)
           {
-              Validacja();
+              // Under Mono a closing form validates every child, also this page before the wizard reached it.
+              if (ConnectionStringMaster != null) Validacja();
           }
 
           private bool Validacja()

@@ -66,11 +66,11 @@ namespace Produkcja.Interfejs.Kierownictwo
             // names in brackets, e.g. "Kowal [S1, S2]"; other roles show the surname alone. This
             // is tested on WybranyUżytkownik.Rola, while the colour choice above uses
             // aktualnaRola.
-            f_nazwisko_pion.Text = Ustawienia.Handler.WybranyUżytkownik.Nazwisko + ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista) ? " [" + string.Join(", ", Ustawienia.Handler.WybranyUzytkownikStanowisko.Select(s => s.Nazwa)) + "]" : "");
+            f_nazwisko_pion.Text = Ustawienia.Handler.WybranyUżytkownik.Nazwisko + ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista) ? " [" + string.Join(", ", (Ustawienia.Handler.WybranyUzytkownikStanowisko ?? new Stanowisko[0]).Select(s => s.Nazwa)) + "]" : "");
             f_imie_poziom.Text = Ustawienia.Handler.WybranyUżytkownik.Imie;
             // The horizontal labels get the same text as the vertical ones and must be kept in
             // step with them.
-            f_nazwisko_poziom.Text = Ustawienia.Handler.WybranyUżytkownik.Nazwisko + ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista) ? " [" + string.Join(", ", Ustawienia.Handler.WybranyUzytkownikStanowisko.Select(s => s.Nazwa)) + "]" : "");
+            f_nazwisko_poziom.Text = Ustawienia.Handler.WybranyUżytkownik.Nazwisko + ((Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista) ? " [" + string.Join(", ", (Ustawienia.Handler.WybranyUzytkownikStanowisko ?? new Stanowisko[0]).Select(s => s.Nazwa)) + "]" : "");
 
             // Only the horizontal labels are measured, but all four labels drop to 12 pt together,
             // so the vertical and horizontal layouts keep the same size. The Size read here is the

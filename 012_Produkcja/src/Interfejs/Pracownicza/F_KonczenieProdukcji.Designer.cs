@@ -246,6 +246,9 @@ namespace Produkcja.Interfejs.Pracownicza
             this.f_zaleznosci.Dock = DockStyle.Fill;
             this.f_kompletow.Font = new Font("Tahoma", 18F, FontStyle.Bold);
             this.f_kompletow2.Font = new Font("Tahoma", 18F, FontStyle.Bold);
+            // An open range; a maximum of 0 is the form's own mark of a quantity that must stay 0.
+            this.f_kompletow.Properties.MaxValue = 1000000000m;
+            this.f_kompletow2.Properties.MaxValue = 1000000000m;
             this.f_testNapis.Text = "dobre";
             this.f_testNapis2.Text = "uszkodzone";
             this.f_elementow.Caption = "Elementów wystarczy na:";

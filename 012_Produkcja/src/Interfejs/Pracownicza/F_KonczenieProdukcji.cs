@@ -259,8 +259,10 @@ namespace Produkcja.Interfejs.Pracownicza
             // Registration needs a live native window, so it runs only after base.OnHandleCreated
             // has created the handle. Windows Forms can recreate a handle when some window styles
             // change, and this override runs again each time, so the new handle is registered too.
-            // Flags 0 asks for plain WM_TOUCH messages with no extra touch options.
-            RegisterTouchWindow(this.Handle, 0);
+            // Flags 0 asks for plain WM_TOUCH messages with no extra touch options. Touch windows are
+            // user32's: elsewhere (Mono) the form takes the mouse events alone.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                RegisterTouchWindow(this.Handle, 0);
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -268,7 +270,8 @@ namespace Produkcja.Interfejs.Pracownicza
             // Unregistering comes before base.OnFormClosing, while this.Handle still refers to the
             // registered window. The result is not checked, so a failed call does not stop the
             // form from closing.
-            UnregisterTouchWindow(this.Handle);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                UnregisterTouchWindow(this.Handle);
             base.OnFormClosing(e);
         }
         //=============================================================================================

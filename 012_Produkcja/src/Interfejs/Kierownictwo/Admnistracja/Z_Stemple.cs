@@ -42,7 +42,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja
             if (f_stemple.FiltryWczytane == false)
             {
                 f_stemple.FiltrDaty1.Visible = true;
-                f_stemple.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Ostatnie30Dni);
+                f_stemple.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Ostatnie30Dni, true);
                 f_stemple.FiltrDaty1.OpcjaDomyslna = f_stemple.FiltrDaty1.WybranaOpcja;
 
                 f_stemple.FiltryWczytane = true;

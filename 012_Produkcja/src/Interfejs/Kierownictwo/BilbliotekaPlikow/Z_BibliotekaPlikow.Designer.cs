@@ -88,6 +88,12 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
             // 
             this.adGridScheme1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.adGridScheme1.FiltryWczytane = false;
+            this.adGridScheme1.Filtr1.Visible = false;
+            this.adGridScheme1.Filtr2.Visible = false;
+            this.adGridScheme1.Filtr3.Visible = false;
+            this.adGridScheme1.Filtr4.Visible = false;
+            this.adGridScheme1.Filtr5.Visible = false;
+            this.adGridScheme1.NapisFiltrów = "Pliki";
             this.adGridScheme1.Name = "adGridScheme1";
             this.adGridScheme1.TabIndex = 1;
             this.adGridScheme1.ZaladujListe += new System.EventHandler(this.adGridScheme1_ZaladujListe);

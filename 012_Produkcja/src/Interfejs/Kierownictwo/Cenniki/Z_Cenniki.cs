@@ -234,8 +234,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
                 adGridScheme1.FiltrDaty1.Visible = true;
                 adGridScheme1.FiltrDaty2.Visible = true;
                 // The update date filter starts on a time period, and that choice becomes its
-                // default.
-                adGridScheme1.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.DowolnyOkres);
+                // default. It is set without raising Wybrano: the event reloads this list, which
+                // would enter this set-up again before FiltryWczytane is true.
+                adGridScheme1.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.DowolnyOkres, true);
                 adGridScheme1.FiltrDaty2.OpcjaDomyslna = adGridScheme1.FiltrDaty2.WybranaOpcja;
                 adGridScheme1.FiltryWczytane = true;
             }

@@ -276,8 +276,9 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                 this.adGridScheme1.Filtr2.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("bloczek przerwy", false));
                 this.adGridScheme1.Filtr2.OpcjaDomyslna = this.adGridScheme1.Filtr2.WybranaOpcja;
 
-                // filtry dla dat
-                this.adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Ostatnie30Dni);
+                // filtry dla dat (set without raising Wybrano, which would reload this list and
+                // enter this set-up again)
+                this.adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Ostatnie30Dni, true);
                 this.adGridScheme1.FiltrDaty1.OpcjaDomyslna = this.adGridScheme1.FiltrDaty1.WybranaOpcja;
                 this.adGridScheme1.FiltrDaty1.Visible = true;
 

@@ -25,8 +25,8 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             // employee load.
             buffor = new _Buffor(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry);
             OdswiezListe();
-            // Shows the first root schedule, so OdswiezListe must leave at least one root node.
-            PokazHarmonogram((HarmonogramPracy)f_harmonogramy.Nodes[0].Tag);
+            // Shows the first root schedule; a new database has none until the first one is added.
+            if (f_harmonogramy.Nodes.Count > 0) PokazHarmonogram((HarmonogramPracy)f_harmonogramy.Nodes[0].Tag);
 
             // The buttons start disabled in the designer. Full access enables all three.
             if(Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramowFirmy(Ustawienia.Handler.WybranyUżytkownik) == UstawieniaProdukcja.DostepDoHarmonogramowFirmy.PelnyDostep)

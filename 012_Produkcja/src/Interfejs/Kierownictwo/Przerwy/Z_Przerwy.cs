@@ -111,7 +111,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Przerwy
                 adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("nie", false));
                 // The default selection is "tak", so only active entries show until the user
                 // changes the filter.
-                adGridScheme1.Filtr1.UstawWartoscEquals(true);
+                adGridScheme1.Filtr1.UstawWartoscEquals(true, true);
                 adGridScheme1.Filtr1.OpcjaDomyslna = adGridScheme1.Filtr1.WybranaOpcja;
 
                 adGridScheme1.FiltryWczytane = true;

@@ -95,7 +95,7 @@ namespace Produkcja.Interfejs.Kierownictwo.SlownikiProste
                 adGridScheme1.Filtr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("nie", false), false);
                 // By default only active notes are shown, and this selection is kept as the option
                 // the filter resets to.
-                adGridScheme1.Filtr1.UstawWartoscEquals(true);
+                adGridScheme1.Filtr1.UstawWartoscEquals(true, true);
                 adGridScheme1.Filtr1.OpcjaDomyslna = adGridScheme1.Filtr1.WybranaOpcja;
                 adGridScheme1.FiltryWczytane = true;
             }

@@ -459,7 +459,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
             }
             if (stanowisko.Rola == Rola.Pracownik)
             {
-                if (Ustawienia.Handler.ParametryOgolne.Zmianowki && stanowisko.Tryb == TrybStanowiska.Wspoldzielone)
+                if (Ustawienia.Handler.ParametryOgolne.Zmianowki && stanowisko.Tryb == TrybStanowiska.NONE)
                 {
                     stanowisko.Pracownik10 = f_pracownik10.ValueControl.SelectedIndex == 0 ? null : ((Item<Pracownik>)f_pracownik10.ValueControl.SelectedItem).Value;
                     stanowisko.Pracownik20 = f_pracownik20.ValueControl.SelectedIndex == 0 ? null : ((Item<Pracownik>)f_pracownik20.ValueControl.SelectedItem).Value;
@@ -499,7 +499,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                 }
                 else
                 {
-                    // Without shifts the single worker goes into Pracownik10, and the other shift
+                    // Without shifts (or on a team station) the one worker goes into Pracownik10; the other shift
                     // slots are cleared so no worker from an earlier shift setup is kept.
                     stanowisko.Pracownik10 = f_osoba.ValueControl.SelectedIndex == 0 ? null : ((Item<Pracownik>)f_osoba.ValueControl.SelectedItem).Value;
                     stanowisko.Pracownik20 = null;

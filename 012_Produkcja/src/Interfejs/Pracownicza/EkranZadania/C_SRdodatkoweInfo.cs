@@ -24,6 +24,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
         public C_SRdodatkoweInfo()
         {
             InitializeComponent();
+            f_pliki.PlikMgr = BezPlikow();
             f_pliki.ClickButton += (b) => { if (PrzyciskZalacznikow != null) PrzyciskZalacznikow(b, EventArgs.Empty); };
         }
 
@@ -35,7 +36,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             if (przydzial == null)
             {
                 f_info.Text = "";
-                f_pliki.PlikMgr = null;
+                f_pliki.PlikMgr = BezPlikow();
                 return;
             }
             string[] info = new string[]
@@ -45,7 +46,16 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                 przydzial.PozycjaZlecenia == null || przydzial.PozycjaZlecenia.Zlecenie == null ? null : przydzial.PozycjaZlecenia.Zlecenie.Info
             };
             f_info.Text = string.Join(Environment.NewLine, info.Where(s => !string.IsNullOrWhiteSpace(s)));
-            f_pliki.PlikMgr = przydzial.NormaProdukcji == null ? null : przydzial.NormaProdukcji.PlikiMgr;
+            f_pliki.PlikMgr = przydzial.NormaProdukcji == null ? BezPlikow() : przydzial.NormaProdukcji.PlikiMgr;
+        }
+
+        /// <summary>
+        /// A task without a norm lists no files; the button still needs a manager, because it reloads
+        /// its list whenever it is refreshed (under Mono also on every change of Enabled).
+        /// </summary>
+        private static PlikMgr BezPlikow()
+        {
+            return new PlikMgr(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 0, TypObiektuEncji.NormaProdukcji);
         }
 
         /// <summary>

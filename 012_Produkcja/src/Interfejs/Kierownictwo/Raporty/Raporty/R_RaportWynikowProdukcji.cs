@@ -153,7 +153,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                 adGridScheme1.FiltrDaty1.Visible = true;
 
-                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.DowolnyOkres);
+                // Set without raising Wybrano, which would reload this list and enter this set-up again.
+                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.DowolnyOkres, true);
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;
 
                 // tp stays null if loading fails, and every use below checks for null before
