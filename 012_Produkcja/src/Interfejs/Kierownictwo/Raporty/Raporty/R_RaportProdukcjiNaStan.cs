@@ -116,7 +116,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 // Filtr1 starts on "tak", so by default only products with active production are
                 // listed. Filtr2 and Filtr3 take whatever option is selected at this point as
                 // their default.
-                adGridScheme1.Filtr1.UstawWartoscEquals(true);
+                adGridScheme1.Filtr1.UstawWartoscEquals(true, true);
                 adGridScheme1.Filtr1.OpcjaDomyslna = adGridScheme1.Filtr1.WybranaOpcja;
 
                 adGridScheme1.Filtr2.NapisDefault = "(dowolnym)";

@@ -42,7 +42,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 // The year list always reaches at least 2023 and grows with the server clock. Year
                 // 2014 is the default option added above, so the list starts at 2015.
                 for (int i = 2015; i <= Math.Max(2023, rokSerwera); i++) adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(i.ToString(), i), false, false);
-                adGridScheme1.Filtr1.UstawWartoscEquals(Program.BazaProdukcji.CzasSerwera().Year);
+                adGridScheme1.Filtr1.UstawWartoscEquals(Program.BazaProdukcji.CzasSerwera().Year, true);
 
                 adGridScheme1.Filtr2.WartoscDefault = 0;
                 adGridScheme1.Filtr2.NapisDefault = "(dowolny)";
@@ -65,7 +65,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja("2. kwartał", 21), false, false);
                 adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja("3. kwartał", 22), false, false);
                 adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja("4. kwartał", 23), false, false);
-                adGridScheme1.Filtr2.UstawWartoscEquals(Program.BazaProdukcji.CzasSerwera().Month);
+                adGridScheme1.Filtr2.UstawWartoscEquals(Program.BazaProdukcji.CzasSerwera().Month, true);
                 #endregion
 
                 #region Filtry pracowników

@@ -40,7 +40,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     adGridScheme1.Filtr1.DodajOpcje( new FiltrOpcja( i.ToString(), i ), false );
                 // The year defaults to the server's current year, not the local clock, so all
                 // stations open the same year.
-                adGridScheme1.Filtr1.UstawWartoscEquals( Program.BazaProdukcji.CzasSerwera( false ).Year );
+                adGridScheme1.Filtr1.UstawWartoscEquals( Program.BazaProdukcji.CzasSerwera( false ).Year, true );
 
                 adGridScheme1.Filtr2.WartoscDefault = 0;
                 adGridScheme1.Filtr2.NapisDefault = "(dowolny)";
@@ -63,7 +63,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 adGridScheme1.Filtr2.DodajOpcje( new FiltrOpcja( "2. kwartał", 21 ), false );
                 adGridScheme1.Filtr2.DodajOpcje( new FiltrOpcja( "3. kwartał", 22 ), false );
                 adGridScheme1.Filtr2.DodajOpcje( new FiltrOpcja( "4. kwartał", 23 ), false );
-                adGridScheme1.Filtr2.UstawWartoscEquals( Program.BazaProdukcji.CzasSerwera( false ).Month );
+                adGridScheme1.Filtr2.UstawWartoscEquals( Program.BazaProdukcji.CzasSerwera( false ).Month, true );
 
                 // The worker list is read once here and kept for later refreshes; the worker
                 // filter below is built from the same buffer.

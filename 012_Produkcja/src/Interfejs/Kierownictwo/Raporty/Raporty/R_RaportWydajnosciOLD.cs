@@ -88,7 +88,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         new FiltrOpcja(i.ToString(), i),
                         false, false);
                 // The year defaults to the server's current year.
-                adGridScheme1.Filtr1.UstawWartoscEquals(Program.BazaProdukcji.CzasSerwera().Year);
+                adGridScheme1.Filtr1.UstawWartoscEquals(Program.BazaProdukcji.CzasSerwera().Year, true);
 
                 adGridScheme1.Filtr2.WartoscDefault = 0;
                 adGridScheme1.Filtr2.NapisDefault = "(dowolny)";
@@ -116,7 +116,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja("4. kwartał", 23), false, false);
                 // By default the report starts on the server's current month, so the quarterly
                 // panel starts hidden.
-                adGridScheme1.Filtr2.UstawWartoscEquals(Program.BazaProdukcji.CzasSerwera().Month);
+                adGridScheme1.Filtr2.UstawWartoscEquals(Program.BazaProdukcji.CzasSerwera().Month, true);
                 if (Program.BazaProdukcji.PobierzPracownikow(out pracownicy, null, false, null, buffor))
                 {
                     adGridScheme1.Filtr3.NapisDefault = "(wszyscy)";
@@ -128,7 +128,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         adGridScheme1.Filtr3.DodajOpcje(new FiltrOpcja(p.ToString(), p), false, false);
                     foreach (var p in pracownicy.Where(p => !p.Aktywny).OrderBy(p => p.Imie))
                         adGridScheme1.Filtr3.DodajPodOpcje(3, new FiltrOpcja(p.ToString(), p));
-                    adGridScheme1.Filtr3.UstawWartoscEquals(1);
+                    adGridScheme1.Filtr3.UstawWartoscEquals(1, true);
                     adGridScheme1.Filtr3.OpcjaDomyslna = adGridScheme1.Filtr3.WybranaOpcja;
                 }
 

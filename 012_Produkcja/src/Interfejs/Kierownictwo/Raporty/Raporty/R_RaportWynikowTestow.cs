@@ -133,7 +133,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 adGridScheme1.Filtr5.DodajOpcje(new FiltrOpcja("tak", true));
                 // Filtr5 must always hold a bool selection, because the load casts its value to
                 // bool to choose the mode.
-                adGridScheme1.Filtr5.UstawWartoscEquals(false);
+                adGridScheme1.Filtr5.UstawWartoscEquals(false, true);
                 adGridScheme1.Filtr5.OpcjaDomyslna = adGridScheme1.Filtr5.WybranaOpcja;
 
                 adGridScheme1.FiltrDaty1.Visible = true;

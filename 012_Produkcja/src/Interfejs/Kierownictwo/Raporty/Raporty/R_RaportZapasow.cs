@@ -65,7 +65,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("surowiec", ((RodzajTowaruERP)(-2)), false), false, false);
                 this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najwyższego poziomu", ((RodzajTowaruERP)(-1)), false), false, false);
                 this.adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja("komplet najniższego poziomu", ((RodzajTowaruERP)(-4)), false), false, false);
-                this.adGridScheme1.Filtr1.UstawWartoscEquals((RodzajTowaruERP)(-1));
+                this.adGridScheme1.Filtr1.UstawWartoscEquals((RodzajTowaruERP)(-1), true);
                 this.adGridScheme1.Filtr1.OpcjaDomyslna = this.adGridScheme1.Filtr1.WybranaOpcja;
 
                 //grupy
@@ -114,7 +114,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 this.adGridScheme1.Filtr5.DodajOpcje(new FiltrOpcja("stan magazynowy powyżej minimum", 13, false), false, false);
                 this.adGridScheme1.Filtr5.DodajOpcje(new FiltrOpcja("stan magazynowy powyżej maksimum", 14, false), false, false);
                 // The default is computed stock below minimum.
-                this.adGridScheme1.Filtr5.UstawWartoscEquals(1);
+                this.adGridScheme1.Filtr5.UstawWartoscEquals(1, true);
                 this.adGridScheme1.Filtr5.OpcjaDomyslna = this.adGridScheme1.Filtr5.WybranaOpcja;
 
                 //kartoteki
@@ -125,7 +125,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 this.adGridScheme1.Filtr6.DodajOpcje(new FiltrOpcja("okołoprodukcyjne aktywne", 2, false), false, false);
                 // The default is near-production items. Options 1 and 2 restrict loading to those
                 // ids, and options 0 and 2 drop blocked items.
-                this.adGridScheme1.Filtr6.UstawWartoscEquals(1);
+                this.adGridScheme1.Filtr6.UstawWartoscEquals(1, true);
                 this.adGridScheme1.Filtr6.OpcjaDomyslna = this.adGridScheme1.Filtr6.WybranaOpcja;
 
                 //zakonczenie inicjalizacji
