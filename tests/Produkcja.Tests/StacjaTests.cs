@@ -102,6 +102,30 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Pomiar_zapisuje_pole_karty_powyzej_dwudziestego()
+        {
+            // Custom fields have PolaWlasne.IloscPol (50) slots, each with its visibility: the migrated database holds them all.
+            var bp = serwer.NowaBaza("ProdukcjaPomiar");
+            var p = Zadanie(bp);
+            var erp = serwer.Erp;
+            var karta = new KartaPomiarowa(bp, erp, erp) { Id = 0, Aktywna = true, Nazwa = "Wymiary", Opis = "", DataUtworzenia = DateTime.Today, DataModyfikacji = DateTime.Today,
+                DefinicjaPol = new PolaWlasne(bp, erp, erp) { Id = 0, TypObiektu = TypObiektuEncji.KartaPomiarowa } };
+            var pole = karta.DefinicjaPol.Pola[24];
+            pole.Aktywne = true; pole.Nazwa = "Długość"; pole.Rodzaj = RodzajPola.Liczba; pole.Widocznosc = WidocznoscPola.PomiarWidocznyUzupelnialny;
+            Assert.True(karta.Zapisz(bp, true), "karta");
+
+            // The measurement as F_Pomiary builds and saves it.
+            var pomiar = new Pomiar(bp, erp, erp) { Id = 0, Aktywny = true, DataUtworzenia = bp.CzasSerwera(false), KartaPomiarowa = karta, Przydzial = p, Uwagi = "",
+                Raportujacy = p.StanowiskoPracownika.Pracownik, Stanowisko = p.StanowiskoPracownika, RodzajPomiaru = RodzajPomiaru.Zprodukcji, StatusPomiaru = StatusPomiaru.Nowy };
+            pomiar.PolaWlasne.Pola[24].WartoscN = 1200;
+            Assert.True(pomiar.Zapisz(bp, true), "pomiar");
+
+            Assert.True(Pomiar.Wczytaj(out Pomiar z, bp, erp, erp, pomiar.Id, false));
+            Assert.Equal(1200, z.PolaWlasne.Pola[24].WartoscN);
+            Assert.Equal(WidocznoscPola.PomiarWidocznyUzupelnialny, z.KartaPomiarowa.DefinicjaPol.Pola[24].Widocznosc);
+        }
+
+        [Fact]
         public void Konczenie_przyjmuje_wpisana_ilosc_gdy_nic_jej_nie_ogranicza()
         {
             // A maximum of 0 is the finishing window's mark of a quantity that must stay 0 (nothing to

@@ -123,11 +123,25 @@ namespace adBazaProdukcja
 
         /// <summary>
         /// Columns the entities read and write that no earlier step adds: hall activity, sticker links, pallet
-        /// flag and expiry date, allocation date, component variant and the sixth to tenth user of a workstation.
+        /// flag and expiry date, allocation date, component variant, the sixth to tenth user of a workstation, and
+        /// the custom-field slots 21 to 50 with every slot's visibility and group (PolaWlasne.IloscPol is 50).
         /// </summary>
         private static bool MigracjaDo_1_41_00(Informacja inf, BazaProdukcji bazaProdukcji, tordeTo.IBazaERP bazaMagazyn, tordeTo.IBazaERP bazaKadry)
         {
+            string pola = "", wartosci = "";
+            for (int i = 1; i <= 50; i++)
+            {
+                string n = i.ToString().PadLeft(2, '0');
+                if (i > 20)
+                {
+                    pola += $"[Aktywne{n}] [bit] NOT NULL DEFAULT(0), [Nazwa{n}] [nvarchar](max) NULL, [Opis{n}] [nvarchar](max) NULL, [Kolejnosc{n}] [int] NOT NULL DEFAULT(0), [Rodzaj{n}] [int] NOT NULL DEFAULT(0), [Format{n}] [nvarchar](max) NULL, [Parametr{n}] [nvarchar](max) NULL, [Parametr2_{n}] [nvarchar](max) NULL,\n";
+                    wartosci += (i > 21 ? ",\n" : "") + $"[pw_WartoscS{n}] [nvarchar](max) NULL, [pw_WartoscN{n}] [decimal](16, 6) NULL, [pw_WartoscD{n}] [datetime] NULL";
+                }
+                pola += $"[Widocznosc{n}] [int] NOT NULL DEFAULT(0), [Grupa{n}] [nvarchar](max) NULL" + (i < 50 ? ",\n" : "");
+            }
             Zapytanie[] zapytania = new[] {
+                new Zapytanie("ALTER TABLE _produkcjaGT_PolaWlasne ADD " + pola),
+                new Zapytanie("ALTER TABLE _produkcjaGT_PolaWlasneObiektu ADD " + wartosci),
                 new Zapytanie(@"
                 ALTER TABLE _produkcjaGT_Hala
                     ADD [Aktywna] [bit] NOT NULL DEFAULT(1)

@@ -371,7 +371,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 // walidacja
                 if (!przydzial.Akordowy) { err = "Wystartować można tylko Przydział akordowy."; return false; }
-                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku) { err = "Przydział ma zły status."; return false; }
+                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.Akord_W_toku) { err = "Przydział ma zły status."; return false; }
                 if (!stanowisko.Aktywne) { err = "Stanowisko jest nieaktywne."; return false; }
                 if (!pracownik.Aktywny) { err = "Pracownik jest nieaktywny."; return false; }
 
@@ -524,7 +524,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 // walidacja
                 if (!przydzial.Akordowy) { err = "Wystartować można tylko Przydział akordowy."; return false; }
-                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku) { err = "Przydział ma zły status."; return false; }
+                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.Akord_W_toku) { err = "Przydział ma zły status."; return false; }
                 if (!stanowisko.Aktywne) { err = "Stanowisko jest nieaktywne."; return false; }
                 if (!pracownik.Aktywny) { err = "Pracownik jest nieaktywny."; return false; }
 
@@ -582,7 +582,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 // walidacja
                 if (przydzial.NormaProdukcji == null || (przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.ProdukcjaPaletami && !(przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))) { err = "Paletę można zeskanować tylko dla produkcji seryjnej"; return false; }
-                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku) { err = "Przydział ma zły status."; return false; }
+                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.Akord_W_toku) { err = "Przydział ma zły status."; return false; }
 
                 // weryfikacja kodu kreskowego
                 if (kodKreskowy.OczyscIntegera().Trim().Length != 13) { err = "Nieprawidłowy kod kreskowy"; return false; }
@@ -979,7 +979,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (ilosc <= 0m) { err = "Za mała ilość"; paleta = null; return false; }
                 if (ilosc != Math.Round(ilosc, 3)) { err = "Ilość musi być podana z dokładnością maksymalnie do 3 miejsc po przecinku."; paleta = null; return false; }
                 if (przydzial.NormaProdukcji == null || (przydzial.NormaProdukcji.KorygowanieSkladnikow != RodzajKorygowania.ProdukcjaPaletami && !(przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))) { err = "Paletę można wstawić tylko dla produkcji seryjnej"; paleta = null; return false; }
-                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.W_tolku) { err = "Przydział ma zły status."; paleta = null; return false; }
+                if (przydzial.StatusPrzydzialu != StatusPrzydzialu.Akord_W_toku) { err = "Przydział ma zły status."; paleta = null; return false; }
                 var pal = new Paleta(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Buffor = null,
