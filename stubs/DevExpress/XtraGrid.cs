@@ -207,7 +207,7 @@ namespace DevExpress.XtraGrid
         public void RefreshDataSource() => (mainView as ColumnView)?.RefreshData();
         public void ForceInitialize() { (mainView as ColumnView)?.EnsureColumns(); }
         public void BeginUpdate() => updating++;
-        public void EndUpdate() { if (--updating <= 0) { updating = 0; RefreshDataSource(); } }
+        public void EndUpdate() { if (--updating <= 0) { updating = 0; mainView?.LayoutChanged(); RefreshDataSource(); } }
         public void BeginInit() => updating++;
         public void EndInit() { if (--updating <= 0) { updating = 0; (mainView as ColumnView)?.Attach(this); } }
         internal void RaiseProcessGridKey(KeyEventArgs e) => ProcessGridKey?.Invoke(this, e);

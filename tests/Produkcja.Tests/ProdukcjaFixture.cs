@@ -34,6 +34,8 @@ namespace Produkcja.Tests
         public ProdukcjaFixture() : base("Subiekt=stubs/SqlServer/erp/SubiektGT.schema.sql,stubs/SqlServer/erp/SubiektGT.seed.sql")
         {
             Ustawienia.Handler.UstawPlikKonfiguracji(PlikUstawien);
+            // A new process starts with the ERP kind unread; the handler outlives earlier fixtures' databases here.
+            Ustawienia.Handler.RodzajERP = RodzajERP.NONE;
             new adBaza.MSSQL(Polaczenie("Subiekt")).Zapytanie("UPDATE pd_Uzytkownik SET uz_Haslo = @h WHERE uz_Id = 1", new[] { new SqlParameter("@h", Haslo) });
 
             // Installer page 1: the ERP databases.

@@ -923,8 +923,8 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
-        /// A new, unsaved position for the goods: name and symbol from the ERP, the hall, the norm
-        /// and its defaults. With zeStanami the stock in the hall's output warehouse (all
+        /// A new, unsaved position for the goods (Dodany until the order editor shows it): name and
+        /// symbol from the ERP, the hall, the norm and its defaults. With zeStanami the stock in the hall's output warehouse (all
         /// warehouses without a hall) and what of it is not reserved are read from the ERP;
         /// iloscWProdukcji below zero is read from the active orders.
         /// </summary>
@@ -945,7 +945,8 @@ namespace adBazaProdukcja.Encje
                 PrzyczynaAnulowaniaPozycji = "",
                 StatusTrybu = StatusTrybuPozycjiZlecenia.ProstyNONE,
                 DomyslnieUwolniony = norma != null && norma.DomyslnieUwolniony,
-                DomyslnieAkord = norma != null && norma.DomyslnieAkord
+                DomyslnieAkord = norma != null && norma.DomyslnieAkord,
+                Dodany = true
             };
             if (zeStanami)
             {

@@ -679,17 +679,20 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
-        /// Id 0 inserts and takes the new identity into Id; any other Id updates that row. A passed
-        /// database replaces the one held by the object. Any exception gives false. By default the
-        /// rejects, costs and pallets go with it: the callers that want the row alone pass false.
+        /// Id 0 (or -1, a result made in memory, e.g. by splitting) inserts and takes the new identity
+        /// into Id; any other Id updates that row. The linked assignment's Id is taken as it is now
+        /// (it may have been saved after the link was made). A passed database replaces the one
+        /// held by the object. Any exception gives false. By default the rejects, costs and pallets
+        /// go with it: the callers that want the row alone pass false.
         /// </summary>
         public bool Zapisz(BazaProdukcji _bazaProdukcji = null, bool zapis_kaskadowy = true)
         {
             try
             {
                 Odpowiedz odp = new Odpowiedz();
+                if (przydzial != null) Przydzial_Id = przydzial.Id;
 
-                if (Id == 0)
+                if (Id <= 0)
                 {
                     if (((_bazaProdukcji == null) ? bazaProdukcji : _bazaProdukcji).Baza.Transakcja(new Zapytanie[] {
                         new Zapytanie(@"INSERT INTO _produkcjaGT_Produkcja (

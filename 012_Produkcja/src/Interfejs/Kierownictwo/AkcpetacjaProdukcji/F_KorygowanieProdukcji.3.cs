@@ -27,10 +27,10 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     return;
                 }
 
-                // Only results in the RaportowaneWPOprzydzialu state can be split; any other state
+                // Only accepted results can be split (the button is enabled for them alone); any other state
                 // leaves the button silent. Passing this check also guarantees Produkcja is not
                 // null below.
-                if (p.Produkcja != null && p.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)
+                if (p.Produkcja != null && p.Produkcja.StatusProdukcji == StatusProdukcji.Zaakceptowane)
                 {
                     // Only Yes proceeds; No and Cancel both leave the data untouched.
                     if (MessageBox.Show("Rozbić Wynik produkcji: " + p.Wspolrzedne + "?", "Rozbijanie Wyniku produkcji", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)

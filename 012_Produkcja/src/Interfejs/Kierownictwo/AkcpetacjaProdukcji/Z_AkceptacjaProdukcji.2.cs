@@ -60,7 +60,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         // the first load shows that user's reports.
                         if (s.Uzytkownik_Id == Ustawienia.Handler.WybranyUżytkownik.Id)
                         {
-                            adGridScheme1.Filtr2.UstawWartosc(s);
+                            adGridScheme1.Filtr2.UstawWartosc(s, true);
                             adGridScheme1.Filtr2.OpcjaDomyslna = adGridScheme1.Filtr2.WybranaOpcja;
                         }
                     }
@@ -76,7 +76,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         adGridScheme1.Filtr3.DodajOpcje(new FiltrOpcja(s.ToString(), s, false));
                         if (s.Uzytkownik_Id == Ustawienia.Handler.WybranyUżytkownik.Id)
                         {
-                            adGridScheme1.Filtr3.UstawWartosc(s);
+                            adGridScheme1.Filtr3.UstawWartosc(s, true);
                             adGridScheme1.Filtr3.OpcjaDomyslna = adGridScheme1.Filtr3.WybranaOpcja;
                         }
                     }

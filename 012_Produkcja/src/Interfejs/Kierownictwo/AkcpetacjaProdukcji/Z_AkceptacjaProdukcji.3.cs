@@ -115,10 +115,10 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
             adBazaProdukcja.Encje.Produkcja[] produkcja = null;
 
-            // Only finished production is loaded. Filtr1 may hold either a worker or an integer,
+            // Only accepted production is loaded. Filtr1 may hold either a worker or an integer,
             // and only the matching argument gets the value. The other argument gets null or 0.
             if (adBazaProdukcja.Encje.Produkcja.Wczytaj_WgPracownikaBrygadzistyKierownikaAkceptujacegoDataRozpoczeciaDataZakonczeniaAkceptacja(ref produkcja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry,
-                                                                                                                                                             StatusProdukcji.Do_Akceptacji,
+                                                                                                                                                             StatusProdukcji.Zaakceptowane,
                                                                                                                                                              adGridScheme2.Filtr1.WybranaOpcja?.Wartosc is Pracownik ? (Pracownik)adGridScheme2.Filtr1.WybranaOpcja.Wartosc : null,
                                                                                                                                                              adGridScheme2.Filtr1.WybranaOpcja?.Wartosc is int        ?       (int)adGridScheme2.Filtr1.WybranaOpcja.Wartosc                              : 0,
                                                                                                                                                              (Uzytkownik)adGridScheme2.Filtr2.WybranaOpcja.Wartosc,

@@ -119,6 +119,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 m.Items.Add(item);
             }
             f_pozycja.Rows[r].Cells[c] = cellCzcionki;
+            if (f_pozycja.Rows[r].Cells.Count > f_pozycja.Columns.Count) f_pozycja.Rows[r].Cells.RemoveAt(c + 1); // Mono inserts on this set: drop the displaced cell
         }
         private void Pracownik_Click(object sender, EventArgs e)
         {

@@ -91,13 +91,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 f_przydzialy.ClearNodes();
                 // Every level is scanned from the same array. Only available stations are used,
                 // sorted by name.
-                foreach (var ki in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.Kierowniczy && x.Dostepne == true).OrderBy(x => x.Nazwa))
+                foreach (var ki in stanowiskaOC.Where(x => x.Rola == Rola.Kierownik && x.Dostepne == true).OrderBy(x => x.Nazwa))
                 {
                     TreeListNode k1 = f_przydzialy.Nodes.Add(new object[] { "Stanowisko Kierownika [" + ki.Nazwa + "]", string.Join(", ", ki.Uzytkownicy.Select(x => x.ToString())), "", "", "", ki.Uwaga });
                     k1.Tag = ki;
 
                     // A brigade belongs under this manager when NadrzednyNaStanowisku(ki) holds.
-                    foreach (var br in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.Brygadzisty && x.NadrzednyNaStanowisku(ki) && x.Dostepne == true).OrderBy(x => x.Nazwa))
+                    foreach (var br in stanowiskaOC.Where(x => x.Rola == Rola.Brygadzista && x.NadrzednyNaStanowisku(ki) && x.Dostepne == true).OrderBy(x => x.Nazwa))
                     {
                         TreeListNode k2 = k1.Nodes.Add(new object[] { "Stanowisko Brygadzisty [" + br.Nazwa + "]", string.Join(", ", br.Uzytkownicy.Select(x => x.ToString())), "", "", "", br.Uwaga });
                         k2.Tag = br;
@@ -124,7 +124,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         }
 
                         // A worker station belongs under this brigade when Przelozony(br) holds.
-                        foreach (var pr in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.BrygadzistyIPracownikow && x.Przelozony(br) && x.Dostepne == true).OrderBy(x => x.Nazwa))
+                        foreach (var pr in stanowiskaOC.Where(x => x.Rola == Rola.Pracownik && x.Przelozony(br) && x.Dostepne == true).OrderBy(x => x.Nazwa))
                         {
                             string autentyczni = pr.Pracownik.ToString();
                             if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Normalny)
@@ -219,7 +219,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                 f_przydzialy.BeginUpdate();
                 f_przydzialy.ClearNodes();
-                foreach (var br in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.BrygadzistyIPracownikow && x.Dostepne == true).OrderBy(x => x.Nazwa))
+                foreach (var br in stanowiskaOC.Where(x => x.Rola == Rola.Brygadzista && x.Dostepne == true).OrderBy(x => x.Nazwa))
                 {
                     TreeListNode k2 = f_przydzialy.Nodes.Add(new object[] { "Stanowisko Brygadzisty [" + br.Nazwa + "]", string.Join(", ", br.Uzytkownicy.Select(x => x.ToString())), "", "", "", br.Uwaga });
                     k2.Tag = br;

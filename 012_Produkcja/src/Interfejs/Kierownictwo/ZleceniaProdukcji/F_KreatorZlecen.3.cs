@@ -410,6 +410,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
             // Setting the cell replaces whatever cell was in that column for the row.
             f_ilosciPozycji.Rows[r].Cells[c] = cel;
+            if (f_ilosciPozycji.Rows[r].Cells.Count > f_ilosciPozycji.Columns.Count) f_ilosciPozycji.Rows[r].Cells.RemoveAt(c + 1); // Mono inserts on this set: drop the displaced cell
         }
     }
 }

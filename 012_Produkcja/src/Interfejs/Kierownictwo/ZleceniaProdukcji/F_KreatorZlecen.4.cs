@@ -189,6 +189,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
             // Replacing the cell drops the previous cell together with its menu.
             f_ilosciPozycji.Rows[r].Cells[c] = d;
+            if (f_ilosciPozycji.Rows[r].Cells.Count > f_ilosciPozycji.Columns.Count) f_ilosciPozycji.Rows[r].Cells.RemoveAt(c + 1); // Mono inserts on this set: drop the displaced cell
         }
         /// <summary>
         /// Handles a choice from the standard menu. Id &gt; 0 sets the standard, Id 0 clears it to

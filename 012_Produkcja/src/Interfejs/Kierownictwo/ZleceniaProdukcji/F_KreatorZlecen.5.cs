@@ -40,7 +40,10 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 					// Column5 is rebuilt from the parts only when Column9 is positive or Column5
 					// exceeds Column7. So a Column9 of zero leaves a Column5 that is not above
 					// Column7 as it is.
-					if (f_ilosciPozycji.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.NaDecimal() > 0 || f_ilosciPozycji.Rows[e.RowIndex].Cells[Column5.Index].Value.NaDecimal() > f_ilosciPozycji.Rows[e.RowIndex].Cells[Column7.Index].Value.NaDecimal())
+					// Written only when the sum differs: Mono raises CellValueChanged for an equal value too, and the
+					// Column5 branch writes Column9 back, so an unchanged write would loop without end.
+					if ((f_ilosciPozycji.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.NaDecimal() > 0 || f_ilosciPozycji.Rows[e.RowIndex].Cells[Column5.Index].Value.NaDecimal() > f_ilosciPozycji.Rows[e.RowIndex].Cells[Column7.Index].Value.NaDecimal())
+						&& f_ilosciPozycji.Rows[e.RowIndex].Cells[Column5.Index].Value.NaDecimal() != f_ilosciPozycji.Rows[e.RowIndex].Cells[Column7.Index].Value.NaDecimal() + f_ilosciPozycji.Rows[e.RowIndex].Cells[Column9.Index].Value.NaDecimal() + f_ilosciPozycji.Rows[e.RowIndex].Cells[Column14.Index].Value.NaDecimal())
 					{
 						f_ilosciPozycji.Rows[e.RowIndex].Cells[Column5.Index].Value = f_ilosciPozycji.Rows[e.RowIndex].Cells[Column7.Index].Value.NaDecimal() + f_ilosciPozycji.Rows[e.RowIndex].Cells[Column9.Index].Value.NaDecimal() + f_ilosciPozycji.Rows[e.RowIndex].Cells[Column14.Index].Value.NaDecimal();
 					}

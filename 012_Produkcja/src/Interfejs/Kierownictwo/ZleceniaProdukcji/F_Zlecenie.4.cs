@@ -382,6 +382,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // Replacing the cell object is what puts the link and its menu into the grid. The
             // preceding steps only prepare it.
             f_pozycje.Rows[r].Cells[c] = linkCell;
+            if (f_pozycje.Rows[r].Cells.Count > f_pozycje.Columns.Count) f_pozycje.Rows[r].Cells.RemoveAt(c + 1); // Mono inserts on this set: drop the displaced cell
         }
     }
 }

@@ -249,6 +249,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // The cell is replaced, not edited, because its type and its menu differ from line to
             // line.
             f_pozycje.Rows[r].Cells[c] = komorka;
+            if (f_pozycje.Rows[r].Cells.Count > f_pozycje.Columns.Count) f_pozycje.Rows[r].Cells.RemoveAt(c + 1); // Mono inserts on this set: drop the displaced cell
 
             // The change handler is called directly so the columns that depend on the norm are
             // refreshed for the newly placed cell.
@@ -268,6 +269,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 komorka.Value = ExRodzajPrzygotowania.GetNapis(poz.NormaProdukcji.RodzajPrzygotowania);
 
                 f_pozycje.Rows[r].Cells[c] = komorka;
+                if (f_pozycje.Rows[r].Cells.Count > f_pozycje.Columns.Count) f_pozycje.Rows[r].Cells.RemoveAt(c + 1); // Mono inserts on this set: drop the displaced cell
             }
             else
             {
@@ -323,6 +325,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 }
 
                 f_pozycje.Rows[r].Cells[c] = komorka;
+                if (f_pozycje.Rows[r].Cells.Count > f_pozycje.Columns.Count) f_pozycje.Rows[r].Cells.RemoveAt(c + 1); // Mono inserts on this set: drop the displaced cell
             }
         }
         

@@ -297,7 +297,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.Column16.Name = "Column16";
             this.Column17.HeaderText = "Auto";
             this.Column17.Name = "Column17";
-            this.Column8.HeaderText = "Nazwa";
+            this.Column8.HeaderText = "W produkcji";
             this.Column8.Name = "Column8";
             this.Column2.HeaderText = "Brygada";
             this.Column2.Name = "Column2";
@@ -313,9 +313,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.Column6.Name = "Column6";
             this.Column7.HeaderText = "Stan magazynowy";
             this.Column7.Name = "Column7";
-            this.Column9.HeaderText = "Do produkcji";
+            this.Column9.HeaderText = "Zlecono";
             this.Column9.Name = "Column9";
-            this.Column10.HeaderText = "Zlecono";
+            this.Column10.HeaderText = "Nazwa";
             this.Column10.Name = "Column10";
             this.Column14.HeaderText = "Jm";
             this.Column14.Name = "Column14";
@@ -331,7 +331,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.f_pozycje.RowHeadersVisible = false;
             this.f_pozycje.Dock = System.Windows.Forms.DockStyle.Fill;
             this.f_pozycje.Name = "f_pozycje";
-            this.f_pozycje.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Column1, this.Column16, this.Column17, this.Column8, this.Column2, this.Column3, this.Column13, this.Column4, this.Column5, this.Column6, this.Column7, this.Column9, this.Column10, this.Column14, this.Column11, this.Column12, this.Column15 });
+            this.f_pozycje.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Column1, this.Column16, this.Column17, this.Column10, this.Column2, this.Column3, this.Column13, this.Column4, this.Column5, this.Column6, this.Column7, this.Column8, this.Column9, this.Column14, this.Column11, this.Column12, this.Column15 });
             this.dataGridViewTextBoxColumn1.HeaderText = "";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             this.dataGridViewTextBoxColumn2.HeaderText = "Symbol";
@@ -673,6 +673,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.tableLayoutPanel15.ColumnCount += 2;
             this.tableLayoutPanel15.Controls.Add(this.button2, this.tableLayoutPanel15.ColumnCount - 2, 0);
             this.tableLayoutPanel15.Controls.Add(this.button3, this.tableLayoutPanel15.ColumnCount - 1, 0);
+            for (int i = 0; i < this.tableLayoutPanel15.ColumnCount; i++) this.tableLayoutPanel15.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.adGrupa4.Controls.Add(this.tableLayoutPanel15);
             this.adGrupa4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.adGrupa4.Text = "Operacje";

@@ -1,0 +1,126 @@
+// Issue 16: an order from the seeded "ZK 1/2024" through the order wizard, with the kit's norm, and its item
+// scheduled for a worker through F_NowyPrzydzial, behind the licence (ProdukcjaFixture).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using adBazaProdukcja;
+using adBazaProdukcja.Encje;
+using Produkcja.Interfejs.Kierownictwo.Harmonogram30;
+using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
+using Produkcja.UstawieniaProdukcja;
+using Xunit;
+
+namespace Produkcja.Tests
+{
+    public class ZleceniaTests : IClassFixture<ProdukcjaFixture>
+    {
+        readonly BazaProdukcji bp;
+        readonly tordeTo.IBazaERP m, k;
+        readonly Uzytkownik kier;
+        static Stanowisko stanowisko;
+
+        public ZleceniaTests(ProdukcjaFixture p)
+        {
+            bp = ProdukcjaFixture.Wolaj<BazaProdukcji>("get_BazaProdukcji");
+            (m, k, kier) = (bp.BazaMagazyn, bp.BazaKadry, p.Kierownik);
+            if (stanowisko != null) return;
+            // The manager's post, a hall's brigade under it with a foreman, a worker's post under that; the norm of STOL-01.
+            Hala.Wczytaj(out Hala hala, bp, m, k, 1, false);
+            var kst = new Stanowisko(bp, m, k) { Id = 0, Rola = Rola.Kierownik, Nazwa = "Kierownictwo", Aktywne = true, Uwaga = "", Użytkownik = kier };
+            var bryg = new Uzytkownik(bp, m, k) { Id = 0, IdSub = 1, Rola = Rola.Brygadzista, Aktywny = true, RFID = "", Pin = "", NazwaSkrocona = "BR", Moduly = new List<UzytkownikModuly>() };
+            var pr = new Pracownik(bp, m, k) { Id = 0, Imie = "Piotr", Nazwisko = "Wiśniewski", Identyfikator = "P01", PIN = "1111", PESEL = "", Aktywny = true, Haslo_Sub = "", RFID = "", Uwaga = "" };
+            Assert.True(kst.Zapisz(bp, true) && bryg.Zapisz(bp, true) && pr.Zapisz(bp, true));
+            var br = new Stanowisko(bp, m, k) { Id = 0, Rola = Rola.Brygadzista, Nazwa = "Stolarnia", Aktywne = true, Uwaga = "", Hala = hala, Ojciec = kst, Użytkownik = bryg };
+            Assert.True(br.Zapisz(bp, true));
+            stanowisko = new Stanowisko(bp, m, k) { Id = 0, Rola = Rola.Pracownik, Nazwa = "Montaż", Aktywne = true, Uwaga = "", Hala = hala, Ojciec = br, Pracownik10 = pr, Użytkownik = bryg };
+            Assert.True(stanowisko.Zapisz(bp, true));
+            var n = new NormaProdukcji(bp, m, k, null) { Id = 0, Id_Tw = 4, Symbol = "STOL-01", Nazwa = "Stół", WariantNumer = 1, WariantNazwa = "Podstawowy", Aktywna = true, WagaKosztu = 100, MnoznikUslugi = 1,
+                IloscEtykiet = 1, ParametrPomiaru = "", Zmiany = true, PozycjeNormy = new List<PozycjaNormy>(), PakowaniaWyrobu = new List<PakowanieWyrobu>(),
+                SkladnikiNormy = new List<SkladnikNormy>(), KosztyNormy = new List<KosztNormy>(), PowiazaneKomplety = new List<PowiazanyKompletNormy>() };
+            n.PozycjeNormy.Add(new PozycjaNormy(bp, m, k) { Id_Tw = 4, Numer = 1, Opis = "Montaż", Czas = 15 });
+            Assert.True(bp.ZapiszNorme(n, kier));
+            Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(kier, DostepDoZlecenProdukcji.PelnyDostep);
+            Ustawienia.Handler.UstawUzytkownika(kier);
+            // The wizard as the manager drives it: ZK 1/2024 (dated 2024-03-01, so the "created" range is widened),
+            // its kit line, the warehouses, the quantities, the breakdown, "Generuj ZP", then "Zapisz i akceptuj".
+            Okna<F_KreatorZlecen>(() => F_KreatorZlecen.PopUp(DostepDoSymulacjiKreatoraZlecen.WszystkieEkrany_ZElementamiAzDoZapisz), k =>
+            {
+                var g = (adKontrolkiADVv2.adGridSchemeAdv)Pole(k, "adGridScheme1");
+                g.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.DowolnyOkres, true, new DateTime(2024, 1, 1), DateTime.Today);
+                k.ZaladujListe();
+                g.GridView.SelectRow(0);
+                foreach (var h in new[] { "f_add_Click", "f_wybierzPozycje_Click", "simpleButton1_Click", "simpleButton5_Click", "simpleButton3_Click", "simpleButton7_Click" })
+                    Wolaj(k, h);
+            }, f => f is F_Zlecenie, f => Wolaj(f, "f_akceptuj_Click"));
+        }
+
+        [Fact]
+        public void Zlecenie_z_ZK_zapisane_z_norma_wyrobu_i_kolejnym_numerem_roku()
+        {
+            Assert.True(Zlecenie.Wczytaj_Wszystkie(out Zlecenie[] z, bp, m, k));
+            var zl = z.Single();
+            Assert.Equal("ZP 0001/" + DateTime.Now.Year, zl.Nazwa);
+            Assert.Equal(StatusZlecenia.Aktywne, zl.StatusZlecenia);
+            Assert.Equal("ZK 1/2024", zl.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Single().NrPelny);
+            var poz = zl.Pozycje.Single();
+            Assert.Equal(new object[] { 4, 2m, "Podstawowy" }, new object[] { poz.IdTw_Sub, poz.Ilosc_Zlecenia, poz.NormaProdukcji.WariantNazwa });
+        }
+
+        [Fact]
+        public void Numerator_zlecen_liczy_od_1_w_kazdym_roku_a_podglad_nie_zuzywa_numeru()
+        {
+            var rok = new DateTime(2031, 6, 1);
+            var numery = new[] { (rok, false), (rok, false), (rok, true), (rok, false), (rok.AddYears(1), false) }
+                .Select(x => bp.PobierzNumerator(out int n, x.Item1, TypObiektu.ZlecenieProdukcji, x.Item2) ? n : -1);
+            Assert.Equal(new[] { 1, 2, 3, 3, 1 }, numery.ToArray());
+        }
+
+        [Fact]
+        public void Pozycja_przydzielona_stanowisku_pracownika_a_ilosc_zero_odrzucona()
+        {
+            Zlecenie.Wczytaj_Wszystkie(out Zlecenie[] z, bp, m, k);
+            var poz = z.Single().Pozycje.Single();
+            Przydziel(poz, 0m);
+            Assert.Equal("Błąd dodawania Przydziału", ProdukcjaFixture.Zamkniete.Last());
+            Przydziel(poz, 2m);
+            poz.Przydziały = null;
+            var p = poz.Przydziały.Single();
+            Assert.Equal(new object[] { 2m, stanowisko.Id, kier.Id }, new object[] { p.Ilosc, p.StanowiskoPracownika_Id, p.Brygadzista.Id });
+        }
+
+        void Przydziel(PozycjaZlecenia poz, decimal ilosc) =>
+            Okna<F_NowyPrzydzial>(() => { using (var f = new F_NowyPrzydzial()) f.ShowDialog(poz, new GeneratorBloczkow(Ustawienia.Handler.WybranyUzytkownikStanowisko?[0])); }, f =>
+            {
+                ((adKontrolki.Layout.adPoleGridLookUp)Pole(f, "f_pracownik2")).ValueControl.EditValue = stanowisko.Id;
+                ((adKontrolki.Layout.adPoleNumeric)Pole(f, "f_ilosc")).Value = ilosc;
+                Wolaj(f, "btnZapisz_Click");
+                f.Close();
+            });
+
+        static object Pole(object o, string n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        static void Wolaj(object o, string n) => o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+
+        /// <summary>Opens a modal window; a timer acts once in it, then once in a later window that matches (each in a
+        /// later message, so that the windows they open do not stop it), and answers message boxes Yes, else OK.</summary>
+        static void Okna<T>(Action otworz, Action<T> akcja, Func<Form, bool> dalej = null, Action<Form> akcja2 = null) where T : Form
+        {
+            bool raz = false, dwa = false;
+            using (var t = new Timer { Interval = 300 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    var okna = Application.OpenForms.Cast<Form>().ToArray();
+                    var mb = okna.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    var b = mb?.Controls.OfType<Button>().OrderBy(x => x.Text.Replace("&", "") != "Yes").First();
+                    if (mb != null) { ProdukcjaFixture.Zamkniete.Add(mb.Text); b.PerformClick(); }
+                    else if (!raz && okna.OfType<T>().FirstOrDefault() is T o) { raz = true; o.BeginInvoke(new Action(() => akcja(o))); }
+                    else if (raz && !dwa && dalej != null && okna.FirstOrDefault(dalej) is Form o2) { dwa = true; o2.BeginInvoke(new Action(() => akcja2(o2))); }
+                };
+                t.Start();
+                otworz();
+            }
+        }
+    }
+}
