@@ -31,6 +31,9 @@ static class Functions
             a == null || b == null || div == null || div == 0 ? (double?)null : Math.Round(a.Value * b.Value / div.Value, (int)(round ?? 2), MidpointRounding.AwayFromZero), isDeterministic: true);
         c.CreateFunction("datediff", (string unit, object a, object b) => DateDiff(unit, a, b), isDeterministic: true);
         c.CreateFunction("dateadd", (string unit, long n, object d) => DateAdd(unit, n, d), isDeterministic: true);
+        c.CreateFunction("year", (object d) => d == null || d is DBNull ? (long?)null : Values.ToDateTime(d).Year, isDeterministic: true);
+        c.CreateFunction("month", (object d) => d == null || d is DBNull ? (long?)null : Values.ToDateTime(d).Month, isDeterministic: true);
+        c.CreateFunction("day", (object d) => d == null || d is DBNull ? (long?)null : Values.ToDateTime(d).Day, isDeterministic: true);
         c.CreateFunction("object_id", (string name) =>
         {
             if (name == null) return (long?)null;

@@ -44,6 +44,8 @@ static class Translator
                 else if (f == "SCOPE_IDENTITY" || f == "IDENT_CURRENT") { int c = Lexer.Close(t, i + 1); t.RemoveRange(i, c - i + 1); t.InsertRange(i, Lexer.Lex("NULLIF(last_insert_rowid(), 0)")); }
                 else if (f == "DB_NAME") { int c = Lexer.Close(t, i + 1); t.RemoveRange(i, c - i + 1); t.Insert(i, new Tok(TK.Var, "@__dbname")); }
                 else if (f == "CONVERT") { ConvertToCast(t, i); }
+                // SQL Server's LOWER/UPPER keep their argument's (case-insensitive) collation; SQLite's return none
+                else if (f == "LOWER" || f == "UPPER") t.InsertRange(Lexer.Close(t, i + 1) + 1, Lexer.Lex(" COLLATE PL_CI"));
                 else if (f == "FNSUB_CENASERIIOSTATNIA")
                 {
                     // ERP function: the latest price of a delivery series

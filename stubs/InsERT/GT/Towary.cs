@@ -22,10 +22,10 @@ namespace InsERT
         public Towar DodajOplate() => new Towar(sesja, 16);
         public Towar WczytajTowar(int id) => Towar.Wczytaj(sesja, id);
 
-        /// <summary>Kolekcja towarów wybranych zapytaniem SQL zwracającym ich identyfikatory (tw_Id).</summary>
-        public TowaryKolekcja OtworzKolekcje(string zapytanie)
+        /// <summary>Kolekcja towarów spełniających warunek SQL na tw__Towar (np. "tw_Id IN (1, 2)").</summary>
+        public TowaryKolekcja OtworzKolekcje(string warunek)
         {
-            var dt = sesja.Baza.Zapytanie(zapytanie);
+            var dt = sesja.Baza.Zapytanie("SELECT tw_Id FROM tw__Towar WHERE " + warunek);
             return new TowaryKolekcja(dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToList());
         }
     }

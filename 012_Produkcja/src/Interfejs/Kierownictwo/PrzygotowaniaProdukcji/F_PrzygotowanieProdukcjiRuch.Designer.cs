@@ -117,8 +117,6 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             this.tableLayoutPanel1.Controls.Add(this.f_juzPrzygotowano, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.f_juzWrocilo, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.f_terazPrzygotowano, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel3, 1, 1);
-            this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanel3, 3);
             this.tableLayoutPanel1.Controls.Add(this.f_elementy, 0, 2);
             this.tableLayoutPanel1.SetColumnSpan(this.f_elementy, 4);
             this.tableLayoutPanel1.Controls.Add(this.f_uwagi, 0, 3);
@@ -165,9 +163,11 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             this.f_skanowanie.Dock = DockStyle.Fill;
             this.f_skanowanie.Text = "Skanowanie";
             this.f_skanowanie.Click += new EventHandler(this.f_skanowanie_Click);
+            this.f_skanowanie.Visible = false;
             this.f_bezSkanowania.Dock = DockStyle.Fill;
             this.f_bezSkanowania.Text = "Bez skanowania";
             this.f_bezSkanowania.Click += new EventHandler(this.f_bezSkanowania_Click);
+            this.f_bezSkanowania.Visible = false;
             // 
             // f_elementy
             // 
@@ -250,13 +250,14 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
             this.f_uwagi.Multiline = true;
             this.f_uwagi.Name = "f_uwagi";
             // 
-            // tableLayoutPanel2: buttons
+            // tableLayoutPanel2: fill all and scanning (tableLayoutPanel3), then the buttons
             // 
             this.tableLayoutPanel2.ColumnCount = 4;
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 160F));
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 160F));
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 160F));
+            this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel3, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.f_anuluj, 1, 0);
             this.tableLayoutPanel2.Controls.Add(this.f_tylkoZapisz, 2, 0);
             this.tableLayoutPanel2.Controls.Add(this.f_ZapiszIWydaj, 3, 0);

@@ -77,7 +77,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji {
                     // The manager filter defaults to the position of the current user. If several
                     // positions match, the last one in sort order wins.
                     if (Ustawienia.Handler.WybranyUzytkownikStanowiska(s.Id)) {
-                        adGridScheme3.Filtr3.UstawWartosc(s);
+                        adGridScheme3.Filtr3.UstawWartosc(s, true);
                         adGridScheme3.Filtr3.OpcjaDomyslna = adGridScheme3.Filtr3.WybranaOpcja;
                     }
                 }
@@ -85,7 +85,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji {
                 adGridScheme3.FiltrDaty1.Visible = true;
                 adGridScheme3.FiltrDaty2.Visible = true;
                 adGridScheme3.FiltrDaty3.Visible = true;
-                adGridScheme3.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyMiesiac);
+                adGridScheme3.FiltrDaty2.UstawWartosc(adFiltrDaty.adRodzajDaty.BiezacyMiesiac, true);
                 adGridScheme3.FiltrDaty2.OpcjaDomyslna = adGridScheme3.FiltrDaty2.WybranaOpcja;
                 adGridScheme3.FiltryWczytane = true;
             }
