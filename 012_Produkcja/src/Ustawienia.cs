@@ -172,15 +172,20 @@ namespace Produkcja
                     return DateTime.Now;
             }
         }
+        private bool wykrywanieERP;
         public RodzajERP RodzajERP
         {
             get
             {
-                if (rodzajERP == RodzajERP.NONE)
+                if (rodzajERP == RodzajERP.NONE && !wykrywanieERP)
                 {
+                    // Program.BazaMagazyn, made below when it is missing, asks for the kind again: meanwhile it is NONE.
+                    wykrywanieERP = true;
                     adBazaProdukcja.Encje.PoleUstawienia p = null;
                     if (!adBazaProdukcja.Encje.PoleUstawienia.WczytajWgNazwa(out p, Program.BazaProdukcji, "ParOgolne_RodzajERP"))
                     {
+                        // The kind is read from the ERP database once it is connected; until then it stays unread.
+                        if (Program.BazaMagazyn.BazaSQL != null)
                         try
                         {
                             using (SqlConnection con = new SqlConnection(Program.BazaMagazyn.BazaSQL.MsSQL_con.ConnectionString))
@@ -239,6 +244,7 @@ namespace Produkcja
                     {
                         rodzajERP = (RodzajERP)p.Wartosc.NaInt();
                     }
+                    wykrywanieERP = false;
                 }
                 return rodzajERP;
             }

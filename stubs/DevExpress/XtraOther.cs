@@ -132,7 +132,9 @@ namespace DevExpress.XtraTab
             }
         }
         public new XtraTabPageCollection TabPages { get; }
-        public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value; } }
+        /// <summary>A page selected before it was added (the designer's order); selected once it is shown.</summary>
+        XtraTabPage pendingPage;
+        public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value; else pendingPage = value; } }
         public int SelectedTabPageIndex { get => SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
         /// <summary>Shows the visible pages of TabPages, in order, as the control's tabs.</summary>
         internal void SyncPages()
@@ -140,7 +142,8 @@ namespace DevExpress.XtraTab
             var want = TabPages.Where(p => p.PageVisible).ToList();
             var have = base.TabPages.Cast<TabPage>().ToList();
             if (want.SequenceEqual(have)) return;
-            var sel = SelectedTab;
+            var sel = pendingPage != null && want.Contains(pendingPage) ? pendingPage : SelectedTab;
+            if (sel == pendingPage) pendingPage = null;
             syncing = true;
             SuspendLayout();
             try

@@ -34,8 +34,9 @@ namespace Produkcja.Tests
         public ProdukcjaFixture() : base("Subiekt=stubs/SqlServer/erp/SubiektGT.schema.sql,stubs/SqlServer/erp/SubiektGT.seed.sql")
         {
             Ustawienia.Handler.UstawPlikKonfiguracji(PlikUstawien);
-            // A new process starts with the ERP kind unread; the handler outlives earlier fixtures' databases here.
+            // A new process starts with the ERP kind unread and no ERP objects; here they outlive earlier fixtures.
             Ustawienia.Handler.RodzajERP = RodzajERP.NONE;
+            foreach (var pole in new[] { "bazaMagazyn", "bazaKadry" }) Program.GetField(pole, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             new adBaza.MSSQL(Polaczenie("Subiekt")).Zapytanie("UPDATE pd_Uzytkownik SET uz_Haslo = @h WHERE uz_Id = 1", new[] { new SqlParameter("@h", Haslo) });
 
             // Installer page 1: the ERP databases.
@@ -57,6 +58,8 @@ namespace Produkcja.Tests
             strona.Reset();
             Komunikaty(() => strona.GetType().GetMethod("ZalozBazeProdukcji", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(strona, null));
             Assert.Equal("Zakończono", Zamkniete.Last());
+            Assert.True(PoleUstawienia.WczytajWgNazwa(out PoleUstawienia rodzajERP, bp, "ParOgolne_RodzajERP"));
+            Assert.Equal(((int)RodzajERP.SubiektGT).ToString(), rodzajERP.Wartosc);
 
             // Installer page 8: the GT operator becomes a manager.
             var uzytkownicy = new Z_Instalator_08Uzytkownicy();
