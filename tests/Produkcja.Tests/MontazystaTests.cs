@@ -133,10 +133,11 @@ namespace Produkcja.Tests
             Assert.Equal(InsERT.LicencjaStatusEnum.errNieWykryto, dodatek.Inicjuj(new InsERT.Modul(navireo, towary)));
 
             var okna = new List<string>();
+            var wczesniejsze = Application.OpenForms.Cast<Form>().ToArray(); // left by other tests in this process
             var zegar = new System.Windows.Forms.Timer { Interval = 300 };
             zegar.Tick += (s, e) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().ToArray()) { okna.Add(f.GetType().Name + ": " + f.Text); f.Close(); }
+                foreach (var f in Application.OpenForms.Cast<Form>().Except(wczesniejsze).ToArray()) { okna.Add(f.GetType().Name + ": " + f.Text); f.Close(); }
             };
             // As the host's window loop does: a fault inside a window's message handling is reported, not thrown
             // out of the loop (under Mono an unhandled one ends the open dialog).
