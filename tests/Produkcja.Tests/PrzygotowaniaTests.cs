@@ -39,7 +39,7 @@ namespace Produkcja.Tests
             var n = new NormaProdukcji(bp, gt, gt) { Id_Tw = 4, Aktualna = true, Aktywna = true, DataUtworzenia = d,
                 DataDeaktywacji = d, RodzajPrzygotowania = RodzajPrzygotowania.Wymaga, PozycjeNormy = new List<PozycjaNormy>() };
             Assert.True(st.Zapisz(bp, false) && n.Zapisz(bp, true));
-            var z = new Zlecenie(bp, gt, gt) { Nazwa = "ZP 1/2026", Termin = d, StatusZlecenia = StatusZlecenia.Aktywne, Użytkownik = k, DataUtworzenia = d,
+            var z = new Zlecenie(bp, gt, gt) { Nazwa = "ZP 1/2026", Termin = d, StatusZlecenia = StatusZlecenia.Aktywne, Użytkownik = k, Stanowisko = kier, DataUtworzenia = d,
                 DataAktualizacji = d, DataAkceptacji = d, DataAnulowania = d, MagazynyKreatora = new[] { new[] { 1 }, new[] { 1 }, new int[0] },
                 Pozycje = new List<PozycjaZlecenia> { new PozycjaZlecenia(bp, gt, gt) { IdTw_Sub = 4, Symbol = "STOL-01", Nazwa = "Stół", Ilosc_Zlecenia = 10, NormaProdukcji = n, Hala = hala } } };
             Assert.True(z.Zapisz(bp, true));

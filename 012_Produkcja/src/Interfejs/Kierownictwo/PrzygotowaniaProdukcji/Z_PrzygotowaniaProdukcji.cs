@@ -182,10 +182,10 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 
                 adGridScheme1.Filtr3.NapisDefault = "(dowolnego)";
                 adGridScheme1.Filtr3.WartoscDefault = null;
-                foreach (var s in stanowisko.Where(s => s.Rola == Rola.Brygadzista).OrderBy(p => p.ToStringAll()))
+                foreach (var s in stanowisko.Where(s => s.Rola == Rola.Kierownik).OrderBy(p => p.ToStringAll()))
                 {
                     adGridScheme1.Filtr3.DodajOpcje(new FiltrOpcja(s.ToStringAll(), s));
-                    // The brigade leader filter is preset to the station of the logged-in user. If
+                    // The manager filter is preset to the station of the logged-in user. If
                     // several stations match, the last one in sort order wins.
                     if (Ustawienia.Handler.WybranyUzytkownikStanowiska(s.Id))
                     {

@@ -352,6 +352,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.f_elementy.RowHeadersVisible = false;
             this.f_elementy.Dock = System.Windows.Forms.DockStyle.Fill;
             this.f_elementy.Name = "f_elementy";
+            this.f_elementy.Enabled = false; // loaded on the tab's first opening (xtraTabControl1_SelectedPageChanged)
             this.f_elementy.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataGridViewTextBoxColumn1, this.dataGridViewTextBoxColumn2, this.dataGridViewTextBoxColumn3, this.dataGridViewTextBoxColumn4, this.dataGridViewTextBoxColumn5, this.dataGridViewTextBoxColumn6, this.dataGridViewTextBoxColumn7 });
             this.kompletyRezerwacjiColumn1.HeaderText = "";
             this.kompletyRezerwacjiColumn1.Name = "kompletyRezerwacjiColumn1";
@@ -373,6 +374,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.f_kompletyRezerwacji.RowHeadersVisible = false;
             this.f_kompletyRezerwacji.Dock = System.Windows.Forms.DockStyle.Fill;
             this.f_kompletyRezerwacji.Name = "f_kompletyRezerwacji";
+            this.f_kompletyRezerwacji.Enabled = false;
             this.f_kompletyRezerwacji.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.kompletyRezerwacjiColumn1, this.kompletyRezerwacjiColumn2, this.kompletyRezerwacjiColumn3, this.kompletyRezerwacjiColumn4, this.kompletyRezerwacjiColumn5, this.kompletyRezerwacjiColumn6, this.kompletyRezerwacjiColumn7 });
             this.dokumentyColumn1.HeaderText = "";
             this.dokumentyColumn1.Name = "dokumentyColumn1";
@@ -396,6 +398,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.f_dokumenty.RowHeadersVisible = false;
             this.f_dokumenty.Dock = System.Windows.Forms.DockStyle.Fill;
             this.f_dokumenty.Name = "f_dokumenty";
+            this.f_dokumenty.Enabled = false;
             this.f_dokumenty.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dokumentyColumn1, this.dokumentyColumn2, this.dokumentyColumn3, this.dokumentyColumn4, this.dokumentyColumn5, this.dokumentyColumn6, this.dokumentyColumn7, this.dokumentyColumn8 });
             this.zaleznosciColumn1.Name = "zaleznosciColumn1";
             this.zaleznosciColumn1.VisibleIndex = 0;
