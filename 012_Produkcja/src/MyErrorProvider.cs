@@ -1,4 +1,4 @@
-// The forms' error provider (not shipped; written from F_Pracownik, F_Serwisant and F_Uzytkownik): besides
+// The forms' error provider (F_Pracownik, F_Serwisant and F_Uzytkownik use it): besides
 // the usual error icon it paints a text box that has an error in ErrorColor and gives it back its colour
 // once the error is cleared.
 using System.Collections.Generic;

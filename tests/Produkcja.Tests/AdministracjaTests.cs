@@ -1,4 +1,4 @@
-// Issue 18: the administration module's jobs and rules, behind the licence, on the issue-15 fixture's database.
+// The administration module's jobs and rules, behind the licence, on the Produkcja fixture's database.
 using System;
 using System.Collections.Generic;
 using System.Linq;

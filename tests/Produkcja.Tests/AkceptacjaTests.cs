@@ -1,4 +1,4 @@
-// Issue 16: accepting registered production (F_PodgladProdukcji) into the GT stand-in, on the issue-15
+// Accepting registered production (F_PodgladProdukcji) into the GT stand-in, on the Produkcja
 // fixture's database (the GT seed's kit STOL-01 = 1 BLAT-01 + 4 NOGA-01 + 16 WKRET-4x30, 150 NOGA-01 in stock).
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Issue 19: the handheld-collector API (Kolektory3: static calls for an outside host program); the test plays the host.
+// The handheld-collector API (Kolektory3: static calls for an outside host program); the test plays the host.
 using System;
 using System.Collections.Generic;
 using System.Linq;

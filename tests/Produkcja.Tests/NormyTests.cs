@@ -1,4 +1,4 @@
-// Issue 17: norms, stocktaking and price lists behind the licence, on the issue-15 fixture's database
+// Norms, stocktaking and price lists behind the licence, on the Produkcja fixture's database
 // (the GT seed's kit STOL-01 = 1 BLAT-01 + 4 NOGA-01 + 16 WKRET-4x30).
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Test fixture (issue 15): Produkcja as its installer leaves it, behind the licence check. The SQL Server
+// Test fixture: Produkcja as its installer leaves it, behind the licence check. The SQL Server
 // stand-in with the GT database; the production database made by the installer's own page
 // (Z_Instalator_06InstalacjaBazy: CREATE DATABASE, the Kreacja calls, migration, connections, start-up data);
 // a manager picked on the installer's users page; the licence state set by the test's own call; the program

@@ -1,4 +1,4 @@
-// Issue 16: preparing production (Kierownictwo/PrzygotowaniaProdukcji) on the issue-15 fixture; GT seed: kit STOL-01 =
+// Preparing production (Kierownictwo/PrzygotowaniaProdukcji) on the Produkcja fixture; GT seed: kit STOL-01 =
 // 1 BLAT-01 + 4 NOGA-01 + 16 WKRET-4x30, warehouses MAG (1) and PROD (2). An allocation of 10 kits on a worker's post.
 using System;
 using System.Collections.Generic;

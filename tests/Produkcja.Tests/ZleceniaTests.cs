@@ -1,4 +1,4 @@
-// Issue 16: an order from the seeded "ZK 1/2024" through the order wizard, with the kit's norm, and its item
+// An order from the seeded "ZK 1/2024" through the order wizard, with the kit's norm, and its item
 // scheduled for a worker through F_NowyPrzydzial, behind the licence (ProdukcjaFixture).
 using System;
 using System.Collections.Generic;

@@ -268,8 +268,8 @@ namespace adBazaProdukcja
                         {
                             rew.Ean13.WMS.WMS_DataStatusu = DateTime.Now;
                             // An unset remaining quantity counts as the initial one, and the
-                            // result never drops below zero. For example, initial 50, issue 20
-                            // gives 30, and issue 60 gives 0.
+                            // result never drops below zero. For example, initial 50, issuing 20
+                            // gives 30, and issuing 60 gives 0.
                             rew.Ean13.WMS.WMS_IloscPozostala = Math.Max(decimal.Zero, (rew.Ean13.WMS.WMS_IloscPozostala ?? rew.Ean13.WMS.WMS_IloscPoczatkowa) - rew.Ilosc);
                             rew.Ean13.WMS.ZapiszTylkoDaneWMS(null);
                         }

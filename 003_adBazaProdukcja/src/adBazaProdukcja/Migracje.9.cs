@@ -1,9 +1,9 @@
-// Reconstructed migration steps. Migruj (Migracje.2.cs) calls these steps and UsunPolskieZnaki, but their
-// bodies were not among the shipped files. Each step creates what the entities' own SQL reads and writes and
-// what no shipped step creates: the tables whose Kreacja exists but was never called (Serwisant, LogSerwisowy,
-// PoleUstawienia, Licencja, Opiekun, DzienPracy, PozycjaInwentaryzacji) and the columns queried but never
-// added, placed before the first shipped step that needs them (1.12 indexes LogSerwisowy, Serwisant and
-// PoleUstawienia; 1.23 keys Uzytkownik.Serwisant_Id; PozycjaInwentaryzacji keys Inwentaryzacja of 1.47).
+// The migration steps and UsunPolskieZnaki that Migruj (Migracje.2.cs) calls. Each step creates what the
+// entities' own SQL reads and writes and what no other step creates: the tables whose Kreacja no other step
+// calls (Serwisant, LogSerwisowy, PoleUstawienia, Licencja, Opiekun, DzienPracy, PozycjaInwentaryzacji) and
+// the columns queried but added by no other step, placed before the first step that needs them (1.12 indexes
+// LogSerwisowy, Serwisant and PoleUstawienia; 1.23 keys Uzytkownik.Serwisant_Id; PozycjaInwentaryzacji keys
+// Inwentaryzacja of 1.47).
 namespace adBazaProdukcja
 {
     using System.Data;

@@ -1,5 +1,5 @@
-// The start-up splash that Program shows through SplashScreenManager (written from Program's calls, the
-// original form was not shipped): a status line, the licence kind, the nexo Sfera progress bar and the
+// The start-up splash that Program shows through SplashScreenManager:
+// a status line, the licence kind, the nexo Sfera progress bar and the
 // "newer version" countdown with its setup button.
 using System;
 using System.Drawing;

@@ -1,5 +1,5 @@
-// Written for the build: the Sfera session members that the Sfera files and their callers use but
-// that had no definition. Ending a Subiekt or Navireo session, showing a Sfera window and translating
+// The Sfera session members that the Sfera files and their callers use.
+// Ending a Subiekt or Navireo session, showing a Sfera window and translating
 // a COM error are MontazystaZalneTec.SferaCore's, under the names the callers use. Starting Navireo
 // (UruchomNavireo: the production program's stored Sfera connection, like Sfera.UruchomSfere, and the
 // operator login of SferaCore.UruchomNavireo) and the payroll program Gratyfikant

@@ -1,4 +1,4 @@
-// The label and production-card printing of ParametryBibliotekiPlikow (not shipped; written from the callers:
+// The label and production-card printing of ParametryBibliotekiPlikow (used by
 // the workstation print window, the order preparation, the pallet, goods and WMS-location screens, the
 // collectors). A label template (WzorWydruku.WzorDrukowania) holds "<Name>KEY</Name>" placeholders, as the
 // templates the migrations save do; each is filled from the object printed. A ZEBRA template is sent raw to

@@ -1,4 +1,4 @@
-// The file library, attachments and print-template settings (not shipped; written from the callers:
+// The file library, attachments and print-template settings (used by
 // P_BibliotekaPlikow-style parameter tabs, the order, pallet and workstation screens, the document
 // preview). Like the other Parametry* classes, each value is one PoleUstawienia row, named
 // "ParBiblioteki_...", in the production database, read again at most once a minute; a template is kept

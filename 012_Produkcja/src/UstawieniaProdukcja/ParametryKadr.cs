@@ -1,4 +1,4 @@
-// The HR and allocation settings (not shipped; written from the callers: P_Kadry, the order, schedule and
+// The HR and allocation settings (used by P_Kadry, the order, schedule and
 // workstation screens, the efficiency reports). Like the other Parametry* classes, each value is one
 // PoleUstawienia row, named "ParKadr_...", in the production database, read again at most once a minute.
 using System;

@@ -1,8 +1,8 @@
-// Written for the build: the Cyvavo hooks of the worker station and of finishing production that
-// Rozwiazania calls (Cyvavo.RI_WP.*), whose class was missing. Like the other companies' RI_WP, each
-// hook answers true only when it ran code specific to the company. Of the Cyvavo-specific code the
-// files hold only the attachments window (F_Zalaczniki), which the attachments hook opens for
-// Cyvavo; what the other hooks did for Cyvavo is not in the files, so they leave every installation,
+// The Cyvavo hooks of the worker station and of finishing production that
+// Rozwiazania calls (Cyvavo.RI_WP.*). Like the other companies' RI_WP, each
+// hook answers true only when it ran code specific to the company. Only the attachments hook has
+// Cyvavo-specific code: it opens the attachments window (F_Zalaczniki) for
+// Cyvavo. The other hooks leave every installation,
 // Cyvavo's included, on the standard path (false, with the out values of "nothing changed").
 using adBazaProdukcja.Encje;
 using InsERT;

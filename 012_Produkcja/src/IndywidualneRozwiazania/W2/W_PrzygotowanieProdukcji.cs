@@ -1,5 +1,5 @@
-// Written for the build: the W2 printout of an assignment's data, which RI.DrukujListeRuchuMagazynowego calls
-// but which was missing. It prints the assignment's production card (the card template from the document
+// The W2 printout of an assignment's data, which RI.DrukujListeRuchuMagazynowego calls.
+// It prints the assignment's production card (the card template from the document
 // library's parameters) on the printout printer of each workstation named in the list.
 using adBazaProdukcja.Encje;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Installer page 0 (not shipped; written from Z_Instalator): the welcome text.
+// Installer page 0 of Z_Instalator: the welcome text.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

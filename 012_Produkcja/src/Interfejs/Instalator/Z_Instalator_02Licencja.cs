@@ -1,4 +1,4 @@
-// Installer page 2 (not shipped; written from Z_Instalator): the licence key, checked by adLicencja. Only a key that the check accepts becomes WpisanaLicencja; none is made here.
+// Installer page 2 of Z_Instalator: the licence key, checked by adLicencja. Only a key that the check accepts becomes WpisanaLicencja; none is made here.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

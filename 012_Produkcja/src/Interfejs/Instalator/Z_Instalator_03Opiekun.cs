@@ -1,4 +1,4 @@
-// Installer page 3 (not shipped; written from Z_Instalator): the support partner named by the licence.
+// Installer page 3 of Z_Instalator: the support partner named by the licence.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

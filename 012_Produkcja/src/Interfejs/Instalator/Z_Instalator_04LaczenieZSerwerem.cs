@@ -1,4 +1,4 @@
-// Installer page 4 (not shipped; written from Z_Instalator): the SQL Server that will hold the production database, proposed from the ERP connection.
+// Installer page 4 of Z_Instalator: the SQL Server that will hold the production database, proposed from the ERP connection.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Installer page 7 (not shipped; written from Z_Instalator): the company calendar, edited with Z_HarmonogramFirmy of the manager window.
+// Installer page 7 of Z_Instalator: the company calendar, edited with Z_HarmonogramFirmy of the manager window.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

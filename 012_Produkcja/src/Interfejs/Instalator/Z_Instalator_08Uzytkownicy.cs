@@ -1,4 +1,4 @@
-// Installer page 8 (not shipped; written from Z_Instalator): the users of the program, picked from the ERP users, each with a role.
+// Installer page 8 of Z_Instalator: the users of the program, picked from the ERP users, each with a role.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

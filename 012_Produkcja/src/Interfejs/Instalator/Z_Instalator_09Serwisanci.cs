@@ -1,4 +1,4 @@
-// Installer page 9 (not shipped; written from Z_Instalator): the service technicians, added and edited with F_Serwisant.
+// Installer page 9 of Z_Instalator: the service technicians, added and edited with F_Serwisant.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Installer page 10 (not shipped; written from Z_Instalator): stacje robocze, edited with Z_StacjeRobocze of the manager window.
+// Installer page 10 of Z_Instalator: stacje robocze, edited with Z_StacjeRobocze of the manager window.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

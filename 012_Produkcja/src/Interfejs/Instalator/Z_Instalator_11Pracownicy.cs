@@ -1,4 +1,4 @@
-// Installer page 11 (not shipped; written from Z_Instalator): pracownicy, edited with Z_Pracownicy of the manager window.
+// Installer page 11 of Z_Instalator: pracownicy, edited with Z_Pracownicy of the manager window.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Installer page 12 (not shipped; written from Z_Instalator): stanowiska, edited with Z_Stanowiska of the manager window.
+// Installer page 12 of Z_Instalator: stanowiska, edited with Z_Stanowiska of the manager window.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

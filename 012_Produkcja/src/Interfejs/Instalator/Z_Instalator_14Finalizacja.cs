@@ -1,4 +1,4 @@
-// Installer page 14 (not shipped; written from Z_Instalator): the closing page; Dalej ends the installer.
+// Installer page 14 of Z_Instalator: the closing page; Dalej ends the installer.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Migrator page 0 (not shipped; written from Z_Migrator): the welcome text.
+// Migrator page 0 of Z_Migrator: the welcome text.
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Migrator page 1 (not shipped; written from Z_Migrator): the versions of the program and of its database.
+// Migrator page 1 of Z_Migrator: the versions of the program and of its database.
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Migrator page 2 (not shipped; written from Z_Migrator): the service technician (or the main user) logs in; Z_Migrator fills the list, the support partner data and checks the password.
+// Migrator page 2 of Z_Migrator: the service technician (or the main user) logs in; Z_Migrator fills the list, the support partner data and checks the password.
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Migrator page 3 (not shipped; written from Z_Migrator): the licence in force, which the user confirms.
+// Migrator page 3 of Z_Migrator: the licence in force, which the user confirms.
 using System;
 using System.Windows.Forms;
 

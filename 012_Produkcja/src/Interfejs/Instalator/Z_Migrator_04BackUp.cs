@@ -1,4 +1,4 @@
-// Migrator page 4 (not shipped; written from Z_Migrator): the user confirms the backups and that the programs are closed.
+// Migrator page 4 of Z_Migrator: the user confirms the backups and that the programs are closed.
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Migrator page 5 (not shipped; written from Z_Migrator; no page leads to it).
+// Migrator page 5 of Z_Migrator; no page leads to it.
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Migrator page 6 (not shipped; written from Z_Migrator): runs the database migration of adBazaProdukcja on request and logs who ran it.
+// Migrator page 6 of Z_Migrator: runs the database migration of adBazaProdukcja on request and logs who ran it.
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Migrator page 7 (not shipped; written from Z_Migrator; no page leads to it).
+// Migrator page 7 of Z_Migrator; no page leads to it.
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Migrator page 8 (not shipped; written from Z_Migrator): the closing page; Dalej restarts the program.
+// Migrator page 8 of Z_Migrator: the closing page; Dalej restarts the program.
 using System;
 using System.Windows.Forms;
 

@@ -1,5 +1,5 @@
-// Common frame of the installer's and migrator's pages that were not shipped (written from Z_Instalator's
-// and Z_Migrator's calls): a title, a content area and the Wstecz / Anuluj / Dalej buttons whose events
+// Common frame of the installer's and migrator's pages that derive from it, as Z_Instalator
+// and Z_Migrator drive them: a title, a content area and the Wstecz / Anuluj / Dalej buttons whose events
 // the two wizards handle. Dalej is raised only when the page's Sprawdz accepts what was entered.
 using System;
 using System.Drawing;

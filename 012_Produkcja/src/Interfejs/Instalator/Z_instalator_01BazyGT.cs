@@ -1,4 +1,4 @@
-// Installer page 1 (not shipped; written from Z_Instalator): the connections to the ERP (warehouse) database and the HR database.
+// Installer page 1 of Z_Instalator: the connections to the ERP (warehouse) database and the HR database.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// The quick-open box of the manager window (not shipped; written from its caller, F_Glowne.ProcessCmdKey):
+// The quick-open box of the manager window, which F_Glowne.ProcessCmdKey opens:
 // Ctrl+Space opens it empty, Ctrl+Alt+Space with the clipboard's text, to open the object a code names
 // (an order "ZP ...", an allocation "ZP ...//", a norm "NP ...", a pallet, a product "TW ...", ...).
 // Enter gives the typed text back in Result, Esc closes it with nothing.

@@ -1,4 +1,4 @@
-// The norm editor's designer entry point (not shipped): the controls that the form's code and the
+// The norm editor's designer entry point: the controls that the form's code and the
 // InitializeComponentPart1/3/5/6 pieces use but nothing creates, laid out as those pieces place them -
 // the norm header with its tabs at the top, the kit tree beside the norm's tabs below, the action
 // buttons at the bottom.

@@ -1,5 +1,5 @@
-// Applying a norm template to a new norm (not shipped; written from its caller, the goods list's "apply a
-// norm template" to the chosen kits, and from the norm's fields that the template screen edits). The
+// Applying a norm template to a new norm, as the goods list's "apply a
+// norm template" does for the chosen kits, with the norm's fields that the template screen edits. The
 // settings and the work steps of the template replace those of the new norm; what makes the norm its own
 // (id, goods, symbol, name, dates, user, being current) stays. The steps, teams and measurement fields are
 // copied as new records (Id 0), so saving the new norm never changes the template.

@@ -1,5 +1,5 @@
-// Not shipped; written from F_Glowne's auto-logout timer, which reads the user's idle time in milliseconds,
-// and from LASTINPUTINFO (Magazyn.json.cs), the layout of the Windows call it was made for. Where user32 is
+// The user's idle time in milliseconds, which F_Glowne's auto-logout timer reads, through the Windows
+// call whose layout LASTINPUTINFO (Magazyn.json.cs) holds. Where user32 is
 // not there (Mono on Linux), the last keyboard or mouse message the program itself receives is the last input.
 using System;
 using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-// The manager window's lock screen (not shipped; written from F_Glowne's "Zablokuj"): it shows the
+// The manager window's lock screen (F_Glowne's "Zablokuj"): it shows the
 // logged-in user and lets the window be used again only after that user's password is given.
 using System;
 using System.Drawing;

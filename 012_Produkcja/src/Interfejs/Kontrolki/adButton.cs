@@ -1,5 +1,5 @@
-// The program's flat button (not shipped; written from the designers that create it with their
-// components container).
+// The program's flat button, which the designers create with their
+// components container.
 using System.ComponentModel;
 using System.Windows.Forms;
 

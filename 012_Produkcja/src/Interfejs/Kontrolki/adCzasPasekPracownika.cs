@@ -1,4 +1,4 @@
-// The worker's task time bar (not shipped; written from C_SRpostep): the preparation, work and clean-up
+// The worker's task time bar of C_SRpostep: the preparation, work and clean-up
 // parts of the norm time side by side, with the elapsed time drawn over them; past the norm it can be
 // shown in red.
 using System;

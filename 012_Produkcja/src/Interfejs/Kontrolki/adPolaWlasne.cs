@@ -1,4 +1,4 @@
-// The custom-field editor of the manager screens (not shipped; written from its callers: the pallet, the
+// The custom-field editor of the manager screens (the pallet, the
 // production preview, the working-time entry, the employee and dictionary-entry forms). It is the
 // workstation's editor C_PolaWlasne with what those forms also use: every edited value is reported through
 // ZmianaWartosciPol, the fields stand in one column or, with JednaKolumna false, in two, and the entered

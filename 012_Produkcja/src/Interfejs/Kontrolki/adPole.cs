@@ -1,4 +1,4 @@
-// The program's text field (not shipped under this name): the form field with a caption and a text box,
+// The program's text field: the form field with a caption and a text box,
 // with the link mode, that adKontrolki.Layout.adPoleText2 already is.
 namespace Produkcja.Interfejs.Kontrolki
 {

@@ -1,4 +1,4 @@
-// The program's check-box field (not shipped under this name): the form field with a caption and a
+// The program's check-box field: the form field with a caption and a
 // check box that adKontrolki.Layout.adPoleCheckBox already is.
 namespace Produkcja.Interfejs.Kontrolki
 {

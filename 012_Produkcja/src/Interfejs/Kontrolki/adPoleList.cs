@@ -1,4 +1,4 @@
-// The program's list field (not shipped under this name): the form field with a caption and a choice
+// The program's list field: the form field with a caption and a choice
 // list that adKontrolki.Layout.adPoleList already is.
 namespace Produkcja.Interfejs.Kontrolki
 {

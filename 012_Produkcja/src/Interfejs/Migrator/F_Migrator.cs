@@ -1,5 +1,5 @@
-// The window that Program opens when the database is older than the program (not shipped; written from
-// Program's call): it hosts the migration wizard Z_Migrator.
+// The window that Program opens when the database is older than the program:
+// it hosts the migration wizard Z_Migrator.
 using System.Drawing;
 using System.Windows.Forms;
 

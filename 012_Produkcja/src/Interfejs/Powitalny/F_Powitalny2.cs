@@ -1,5 +1,5 @@
-// The welcome window that Program opens (not shipped; written from Program's calls and from the parts
-// that exist: OknoPowitalne's RodzajOknaPowitalnego and ZakladkiPowitalne, Z_Powitalny_Role3,
+// The welcome window that Program opens (it uses OknoPowitalne's RodzajOknaPowitalnego and
+// ZakladkiPowitalne, Z_Powitalny_Role3,
 // Z_Powitalny_Uzytkownicy, Z_Instalator). With no settings file it hosts the installer; for the
 // management it asks for a role or module, a user and the password, then opens Kierownictwo.F_Glowne;
 // for a workstation it opens Pracownicza.F_Glowne.

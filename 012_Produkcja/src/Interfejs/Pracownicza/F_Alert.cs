@@ -1,4 +1,4 @@
-// Written for the build: the station's notice window, which F_Glowne and Z_Pracownik open for each
+// The station's notice window, which F_Glowne and Z_Pracownik open for each
 // active notice about a cancelled task. Confirming the notice deactivates it, so it is not shown
 // again; closing the window leaves it active.
 using adBazaProdukcja.Encje;

@@ -1,4 +1,4 @@
-// Written for the build: the window C_Pracownik shows once after the worker's tasks appear, listing
+// The window C_Pracownik shows once after the worker's tasks appear, listing
 // the shown tasks that carry a custom flag, with the flag and its note; with no flagged task it
 // does not open.
 using adBazaProdukcja.Encje;

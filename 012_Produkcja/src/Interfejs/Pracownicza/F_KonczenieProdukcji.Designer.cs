@@ -1,5 +1,5 @@
-// Written for the build: the designer part of F_KonczenieProdukcji (finishing a task on the station), which
-// the form's code declares and uses but whose layout was missing. It creates the controls the code reads and
+// The designer part of F_KonczenieProdukcji (finishing a task on the station), with the controls
+// the form's code declares and uses. It creates the controls the code reads and
 // wires the handlers the code holds, laid out plainly: the product and quantities at the top, the time
 // figures (queue work / piecework) beside them, the tabs with components, rejects, extra components, pallets,
 // costs, extra products and custom fields below, and the OK / partial OK / cancel tiles at the bottom. Grid

@@ -1,4 +1,4 @@
-// Written for the build: the window in which a worker on a basket station takes a task waiting at
+// The window in which a worker on a basket station takes a task waiting at
 // the parent station, whole or in part (BazaProdukcji.PodejmijPrzydzialProdukcji puts it at the
 // front of the worker's queue). PopUp answers OK with ValuePrzydzial, Cancel, or Retry when the
 // taking failed and the worker wants to try again.

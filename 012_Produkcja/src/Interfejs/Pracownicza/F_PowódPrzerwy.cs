@@ -1,4 +1,4 @@
-// Written for the build: the window C_Pracownik opens before a queue task starts, asking the worker
+// The window C_Pracownik opens before a queue task starts, asking the worker
 // why work stood still since the end of the last time block. A gap shorter than the configured
 // minimum (ParametryOgolne.MinimalnaDlugoscPrzerwyPracownika, minutes), or one reaching back before
 // today, records nothing and answers OK at once. Otherwise the worker picks a reason (an active

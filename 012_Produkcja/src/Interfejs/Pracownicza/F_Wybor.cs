@@ -1,4 +1,4 @@
-// Written for the build: the station's touch chooser, which the station's windows open for one
+// The station's touch chooser, which the station's windows open for one
 // choice and read back (ResultOpcja, ResultPakowanie, ResultPracownik, ResultNorma). Each PopUp_*
 // fills the tiles with its candidates and shows the window; a tile chooses, "anuluj" cancels.
 using adBazaProdukcja.Encje;

@@ -1,4 +1,4 @@
-// Written for the build: the station's large attachments window, which C_Pracownik opens for the chosen task
+// The station's large attachments window, which C_Pracownik opens for the chosen task
 // (from the attachments button when ParametryBibliotekiPlikow.DuzeOknoZalacznikow is set, and after a start
 // when stickers print by default). It lists the files of the task's norm, opens or prints the chosen one, and
 // prints a sticker (Naklejka) for the task with the sticker template on the station's label printer.

@@ -7,8 +7,8 @@ using adBazaProdukcja.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
-    // Written for the build: the production result window's tab of pallets made from the result,
-    // and the pallet label print the warehouse screens call, were missing. The tab lists the
+    // The production result window's tab of pallets made from the result, and the pallet label
+    // print the warehouse screens call. The tab lists the
     // pallets with what is left on them; a pallet opens in F_Paleta, and PoEdycji tells the
     // window it was changed there.
     public class C_Palety : UserControl

@@ -2,7 +2,7 @@ using System;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
-    // Written for the build: the row holder F_PodgladProdukcji uses to merge work blocks and breaks
+    // The row holder F_PodgladProdukcji uses to merge work blocks and breaks
     // into one list ordered by their start time.
     public class DataObject
     {

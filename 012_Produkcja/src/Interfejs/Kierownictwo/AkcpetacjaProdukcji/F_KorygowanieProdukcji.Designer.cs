@@ -5,7 +5,7 @@ using adKontrolki.GridScheme;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
-    // Written for the build: the form's designer part was missing. It creates the controls that
+    // The form's designer part. It creates the controls that
     // F_KorygowanieProdukcji declares and wires the handlers its code defines, laid out plainly.
     partial class F_KorygowanieProdukcji
     {

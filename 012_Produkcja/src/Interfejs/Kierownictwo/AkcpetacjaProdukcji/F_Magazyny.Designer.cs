@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
-    // Written for the build: the controls F_Magazyny's code uses, laid out plainly.
+    // The controls F_Magazyny's code uses, laid out plainly.
     partial class F_Magazyny
     {
         private System.ComponentModel.IContainer components = null;

@@ -6,9 +6,9 @@ using tordeTo.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
-    // Written for the build: accepting a production result asks here for the warehouse the
+    // Accepting a production result asks here for the warehouse the
     // assembly issues from (RW) and, for an inter-warehouse assembly, the one it receives into (PW);
-    // the window was missing. The warehouses offered are those the user may use in the ERP, the
+    // the warehouses offered are those the user may use in the ERP, the
     // hall's input and output warehouses chosen first.
     public partial class F_Magazyny : Form
     {

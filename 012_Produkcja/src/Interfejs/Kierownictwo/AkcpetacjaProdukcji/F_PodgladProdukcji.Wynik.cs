@@ -11,9 +11,9 @@ using tordeTo.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
-    // Written for the build: the production result window's way in (PopUp), the loading of the
+    // The production result window's way in (PopUp), the loading of the
     // result into its fields and grids, the costs handed to the assembly (KosztyProdukcji), the
-    // label print (WydrukujWP) and the handlers its designer parts wire were missing. The grids
+    // label print (WydrukujWP) and the handlers its designer parts wire. The grids
     // follow what f_zapisz_Click reads back: column 0 the object, 2 and 4 the "-"/"+" buttons, 3
     // the quantity, 5 the note; the costs grid keeps its value in dataGridViewTextBoxColumn10.
     public partial class F_PodgladProdukcji

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
-    // Written for the build: the date-and-time picker dialog that F_KonczenieProdukcji opens to
+    // The date-and-time picker dialog that F_KonczenieProdukcji opens to
     // change an assignment's start or end.
     public partial class F_ZmianaDaty : Form
     {

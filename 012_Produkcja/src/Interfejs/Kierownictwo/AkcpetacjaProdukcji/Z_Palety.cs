@@ -7,7 +7,7 @@ using adBazaProdukcja.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
-    // Written for the build: the pallets tab of the production results screen was missing. It
+    // The pallets tab of the production results screen. It
     // lists the pallets made in the chosen period (newest first) with what is left on them; a
     // pallet opens in F_Paleta and its label can be printed again.
     public class Z_Palety : UserControl

@@ -6,8 +6,8 @@ using adBazaProdukcja.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 {
-    // Written for the build: the damaged elements tab of the production results screen was
-    // missing. It lists the damaged elements reported in the chosen period, with the result they
+    // The damaged elements tab of the production results screen.
+    // It lists the damaged elements reported in the chosen period, with the result they
     // came from and the RW that issued them, summed per element at the bottom.
     public class Z_WykazElementowUszkodzonych : UserControl
     {

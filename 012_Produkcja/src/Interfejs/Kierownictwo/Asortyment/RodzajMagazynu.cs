@@ -1,5 +1,5 @@
-// Not shipped; written from its one caller, Z_Lokalizacje's location fix for product labels, which compares
-// EtykietaPozycjiZlecenia.Cel with it: 0 is the finished-goods warehouse (as Kolektory reads Cel), 1 the
+// The warehouse kind that Z_Lokalizacje's location fix for product labels compares
+// EtykietaPozycjiZlecenia.Cel with: 0 is the finished-goods warehouse (as Kolektory reads Cel), 1 the
 // production one.
 namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 {

@@ -1,4 +1,4 @@
-// The company overview page of the manager window (not shipped; written from F_Glowne, which hosts it on its
+// The company overview page of the manager window (F_Glowne hosts it on its
 // "Podgląd firmy" page and prepares it with the role and modules like every other page): what the production
 // database holds right now, read through the entities' own loaders. Active orders (those past their deadline
 // marked), the open allocations by status and per workstation, and today's production results. A foreman sees

@@ -7,7 +7,7 @@ using Produkcja.UstawieniaProdukcja;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
-    // Written for the build: the form's designer part and its opening were missing. The fields,
+    // The form's designer part and its opening. The fields,
     // the two ShowDialog forms its callers use (Z_Harmonogram30: edit an assignment, add one for an
     // order item) and the controls its code reads, laid out plainly.
     partial class F_NowyPrzydzial

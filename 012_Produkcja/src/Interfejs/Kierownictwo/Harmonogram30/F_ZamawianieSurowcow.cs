@@ -8,8 +8,8 @@ using tordeTo.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
-    // Written for the build: "Zamów brakujące surowce" of the schedule and of the preparation list
-    // opens this window, which was missing. It works out what the chosen allocations still lack
+    // "Zamów brakujące surowce" of the schedule and of the preparation list
+    // opens this window. It works out what the chosen allocations still lack
     // and hands it to the supply-ordering window (F_ZamowZapasy: one ZD per main supplier).
     public class F_ZamawianieSurowcow : Asortyment.F_ZamowZapasy
     {

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
-    // Written for the build: the controls F_ZmienioneTerminy's code uses, laid out plainly.
+    // The controls F_ZmienioneTerminy's code uses, laid out plainly.
     partial class F_ZmienioneTerminy
     {
         private System.ComponentModel.IContainer components = null;

@@ -7,8 +7,8 @@ using tordeTo.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
-    // Written for the build: the schedule opens this window (on its timer when the user's reminder
-    // date has passed, or from the "Pokaż rozbieżne terminy" button), but it was missing. It lists
+    // The schedule opens this window (on its timer when the user's reminder
+    // date has passed, or from the "Pokaż rozbieżne terminy" button). It lists
     // the active production orders whose deadline differs from the realisation date of a customer
     // order (ZK) they are made for; "Przypomnij jutro" moves the user's reminder date
     // (ParametryIndywidualne.HarmonogramRozbiezneTerminy) to the next day.

@@ -10,8 +10,8 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 {
-    // Written for the build: the handlers the designer wires for the schedule's filters, sorting and
-    // the order-item trees, and the due-date test the left list applies, were missing. They follow
+    // The handlers the designer wires for the schedule's filters, sorting and
+    // the order-item trees, and the due-date test the left list applies. They follow
     // the neighbouring handlers: a filter choice is saved where the user settings hold one and the
     // list is loaded again; the sort by deadline mirrors the sort by products.
     public partial class Z_Harmonogram30

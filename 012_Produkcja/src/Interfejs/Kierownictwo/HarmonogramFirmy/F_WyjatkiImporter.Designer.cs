@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
 {
-    // Written for the build: the controls F_WyjatkiImporter's code uses, laid out plainly.
+    // The controls F_WyjatkiImporter's code uses, laid out plainly.
     partial class F_WyjatkiImporter
     {
         private System.ComponentModel.IContainer components = null;

@@ -6,7 +6,7 @@ using tordeTo.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
 {
-    // Written for the build: the schedule window's "import exceptions" window was missing. Work
+    // The schedule window's "import exceptions" window. Work
     // exceptions keep the id of the ERP calendar exception they come from (KalendarzWyjatekGT_Id),
     // so this imports the exceptions of a calendar of the HR/ERP base into the main schedule, the
     // way F_WyjatekPracy adds one by hand: a day not yet imported, from today on, becomes an active

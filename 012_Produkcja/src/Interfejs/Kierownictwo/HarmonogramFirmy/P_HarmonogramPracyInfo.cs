@@ -7,8 +7,8 @@ using adBazaProdukcja.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
 {
-    // Written for the build: the panel that shows a company work schedule (the schedule window and
-    // the schedules tab place it) was missing. It shows the week of the given version, or, for the
+    // The panel that shows a company work schedule (the schedule window and
+    // the schedules tab place it). It shows the week of the given version, or, for the
     // whole schedule, one row per version along its updates; below, the active exceptions of the
     // main schedule. PokazDzien selects the version in force on a day.
     public class P_HarmonogramPracyInfo : UserControl

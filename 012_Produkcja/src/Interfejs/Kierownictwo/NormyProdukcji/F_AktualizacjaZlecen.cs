@@ -1,4 +1,4 @@
-// The order update after a norm is saved (not shipped; written from its caller, the norm form's save, which
+// The order update after a norm is saved (called from the norm form's save, which
 // opens it with the new norm and the previous current norm of the same variant, or null). It lists the
 // allocations still in the queue for the norm's product and variant, in the orders that
 // Zlecenie.Wczytaj_WgIdTwOrazZPrzydzialemWKolejce finds; those on the previous norm (all, when there is none)

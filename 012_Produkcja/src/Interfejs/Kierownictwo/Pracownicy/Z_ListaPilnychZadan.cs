@@ -1,5 +1,5 @@
-// Written for the build: the "Lista pilnych zadań" tab of Z_PrzygotowaniaProdukcji, which the module's
-// designer hosts but whose class was missing. It lists the active assignments whose components are not all
+// The "Lista pilnych zadań" tab of Z_PrzygotowaniaProdukcji, which the module's
+// designer hosts. It lists the active assignments whose components are not all
 // issued yet, the most urgent first (earliest term of the order line).
 using System;
 using System.Collections.Generic;

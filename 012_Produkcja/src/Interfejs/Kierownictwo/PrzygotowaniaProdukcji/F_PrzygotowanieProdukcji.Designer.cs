@@ -1,6 +1,6 @@
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {
-    // Written for the build: the form's designer part was missing. The allocation being prepared
+    // The form's designer part: the allocation being prepared
     // and the controls the form's code uses, laid out plainly; grid columns follow the order of
     // the values PokazPodsumowanie adds per component row.
     partial class F_PrzygotowanieProdukcji

@@ -5,8 +5,8 @@ using adWspolne;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {
-    // Written for the build: the way in (PopUp) and the button states (UstawPrzyciski) of the
-    // preparation window were missing. PopUp locks the allocation as F_Zlecenie.PopUp locks an
+    // The way in (PopUp) and the button states (UstawPrzyciski) of the
+    // preparation window. PopUp locks the allocation as F_Zlecenie.PopUp locks an
     // order (FormClosed takes the lock off), reads the allocation again, fills the components and
     // one tab per warehouse movement; the buttons follow what each handler expects.
     public partial class F_PrzygotowanieProdukcji

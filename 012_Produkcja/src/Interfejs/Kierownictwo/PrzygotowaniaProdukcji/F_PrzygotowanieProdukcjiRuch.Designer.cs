@@ -4,7 +4,7 @@ using adBazaProdukcja.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {
-    // Written for the build: the form's designer part was missing. The movement being edited, the
+    // The form's designer part: the movement being edited, the
     // allocation it belongs to and the controls the form's code uses, laid out plainly. Grid
     // columns follow the order of the values ShowDialog adds per component row.
     partial class F_PrzygotowanieProdukcjiRuch

@@ -1,6 +1,6 @@
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {
-    // Written for the build: lets a component tab (Z_SkladnikPalety) show its reservation changes
+    // Lets a component tab (Z_SkladnikPalety) show its reservation changes
     // in the window's list of chosen pallets and in the summary.
     public partial class F_RezerwacjaPalet
     {

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {
-    // Written for the build: the controls F_Skanowanie's code uses, laid out plainly.
+    // The controls F_Skanowanie's code uses, laid out plainly.
     partial class F_Skanowanie
     {
         private System.ComponentModel.IContainer components = null;

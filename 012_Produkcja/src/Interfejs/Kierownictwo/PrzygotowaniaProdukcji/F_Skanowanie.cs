@@ -6,8 +6,8 @@ using adBazaProdukcja.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {
-    // Written for the build: the movement window's label scanning (opened for a new movement when
-    // scanning is offered) was missing. Each scanned label of goods becomes a label movement of
+    // The movement window's label scanning (opened for a new movement when
+    // scanning is offered). Each scanned label of goods becomes a label movement of
     // the warehouse movement (RuchyEtykietWMS), as the handheld collectors record them; the movement
     // window then sums them per component. A label scanned twice is refused; a chosen one can be
     // marked for deletion.

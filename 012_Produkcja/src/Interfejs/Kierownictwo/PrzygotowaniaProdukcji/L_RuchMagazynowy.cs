@@ -5,8 +5,8 @@ using adBazaProdukcja.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {
-    // Written for the build: the preparation window puts one of these on the tab of each warehouse
-    // movement of the allocation, and it was missing. It shows the movement's heading (kind,
+    // The preparation window puts one of these on the tab of each warehouse
+    // movement of the allocation. It shows the movement's heading (kind,
     // status, who made and approved it, MM document, notes) and its lines.
     public class L_RuchMagazynowy : UserControl
     {

@@ -8,8 +8,8 @@ using tordeTo.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 {
-    // Written for the build: the pallet reservation window puts one of these on the tab of each
-    // pallet-kept component, and it was missing. It lists the active production pallets of the
+    // The pallet reservation window puts one of these on the tab of each
+    // pallet-kept component. It lists the active production pallets of the
     // component with what they still have for the allocation, and reserves a quantity of the chosen
     // pallet as a pallet reservation entry of the allocation (RodzajOdrzutu.RezerwacjaPalety, which
     // Przydział.ZapiszRezerwacje saves), or drops this allocation's reservations of it.

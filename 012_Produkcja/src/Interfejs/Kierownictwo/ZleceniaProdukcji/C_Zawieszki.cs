@@ -6,8 +6,8 @@ using adBazaProdukcja.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {
-    // Written for the build: the order window's tab of hang tags (labels of the order's items) was
-    // missing. It lists the labels of every item of the order with their state, and opens
+    // The order window's tab of hang tags (labels of the order's items).
+    // It lists the labels of every item of the order with their state, and opens
     // F_AkcjaZawieszki on the chosen one to send it back for repair or to accept the package.
     public class C_Zawieszki : UserControl
     {

@@ -8,7 +8,7 @@ using tordeTo.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {
-    // Written for the build: the wizard's list of customer orders (ZK) to choose from was missing.
+    // The wizard's list of customer orders (ZK) to choose from.
     // Its columns follow what the grid's handlers read: 0 the document, "FW" its flag, 2 "SM" the
     // stock state that CustomDrawCell fills, "Nr pełny - Nr oryginału", and 12 the production
     // orders that RowStyle fills. The filters are the ones the designer lays out.

@@ -6,8 +6,8 @@ using tordeTo.Encje;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {
-    // Written for the build: the wizard's constructor and the state its split files share were
-    // missing. Types follow how the files read and fill each field.
+    // The wizard's constructor and the state its split files share, each field of the type
+    // the files read and fill it with.
     public partial class F_KreatorZlecen
     {
         private System.ComponentModel.IContainer components = null;

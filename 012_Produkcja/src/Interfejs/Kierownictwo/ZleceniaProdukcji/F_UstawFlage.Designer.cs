@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {
-    // Written for the build: the controls F_UstawFlage's code uses, laid out plainly.
+    // The controls F_UstawFlage's code uses, laid out plainly.
     partial class F_UstawFlage
     {
         private System.ComponentModel.IContainer components = null;

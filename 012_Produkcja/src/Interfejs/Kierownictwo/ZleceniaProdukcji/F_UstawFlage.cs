@@ -6,7 +6,7 @@ using adWspolne;
 
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {
-    // Written for the build: the order window's "change flag" of its items was missing. The user
+    // The order window's "change flag" of its items. The user
     // picks one of the active item flags (or none) and a note; the flag and note are set on every
     // item passed in, which the order window then shows and saves with the order.
     public partial class F_UstawFlage : Form

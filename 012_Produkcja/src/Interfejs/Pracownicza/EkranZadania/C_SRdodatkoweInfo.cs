@@ -1,4 +1,4 @@
-// Written for the build: the station's "additional information" panel for the chosen task, as
+// The station's "additional information" panel for the chosen task, as
 // C_Pracownik uses it: the notes of the task, its order line and its order, the attachments of
 // the task's norm (Pliki), and a blinking frame while there is a note to read.
 using adBazaProdukcja.Encje;

@@ -1,4 +1,4 @@
-// Written for the build: the station's panel of the output pallets of the chosen task, as
+// The station's panel of the output pallets of the chosen task, as
 // C_Pracownik and F_KonczenieProdukcji use it: the pallets made so far (number, quantity, status,
 // printed or not), a button adding an output pallet through F_DodajPaleteWyjscia, and a tap on a
 // pallet opening it in the same window. While a window is open the station's lock countdown is

@@ -1,4 +1,4 @@
-// Written for the build: the station's list of the worker's tasks, as C_Pracownik, Z_Pracownik
+// The station's list of the worker's tasks, as C_Pracownik, Z_Pracownik
 // and Rozwiazania use it. Tasks in the queue and piecework tasks sit on two tabs; a tile per task
 // (Przydzial_Click, Tag = the task), a tile for registering production without a task
 // (Faktow_Click) and, on a basket station, the tasks waiting at the parent station, which any

@@ -1,4 +1,4 @@
-// Written for the build: the station's reports page (the second page of C_Pracownik), as
+// The station's reports page (the second page of C_Pracownik), as
 // C_Pracownik and F_Glowne use it: the worker's production finished today (product, quantity,
 // time worked, time by the norm and the norm's percentage), or with PokazHistorie the last 30
 // days by day; a back tile (Powrot), a lock tile (Blokada), and f_timer_50, which refreshes the

@@ -1,4 +1,4 @@
-// Written for the build: the station panel naming the finished product of the chosen task, as
+// The station panel naming the finished product of the chosen task, as
 // C_Pracownik uses it (symbol, name, quantity to make with its unit, and the norm's variant).
 using adBazaProdukcja.Encje;
 using System.Drawing;

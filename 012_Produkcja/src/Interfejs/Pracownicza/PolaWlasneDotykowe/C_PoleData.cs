@@ -1,4 +1,4 @@
-// Written for the build: the touch row for a date custom field, as C_PolaWlasne uses it; laid
+// The touch row for a date custom field, as C_PolaWlasne uses it; laid
 // out like C_PoleLiczba. DateTime.MinValue (what C_PolaWlasne writes for an empty calculated
 // date) shows as an empty field.
 using adBazaProdukcja.Encje;

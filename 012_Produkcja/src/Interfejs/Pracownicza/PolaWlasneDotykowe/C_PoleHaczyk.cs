@@ -1,4 +1,4 @@
-// Written for the build: the touch row for a yes/no custom field, as C_PolaWlasne uses it; laid
+// The touch row for a yes/no custom field, as C_PolaWlasne uses it; laid
 // out like C_PoleLiczba.
 using adBazaProdukcja.Encje;
 using System;

@@ -1,4 +1,4 @@
-// Written for the build: the touch row for a text custom field and for the dictionary fields
+// The touch row for a text custom field and for the dictionary fields
 // (SlownikPGT, Technologie, SQL dictionaries), as C_PolaWlasne uses it; laid out like C_PoleLiczba.
 using adBazaProdukcja.Encje;
 using adKontrolki;

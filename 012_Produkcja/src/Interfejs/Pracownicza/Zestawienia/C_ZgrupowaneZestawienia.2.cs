@@ -1,5 +1,5 @@
-// Written for the build: the part of C_ZgrupowaneZestawienia that its other file uses but that was
-// missing - the state (worker, period, grouping, totals), UstawTrybKierowniczy for the managers'
+// The part of C_ZgrupowaneZestawienia that its other file uses:
+// the state (worker, period, grouping, totals), UstawTrybKierowniczy for the managers'
 // report, and ZladujListe, which reads the finished production of a worker (or of everyone) in a
 // period and shows it grouped by day, by product or by worker, with the totals in the footer.
 using System;

@@ -1,4 +1,4 @@
-// Written for the build: the designer part of C_ZgrupowaneZestawienia, with the controls and events its
+// The designer part of C_ZgrupowaneZestawienia, with the controls and events its
 // code uses, laid out plainly: the period filter (managers' report only), the grouping switches and the
 // print link above, the grouped list with its footer totals, and the scroll and print tiles on the right.
 using System.Drawing;

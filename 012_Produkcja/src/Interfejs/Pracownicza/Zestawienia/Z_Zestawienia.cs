@@ -1,5 +1,5 @@
-// Written for the build: the station's "Zestawienia" page (F_Glowne), which F_Glowne creates but
-// whose class was missing. The worker and the period (today, this week, this month) are chosen
+// The station's "Zestawienia" page, which F_Glowne creates.
+// The worker and the period (today, this week, this month) are chosen
 // above, and C_ZgrupowaneZestawienia shows that worker's finished production for it.
 using adBazaProdukcja.Encje;
 using Produkcja.Interfejs.Pracownicza.Zestawienia;
