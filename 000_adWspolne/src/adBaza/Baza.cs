@@ -1,4 +1,4 @@
-// adBaza.Baza: the maker's database helpers (not shipped), written from their callers: whether a
+// adBaza.Baza: the maker's database helpers: whether a
 // table exists, and the SQL Servers that answer on the local network.
 using System;
 using System.Collections.Generic;

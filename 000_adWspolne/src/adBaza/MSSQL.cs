@@ -1,4 +1,4 @@
-// adBaza.MSSQL: the maker's SQL Server access object (not shipped), written from its callers. It
+// adBaza.MSSQL: the maker's SQL Server access object. It
 // talks to the server through System.Data.SqlClient with the connection string it is given (from the
 // program's settings): queries come back as DataTables (null on failure), transactions run all their
 // commands or none.

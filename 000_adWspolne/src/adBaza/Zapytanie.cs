@@ -1,4 +1,4 @@
-// adBaza.Zapytanie: the maker's single SQL command for MSSQL.Transakcja (not shipped). Holds the
+// adBaza.Zapytanie: the maker's single SQL command for MSSQL.Transakcja. Holds the
 // statement, its parameters, whether it is a stored procedure, and whether the identity of the row
 // it inserts is to be returned in Odpowiedz.id.
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// adWspolne.IgnorujKolumne: the maker's mapping attribute (not shipped): a member that is no table column.
+// adWspolne.IgnorujKolumne: the maker's mapping attribute: a member that is no table column.
 using System;
 
 namespace adWspolne

@@ -1,4 +1,4 @@
-// adWspolne.ItemObject: the maker's combo-box item, which was not shipped. Holds an object and the
+// adWspolne.ItemObject: the maker's combo-box item. Holds an object and the
 // text the list shows for it.
 namespace adWspolne
 {

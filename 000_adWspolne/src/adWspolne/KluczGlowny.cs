@@ -1,4 +1,4 @@
-// adWspolne.KluczGlowny: the maker's mapping attribute (not shipped): marks the primary-key member.
+// adWspolne.KluczGlowny: the maker's mapping attribute: marks the primary-key member.
 using System;
 
 namespace adWspolne

@@ -1,4 +1,4 @@
-// adWspolne.NazwaKlucza: the maker's mapping attribute (not shipped): the key column of an entity class.
+// adWspolne.NazwaKlucza: the maker's mapping attribute: the key column of an entity class.
 using System;
 
 namespace adWspolne

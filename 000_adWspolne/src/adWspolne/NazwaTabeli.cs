@@ -1,4 +1,4 @@
-// adWspolne.NazwaTabeli: the maker's mapping attribute (not shipped): the table an entity class is read from.
+// adWspolne.NazwaTabeli: the maker's mapping attribute: the table an entity class is read from.
 using System;
 
 namespace adWspolne

@@ -1,4 +1,4 @@
-// adWspolne.PoleTw: the maker's list item for one field of a ware card (not shipped): its number and
+// adWspolne.PoleTw: the maker's list item for one field of a ware card: its number and
 // the text the list shows.
 namespace adWspolne
 {
