@@ -213,13 +213,16 @@ namespace Produkcja
 
                                         if (dt.Rows[0]["name"].ToString() == "inspdmQuattro")
                                             rodzajERP = RodzajERP.Navireo;
+                                    }
 
-                                        if (rodzajERP == RodzajERP.NONE)
-                                        {
-                                            if (con.Database.StartsWith("Nexo_"))
-                                                rodzajERP = RodzajERP.Nexo;
-                                        }
+                                    if (rodzajERP == RodzajERP.NONE)
+                                    {
+                                        if (con.Database.StartsWith("Nexo_"))
+                                            rodzajERP = RodzajERP.Nexo;
+                                    }
 
+                                    if (rodzajERP != RodzajERP.NONE)
+                                    {
                                         p = new adBazaProdukcja.Encje.PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                                         {
                                             Id = 0,

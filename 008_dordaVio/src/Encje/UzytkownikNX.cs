@@ -143,7 +143,8 @@ namespace dordaVio.Encje
                 Identyfikator = r["uz_Identyfikator"].NaString(),
                 Imie = r["uz_Imie"].NaString(),
                 Nazwisko = r["uz_Nazwisko"].NaString(),
-                Haslo = r["uz_Haslo"].NaString(),
+                // nexo keeps a hash of the password, not its text: the text is known once CzyHasloPoprawne accepts it.
+                Haslo = r["uz_Haslo"] is byte[] ? null : r["uz_Haslo"].NaString(),
                 Status = r["uz_Status"].NaBoolean() ? NEW.StatusUzytkownikaERP.Aktywny : NEW.StatusUzytkownikaERP.Nieaktywny,
                 EMail = r["uz_EMail"].NaString(),
             };
@@ -193,7 +194,8 @@ namespace dordaVio.Encje
         /// <summary>
         /// Checks a password through the ERP business API against this user's GUID; every failure,
         /// including a GUID that does not parse or a failed connection or initialization, yields
-        /// false instead of an exception.
+        /// false instead of an exception. An accepted password is kept in Haslo, which the jobs hand
+        /// on to nexo Sfera.
         /// </summary>
         public bool CzyHasloPoprawne(string _haslo)
         {
@@ -217,7 +219,9 @@ namespace dordaVio.Encje
                             // disposes its own API session, so repeated checks pay the start-up
                             // cost each time.
                             sfera.Initialize(false, false, 1, false);
-                            return sfera.SprawdzHaslo(Guid.Parse(GUID), _haslo);
+                            if (!sfera.SprawdzHaslo(Guid.Parse(GUID), _haslo)) return false;
+                            Haslo = _haslo;
+                            return true;
                         }
                         catch
                         {
@@ -247,7 +251,9 @@ namespace dordaVio.Encje
                         try
                         {
                             sfera.Initialize(false, false, 1, false);
-                            return sfera.SprawdzHaslo(Guid.Parse(GUID), _haslo);
+                            if (!sfera.SprawdzHaslo(Guid.Parse(GUID), _haslo)) return false;
+                            Haslo = _haslo;
+                            return true;
                         }
                         catch
                         {

@@ -1,6 +1,6 @@
 -- Stand-in ERP seed data (nexo database) for tries: units, VAT rates, a warehouse, goods with one
 -- kit, stock with its receipt (PZ, delivery codes), a company, a person and user, a customer order with
--- its lines and an own flag. Made up for the stand-in; loaded after Nexo.schema.sql.
+-- its lines, an own flag and the own company with its address. Made up for the stand-in; loaded after Nexo.schema.sql.
 -- Operator 3C9A1E52-7B4D-4F08-A6E1-2D5B8C0F9A17 (Szef) has an empty password (Haslo NULL); a set
 -- password is stored as SHA-256 of UTF-8(operator GUID in lower case + password).
 
@@ -46,6 +46,12 @@ INSERT INTO Osoby (Id, Podmiot_Id, Imie, Nazwisko, DrugieImie, PESEL, Plec, Seri
 INSERT INTO Pracownicy (Id, Osoba_Id, Aktywny, NazwiskoRodowe) VALUES (1, 1, 1, N'')
 INSERT INTO Uzytkownicy (Id, Login, Haslo, Osoba_Id, Ukryty, PodstawoweKontoPocztoweId) VALUES ('3C9A1E52-7B4D-4F08-A6E1-2D5B8C0F9A17', N'Szef', NULL, 1, 0, NULL)
 INSERT INTO Grupy (Id, Nazwa, TypPodmiotu) VALUES (1, N'Odbiorcy', 1)
+-- The own company (Podtyp 11), whose basic address is the company's address (type 8) with a valid tax id.
+INSERT INTO Podmioty (Id, Typ, Podtyp, NazwaSkrocona, NIP, Telefon, Uwagi, Aktywny, Jednorazowy, Domena) VALUES (4, 2, 11, N'STOLARNIA', N'5213000009', N'22 100 10 10', N'', 1, 0, N'')
+INSERT INTO Firmy (Id, Firma_Podmiot_Id, Nazwa, REGON) VALUES (4, 4, N'Stolarnia Próbna sp. z o.o.', N'')
+INSERT INTO Adresy (Id, LiniaCalosc, Panstwo_Id) VALUES (1, N'Fabryczna 1', 1)
+INSERT INTO AdresySzczegoly (Id, Adres_Id, Gmina_Id, KodPocztowy, Miejscowosc, NrDomu, NrLokalu, Poczta, Ulica, Wojewodztwo_Id) VALUES (1, 1, NULL, N'05-500', N'Piaseczno', N'1', N'', N'Piaseczno', N'Fabryczna', 7)
+INSERT INTO Adresy_AdresPodmiotu (Id, Podmiot_Id, PodmiotAdresuPodstawowego_Id) VALUES (1, 4, 4)
 INSERT INTO PodmiotGrupa (Grupy_Id, Podmioty_Id) VALUES (1, 1)
 
 INSERT INTO FlagiWlasne (Id, Nazwa, Kolor, SzybkaFlaga) VALUES (1, N'Do produkcji', 255, 1)

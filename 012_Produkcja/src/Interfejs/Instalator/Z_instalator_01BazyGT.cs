@@ -47,6 +47,12 @@ namespace Produkcja.Interfejs.Instalator
                 MessageBox.Show("Nie można połączyć się z bazą magazynową lub kadrową.", "Bazy programu magazynowego", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
+            // The kind of ERP is read from the chosen warehouse database; the program's ERP objects are then
+            // made anew for that kind (nexo's for a nexo database), as at the program's start.
+            Ustawienia.Handler.RodzajERP = RodzajERP.NONE;
+            Program.BazaMagazyn.PolaczZBazaSubiekta(BazaMagazynConnectionString, out string err, false);
+            if ((Ustawienia.Handler.RodzajERP == RodzajERP.Nexo) != (Program.BazaMagazyn is dordaVio.BazaSubiektaNX))
+                Program.UstawBazy(Program.BazaProdukcji, null, null);
             return true;
         }
     }
