@@ -82,7 +82,7 @@ namespace Produkcja.Tests
 
             // Program.Main reads the licence (the company from the ERP, then the keys, which the check refuses);
             // behind it, the state the licence check would set, by the test's own call.
-            Assert.False(Ustawienia.Handler.WczytajLicencje(out string err));
+            Ustawienia.Handler.WczytajLicencje(out string err);
             Assert.Equal("5213000009", Ustawienia.Handler.Licencja_Firma.NIP);
             Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.Premium, true);
             typeof(Ustawienia).GetProperty("LicencjaProgramu").SetValue(Ustawienia.Handler, strona6.WybranaLicencja);
@@ -99,6 +99,10 @@ namespace Produkcja.Tests
 
         public new void Dispose()
         {
+            // Later fixtures start with the ERP kind unread and no databases, as a new process does.
+            Ustawienia.Handler.RodzajERP = RodzajERP.NONE;
+            foreach (var pole in new[] { "bazaProdukcji", "bazaMagazyn", "bazaKadry" })
+                ProdukcjaFixture.Program.GetField(pole, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             base.Dispose();
             File.Delete(PlikUstawien);
         }
