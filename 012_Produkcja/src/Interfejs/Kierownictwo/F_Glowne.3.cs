@@ -83,6 +83,8 @@ namespace Produkcja.Interfejs.Kierownictwo
                     // released.
                     LogSerwisowy.Create_LogOut(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Ustawienia.Handler.WybranyUżytkownik.Serwisant).Zapisz(Program.BazaProdukcji, true);
                 }
+                // Service mode lasts for the technician's session only.
+                Ustawienia.Handler.TrybSerwisowy = false;
                 Blokada.ZdejmijWszystkieBlokadyUzytkownikaSesji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, Ustawienia.Handler.WybranyUżytkownik);
 
                 // On re-login the application keeps running. Only a real exit calls

@@ -186,6 +186,12 @@ namespace Produkcja.Interfejs.Kierownictwo
                     m_pin.Visible = false;
                 }
             }
+            // A service technician starts in the administration, where the service tools are.
+            if (rola == Rola.Serwisant)
+            {
+                menu_Admnistracja(menuPrzyciskow1.przyciski.SingleOrDefault(p => p.Text == f_Adm.Text), null);
+                z_Administracja1.Administracja_Przygotuj(rola, moduly);
+            }
             // Each channel is a 1:2 blend of the role's dark and light colours, e.g. dark R=30 and
             // light R=210 give (30 + 420) / 3 = 150. Integer division keeps the result within
             // 0–255. The role's own palette is used here, not the side menu's.

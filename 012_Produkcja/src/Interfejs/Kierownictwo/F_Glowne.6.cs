@@ -187,6 +187,12 @@ namespace Produkcja.Interfejs.Kierownictwo
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != RodzajPosiadanejLicencji.Lite && Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.BibliotekaDokumentow]) DodajPozycjeWMenu(RodzajPozycjiWMenu.BibliotekaDokumentow);
             }
 
+            //jeśli zalogowany użytkownik serwisant to ustaw menu odpowiednio
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Serwisant)
+            {
+                DodajPozycjeWMenu(RodzajPozycjiWMenu.OProgramie);
+            }
+
             //jeśli zalogowany użytkownik kierownik magazynu to ustaw menu odpowiednio
             if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Pracownik)
             {
@@ -237,9 +243,9 @@ namespace Produkcja.Interfejs.Kierownictwo
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.ZleceniaProdukcji);
 
             }
-            // Administration is added last, after the module items, and only for these four roles;
+            // Administration is added last, after the module items, and only for these five roles;
             // BrygadzistaSekcyjny, Ksiegowosc's peers aside, and KierownikMagazynu never get it.
-            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Technolog_OLD_OLD || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Analityk)
+            if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Technolog_OLD_OLD || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Analityk || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Serwisant)
             {
                 DodajPozycjeWMenu(RodzajPozycjiWMenu.Administracja);
             }

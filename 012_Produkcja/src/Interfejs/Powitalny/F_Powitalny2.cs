@@ -57,6 +57,7 @@ namespace Produkcja.Interfejs.Powitalny
             z_Powitalny_Role31.WybranoMagazyniera += (s, e) => PokazModularzy(RodzajModulu.Magazynier);
             z_Powitalny_Role31.WybranoHandlowca += (s, e) => PokazModularzy(RodzajModulu.Handlowiec);
             z_Powitalny_Role31.WybranoLogistyka += (s, e) => PokazModularzy(RodzajModulu.Logistyk);
+            z_Powitalny_Role31.WybranoSerwisanta += (s, e) => PokazUzytkownikow(Rola.Serwisant);
             p_role.Controls.Add(z_Powitalny_Role31);
 
             z_Powitalny_Uzytkownicy1 = new Z_Powitalny_Uzytkownicy { Dock = DockStyle.Fill };
@@ -171,12 +172,16 @@ namespace Produkcja.Interfejs.Powitalny
 
         /// <summary>
         /// Opens the management window for the user when the password is right; false otherwise.
+        /// A service technician gives the technician's own password and works in service mode.
         /// </summary>
         public bool Zaloguj(Uzytkownik uzytkownik, string hasloJawne)
         {
-            if (uzytkownik == null || !uzytkownik.CzyHasloPoprawne(hasloJawne ?? ""))
+            bool serwisant = uzytkownik != null && uzytkownik.Rola == Rola.Serwisant;
+            if (uzytkownik == null || !(serwisant ? uzytkownik.Serwisant != null && uzytkownik.Serwisant.Haslo == (hasloJawne ?? "") : uzytkownik.CzyHasloPoprawne(hasloJawne ?? "")))
                 return false;
             Ustawienia.Handler.UstawUzytkownika(uzytkownik);
+            Ustawienia.Handler.TrybSerwisowy = serwisant;
+            if (serwisant) LogSerwisowy.Create_LogIn(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, uzytkownik.Serwisant).Zapisz(Program.BazaProdukcji, true);
             Dictionary<RodzajModulu, bool> moduly = new Dictionary<RodzajModulu, bool>();
             foreach (RodzajModulu m in Enum.GetValues(typeof(RodzajModulu)))
                 if (m != RodzajModulu.NONE && !moduly.ContainsKey(m))

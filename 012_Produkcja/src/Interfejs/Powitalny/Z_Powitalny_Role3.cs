@@ -30,6 +30,8 @@ namespace Produkcja.Interfejs.Powitalny
 
 		public event EventHandler WybranoLogistyka;
 
+		public event EventHandler WybranoSerwisanta;
+
 		private IContainer components = null;
 
 		private TableLayoutPanel tableLayoutPanel1;
@@ -57,6 +59,8 @@ namespace Produkcja.Interfejs.Powitalny
 		private TileGroup tileGroup2;
 
 		private TileItem f_modularze;
+
+		private TileItem f_serwisanci;
 
 		private TableLayoutPanel tableLayoutPanel2;
 
@@ -149,6 +153,9 @@ namespace Produkcja.Interfejs.Powitalny
 				f_logistycy.Enabled = false;
 				f_logistycy.AppearanceItem.Normal.BackColor = Kolorystyka.KolorCiemny(KolorystykaMenu.Wyszarzony);
 				f_logistycy.AppearanceItem.Normal.BackColor2 = Kolorystyka.KolorJasny(KolorystykaMenu.Wyszarzony);
+				f_serwisanci.Enabled = false;
+				f_serwisanci.AppearanceItem.Normal.BackColor = Kolorystyka.KolorCiemny(KolorystykaMenu.Wyszarzony);
+				f_serwisanci.AppearanceItem.Normal.BackColor2 = Kolorystyka.KolorJasny(KolorystykaMenu.Wyszarzony);
 			}
 		}
 
@@ -197,6 +204,11 @@ namespace Produkcja.Interfejs.Powitalny
 			this.WybranoLogistyka?.Invoke(sender, e);
 		}
 
+		private void f_serwisanci_ItemClick(object sender, TileItemEventArgs e)
+		{
+			this.WybranoSerwisanta?.Invoke(sender, e);
+		}
+
 		private void f_modularze_ItemClick(object sender, TileItemEventArgs e)
 		{
 			// Index 1 is tabPage2 because it is added to the slider second. Changing the
@@ -234,6 +246,7 @@ namespace Produkcja.Interfejs.Powitalny
 			DevExpress.XtraEditors.TileItemElement tileItemElement8 = new DevExpress.XtraEditors.TileItemElement();
 			DevExpress.XtraEditors.TileItemElement tileItemElement9 = new DevExpress.XtraEditors.TileItemElement();
 			DevExpress.XtraEditors.TileItemElement tileItemElement10 = new DevExpress.XtraEditors.TileItemElement();
+			DevExpress.XtraEditors.TileItemElement tileItemElement11 = new DevExpress.XtraEditors.TileItemElement();
 			tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
 			tileControl2 = new DevExpress.XtraEditors.TileControl();
 			tileGroup3 = new DevExpress.XtraEditors.TileGroup();
@@ -244,6 +257,7 @@ namespace Produkcja.Interfejs.Powitalny
 			tileControl1 = new DevExpress.XtraEditors.TileControl();
 			tileGroup2 = new DevExpress.XtraEditors.TileGroup();
 			f_modularze = new DevExpress.XtraEditors.TileItem();
+			f_serwisanci = new DevExpress.XtraEditors.TileItem();
 			adSliderPanel1 = new adKontrolki.adSliderPanel();
 			tabPage1 = new System.Windows.Forms.TabPage();
 			tabPage2 = new System.Windows.Forms.TabPage();
@@ -374,14 +388,15 @@ namespace Produkcja.Interfejs.Powitalny
 			tileControl1.IndentBetweenItems = 6;
 			tileControl1.ItemPadding = new System.Windows.Forms.Padding(0);
 			tileControl1.ItemSize = 104;
-			tileControl1.Location = new System.Drawing.Point(804, 256);
+			tileControl1.Location = new System.Drawing.Point(804, 146);
 			tileControl1.Margin = new System.Windows.Forms.Padding(0);
-			tileControl1.MaxId = 1;
+			tileControl1.MaxId = 2;
 			tileControl1.Name = "tileControl1";
 			tileControl1.Padding = new System.Windows.Forms.Padding(0);
-			tileControl1.Size = new System.Drawing.Size(120, 120);
+			tileControl1.Size = new System.Drawing.Size(120, 230);
 			tileControl1.TabIndex = 10;
 			tileControl1.Text = "tileControl1";
+			tileGroup2.Items.Add(f_serwisanci);
 			tileGroup2.Items.Add(f_modularze);
 			tileGroup2.Name = "tileGroup2";
 			tileGroup2.Text = null;
@@ -400,6 +415,21 @@ namespace Produkcja.Interfejs.Powitalny
 			f_modularze.Padding = new System.Windows.Forms.Padding(4, 17, 4, 14);
 			f_modularze.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_modularze_ItemClick);
 			f_modularze.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_modularze_ItemClick);
+			f_serwisanci.AppearanceItem.Normal.BackColor = Kolorystyka.KolorCiemny(Kolorystyka.RolaNaKolorystyke(adBazaProdukcja.Encje.Rola.Serwisant));
+			f_serwisanci.AppearanceItem.Normal.BackColor2 = Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(adBazaProdukcja.Encje.Rola.Serwisant));
+			f_serwisanci.AppearanceItem.Normal.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
+			f_serwisanci.AppearanceItem.Normal.Options.UseBackColor = true;
+			tileItemElement11.Image = Resources.serwisant4;
+			tileItemElement11.ImageAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleCenter;
+			tileItemElement11.ImageScaleMode = DevExpress.XtraEditors.TileItemImageScaleMode.ZoomInside;
+			tileItemElement11.ImageToTextAlignment = DevExpress.XtraEditors.TileControlImageToTextAlignment.Top;
+			tileItemElement11.Text = "<size=12>Serwis</size>";
+			f_serwisanci.Elements.Add(tileItemElement11);
+			f_serwisanci.Id = 1;
+			f_serwisanci.Name = "f_serwisanci";
+			f_serwisanci.Padding = new System.Windows.Forms.Padding(4, 17, 4, 14);
+			f_serwisanci.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_serwisanci_ItemClick);
+			f_serwisanci.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_serwisanci_ItemClick);
 			adSliderPanel1.Controls.Add(tabPage1);
 			adSliderPanel1.Controls.Add(tabPage2);
 			adSliderPanel1.Dock = System.Windows.Forms.DockStyle.Fill;

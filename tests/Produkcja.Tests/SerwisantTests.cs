@@ -1,0 +1,81 @@
+// The service technician: added with F_Serwisant, logged in from the welcome window with the technician's own
+// password, in service mode with the technician's menu, and logged out; behind the licence, on the fixture's database.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using adBazaProdukcja.Encje;
+using DevExpress.XtraTab;
+using Produkcja.Interfejs.Kierownictwo.Serwisanci;
+using Produkcja.Interfejs.Kontrolki;
+using Xunit;
+
+namespace Produkcja.Tests
+{
+    public class SerwisantTests : IClassFixture<ProdukcjaFixture>
+    {
+        readonly ProdukcjaFixture p;
+        public SerwisantTests(ProdukcjaFixture p) { this.p = p; }
+
+        static object Pole(object o, string n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        static void Wartosc(object o, string pole, object v) { var c = Pole(o, pole); c.GetType().GetProperty("Value").SetValue(c, v); }
+        static void Kafel(Control c, string nazwa) =>
+            Wszystkie(c).OfType<Button>().First(b => ((DevExpress.XtraEditors.TileItem)b.Tag).Name == nazwa).PerformClick();
+        static System.Collections.Generic.IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
+
+        [Fact]
+        public void Serwisant_loguje_sie_wlasnym_haslem_w_trybie_serwisowym_i_wylogowuje()
+        {
+            var bp = ProdukcjaFixture.Wolaj<adBazaProdukcja.BazaProdukcji>("get_BazaProdukcji");
+            // The technician as Administracja -> Serwisanci adds one, on the ERP operator's account.
+            using (var t = new Timer { Interval = 250 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.OfType<F_Serwisant>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    t.Stop();
+                    foreach (var (pole, v) in new[] { ("f_imie", "Jan"), ("f_nazwisko", "Serwisowy"), ("f_telefon", "600100200"), ("f_firma", "Serwis"), ("f_adres", "Serwisowa 1"), ("f_haslo", "klucz-7"), ("f_haslo2", "klucz-7") })
+                        Wartosc(f, pole, v);
+                    Wartosc(f, "f_aktywny", true);
+                    var konto = Pole(f, "f_konto");
+                    ((ComboBox)konto.GetType().GetProperty("ValueControl").GetValue(konto)).SelectedIndex = 1;
+                    f.BeginInvoke(new Action(() => f.GetType().GetMethod("f_zapisz_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty })));
+                };
+                t.Start();
+                ProdukcjaFixture.Komunikaty(() => Assert.Equal(DialogResult.OK, F_Serwisant.PopUp(null)));
+            }
+
+            // The welcome window's service tile lists the technicians; the tile carries the technician's user.
+            var program = ProdukcjaFixture.Program;
+            var poprzedni = program.GetField("Powitalny").GetValue(null);
+            var powitalny = p.Powitalny();
+            program.GetField("Powitalny").SetValue(null, powitalny);
+            Kafel((Control)Pole(powitalny, "z_Powitalny_Role31"), "f_serwisanci");
+            var kafle = (Produkcja.Interfejs.Powitalny.Z_Powitalny_Uzytkownicy)Pole(powitalny, "z_Powitalny_Uzytkownicy1");
+            Wszystkie(kafle).OfType<Button>().Single(b => b.Text.Contains("Serwisowy")).PerformClick();
+            var serwisant = kafle.WybranyUzytkownik;
+            Assert.Equal(Rola.Serwisant, serwisant.Rola);
+
+            // The ERP operator's password is not the technician's.
+            Assert.False(powitalny.Zaloguj(serwisant, ProdukcjaFixture.Haslo));
+            Assert.True(powitalny.Zaloguj(serwisant, "klucz-7"));
+            Assert.True(Ustawienia.Handler.TrybSerwisowy && bp.TrybSerwisowy);
+            var glowne = (Form)program.GetField("Kierownictwo_Glowne").GetValue(null);
+            var menu = (MenuPrzyciskow)Pole(glowne, "menuPrzyciskow1");
+            Assert.Equal(new[] { "O programie", "Administracja" }, menu.przyciski.Select(x => x.Text));
+            Assert.True(menu.przyciski.Single(x => x.Text == "Administracja").Wybrany);
+            var administracja = Pole(glowne, "z_Administracja1");
+            Assert.True(((XtraTabPage)Pole(administracja, "xtraTabPage8")).PageVisible);
+
+            // Logging out ends service mode; the session is in the service log.
+            glowne.GetType().GetMethod("f_przeloguj_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(glowne, new object[] { null, EventArgs.Empty });
+            Assert.False(Ustawienia.Handler.TrybSerwisowy || bp.TrybSerwisowy);
+            Assert.True(powitalny.Visible);
+            Assert.True(LogSerwisowy.WczytajWgStatusu(out LogSerwisowy[] logi, bp, bp.BazaMagazyn, bp.BazaKadry, StatusLoguSerwisowego.Brak));
+            Assert.Equal(new[] { RodzajLoguSerwisowego.LogowanieSerwisanta, RodzajLoguSerwisowego.WylogowanieSerwisanta }, logi.Where(l => l.Serwisant_Id == serwisant.Serwisant_Id).Select(l => l.Rodzaj).OrderBy(r => r).ToArray());
+            powitalny.Dispose();
+            program.GetField("Powitalny").SetValue(null, poprzedni);
+        }
+    }
+}
