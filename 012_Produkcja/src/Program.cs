@@ -407,7 +407,7 @@ namespace Produkcja
               if (MessageBox.Show("Chcesz wprowadzić klucz licencji Abonamentu?", "Migracja programu", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
               {
                 F_DodajLicencje.PopUp();
-                string FileTo = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\Produkcja.exe";
+                string FileTo = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Produkcja.exe");
                 System.Diagnostics.Process.Start(FileTo);
                 Thread.Sleep(1000);
                 Application.Exit();

@@ -574,6 +574,8 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public BorderStyles BorderStyle { get; set; }
+        /// <summary>The label's font is its appearance's font: setting one sets the other.</summary>
+        public override Font Font { get => base.Font; set { base.Font = value; Appearance.Font = value; } }
         protected override void OnPaint(PaintEventArgs e)
         {
             ApplyAppearance(this, Appearance);

@@ -44,7 +44,7 @@ namespace Produkcja.Tests
             Assert.False(baza.Transakcja(new[] { new Zapytanie("INSERT INTO _t (Nazwa) VALUES (@n)", new SqlParameter("@n", "wycofany")),
                 new Zapytanie("INSERT INTO _nie_ma (x) VALUES (1)") }, IsolationLevel.Serializable, "Test", new Odpowiedz()));
             Assert.Equal(0, Wiersze("wycofany"));
-            Assert.Null(baza.Zapytanie("SELECT * FROM _nie_ma"));
+            Assert.Throws<SqlException>(() => baza.Zapytanie("SELECT * FROM _nie_ma"));
         }
     }
 

@@ -98,7 +98,9 @@ namespace Produkcja.Tests
             string err;
             Assert.False(serwer.Polacz("master").Towary.PobierzTowar(out towar, out err, 1));
             Assert.Null(towar);
-            Assert.Equal("PobierzTowar(1): dt == null", err);
+            // The server rejects the query: its error names the missing table.
+            Assert.StartsWith("PobierzTowar(1): ", err);
+            Assert.Contains("tw__Towar", err);
         }
     }
 }

@@ -1,7 +1,7 @@
 // adBaza.MSSQL: the maker's SQL Server access object (not shipped), written from its callers. It
 // talks to the server through System.Data.SqlClient with the connection string it is given (from the
-// program's settings): queries come back as DataTables (null on failure), transactions run all their
-// commands or none.
+// program's settings): queries come back as DataTables (null when the server can't be reached; a query
+// the server rejects throws its SqlException), transactions run all their commands or none.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -187,7 +187,8 @@ namespace adBaza
         #endregion
 
         #region Zapytania
-        /// <summary>Runs a query and returns its first result set; null when it fails.</summary>
+        /// <summary>Runs a query and returns its first result set; null when the connection can't be opened, and the
+        /// server's SqlException when it rejects the query (e.g. a table that isn't there).</summary>
         public DataTable Zapytanie(string sql, params SqlParameter[] parametry)
         {
             return Wczytaj(sql, parametry, 0);
@@ -228,34 +229,36 @@ namespace adBaza
 
         private DataTable Wczytaj(string sql, SqlParameter[] parametry, int limitCzasu)
         {
-            try
+            lock (Blokada)
             {
-                lock (Blokada)
+                SqlConnection con;
+                bool zamknij;
+                try
                 {
-                    SqlConnection con = Otworz(out bool zamknij);
-                    try
-                    {
-                        using (SqlCommand cmd = new SqlCommand(sql, con))
-                        {
-                            if (limitCzasu > 0) cmd.CommandTimeout = limitCzasu;
-                            DodajParametry(cmd, parametry);
-                            try
-                            {
-                                DataTable dt = new DataTable();
-                                using (SqlDataAdapter da = new SqlDataAdapter(cmd))
-                                    da.Fill(dt);
-                                return dt;
-                            }
-                            finally { cmd.Parameters.Clear(); }
-                        }
-                    }
-                    finally { Zamknij(con, zamknij); }
+                    con = Otworz(out zamknij);
                 }
-            }
-            catch (Exception ex)
-            {
-                Trace.WriteLine("MSSQL.Zapytanie: " + ex.Message);
-                return null;
+                catch (Exception ex)
+                {
+                    Trace.WriteLine("MSSQL.Zapytanie: " + ex.Message);
+                    return null;
+                }
+                try
+                {
+                    using (SqlCommand cmd = new SqlCommand(sql, con))
+                    {
+                        if (limitCzasu > 0) cmd.CommandTimeout = limitCzasu;
+                        DodajParametry(cmd, parametry);
+                        try
+                        {
+                            DataTable dt = new DataTable();
+                            using (SqlDataAdapter da = new SqlDataAdapter(cmd))
+                                da.Fill(dt);
+                            return dt;
+                        }
+                        finally { cmd.Parameters.Clear(); }
+                    }
+                }
+                finally { Zamknij(con, zamknij); }
             }
         }
 
@@ -265,7 +268,7 @@ namespace adBaza
             return Result<object>(sql, parametry);
         }
 
-        /// <summary>Runs the statement and gives back its result set; false when it fails.</summary>
+        /// <summary>Runs the statement and gives back its result set; false when the server can't be reached.</summary>
         public bool Result(string sql, SqlParameter[] parametry, out DataTable wynik)
         {
             wynik = Wczytaj(sql, parametry, 0);

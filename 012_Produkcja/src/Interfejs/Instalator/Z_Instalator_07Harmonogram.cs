@@ -20,7 +20,16 @@ namespace Produkcja.Interfejs.Instalator
 
         public override void Reset()
         {
+            // The installing user is the service row (user 1), as after the database page; an install resumed
+            // at this page has no user yet.
+            if (Ustawienia.Handler.WybranyUżytkownik == null
+                && adBazaProdukcja.Encje.Uzytkownik.Wczytaj(out adBazaProdukcja.Encje.Uzytkownik uzytkownik, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1))
+                Ustawienia.Handler.UstawUzytkownika(uzytkownik);
             f_harmonogram.HarmonogramFirmy_Przygotuj(adBazaProdukcja.Encje.Rola.Szef, new Dictionary<adBazaProdukcja.Encje.RodzajModulu, bool>());
+            // The installation adds and edits the company calendar whatever the user's access and the modules:
+            // workers are given one on the next pages.
+            foreach (Control przycisk in f_harmonogram.Controls.Find("f_dodaj", true).Concat(f_harmonogram.Controls.Find("f_edytuj", true)).Concat(f_harmonogram.Controls.Find("f_edytuj2", true)))
+                przycisk.Enabled = true;
         }
     }
 }

@@ -17,5 +17,10 @@ namespace Produkcja.Interfejs.Instalator
             f_zakladka = new Kierownictwo.StacjeRobocze.Z_StacjeRobocze();
             DodajKontrolke(f_zakladka);
         }
+
+        public override void Reset()
+        {
+            f_zakladka.StacjeRobocze_Przygotuj(adBazaProdukcja.Encje.Rola.Szef, new Dictionary<adBazaProdukcja.Encje.RodzajModulu, bool>());
+        }
     }
 }

@@ -17,5 +17,10 @@ namespace Produkcja.Interfejs.Instalator
             f_zakladka = new Kierownictwo.Pracownicy.Z_Pracownicy();
             DodajKontrolke(f_zakladka);
         }
+
+        public override void Reset()
+        {
+            f_zakladka.Pracownicy_Przygotuj(adBazaProdukcja.Encje.Rola.Szef, new Dictionary<adBazaProdukcja.Encje.RodzajModulu, bool>());
+        }
     }
 }

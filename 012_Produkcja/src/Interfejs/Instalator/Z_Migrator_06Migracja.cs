@@ -32,9 +32,11 @@ namespace Produkcja.Interfejs.Instalator
             f_migruj.Enabled = false;
             Ustawienia.Handler.ZrzucLog(DateTime.Now, "Aktualizacja bazy danych uruchomiona przez: " + (Serwisant != null ? Serwisant.ToString() : Uzytkownik != null ? Uzytkownik.ToString() : ""));
             if (Program.BazaProdukcji.SprawdzCzyAktualnaWersja(out wersja_zero, out przeterminowana, out przemigrowano, out potrzebna, out bladOJednaWersje, out wersjaBazy,
-                Ustawienia.Handler.Wersja, Ustawienia.Handler.LicencjaProgramu, Ustawienia.Handler.WersjaZDnia, true))
+                Ustawienia.Handler.Wersja, Ustawienia.Handler.LicencjaProgramu, Ustawienia.Handler.WersjaZDnia, false))
             {
-                f_wynik.Text = "Baza danych jest w wersji " + Ustawienia.Handler.Wersja + ".";
+                adBazaProdukcja.Encje.Informacja[] informacje;
+                if (adBazaProdukcja.Encje.Informacja.Wczytaj_Wszystkie(out informacje, Program.BazaProdukcji)) wersjaBazy = informacje[0].WersjaProgramu;
+                f_wynik.Text = "Baza danych jest w wersji " + wersjaBazy + ".";
                 f_dalej.Enabled = true;
             }
             else

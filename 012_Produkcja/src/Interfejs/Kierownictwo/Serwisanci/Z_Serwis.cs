@@ -160,7 +160,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Serwisanci
                     // connection string.
                     Ustawienia.Handler.ZapiszUstawienia();
                     MessageBox.Show("Dane połączeniowe zostały zmienione. Należy zeresetować program.", "Edycja danych połączeniowych", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    string sciezkaExe = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + Path.DirectorySeparatorChar + "Produkcja.exe";
+                    string sciezkaExe = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Produkcja.exe");
                     // A second instance is started while this one still runs. The one-second sleep
                     // lets it start before this process exits.
                     System.Diagnostics.Process.Start(sciezkaExe);

@@ -118,7 +118,7 @@ namespace Produkcja.Interfejs.Kierownictwo.StacjeRobocze
                 {
                     DataRowView dr = (DataRowView)adGridScheme1.GridView.GetRow(adGridScheme1.GridView.GetSelectedRows()[0]);
                     //Uruchamiamy stację roboczą
-                    string sciezka_exe = Path.GetDirectoryName(Application.ExecutablePath) + "\\Produkcja.exe";
+                    string sciezka_exe = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Produkcja.exe");
                     // With no start file, the arguments are just "-sr 7" for Id 7. With one, its
                     // path is appended as -xml "path".
                     if (Ustawienia.Handler.PlikStartowy == "")
