@@ -41,7 +41,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Serwisanci
         private void Wykonaj()
         {
             if (f_zapytanie.Text.Trim() == "") return;
-            DataTable dt = Program.BazaProdukcji.Baza.Zapytanie(f_zapytanie.Text);
+            DataTable dt;
+            try
+            {
+                dt = Program.BazaProdukcji.Baza.Zapytanie(f_zapytanie.Text);
+            }
+            catch (System.Data.SqlClient.SqlException ex)
+            {
+                f_status.Text = "Błąd wykonania zapytania: " + ex.Message;
+                return;
+            }
             if (dt == null)
             {
                 f_status.Text = "Błąd wykonania zapytania.";
