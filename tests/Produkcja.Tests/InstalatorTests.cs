@@ -34,6 +34,11 @@ namespace Produkcja.Tests
             var kalendarz = new Z_Instalator_07Harmonogram();
             kalendarz.Reset();
             Assert.Equal(1, Ustawienia.Handler.WybranyUżytkownik.Id);
+            Assert.True(kalendarz.f_harmonogram.Controls.Find("f_edytuj", true).Single().Enabled);
+            // Adding a calendar keeps the planner licence's gate: the state the licence check would set, by the test's own call.
+            Assert.False(kalendarz.f_harmonogram.Controls.Find("f_dodaj", true).Single().Enabled);
+            Ustawienia.Handler.UstawLicencje(adLicencja.RodzajPosiadanejLicencji.Planista, true);
+            try { kalendarz.Reset(); } finally { Ustawienia.Handler.UstawLicencje(adLicencja.RodzajPosiadanejLicencji.Planista, false); }
             Assert.True(kalendarz.f_harmonogram.Controls.Find("f_dodaj", true).Single().Enabled);
 
             Assert.True(new StacjaRobocza(bp, bp.BazaMagazyn, bp.BazaKadry) { Id = 0, Nazwa = "Hala A", Opis = "", Hostname = "stacja-a" }.Zapisz(bp));

@@ -505,14 +505,3 @@ CREATE TABLE [dbo].[PlatnosciDokumentow](
     [Termin] datetime NULL,
     [TerminDni] int NULL
 )
-
--- The older assembler's tables, which the production database's migration reads from the ERP database.
-CREATE TABLE [dbo].[_Syvazo_Monter_Demontaze](
-    [id_montazu] nvarchar(255) NULL,
-    [opis] nvarchar(255) NULL
-)
-
-CREATE TABLE [dbo].[_Syvazo_Monter_Montaze](
-    [opis] nvarchar(255) NULL,
-    [pochodzenie] nvarchar(255) NULL
-)

@@ -26,10 +26,10 @@ namespace Produkcja.Interfejs.Instalator
                 && adBazaProdukcja.Encje.Uzytkownik.Wczytaj(out adBazaProdukcja.Encje.Uzytkownik uzytkownik, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1))
                 Ustawienia.Handler.UstawUzytkownika(uzytkownik);
             f_harmonogram.HarmonogramFirmy_Przygotuj(adBazaProdukcja.Encje.Rola.Szef, new Dictionary<adBazaProdukcja.Encje.RodzajModulu, bool>());
-            // The installation adds and edits the company calendar whatever the user's access and the modules:
-            // workers are given one on the next pages.
+            // The installation adds and edits the company calendar whatever the user's access and the modules
+            // (workers are given one on the next pages); adding still needs the planner licence.
             foreach (Control przycisk in f_harmonogram.Controls.Find("f_dodaj", true).Concat(f_harmonogram.Controls.Find("f_edytuj", true)).Concat(f_harmonogram.Controls.Find("f_edytuj2", true)))
-                przycisk.Enabled = true;
+                przycisk.Enabled = przycisk.Name != "f_dodaj" || Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Planista];
         }
     }
 }
