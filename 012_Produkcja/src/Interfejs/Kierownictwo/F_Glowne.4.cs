@@ -1099,6 +1099,7 @@ namespace Produkcja.Interfejs.Kierownictwo
             // 
             // f_stoper1s
             // 
+            f_stoper1s.Enabled = true;
             f_stoper1s.Interval = 1000;
             f_stoper1s.Tick += new System.EventHandler(f_stoper1s_Tick);
             // 

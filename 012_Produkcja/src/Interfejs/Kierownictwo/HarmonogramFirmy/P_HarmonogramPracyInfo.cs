@@ -19,6 +19,13 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
         private SplitContainer splitContainer1;
         private DataGridView f_wersje;
         private DataGridView f_wyjatki;
+        private TableLayoutPanel f_tydzien;
+        private static readonly DayOfWeek[] dni = { DayOfWeek.Monday, DayOfWeek.Tuesday, DayOfWeek.Wednesday, DayOfWeek.Thursday, DayOfWeek.Friday, DayOfWeek.Saturday, DayOfWeek.Sunday };
+        private readonly CheckBox[] f_pracujacy = new CheckBox[7];
+        private readonly DateTimePicker[] f_od = new DateTimePicker[7];
+        private readonly DateTimePicker[] f_do = new DateTimePicker[7];
+        private HarmonogramPracy edytowany;
+        private bool wypelnianie;
 
         public P_HarmonogramPracyInfo()
         {
@@ -32,7 +39,26 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             f_wyjatki.Columns.Add("NaDzien", "Wyjątek w dniu");
             f_wyjatki.Columns.Add("Praca", "Praca");
             f_wyjatki.Columns.Add("Opis", "Opis");
+            f_tydzien = new TableLayoutPanel { Dock = DockStyle.Bottom, Height = 84, ColumnCount = 8, RowCount = 3, Visible = false, BackColor = Color.White };
+            f_tydzien.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 40F));
+            for (int i = 0; i < 7; i++)
+                f_tydzien.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F / 7));
+            f_tydzien.Controls.Add(new Label { Text = "od", Anchor = AnchorStyles.Left, AutoSize = true }, 0, 1);
+            f_tydzien.Controls.Add(new Label { Text = "do", Anchor = AnchorStyles.Left, AutoSize = true }, 0, 2);
+            for (int i = 0; i < 7; i++)
+            {
+                f_pracujacy[i] = new CheckBox { Text = f_wersje.Columns[i + 2].HeaderText, Dock = DockStyle.Fill };
+                f_od[i] = Godzina();
+                f_do[i] = Godzina();
+                f_pracujacy[i].CheckedChanged += UstawDzien;
+                f_od[i].ValueChanged += UstawDzien;
+                f_do[i].ValueChanged += UstawDzien;
+                f_tydzien.Controls.Add(f_pracujacy[i], i + 1, 0);
+                f_tydzien.Controls.Add(f_od[i], i + 1, 1);
+                f_tydzien.Controls.Add(f_do[i], i + 1, 2);
+            }
             splitContainer1.Panel1.Controls.Add(f_wersje);
+            splitContainer1.Panel1.Controls.Add(f_tydzien);
             splitContainer1.Panel2.Controls.Add(f_wyjatki);
             Controls.Add(splitContainer1);
         }
@@ -52,9 +78,39 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             };
         }
 
+        static DateTimePicker Godzina()
+        {
+            return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true, Dock = DockStyle.Fill };
+        }
+
+        /// <summary>Writes the days' fields into the edited version and shows them in its row.</summary>
+        private void UstawDzien(object sender, EventArgs e)
+        {
+            if (wypelnianie || edytowany == null)
+                return;
+            for (int i = 0; i < 7; i++)
+            {
+                f_od[i].Enabled = f_do[i].Enabled = f_pracujacy[i].Checked;
+                edytowany.UstawDzienTygodnia(f_pracujacy[i].Checked, f_od[i].Value.TimeOfDay, f_do[i].Value.TimeOfDay, dni[i]);
+            }
+            foreach (DataGridViewRow r in f_wersje.Rows)
+                if (r.Tag == edytowany)
+                    for (int i = 0; i < 7; i++)
+                        r.Cells[i + 2].Value = OpisDnia(edytowany, dni[i]);
+        }
+
+        static string OpisDnia(HarmonogramPracy h, DayOfWeek d)
+        {
+            bool pracuje;
+            TimeSpan od, @do;
+            h.DaneODniuTygodnia(out pracuje, out od, out @do, d);
+            return pracuje ? od.ToString(@"hh\:mm") + " - " + @do.ToString(@"hh\:mm") : "wolne";
+        }
+
         /// <summary>
         /// Shows a schedule: only the given version, or with calyHarmonogram every version from it
-        /// on. In edycja the newest version, the one being edited, is marked.
+        /// on. In edycja the newest version, the one being edited, is marked, and the fields below the
+        /// versions set its days: each day's working flag and from/to hours.
         /// </summary>
         public void ZaladujHarmonogram(HarmonogramPracy hp, bool _calyHarmonogram, bool _edycja = false)
         {
@@ -84,17 +140,30 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
                     h.ObowiazujeOd.ToString("dd.MM.yyyy"),
                     h.Aktualny ? "" : h.ObowiazujeDo.ToString("dd.MM.yyyy")
                 };
-                foreach (var d in new[] { DayOfWeek.Monday, DayOfWeek.Tuesday, DayOfWeek.Wednesday, DayOfWeek.Thursday, DayOfWeek.Friday, DayOfWeek.Saturday, DayOfWeek.Sunday })
-                {
-                    bool pracuje;
-                    TimeSpan od, @do;
-                    h.DaneODniuTygodnia(out pracuje, out od, out @do, d);
-                    wiersz.Add(pracuje ? od.ToString(@"hh\:mm") + " - " + @do.ToString(@"hh\:mm") : "wolne");
-                }
+                foreach (var d in dni)
+                    wiersz.Add(OpisDnia(h, d));
                 int i = f_wersje.Rows.Add(wiersz.ToArray());
                 f_wersje.Rows[i].Tag = h;
                 if (edycja && h == wersje.Last())
                     f_wersje.Rows[i].DefaultCellStyle.Font = new Font(f_wersje.Font, FontStyle.Bold);
+            }
+
+            edytowany = edycja ? wersje.Last() : null;
+            f_tydzien.Visible = edycja;
+            if (edycja)
+            {
+                wypelnianie = true;
+                for (int i = 0; i < 7; i++)
+                {
+                    bool pracuje;
+                    TimeSpan od, @do;
+                    edytowany.DaneODniuTygodnia(out pracuje, out od, out @do, dni[i]);
+                    f_pracujacy[i].Checked = pracuje;
+                    f_od[i].Value = DateTime.Today + od;
+                    f_do[i].Value = DateTime.Today + @do;
+                    f_od[i].Enabled = f_do[i].Enabled = pracuje;
+                }
+                wypelnianie = false;
             }
 
             var glowny = harmonogramPracy.GlownyHarmonogrampracy;

@@ -76,7 +76,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 /*
                  * Pobieram pracowników 
                  */
-                pracownicy = pracownicy.Where(p => p.Rodzaj == RodzajPracownika.Normalny).ToArray();
+                pracownicy = pracownicy.Where(p => p.Rodzaj == RodzajPracownika.ZespolWspoldzielony).ToArray();
                 Stanowisko.Wczytaj_Wszystkie(out Stanowisko[] stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, buffor);
                 buffor.ZaladujStacjeRobocze();
                 buffor.ZaladujObszaryPracownikaWgPracownikow(pracownicy.Select(p => p.Id).ToArray());

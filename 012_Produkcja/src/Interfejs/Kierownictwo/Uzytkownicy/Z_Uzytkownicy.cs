@@ -29,6 +29,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
         public Z_Uzytkownicy()
         {
             InitializeComponent();
+            // Te same role co na stronie użytkowników instalatora.
+            foreach (Rola r in Enum.GetValues(typeof(Rola))) f_rola.Items.Add(r);
         }
 
         public void Uzytkownicy_Przygotuj(Rola _rola, Dictionary<RodzajModulu, bool> moduly)
@@ -37,7 +39,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
             f_uzytkownicy_ZaladujListe(null, null);
 
             if (rola != Rola.Szef && rola != Rola.Kierownik && rola != Rola.Serwisant)
+            {
                 f_edytuj.Enabled = false;
+                f_zapiszRole.Enabled = false;
+            }
         }
 
         private void f_uzytkownicy_ZaladujListe(object sender, EventArgs e)
@@ -116,6 +121,35 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
                 DataRowView r = (DataRowView)this.f_uzytkownicy.GridView.GetRow(this.f_uzytkownicy.GridView.GetSelectedRows()[0]);
                 Edytuj((Uzytkownik)r.Row.ItemArray[0], sender, e);
             }
+        }
+
+        private Uzytkownik Zaznaczony()
+        {
+            if (this.f_uzytkownicy.GridView.SelectedRowsCount == 0) return null;
+            DataRowView r = (DataRowView)this.f_uzytkownicy.GridView.GetRow(this.f_uzytkownicy.GridView.GetSelectedRows()[0]);
+            return r == null ? null : (Uzytkownik)r.Row.ItemArray[0];
+        }
+
+        private void f_uzytkownicy_GridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            DataRowView r = (DataRowView)this.f_uzytkownicy.GridView.GetRow(e.FocusedRowHandle);
+            if (r != null) f_rola.SelectedItem = ((Uzytkownik)r.Row.ItemArray[0]).Rola;
+        }
+
+        /// <summary>
+        /// Zapisuje zaznaczonemu użytkownikowi wybraną rolę. Jak na stronie użytkowników instalatora,
+        /// użytkownik z rolą jest użytkownikiem programu (aktywny); rola BezUprawnien go wyłącza.
+        /// </summary>
+        private void f_zapiszRole_Click(object sender, EventArgs e)
+        {
+            Uzytkownik u = Zaznaczony();
+            if (u == null || !(f_rola.SelectedItem is Rola)) return;
+            u.Rola = (Rola)f_rola.SelectedItem;
+            u.Aktywny = u.Rola != Rola.BezUprawnien;
+            if (u.Zapisz(Program.BazaProdukcji))
+                f_uzytkownicy_ZaladujListe(sender, e);
+            else
+                MessageBox.Show("Błąd zapisu użytkownika " + u.Imie + " " + u.Nazwisko, "Użytkownicy", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void f_uzytkownicy_GridView_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
