@@ -140,7 +140,7 @@ namespace Produkcja.Tests
             var siatka = Pole(z, "f_uzytkownicy");
             var widok = (DevExpress.XtraGrid.Views.Grid.GridView)siatka.GetType().GetProperty("GridView").GetValue(siatka);
             int wiersz = Tabela(siatka).Rows.Cast<DataRow>().ToList().FindIndex(r => ((Uzytkownik)r[0]).IdSub == 2);
-            widok.FocusedRowHandle = wiersz;
+            widok.ClearSelection();
             widok.SelectRow(wiersz);
             Assert.Equal(Rola.BezUprawnien, ((ComboBox)Pole(z, "f_rola")).SelectedItem);
             ((ComboBox)Pole(z, "f_rola")).SelectedItem = Rola.Kierownik;

@@ -39,7 +39,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             f_wyjatki.Columns.Add("NaDzien", "Wyjątek w dniu");
             f_wyjatki.Columns.Add("Praca", "Praca");
             f_wyjatki.Columns.Add("Opis", "Opis");
-            f_tydzien = new TableLayoutPanel { Dock = DockStyle.Bottom, Height = 84, ColumnCount = 8, RowCount = 3, Visible = false, BackColor = Color.White };
+            f_tydzien = new TableLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, ColumnCount = 8, RowCount = 3, Visible = false, BackColor = Color.White, Font = new Font("Tahoma", 8.25F) };
             f_tydzien.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 40F));
             for (int i = 0; i < 7; i++)
                 f_tydzien.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F / 7));
@@ -47,7 +47,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             f_tydzien.Controls.Add(new Label { Text = "do", Anchor = AnchorStyles.Left, AutoSize = true }, 0, 2);
             for (int i = 0; i < 7; i++)
             {
-                f_pracujacy[i] = new CheckBox { Text = f_wersje.Columns[i + 2].HeaderText, Dock = DockStyle.Fill };
+                f_pracujacy[i] = new CheckBox { Text = f_wersje.Columns[i + 2].HeaderText, AutoSize = true, Anchor = AnchorStyles.Left };
                 f_od[i] = Godzina();
                 f_do[i] = Godzina();
                 f_pracujacy[i].CheckedChanged += UstawDzien;
@@ -58,9 +58,9 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
                 f_tydzien.Controls.Add(f_do[i], i + 1, 2);
             }
             splitContainer1.Panel1.Controls.Add(f_wersje);
-            splitContainer1.Panel1.Controls.Add(f_tydzien);
             splitContainer1.Panel2.Controls.Add(f_wyjatki);
             Controls.Add(splitContainer1);
+            Controls.Add(f_tydzien);
         }
 
         static DataGridView NowaTabela()
@@ -80,7 +80,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
 
         static DateTimePicker Godzina()
         {
-            return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true, Dock = DockStyle.Fill };
+            return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true, Anchor = AnchorStyles.Left | AnchorStyles.Right };
         }
 
         /// <summary>Writes the days' fields into the edited version and shows them in its row.</summary>

@@ -49,7 +49,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
             this.f_uzytkownicy.Name = "f_uzytkownicy";
             this.f_uzytkownicy.NapisFiltrów = "Użytkownicy aktywni";
             this.f_uzytkownicy.GridView.OptionsBehavior.Editable = false;
-            this.f_uzytkownicy.GridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.f_uzytkownicy_GridView_FocusedRowChanged);
+            this.f_uzytkownicy.GridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.f_uzytkownicy_GridView_SelectionChanged);
             this.f_uzytkownicy.GridView.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.f_uzytkownicy_GridView_RowClick);
             this.f_uzytkownicy.ZaladujListe += new System.EventHandler(this.f_uzytkownicy_ZaladujListe);
             // 

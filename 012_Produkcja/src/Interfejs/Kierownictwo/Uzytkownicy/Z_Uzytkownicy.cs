@@ -106,6 +106,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
             }
 
             this.f_uzytkownicy.PrzywrocUklad();
+            f_uzytkownicy_GridView_SelectionChanged(null, null);
         }
 
         private void Edytuj(Uzytkownik u, object sender, EventArgs e)
@@ -130,10 +131,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
             return r == null ? null : (Uzytkownik)r.Row.ItemArray[0];
         }
 
-        private void f_uzytkownicy_GridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        /// <summary>Lista ról pokazuje rolę użytkownika, któremu przycisk ją nada.</summary>
+        private void f_uzytkownicy_GridView_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
-            DataRowView r = (DataRowView)this.f_uzytkownicy.GridView.GetRow(e.FocusedRowHandle);
-            if (r != null) f_rola.SelectedItem = ((Uzytkownik)r.Row.ItemArray[0]).Rola;
+            Uzytkownik u = Zaznaczony();
+            if (u != null) f_rola.SelectedItem = u.Rola;
         }
 
         /// <summary>
