@@ -110,7 +110,11 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, CheckState state) : this(value) { CheckState = state; }
         public object Value { get; set; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+        CheckState checkState;
+        /// <summary>Setting the state checks or unchecks the item in the list that holds it.</summary>
+        public CheckState CheckState { get => checkState; set { checkState = value; Owner?.ShowState(this); } }
+        internal CheckedListBoxControl Owner;
+        internal void SetState(CheckState state) => checkState = state;
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
         public override string ToString() => Description ?? Convert.ToString(Value);
@@ -1269,8 +1273,16 @@ namespace DevExpress.XtraEditors
     {
         public void BeginInit() { }
         public void EndInit() { }
-        public CheckedListBoxControl() { CheckOnClick = true; Items = new CheckedListBoxItemCollection(this); ItemCheck += (s, e) => { if (syncing) return; var it = Items.ItemAt(e.Index); if (it != null) it.CheckState = e.NewValue; BeginInvokeChecked(e.Index); }; }
+        public CheckedListBoxControl() { CheckOnClick = true; Items = new CheckedListBoxItemCollection(this); ItemCheck += (s, e) => { if (syncing) return; var it = Items.ItemAt(e.Index); if (it != null) it.SetState(e.NewValue); BeginInvokeChecked(e.Index); }; }
         bool syncing;
+        internal void ShowState(CheckedListBoxItem it)
+        {
+            var i = Items.List.IndexOf(it);
+            if (i < 0 || syncing) return;
+            syncing = true;
+            try { base.SetItemCheckState(i, it.CheckState); }
+            finally { syncing = false; }
+        }
         void BeginInvokeChecked(int index) { if (IsHandleCreated) BeginInvoke(new Action(() => ItemChecking(index))); else ItemChecking(index); }
         void ItemChecking(int index) => ItemCheckEx?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(index, Items.ItemAt(index)?.CheckState ?? CheckState.Unchecked));
         public new CheckedListBoxItemCollection Items { get; }
@@ -1292,7 +1304,7 @@ namespace DevExpress.XtraEditors
             try
             {
                 base.Items.Clear();
-                foreach (var it in Items.List) { base.Items.Add(it); }
+                foreach (var it in Items.List) { it.Owner = this; base.Items.Add(it); }
                 for (int i = 0; i < Items.List.Count; i++) base.SetItemCheckState(i, Items.List[i].CheckState);
             }
             finally { syncing = false; }

@@ -2,7 +2,7 @@
 // product cards (tw__Towar with its kit components, features, units, barcodes, prices and own
 // fields), label printing, and the HR objects (employee, contract) of Gratyfikant / Navireo.
 // Saving writes the GT tables that the project's own queries read; a window or a printout is
-// written on the console instead.
+// written on the console instead, and a card window saves the card as the user accepting it would.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -235,27 +235,45 @@ namespace InsERT
                 {
                     if (Convert.ToInt32(baza.Skalar(c, t, "SELECT COUNT(*) FROM tw_Cena WHERE tc_IdTowar = @id", BazaGT.P("@id", Identyfikator))) == 0)
                         baza.Wstaw(c, t, "tw_Cena", new Dictionary<string, object> { ["tc_Id"] = baza.NastepneId(c, t, "tw_Cena", "tc_Id"), ["tc_IdTowar"] = Identyfikator });
+                    // Cena brutto z netto i stawki VAT sprzedaży towaru (bez stawki: brutto = netto).
+                    var stawka = baza.Skalar(c, t, "SELECT vat_Stawka FROM sl_StawkaVAT WHERE vat_Id = @v", BazaGT.P("@v", SprzedazVatId));
+                    var vat = stawka == null || stawka is DBNull ? 0m : Convert.ToDecimal(stawka);
                     foreach (var cena in ceny)
                         if (cena.Poziom >= 0 && cena.Poziom <= 10)
-                            baza.Wykonaj(c, t, "UPDATE tw_Cena SET tc_CenaNetto" + cena.Poziom + " = @n WHERE tc_IdTowar = @id", BazaGT.P("@n", cena.Netto), BazaGT.P("@id", Identyfikator));
+                            baza.Wykonaj(c, t, "UPDATE tw_Cena SET tc_CenaNetto" + cena.Poziom + " = @n, tc_CenaBrutto" + cena.Poziom + " = @b WHERE tc_IdTowar = @id",
+                                BazaGT.P("@n", cena.Netto), BazaGT.P("@b", Math.Round(cena.Netto * (100m + vat) / 100m, 2)), BazaGT.P("@id", Identyfikator));
                 }
             });
             foreach (var p in polaWlasne) PolaWlasne.Ustaw(sesja, -14, Identyfikator, p.Key, p.Value);
         }
 
-        /// <summary>Okno kartoteki (stand-in): wypisuje kartotekę, którą okno by pokazało.</summary>
+        /// <summary>Okno kartoteki (stand-in): wypisuje kartotekę, którą okno by pokazało, i zapisuje ją, jak użytkownik
+        /// zatwierdzający okno. Nowa kartoteka bez symbolu lub nazwy zostaje niezapisana (okno zamknięte bez zapisu);
+        /// nowa z symbolem innej kartoteki dostaje pierwszy wolny symbol z dopisanym numerem ("STOL-01-2"), jak nowy
+        /// symbol wpisany przez użytkownika.</summary>
         public void Wyswietl(bool modalnie)
         {
-            Console.WriteLine("Sfera GT (stand-in) [kartoteka towaru] " + (Identyfikator == 0 ? "nowa" : Identyfikator.ToString()) + ": " + Symbol + " " + Nazwa + ", rodzaj " + Rodzaj);
+            Wypisz();
+            if (Identyfikator == 0)
+            {
+                if (string.IsNullOrWhiteSpace(Symbol) || string.IsNullOrWhiteSpace(Nazwa)) return;
+                var symbol = Symbol;
+                for (var n = 2; sesja.Baza.Zapytanie("SELECT tw_Id FROM tw__Towar WHERE tw_Symbol = @s", BazaGT.P("@s", Symbol)).Rows.Count > 0; n++)
+                    Symbol = symbol + "-" + n;
+            }
+            Zapisz();
         }
 
         /// <summary>Informator o towarze (stand-in): wypisuje kartotekę i stany w magazynach.</summary>
         public void WyswietlInformatorOTowarze()
         {
-            Wyswietl(false);
+            Wypisz();
             foreach (DataRow r in sesja.Baza.Zapytanie("SELECT st_MagId, st_Stan FROM tw_Stan WHERE st_TowId = @id", BazaGT.P("@id", Identyfikator)).Rows)
                 Console.WriteLine("  stan w magazynie " + r.Int("st_MagId") + ": " + r.Dec("st_Stan"));
         }
+
+        private void Wypisz() =>
+            Console.WriteLine("Sfera GT (stand-in) [kartoteka towaru] " + (Identyfikator == 0 ? "nowa" : Identyfikator.ToString()) + ": " + Symbol + " " + Nazwa + ", rodzaj " + Rodzaj);
 
         public void Zamknij() { }
     }

@@ -169,7 +169,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             {
                 using (F_WybierzLokalizacjeWMS f = new F_WybierzLokalizacjeWMS())
                 {
-                    if (f.PopUp(0, 0, RodzajLokalizacjiWMS.PodElementy) == DialogResult.OK && f.Value_Lokalizacja != null)
+                    if (f.PopUp(0, 0, RodzajLokalizacjiWMS.Masowa) == DialogResult.OK && f.Value_Lokalizacja != null)
                     {
                         using (adInputNumericBox ild = new adInputNumericBox())
                         {
@@ -205,10 +205,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     {
                         EAN13Etykiety etykieta = new EAN13Etykiety(iet.ResultValue, Program.BazaProdukcji);
 
-                        // All four spellings of the warehouse-management label kind are accepted,
-                        // and the label must also carry WMS data. Otherwise the click ends
+                        // The four label kinds that carry stock in WMS are accepted, and the label
+                        // must also carry WMS data. Otherwise the click ends
                         // silently.
-                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
+                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.NaklejkaProsta | etykieta.Rodzaj == RodzajEtykiety.NaklejkaWP | etykieta.Rodzaj == RodzajEtykiety.Paleta | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
                         {
                             using (adInputNumericBox ild = new adInputNumericBox())
                             {
@@ -245,7 +245,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     {
                         EAN13Etykiety etykieta = new EAN13Etykiety(iet.ResultValue, Program.BazaProdukcji);
 
-                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
+                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.NaklejkaProsta | etykieta.Rodzaj == RodzajEtykiety.NaklejkaWP | etykieta.Rodzaj == RodzajEtykiety.Paleta | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
                         {
                             using (F_WybierzLokalizacjeWMS f = new F_WybierzLokalizacjeWMS())
                             {
@@ -291,7 +291,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     {
                         EAN13Etykiety etykieta = new EAN13Etykiety(iet.ResultValue, Program.BazaProdukcji);
 
-                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
+                        if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.NaklejkaProsta | etykieta.Rodzaj == RodzajEtykiety.NaklejkaWP | etykieta.Rodzaj == RodzajEtykiety.Paleta | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
                         {
                             using (F_WybierzLokalizacjeWMS f = new F_WybierzLokalizacjeWMS())
                             {

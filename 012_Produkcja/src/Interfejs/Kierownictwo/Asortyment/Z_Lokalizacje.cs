@@ -147,10 +147,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
                 
                 adFiltrPanelAdv1.Filtr2.NapisDefault = "(dowolny)";
-                // DowolnaLokalizacja is both the "(dowolny)" default and the value passed to the
+                // NONE (-1) is both the "(dowolny)" default and the value passed to the
                 // query to mean any kind. The order of the DodajOpcje calls is the order shown in
                 // the drop-down.
-                adFiltrPanelAdv1.Filtr2.WartoscDefault = RodzajLokalizacjiWMS.Jocker;
+                adFiltrPanelAdv1.Filtr2.WartoscDefault = RodzajLokalizacjiWMS.NONE;
                 adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.PodElementy), RodzajLokalizacjiWMS.PodElementy));
                 adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.Masowa), RodzajLokalizacjiWMS.Masowa));
                 adFiltrPanelAdv1.Filtr2.DodajOpcje(new FiltrOpcja(ExRodzajLokalizacjiWMS.GetNapis(RodzajLokalizacjiWMS.Jocker), RodzajLokalizacjiWMS.Jocker));
@@ -159,7 +159,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
                 // The "any" option is selected first and then stored as OpcjaDomyslna, so
                 // resetting the filter returns to it rather than to an empty choice.
-                adFiltrPanelAdv1.Filtr2.UstawWartoscEquals(RodzajLokalizacjiWMS.Jocker);
+                adFiltrPanelAdv1.Filtr2.UstawWartoscEquals(RodzajLokalizacjiWMS.NONE, true);
                 adFiltrPanelAdv1.Filtr2.OpcjaDomyslna = adFiltrPanelAdv1.Filtr2.WybranaOpcja;
 
                 adFiltrPanelAdv1.FiltryWczytane = true;
@@ -191,9 +191,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             {
                 adXtraTreeList1.Nodes.Clear();
                 // When the kind filter has no selection, the query falls back to
-                // DowolnaLokalizacja. If the load returns false, the tree stays empty and no
+                // NONE (any kind). If the load returns false, the tree stays empty and no
                 // message is shown.
-                if (Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, ((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, (Encje.RodzajLokalizacjiWMS)(adFiltrPanelAdv1.Filtr2.WybranaOpcja?.Wartosc ?? RodzajLokalizacjiWMS.Jocker), buffor))
+                if (Encje.LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out l, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, ((Encje.Hala)adFiltrPanelAdv1.Filtr1.WybranaOpcja.Wartosc).Id, (Encje.RodzajLokalizacjiWMS)(adFiltrPanelAdv1.Filtr2.WybranaOpcja?.Wartosc ?? RodzajLokalizacjiWMS.NONE), buffor))
                     foreach (Encje.LokalizacjaWMS o in l)
                     {
                         // The values are placed by column position, so they must follow the order

@@ -1,0 +1,166 @@
+// Products and warehouse (Kierownictwo/Asortyment) on the installer's fixture: a product card cloned through the GT
+// stand-in, the WMS locations list, stocktaking of a location by a scanned label and of a bulk product by its bulk
+// location. GT seed: BLAT-01 (1, feature 2, 40 in MAG), WKRET-4x30 (3), warehouse MAG (1).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using adBazaProdukcja;
+using adBazaProdukcja.Encje;
+using adKontrolki.GridScheme;
+using Produkcja.Interfejs.Kierownictwo.Asortyment;
+using Xunit;
+
+namespace Produkcja.Tests
+{
+    public class TowaryMagazynTests : IClassFixture<ProdukcjaFixture>
+    {
+        const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        readonly BazaProdukcji bp = ProdukcjaFixture.Wolaj<BazaProdukcji>("get_BazaProdukcji");
+        readonly tordeTo.IBazaERP gt;
+        readonly Uzytkownik k;
+        readonly Hala hala;
+        /// <summary>Captions of the message boxes that Okna answered.</summary>
+        readonly List<string> komunikaty = new List<string>();
+
+        public TowaryMagazynTests(ProdukcjaFixture f)
+        {
+            gt = bp.BazaMagazyn; k = f.Kierownik;
+            new UzytkownikModuly(bp, gt, gt) { Użytkownik = k, Modul = RodzajModulu.Magazynier }.Zapisz(bp, true);
+            Assert.True(Uzytkownik.Wczytaj(out k, bp, gt, gt, k.Id)); Ustawienia.Handler.UstawUzytkownika(k);
+            Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId = 2;
+            var symbol = "H" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            hala = new Hala(bp, gt, gt) { Nazwa = "Hala " + symbol, Symbol = symbol, MagazynWejscia_Id = 1, MagazynWProdukcji_Id = 1, MagazynWyjscia_Id = 1, Aktywna = true };
+            adBazaProdukcja.Encje.Lokalizacja.Wczytaj(out adBazaProdukcja.Encje.Lokalizacja lok, bp, gt, gt, 1, false); hala.Lokalizacja = lok;
+            Assert.True(hala.Zapisz(bp, false));
+        }
+
+        /// <summary>Runs akcja; a timer answers message boxes (Yes, else OK) and runs, a tick each, the steps on the top
+        /// window when its type is the step's; with no step left the top window is closed after a while.</summary>
+        void Okna(Action akcja, params (string forma, Action<Form> krok)[] kroki)
+        {
+            var q = new Queue<(string forma, Action<Form> krok)>(kroki); int czeka = 0;
+            using (var t = new Timer { Interval = 300 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    var w = Application.OpenForms.Cast<Form>().LastOrDefault();
+                    if (w?.GetType().Name == "MessageBoxForm")
+                    {
+                        komunikaty.Add(w.Text);
+                        var b = w.Controls.OfType<Button>().OrderBy(x => x.Text.Contains("Yes") ? 0 : 1).First(); w.BeginInvoke((Action)b.PerformClick); return;
+                    }
+                    if (q.Count == 0 && ++czeka > 20) w?.Close();
+                    if (q.Count == 0 || w?.GetType().Name != q.Peek().forma) return;
+                    var krok = q.Dequeue().krok; czeka = 0;
+                    w.BeginInvoke((Action)(() => krok(w)));
+                };
+                t.Start();
+                akcja();
+            }
+        }
+
+        static object Pole(object o, string nazwa) => o.GetType().GetField(nazwa, F).GetValue(o);
+        static void Klik(object o, string przycisk) => typeof(Control).GetMethod("OnClick", F).Invoke(Pole(o, przycisk), new object[] { EventArgs.Empty });
+        /// <summary>Types the value into an input box's field and confirms it.</summary>
+        static void Wpisz(Form w, object wartosc)
+        {
+            var pola = new Queue<Control>(new[] { (Control)w });
+            while (pola.Count > 0)
+            {
+                var c = pola.Dequeue();
+                if (c is NumericUpDown n) n.Value = Convert.ToDecimal(wartosc);
+                else if (c is TextBox tb) tb.Text = wartosc.ToString();
+                foreach (Control d in c.Controls) pola.Enqueue(d);
+            }
+            w.DialogResult = DialogResult.OK;
+        }
+        /// <summary>Picks the location in the WMS location chooser, noting the kinds it offered.</summary>
+        static void Wybierz(Form w, LokalizacjaWMS l, List<RodzajLokalizacjiWMS> oferowane)
+        {
+            var gv = ((adGridScheme)Pole(w, "adGridScheme1")).GridView;
+            var wiersze = Enumerable.Range(0, gv.RowCount).Select(h => (h, l: (LokalizacjaWMS)((DataRowView)gv.GetRow(h)).Row.ItemArray[0])).ToList();
+            oferowane.AddRange(wiersze.Select(x => x.l.Rodzaj));
+            gv.ClearSelection();
+            foreach (var x in wiersze.Where(x => x.l.Id == l.Id)) gv.SelectRow(x.h);
+            Klik(w, "f_wybierz");
+        }
+
+        LokalizacjaWMS Lokalizacja(RodzajLokalizacjiWMS rodzaj)
+        {
+            var l = new LokalizacjaWMS(bp, gt, gt) { Symbol = rodzaj + hala.Symbol, Nazwa = rodzaj.ToString(), Hala = hala, Rodzaj = rodzaj, Status = StatusLokalizacjiWMS.Aktywna,
+                Priorytet = PriorytetLokalizacjiWMS.Sredni, Magazyn1_Id = 1, ElementyMasowe = new List<LokalizacjaWMSElement>() };
+            Assert.True(l.Zapisz(bp));
+            return l;
+        }
+
+        [Fact]
+        public void Klonowanie_zapisuje_kopie_kartoteki_w_GT_pod_wolnym_symbolem()
+        {
+            var wynik = DialogResult.None;
+            Okna(() => wynik = F_Kloner.PopUp(1), ("F_Kloner", w => Klik(w, "f_zaznacz")), ("F_Kloner", w => Klik(w, "f_dalej")));
+
+            Assert.Equal(DialogResult.OK, wynik);
+            var kopia = gt.BazaSQL.Zapytanie("SELECT tw_Nazwa, tw_Rodzaj, tw_IdVatSp, tw_PodstKodKresk FROM tw__Towar WHERE tw_Symbol = @s", new[] { new SqlParameter("@s", "BLAT-01-2") });
+            Assert.Equal(new object[] { "Blat dębowy 120x60", 1, 100001, "5900000000011" }, kopia.Rows.Cast<DataRow>().Single().ItemArray.Select(x => x is string ? x : (object)Convert.ToInt32(x)));
+        }
+
+        [Fact]
+        public void Lokalizacje_wczytuja_sie_i_pokazuja_dodane_na_hali_lokalizacje_kazdego_rodzaju()
+        {
+            using (var okno = new Form())
+            {
+                var z = new Z_Lokalizacje { Dock = DockStyle.Fill };
+                okno.Controls.Add(z); okno.Show();
+                z.Lokalizacje_Przygotuj(Rola.Kierownik, new Dictionary<RodzajModulu, bool>());
+                z.adFiltrPanelAdv1_ZaladujListe(null, null);
+                var filtry = (adKontrolkiADVv2.adFiltrPanelAdv)Pole(z, "adFiltrPanelAdv1");
+                filtry.Filtr1.UstawByNapis(hala.ToString());
+
+                foreach (var (dodaj, symbol) in new[] { ("f_dodajMasowa_Click", "M-" + hala.Symbol), ("f_dodajOgolna_Click", "O-" + hala.Symbol) })
+                    Okna(() => z.GetType().GetMethod(dodaj, F).Invoke(z, new object[] { null, EventArgs.Empty }), ("F_LokalizacjaWMS", w =>
+                    {
+                        foreach (var p in new[] { "f_symbol", "f_nazwa" }) Pole(w, p).GetType().GetProperty("Value").SetValue(Pole(w, p), symbol);
+                        ((ComboBox)Pole(w, "f_magazyn1").GetType().GetProperty("ValueControl").GetValue(Pole(w, "f_magazyn1"))).SelectedIndex = 1;
+                        Klik(w, "f_zapisz");
+                    }));
+
+                var drzewo = (DevExpress.XtraTreeList.TreeList)Pole(z, "adXtraTreeList1");
+                Assert.Equal(new[] { RodzajLokalizacjiWMS.Masowa, RodzajLokalizacjiWMS.Jocker },
+                    drzewo.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => ((LokalizacjaWMS)n.Tag).Rodzaj).OrderBy(r => r).ToArray());
+            }
+        }
+
+        [Fact]
+        public void Inwentaryzacja_liczy_zeskanowana_naklejke_na_lokalizacji_i_masowa_na_lokalizacji_masowej()
+        {
+            var l1 = Lokalizacja(RodzajLokalizacjiWMS.PodElementy);
+            var m1 = Lokalizacja(RodzajLokalizacjiWMS.Masowa);
+            gt.Towary.PobierzTowar(out tordeTo.Encje.ITowarERP wkret, out string err, 3);
+            var n = new Naklejka(bp, gt, gt) { DataUtworzenia = DateTime.Now, DataWydruku = DateTime.Now, DokumentNrPelny = "", Ilosc = 5, KodDostawy = "", Powiazania = "",
+                Rodzaj = RodzajNaklejki.TowarPlaski, TowarGT = wkret, Uwagi = "", WMS_DataStatusu = DateTime.Now, WMS_IloscPozostala = 5, WMS_LokalizacjaWMS = l1, WMS_Magazyn_Id = 1, WMS_Status = StatusWMS.Aktywny };
+            Assert.True(n.Zapisz(bp));
+
+            // A location stocktake: the scanned sticker, the location it is on, the counted quantity.
+            Assert.True(bp.WMSInwentaryzajca_Start(out err, out int inwL, RodzajInwentaryzacji.Lokalizacji, k.Id, l1.Id, 0), err);
+            var oferowane = new List<RodzajLokalizacjiWMS>(); int pozycje = -1;
+            Okna(() => F_Inwentura.PopUp(inwL), ("F_Inwentura", w => Klik(w, "f_dodajPozycje")), ("adInputTextBox", w => Wpisz(w, new EAN13Etykiety(n).Kod)),
+                ("F_WybierzLokalizacjeWMS", w => Wybierz(w, l1, oferowane)), ("adInputNumericBox", w => Wpisz(w, 4)),
+                ("F_Inwentura", w => pozycje = ((DataGridView)Pole(w, "f_pozycje")).Rows.Count));
+            Assert.Equal(1, pozycje);
+
+            // A bulk stocktake of BLAT-01 (40 in MAG): its bulk location counted at 30, the stocktake finished.
+            Assert.True(bp.WMSInwentaryzajca_Start(out err, out int inwM, RodzajInwentaryzacji.Masowa, k.Id, 0, 1), err);
+            oferowane.Clear();
+            Okna(() => F_Inwentura.PopUp(inwM), ("F_Inwentura", w => Klik(w, "f_dodajPozycje")), ("F_WybierzLokalizacjeWMS", w => Wybierz(w, m1, oferowane)),
+                ("adInputNumericBox", w => Wpisz(w, 30)), ("F_Inwentura", w => Klik(w, "f_zakoncz")));
+            Assert.Equal(RodzajLokalizacjiWMS.Masowa, oferowane.Distinct().Single());
+            Assert.Contains("Zakończenie inwentaryzacji", komunikaty);
+            Assert.True(Inwentaryzacja.Wczytaj(out Inwentaryzacja inw, bp, gt, gt, inwM));
+            Assert.Equal(StatusInwtaryzacji.Wykonana, inw.Status);
+        }
+    }
+}
