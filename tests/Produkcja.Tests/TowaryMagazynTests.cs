@@ -39,7 +39,7 @@ namespace Produkcja.Tests
         }
 
         /// <summary>Runs akcja; a timer answers message boxes (Yes, else OK) and runs, a tick each, the steps on the top
-        /// window when its type is the step's; with no step left the top window is closed after a while.</summary>
+        /// window when its type is the step's; a top window that waits for no step is closed after a while.</summary>
         void Okna(Action akcja, params (string forma, Action<Form> krok)[] kroki)
         {
             var q = new Queue<(string forma, Action<Form> krok)>(kroki); int czeka = 0;
@@ -53,10 +53,12 @@ namespace Produkcja.Tests
                         komunikaty.Add(w.Text);
                         var b = w.Controls.OfType<Button>().OrderBy(x => x.Text.Contains("Yes") ? 0 : 1).First(); w.BeginInvoke((Action)b.PerformClick); return;
                     }
-                    if (q.Count == 0 && ++czeka > 20) w?.Close();
-                    if (q.Count == 0 || w?.GetType().Name != q.Peek().forma) return;
-                    var krok = q.Dequeue().krok; czeka = 0;
-                    w.BeginInvoke((Action)(() => krok(w)));
+                    if (q.Count > 0 && w?.GetType().Name == q.Peek().forma)
+                    {
+                        var krok = q.Dequeue().krok; czeka = 0;
+                        w.BeginInvoke((Action)(() => krok(w)));
+                    }
+                    else if (++czeka > 20) { czeka = 0; w?.Close(); }
                 };
                 t.Start();
                 akcja();
