@@ -206,8 +206,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         EAN13Etykiety etykieta = new EAN13Etykiety(iet.ResultValue, Program.BazaProdukcji);
 
                         // The four label kinds that carry stock in WMS are accepted, and the label
-                        // must also carry WMS data. Otherwise the click ends
-                        // silently.
+                        // must also carry WMS data. Otherwise the click ends silently.
                         if (etykieta != null && (etykieta.Rodzaj == RodzajEtykiety.NaklejkaProsta | etykieta.Rodzaj == RodzajEtykiety.NaklejkaWP | etykieta.Rodzaj == RodzajEtykiety.Paleta | etykieta.Rodzaj == RodzajEtykiety.Zawieszka) && etykieta.WMS != null)
                         {
                             using (adInputNumericBox ild = new adInputNumericBox())
