@@ -111,7 +111,7 @@ namespace Produkcja.Tests
             var karta = new KartaPomiarowa(bp, erp, erp) { Id = 0, Aktywna = true, Nazwa = "Wymiary", Opis = "", DataUtworzenia = DateTime.Today, DataModyfikacji = DateTime.Today,
                 DefinicjaPol = new PolaWlasne(bp, erp, erp) { Id = 0, TypObiektu = TypObiektuEncji.KartaPomiarowa } };
             var pole = karta.DefinicjaPol.Pola[24];
-            pole.Aktywne = true; pole.Nazwa = "Długość"; pole.Rodzaj = RodzajPola.Liczba; pole.Widocznosc = WidocznoscPola.PomiarWidocznyUzupelnialny;
+            pole.Aktywne = true; pole.Nazwa = "Długość"; pole.Rodzaj = RodzajPola.Liczba; pole.Widocznosc = WidocznoscPola.Wszedzie;
             Assert.True(karta.Zapisz(bp, true), "karta");
 
             // The measurement as F_Pomiary builds and saves it.
@@ -122,7 +122,7 @@ namespace Produkcja.Tests
 
             Assert.True(Pomiar.Wczytaj(out Pomiar z, bp, erp, erp, pomiar.Id, false));
             Assert.Equal(1200, z.PolaWlasne.Pola[24].WartoscN);
-            Assert.Equal(WidocznoscPola.PomiarWidocznyUzupelnialny, z.KartaPomiarowa.DefinicjaPol.Pola[24].Widocznosc);
+            Assert.Equal(WidocznoscPola.Wszedzie, z.KartaPomiarowa.DefinicjaPol.Pola[24].Widocznosc);
         }
 
         [Fact]

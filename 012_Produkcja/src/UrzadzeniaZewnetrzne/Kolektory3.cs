@@ -1081,7 +1081,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (!StacjaRobocza.Wczytaj(out stacja, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, stacjaId, false)) { err = "Błąd wczytywania danych o Stacji roboczej."; paleta = null; return false; }
                 if (!Paleta.Wczytaj(out paleta, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, paletaId, false)) { err = "Błąd wczytywania danych o Etykiecie."; paleta = null; return false; }
 
-                paleta.FlagaDrukowania = FlagaDrukowania.Pominj;
+                paleta.FlagaDrukowania = FlagaDrukowania.PrzekierowanaDoDruku;
                 paleta.DataWydruku = Program.BazaProdukcji.CzasSerwera();
                 paleta.StacjaRoboczaWydruku = stacja;
 

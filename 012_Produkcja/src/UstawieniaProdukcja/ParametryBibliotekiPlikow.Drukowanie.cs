@@ -28,17 +28,24 @@ namespace Produkcja.UstawieniaProdukcja
 
         public bool DrukujEtykiete(out string err, adBazaProdukcja.Encje.Produkcja wynik, decimal ilosc, WzorWydruku wzor, string drukarka, StacjaRobocza stacja, BazaProdukcji bPGT)
         {
-            return DrukujZebra(out err, bPGT, wzor, Drukarka(drukarka, stacja), null, null, wynik, wynik == null ? null : wynik.Przydzial, null, wynik == null ? null : wynik.TowarGT, ilosc);
+            if (!DrukujZebra(out err, bPGT, wzor, Drukarka(drukarka, stacja), null, null, wynik, wynik == null ? null : wynik.Przydzial, null, wynik == null ? null : wynik.TowarGT, ilosc)) return false;
+            // A print made for a workstation is recorded on the object, which leaves the station's print queue.
+            if (stacja != null && wynik != null) { wynik.FlagaDrukowania = FlagaDrukowania.Wydrukowano; wynik.DataWydruku = (bPGT ?? Program.BazaProdukcji).CzasSerwera(); wynik.StacjaRoboczaWydruku = stacja; wynik.ZapiszTylkoFlagaDrukowaniaIStacja(bPGT); }
+            return true;
         }
 
         public bool DrukujEtykiete(out string err, Paleta paleta, decimal ilosc, WzorWydruku wzor, string drukarka, StacjaRobocza stacja, BazaProdukcji bPGT)
         {
-            return DrukujZebra(out err, bPGT, wzor, Drukarka(drukarka, stacja), null, paleta, null, paleta == null ? null : paleta.Przydzial, null, paleta == null ? null : paleta.TowarGT, ilosc);
+            if (!DrukujZebra(out err, bPGT, wzor, Drukarka(drukarka, stacja), null, paleta, null, paleta == null ? null : paleta.Przydzial, null, paleta == null ? null : paleta.TowarGT, ilosc)) return false;
+            if (stacja != null && paleta != null) { paleta.FlagaDrukowania = FlagaDrukowania.Wydrukowano; paleta.DataWydruku = (bPGT ?? Program.BazaProdukcji).CzasSerwera(); paleta.StacjaRoboczaWydruku = stacja; paleta.ZapiszTylkoFlagaDrukowaniaIStacja(bPGT); }
+            return true;
         }
 
         public bool DrukujEtykiete(out string err, Naklejka naklejka, decimal ilosc, WzorWydruku wzor, string drukarka, StacjaRobocza stacja, BazaProdukcji bPGT)
         {
-            return DrukujZebra(out err, bPGT, wzor, Drukarka(drukarka, stacja), naklejka, null, null, naklejka == null ? null : naklejka.Przydzial, null, naklejka == null ? null : naklejka.TowarGT, ilosc);
+            if (!DrukujZebra(out err, bPGT, wzor, Drukarka(drukarka, stacja), naklejka, null, null, naklejka == null ? null : naklejka.Przydzial, null, naklejka == null ? null : naklejka.TowarGT, ilosc)) return false;
+            if (stacja != null && naklejka != null) { naklejka.FlagaDrukowania = FlagaDrukowania.Wydrukowano; naklejka.DataWydruku = (bPGT ?? Program.BazaProdukcji).CzasSerwera(); naklejka.StacjaRoboczaWydruku = stacja; naklejka.ZapiszTylkoFlagaDrukowaniaIStacja(bPGT); }
+            return true;
         }
 
         public bool DrukujEtykieteNaklejki(out string err, Naklejka naklejka, decimal ilosc, WzorWydruku wzor, string drukarka, BazaProdukcji bPGT)

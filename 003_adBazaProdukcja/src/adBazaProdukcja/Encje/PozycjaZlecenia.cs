@@ -101,8 +101,9 @@ namespace adBazaProdukcja.Encje
         {
             get
             {
+                // An order not saved yet is the one set, so its date already holds for the position.
                 if (Zlecenie_Id == 0)
-                    return null;
+                    return zlecenie;
 
                 if (zlecenie == null)
                 {

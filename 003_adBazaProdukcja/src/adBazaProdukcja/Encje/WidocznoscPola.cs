@@ -26,7 +26,6 @@ namespace adBazaProdukcja.Encje
         TylkoDoOdczytu=16,
 
         /// <summary>Visibilities of a measurement card's fields (F_Pomiary).</summary>
-        PomiarWidocznyUzupelnialny=17,
         PomiarWidocznyTylkoDoPodgladu=18,
         PomiarUkrytyPomocniczy=19,
         PomiarSumaKontrolna=20,

@@ -749,8 +749,8 @@ namespace Produkcja.Interfejs.Pracownicza
         /// <summary>
         /// Handler of f_timer_3s, whose interval is 3000 ms, so pauzaDrukowania counts 3-second
         /// ticks: 5 is about 15 s, 15 about 45 s, 20 about 60 s and 60 about 3 minutes. Only the
-        /// first queue whose load returns true is served in a tick. A successful load with an empty
-        /// result still ends the tick with the 60-tick wait.
+        /// first queue that holds an entry is served in a tick; a tick that finds none
+        /// ends with the 60-tick wait.
         /// </summary>
         private void f_timer_2s_Tick(object sender, EventArgs e)
         {
@@ -794,7 +794,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     return;
                 }
             }
-            else if (adBazaProdukcja.Encje.Produkcja.Wczytaj_WgDrukowania(out pz, Program.BazaProdukcji, 
+            if (adBazaProdukcja.Encje.Produkcja.Wczytaj_WgDrukowania(out pz, Program.BazaProdukcji, 
                         adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku, Ustawienia.Handler.WybranaStacja.Id))
             {
                 if (pz.Count() > 0)
@@ -856,7 +856,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     return;
                 }
             }
-            else if (adBazaProdukcja.Encje.Paleta.Wczytaj_WgDrukowania(out pa, Program.BazaProdukcji, 
+            if (adBazaProdukcja.Encje.Paleta.Wczytaj_WgDrukowania(out pa, Program.BazaProdukcji, 
                 adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku, Ustawienia.Handler.WybranaStacja.Id))
             {
                 if (pa.Count() > 0)
@@ -893,7 +893,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     return;
                 }
             }
-            else if (adBazaProdukcja.Encje.Naklejka.Wczytaj_WgDrukowania(out na, Program.BazaProdukcji, 
+            if (adBazaProdukcja.Encje.Naklejka.Wczytaj_WgDrukowania(out na, Program.BazaProdukcji, 
                 adBazaProdukcja.Encje.FlagaDrukowania.PrzekierowanaDoDruku, Ustawienia.Handler.WybranaStacja.Id))
             {
                 if (na.Count() > 0)

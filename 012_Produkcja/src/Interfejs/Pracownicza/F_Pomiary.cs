@@ -236,7 +236,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 // Only active fields of the listed kinds count. They must have a measurement
                 // visibility and appear in the norm's PolaDoPomiaru. Ordering by Kolejnosc reports
                 // the first empty field in display order, and saving stops there.
-                foreach (var pw in pomiar.KartaPomiarowa.DefinicjaPol.Pola.Where(p => p.Aktywne && (p.Rodzaj == RodzajPola.SlownikPGT_Liczba || p.Rodzaj == RodzajPola.Haczyk || p.Rodzaj == RodzajPola.Tekst || p.Rodzaj == RodzajPola.Liczba || p.Rodzaj == RodzajPola.SlownikPGT_Data || p.Rodzaj == RodzajPola.SlownikPGT_Tekst || p.Rodzaj == RodzajPola.SlownikSQL_Data || p.Rodzaj == RodzajPola.SlownikSQL_Tekst || p.Rodzaj == RodzajPola.SlownikSQL_Liczba || p.Rodzaj == RodzajPola.Data) && (p.Widocznosc == WidocznoscPola.PomiarWidocznyUzupelnialny || p.Widocznosc == WidocznoscPola.PomiarWidocznyTylkoDoPodgladu || p.Widocznosc == WidocznoscPola.PomiarUkrytyPomocniczy || p.Widocznosc == WidocznoscPola.PomiarSumaKontrolna) && przydzial.NormaProdukcji.PolaDoPomiaru.Any(q => q.NumerPola == p.Index)).OrderBy(p => p.Kolejnosc))
+                foreach (var pw in pomiar.KartaPomiarowa.DefinicjaPol.Pola.Where(p => p.Aktywne && (p.Rodzaj == RodzajPola.SlownikPGT_Liczba || p.Rodzaj == RodzajPola.Haczyk || p.Rodzaj == RodzajPola.Tekst || p.Rodzaj == RodzajPola.Liczba || p.Rodzaj == RodzajPola.SlownikPGT_Data || p.Rodzaj == RodzajPola.SlownikPGT_Tekst || p.Rodzaj == RodzajPola.SlownikSQL_Data || p.Rodzaj == RodzajPola.SlownikSQL_Tekst || p.Rodzaj == RodzajPola.SlownikSQL_Liczba || p.Rodzaj == RodzajPola.Data) && (p.Widocznosc == WidocznoscPola.Wszedzie || p.Widocznosc == WidocznoscPola.PomiarWidocznyTylkoDoPodgladu || p.Widocznosc == WidocznoscPola.PomiarUkrytyPomocniczy || p.Widocznosc == WidocznoscPola.PomiarSumaKontrolna) && przydzial.NormaProdukcji.PolaDoPomiaru.Any(q => q.NumerPola == p.Index)).OrderBy(p => p.Kolejnosc))
                 {
                     // Every field that passes the filter must have a value with the same Index, or
                     // First throws.
@@ -254,7 +254,7 @@ namespace Produkcja.Interfejs.Pracownicza
                 }
 
                 ok = true;
-                foreach (var pw in pomiar.KartaPomiarowa.DefinicjaPol.Pola.Where(p => p.Aktywne && (p.Rodzaj == RodzajPola.Haczyk || p.Rodzaj == RodzajPola.Liczba || p.Rodzaj == RodzajPola.Data || p.Rodzaj == RodzajPola.Tekst) && (p.Widocznosc == WidocznoscPola.PomiarWidocznyUzupelnialny || p.Widocznosc == WidocznoscPola.PomiarWidocznyTylkoDoPodgladu || p.Widocznosc == WidocznoscPola.PomiarUkrytyPomocniczy || p.Widocznosc == WidocznoscPola.PomiarSumaKontrolna) && przydzial.NormaProdukcji.PolaDoPomiaru.Any(q => q.NumerPola == p.Index)).OrderBy(p => p.Kolejnosc))
+                foreach (var pw in pomiar.KartaPomiarowa.DefinicjaPol.Pola.Where(p => p.Aktywne && (p.Rodzaj == RodzajPola.Haczyk || p.Rodzaj == RodzajPola.Liczba || p.Rodzaj == RodzajPola.Data || p.Rodzaj == RodzajPola.Tekst) && (p.Widocznosc == WidocznoscPola.Wszedzie || p.Widocznosc == WidocznoscPola.PomiarWidocznyTylkoDoPodgladu || p.Widocznosc == WidocznoscPola.PomiarUkrytyPomocniczy || p.Widocznosc == WidocznoscPola.PomiarSumaKontrolna) && przydzial.NormaProdukcji.PolaDoPomiaru.Any(q => q.NumerPola == p.Index)).OrderBy(p => p.Kolejnosc))
                 {
                     PoleWlasneObiektu pwo = pomiar.PolaWlasne.Pola.First(x => x.Index == pw.Index);
                     if (pw.Rodzaj == RodzajPola.Liczba && pwo.WartoscN.HasValue)

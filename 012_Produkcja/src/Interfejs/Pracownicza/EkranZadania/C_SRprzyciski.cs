@@ -68,7 +68,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
 
         /// <summary>
         /// _przydzial must not be null, and its PozycjaZlecenia is read for some statuses.
-        /// Piecework assignments are keyed on WTrakcie and StartZatwierdzony/ProdukcjaUwolniona,
+        /// Piecework assignments are keyed on Akord_W_toku and Akord_W_kolejce/Akord_PrzygotowaneCzesciowo,
         /// the others on their own statuses.
         /// </summary>
         public void PokazPrzyciski(Stanowisko _stanowisko, Przydział _przydzial)
@@ -88,7 +88,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     // whatever the previous call left.
                     if (Produkcja.Program.BazaProdukcji.PrzydzialStanowiskaWToku(out _start, _stanowisko))
                     {
-                        // When another assignment on this station is in ZakonczonyStart, every
+                        // When another assignment on this station is in progress, every
                         // button for this one is hidden, whatever its own status.
                         if (_start != null && _start.StatusPrzydzialu == StatusPrzydzialu.W_tolku && _start.Id != _przydzial.Id)
                         {
@@ -101,19 +101,19 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                 UkryjWszystkie();
                                 // A cancelled assignment can only be finished, and only once its
                                 // start has happened or been approved.
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku || _przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku) f_zakoncz.Visible = true;
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku || _przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane) f_zakoncz.Visible = true;
                             }
                             else
                             {
                                 // These status checks are separate ifs over distinct statuses, so
                                 // at most one applies. A status not listed here leaves the tiles
                                 // as they were.
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce)
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane)
                                 {
                                     f_start.Visible = true; f_zakoncz.Visible = true; f_anuluj.Visible = false; f_pauza.Visible = false; f_uwolnij.Visible = false; f_blokada.Visible = false;
                                     if (Ustawienia.Handler.ParametryOgolne.OpcjaAnulowaniaStartuPrzydzialuKolejkowego) f_anuluj.Visible = true;
                                 }
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku || _przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce || _przydzial.StatusPrzydzialu == StatusPrzydzialu.PrzygotowaneCzesciowo)
                                 {
                                     // A locked order line offers only the unlock tile.
                                     if (_przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Zablokowane)
@@ -143,7 +143,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                                 {
                                     f_start.Visible = false; f_zakoncz.Visible = true; f_anuluj.Visible = false; f_pauza.Visible = true; f_uwolnij.Visible = false; f_blokada.Visible = false;
                                 }
-                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane)
+                                if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.DoPrzygotowania)
                                 {
                                     f_start.Visible = false; f_zakoncz.Visible = false; f_anuluj.Visible = false; f_pauza.Visible = false;
                                     // Release needs both the licence permission and an assignment
@@ -175,7 +175,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                 // standard branch.
                 if (_przydzial.NumerWkolejce < Ustawienia.Handler.ParametryOgolne.IloscPrzeskokowAkordowychUPracownika || _przydzial.FlagaUwonienia == FlagaUwonieniaPrzydzialu.UwolnionyZKolejki)                // standardowy, bez filtra
                 {
-                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku || _przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce)
+                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_kolejce || _przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_PrzygotowaneCzesciowo)
                     {
                         if (_przydzial.PozycjaZlecenia.StatusTrybu == StatusTrybuPozycjiZlecenia.Zablokowane)
                         {
@@ -230,7 +230,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     }
                     else
                     {
-                        if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
+                        if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku)
                         {
                             f_start.Visible = false; f_zakoncz.Visible = true; f_pauza.Visible = false; f_uwolnij.Visible = false; f_blokada.Visible = false;
                             if (Ustawienia.Handler.ParametryOgolne.OpcjaAnulowaniaStartuPrzydzialuAkordowego) f_anuluj.Visible = true;
@@ -245,7 +245,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                 }
                 else
                 {
-                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
+                    if (_przydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku)
                     {
                         f_start.Visible = false; f_zakoncz.Visible = true; f_anuluj.Visible = false; f_pauza.Visible = false;
                         if (Ustawienia.Handler.ParametryOgolne.OpcjaAnulowaniaStartuPrzydzialuAkordowego) f_anuluj.Visible = true;

@@ -69,7 +69,8 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
         {
             stanowisko = st;
             Przydział[] wczytane;
-            if (st != null && Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out wczytane, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, st.Id, buffor) && wczytane != null)
+            if (st != null && Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out wczytane, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, st.Id, buffor) && wczytane != null
+                && Program.BazaProdukcji.NadajNumeryWKolejce(wczytane, st, false, false))
                 przydzialy = wczytane.OrderBy(p => p.NumerPorzadkowy).ThenBy(p => p.Id).ToArray();
             else
                 przydzialy = new Przydział[0];
@@ -212,6 +213,7 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
         private void PokazZakladki()
         {
             bool saAkordowe = przydzialy.Any(Akordowy);
+            f_faktow.Tag = akordowe;
             f_kolejkowe.Visible = saAkordowe;
             f_akordowe.Visible = saAkordowe;
             f_kolejkowe.Checked = !akordowe;

@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using adBazaProdukcja;
+using adBazaProdukcja.Encje;
+using adLicencja;
+using DevExpress.XtraEditors;
+using Produkcja.Interfejs.Pracownicza;
+using Produkcja.Interfejs.Pracownicza.EkranZadania;
+using Produkcja.Interfejs.Pracownicza.PolaWlasneDotykowe;
+using Produkcja.UrzadzeniaZewnetrzne;
+using Xunit;
+
+namespace Produkcja.Tests
+{
+    /// <summary>
+    /// The worker station's task screen (012 Interfejs/Pracownicza): the tiles a task's state offers, the place in the
+    /// queue, the ad-hoc task, the measurement card and the label a collector orders for a workstation.
+    /// </summary>
+    public class StacjaZadaniaTests : IClassFixture<ProdukcjaFixture>
+    {
+        const BindingFlags F = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        readonly BazaProdukcji bp = ProdukcjaFixture.Wolaj<BazaProdukcji>("get_BazaProdukcji");
+        readonly tordeTo.IBazaERP gt;
+        readonly Uzytkownik k;
+        readonly Stanowisko st;
+        readonly NormaProdukcji norma;
+        readonly Zlecenie zl;
+
+        /// <summary>A manager's post, a brigade in a hall, a worker's post that registers production, a norm and an order.</summary>
+        public StacjaZadaniaTests(ProdukcjaFixture f)
+        {
+            gt = bp.BazaMagazyn; k = f.Kierownik; var d = DateTime.Today;
+            var hala = new Hala(bp, gt, gt) { Nazwa = "Hala", Symbol = "HZ", MagazynWejscia_Id = 1, MagazynWProdukcji_Id = 1, MagazynWyjscia_Id = 1, Aktywna = true };
+            var kier = new Stanowisko(bp, gt, gt) { Rola = Rola.Kierownik, Nazwa = "K", Aktywne = true, Uwaga = "", Użytkownik = k };
+            Lokalizacja.Wczytaj(out Lokalizacja lok, bp, gt, gt, 1, false); hala.Lokalizacja = lok;
+            Assert.True(hala.Zapisz(bp, false), "hala"); Assert.True(kier.Zapisz(bp, false), "kier");
+            var br = new Stanowisko(bp, gt, gt) { Rola = Rola.Brygadzista, Nazwa = "B", Aktywne = true, Uwaga = "", Ojciec = kier, Hala = hala, Użytkownik = k };
+            var pr = new Pracownik(bp, gt, gt) { Imie = "Ewa", Nazwisko = "Lis", Identyfikator = "EL", PIN = "3333", PESEL = "", Aktywny = true, Haslo_Sub = "", RFID = "", Uwaga = "" };
+            Assert.True(br.Zapisz(bp, false), "br"); Assert.True(pr.Zapisz(bp, true), "pr");
+            st = new Stanowisko(bp, gt, gt) { Rola = Rola.Pracownik, Nazwa = "Tokarka", Aktywne = true, Uwaga = "", Ojciec = br, Pracownik10 = pr, RejestracjaFaktow = RejestracjaFaktowStanowiska.Domyslnie };
+            norma = new NormaProdukcji(bp, gt, gt) { Id_Tw = 4, Symbol = "STOL-01", Nazwa = "Stół", Aktualna = true, Aktywna = true, DataUtworzenia = d, DataDeaktywacji = d,
+                WariantNumer = 1, WariantNazwa = "", Użytkownik = k, StanMaszyny = "", ParametrPomiaru = "", KorygowanieSkladnikow = RodzajKorygowania.ProdukcjaPaletami, RejestracjaFaktow = RejestracjaFaktow.BezOgraniczen, PozycjeNormy = new List<PozycjaNormy>() };
+            Assert.True(st.Zapisz(bp, false), "st"); Assert.True(norma.Zapisz(bp, true), "norma");
+            zl = new Zlecenie(bp, gt, gt) { Nazwa = "ZP 3/2026", Info = "", Termin = d, StatusZlecenia = StatusZlecenia.Aktywne, Tryb = TrybZlecenia.Prosty, Użytkownik = k, Stanowisko = kier,
+                DataUtworzenia = d, DataAktualizacji = d, DataAkceptacji = d, DataAnulowania = d, MagazynyKreatora = new[] { new[] { 1 }, new[] { 1 }, new int[0] },
+                Pozycje = new List<PozycjaZlecenia> { new PozycjaZlecenia(bp, gt, gt) { IdTw_Sub = 4, Symbol = "STOL-01", Nazwa = "Stół", Ilosc_Zlecenia = 20, NormaProdukcji = norma, Hala = hala } } };
+            Assert.True(zl.Zapisz(bp, true), "zl");
+            Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.Uwalnianie, true);
+        }
+
+        Przydział Zadanie(StatusPrzydzialu status, int numer, bool akordowy = false)
+        {
+            var p = new Przydział(bp, gt, gt) { Brygadzista = k, DataStartu = DateTime.Now, Ilosc = 5, PozycjaZlecenia = zl.Pozycje[0], StanowiskoPracownika = st, StatusPrzydzialu = status,
+                Akordowy = akordowy, NumerPorzadkowy = numer, TerminZP = zl.Termin, DataPrzydzielenia = DateTime.Now, Bloczki = new List<Bloczek>(), RuchyMagazynowe = new List<RuchMagazynowy>(),
+                Pomiary = new List<Pomiar>(), DodatkoweInfo = "", NormaProdukcji = norma };
+            Assert.True(p.Zapisz(bp, true), "p");
+            return p;
+        }
+
+        /// <summary>The tiles C_SRprzyciski shows for the task as the station's list loaded it.</summary>
+        static string Kafelki(C_SRprzyciski c, Stanowisko st, Przydział p)
+        {
+            c.UkryjWszystkie();
+            c.PokazPrzyciski(st, p);
+            var kafelki = new[] { ("start", c.TileStart), ("pauza", c.TilePauza), ("zakoncz", c.TileStop), ("anuluj", c.TileAnulujStart), ("uwolnij", c.TileUwolnij) };
+            return string.Join(",", kafelki.Where(x => x.Item2.Visible).Select(x => x.Item1));
+        }
+
+        Przydział[] Lista(C_SRprzydzialy lista, Przydział wybrany = null) => lista.OdświeżListęPrzydziałów(st, wybrany, out _);
+
+        [Fact]
+        public void Kafelki_zadania_odpowiadaja_jego_stanowi()
+        {
+            // Under this licence the station lets a worker skip no task in the queue (a limit of 1).
+            Ustawienia.Handler.ParametryOgolne.OpcjaAnulowaniaStartuPrzydzialuKolejkowego = true;
+            Ustawienia.Handler.ParametryOgolne.OpcjaAnulowaniaStartuPrzydzialuAkordowego = true;
+            Ustawienia.Handler.ParametryOgolne.PrzyciskStopNaAkordach = false;
+            var zadanie = Zadanie(StatusPrzydzialu.DoPrzygotowania, 1);
+            var akord = Zadanie(StatusPrzydzialu.Akord_W_kolejce, 2, true);
+            var t0 = bp.CzasSerwera().AddHours(-1);
+            using (var lista = new C_SRprzydzialy { stanowisko = st })
+            using (var c = new C_SRprzyciski())
+            {
+                lista.UstawWszystko();
+                Func<Przydział, string> kafelki = p => Kafelki(c, st, Lista(lista, p).Single(x => x.Id == p.Id));
+                Assert.Equal("uwolnij", kafelki(zadanie));
+                Assert.Equal("start", kafelki(akord));
+
+                // Prepared: start only.
+                zadanie.StatusPrzydzialu = StatusPrzydzialu.W_kolejce;
+                Assert.True(zadanie.ZapiszTylkoStatusAkordowy(bp));
+                Assert.Equal("start", kafelki(zadanie));
+
+                // Started: finish or pause.
+                Assert.True(bp.WystartujPrzydzial(out _, zadanie.Id, false, st, st.Pracownik, 1, t0));
+                Assert.Equal("pauza,zakoncz", kafelki(zadanie));
+
+                // Paused: resume, finish, or cancel the start.
+                Assert.True(bp.SpauzujPrzydzial(zadanie.Id, false, t0.AddMinutes(10)));
+                Assert.Equal("start,zakoncz,anuluj", kafelki(zadanie));
+
+                Assert.True(bp.WystartujPrzydzial(out _, akord.Id, true, st, st.Pracownik, 1, t0.AddMinutes(20)));
+                Assert.Equal("zakoncz,anuluj", kafelki(akord));
+            }
+        }
+
+        [Fact]
+        public void Zadanie_poza_kolejnoscia_czeka_na_uwolnienie()
+        {
+            var pierwsze = Zadanie(StatusPrzydzialu.W_kolejce, 1);
+            var drugie = Zadanie(StatusPrzydzialu.W_kolejce, 2);
+            using (var lista = new C_SRprzydzialy { stanowisko = st })
+            using (var c = new C_SRprzyciski())
+            {
+                lista.UstawWszystko();
+                var zadania = Lista(lista);
+                Assert.Equal(new[] { 0, 1 }, zadania.Select(p => p.NumerWkolejce));
+                Assert.Equal("start", Kafelki(c, st, zadania[0]));
+                Assert.Equal("uwolnij", Kafelki(c, st, zadania[1]));
+            }
+            // The database refuses the same start out of order.
+            Assert.False(bp.WystartujPrzydzial(out _, drugie.Id, false, st, st.Pracownik, 1, bp.CzasSerwera()));
+        }
+
+        [Fact]
+        public void Rejestracja_produkcji_dodaje_zadanie_rodzaju_listy()
+        {
+            using (var lista = new C_SRprzydzialy { stanowisko = st })
+            {
+                lista.UstawWszystko();
+                var faktow = (TileItem)typeof(C_SRprzydzialy).GetField("f_faktow", F).GetValue(lista);
+                Assert.True(faktow.Visible);
+                // C_Pracownik's Faktow_ItemClick saves the task the worker entered (monthly ZPc), piece-work as the tile says.
+                Assert.True(bp.DodajPozycjeDoZPc(out Przydział nowe, bp.CzasSerwera(false), (int)UstawieniaProdukcja.OkresowoscZPc.Miesiac, Ustawienia.Handler.ParametryMontazysta.KodyDostaw,
+                    st, st.Ojciec, st.Ojciec.Ojciec, null, norma, 7, "", "", false, (bool)faktow.Tag));
+                Assert.False(nowe.Akordowy);
+                Assert.Equal(7, Lista(lista).Single(p => p.Id == nowe.Id).Ilosc);
+                lista.UstawTabPrzydzialyAkordowe();
+                Assert.True((bool)faktow.Tag);
+            }
+        }
+
+        [Fact]
+        public void Pomiar_pokazuje_pola_karty_i_zapisuje_wpisane_wartosci()
+        {
+            // A card as its editor saves it (the fields keep their default visibility), both fields measured by the norm.
+            var karta = new KartaPomiarowa(bp, gt, gt) { Aktywna = true, Nazwa = "Wymiary", Opis = "", DataUtworzenia = DateTime.Today, DataModyfikacji = DateTime.Today,
+                DefinicjaPol = new PolaWlasne(bp, gt, gt) { TypObiektu = TypObiektuEncji.KartaPomiarowa } };
+            foreach (var (i, nazwa) in new[] { (0, "Długość"), (1, "Szerokość") })
+            { var pole = karta.DefinicjaPol.Pola[i]; pole.Aktywne = true; pole.Nazwa = nazwa; pole.Opis = ""; pole.Rodzaj = RodzajPola.Liczba; pole.Kolejnosc = i; }
+            Assert.True(karta.Zapisz(bp, true));
+            norma.KartaPomiarowa = karta;
+            Assert.True(norma.Zapisz(bp, true));
+            foreach (var i in new[] { 0, 1 })
+                Assert.True(new PolePomiaru(bp, gt, gt) { NumerPola = i, Norma = norma }.Zapisz(bp));
+            Assert.True(Przydział.Wczytaj(out Przydział p, bp, gt, gt, Zadanie(StatusPrzydzialu.W_kolejce, 1).Id, false));
+            var stacja = new StacjaRobocza(bp, gt, gt) { Nazwa = "Stacja pomiarów", Opis = "", Hostname = "", DrukarkaEtykiet = "", DrukarkaWydrukow = "" };
+            Assert.True(stacja.Zapisz(bp, true));
+
+            // The worker fills in the first field and saves, is told the second is required, fills it in and saves.
+            var pola = new List<C_PoleLiczba>();
+            var komunikaty = new List<string>();
+            int krok = 0;
+            DialogResult wynik;
+            using (var t = new Timer { Interval = 300 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    var msg = Application.OpenForms.OfType<adKontrolki.adMsgBox>().FirstOrDefault();
+                    if (msg != null) { komunikaty.Add(msg.Text); msg.Close(); return; }
+                    var okno = Application.OpenForms.OfType<F_Pomiary>().FirstOrDefault();
+                    if (okno == null) return;
+                    if (krok == 0) pola.AddRange(Kontrolki(okno).OfType<C_PoleLiczba>());
+                    if (krok == 0) pola[0].Value = 120;
+                    else if (krok == 1) pola[pola.Count - 1].Value = 45;
+                    else { okno.Close(); return; }
+                    krok++;
+                    okno.BeginInvoke((Action)(() => typeof(F_Pomiary).GetMethod("OK", F).Invoke(okno, null)));
+                };
+                t.Start();
+                wynik = F_Pomiary.PopUp(p, st, st.Pracownik, stacja, false, false);
+            }
+            Assert.Single(komunikaty);
+            Assert.Equal(2, pola.Count);
+            Assert.Equal(DialogResult.OK, wynik);
+            Assert.True(Przydział.Wczytaj(out Przydział z, bp, gt, gt, p.Id, true));
+            var pomiar = Assert.Single(z.Pomiary);
+            Assert.Equal(new decimal?[] { 120, 45 }, pomiar.PolaWlasne.Pola.Take(2).Select(x => x.WartoscN));
+        }
+
+        static IEnumerable<Control> Kontrolki(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Kontrolki(x)));
+
+        [Fact]
+        public void Etykieta_zlecona_z_kolektora_drukuje_sie_na_wskazanej_stacji()
+        {
+            string plik = Path.GetTempFileName();
+            var stacja = new StacjaRobocza(bp, gt, gt) { Nazwa = "Stacja etykiet", Opis = "", Hostname = "", DrukarkaEtykiet = plik, DrukarkaWydrukow = "" };
+            Assert.True(stacja.Zapisz(bp, true) && Ustawienia.Handler.WczytajStacje(stacja.Id));
+            Assert.True(WzorWydruku.Wczytaj_Wszystkie(out WzorWydruku[] wzory, bp, gt, gt));
+            Ustawienia.Handler.ParametryBibliotekiPlikow.WzorEtykietyPAL = wzory.First(w => w.Rodzaj == RodzajWzoruWydruku.ZEBRA);
+
+            // A piece-work task with 5 pieces on an output pallet, as the collector makes it.
+            var p = Zadanie(StatusPrzydzialu.Akord_W_kolejce, 1, true);
+            Assert.True(Kolektory3.Kolektory3_WystartujPrzydzial(bp, p.Id, st.Pracownik.Id, st.Id, out string err), err);
+            Assert.True(Kolektory3.Kolektory3_DodajPaleteNaWyjsciu(bp, p.Id, st.Pracownik.Id, st.Id, stacja.Id, norma.Id, 5, "", 0, "", out err, out Paleta paleta), err);
+            File.WriteAllText(plik, "");
+
+            Assert.True(Kolektory3.Kolektory3_DrukujEktykiete(bp, paleta.Id, stacja.Id, out err), err);
+            // The workstation's print queue (F_Glowne's timer) takes the label and prints it once.
+            var dlugosci = new List<long>();
+            using (var glowne = new F_Glowne())
+                for (int i = 0; i < 2; i++)
+                {
+                    typeof(F_Glowne).GetField("pauzaDrukowania", F).SetValue(glowne, 0);
+                    typeof(F_Glowne).GetMethod("f_timer_2s_Tick", F).Invoke(glowne, new object[] { null, EventArgs.Empty });
+                    dlugosci.Add(new FileInfo(plik).Length);
+                }
+            Assert.Contains(new EAN13Etykiety(paleta).Kod, File.ReadAllText(plik));
+            Assert.Equal(dlugosci[0], dlugosci[1]);
+            Assert.True(Paleta.Wczytaj(out Paleta z, bp, gt, gt, paleta.Id, false));
+            Assert.Equal(FlagaDrukowania.Wydrukowano, z.FlagaDrukowania);
+            File.Delete(plik);
+        }
+    }
+}
