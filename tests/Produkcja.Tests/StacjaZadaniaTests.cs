@@ -134,7 +134,10 @@ namespace Produkcja.Tests
                 lista.UstawWszystko();
                 var faktow = (TileItem)typeof(C_SRprzydzialy).GetField("f_faktow", F).GetValue(lista);
                 Assert.True(faktow.Visible);
-                // C_Pracownik's Faktow_ItemClick saves the task the worker entered (monthly ZPc), piece-work as the tile says.
+                // F_Wybor offers the norms that register production; C_Pracownik's Faktow_ItemClick saves the task the
+                // worker entered (monthly ZPc), piece-work as the tile says.
+                Assert.True(NormaProdukcji.Wczytaj_WgAktualnaFaktow(out NormaProdukcji[] normy, bp, gt, gt, true));
+                Assert.Contains(norma.Id, normy.Select(n => n.Id));
                 Assert.True(bp.DodajPozycjeDoZPc(out Przydział nowe, bp.CzasSerwera(false), (int)UstawieniaProdukcja.OkresowoscZPc.Miesiac, Ustawienia.Handler.ParametryMontazysta.KodyDostaw,
                     st, st.Ojciec, st.Ojciec.Ojciec, null, norma, 7, "", "", false, (bool)faktow.Tag));
                 Assert.False(nowe.Akordowy);

@@ -1121,7 +1121,7 @@ namespace adBazaProdukcja.Encje
             return Wczytaj_Zapytanie(out encje, bazaProdukcji, bazaMagazyn, bazaKadry, null, @"
                         SELECT *
                         FROM _produkcjaGT_Norma
-                        WHERE Aktualna = 1 AND RejestracjaFaktow <> @Brak" + (tylkoAktywne ? " AND Aktywna = 1" : ""), new SqlParameter("@Brak", (int)RejestracjaFaktow.Brak));
+                        WHERE Aktualna = 1 AND RejestracjaFaktow <> @Brak" + (tylkoAktywne ? " AND Aktywna = 1" : ""), new SqlParameter("@Brak", (object)(int)RejestracjaFaktow.Brak));
         }
 
         /// <summary>
