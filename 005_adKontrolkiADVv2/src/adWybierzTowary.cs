@@ -111,7 +111,7 @@ namespace adKontrolkiADVv2
                 adGridScheme1.Filtr1.DodajOpcje(new FiltrOpcja(ExRodzajTowaruERP.GetNapis((RodzajTowaruERP)(-1)), (RodzajTowaruERP)(-1)));
                 // The option matching the caller's kind becomes the default, so resetting the
                 // filter returns to it.
-                adGridScheme1.Filtr1.UstawWartoscEquals(rodzaj_default);
+                adGridScheme1.Filtr1.UstawWartoscEquals(rodzaj_default, true);
                 adGridScheme1.Filtr1.OpcjaDomyslna = adGridScheme1.Filtr1.WybranaOpcja;
 
                 adGridScheme1.ZaladujFiltrGrupTowarow(adGridScheme1.Filtr2, grupa_id_default);

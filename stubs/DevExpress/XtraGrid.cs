@@ -288,8 +288,8 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; } = "";
         public string Caption { get => caption ?? FieldName; set { caption = value; View?.LayoutChanged(); } }
         public string GetCaption() => Caption;
-        public bool Visible { get => visible; set { if (visible == value) return; visible = value; if (value && visibleIndex < 0) visibleIndex = View == null ? 0 : View.Columns.Count(c => c.visible && c != this); if (!value) visibleIndex = -1; View?.LayoutChanged(); } }
-        public int VisibleIndex { get => visible ? visibleIndex : -1; set { visibleIndex = value; visible = value >= 0; View?.LayoutChanged(); } }
+        public bool Visible { get => visible; set { if (visible == value) return; visible = value; if (value && visibleIndex < 0) visibleIndex = View == null ? 0 : View.Columns.Count(c => c.visible && c != this); if (!value) { foreach (var c in View?.Columns.Where(c => c.visible && c.visibleIndex > visibleIndex) ?? Enumerable.Empty<GridColumn>()) c.visibleIndex--; visibleIndex = -1; } View?.LayoutChanged(); } }
+        public int VisibleIndex { get => visible ? visibleIndex : -1; set { if (value < 0) { Visible = false; return; } visibleIndex = value; visible = value >= 0; View?.LayoutChanged(); } }
         public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         public int Width { get; set; } = 75;
         public int VisibleWidth => Width;

@@ -232,9 +232,9 @@ namespace adBazaProdukcja
         {
             if (Stanowisko.Wczytaj_Wszystkie(out stanowiska, this, this.BazaMagazyn, this.BazaKadry, null))
             {
-                // A manager sees user workstations directly under them, and also worker
-                // workstations one level lower, under their foremen.
-                stanowiska = stanowiska.Where(s => (s.Użytkownik != null && s.Ojciec_Id == idKierownika) ||
+                // A manager sees his own workstation, user workstations directly under it, and
+                // also worker workstations one level lower, under their foremen.
+                stanowiska = stanowiska.Where(s => s.Id == idKierownika || (s.Użytkownik != null && s.Ojciec_Id == idKierownika) ||
                                 s.Pracownik != null && s.Ojciec != null && s.Ojciec.Ojciec_Id == idKierownika)
                                 .ToArray();
                 return true;

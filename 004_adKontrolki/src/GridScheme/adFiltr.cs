@@ -801,8 +801,11 @@ namespace adKontrolki.GridScheme
 
         /// <summary>
         /// Runs on every Paint and Resize as well as on caption changes, so DeaultChange fires on
-        /// each repaint. A handler that invalidates this control keeps it repainting.
+        /// each repaint. A handler that invalidates this control keeps it repainting. The size is
+        /// set only when the width the caption and link need changes, so a parent layout that
+        /// sizes the control (a docked table cell) is not fought on every Resize and Paint.
         /// </summary>
+        private int szerokosc;
         private void UstawWszystko()
         {
             if (!multiWybor)
@@ -813,7 +816,11 @@ namespace adKontrolki.GridScheme
             // link. For example, caption width 50 and link width 114 give link X 48 and control
             // width 164.
             adLinkLabelDown1.Location = new Point(adLabel1.Width - 2, adLinkLabelDown1.Location.Y);
-            this.Size = new Size(adLinkLabelDown1.Location.X + adLinkLabelDown1.Width + 2, this.Size.Height);
+            if (szerokosc != adLinkLabelDown1.Location.X + adLinkLabelDown1.Width + 2)
+            {
+                szerokosc = adLinkLabelDown1.Location.X + adLinkLabelDown1.Width + 2;
+                this.Size = new Size(szerokosc, this.Size.Height);
+            }
             
             if (DeaultChange != null) DeaultChange(null, null);
         }

@@ -3,7 +3,8 @@
 // movements (dok_MagRuch: a receipt opens a delivery series, an issue draws from the oldest or the
 // dispatched series) and the stock levels (tw_Stan) in one transaction, in the columns that the
 // project's own queries read. A call that would open the document window or print writes on the
-// console what it would have shown.
+// console what it would have shown; the document window stands for the user accepting a new
+// document there, so it is saved.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -396,12 +397,16 @@ namespace InsERT
             Identyfikator = 0;
         }
 
-        /// <summary>Okno dokumentu (stand-in): wypisuje dokument, który okno by pokazało.</summary>
+        /// <summary>Okno dokumentu (stand-in): wypisuje dokument, który okno by pokazało; nowy dokument zapisuje, jak
+        /// użytkownik zatwierdzający go w oknie programu (błąd zapisu jest wypisany, dokument zostaje niezapisany).</summary>
         public void Wyswietl(bool modalnie)
         {
             Console.WriteLine("Sfera GT (stand-in) [okno dokumentu] " + (NumerPelny ?? Tytul + " (nowy)") + ", magazyn " + MagazynNadawczyId + ", pozycji: " + Pozycje.Liczba);
             foreach (var p in Pozycje.Lista)
                 Console.WriteLine("  towar " + p.TowarId + ": " + p.IloscJm + " " + p.Jm + (string.IsNullOrEmpty(p.KodDostawy) ? "" : ", dostawa " + p.KodDostawy));
+            if (Identyfikator > 0) return;
+            try { Zapisz(); }
+            catch (Exception ex) { Console.WriteLine("Sfera GT (stand-in) [okno dokumentu] nie zapisano: " + ex.Message); }
         }
 
         /// <summary>Wydruk (stand-in): drukarki tu nie ma, wypisuje, co zostałoby wydrukowane.</summary>

@@ -946,6 +946,7 @@ namespace adBazaProdukcja.Encje
                 StatusTrybu = StatusTrybuPozycjiZlecenia.ProstyNONE,
                 DomyslnieUwolniony = norma != null && norma.DomyslnieUwolniony,
                 DomyslnieAkord = norma != null && norma.DomyslnieAkord,
+                Przydziały = new List<Przydział>(),
                 Dodany = true
             };
             if (zeStanami)

@@ -225,7 +225,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 if (zf>0)
                     tn2.Expanded = true;
             }
-            if (skladnik.SkladnikKompletu != null && (skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Surowiec || skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet))
+            if (skladnik.SkladnikKompletu != null && (skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Towar || skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Opakowanie || skladnik.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet))
             {
                 // Raw materials are counted in all raw-material warehouses. If a hall was passed
                 // down from the nearest produced ancestor, only that hall's input warehouse is
