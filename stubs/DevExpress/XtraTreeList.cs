@@ -311,11 +311,12 @@ namespace DevExpress.XtraTreeList.ViewInfo
                 ci.State = CalcRowCellState(ci);
                 ri.Cells.Add(ci);
                 viewInfoList.Add(ci);
+                // Each cell's lines follow it: its right edge, then its bottom edge.
+                if (TreeList.OptionsView.ShowVertLines) ri.Lines.Add(new LineInfo(new Rectangle(x + w - 1, ri.Bounds.Y, 1, ri.Bounds.Height), PaintAppearanceVertLine));
+                if (TreeList.OptionsView.ShowHorzLines) ri.Lines.Add(new LineInfo(new Rectangle(x, ri.Bounds.Bottom - 1, w, 1), PaintAppearanceHorzLine));
                 x += w;
                 first = false;
-                if (TreeList.OptionsView.ShowVertLines) ri.Lines.Add(new LineInfo(new Rectangle(x - 1, ri.Bounds.Y, 1, ri.Bounds.Height), PaintAppearanceVertLine));
             }
-            if (TreeList.OptionsView.ShowHorzLines) ri.Lines.Add(new LineInfo(new Rectangle(ri.Bounds.X, ri.Bounds.Bottom - 1, ri.Bounds.Width, 1), PaintAppearanceHorzLine));
         }
         protected virtual TreeNodeCellState CalcRowCellState(CellInfo cell)
         {
