@@ -87,7 +87,7 @@ public partial class F_Zlecenie : Form
 					// Only towar, kompletujący and usługa elements go onto the ZD; other kinds
 					// grouped under this supplier are left off. uprawnionyDoMagazynu is non-null
 					// here because the same condition forced a warehouse choice earlier.
-					if (Sfera.WystawZDNaElementy(out idWystawionegoDokumentu, zlecenie.Nazwa, towarKontrahenta.Key, zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.DokumentGT).ToArray(), towarKontrahenta.Value.Where(x => x.TowarGT.Rodzaj == RodzajTowaruERP.Towar || x.TowarGT.Rodzaj == RodzajTowaruERP.Towar || x.TowarGT.Rodzaj == RodzajTowaruERP.Usluga).ToDictionary(x => x.Towar_Id, x => x.Ilosc), true, uprawnionyDoMagazynu.Id))
+					if (Sfera.WystawZDNaElementy(out idWystawionegoDokumentu, zlecenie.Nazwa, towarKontrahenta.Key, zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.DokumentGT).ToArray(), towarKontrahenta.Value.Where(x => x.TowarGT.Rodzaj == RodzajTowaruERP.Komplet || x.TowarGT.Rodzaj == RodzajTowaruERP.Towar || x.TowarGT.Rodzaj == RodzajTowaruERP.Usluga).ToDictionary(x => x.Towar_Id, x => x.Ilosc), true, uprawnionyDoMagazynu.Id))
 					{
 						idDokumentowZD.Add(idWystawionegoDokumentu);
 					}
