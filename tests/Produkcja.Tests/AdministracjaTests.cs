@@ -29,14 +29,14 @@ namespace Produkcja.Tests
             typeof(Ustawienia).GetProperty("Licencja_Firma").SetValue(Ustawienia.Handler, a[0]);
         }
 
-        static object Pole(object o, string n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        static void Klik(object o, string n) => o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-        static void Wartosc(object o, string pole, object v) { var c = Pole(o, pole); c.GetType().GetProperty("Value").SetValue(c, v); }
+        internal static object Pole(object o, string n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        internal static void Klik(object o, string n) => o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+        internal static void Wartosc(object o, string pole, object v) { var c = Pole(o, pole); c.GetType().GetProperty("Value").SetValue(c, v); }
         static ComboBox Lista(object o, string pole) { var c = Pole(o, pole); return (ComboBox)c.GetType().GetProperty("ValueControl").GetValue(c); }
 
         /// <summary>Opens a dialog and runs each step on it in turn once it shows (its message boxes closed by the
         /// fixture); a dialog still open a few ticks after its last step is closed, so a failed step cannot hang.</summary>
-        static DialogResult Okno<T>(Func<DialogResult> otworz, params Action<T>[] kroki) where T : Form
+        internal static DialogResult Okno<T>(Func<DialogResult> otworz, params Action<T>[] kroki) where T : Form
         {
             var kolejka = new Queue<Action<T>>(kroki);
             bool zajety = false;

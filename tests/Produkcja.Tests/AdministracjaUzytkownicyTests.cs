@@ -14,6 +14,7 @@ using Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy;
 using Produkcja.Interfejs.Kierownictwo.Pracownicy;
 using Produkcja.Interfejs.Kierownictwo.Uzytkownicy;
 using Xunit;
+using static Produkcja.Tests.AdministracjaTests;
 
 namespace Produkcja.Tests
 {
@@ -28,35 +29,7 @@ namespace Produkcja.Tests
             Ustawienia.Handler.UstawUzytkownika(p.Kierownik);
         }
 
-        static object Pole(object o, string n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        static void Klik(object o, string n) => o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-        static void Wartosc(object o, string pole, object v) { var c = Pole(o, pole); c.GetType().GetProperty("Value").SetValue(c, v); }
         static DataTable Tabela(object siatka) => (DataTable)((DevExpress.XtraGrid.GridControl)siatka.GetType().GetProperty("GridControl").GetValue(siatka)).DataSource;
-
-        /// <summary>Opens a dialog and runs each step on it in turn once it shows (its message boxes closed by the
-        /// fixture); a dialog still open a few ticks after its last step is closed.</summary>
-        static DialogResult Okno<T>(Func<DialogResult> otworz, params Action<T>[] kroki) where T : Form
-        {
-            var kolejka = new Queue<Action<T>>(kroki);
-            bool zajety = false;
-            int po = 0;
-            using (var t = new Timer { Interval = 250 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                    if (f == null || zajety) return;
-                    if (kolejka.Count == 0) { if (++po > 12) f.Close(); return; }
-                    zajety = true;
-                    var krok = kolejka.Dequeue();
-                    f.BeginInvoke(new Action(() => { try { krok(f); } finally { zajety = false; } }));
-                };
-                t.Start();
-                DialogResult wynik = DialogResult.None;
-                ProdukcjaFixture.Komunikaty(() => wynik = otworz());
-                return wynik;
-            }
-        }
 
         int Kalendarz()
         {
