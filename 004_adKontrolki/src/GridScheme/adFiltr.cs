@@ -816,9 +816,10 @@ namespace adKontrolki.GridScheme
             // link. For example, caption width 50 and link width 114 give link X 48 and control
             // width 164.
             adLinkLabelDown1.Location = new Point(adLabel1.Width - 2, adLinkLabelDown1.Location.Y);
-            if (szerokosc != adLinkLabelDown1.Location.X + adLinkLabelDown1.Width + 2)
+            int potrzebna = adLinkLabelDown1.Location.X + adLinkLabelDown1.Width + 2;
+            if (szerokosc != potrzebna)
             {
-                szerokosc = adLinkLabelDown1.Location.X + adLinkLabelDown1.Width + 2;
+                szerokosc = potrzebna;
                 this.Size = new Size(szerokosc, this.Size.Height);
             }
             

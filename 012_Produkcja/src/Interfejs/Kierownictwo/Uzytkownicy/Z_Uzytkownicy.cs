@@ -117,11 +117,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
 
         private void f_edytuj_Click(object sender, EventArgs e)
         {
-            if (this.f_uzytkownicy.GridView.SelectedRowsCount > 0)
-            {
-                DataRowView r = (DataRowView)this.f_uzytkownicy.GridView.GetRow(this.f_uzytkownicy.GridView.GetSelectedRows()[0]);
-                Edytuj((Uzytkownik)r.Row.ItemArray[0], sender, e);
-            }
+            Uzytkownik u = Zaznaczony();
+            if (u != null) Edytuj(u, sender, e);
         }
 
         private Uzytkownik Zaznaczony()
