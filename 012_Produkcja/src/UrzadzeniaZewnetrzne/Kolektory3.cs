@@ -1048,7 +1048,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 }
 
 
-                if (pal.Zapisz(Program.BazaProdukcji))
+                if (pal.Zapisz(Program.BazaProdukcji, true))
                 {
                     err = "";
                     paleta = pal;

@@ -297,7 +297,7 @@ namespace Produkcja.Interfejs.Pracownicza
             paleta.Ilosc = Math.Round(paleta.PozycjePalety.Sum(p => p.Ilosc), 3);
             paleta.Uwagi = f_uwagi.Text;
 
-            paleta.Zapisz(Program.BazaProdukcji);
+            paleta.Zapisz(Program.BazaProdukcji, true);
 
             if (przydzial.Produkcja == null)
             {
