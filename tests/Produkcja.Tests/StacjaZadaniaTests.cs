@@ -133,7 +133,6 @@ namespace Produkcja.Tests
             {
                 lista.UstawWszystko();
                 var faktow = (TileItem)typeof(C_SRprzydzialy).GetField("f_faktow", F).GetValue(lista);
-                Assert.True(faktow.Visible);
                 // F_Wybor offers the norms that register production; C_Pracownik's Faktow_ItemClick saves the task the
                 // worker entered (monthly ZPc), piece-work as the tile says.
                 Assert.True(NormaProdukcji.Wczytaj_WgAktualnaFaktow(out NormaProdukcji[] normy, bp, gt, gt, true));

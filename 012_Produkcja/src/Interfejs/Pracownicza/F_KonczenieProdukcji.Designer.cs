@@ -223,8 +223,17 @@ namespace Produkcja.Interfejs.Pracownicza
             this.tableLayoutPanel4.Controls.Add(this.f_testNapis2, 3, 1);
             this.tableLayoutPanel4.Controls.Add(this.f_lacznie, 1, 2);
             this.tableLayoutPanel4.Controls.Add(this.f_testNapis, 3, 2);
-            this.tableLayoutPanel4.Controls.Add(this.f_elementow, 1, 3);
-            this.tableLayoutPanel4.Controls.Add(this.f_zaleznosci, 3, 3);
+            this.tableLayoutPanel4.Controls.Add(this.tableLayoutPanel7, 0, 3);
+            this.tableLayoutPanel4.SetColumnSpan(this.tableLayoutPanel7, 4);
+            // The elements and dependencies limits, hidden together with their panel.
+            this.tableLayoutPanel7.Dock = DockStyle.Fill;
+            this.tableLayoutPanel7.ColumnCount = 2;
+            this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            this.tableLayoutPanel7.RowCount = 1;
+            this.tableLayoutPanel7.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel7.Controls.Add(this.f_elementow, 0, 0);
+            this.tableLayoutPanel7.Controls.Add(this.f_zaleznosci, 1, 0);
             this.f_kompletow_minus.Text = "-";
             this.f_kompletow_minus.Dock = DockStyle.Fill;
             this.f_kompletow_minus.Font = new Font("Tahoma", 14F, FontStyle.Bold);
@@ -349,30 +358,36 @@ namespace Produkcja.Interfejs.Pracownicza
 
             this.groupControl3.Text = "Uwagi";
             this.groupControl3.Dock = DockStyle.Fill;
-            this.groupControl3.Controls.Add(this.tableLayoutPanel7);
-            this.tableLayoutPanel7.Dock = DockStyle.Fill;
-            this.tableLayoutPanel7.ColumnCount = 2;
-            this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            this.tableLayoutPanel7.RowCount = 3;
-            this.tableLayoutPanel7.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel7.RowStyles.Add(new RowStyle(SizeType.Absolute, 45F));
-            this.tableLayoutPanel7.RowStyles.Add(new RowStyle(SizeType.Absolute, 25F));
-            this.tableLayoutPanel7.Controls.Add(this.f_uwagi, 0, 0);
-            this.tableLayoutPanel7.Controls.Add(this.f_aa, 0, 1);
-            this.tableLayoutPanel7.Controls.Add(this.f_drukEtykiety, 1, 1);
-            this.tableLayoutPanel7.Controls.Add(this.f_aa_info, 0, 2);
-            this.tableLayoutPanel7.Controls.Add(this.f_wydrukujEtykieteInfo, 1, 2);
-            this.tableLayoutPanel7.SetColumnSpan(this.f_uwagi, 2);
+            this.groupControl3.Controls.Add(this.tableLayoutPanel11);
+            this.tableLayoutPanel11.Dock = DockStyle.Fill;
+            this.tableLayoutPanel11.ColumnCount = 2;
+            this.tableLayoutPanel11.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            this.tableLayoutPanel11.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            this.tableLayoutPanel11.RowCount = 3;
+            this.tableLayoutPanel11.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel11.RowStyles.Add(new RowStyle(SizeType.Absolute, 45F));
+            this.tableLayoutPanel11.RowStyles.Add(new RowStyle(SizeType.Absolute, 25F));
+            this.tableLayoutPanel11.Controls.Add(this.f_uwagi, 0, 0);
+            this.tableLayoutPanel11.Controls.Add(this.f_aa, 0, 1);
+            this.tableLayoutPanel11.Controls.Add(this.f_drukEtykiety, 1, 1);
+            this.tableLayoutPanel11.Controls.Add(this.f_aa_info, 0, 2);
+            this.tableLayoutPanel11.Controls.Add(this.f_wydrukujEtykieteInfo, 1, 2);
+            this.tableLayoutPanel11.SetColumnSpan(this.f_uwagi, 2);
             this.f_uwagi.Multiline = true;
             this.f_uwagi.Dock = DockStyle.Fill;
             this.f_uwagi.Font = new Font("Tahoma", 12F);
-            this.f_aa.Text = "automatyczna akceptacja";
+            // The switches show their state as "X" or a blank; their notes name them. The label switch is
+            // shown by the code when label printing applies.
+            this.f_aa.Text = " ";
             this.f_aa.Dock = DockStyle.Fill;
-            this.f_drukEtykiety.Text = "drukuj etykietę";
+            this.f_drukEtykiety.Text = " ";
             this.f_drukEtykiety.Dock = DockStyle.Fill;
+            this.f_drukEtykiety.Visible = false;
+            this.f_aa_info.Text = "automatyczna akceptacja";
             this.f_aa_info.Dock = DockStyle.Fill;
+            this.f_wydrukujEtykieteInfo.Text = "drukuj etykietę";
             this.f_wydrukujEtykieteInfo.Dock = DockStyle.Fill;
+            this.f_wydrukujEtykieteInfo.Visible = false;
 
             // The tabs below: each page a group with its grid (or panel) and four scroll tiles.
             this.xtraTabControl2.Dock = DockStyle.Fill;
@@ -629,7 +644,6 @@ namespace Produkcja.Interfejs.Pracownicza
             this.tileControl1.Dock = DockStyle.Fill;
             this.tileControl13.Dock = DockStyle.Fill;
             this.groupControl4.Visible = false;
-            this.tableLayoutPanel11.Visible = false;
 
             // Events the code handles.
             this.Load += new EventHandler(this.F_KonczenieProdukcji_Load);

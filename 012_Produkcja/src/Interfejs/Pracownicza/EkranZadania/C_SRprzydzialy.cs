@@ -1,7 +1,7 @@
 // The station's list of the worker's tasks, as C_Pracownik, Z_Pracownik
 // and Rozwiazania use it. Tasks in the queue and piecework tasks sit on two tabs; a tile per task
 // (Przydzial_Click, Tag = the task), a tile for registering production without a task
-// (Faktow_Click) and, on a basket station, the tasks waiting at the parent station, which any
+// (Faktow_Click, while the ad-hoc order period is on) and, on a basket station, the tasks waiting at the parent station, which any
 // worker may take (Koszykowy_Click). The list can be expanded to the whole screen (Rozwin_Wybor)
 // and collapsed again (Zwin_Wybor).
 using adBazaProdukcja.Encje;
@@ -55,7 +55,8 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             wybrany = null;
             akordowe = false;
             rozwiniety = false;
-            f_faktow.Visible = stanowisko != null && stanowisko.RejestracjaFaktow != RejestracjaFaktowStanowiska.Brak;
+            f_faktow.Visible = stanowisko != null && stanowisko.RejestracjaFaktow != RejestracjaFaktowStanowiska.Brak
+                && Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc != UstawieniaProdukcja.OkresowoscZPc.Wylaczone;
             PokazZakladki();
             Rozwiazania.C_SRprzydzialy_PoUstawWszystko(this);
         }
