@@ -121,7 +121,7 @@ namespace Produkcja.Tests
                         Assert.True(uwagi);
                         Assert.True(Przydział.Wczytaj(out Przydział z, bp, gt, gt, p.Id, true));
                         Assert.Equal("krawędź do poprawy", z.Produkcja.Uwagi);
-                        Assert.Equal(drukuj, File.ReadAllText(plik).Length > 0);
+                        Assert.Equal(drukuj, File.ReadAllText(plik).Contains("STOL-01"));
                     }
                 }
                 finally
@@ -133,7 +133,7 @@ namespace Produkcja.Tests
         }
 
         [Fact]
-        public void Kafelek_zadania_dorazngo_tylko_przy_okresowosci_ZPc_i_dodaje_zadanie()
+        public void Kafelek_zadania_doraznego_tylko_przy_okresowosci_ZPc_i_dodaje_zadanie()
         {
             var licencja = Ustawienia.Handler.LicencjaProgramu;
             var rodzaj = licencja.Rodzaj;

@@ -1,9 +1,9 @@
 // The station's list of the worker's tasks, as C_Pracownik, Z_Pracownik
 // and Rozwiazania use it. Tasks in the queue and piecework tasks sit on two tabs; a tile per task
 // (Przydzial_Click, Tag = the task), a tile for registering production without a task
-// (Faktow_Click, while the ad-hoc order period is on) and, on a basket station, the tasks waiting at the parent station, which any
-// worker may take (Koszykowy_Click). The list can be expanded to the whole screen (Rozwin_Wybor)
-// and collapsed again (Zwin_Wybor).
+// (Faktow_Click, while the ad-hoc order period is on) and, on a basket station, the tasks
+// waiting at the parent station, which any worker may take (Koszykowy_Click). The list can be
+// expanded to the whole screen (Rozwin_Wybor) and collapsed again (Zwin_Wybor).
 using adBazaProdukcja.Encje;
 using DevExpress.XtraEditors;
 using Produkcja.IndywidualneRozwiazania;
