@@ -823,7 +823,7 @@ namespace Produkcja
         {
             try
             {
-                string path = @"C:\ProgramData\Syvazo Sp. z o.o\Produkcja GT\setup.ini";
+                string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Syvazo Sp. z o.o", "Produkcja GT", "setup.ini");
                 if (File.Exists(path))
                 {
                     string[] lines = File.ReadAllLines(path);
