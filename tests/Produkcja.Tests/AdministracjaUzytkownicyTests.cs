@@ -116,6 +116,7 @@ namespace Produkcja.Tests
             widok.ClearSelection();
             widok.SelectRow(wiersz);
             Assert.Equal(Rola.BezUprawnien, ((ComboBox)Pole(z, "f_rola")).SelectedItem);
+            Assert.Equal(new object[] { Rola.BezUprawnien, Rola.Szef, Rola.Analityk, Rola.Kierownik, Rola.Brygadzista }, ((ComboBox)Pole(z, "f_rola")).Items.Cast<object>());
             ((ComboBox)Pole(z, "f_rola")).SelectedItem = Rola.Kierownik;
             Klik(z, "f_zapiszRole_Click");
             okno.Close();

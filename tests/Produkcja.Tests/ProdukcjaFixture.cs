@@ -65,6 +65,9 @@ namespace Produkcja.Tests
             var uzytkownicy = new Z_Instalator_08Uzytkownicy();
             uzytkownicy.Reset();
             var lista = (DataGridView)typeof(Z_Instalator_08Uzytkownicy).GetField("f_lista", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(uzytkownicy);
+            // The operator's row is not the service account page 6 made for him; no role offered is Serwisant.
+            Assert.Equal(Rola.Kierownik, lista.Rows[0].Cells[2].Value);
+            Assert.DoesNotContain(Rola.Serwisant, ((DataGridViewComboBoxColumn)lista.Columns[2]).Items.Cast<Rola>());
             lista.Rows[0].Cells[0].Value = true;
             lista.Rows[0].Cells[2].Value = Rola.Kierownik;
             Assert.True((bool)typeof(Z_Instalator_08Uzytkownicy).GetMethod("Sprawdz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uzytkownicy, null));

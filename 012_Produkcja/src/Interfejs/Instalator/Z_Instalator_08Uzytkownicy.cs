@@ -18,7 +18,7 @@ namespace Produkcja.Interfejs.Instalator
             f_lista.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Uzytkownik", HeaderText = "Użytkownik programu" });
             f_lista.Columns.Add(new DataGridViewTextBoxColumn { Name = "Nazwa", HeaderText = "Użytkownik programu magazynowego", ReadOnly = true });
             DataGridViewComboBoxColumn rola = new DataGridViewComboBoxColumn { Name = "Rola", HeaderText = "Rola", ValueType = typeof(adBazaProdukcja.Encje.Rola) };
-            foreach (adBazaProdukcja.Encje.Rola r in Enum.GetValues(typeof(adBazaProdukcja.Encje.Rola))) rola.Items.Add(r);
+            rola.Items.AddRange(adBazaProdukcja.Encje.Rola.BezUprawnien, adBazaProdukcja.Encje.Rola.Szef, adBazaProdukcja.Encje.Rola.Analityk, adBazaProdukcja.Encje.Rola.Kierownik, adBazaProdukcja.Encje.Rola.Brygadzista);
             f_lista.Columns.Add(rola);
             DodajKontrolke(f_lista);
         }
@@ -33,7 +33,7 @@ namespace Produkcja.Interfejs.Instalator
             if (!Program.BazaMagazyn.Uzytkownicy.PobierzUzytkownikow(out uzytkownicyERP, out err)) return;
             foreach (tordeTo.Encje.IUzytkownikERP u in uzytkownicyERP)
             {
-                adBazaProdukcja.Encje.Uzytkownik istniejacy = uzytkownicy.FirstOrDefault(x => x.IdSub == u.Id);
+                adBazaProdukcja.Encje.Uzytkownik istniejacy = uzytkownicy.FirstOrDefault(x => x.IdSub == u.Id && x.Rola != adBazaProdukcja.Encje.Rola.Serwisant);
                 int i = f_lista.Rows.Add(istniejacy != null && istniejacy.Aktywny, u.Imie + " " + u.Nazwisko, istniejacy != null ? istniejacy.Rola : adBazaProdukcja.Encje.Rola.Kierownik);
                 f_lista.Rows[i].Tag = new Tuple<tordeTo.Encje.IUzytkownikERP, adBazaProdukcja.Encje.Uzytkownik>(u, istniejacy);
             }

@@ -29,8 +29,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
         public Z_Uzytkownicy()
         {
             InitializeComponent();
-            // Te same role co na stronie użytkowników instalatora.
-            foreach (Rola r in Enum.GetValues(typeof(Rola))) f_rola.Items.Add(r);
+            // Role kafelków logowania okna powitalnego i BezUprawnien dla nieaktywnego, jak na stronie użytkowników instalatora.
+            f_rola.Items.AddRange(new object[] { Rola.BezUprawnien, Rola.Szef, Rola.Analityk, Rola.Kierownik, Rola.Brygadzista });
         }
 
         public void Uzytkownicy_Przygotuj(Rola _rola, Dictionary<RodzajModulu, bool> moduly)
@@ -132,7 +132,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
         private void f_uzytkownicy_GridView_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
             Uzytkownik u = Zaznaczony();
-            if (u != null) f_rola.SelectedItem = u.Rola;
+            if (u != null) f_rola.SelectedIndex = f_rola.Items.IndexOf(u.Rola);
         }
 
         /// <summary>
