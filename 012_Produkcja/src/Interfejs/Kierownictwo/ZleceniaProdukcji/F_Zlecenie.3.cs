@@ -21,6 +21,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // happens only if the button has no drop-down yet and the order is saved. On a second
             // call the new menu is built and then dropped.
             DXPopupMenu menu = new DXPopupMenu();
+            // The panel's crew and quantity buttons act only where the menu below offers their actions.
+            f_zmianaBrygady.Enabled = f_zmienIlosc.Enabled = false;
             if (Ustawienia.Handler.LicencjaProgramu.Rodzaj == RodzajPosiadanejLicencji.Podglad)
             {
                 f_anulujZlecenie.Enabled = false;
@@ -152,6 +154,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 if (Ustawienia.Handler.ParametryOgolne.ZmianaBrygady && zlecenie.Id != 0)
                 {
                     menu.Items.Add(new DXMenuItem("&Zmień brygadę", f_zmianaBrygady_Click, Resources.construction_worker));
+                    f_zmianaBrygady.Enabled = true;
                 }
 
                 if (Ustawienia.Handler.ParametryOgolne.ObslugaTerminowPozycji && zlecenie.Id != 0)
@@ -175,6 +178,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 if (Ustawienia.Handler.ParametryOgolne.ZmianaBrygady && zlecenie.Id != 0)
                 {
                     menu.Items.Add(new DXMenuItem("&Zmień brygadę", f_zmianaBrygady_Click, Resources.construction_worker));
+                    f_zmianaBrygady.Enabled = true;
                 }
                 if (Ustawienia.Handler.ParametryOgolne.ObslugaTerminowPozycji && zlecenie.Id != 0)
                 {
@@ -318,6 +322,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik)
                 {
                     menu.Items.Add(new DXMenuItem("&Zmień zleconą ilość", f_zmienIlosc_Click, Resources.edit1));
+                    f_zmienIlosc.Enabled = zlecenie.Id != 0;
                 }
             }
             // Column 17 is offered only while the order is new or a draft, and only if automatic

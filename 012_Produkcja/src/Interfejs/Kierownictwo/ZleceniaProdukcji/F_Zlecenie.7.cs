@@ -373,6 +373,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         }
         private void f_dodajTowar_Click(object sender, EventArgs e)
         {
+            ZaladujElementy();
 
             using (adWybierzTowary awt = new adWybierzTowary())
             {
@@ -462,6 +463,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
         private void f_zrzutDoExcela_Click(object sender, EventArgs e)
         {
+            ZaladujElementy();
             Type waitFormType = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
             try
             {

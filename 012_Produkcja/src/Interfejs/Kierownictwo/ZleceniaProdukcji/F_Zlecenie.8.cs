@@ -293,16 +293,26 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         }
 
         /// <summary>
+        /// Fills the elements grid once: on the first opening of its tab, or first when "Dodaj towar"
+        /// or the Excel dump acts on it.
+        /// </summary>
+        private void ZaladujElementy()
+        {
+            if (f_elementy.Enabled == false)
+            {
+                DodajElementy(zlecenie.Elementy.Where(t => t.Rodzaj == RodzajElementu.TowaryDoZamowienia).ToArray());
+                f_elementy.Enabled = true;
+            }
+        }
+
+        /// <summary>
         /// Tabs fill their grids only on first opening. The Enabled flag of each grid marks it as
         /// loaded, so later visits do not add duplicate rows.
         /// </summary>
         private void xtraTabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
-            if (xtraTabControl1.SelectedTabPage == xtraTabPage2 && f_elementy.Enabled == false)
-            {
-                DodajElementy(zlecenie.Elementy.Where(t => t.Rodzaj == RodzajElementu.TowaryDoZamowienia).ToArray());
-                f_elementy.Enabled = true;
-            }
+            if (xtraTabControl1.SelectedTabPage == xtraTabPage2)
+                ZaladujElementy();
 
             if (xtraTabControl1.SelectedTabPage == xtraTabPage7 && f_kompletyRezerwacji.Enabled == false)
             {

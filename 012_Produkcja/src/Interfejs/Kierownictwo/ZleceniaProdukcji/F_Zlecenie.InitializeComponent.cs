@@ -352,7 +352,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.f_elementy.RowHeadersVisible = false;
             this.f_elementy.Dock = System.Windows.Forms.DockStyle.Fill;
             this.f_elementy.Name = "f_elementy";
-            this.f_elementy.Enabled = false; // loaded on the tab's first opening (xtraTabControl1_SelectedPageChanged)
+            this.f_elementy.Enabled = false; // loaded on first use (ZaladujElementy)
             this.f_elementy.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataGridViewTextBoxColumn1, this.dataGridViewTextBoxColumn2, this.dataGridViewTextBoxColumn3, this.dataGridViewTextBoxColumn4, this.dataGridViewTextBoxColumn5, this.dataGridViewTextBoxColumn6, this.dataGridViewTextBoxColumn7 });
             this.kompletyRezerwacjiColumn1.HeaderText = "";
             this.kompletyRezerwacjiColumn1.Name = "kompletyRezerwacjiColumn1";
