@@ -231,7 +231,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     // The order column shows the sales document number, followed by its original
                     // number in parentheses when that number is not blank, for example "ZK 12"
                     // with original "A-7" gives "ZK 12 (A-7)". Without a sales document, the
-                    // numbers of all transfer documents on the order are joined with commas. An
+                    // numbers of all customer orders on the order are joined with commas. An
                     // order with no such documents leaves the cell empty.
                     string zamowienie = "";
                     if (p.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu != null && p.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu.Handlowy != null)
@@ -241,12 +241,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     }
                     else
                     {
-                        zamowienie += string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.MM].Select(x => x.NrPelny).ToArray());
+                        zamowienie += string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.NrPelny).ToArray());
                         // The parenthesised list keeps blank originals as empty entries, so two
-                        // transfers where only the second has an original give something like "
+                        // customer orders where only the second has an original give something like "
                         // (,B-3)".
-                        if (p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.MM].Select(x => x.NrPelnyOryginalu.Trim()).Any(x => x.Length > 0))
-                            zamowienie += " (" + string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.MM].Select(x => x.NrPelnyOryginalu.Trim()).ToArray()) + ")";
+                        if (p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.NrPelnyOryginalu.Trim()).Any(x => x.Length > 0))
+                            zamowienie += " (" + string.Join(",", p.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[TypDokumentuGT.ZK].Select(x => x.NrPelnyOryginalu.Trim()).ToArray()) + ")";
                     }
 
                     if ( przydzialy == RodzajePrzydzialow.Wszystkie)

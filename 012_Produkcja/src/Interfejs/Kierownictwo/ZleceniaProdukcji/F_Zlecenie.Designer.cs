@@ -12,9 +12,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             adGrupa1.Enabled = false;
 
             f_numer.Value = zlecenie.Nazwa.Length > 0 ? zlecenie.Nazwa : "ZP (auto)/" + Ustawienia.Handler.CzasNow.Year;
-            if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.MM].Count(x => x.DokumentGT != null) > 0)
+            if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Count(x => x.DokumentGT != null) > 0)
             {
-                f_numer.Value += " - " + string.Join(", ", zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.MM].Where(x => x.DokumentGT != null).OrderBy(x => x.Dokument_Id).Select(x => x.DokumentGT.NrPelny + " (" + x.DokumentGT.NrPelnyOryg + ")"));
+                f_numer.Value += " - " + string.Join(", ", zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Where(x => x.DokumentGT != null).OrderBy(x => x.Dokument_Id).Select(x => x.DokumentGT.NrPelny + " (" + x.DokumentGT.NrPelnyOryg + ")"));
             }
                 
             if (symulacja) Text += " (symulacja)";
@@ -30,11 +30,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                 var dodani = new List<int>();
 
-                if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.MM].Count > 0)
+                if (zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Count > 0)
                 {
                     tordeTo.Encje.IKontrahentERP[] kh;
                     string blad;
-                    if (Program.BazaMagazyn.Kontrahenci.PobierzKontrahentow(out kh, out blad, zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.MM].Where(k => k.DokumentGT != null).Select(k => k.DokumentGT.Platnik_Id).ToArray()))
+                    if (Program.BazaMagazyn.Kontrahenci.PobierzKontrahentow(out kh, out blad, zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.ZK].Where(k => k.DokumentGT != null).Select(k => k.DokumentGT.Platnik_Id).ToArray()))
                     {
                         foreach (var x in kh.Where(k => k.AdresSiedziby != null).OrderBy(k => k.AdresSiedziby.Nazwa))
                         {

@@ -37,11 +37,15 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia
     }
 
     /// <summary>
-    /// The managers' report: the period filter is shown and the list covers every worker, grouped by worker.
+    /// The managers' report: the period filter is shown with its one period, today, whose choice loads
+    /// the list of every worker.
     /// </summary>
     public void UstawTrybKierowniczy()
     {
       trybKierowniczy = true;
+      adFiltr1.Napis = "Wyniki z okresu:";
+      adFiltr1.NapisDefault = "(wybierz)";
+      adFiltr1.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja("bieżący dzień", DateTime.Today));
       adFiltr1.Visible = true;
     }
 
