@@ -709,8 +709,8 @@ namespace Produkcja.Interfejs.Kierownictwo
                 {
                     // The file list is enabled only with the file library licence. Without it the
                     // manager is still attached, but the control keeps its previous Enabled state.
-                    if (Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.BibliotekaPlikow]) f_pliki.Enabled = true;
                     f_pliki.PlikMgr = norma.PlikiMgr;
+                    if (Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.BibliotekaPlikow]) f_pliki.Enabled = true;
                 }
             }
             #endregion
