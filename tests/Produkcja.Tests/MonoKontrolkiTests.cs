@@ -55,9 +55,9 @@ namespace Produkcja.Tests
             var stacja = new StacjaRobocza(bp, gt, gt) { Nazwa = "Stacja", Opis = "", Hostname = "", DrukarkaEtykiet = "", DrukarkaWydrukow = "" };
             Assert.True(stacja.Zapisz(bp, true));
 
-            // The worker taps the field (focus enters it), types 47 on the keyboard and taps the save tile.
+            // The worker taps the field, types 47 on the keyboard and taps the save tile (window messages of the mouse and keys).
             var wynik = Okno<F_Pomiary>(() => F_Pomiary.PopUp(p, st, pr, stacja, false, false),
-                f => Kontrolki(f).OfType<C_PoleLiczba>().Single().f_numer.Focus(),
+                f => Wyslij(Kontrolki(Kontrolki(f).OfType<C_PoleLiczba>().Single().f_numer).OfType<TextBox>().Single(), (0x201, 1), (0x202, 0)),
                 f => { var c = Kontrolki(f).Single(x => x.Focused && x.Controls.Count == 0); foreach (var z in "47") Wyslij(c, (0x100, char.ToUpper(z)), (0x102, z), (0x101, char.ToUpper(z))); },
                 f => Wyslij(Kontrolki(f).OfType<Button>().Single(b => b.Tag == Pole(f, "f_ok")), (0x201, 1), (0x202, 0)));
 

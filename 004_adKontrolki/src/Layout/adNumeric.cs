@@ -10,7 +10,6 @@ namespace adKontrolki.Layout
     public class adNumeric : NumericUpDown
     {
         private bool error = false;
-        private bool wejscie = false;
 
         public bool Error
         {
@@ -28,16 +27,18 @@ namespace adKontrolki.Layout
         }
 
         /// <summary>
-        /// Under Mono the field's own focus handling raises Enter before the containers above it
-        /// take it as active, so a Select() made in an Enter handler raises Enter again; the field
-        /// keeps the focus and raises no second Enter while the first one runs.
+        /// Pod Mono pole zgłasza Enter w trakcie przyjmowania fokusu: zanim kontenery nad nim uznają
+        /// je za aktywne (Select() w obsłudze Enter zgłosiłby wtedy Enter ponownie) i zanim pole
+        /// tekstowe obsłuży kliknięcie, które dało mu fokus (kursor ustawiany kliknięciem zdjąłby
+        /// zaznaczenie zrobione w obsłudze Enter). Dlatego pod Mono Enter jest zgłaszany dopiero po
+        /// przyjęciu fokusu, jak w .NET.
         /// </summary>
         protected override void OnEnter(EventArgs e)
         {
-            if (wejscie) return;
-            wejscie = true;
-            try { base.OnEnter(e); }
-            finally { wejscie = false; }
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT && IsHandleCreated)
+                BeginInvoke(new Action(() => base.OnEnter(e)));
+            else
+                base.OnEnter(e);
         }
 
         protected override void OnPaint(PaintEventArgs e)
