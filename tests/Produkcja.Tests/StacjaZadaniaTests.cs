@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -18,7 +19,8 @@ namespace Produkcja.Tests
 {
     /// <summary>
     /// The worker station's task screen (012 Interfejs/Pracownicza): the tiles a task's state offers, the place in the
-    /// queue, the ad-hoc task, the measurement card and the label a collector orders for a workstation.
+    /// queue, the ad-hoc task and its tile, which follows the ad-hoc order period, the measurement card, the label a collector
+    /// orders for a workstation, and finishing a task with the label switch and the notes.
     /// </summary>
     public class StacjaZadaniaTests : IClassFixture<ProdukcjaFixture>
     {
@@ -226,6 +228,127 @@ namespace Produkcja.Tests
             Assert.True(Paleta.Wczytaj(out Paleta z, bp, gt, gt, paleta.Id, false));
             Assert.Equal(FlagaDrukowania.Wydrukowano, z.FlagaDrukowania);
             File.Delete(plik);
+        }
+
+        static object Pole(object o, string n) => o.GetType().GetField(n, F).GetValue(o);
+
+        /// <summary>Presses a tile as a tap does.</summary>
+        static void Dotknij(TileItem t) => typeof(TileControl).GetMethod("RaiseItemClick", F).Invoke(t.Control, new object[] { t });
+
+        /// <summary>Runs the action with a timer that answers each message box "yes" (noting its title) and runs the step
+        /// given for a window's type once, when that window shows.</summary>
+        static List<string> Obsluz(Action akcja, params (Type okno, Action<Form> krok)[] kroki)
+        {
+            var komunikaty = new List<string>();
+            var czekajace = kroki.ToList();
+            using (var t = new Timer { Interval = 250 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is F_Drukowanie)).ToArray())
+                    {
+                        if (f is adKontrolki.adMsgBox m) { komunikaty.Add(m.Text); m.DialogResult = DialogResult.Yes; return; }
+                        var k = czekajace.FirstOrDefault(x => x.okno == f.GetType());
+                        if (k.krok != null) { czekajace.Remove(k); f.BeginInvoke(new Action(() => k.krok(f))); return; }
+                    }
+                };
+                t.Start();
+                akcja();
+            }
+            return komunikaty;
+        }
+
+        [Fact]
+        public void Konczenie_oferuje_przelacznik_etykiety_wg_ustawienia_i_drukuje_tylko_zaznaczona()
+        {
+            var bib = Ustawienia.Handler.ParametryBibliotekiPlikow;
+            Assert.True(WzorWydruku.Wczytaj_Wszystkie(out WzorWydruku[] wzory, bp, gt, gt));
+            bib.WzorEtykietyWP = wzory.First(w => w.Rodzaj == RodzajWzoruWydruku.ZEBRA);
+            bib.AutoZamykanieOkienkaDrukowania = 1;
+            Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.ModulAdBibliotekaPlikow, true);
+            Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.Etykiety_WP, true);
+            string plik = Path.GetTempFileName();
+            var stacja = new StacjaRobocza(bp, gt, gt) { Nazwa = "Stacja hali", Opis = "", Hostname = "", DrukarkaEtykiet = plik, DrukarkaWydrukow = "" };
+            Assert.True(stacja.Zapisz(bp, true) && Ustawienia.Handler.WczytajStacje(stacja.Id));
+            // A print window still open after half a minute (a failed print waits for the worker) is closed.
+            using (new System.Threading.Timer(_ => { foreach (var d in Application.OpenForms.OfType<F_Drukowanie>().ToArray()) d.BeginInvoke(new Action(d.Close)); }, null, 30000, 30000))
+                try
+                {
+                    // "No by default": the worker ticks the switch; "yes by default": the worker unticks it.
+                    foreach (var (ustawienie, drukuj) in new[] { (UstawieniaProdukcja.DrukowanieEtykiet.DomyslnieNie, true), (UstawieniaProdukcja.DrukowanieEtykiet.DomyslnieTak, false) })
+                    {
+                        bib.DrukowanieEtykietWP = ustawienie;
+                        var p = Zadanie(StatusPrzydzialu.W_kolejce, 1);
+                        var t0 = bp.CzasSerwera().AddHours(-1);
+                        Assert.True(bp.WystartujPrzydzial(out _, p.Id, false, st, st.Pracownik, 1, t0) && bp.SpauzujPrzydzial(p.Id, false, t0.AddMinutes(30)));
+                        File.WriteAllText(plik, "");
+                        bool? zaznaczony = null, uwagi = null;
+                        DialogResult wynik = DialogResult.None;
+                        Obsluz(() => wynik = F_KonczenieProdukcji.PopUP(4, 5, st, p.Id, new Size(1280, 900), st.Pracownik), (typeof(F_KonczenieProdukcji), f =>
+                        {
+                            var przelacznik = (CheckButton)Pole(f, "f_drukEtykiety");
+                            zaznaczony = przelacznik.Visible ? przelacznik.Checked : (bool?)null;
+                            var pole = (Control)Pole(f, "f_uwagi");
+                            uwagi = pole.Visible;
+                            pole.Text = "krawędź do poprawy";
+                            if (przelacznik.Checked != drukuj) przelacznik.PerformClick();
+                            Dotknij((TileItem)Pole(f, "f_ok"));
+                        }));
+                        Assert.Equal(DialogResult.OK, wynik);
+                        Assert.Equal(!drukuj, zaznaczony);
+                        Assert.True(uwagi);
+                        Assert.True(Przydział.Wczytaj(out Przydział z, bp, gt, gt, p.Id, true));
+                        Assert.Equal("krawędź do poprawy", z.Produkcja.Uwagi);
+                        Assert.Equal(drukuj, File.ReadAllText(plik).Contains("STOL-01"));
+                    }
+                }
+                finally
+                {
+                    Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.ModulAdBibliotekaPlikow, false);
+                    Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.Etykiety_WP, false);
+                    File.Delete(plik);
+                }
+        }
+
+        [Fact]
+        public void Kafelek_zadania_doraznego_tylko_przy_okresowosci_ZPc_i_dodaje_zadanie()
+        {
+            var licencja = Ustawienia.Handler.LicencjaProgramu;
+            var rodzaj = licencja.Rodzaj;
+            bool technolog = Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog];
+            Func<C_Pracownik> stanowisko = () => { var c = new C_Pracownik { Stanowisko = st, pracownik = st.Pracownik }; c.UstawWszystko(); return c; };
+            Func<C_Pracownik, TileItem> kafelek = c => (TileItem)Pole(Pole(c, "c_SRprzydzialy1"), "f_faktow");
+            try
+            {
+                // Under the fixture's licence kind the period reads as off, whatever is stored.
+                using (var c = stanowisko()) Assert.False(kafelek(c).Visible);
+                licencja.Rodzaj = RodzajPosiadanejLicencji.Terminowa;
+                Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.Technolog, true);
+                Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc = UstawieniaProdukcja.OkresowoscZPc.Wylaczone;
+                using (var c = stanowisko()) Assert.False(kafelek(c).Visible);
+
+                Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc = UstawieniaProdukcja.OkresowoscZPc.Miesiac;
+                using (var c = stanowisko())
+                {
+                    var faktow = kafelek(c);
+                    Assert.True(faktow.Visible);
+                    // The worker picks the norm's product, sets two pieces and adds the task.
+                    var komunikaty = Obsluz(() => Dotknij(faktow),
+                        (typeof(F_Wybor), f => Dotknij(((TileGroup)Pole(f, "f_grupa")).Items.First(i => ((NormaProdukcji)i.Tag).Id == norma.Id))),
+                        (typeof(F_DodajZadanie), f => { AdministracjaTests.Wartosc(f, "f_ilosc", 2m); Dotknij((TileItem)Pole(f, "f_ok")); }));
+                    Assert.Equal(new[] { "Dodawanie zadania" }, komunikaty);
+                    Assert.True(Przydział.Wczytaj_WgStanowiskoPracownikaAktywne(out Przydział[] zadania, bp, gt, gt, st.Id, null));
+                    var zadanie = Assert.Single(zadania);
+                    Assert.Equal(2, zadanie.Ilosc);
+                    Assert.Equal(norma.Id, zadanie.NormaProdukcji.Id);
+                }
+            }
+            finally
+            {
+                Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc = UstawieniaProdukcja.OkresowoscZPc.Wylaczone;
+                licencja.Rodzaj = rodzaj;
+                Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.Technolog, technolog);
+            }
         }
     }
 }

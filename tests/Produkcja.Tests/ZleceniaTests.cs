@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
+using Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji;
 using Produkcja.Interfejs.Kierownictwo.Harmonogram30;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using Produkcja.UstawieniaProdukcja;
@@ -99,12 +100,13 @@ namespace Produkcja.Tests
                 f.Close();
             });
 
-        static object Pole(object o, string n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        static void Wolaj(object o, string n) => o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+        internal static object Pole(object o, string n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        internal static void Wolaj(object o, string n) => o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
 
         /// <summary>Opens a modal window; a timer acts once in it, then once in a later window that matches (each in a
-        /// later message, so that the windows they open do not stop it), and answers message boxes Yes, else OK.</summary>
-        static void Okna<T>(Action otworz, Action<T> akcja, Func<Form, bool> dalej = null, Action<Form> akcja2 = null) where T : Form
+        /// later message, so that the windows they open do not stop it), answers message boxes Yes, else OK, and takes the
+        /// assembly's warehouses as offered.</summary>
+        internal static void Okna<T>(Action otworz, Action<T> akcja, Func<Form, bool> dalej = null, Action<Form> akcja2 = null) where T : Form
         {
             bool raz = false, dwa = false;
             using (var t = new Timer { Interval = 300 })
@@ -115,6 +117,7 @@ namespace Produkcja.Tests
                     var mb = okna.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                     var b = mb?.Controls.OfType<Button>().OrderBy(x => x.Text.Replace("&", "") != "Yes").First();
                     if (mb != null) { ProdukcjaFixture.Zamkniete.Add(mb.Text); b.PerformClick(); }
+                    else if (okna.OfType<F_Magazyny>().FirstOrDefault() is F_Magazyny mg) ((Button)Pole(mg, "f_ok")).PerformClick();
                     else if (!raz && okna.OfType<T>().FirstOrDefault() is T o) { raz = true; o.BeginInvoke(new Action(() => akcja(o))); }
                     else if (raz && !dwa && dalej != null && okna.FirstOrDefault(dalej) is Form o2) { dwa = true; o2.BeginInvoke(new Action(() => akcja2(o2))); }
                 };

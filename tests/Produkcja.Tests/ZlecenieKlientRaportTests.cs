@@ -16,6 +16,7 @@ using Produkcja.Interfejs.Kierownictwo.Raporty.Raporty;
 using Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji;
 using Produkcja.UstawieniaProdukcja;
 using Xunit;
+using static Produkcja.Tests.ZleceniaTests;
 using Wynik = adBazaProdukcja.Encje.Produkcja;
 
 namespace Produkcja.Tests
@@ -140,31 +141,6 @@ namespace Produkcja.Tests
                 WMS_NrOryginalu = "", UwagaAutoAkceptacji = "", OdrzutyProdukcji = new List<OdrzutProdukcji>(), Palety = new List<Paleta>(), DaneKosztow = new List<DaneKosztuProdukcji>() };
             Assert.True(bp.FinalizacjaPrzydzialuProdukcji(w, p.Id, t0, false, 0, false, TrybObslugiWMS.Brak));
             return w;
-        }
-
-        static object Pole(object o, string n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        static void Wolaj(object o, string n) => o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-
-        /// <summary>Opens a modal window; a timer acts once in it, then once in a later window that matches; message boxes
-        /// are answered Yes, else OK, and the assembly's warehouses are taken as offered.</summary>
-        static void Okna<T>(Action otworz, Action<T> akcja, Func<Form, bool> dalej = null, Action<Form> akcja2 = null) where T : Form
-        {
-            bool raz = false, dwa = false;
-            using (var t = new Timer { Interval = 300 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    var okna = Application.OpenForms.Cast<Form>().ToArray();
-                    var mb = okna.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    var b = mb?.Controls.OfType<Button>().OrderBy(x => x.Text.Replace("&", "") != "Yes").First();
-                    if (mb != null) { ProdukcjaFixture.Zamkniete.Add(mb.Text); b.PerformClick(); }
-                    else if (okna.OfType<F_Magazyny>().FirstOrDefault() is F_Magazyny mg) ((Button)Pole(mg, "f_ok")).PerformClick();
-                    else if (!raz && okna.OfType<T>().FirstOrDefault() is T o) { raz = true; o.BeginInvoke(new Action(() => akcja(o))); }
-                    else if (raz && !dwa && dalej != null && okna.FirstOrDefault(dalej) is Form o2) { dwa = true; o2.BeginInvoke(new Action(() => akcja2(o2))); }
-                };
-                t.Start();
-                otworz();
-            }
         }
     }
 }
