@@ -408,7 +408,7 @@ namespace Produkcja
               {
                 F_DodajLicencje.PopUp();
                 string FileTo = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Produkcja.exe");
-                System.Diagnostics.Process.Start(FileTo, string.IsNullOrEmpty(Ustawienia.Handler.PlikStartowy) ? "" : "-xml \"" + Ustawienia.Handler.PlikStartowy + "\"");
+                System.Diagnostics.Process.Start(FileTo, Ustawienia.Handler.ArgumentyPlikuStartowego);
                 Thread.Sleep(1000);
                 Application.Exit();
               }

@@ -51,6 +51,8 @@ namespace Produkcja
         }
 
         public string PlikStartowy { get; set; }
+        /// <summary>The arguments that start the program again on the settings file it started with (none without one).</summary>
+        public string ArgumentyPlikuStartowego => string.IsNullOrEmpty(PlikStartowy) ? "" : "-xml \"" + PlikStartowy + "\"";
         public RodzajERP rodzajERP { get; private set; } = RodzajERP.NONE;
         public UstawieniaProdukcja.UstawieniaBazyProdukcji UstawieniaBazy { get; private set; }
         public UstawieniaProdukcja.UstawieniaParametry UstawieniaParametry { get; private set; }

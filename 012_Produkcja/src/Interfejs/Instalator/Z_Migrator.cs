@@ -189,7 +189,7 @@ namespace Produkcja.Interfejs.Instalator
         private void z_Migrator_08Pozegnanie1_Dalej(object sender, EventArgs e)
         {
             string sciezka = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Produkcja.exe");
-            System.Diagnostics.Process.Start(sciezka, string.IsNullOrEmpty(Ustawienia.Handler.PlikStartowy) ? "" : "-xml \"" + Ustawienia.Handler.PlikStartowy + "\"");
+            System.Diagnostics.Process.Start(sciezka, Ustawienia.Handler.ArgumentyPlikuStartowego);
 
             System.Threading.Thread.Sleep(1000);
 

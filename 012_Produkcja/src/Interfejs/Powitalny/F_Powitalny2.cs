@@ -196,8 +196,7 @@ namespace Produkcja.Interfejs.Powitalny
         private void z_Instalator1_Zakonczono(object sender, EventArgs e)
         {
             // The program starts again on the settings the installer wrote, through every start check.
-            string plik = Ustawienia.Handler.PlikStartowy;
-            System.Diagnostics.Process.Start(System.Windows.Forms.Application.ExecutablePath, string.IsNullOrEmpty(plik) ? "" : "-xml \"" + plik + "\"");
+            System.Diagnostics.Process.Start(System.Windows.Forms.Application.ExecutablePath, Ustawienia.Handler.ArgumentyPlikuStartowego);
             System.Threading.Thread.Sleep(1000);
             Program.Zamknij();
         }

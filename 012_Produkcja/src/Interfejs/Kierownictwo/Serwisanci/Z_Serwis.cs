@@ -163,7 +163,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Serwisanci
                     string sciezkaExe = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Produkcja.exe");
                     // A second instance is started while this one still runs. The one-second sleep
                     // lets it start before this process exits.
-                    System.Diagnostics.Process.Start(sciezkaExe, string.IsNullOrEmpty(Ustawienia.Handler.PlikStartowy) ? "" : "-xml \"" + Ustawienia.Handler.PlikStartowy + "\"");
+                    System.Diagnostics.Process.Start(sciezkaExe, Ustawienia.Handler.ArgumentyPlikuStartowego);
                     Thread.Sleep(1000);
                     // The flag is set before Application.Exit, which closes the open forms and
                     // runs their closing handlers.
