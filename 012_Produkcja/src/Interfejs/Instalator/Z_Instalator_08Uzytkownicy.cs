@@ -18,7 +18,7 @@ namespace Produkcja.Interfejs.Instalator
             f_lista.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Uzytkownik", HeaderText = "Użytkownik programu" });
             f_lista.Columns.Add(new DataGridViewTextBoxColumn { Name = "Nazwa", HeaderText = "Użytkownik programu magazynowego", ReadOnly = true });
             DataGridViewComboBoxColumn rola = new DataGridViewComboBoxColumn { Name = "Rola", HeaderText = "Rola", ValueType = typeof(adBazaProdukcja.Encje.Rola) };
-            rola.Items.AddRange(adBazaProdukcja.Encje.Rola.BezUprawnien, adBazaProdukcja.Encje.Rola.Szef, adBazaProdukcja.Encje.Rola.Analityk, adBazaProdukcja.Encje.Rola.Kierownik, adBazaProdukcja.Encje.Rola.Brygadzista);
+            rola.Items.AddRange(Kierownictwo.Uzytkownicy.Z_Uzytkownicy.RoleDoNadania);
             f_lista.Columns.Add(rola);
             DodajKontrolke(f_lista);
         }

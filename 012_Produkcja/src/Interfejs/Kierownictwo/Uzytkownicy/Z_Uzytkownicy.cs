@@ -26,11 +26,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Uzytkownicy
             set { tylkoPodstawowi = value; }
         }
 
+        /// <summary>
+        /// Role do nadania użytkownikowi (tu i na stronie użytkowników instalatora): role kafelków logowania okna
+        /// powitalnego i BezUprawnien dla nieaktywnego.
+        /// </summary>
+        internal static readonly object[] RoleDoNadania = { Rola.BezUprawnien, Rola.Szef, Rola.Analityk, Rola.Kierownik, Rola.Brygadzista };
+
         public Z_Uzytkownicy()
         {
             InitializeComponent();
-            // Role kafelków logowania okna powitalnego i BezUprawnien dla nieaktywnego, jak na stronie użytkowników instalatora.
-            f_rola.Items.AddRange(new object[] { Rola.BezUprawnien, Rola.Szef, Rola.Analityk, Rola.Kierownik, Rola.Brygadzista });
+            f_rola.Items.AddRange(RoleDoNadania);
         }
 
         public void Uzytkownicy_Przygotuj(Rola _rola, Dictionary<RodzajModulu, bool> moduly)
