@@ -1761,12 +1761,12 @@ namespace tordeTo.Encje
         Przyjęty_towar2 = 0x23,
         Unieważniony2 = 0x24,
         /// <summary>
-        /// Opracowywany follows 0x24 and takes 37. The next member jumps to 0x30 (48), and Wykonana
-        /// then goes back down to 0x27 (39), so numeric order does not follow declaration order
+        /// Opracowywany follows 0x24 and takes 37. The next member takes 0x26 (38), and Wykonana
+        /// then takes 0x27 (39), so the values stay in sequence
         /// here.
         /// </summary>
         Opracowywany,
-        Sporządzanie_spisów = 0x30,
+        Sporządzanie_spisów = 0x26,
         Wykonana = 0x27,
         /// <summary>
         /// Counting on from 0x27: Korygowanie_kosztu_dostaw is 40 and
