@@ -822,12 +822,12 @@ namespace soldeRio.Encje
                 {
                     try
                     {
-                        // This reads tw_Towar, while EncjaZRow reads tw_-prefixed columns whose
-                        // table is not named here; a missing row, a null value, or an error all
+                        // This reads tw__Towar, the item table also joined in
+                        // NajwyzszegoPoziomuTylkoAktywne; a missing row, a null value, or an error all
                         // leave the cache null, so each read queries again.
                         using (DataTable dane = Baza.BazaSQL.Zapytanie(@"
                             SELECT TOP 1 tw_Charakter
-                            FROM tw_Towar z
+                            FROM tw__Towar z
                             WHERE tw_Id = @id",
                             new[] { new SqlParameter("@id", this.Id) }, 10))
                         {

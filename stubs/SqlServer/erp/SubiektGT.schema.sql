@@ -5,6 +5,7 @@
 
 CREATE TABLE [dbo].[tw__Towar](
     [tw_Id] int NULL,
+    [tw_Charakter] nvarchar(max) NULL,
     [tw_CzasDostawy] int NULL,
     [tw_DostSymbol] nvarchar(50) NULL,
     [tw_Glebokosc] decimal(19,4) NULL,
@@ -990,11 +991,6 @@ CREATE TABLE [dbo].[tw_JednMiary](
     [jm_IdJednMiary] nvarchar(10) NULL,
     [jm_IdTowar] int NULL,
     [jm_Przelicznik] decimal(19,4) NULL
-)
-
-CREATE TABLE [dbo].[tw_Towar](
-    [tw_Id] int NULL,
-    [tw_Charakter] nvarchar(max) NULL
 )
 
 CREATE TABLE [dbo].[_Syvazo_Monter_Demontaze](
