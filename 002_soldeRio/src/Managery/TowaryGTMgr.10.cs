@@ -151,7 +151,7 @@ namespace soldeRio.Managery
                     LEFT OUTER JOIN sl_CechaTw sc ON sc.ctw_Id = ct.cht_IdCecha
                     LEFT OUTER JOIN tw_Stan s ON s.st_TowId = tw_Id
                     --LEFT OUTER JOIN (SELECT kk_IdTowar, STRING_AGG(ISNULL(kk_kod, ''), ';') AS Kody FROM tw_KodKreskowy GROUP BY kk_IdTowar) KODY ON KODY.kk_IdTowar = tw_Id
-                    WHERE {s_rodz} AND {(s_Ids == null ? " tw_Zablokowany = 0 " : " (1=1) ")} AND {s_Grupa} AND {s_kplTowary} AND {s_towaryProduktow} AND {s_Cechy} AND {s_Dostawcy} AND {s_Ids}
+                    WHERE {s_rodz} AND {(idsTw == null ? " tw_Zablokowany = 0 " : " (1=1) ")} AND {s_Grupa} AND {s_kplTowary} AND {s_towaryProduktow} AND {s_Cechy} AND {s_Dostawcy} AND {s_Ids}
                     /*ORDER BY tw_Symbol*/", new SqlParameter[0]))
                 {
                     if (dt != null)
@@ -336,16 +336,14 @@ namespace soldeRio.Managery
                         --,tw_Charakter
 	                    --,KODY.Kody
                     FROM tw__Towar
-                    LEFT OUTER JOIN tw_KodKreskowy kk ON kk.kk_IdTowar = tw_Id
+                    LEFT OUTER JOIN tw_KodKreskowy kk ON kk.kk_IdTowar = tw_Id AND kk.kk_Kod = @kod
                     --LEFT OUTER JOIN (SELECT kk_IdTowar, STRING_AGG(ISNULL(kk_kod, ''), ';') AS Kody FROM tw_KodKreskowy GROUP BY kk_IdTowar) KODY ON KODY.kk_IdTowar = tw_Id
                     WHERE tw_PodstKodKresk = @kod OR kk.kk_Kod = @kod", new SqlParameter[] { new SqlParameter("@kod", kodKreskowy) }))
                 {
                     if (dt != null)
                     {
                         // Exactly one row is required. No match returns false, and so do several
-                        // matches. Several rows can come from different products sharing a code,
-                        // or from one product whose main code matches while it has several
-                        // additional codes.
+                        // matches. Several rows can come from different products sharing a code.
                         if (dt.Rows.Count == 1)
                         {
                             towar = TowarGT.EncjaZRow(dt.Rows[0], BazaERP);
@@ -440,7 +438,7 @@ namespace soldeRio.Managery
                         --,tw_Charakter
 	                    --,KODY.Kody
                     FROM tw__Towar
-                    LEFT OUTER JOIN tw_KodKreskowy kk ON kk.kk_IdTowar = tw_Id
+                    LEFT OUTER JOIN tw_KodKreskowy kk ON kk.kk_IdTowar = tw_Id AND kk.kk_Kod = @kod
                     --LEFT OUTER JOIN (SELECT kk_IdTowar, STRING_AGG(ISNULL(kk_kod, ''), ';') AS Kody FROM tw_KodKreskowy GROUP BY kk_IdTowar) KODY ON KODY.kk_IdTowar = tw_Id
                     WHERE (tw_PodstKodKresk = @kod OR kk.kk_Kod = @kod) AND tw_Zablokowany = 0", new SqlParameter[] { new SqlParameter("@kod", kodKreskowy) }))
                 {
