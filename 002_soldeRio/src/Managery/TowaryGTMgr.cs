@@ -301,9 +301,8 @@ namespace soldeRio.Managery
                 // than passed as a parameter.
                 if(cechaId.HasValue) whereCechaId = " (ct.cht_IdCecha = "+cechaId.NaString()+") ";
                 // The fragment is upper-cased and trimmed in C# and the columns are upper-cased in
-                // SQL, so the match ignores case. The LEFT JOIN to features yields one row per
-                // feature an item has, so without a feature filter one item can appear several
-                // times.
+                // SQL, so the match ignores case. The LEFT JOIN to features only takes rows of the
+                // requested feature, so without a feature filter each item appears once.
                 using (var dt = BazaSQL.Zapytanie(@"
                     SELECT 
 	                    tw_Id
@@ -344,8 +343,8 @@ namespace soldeRio.Managery
                     	--,KODY.Kody
                     FROM tw__Towar
                     --LEFT OUTER JOIN (SELECT kk_IdTowar, STRING_AGG(ISNULL(kk_kod, ''), ';') AS Kody FROM tw_KodKreskowy GROUP BY kk_IdTowar) KODY ON KODY.kk_IdTowar = tw_Id
-                    LEFT OUTER JOIN tw_CechaTw ct ON ct.cht_IdTowar = tw_Id
-                    WHERE (UPPER(tw_Nazwa) LIKE '%'+@fragment+'%' OR UPPER(tw_Symbol) LIKE '%'+@fragment+'%') AND " + whereCechaId, new SqlParameter[] { new SqlParameter("@fragment", fragment.ToUpper().Trim()) }, 10))
+                    LEFT OUTER JOIN tw_CechaTw ct ON ct.cht_IdTowar = tw_Id AND ct.cht_IdCecha = @cechaId
+                    WHERE (UPPER(tw_Nazwa) LIKE '%'+@fragment+'%' OR UPPER(tw_Symbol) LIKE '%'+@fragment+'%') AND " + whereCechaId, new SqlParameter[] { new SqlParameter("@fragment", fragment.ToUpper().Trim()), new SqlParameter("@cechaId", (object)cechaId ?? DBNull.Value) }, 10))
                 {
                     // Unlike the single-item lookups, zero matches are a success here and give an
                     // empty array.
