@@ -156,9 +156,8 @@ namespace soldeRio
         public IPracownikERP GetPracownik(string pesel)
         {
             // The cached side is a linear scan over all cached employees that compares trimmed
-            // PESEL values. A null pesel argument or a cached employee with a null PESEL throws
-            // here.
-            if (pracownicy.Where(p => p.Value.PESEL.Trim() == pesel.Trim()).Count() == 0)
+            // PESEL values. A null pesel argument throws here.
+            if (pracownicy.Where(p => p.Value.PESEL?.Trim() == pesel.Trim()).Count() == 0)
             {
                 string err;
                 IPracownikERP[] _p;
@@ -181,7 +180,7 @@ namespace soldeRio
             }
 
             // A cache hit here does not increment Liczniktrafien, unlike the id-based getters.
-            return pracownicy.Where(p => p.Value.PESEL.Trim() == pesel.Trim()).Select(p => p.Value).First();
+            return pracownicy.Where(p => p.Value.PESEL?.Trim() == pesel.Trim()).Select(p => p.Value).First();
         }
 
         public ITowarERP GetTowar(int id)
