@@ -17,6 +17,7 @@ namespace adBazaProdukcja
         /// </summary>
         public bool PodejmijPrzydzialProdukcji(out Przydział podjety, Stanowisko stanowisko, int id_przydzialu, decimal iloscPodejmowana, bool naPoczatek, bool uwolniony, int cechaMasowaId, bool masowaNeutralna)
         {
+            bool blokadaZalozona = false;
             try
             {
                 if (iloscPodejmowana > 0M)
@@ -27,6 +28,7 @@ namespace adBazaProdukcja
                         bool zalozonoBlokade; Blokada blokada;
                         if (Blokada.ZalozBlokade(out zalozonoBlokade, out blokada, this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Przydzial, przydział.Id))
                         {
+                            blokadaZalozona = true;
 
                             // Only assignments still held by a foreman's position and still
                             // waiting (to be prepared, queued or partly prepared, piecework or
@@ -222,11 +224,18 @@ namespace adBazaProdukcja
                                     // above Ilosc, this stays positive.
                                     przydział.Ilosc = przydział.Ilosc - iloscPodejmowana;
 
-                                    // The new record is saved before the reduced source; if the
-                                    // second save fails the new assignment already exists while
-                                    // the source still holds its old quantity.
-                                    if (!nowy.Zapisz(this, true) || !przydział.ZapiszTylkoIloscStanowiskoFlagaUwolnieniaUwagiNumerPorzadkowyFlagaWlasna(this))
+                                    // The reduced source is saved before the new record; if the
+                                    // new record fails to save, the source quantity is restored.
+                                    if (!przydział.ZapiszTylkoIloscStanowiskoFlagaUwolnieniaUwagiNumerPorzadkowyFlagaWlasna(this))
                                     {
+                                        podjety = null;
+                                        Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Przydzial, id_przydzialu);
+                                        return false;
+                                    }
+                                    if (!nowy.Zapisz(this, true))
+                                    {
+                                        przydział.Ilosc = przydział.Ilosc + iloscPodejmowana;
+                                        przydział.ZapiszTylkoIloscStanowiskoFlagaUwolnieniaUwagiNumerPorzadkowyFlagaWlasna(this);
                                         podjety = null;
                                         Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Przydzial, id_przydzialu);
                                         return false;
@@ -410,6 +419,16 @@ namespace adBazaProdukcja
             }
             catch
             {
+                if (blokadaZalozona)
+                {
+                    try
+                    {
+                        Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Przydzial, id_przydzialu);
+                    }
+                    catch
+                    {
+                    }
+                }
                 podjety = null;
                 return false;
             }
