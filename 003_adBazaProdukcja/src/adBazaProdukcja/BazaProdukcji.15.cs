@@ -24,14 +24,16 @@ namespace adBazaProdukcja
             Inwentaryzacja inw;
             if (Inwentaryzacja.Wczytaj(out inw, this, BazaMagazyn, BazaKadry, inwenturaId, false))
             {
-                // An inactive count is recorded as an error but does not stop the checks below, so
-                // a matching item can still be deleted.
+                // An inactive count is recorded as an error and returns at once, so no item is
+                // deleted.
                 if (inw.Status != StatusInwtaryzacji.Aktywna)
                 {
                     errLst.Add("Błąd: Inwentaryzacja nie jest aktywna");
                     ret = false;
+                    err = errLst.ToArray();
+                    return ret;
                 }
-                // Only a missing label returns at once, because every branch below reads its
+                // A missing label also returns at once, because every branch below reads its
                 // fields.
                 if(pozycja.Ean13 == null)
                 {
@@ -53,10 +55,9 @@ namespace adBazaProdukcja
                         errLst.Add("Błąd: Błąd wczytywania danych o zeskanowanej lokalizacji");
                         ret = false;
                     }
-                    if(inw.Pozycje != null)
+                    if(inw.Pozycje != null && pozycja.Ean13.LokalizacjaWMS != null)
                     {
-                        // If the location is null, reading its Id throws here even though the
-                        // error was already added above.
+                        // A null location skips matching; the error was already added above.
                         PozycjaInwentaryzacji zPozycja = inw.Pozycje.FirstOrDefault(x => x.Ean13 != null && x.Ean13.Rodzaj == RodzajEtykiety.LokalizacjaWMS && x.Ean13.LokalizacjaWMS != null && x.Ean13.LokalizacjaWMS.Id == pozycja.Ean13.LokalizacjaWMS.Id);
                         if(zPozycja != null)
                         {
@@ -83,7 +84,7 @@ namespace adBazaProdukcja
                         errLst.Add("Błąd: Błąd wczytywania danych zeskanowanego asortyment");
                         ret = false;
                     }
-                    if (inw.Pozycje != null)
+                    if (inw.Pozycje != null && pozycja.Ean13.Towar != null)
                     {
                         // A match needs both the same goods Id and the same label code, so two
                         // labels for one product are removed separately.
@@ -121,7 +122,7 @@ namespace adBazaProdukcja
                         errLst.Add("Błąd: Błąd wczytywania danych o zeskanowanej lokalizacji");
                         ret = false;
                     }
-                    if (inw.Pozycje != null)
+                    if (inw.Pozycje != null && pozycja.Ean13.Towar != null)
                     {
                         // Matching ignores the second (location) label, so an item is found by its
                         // goods label only.
@@ -158,7 +159,7 @@ namespace adBazaProdukcja
                         errLst.Add("Błąd: Błąd wczytywania danych o zeskanowanej lokalizacji");
                         ret = false;
                     }
-                    if (inw.Pozycje != null)
+                    if (inw.Pozycje != null && pozycja.Ean13.Towar != null)
                     {
                         PozycjaInwentaryzacji zPozycja = inw.Pozycje.FirstOrDefault(x => x.Ean13 != null && (x.Ean13.Rodzaj == RodzajEtykiety.NaklejkaProsta || x.Ean13.Rodzaj == RodzajEtykiety.NaklejkaWP || x.Ean13.Rodzaj == RodzajEtykiety.Paleta || x.Ean13.Rodzaj == RodzajEtykiety.Zawieszka) && x.Ean13.Towar != null && x.Ean13.Towar.Id == pozycja.Ean13.Towar.Id && x.Ean13.Kod == pozycja.Ean13.Kod);
                         if (zPozycja != null)
