@@ -180,7 +180,7 @@ namespace adBazaProdukcja
                             przydzial.NumerPorzadkowy = t;
                             zamieniany = prz;
 
-                            if (prz.ZapiszTylkoNumerPorzadkowy(this) && !przydzial.ZapiszTylkoNumerPorzadkowy(this))
+                            if (!prz.ZapiszTylkoNumerPorzadkowy(this) || !przydzial.ZapiszTylkoNumerPorzadkowy(this))
                             {
                                 zamieniany = null;
                                 tenPrzydzial = null;
@@ -211,7 +211,7 @@ namespace adBazaProdukcja
                             przydzial.NumerPorzadkowy = t;
                             zamieniany = prz;
 
-                            if (prz.ZapiszTylkoNumerPorzadkowy(this) && !przydzial.ZapiszTylkoNumerPorzadkowy(this))
+                            if (!prz.ZapiszTylkoNumerPorzadkowy(this) || !przydzial.ZapiszTylkoNumerPorzadkowy(this))
                             {
                                 zamieniany = null;
                                 tenPrzydzial = null;
