@@ -193,10 +193,16 @@ namespace adBazaProdukcja {
 
                         norma.SkladnikiNormy.RemoveAll(x => x.TowarGT == null);
 
-                        // The new version is saved before the old one is deactivated. If the
-                        // second save fails, both may end up current, since no transaction is
-                        // visible here.
-                        if (norma.Zapisz(this, true) && norkaStara.Zapisz(this, true)) {
+                        // The old version is deactivated before the new one is saved. If the
+                        // new save fails, the old one is made current again, since no
+                        // transaction is visible here.
+                        if (!norkaStara.Zapisz(this, true)) return false;
+                        if (!norma.Zapisz(this, true)) {
+                            norkaStara.Aktualna = true;
+                            norkaStara.Zapisz(this, true);
+                            return false;
+                        }
+                        {
 
                             // Files can only be moved once the save has assigned the new norma.Id.
                             if (norma.PlikiMgr.PrzepiszPlikiNaNowyObiekt(stary, norma.Id))
