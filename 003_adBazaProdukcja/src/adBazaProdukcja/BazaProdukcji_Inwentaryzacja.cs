@@ -351,8 +351,8 @@ namespace adBazaProdukcja
 			List<string> tempTeksty = new List<string>();
 
 			Inwentaryzacja inw;
-			// Rules are checked only when the stocktake loads. Otherwise err is empty and the
-			// result is the initial true.
+			// Rules are checked only when the stocktake loads. Otherwise a load error is reported
+			// and the result is false.
 			if(Inwentaryzacja.Wczytaj(out inw, this, BazaMagazyn, BazaKadry, inwenturaId))
 			{
 				// An inactive stocktake is reported, but checking goes on so that label errors are
@@ -384,6 +384,8 @@ namespace adBazaProdukcja
 					{
 						tempTeksty.Add("Błąd: Błąd wczytywania danych o zeskanowanej lokalizacji");
 						czyWszystkoGra = false;
+						err = tempTeksty.ToArray();
+						return czyWszystkoGra;
 					}
 					if(pozycja.Ean13.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.Masowa)
 					{
@@ -422,6 +424,8 @@ namespace adBazaProdukcja
 					{
 						tempTeksty.Add("Błąd: Błąd wczytywania danych zeskanowanego asortyment");
 						czyWszystkoGra = false;
+						err = tempTeksty.ToArray();
+						return czyWszystkoGra;
 					}
 					if(pozycja.Ean13.Towar.Cechy.Any(x => x.CechaTowaru_Id == masowaId))
 					{
@@ -457,6 +461,8 @@ namespace adBazaProdukcja
 					{
 						tempTeksty.Add("Błąd: Błąd wczytywania danych zeskanowanego asortyment");
 						czyWszystkoGra = false;
+						err = tempTeksty.ToArray();
+						return czyWszystkoGra;
 					}
 					if(pozycja.Ean13.Towar.Cechy.Any(x => x.CechaTowaru_Id == masowaId))
 					{
@@ -479,6 +485,8 @@ namespace adBazaProdukcja
 					{
 						tempTeksty.Add("Błąd: Błąd wczytywania danych o zeskanowanej lokalizacji");
 						czyWszystkoGra = false;
+						err = tempTeksty.ToArray();
+						return czyWszystkoGra;
 					}
 					if(pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.PodElementy && pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.Jocker)
 					{
@@ -517,6 +525,8 @@ namespace adBazaProdukcja
 					{
 						tempTeksty.Add("Błąd: Błąd wczytywania danych zeskanowanego asortyment");
 						czyWszystkoGra = false;
+						err = tempTeksty.ToArray();
+						return czyWszystkoGra;
 					}
 					if(pozycja.Ean13.Towar.Id != inw.Towar_Id)
 					{
@@ -544,6 +554,8 @@ namespace adBazaProdukcja
 					{
 						tempTeksty.Add("Błąd: Błąd wczytywania danych o zeskanowanej lokalizacji");
 						czyWszystkoGra = false;
+						err = tempTeksty.ToArray();
+						return czyWszystkoGra;
 					}
 					if(pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.PodElementy && pozycja.Ean13_2.LokalizacjaWMS.Rodzaj != RodzajLokalizacjiWMS.Jocker)
 					{
@@ -569,6 +581,11 @@ namespace adBazaProdukcja
 						czyWszystkoGra = false;
 					}
 				}
+			}
+			else
+			{
+				tempTeksty.Add("Błąd: Błąd wczytywania danych o inwentaryzacji");
+				czyWszystkoGra = false;
 			}
 			err = tempTeksty.ToArray();
 			return czyWszystkoGra;
