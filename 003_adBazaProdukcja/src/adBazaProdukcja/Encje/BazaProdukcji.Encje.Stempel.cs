@@ -237,12 +237,12 @@ namespace adBazaProdukcja.Encje
                                     ,Stanowisko_Id =  @Stanowisko_Id
                                     ,StacjaRobocza_Id =  @StacjaRobocza_Id
                                 WHERE Id = @Id", new SqlParameter[] { new SqlParameter("@Id", Id)
-                                , new SqlParameter("@Pracownik_Id", Pracownik == null ? DBNull.Value : (object)Pracownik.Id)
-                                , new SqlParameter("@Uzytkownik_Id", Uzytkownik == null ? DBNull.Value : (object)Uzytkownik.Id)
+                                , new SqlParameter("@Pracownik_Id", Pracownik_Id == 0 ? DBNull.Value : (object)Pracownik_Id)
+                                , new SqlParameter("@Uzytkownik_Id", Uzytkownik_Id == 0 ? DBNull.Value : (object)Uzytkownik_Id)
                                 , new SqlParameter("@Data", Data)
                                 , new SqlParameter("@Rodzaj", (int)Rodzaj)
-                                , new SqlParameter("@Stanowisko_Id", Stanowisko == null ? DBNull.Value : (object)Stanowisko.Id)
-                                , new SqlParameter("@StacjaRobocza_Id", StacjaRobocza == null ? DBNull.Value : (object)StacjaRobocza.Id) }, false, false
+                                , new SqlParameter("@Stanowisko_Id", Stanowisko_Id == 0 ? DBNull.Value : (object)Stanowisko_Id)
+                                , new SqlParameter("@StacjaRobocza_Id", StacjaRobocza_Id == 0 ? DBNull.Value : (object)StacjaRobocza_Id) }, false, false
                         )
                     }, System.Data.IsolationLevel.Serializable, "Produkcja", res_tr))
                     {
