@@ -240,9 +240,9 @@ namespace adBazaProdukcja.Encje
                             new SqlParameter("@Towar_Id", this.Towar_Id),
                             new SqlParameter("@Mnoznik", this.Mnoznik),
                             new SqlParameter("@Wartosc", this.Wartosc),
-                            new SqlParameter("@Uwagi", this.Uwagi),
+                            new SqlParameter("@Uwagi", (object)this.Uwagi ?? DBNull.Value),
                             new SqlParameter("@Rodzaj", (int)this.Rodzaj),
-                            new SqlParameter("@Nazwa", this.Nazwa) },
+                            new SqlParameter("@Nazwa", (object)this.Nazwa ?? DBNull.Value) },
                             false, true)
                                     };
 
@@ -284,14 +284,14 @@ namespace adBazaProdukcja.Encje
                                 WHERE Id = @Id",
                             new SqlParameter[] {
                             new SqlParameter("@Id", Id),
-                            new SqlParameter("@Produkcja_Id", this.Produkcja == null ? DBNull.Value : (object)this.Produkcja.Id),
-                            new SqlParameter("@Grupa_Id", this.Grupa == null ? DBNull.Value : (object)this.Grupa.Id),
+                            new SqlParameter("@Produkcja_Id", this.Produkcja_Id == 0 ? DBNull.Value : (object)this.Produkcja_Id),
+                            new SqlParameter("@Grupa_Id", this.Grupa_Id == 0 ? DBNull.Value : (object)this.Grupa_Id),
                             new SqlParameter("@Towar_Id", this.Towar_Id),
                             new SqlParameter("@Mnoznik", this.Mnoznik),
                             new SqlParameter("@Wartosc", this.Wartosc),
-                            new SqlParameter("@Uwagi", this.Uwagi),
+                            new SqlParameter("@Uwagi", (object)this.Uwagi ?? DBNull.Value),
                             new SqlParameter("@Rodzaj", (int)this.Rodzaj),
-                            new SqlParameter("@Nazwa", this.Nazwa) },
+                            new SqlParameter("@Nazwa", (object)this.Nazwa ?? DBNull.Value) },
                             false, false)
                         };
                     
