@@ -267,14 +267,14 @@ namespace adBazaProdukcja.Encje
         { 
             // If the stored target number is empty but a target document object is held, the
             // number is copied from that document. For a label that is already saved, Zapisz runs
-            // at that point, so a plain read can write to the database. A null stored value never
+            // at that point when the number is not empty, so a plain read can write to the database. A null stored value never
             // matches "", so it is returned unchanged.
             get
             {
                 if(nrPelnyCel == "" && dokumentCel != null)
                 {
                     nrPelnyCel = dokumentCel.NrPelny;
-                    if (Id != 0)
+                    if (Id != 0 && nrPelnyCel != "")
                         Zapisz();
                 }
 
@@ -427,7 +427,7 @@ namespace adBazaProdukcja.Encje
             {
                 dokumentMM = value;
                 DokumentMM_Id = value == null ? 0 : value.Id;
-                nrPelnyCel = value == null ? "" : value.NrPelny;
+                nrPelnyMM = value == null ? "" : value.NrPelny;
             }
         }
         private tordeTo.Encje.IDokumentERP dokumentMM;
@@ -444,7 +444,7 @@ namespace adBazaProdukcja.Encje
                 if (nrPelnyMM == "" && dokumentMM != null)
                 {
                     nrPelnyMM = dokumentMM.NrPelny;
-                    if (Id != 0)
+                    if (Id != 0 && nrPelnyMM != "")
                         Zapisz();
                 }
 
@@ -1114,9 +1114,9 @@ namespace adBazaProdukcja.Encje
                         new SqlParameter("@WMS_IloscPozostala", (!WMS_IloscPozostala.HasValue)?(object)DBNull.Value:WMS_IloscPozostala.Value),
                         new SqlParameter("@WMS_Status", (int)WMS_Status),
                         new SqlParameter("@WMS_DataStatusu", (!WMS_DataStatusu.HasValue)?(object)DBNull.Value:WMS_DataStatusu),
-                        new SqlParameter("@WMS_PodPrzydzial_Id", (WMS_PodPrzydzial == null) ? (object)DBNull.Value : WMS_PodPrzydzial.Id),
-                        new SqlParameter("@WMS_Magazyn_Id", (WMS_Magazyn == null) ? (object)DBNull.Value : WMS_Magazyn.Id),
-                        new SqlParameter("@WMS_LokalizacjaWMS_Id", (WMS_LokalizacjaWMS == null) ? (object)DBNull.Value : WMS_LokalizacjaWMS.Id),
+                        new SqlParameter("@WMS_PodPrzydzial_Id", (WMS_PodPrzydzial_Id == 0) ? (object)DBNull.Value : WMS_PodPrzydzial_Id),
+                        new SqlParameter("@WMS_Magazyn_Id", (WMS_Magazyn_Id == 0) ? (object)DBNull.Value : WMS_Magazyn_Id),
+                        new SqlParameter("@WMS_LokalizacjaWMS_Id", (WMS_LokalizacjaWMS_Id == 0) ? (object)DBNull.Value : WMS_LokalizacjaWMS_Id),
                         new SqlParameter("@WMS_StatusEx", (int)WMS_StatusEx),
                         new SqlParameter("@WMS_NrOryginalu", WMS_NrOryginalu.NaString()),
                         new SqlParameter("@WMS_Opakowanie_Id", WMS_Opakowanie_Id),
