@@ -15,7 +15,7 @@ namespace adBazaProdukcja.Encje
                 case WidocznoscPola.ListyWP:                    
                     return "Listy i Okno obiektu";
                 case WidocznoscPola.ListySR:                                        
-                    return "Okno obiektu i Stacja robocza";
+                    return "Listy i Stacja robocza";
                 case WidocznoscPola.SR_WP:                    
                     return "Stacja robocza i Okno obiektu";                
                 case WidocznoscPola.Listy:                    
