@@ -103,7 +103,7 @@ namespace adBazaProdukcja.Encje
                         }
                         // Each newer version is given the main schedule of this one, so exceptions
                         // are always read from the start of the chain, whatever version is asked.
-                        if (aktualizacjaHarmonogramu != null) aktualizacjaHarmonogramu.glownyHarmonogrampracy = glownyHarmonogrampracy;
+                        if (aktualizacjaHarmonogramu != null) aktualizacjaHarmonogramu.glownyHarmonogrampracy = GlownyHarmonogrampracy;
                         return aktualizacjaHarmonogramu;
                     }
                 }
@@ -111,7 +111,7 @@ namespace adBazaProdukcja.Encje
                 {
                     // The main link is passed on again on every read, because a version loaded or
                     // buffered earlier may still point at itself.
-                    if (aktualizacjaHarmonogramu != null) aktualizacjaHarmonogramu.glownyHarmonogrampracy = glownyHarmonogrampracy;
+                    if (aktualizacjaHarmonogramu != null) aktualizacjaHarmonogramu.glownyHarmonogrampracy = GlownyHarmonogrampracy;
                     return aktualizacjaHarmonogramu;
                 }
             }
@@ -944,6 +944,7 @@ namespace adBazaProdukcja.Encje
         /// </summary>
         public bool PobierzGodzinyPracy(out bool CzyPracuje, out DateTime Od, out DateTime Do, DateTime W_dniu, bool bezWyjatku = false)
         {
+            W_dniu = W_dniu.Date;
             if (Aktualny)
             {
                 if (ObowiazujeOd <= W_dniu.Date)
