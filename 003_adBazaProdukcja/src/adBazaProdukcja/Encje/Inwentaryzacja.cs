@@ -361,7 +361,8 @@ namespace adBazaProdukcja.Encje
             {
                 // Reading this property can write to the database: when the cached number is empty
                 // and the document can be loaded, the number is copied from the document and, for
-                // a record that already has an Id, the whole row is saved again without cascading.
+                // a record that already has an Id, the whole row is saved again without cascading
+                // when that number is not empty.
                 // A record with Id 0 only caches the number in memory.
                 if (rw1_nrPelny == "" && RW1 != null)
                 {
@@ -369,7 +370,7 @@ namespace adBazaProdukcja.Encje
                     // The save runs only for stored records so that a read never inserts a new
                     // row; its result is ignored, so a failed save leaves the number cached in
                     // memory only.
-                    if (Id > 0)
+                    if (Id > 0 && rw1_nrPelny != "")
                         Zapisz(zapis_kaskadowy: false);
                 }
                 return rw1_nrPelny;
@@ -385,7 +386,7 @@ namespace adBazaProdukcja.Encje
                 if (rw2_nrPelny == "" && RW2 != null)
                 {
                     rw2_nrPelny = RW2.NrPelny;
-                    if (Id > 0)
+                    if (Id > 0 && rw2_nrPelny != "")
                         Zapisz(zapis_kaskadowy: false);
                 }
                 return rw2_nrPelny;
@@ -401,7 +402,7 @@ namespace adBazaProdukcja.Encje
                 if (rw3_nrPelny == "" && RW3 != null)
                 {
                     rw3_nrPelny = RW3.NrPelny;
-                    if (Id > 0)
+                    if (Id > 0 && rw3_nrPelny != "")
                         Zapisz(zapis_kaskadowy: false);
                 }
                 return rw3_nrPelny;
@@ -417,7 +418,7 @@ namespace adBazaProdukcja.Encje
                 if (pw1_nrPelny == "" && PW1 != null)
                 {
                     pw1_nrPelny = PW1.NrPelny;
-                    if (Id > 0)
+                    if (Id > 0 && pw1_nrPelny != "")
                         Zapisz(zapis_kaskadowy: false);
                 }
                 return pw1_nrPelny;
@@ -433,7 +434,7 @@ namespace adBazaProdukcja.Encje
                 if (pw2_nrPelny == "" && PW2 != null)
                 {
                     pw2_nrPelny = PW2.NrPelny;
-                    if (Id > 0)
+                    if (Id > 0 && pw2_nrPelny != "")
                         Zapisz(zapis_kaskadowy: false);
                 }
                 return pw2_nrPelny;
@@ -449,7 +450,7 @@ namespace adBazaProdukcja.Encje
                 if (pw3_nrPelny == "" && PW3 != null)
                 {
                     pw3_nrPelny = PW3.NrPelny;
-                    if (Id > 0)
+                    if (Id > 0 && pw3_nrPelny != "")
                         Zapisz(zapis_kaskadowy: false);
                 }
                 return pw3_nrPelny;
@@ -599,10 +600,10 @@ namespace adBazaProdukcja.Encje
                                     @Hala_Id
                             )", new SqlParameter[] { new SqlParameter("@NrPelny", NrPelny.NaString()),
  new SqlParameter("@DataUtworzenia", DataUtworzenia),
- new SqlParameter("@Uzytkownik_Id", Uzytkownik == null?(object) DBNull.Value : Uzytkownik.Id),
+ new SqlParameter("@Uzytkownik_Id", Uzytkownik_Id == 0?(object) DBNull.Value : Uzytkownik_Id),
  new SqlParameter("@DataAkceptacji", DataAkceptacji),
- new SqlParameter("@Akceptujacy_Id", Akceptujacy == null?(object) DBNull.Value : Akceptujacy.Id),
- new SqlParameter("@LokalizacjaWMS_Id", LokalizacjaWMS == null?(object) DBNull.Value : LokalizacjaWMS.Id),
+ new SqlParameter("@Akceptujacy_Id", Akceptujacy_Id == 0?(object) DBNull.Value : Akceptujacy_Id),
+ new SqlParameter("@LokalizacjaWMS_Id", LokalizacjaWMS_Id == 0?(object) DBNull.Value : LokalizacjaWMS_Id),
  new SqlParameter("@Towar_Id", Towar_Id),
  new SqlParameter("@Status", (int)Status),
  new SqlParameter("@Rodzaj", (int)Rodzaj),
@@ -619,7 +620,7 @@ namespace adBazaProdukcja.Encje
  new SqlParameter("@PW2_nrPelny", PW2_nrPelny.NaString()),
  new SqlParameter("@RW3_nrPelny", RW3_nrPelny.NaString()),
  new SqlParameter("@PW3_nrPelny", PW3_nrPelny.NaString()),
- new SqlParameter("@Hala_Id", Hala == null?(object) DBNull.Value : Hala.Id)
+ new SqlParameter("@Hala_Id", Hala_Id == 0?(object) DBNull.Value : Hala_Id)
 }, false, true)
                         }, System.Data.IsolationLevel.Serializable, "Produkcja", odp))
                     {
@@ -674,10 +675,10 @@ namespace adBazaProdukcja.Encje
                                 WHERE Id = @Id", new SqlParameter[] { new SqlParameter("@Id", Id),
  new SqlParameter("@NrPelny", NrPelny.NaString()),
  new SqlParameter("@DataUtworzenia", DataUtworzenia),
- new SqlParameter("@Uzytkownik_Id", Uzytkownik == null?(object) DBNull.Value : Uzytkownik.Id),
+ new SqlParameter("@Uzytkownik_Id", Uzytkownik_Id == 0?(object) DBNull.Value : Uzytkownik_Id),
  new SqlParameter("@DataAkceptacji", DataAkceptacji),
- new SqlParameter("@Akceptujacy_Id", Akceptujacy == null?(object) DBNull.Value : Akceptujacy.Id),
- new SqlParameter("@LokalizacjaWMS_Id", LokalizacjaWMS == null?(object) DBNull.Value : LokalizacjaWMS.Id),
+ new SqlParameter("@Akceptujacy_Id", Akceptujacy_Id == 0?(object) DBNull.Value : Akceptujacy_Id),
+ new SqlParameter("@LokalizacjaWMS_Id", LokalizacjaWMS_Id == 0?(object) DBNull.Value : LokalizacjaWMS_Id),
  new SqlParameter("@Towar_Id", Towar_Id),
  new SqlParameter("@Status", (int)Status),
  new SqlParameter("@Rodzaj", (int)Rodzaj),
@@ -694,7 +695,7 @@ namespace adBazaProdukcja.Encje
  new SqlParameter("@PW2_nrPelny", PW2_nrPelny.NaString()),
  new SqlParameter("@RW3_nrPelny", RW3_nrPelny.NaString()),
  new SqlParameter("@PW3_nrPelny", PW3_nrPelny.NaString()),
- new SqlParameter("@Hala_Id", Hala == null?(object) DBNull.Value : Hala.Id)
+ new SqlParameter("@Hala_Id", Hala_Id == 0?(object) DBNull.Value : Hala_Id)
 }, false, false)
                         }, System.Data.IsolationLevel.Serializable, "Produkcja", odp))
                     {
