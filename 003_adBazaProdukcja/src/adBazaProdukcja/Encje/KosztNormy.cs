@@ -200,7 +200,7 @@ new Zapytanie(@"INSERT INTO _produkcjaGT_KosztyNormy (
 ,new SqlParameter("@Grupa_Id", Grupa == null ? DBNull.Value : (object)Grupa.Id)
 ,new SqlParameter("@Widocznosc", (int)Widocznosc)
 ,new SqlParameter("@Rodzaj", (int)Rodzaj)
-,new SqlParameter("@Nazwa", Nazwa)
+,new SqlParameter("@Nazwa", (object)Nazwa ?? DBNull.Value)
 }
 , false, true)}
 ,IsolationLevel.Serializable,"Produkcja", odp))
@@ -249,7 +249,7 @@ new Zapytanie(@"UPDATE _produkcjaGT_KosztyNormy
 ,new SqlParameter("@Grupa_Id", Grupa == null ? DBNull.Value : (object)Grupa.Id)
 ,new SqlParameter("@Widocznosc", (int)Widocznosc)
 ,new SqlParameter("@Rodzaj", (int)Rodzaj)
-,new SqlParameter("@Nazwa", Nazwa)
+,new SqlParameter("@Nazwa", (object)Nazwa ?? DBNull.Value)
 }
 , false, false)}
 ,IsolationLevel.Serializable,"Produkcja", odp))
