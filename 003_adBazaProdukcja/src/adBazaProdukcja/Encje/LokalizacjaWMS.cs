@@ -375,7 +375,7 @@ namespace adBazaProdukcja.Encje
                                 new SqlParameter("@StatusEx", (int)StatusEx),
                                 new SqlParameter("@Priorytet", (int)Priorytet),
                                 new SqlParameter("@Rodzaj", (int)Rodzaj),
-                                new SqlParameter("@Hala_Id", Hala == null ? DBNull.Value : (object)Hala.Id),
+                                new SqlParameter("@Hala_Id", Hala_Id == 0 ? DBNull.Value : (object)Hala_Id),
                                 new SqlParameter("@Magazyn1_Id", Magazyn1_Id),
                                 new SqlParameter("@Magazyn2_Id", Magazyn2_Id),
                                 new SqlParameter("@Magazyn3_Id", Magazyn3_Id)
