@@ -499,11 +499,12 @@ namespace adBazaProdukcja.Encje
                 }
                 else return uzytkownikGT;
             }
-            // Only the cached object changes here. UzytkownikGT_Id keeps its old value, and that
-            // Id is what Zapisz writes.
+            // The setter keeps the cached object and UzytkownikGT_Id in step, and that Id is what
+            // Zapisz writes.
             set
             {
                 uzytkownikGT = value;
+                UzytkownikGT_Id = (value == null) ? 0 : value.Id;
             }
         }
 
@@ -561,10 +562,10 @@ namespace adBazaProdukcja.Encje
                 {
                     dokumentNrPelny = DokumentGT.NrPelny;
                     // Reading this property can write to the database. For a label that is already
-                    // stored, a full Zapisz runs against this instance's own database so that the
-                    // fetched number is persisted. The bool it returns is ignored, so the value
-                    // stays cached even when that save fails.
-                    if (Id > 0) Zapisz(null);
+                    // stored, a non-empty fetched number is persisted by a full Zapisz against this
+                    // instance's own database. The bool it returns is ignored, so the value stays
+                    // cached even when that save fails.
+                    if (Id > 0 && !string.IsNullOrEmpty(dokumentNrPelny)) Zapisz(null);
                 }
                 return dokumentNrPelny;
             }
