@@ -272,9 +272,9 @@ namespace adBazaProdukcja.Encje
             get
             {
                 // Once the stored number is empty but the record points at a document, reading
-                // this property fetches the document's number and immediately calls Zapisz() to
-                // persist it. A plain read can therefore write to the database; on a new record
-                // (Id == 0) that write is an INSERT and assigns Id.
+                // this property fetches the document's number and, when it is not empty, immediately
+                // calls Zapisz() to persist it. A plain read can therefore write to the database; on a new record
+                // (Id == 0) nothing is written, and the number is saved with the record's INSERT.
                 if (dokumentNrPelny == "" && Dokument_Id > 0)
                     if (DokumentGT != null)
                     {
@@ -282,7 +282,8 @@ namespace adBazaProdukcja.Encje
                         // The result of Zapisz is ignored here, so a failed write still returns
                         // the fetched number. The value is then cached in memory, and the save is
                         // not retried on later reads.
-                        Zapisz();
+                        if (Id != 0 && dokumentNrPelny != "")
+                            Zapisz();
                     }
                 return dokumentNrPelny;
             }
@@ -337,8 +338,7 @@ namespace adBazaProdukcja.Encje
                     // The Produkcja, Paleta, Raportujacy and Przydzial parameters read the
                     // navigation properties rather than the *_Id fields. Each one not yet cached
                     // is therefore loaded from the database or from Buffor during the save. If
-                    // such a load yields null, NULL is written even though the *_Id field was
-                    // non-zero.
+                    // such a load yields null, the stored *_Id field is written instead.
                     if ((_bazaProdukcji ?? bazaProdukcji).Baza.Transakcja(new adBaza.Zapytanie[] { new adBaza.Zapytanie("INSERT INTO _produkcjaGT_OdrzutProdukcji (\r\n" +
                                     "Id_tw\r\n" +
                                     ",Ilosc\r\n" +
@@ -369,14 +369,14 @@ namespace adBazaProdukcja.Encje
                                     new SqlParameter[] {
                                     new SqlParameter("@Id_tw", Id_tw),
                                     new SqlParameter("@Ilosc", Ilosc),
-                                    new SqlParameter("@Produkcja_Id", Produkcja == null ? DBNull.Value : (object)Produkcja.Id),
+                                    new SqlParameter("@Produkcja_Id", Produkcja == null ? (Produkcja_Id == 0 ? DBNull.Value : (object)Produkcja_Id) : (object)Produkcja.Id),
                                     new SqlParameter("@Uwagi", Uwagi.NaString()),
                                     new SqlParameter("@RodzajOdrzutu", (int)RodzajOdrzutu),
-                                    new SqlParameter("@Paleta_Id", Paleta == null ? DBNull.Value : (object)Paleta.Id),
+                                    new SqlParameter("@Paleta_Id", Paleta == null ? (Paleta_Id == 0 ? DBNull.Value : (object)Paleta_Id) : (object)Paleta.Id),
                                     new SqlParameter("@KodDostawy", KodDostawy.NaString()),
                                     new SqlParameter("@DataUtworzenia", !DataUtworzenia.HasValue ? DBNull.Value : (object)DataUtworzenia),
-                                    new SqlParameter("@Raportujacy_Id", Raportujacy == null ? DBNull.Value : (object)Raportujacy.Id),
-                                    new SqlParameter("@Przydzial_Id", Przydzial == null ? DBNull.Value : (object)Przydzial.Id),
+                                    new SqlParameter("@Raportujacy_Id", Raportujacy == null ? (Raportujacy_Id == 0 ? DBNull.Value : (object)Raportujacy_Id) : (object)Raportujacy.Id),
+                                    new SqlParameter("@Przydzial_Id", Przydzial == null ? (Przydzial_Id == 0 ? DBNull.Value : (object)Przydzial_Id) : (object)Przydzial.Id),
                                     new SqlParameter("@Dokument_Id", Dokument_Id),
                                     new SqlParameter("@DokumentNrPelny", DokumentNrPelny.NaString())
                                     }, false, true) }, IsolationLevel.Serializable, "Produkcja", o))
@@ -419,14 +419,14 @@ namespace adBazaProdukcja.Encje
                                     new SqlParameter("@Id", Id),
                                     new SqlParameter("@Id_tw", Id_tw),
                                     new SqlParameter("@Ilosc", Ilosc),
-                                    new SqlParameter("@Produkcja_Id", Produkcja == null ? DBNull.Value : (object)Produkcja.Id),
+                                    new SqlParameter("@Produkcja_Id", Produkcja == null ? (Produkcja_Id == 0 ? DBNull.Value : (object)Produkcja_Id) : (object)Produkcja.Id),
                                     new SqlParameter("@Uwagi", Uwagi.NaString()),
                                     new SqlParameter("@RodzajOdrzutu", (int)RodzajOdrzutu),
-                                    new SqlParameter("@Paleta_Id", Paleta == null ? DBNull.Value : (object)Paleta.Id),
+                                    new SqlParameter("@Paleta_Id", Paleta == null ? (Paleta_Id == 0 ? DBNull.Value : (object)Paleta_Id) : (object)Paleta.Id),
                                     new SqlParameter("@KodDostawy", KodDostawy.NaString()),
                                     new SqlParameter("@DataUtworzenia", !DataUtworzenia.HasValue ? DBNull.Value : (object)DataUtworzenia),
-                                    new SqlParameter("@Raportujacy_Id", Raportujacy == null ? DBNull.Value : (object)Raportujacy.Id),
-                                    new SqlParameter("@Przydzial_Id", Przydzial == null ? DBNull.Value : (object)Przydzial.Id),
+                                    new SqlParameter("@Raportujacy_Id", Raportujacy == null ? (Raportujacy_Id == 0 ? DBNull.Value : (object)Raportujacy_Id) : (object)Raportujacy.Id),
+                                    new SqlParameter("@Przydzial_Id", Przydzial == null ? (Przydzial_Id == 0 ? DBNull.Value : (object)Przydzial_Id) : (object)Przydzial.Id),
                                     new SqlParameter("@Dokument_Id", Dokument_Id),
                                     new SqlParameter("@DokumentNrPelny", DokumentNrPelny.NaString())
                                     }, false, false) }, IsolationLevel.Serializable, "Produkcja", o))
