@@ -280,7 +280,7 @@ namespace adBazaProdukcja.Encje
                     {
                         if (LokalizacjaSieciowa)
                         {
-                            File.Copy(SciezkaSieciowa, save.FileName);
+                            File.Copy(SciezkaSieciowa, save.FileName, true);
                         }
                         else
                         {
@@ -295,11 +295,10 @@ namespace adBazaProdukcja.Encje
                                 if (!Directory.Exists(pathBufor)) Directory.CreateDirectory(pathBufor);
 
                                 string fileBufor = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Rewelia sp. z o.o\Produkcja GT" + @"\" + Id.ToString() + (OryginalnaNazwa.Contains(".") ? "." + OryginalnaNazwa.Split(new char[] { '.' }).Last() : "");
-                                // Unlike the other actions, download copies straight from the
-                                // cache and does not create the cache file first, so it relies on
-                                // an earlier open, print or read having written it; if it is
-                                // absent the copy throws and the method returns false.
-                                File.Copy(fileBufor, save.FileName);
+                                // Like the other actions, download creates the cache file first
+                                // when it is absent and then copies from the cache.
+                                if (!File.Exists(fileBufor)) File.WriteAllBytes(fileBufor, Binaria.Zawartosc);
+                                File.Copy(fileBufor, save.FileName, true);
                             }
                         }
 
@@ -539,11 +538,11 @@ namespace adBazaProdukcja.Encje
                             new SqlParameter("@UtworzonyPrzez_Id", UtworzonyPrzez == null ? DBNull.Value : (object)UtworzonyPrzez.Id),
                             new SqlParameter("@OryginalnaNazwa", OryginalnaNazwa),
                             new SqlParameter("@Rodzaj", (int)Rodzaj),
-                            new SqlParameter("@Haslo", hasloEncode),
+                            new SqlParameter("@Haslo", (object)hasloEncode ?? DBNull.Value),
                             new SqlParameter("@WielkoscKB", WielkoscKB),
                             new SqlParameter("@OstatnioOtwierany", OstatnioOtwierany),
                             new SqlParameter("@LokalizacjaSieciowa", LokalizacjaSieciowa),
-                            new SqlParameter("@SciezkaSieciowa", SciezkaSieciowa),
+                            new SqlParameter("@SciezkaSieciowa", (object)SciezkaSieciowa ?? DBNull.Value),
                             new SqlParameter("@Buforowanie", Buforowanie),
                             new SqlParameter("@TerminWaznosci", !TerminWaznosci.HasValue ? DBNull.Value : (object)TerminWaznosci)
                         }, false, true)
@@ -590,11 +589,11 @@ namespace adBazaProdukcja.Encje
                             new SqlParameter("@UtworzonyPrzez_Id", UtworzonyPrzez == null ? DBNull.Value : (object)UtworzonyPrzez.Id),
                             new SqlParameter("@OryginalnaNazwa", OryginalnaNazwa),
                             new SqlParameter("@Rodzaj", (int)Rodzaj),
-                            new SqlParameter("@Haslo", hasloEncode),
+                            new SqlParameter("@Haslo", (object)hasloEncode ?? DBNull.Value),
                             new SqlParameter("@WielkoscKB", WielkoscKB),
                             new SqlParameter("@OstatnioOtwierany", OstatnioOtwierany),
                             new SqlParameter("@LokalizacjaSieciowa", LokalizacjaSieciowa),
-                            new SqlParameter("@SciezkaSieciowa", SciezkaSieciowa),
+                            new SqlParameter("@SciezkaSieciowa", (object)SciezkaSieciowa ?? DBNull.Value),
                             new SqlParameter("@Buforowanie", Buforowanie),
                             new SqlParameter("@TerminWaznosci", !TerminWaznosci.HasValue ? DBNull.Value : (object)TerminWaznosci)
                         }, false, false)
