@@ -92,7 +92,7 @@ namespace adBazaProdukcja.Encje
             // Insert or update is chosen by whether a row already exists for this Rodzaj. Rodzaj
             // is the primary key, so each kind has at most one row. A failed read also leads to
             // the INSERT branch.
-            if (!Wczytaj(out tmpE, bazaProdukcji, this.Rodzaj, false))
+            if (!Wczytaj(out tmpE, _bazaProdukcji == null ? bazaProdukcji : _bazaProdukcji, this.Rodzaj, false))
             {
                 try
                 {
