@@ -77,6 +77,8 @@ namespace adBazaProdukcja.Encje
             set
             {
                 this.wartoscN = value;
+                this.wpis = null;
+                this.wpisSQL = null;
             }
         }
         public DateTime? WartoscD 
