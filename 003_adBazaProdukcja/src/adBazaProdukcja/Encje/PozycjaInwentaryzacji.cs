@@ -166,7 +166,7 @@ namespace adBazaProdukcja.Encje
                                 WHERE Id = @Id"
 								,new SqlParameter[] {
 								new SqlParameter("@Id", Id)
-								,new SqlParameter("@Inwentaryzacja_Id", this.Inwentaryzacja == null ? DBNull.Value : (object)this.Inwentaryzacja.Id)
+								,new SqlParameter("@Inwentaryzacja_Id", this.Inwentaryzacja_Id == 0 ? DBNull.Value : (object)this.Inwentaryzacja_Id)
 								,new SqlParameter("@EAN", EAN.NaString())
 								,new SqlParameter("@EAN_2", EAN_2.NaString())
 								,new SqlParameter("@Ilosc", Ilosc)
