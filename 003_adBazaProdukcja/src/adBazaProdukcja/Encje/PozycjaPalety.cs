@@ -242,7 +242,7 @@ namespace adBazaProdukcja.Encje
                         new SqlParameter("@DataUtworzenia", DataUtworzenia),
                         new SqlParameter("@Id_tw", Id_tw),
                         new SqlParameter("@Ilosc", Ilosc),
-                        new SqlParameter("@KodDostawy", KodDostawy),
+                        new SqlParameter("@KodDostawy", KodDostawy ?? (object)System.DBNull.Value),
                         new SqlParameter("@Uwagi", Uwagi.NaString())
                         }, false, true
                     )
@@ -287,7 +287,7 @@ namespace adBazaProdukcja.Encje
                         new SqlParameter("@DataUtworzenia", DataUtworzenia),
                         new SqlParameter("@Id_tw", Id_tw),
                         new SqlParameter("@Ilosc", Ilosc),
-                        new SqlParameter("@KodDostawy", KodDostawy),
+                        new SqlParameter("@KodDostawy", KodDostawy ?? (object)System.DBNull.Value),
                         new SqlParameter("@Uwagi", Uwagi.NaString())
                         }, false, false
                     )
