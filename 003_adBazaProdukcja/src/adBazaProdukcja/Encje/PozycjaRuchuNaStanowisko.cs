@@ -155,7 +155,7 @@ namespace adBazaProdukcja.Encje
 				                new SqlParameter("@Ilosc", this.Ilosc),
 				                new SqlParameter("@StanPrzed", this.StanPrzed),
 				                new SqlParameter("@RuchNaStanowisko_Id", this.RuchNaStanowisko == null ? DBNull.Value : (object)this.RuchNaStanowisko.Id),
-				                new SqlParameter("@KodDostawy", this.KodDostawy),
+				                new SqlParameter("@KodDostawy", this.KodDostawy == null ? DBNull.Value : (object)this.KodDostawy),
                     }, false, true)
                     }, IsolationLevel.Serializable, "Produkcja", odp))
                     {
@@ -176,8 +176,8 @@ namespace adBazaProdukcja.Encje
                 try
                 {
                     Odpowiedz odp = new Odpowiedz();
-                    // The parent id is taken through the RuchNaStanowisko getter, which may load
-                    // the parent movement from the database or buffer before saving.
+                    // The parent id is taken from the cached parent movement if present, otherwise
+                    // from RuchNaStanowisko_Id, without loading the parent movement.
                     if ((_bazaProdukcji == null ? bazaProdukcji : _bazaProdukcji).Baza.Transakcja(new Zapytanie[]{
                         new Zapytanie(@"UPDATE _produkcjaGT_PozycjaRuchuNaStanowisko 
                                 SET Id_tw = @Id_tw
@@ -190,8 +190,8 @@ namespace adBazaProdukcja.Encje
 				                new SqlParameter("@Id_tw", this.Id_tw),
 				                new SqlParameter("@Ilosc", this.Ilosc),
 				                new SqlParameter("@StanPrzed", this.StanPrzed),
-				                new SqlParameter("@RuchNaStanowisko_Id", this.RuchNaStanowisko == null ? DBNull.Value : (object)this.RuchNaStanowisko.Id),
-				                new SqlParameter("@KodDostawy", this.KodDostawy)
+				                new SqlParameter("@RuchNaStanowisko_Id", this.RuchNaStanowisko_Id == 0 ? DBNull.Value : (object)(this.ruchNaStanowisko != null ? this.ruchNaStanowisko.Id : this.RuchNaStanowisko_Id)),
+				                new SqlParameter("@KodDostawy", this.KodDostawy == null ? DBNull.Value : (object)this.KodDostawy)
 			                }, false, false)
                     }, IsolationLevel.Serializable, "Produkcja", odp))
                     {
