@@ -31,8 +31,9 @@ namespace adBazaProdukcja.Encje
                 }
             }
 
-            // Both flags start true. If the product lookup fails or no component qualifies, the
-            // loop never runs, so everything counts as issued and nothing counts as held.
+            // Both flags start true. If no component qualifies, the loop never runs, so everything
+            // counts as issued and nothing counts as held. If the product lookup fails, nothing is
+            // changed or saved.
             bool wszystkoWydane = true;
             bool czyCoś = true;
 
@@ -121,6 +122,10 @@ namespace adBazaProdukcja.Encje
                         czyCoś = false;
                     }
                 }
+            }
+            else
+            {
+                return;
             }
             // On the forward path the status only moves forward: either to queued or not at all.
             if (!powrot)
