@@ -1049,8 +1049,8 @@ namespace adBazaProdukcja.Encje
                     decimal pokrycie = 0;
 
                     var danePrzydzialu = new List<Tuple2<int, decimal>>();
-                    // Assignments with no product are skipped here. The bulk loop below does not
-                    // skip them.
+                    // Assignments with no product are skipped here. The bulk loop below skips
+                    // them too.
                     foreach (var przzz in przydzialyMasowe.Where(x => x.PozycjaZlecenia.TowarGT != null))
                     {
                         Stanowisko stanowiskoPracownika8_9 = stanowiska.FirstOrDefault(x =>x.CzyPasujePracownik(przzz.StanowiskoPracownika_Id));
@@ -1087,7 +1087,7 @@ namespace adBazaProdukcja.Encje
                     // deficits count.
                     if (zad.Towar.Cechy.Any(c => c.Id == cechaMasowaIdA4))
                     {
-                        foreach (var przzz in przydzialyMasowe)
+                        foreach (var przzz in przydzialyMasowe.Where(x => x.PozycjaZlecenia.TowarGT != null))
                         {
                             Stanowisko stanowiskoPracownika8_9 = stanowiska.FirstOrDefault(x =>x.CzyPasujePracownik(przzz.StanowiskoPracownika_Id));
                             if (stanowiskoPracownika8_9 == null)
