@@ -116,13 +116,13 @@ namespace adBazaProdukcja.Encje
             {
                 // Reading this property can write to the database. When the stored number is empty
                 // but the document can be loaded, the number is copied from the document. If the
-                // pallet already has a row (Id > 0), the whole record is then saved through Zapisz
-                // with its own bazaProdukcji.
+                // pallet already has a row (Id > 0) and the number is not empty, the whole record
+                // is then saved through Zapisz with its own bazaProdukcji.
                 if (dokumentNrPelny == "" && Dokument_Id > 0 && DokumentGT != null)
                 {
                     dokumentNrPelny = DokumentGT.NrPelny;
 
-                    if (this.Id > 0)
+                    if (this.Id > 0 && dokumentNrPelny != "")
                         Zapisz(null);
                 }
                 return dokumentNrPelny;
@@ -474,12 +474,12 @@ namespace adBazaProdukcja.Encje
             {
                 // Reading this property can write to the database, in the same way as
                 // DokumentNrPelny. An empty number is filled from the loaded ZK document, and an
-                // existing pallet (Id > 0) is saved in full at once.
+                // existing pallet (Id > 0) is saved in full at once when the number is not empty.
                 if (dokumentZKNrPelny == "" && DokumentZK_Id > 0 && DokumentZK != null)
                 {
                     dokumentZKNrPelny = DokumentZK.NrPelny;
 
-                    if (this.Id > 0)
+                    if (this.Id > 0 && dokumentZKNrPelny != "")
                         Zapisz(null);
                 }
                 return dokumentZKNrPelny;

@@ -177,13 +177,13 @@ namespace adBazaProdukcja.Encje
             get
             {
                 // NrPelny is filled from the ERP document only when the stored value is exactly
-                // "", and a null value is not treated as empty. When the record already has an Id,
-                // the first read also writes the row back through Zapisz. A getter call can
-                // therefore cause a database UPDATE.
+                // "", and a null value is not treated as empty. When the record already has an Id
+                // and the document's number is not empty, the read also writes the row back
+                // through Zapisz. A getter call can therefore cause a database UPDATE.
                 if (nrPelny == "" && DokumentGT != null)
                 {
                     nrPelny = DokumentGT.NrPelny;
-                    if (Id > 0)
+                    if (Id > 0 && nrPelny != "")
                         Zapisz();
                 }
                 return nrPelny;
