@@ -170,12 +170,12 @@ namespace adBazaProdukcja.Encje
                             )",
                     new SqlParameter[] {
                     new SqlParameter("@Aktywny", Aktywny),
-                    new SqlParameter("@Imie", Imie),
-                    new SqlParameter("@Nazwisko", Nazwisko),
-                    new SqlParameter("@Firma", Firma),
-                    new SqlParameter("@AdresFirmy", AdresFirmy),
-                    new SqlParameter("@Telefon", Telefon),
-                    new SqlParameter("@Haslo", hasloEncode),
+                    new SqlParameter("@Imie", (object)Imie ?? DBNull.Value),
+                    new SqlParameter("@Nazwisko", (object)Nazwisko ?? DBNull.Value),
+                    new SqlParameter("@Firma", (object)Firma ?? DBNull.Value),
+                    new SqlParameter("@AdresFirmy", (object)AdresFirmy ?? DBNull.Value),
+                    new SqlParameter("@Telefon", (object)Telefon ?? DBNull.Value),
+                    new SqlParameter("@Haslo", (object)hasloEncode ?? DBNull.Value),
                     new SqlParameter("@OstatnieLogowanie", OstatnieLogowanie.HasValue ? (object)OstatnieLogowanie : DBNull.Value)
                     }, false, true) }
                     #endregion
@@ -227,12 +227,12 @@ namespace adBazaProdukcja.Encje
                     new SqlParameter[] {
                     new SqlParameter("@Id", Id),
                     new SqlParameter("@Aktywny", Aktywny),
-                    new SqlParameter("@Imie", Imie),
-                    new SqlParameter("@Nazwisko", Nazwisko),
-                    new SqlParameter("@Firma", Firma),
-                    new SqlParameter("@AdresFirmy", AdresFirmy),
-                    new SqlParameter("@Telefon", Telefon),
-                    new SqlParameter("@Haslo", hasloEncode),
+                    new SqlParameter("@Imie", (object)Imie ?? DBNull.Value),
+                    new SqlParameter("@Nazwisko", (object)Nazwisko ?? DBNull.Value),
+                    new SqlParameter("@Firma", (object)Firma ?? DBNull.Value),
+                    new SqlParameter("@AdresFirmy", (object)AdresFirmy ?? DBNull.Value),
+                    new SqlParameter("@Telefon", (object)Telefon ?? DBNull.Value),
+                    new SqlParameter("@Haslo", (object)hasloEncode ?? DBNull.Value),
                     new SqlParameter("@OstatnieLogowanie", OstatnieLogowanie.HasValue ? (object)OstatnieLogowanie : DBNull.Value)
                     }, false, false) }
                     #endregion
