@@ -163,7 +163,7 @@ namespace adBazaProdukcja.Encje
                     new SqlParameter("@Ilosc", Ilosc),
                     new SqlParameter("@Wariant", Wariant),
                     new SqlParameter("@RodzajSkladnika", RodzajSkladnika),
-                    new SqlParameter("@Modyfikator", Modyfikator)
+                    new SqlParameter("@Modyfikator", (object)Modyfikator ?? DBNull.Value)
                     }, false, true) }
                     #endregion
                     , IsolationLevel.Serializable, "Produkcja", odp))
@@ -199,12 +199,12 @@ namespace adBazaProdukcja.Encje
                                 WHERE Id = @Id",
                     new SqlParameter[] {
                     new SqlParameter("@Id", Id),
-                    new SqlParameter("@Norma_Id", Norma == null ? DBNull.Value : (object)Norma.Id),
+                    new SqlParameter("@Norma_Id", Norma_Id == 0 ? DBNull.Value : (object)Norma_Id),
                     new SqlParameter("@Towar_Id", Towar_Id),
                     new SqlParameter("@Ilosc", Ilosc),
                     new SqlParameter("@Wariant", Wariant),
                     new SqlParameter("@RodzajSkladnika", RodzajSkladnika),
-                    new SqlParameter("@Modyfikator", Modyfikator)
+                    new SqlParameter("@Modyfikator", (object)Modyfikator ?? DBNull.Value)
                     }, false, false) }
                     #endregion
                     , IsolationLevel.Serializable, "Produkcja", odp))
