@@ -132,10 +132,10 @@ namespace adBazaProdukcja.Encje
                                     ,@Ilosc
                                     ,@KodDostawy
                             )", new SqlParameter[]{ 
-                new SqlParameter("@Stanowisko_Id", Stanowisko == null ? DBNull.Value : (object)Stanowisko.Id),
+                new SqlParameter("@Stanowisko_Id", Stanowisko == null ? (Stanowisko_Id == 0 ? DBNull.Value : (object)Stanowisko_Id) : (object)Stanowisko.Id),
                 new SqlParameter("@Id_tw", Id_tw),
                 new SqlParameter("@Ilosc", Ilosc),
-                new SqlParameter("@KodDostawy", KodDostawy)}, false, true)
+                new SqlParameter("@KodDostawy", KodDostawy == null ? DBNull.Value : (object)KodDostawy)}, false, true)
                     }, IsolationLevel.Serializable, "Produkcja", odp))
                     {
                         // The Id of the new row is taken from the transaction's response, so a
@@ -164,10 +164,10 @@ namespace adBazaProdukcja.Encje
                                     ,KodDostawy = @KodDostawy
                                 WHERE Id = @Id", new SqlParameter[]{ 
                         new SqlParameter("@Id", Id),
-                new SqlParameter("@Stanowisko_Id", Stanowisko == null ? DBNull.Value : (object)Stanowisko.Id),
+                new SqlParameter("@Stanowisko_Id", Stanowisko == null ? (Stanowisko_Id == 0 ? DBNull.Value : (object)Stanowisko_Id) : (object)Stanowisko.Id),
                 new SqlParameter("@Id_tw", Id_tw),
                 new SqlParameter("@Ilosc", Ilosc),
-                new SqlParameter("@KodDostawy", KodDostawy)}, false, false)
+                new SqlParameter("@KodDostawy", KodDostawy == null ? DBNull.Value : (object)KodDostawy)}, false, false)
                     }, IsolationLevel.Serializable, "Produkcja", odp))
                     {
                         return true;
