@@ -988,7 +988,7 @@ namespace adBazaProdukcja.Encje
                                 , new SqlParameter("@Uzytkownik9_Id", Użytkownik9 == null ? (object)DBNull.Value : (object)Użytkownik9.Id)
                                 , new SqlParameter("@Uzytkownik10_Id", Użytkownik10 == null ? (object)DBNull.Value : (object)Użytkownik10.Id)
                                 , new SqlParameter("@Pracownik_Id", Pracownik10 == null ? (object)DBNull.Value : (object)Pracownik10.Id)
-                                , new SqlParameter("@Uwaga", Uwaga)
+                                , new SqlParameter("@Uwaga", Uwaga == null ? (object)DBNull.Value : (object)Uwaga)
                                 , new SqlParameter("@Hala_Id", Hala == null ? (object)DBNull.Value : (object)Hala.Id)
                                 , new SqlParameter("@AktualnaZmiana", AktualnaZmiana)
                                 , new SqlParameter("@Pracownik20_Id", Pracownik20 == null ? (object)DBNull.Value : (object)Pracownik20.Id)
@@ -1099,7 +1099,7 @@ namespace adBazaProdukcja.Encje
                                     , new SqlParameter("@Uzytkownik9_Id", Użytkownik9 == null ? (object)DBNull.Value : (object)Użytkownik9.Id)
                                     , new SqlParameter("@Uzytkownik10_Id", Użytkownik10 == null ? (object)DBNull.Value : (object)Użytkownik10.Id)
                                     , new SqlParameter("@Pracownik_Id", Pracownik10 == null ? (object)DBNull.Value : (object)Pracownik10.Id)
-                                    , new SqlParameter("@Uwaga", Uwaga)
+                                    , new SqlParameter("@Uwaga", Uwaga == null ? (object)DBNull.Value : (object)Uwaga)
                                     , new SqlParameter("@Hala_Id", this.Hala == null ? (object)DBNull.Value : (object)Hala.Id)
                                     , new SqlParameter("@AktualnaZmiana", AktualnaZmiana)
                                     , new SqlParameter("@Pracownik20_Id", Pracownik20 == null ? (object)DBNull.Value : (object)Pracownik20.Id)
@@ -1548,7 +1548,7 @@ namespace adBazaProdukcja.Encje
                                 }
                                 else
                                 {
-                                    enc.ojciec = enc;
+                                    enc.ojciec = null;
                                 }
 
 
