@@ -146,7 +146,7 @@ namespace adBazaProdukcja.Encje
                         new SqlParameter("@DzienPracujacy", DzienPracujacy),
                         new SqlParameter("@PracaOd", (int)PracaOd.TotalMinutes),
                         new SqlParameter("@PracaDo", (int)PracaDo.TotalMinutes),
-                        new SqlParameter("@HarmonogramPracy_Id", HarmonogramPracy == null ? DBNull.Value : (object)HarmonogramPracy.Id),
+                        new SqlParameter("@HarmonogramPracy_Id", HarmonogramPracy != null ? (object)HarmonogramPracy.Id : HarmonogramPracy_Id == 0 ? DBNull.Value : (object)HarmonogramPracy_Id),
                         new SqlParameter("@NaDzien", NaDzien),
                         new SqlParameter("@KalendarzWyjatekGT_Id", KalendarzWyjatekGT_Id),
                         }, false, false) }, IsolationLevel.Serializable, "Produkcja", _o))
