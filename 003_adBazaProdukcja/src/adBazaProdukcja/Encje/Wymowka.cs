@@ -80,8 +80,8 @@ namespace adBazaProdukcja.Encje
                                     ,@CzasMin
                                     ,@CzasMax
                             )",
-                            new System.Data.SqlClient.SqlParameter("@Nazwa", Nazwa),
-                            new System.Data.SqlClient.SqlParameter("@Opis", Opis),
+                            new System.Data.SqlClient.SqlParameter("@Nazwa", (object)Nazwa ?? DBNull.Value),
+                            new System.Data.SqlClient.SqlParameter("@Opis", (object)Opis ?? DBNull.Value),
                             new System.Data.SqlClient.SqlParameter("@Aktywna", Aktywna),
                             new System.Data.SqlClient.SqlParameter("@Grupa", Grupa.NaString()),
                             new System.Data.SqlClient.SqlParameter("@TrybPrzerwy", (int)TrybPrzerwy),
@@ -117,8 +117,8 @@ namespace adBazaProdukcja.Encje
                                     ,CzasMax = @CzasMax
                                 WHERE Id = @Id",
                             new System.Data.SqlClient.SqlParameter("@Id", Id),
-                            new System.Data.SqlClient.SqlParameter("@Nazwa", Nazwa),
-                            new System.Data.SqlClient.SqlParameter("@Opis", Opis),
+                            new System.Data.SqlClient.SqlParameter("@Nazwa", (object)Nazwa ?? DBNull.Value),
+                            new System.Data.SqlClient.SqlParameter("@Opis", (object)Opis ?? DBNull.Value),
                             new System.Data.SqlClient.SqlParameter("@Aktywna", Aktywna),
                             new System.Data.SqlClient.SqlParameter("@Grupa", Grupa.NaString()),
                             new System.Data.SqlClient.SqlParameter("@TrybPrzerwy", (int)TrybPrzerwy),
