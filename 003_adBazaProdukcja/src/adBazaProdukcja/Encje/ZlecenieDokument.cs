@@ -115,13 +115,13 @@ namespace adBazaProdukcja.Encje
             get
             {
                 // An empty string means "not loaded yet", so the number is fetched from the
-                // document once and written back.
+                // document and, when not empty, written back.
                 if (nrPelny == "" && this.DokumentGT != null)
                 {
                     nrPelny = this.DokumentGT.NrPelny;
                     // Saving from a getter means reading this property on a stored record can run
                     // an UPDATE.
-                    if (Id > 0) this.Zapisz(null, false);
+                    if (nrPelny != "" && Id > 0) this.Zapisz(null, false);
                 }
                 return nrPelny;
             }
