@@ -397,10 +397,13 @@ namespace adBazaProdukcja
             // Every non-NULL WzorWydruku_Id already stored in a norm must match an Id in
             // _produkcjaGT_WzorWydruku, or the ALTER fails and this step returns false.
             Zapytanie z1 = new Zapytanie(@"
+                IF NOT EXISTS (SELECT 1 FROM sys.objects WHERE name = 'FK_dbo.Norma_dbo.WzorWydruku_Id')
+                BEGIN
                 ALTER TABLE [dbo].[_produkcjaGT_Norma] WITH CHECK ADD  CONSTRAINT [FK_dbo.Norma_dbo.WzorWydruku_Id] FOREIGN KEY([WzorWydruku_Id])
                 REFERENCES [dbo].[_produkcjaGT_WzorWydruku] ([Id])
 
                 ALTER TABLE [dbo].[_produkcjaGT_Norma] CHECK CONSTRAINT [FK_dbo.Norma_dbo.WzorWydruku_Id]
+                END
                 ", new SqlParameter[0], false, false);
 
             Odpowiedz odp2 = new Odpowiedz();
@@ -409,16 +412,20 @@ namespace adBazaProdukcja
             // existing WzorWydrukuPalet_Id values must be NULL or match a template Id before this
             // can succeed.
             Zapytanie z2 = new Zapytanie(@"
+                IF NOT EXISTS (SELECT 1 FROM sys.objects WHERE name = 'FK_dbo.Norma_dbo.WzorWydrukuPalet_Id')
+                BEGIN
                 ALTER TABLE [dbo].[_produkcjaGT_Norma] WITH CHECK ADD  CONSTRAINT [FK_dbo.Norma_dbo.WzorWydrukuPalet_Id] FOREIGN KEY([WzorWydrukuPalet_Id])
                 REFERENCES [dbo].[_produkcjaGT_WzorWydruku] ([Id])
 
                 ALTER TABLE [dbo].[_produkcjaGT_Norma] CHECK CONSTRAINT [FK_dbo.Norma_dbo.WzorWydrukuPalet_Id]
+                END
                 ", new SqlParameter[0], false, false);
 
             Odpowiedz odp3 = new Odpowiedz();
             // The column is nullable with no default. Existing pallet rows simply get NULL, so the
             // ALTER does not need to fill in any values.
             Zapytanie z3 = new Zapytanie(@"
+                IF COL_LENGTH('_produkcjaGT_Paleta', 'KodKreskowy') IS NULL
                 ALTER TABLE _produkcjaGT_Paleta
                     ADD [KodKreskowy] [nvarchar](max) NULL
                 ", new SqlParameter[0], false, false);
