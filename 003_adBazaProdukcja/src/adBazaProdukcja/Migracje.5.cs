@@ -41,6 +41,7 @@ namespace adBazaProdukcja {
         private static bool MigracjaDo_0_98_17(Informacja inf, BazaProdukcji bazaProdukcji, tordeTo.IBazaERP bazaMagazyn, tordeTo.IBazaERP bazaKadry) {
             Odpowiedz odp = new Odpowiedz();
             Zapytanie con = new Zapytanie(string.Format(@"
+                IF COL_LENGTH('_produkcjaGT_Produkcja', 'StatusProdukcji') IS NULL
                 ALTER TABLE _produkcjaGT_Produkcja
                 ADD Akceptujacy_Id int,
                     StatusProdukcji int NOT NULL DEFAULT(0),
@@ -50,7 +51,7 @@ namespace adBazaProdukcja {
                 "));
             // The schema change is committed on its own before the records are loaded. If a later
             // save fails, the new columns stay while the version stays at the old value. A rerun
-            // would then try to add the same columns again.
+            // skips the ALTER when the columns are already present.
             if (bazaProdukcji.Baza.Transakcja(new[] { con }, IsolationLevel.Serializable, "Produkcja migracja 0.98.17", odp)) {
                 Produkcja[] lista;
                 if (Produkcja.Wczytaj_Wszystkie(
