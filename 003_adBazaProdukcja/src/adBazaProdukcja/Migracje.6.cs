@@ -21,19 +21,23 @@ namespace adBazaProdukcja
             #region Rozszerzenie struktury
 
             if (!bazaProdukcji.Baza.Transakcja(new[] { new Zapytanie(@"
+                IF COL_LENGTH('_produkcjaGT_Przydzial', 'RodzajPrzygotowania_z_reki') IS NULL
                 ALTER TABLE _produkcjaGT_Przydzial
                     ADD RodzajPrzygotowania_z_reki int NOT NULL DEFAULT(0)
                 ", new SqlParameter[0], false, false) }
             , IsolationLevel.Serializable, "Produkcja migracja 1.22.00", new Odpowiedz())) return false;
             if (!bazaProdukcji.Baza.Transakcja(new[] { new Zapytanie(@"
+                IF COL_LENGTH('_produkcjaGT_PozycjaZlecenia', 'RodzajPrzygotowania_z_reki') IS NULL
                 ALTER TABLE _produkcjaGT_PozycjaZlecenia
                     ADD RodzajPrzygotowania_z_reki int NOT NULL DEFAULT(0)
                 ", new SqlParameter[0], false, false) }, IsolationLevel.Serializable, "Produkcja migracja 1.22.00", new Odpowiedz())) return false;
             if (!bazaProdukcji.Baza.Transakcja(new[] { new Zapytanie(@"
+                IF COL_LENGTH('_produkcjaGT_Norma', 'RodzajPrzygotowania') IS NULL
                 ALTER TABLE _produkcjaGT_Norma
                     ADD RodzajPrzygotowania int NOT NULL DEFAULT(0)
                 ", new SqlParameter[0], false, false) }, IsolationLevel.Serializable, "Produkcja migracja 1.22.00", new Odpowiedz())) return false;
             if (!bazaProdukcji.Baza.Transakcja(new[] { new Zapytanie(@"
+                IF COL_LENGTH('_produkcjaGT_PozycjaZlecenia', 'Anulowana') IS NULL
                 ALTER TABLE _produkcjaGT_PozycjaZlecenia
                     ADD Anulowana bit NOT NULL DEFAULT(0)
                 ", new SqlParameter[0], false, false) }, IsolationLevel.Serializable, "Produkcja migracja 1.22.00", new Odpowiedz())) return false;
@@ -53,6 +57,7 @@ namespace adBazaProdukcja
                         SELECT *
                         FROM _produkcjaGT_Przydzial");
                 if (dane == null) return false;
+                if (dane.Columns.Contains("WymagaPrzygotowania_z_reki"))
                 foreach (DataRow item in dane.Rows)
                 {
                     int id = item["Id"].NaInt();
@@ -90,6 +95,7 @@ namespace adBazaProdukcja
                         FROM _produkcjaGT_PozycjaZlecenia p
                         LEFT OUTER JOIN _produkcjaGT_Zlecenie z ON z.Id = p.Zlecenie_Id");
                 if (dane == null) return false;
+                if (dane.Columns.Contains("WymagaPrzygotowania_z_reki"))
                 foreach (DataRow item in dane.Rows)
                 {
                     int id = item["Id"].NaInt();
@@ -122,6 +128,7 @@ namespace adBazaProdukcja
                         SELECT *
                         FROM _produkcjaGT_Norma");
                 if (dane == null) return false;
+                if (dane.Columns.Contains("WymagaPrzygotowania"))
                 foreach (DataRow item in dane.Rows)
                 {
                     int id = item["Id"].NaInt();
@@ -180,6 +187,7 @@ namespace adBazaProdukcja
             // This must run after the constraint loop above and after the data migration. Once the
             // column is dropped, WymagaPrzygotowania_z_reki can no longer be read.
             if (!bazaProdukcji.Baza.Transakcja(new[] { new Zapytanie(@"
+                    IF COL_LENGTH('_produkcjaGT_Przydzial', 'WymagaPrzygotowania_z_reki') IS NOT NULL
                     ALTER TABLE _produkcjaGT_Przydzial
                         DROP COLUMN WymagaPrzygotowania_z_reki
                     ", new SqlParameter[0], false, false) }
@@ -201,6 +209,7 @@ namespace adBazaProdukcja
                     ", new SqlParameter[0], false, false) }
             , IsolationLevel.Serializable, "Produkcja migracja 1.22.00", new Odpowiedz())) return false;
             if (!bazaProdukcji.Baza.Transakcja(new[] { new Zapytanie(@"
+                    IF COL_LENGTH('_produkcjaGT_PozycjaZlecenia', 'WymagaPrzygotowania_z_reki') IS NOT NULL
                     ALTER TABLE _produkcjaGT_PozycjaZlecenia
                         DROP COLUMN WymagaPrzygotowania_z_reki
                     ", new SqlParameter[0], false, false) }
@@ -222,6 +231,7 @@ namespace adBazaProdukcja
                     ", new SqlParameter[0], false, false) }
             , IsolationLevel.Serializable, "Produkcja migracja 1.22.00", new Odpowiedz())) return false;
             if (!bazaProdukcji.Baza.Transakcja(new[] { new Zapytanie(@"
+                    IF COL_LENGTH('_produkcjaGT_Norma', 'WymagaPrzygotowania') IS NOT NULL
                     ALTER TABLE _produkcjaGT_Norma
                         DROP COLUMN WymagaPrzygotowania
                     ", new SqlParameter[0], false, false) }
