@@ -166,9 +166,10 @@ namespace adBazaProdukcja
             // is the only link used later to repoint production results. If the copy fails partway
             // through, the map holds only the rows copied so far.
             Dictionary<int, MontazystaZalneTec.Baza.Encje.MontazGT> montaze = new Dictionary<int, MontazystaZalneTec.Baza.Encje.MontazGT>();
+            DataTable tblmontaze = null;
             try
             {
-                var tblmontaze = bazaMagazyn.BazaSQL.Zapytanie(@"
+                tblmontaze = bazaMagazyn.BazaSQL.Zapytanie(@"
                         SELECT *
                         FROM _Syvazo_Monter_Montaze");
                 if (tblmontaze != null)
@@ -388,6 +389,9 @@ namespace adBazaProdukcja
                     Serwisant = null,
                 };
                 log1.Zapisz(bazaProdukcji, false);
+                // Without the old assembly table there is nothing to copy and the migration goes
+                // on; a failure while copying its rows stops it.
+                if (tblmontaze != null) return false;
             }
 
             // Each script commits in its own transaction, and the && chain stops at the first
