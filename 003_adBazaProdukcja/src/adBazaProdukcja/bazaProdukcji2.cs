@@ -485,8 +485,7 @@ namespace adBazaProdukcja
                         #endregion
 
 
-                        // A failed write is only logged. The method still returns true, so callers
-                        // cannot see that the write failed.
+                        // A failed write is logged and the method returns false.
                         if (!ZapiszRezerwacjeERP(l.ToArray()))
                         {
                             new LogSerwisowy(this, BazaMagazyn, BazaKadry, null)
@@ -502,6 +501,7 @@ namespace adBazaProdukcja
                                 Status =
                                     StatusLoguSerwisowego.Brak
                             }.Zapisz(this, false);
+                            return false;
                         }
 
 
