@@ -83,11 +83,11 @@ namespace adBazaProdukcja.Encje
                                     ,@Parametr
                                     ,@Jm
                             )", new SqlParameter[] {
-                               new SqlParameter("@Nazwa", Nazwa)
-                               ,new SqlParameter("@Opis", Opis)
+                               new SqlParameter("@Nazwa", (object)Nazwa ?? DBNull.Value)
+                               ,new SqlParameter("@Opis", (object)Opis ?? DBNull.Value)
                                ,new SqlParameter("@Aktywna", Aktywna)
                                ,new SqlParameter("@Parametr", Parametr)
-                               ,new SqlParameter("@Jm", Jm)
+                               ,new SqlParameter("@Jm", (object)Jm ?? DBNull.Value)
                                }, false, true)
                 }, System.Data.IsolationLevel.Serializable, "Produkcja", odp))
                         {
@@ -122,11 +122,11 @@ namespace adBazaProdukcja.Encje
                                     ,Jm = @Jm
                                 WHERE Id = @Id", new SqlParameter[] {
                                                                 new SqlParameter("@Id", Id) 
-                                , new SqlParameter("@Nazwa", Nazwa)
-                               ,new SqlParameter("@Opis", Opis)
+                                , new SqlParameter("@Nazwa", (object)Nazwa ?? DBNull.Value)
+                               ,new SqlParameter("@Opis", (object)Opis ?? DBNull.Value)
                                ,new SqlParameter("@Aktywna", Aktywna)
                                ,new SqlParameter("@Parametr", Parametr)
-                               ,new SqlParameter("@Jm", Jm)
+                               ,new SqlParameter("@Jm", (object)Jm ?? DBNull.Value)
                                }, false, false)
                 }, System.Data.IsolationLevel.Serializable, "Produkcja", odp))
                         
