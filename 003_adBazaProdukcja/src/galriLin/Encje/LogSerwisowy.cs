@@ -215,7 +215,7 @@ namespace adBazaProdukcja.Encje
                                 WHERE Id = @Id",
                                 new SqlParameter[] {
                                 new SqlParameter("@Id", this.Id),
-                                new SqlParameter("@Serwisant_Id", this.Serwisant == null ? DBNull.Value : (object)this.Serwisant.Id),
+                                new SqlParameter("@Serwisant_Id", this.Serwisant_Id == 0 ? DBNull.Value : (object)this.Serwisant_Id),
                                 new SqlParameter("@Data", this.Data),
                                 new SqlParameter("@Rodzaj", (int)Rodzaj),
                                 new SqlParameter("@Nazwa", this.Nazwa),
