@@ -537,8 +537,8 @@ namespace adBazaProdukcja.Encje
         }
 
         /// <summary>
-        /// Matches on both name and user. A null user is sent as 0, so only rows whose
-        /// Uzytkownik_Id equals 0 match it. Rows with a NULL Uzytkownik_Id never match.
+        /// Matches on both name and user. A null user is sent as 0, so rows whose
+        /// Uzytkownik_Id is 0 or NULL match it.
         /// </summary>
         public static Boolean WczytajWgNazwaUzytkownik(out PoleUstawienia encja, BazaProdukcji bazaProdukcji, IBazaERP bazaMagazyn, IBazaERP bazaKadry, String nazwa, Uzytkownik uzytkownik)
         {
@@ -547,7 +547,7 @@ namespace adBazaProdukcja.Encje
                 using (DataTable dt = bazaProdukcji.Baza.Zapytanie(@"
                         SELECT *
                         FROM _produkcjaGT_PoleUstawienia
-                        WHERE Nazwa = @nazwa AND Uzytkownik_Id = @Uzytkownik_Id
+                        WHERE Nazwa = @nazwa AND ISNULL(Uzytkownik_Id, 0) = @Uzytkownik_Id
                         ORDER BY Id", new SqlParameter[] { new SqlParameter("@nazwa", nazwa)
                                                             , new SqlParameter("@Uzytkownik_Id", uzytkownik == null ? 0 : uzytkownik.Id) 
                         }))
@@ -567,7 +567,7 @@ namespace adBazaProdukcja.Encje
                             // name that belong to other users are kept.
                             using (bazaProdukcji.Baza.Zapytanie(@"
                                 DELETE FROM _produkcjaGT_PoleUstawienia
-                                WHERE Nazwa = @nazwa AND Uzytkownik_Id = @Uzytkownik_Id AND Id <> @id", new SqlParameter[] { new SqlParameter("@nazwa", nazwa)
+                                WHERE Nazwa = @nazwa AND ISNULL(Uzytkownik_Id, 0) = @Uzytkownik_Id AND Id <> @id", new SqlParameter[] { new SqlParameter("@nazwa", nazwa)
                                                                                                 , new SqlParameter("@Uzytkownik_Id", uzytkownik == null ? 0 : uzytkownik.Id) 
                                                                                                 , new SqlParameter("@id", encja.Id) }))
                             {
