@@ -123,7 +123,7 @@ namespace adBazaProdukcja.Encje
                                         new SqlParameter("@Norma_Id", Norma == null ? DBNull.Value : (object) this.Norma.Id),
                                         new SqlParameter("@Id_Tw", Id_Tw),
                                         new SqlParameter("@Numer", Numer),
-                                        new SqlParameter("@Opis", Opis),
+                                        new SqlParameter("@Opis", Opis ?? (object) DBNull.Value),
                                         new SqlParameter("@Czas", Czas),
                                         new SqlParameter("@Symbol", Symbol.NaString())
                                     }, false, true
@@ -162,7 +162,7 @@ namespace adBazaProdukcja.Encje
                                         new SqlParameter("@Norma_Id", Norma == null ? DBNull.Value : (object) this.Norma.Id),
                                         new SqlParameter("@Id_Tw", Id_Tw),
                                         new SqlParameter("@Numer", Numer),
-                                        new SqlParameter("@Opis", Opis),
+                                        new SqlParameter("@Opis", Opis ?? (object) DBNull.Value),
                                         new SqlParameter("@Czas", Czas),
                                         new SqlParameter("@Symbol", Symbol.NaString())
                                     }, false, false
