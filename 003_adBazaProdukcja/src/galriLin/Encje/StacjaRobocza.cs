@@ -397,8 +397,8 @@ namespace adBazaProdukcja.Encje
                 {
                     Odpowiedz odpowiedz = new Odpowiedz();
 
-                    // The UPDATE rewrites every column from the object, including halls resolved
-                    // through the getters. Fields never loaded are written back as they were read.
+                    // The UPDATE rewrites every column from the object, with halls taken from the
+                    // stored *_Id fields. Fields never loaded are written back as they were read.
                     bool czy_sukces = (_bazaProdukcji ?? bazaProdukcji).Baza.Transakcja(new Zapytanie[] { new Zapytanie(
                         @"UPDATE _produkcjaGT_StacjaRobocza 
                                 SET Nazwa = @Nazwa
@@ -421,11 +421,11 @@ namespace adBazaProdukcja.Encje
                         new SqlParameter("@Nazwa", Nazwa),
                         new SqlParameter("@Opis", Opis),
                         new SqlParameter("@Hostname", Hostname),
-                        new SqlParameter("@Hala_Id", Hala == null ? (object)DBNull.Value : (object)Hala.Id),
-                        new SqlParameter("@Hala2_Id", Hala2 == null ? (object)DBNull.Value : (object)Hala2.Id),
-                        new SqlParameter("@Hala3_Id", Hala3 == null ? (object)DBNull.Value : (object)Hala3.Id),
-                        new SqlParameter("@Hala4_Id", Hala4 == null ? (object)DBNull.Value : (object)Hala4.Id),
-                        new SqlParameter("@Hala5_Id", Hala5 == null ? (object)DBNull.Value : (object)Hala5.Id),
+                        new SqlParameter("@Hala_Id", Hala_Id == 0 ? (object)DBNull.Value : (object)Hala_Id),
+                        new SqlParameter("@Hala2_Id", Hala2_Id == 0 ? (object)DBNull.Value : (object)Hala2_Id),
+                        new SqlParameter("@Hala3_Id", Hala3_Id == 0 ? (object)DBNull.Value : (object)Hala3_Id),
+                        new SqlParameter("@Hala4_Id", Hala4_Id == 0 ? (object)DBNull.Value : (object)Hala4_Id),
+                        new SqlParameter("@Hala5_Id", Hala5_Id == 0 ? (object)DBNull.Value : (object)Hala5_Id),
                         new SqlParameter("@DrukarkaEtykiet", DrukarkaEtykiet),
                         new SqlParameter("@Uklad", (object)(int)Uklad),
                         new SqlParameter("@UkryjZadania", (object)(int)UkryjZadania),
