@@ -422,6 +422,7 @@ namespace adKontrolki.GridScheme
                     break;
                 }  
             }
+            set = false;
         }
 
         public void UstawWartoscEquals(Object Wartosc, bool _set = false)
@@ -462,6 +463,7 @@ namespace adKontrolki.GridScheme
                     break;
                 }
             }
+            set = false;
         }
 
         public void UstawByNapis(String Napis, bool _set = false)
