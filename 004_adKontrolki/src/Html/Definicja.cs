@@ -285,10 +285,9 @@ namespace adKontrolki.Html {
                         foreach (XmlNode childNode in node.ChildNodes) {
                             DefinicjaItem newItem = null;
                             bool ok = Wczytaj(childNode,ns, podglad, out newItem);
-                            if (ok)
+                            if (!ok) return ok;
+                            if (newItem != null)
                                 element.Items.Add(newItem);
-                            else
-                                return ok;
                         }
                     }
                     script = element;
