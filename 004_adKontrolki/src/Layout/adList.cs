@@ -25,6 +25,9 @@ namespace adKontrolki.Layout
 
         [DllImport("user32", EntryPoint = "GetWindowDC")]
         private static extern IntPtr GetWindowDC(IntPtr hwnd);
+
+        [DllImport("user32", EntryPoint = "ReleaseDC")]
+        private static extern int ReleaseDC(IntPtr hwnd, IntPtr hdc);
         #endregion
 
         #region Constants
@@ -131,7 +134,8 @@ namespace adKontrolki.Layout
                 if (Error || this.Enabled)
                 {
                     // user32's GetWindowDC exists only on Windows; elsewhere the border is drawn through the window itself.
-                    using (Graphics g = Environment.OSVersion.Platform == PlatformID.Win32NT ? Graphics.FromHdc(GetWindowDC(this.Handle)) : Graphics.FromHwnd(this.Handle))
+                    IntPtr hDC = Environment.OSVersion.Platform == PlatformID.Win32NT ? GetWindowDC(this.Handle) : IntPtr.Zero;
+                    using (Graphics g = hDC != IntPtr.Zero ? Graphics.FromHdc(hDC) : Graphics.FromHwnd(this.Handle))
                     {
                         if (this.Enabled) ControlPaint.DrawBorder(g, new Rectangle(0, 0,
                             this.Size.Width,
@@ -149,6 +153,7 @@ namespace adKontrolki.Layout
                             borderColor, actualBorderWidth, ButtonBorderStyle.Solid, // right
                             borderColor, actualBorderWidth, ButtonBorderStyle.Solid);// bottom
                     }
+                    if (hDC != IntPtr.Zero) ReleaseDC(this.Handle, hDC);
                 }
             }
         }
