@@ -152,7 +152,9 @@ namespace adKontrolkiADVv2.HtmlNX.Encje
                 zZrodlo.OdbiorcaAdresH = dok.OdbiorcaAdresH;
                 zZrodlo.Platnik = dok.Platnik;
                 zZrodlo.PlatnikAdresH = dok.PlatnikAdresH;
-                zZrodlo.DostawcaAdresH = dok.OdbiorcaAdresH;
+                MojDokumentNX mojDok = dok as MojDokumentNX;
+                if (mojDok != null)
+                    zZrodlo.DostawcaAdresH = mojDok.DostawcaAdresH;
                 zZrodlo.PozycjeDokumentu = dok.PozycjeDokumentu;
             }
 
