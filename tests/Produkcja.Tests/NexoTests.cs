@@ -101,6 +101,18 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Podglad_zamowienia_podaje_sume_platnosci_gotowka()
+        {
+            foreach (var kwota in new[] { 1000m, 1211.54m })
+                baza.BazaSQL.Zapytanie("INSERT INTO PlatnosciDokumentow (DokumentId, FormaPlatnosci_Id, KwotaDokumentu, KwotaPlatnosci, TerminDni) VALUES (1, 1, 2211.54, @kwota, 0)",
+                    new System.Data.SqlClient.SqlParameter("@kwota", kwota));
+            const string xslt = "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:output method=\"text\"/>"
+                + "<xsl:template match=\"/\"><xsl:value-of select=\"//PlatnoscGotowkowa/Kwota\"/></xsl:template></xsl:stylesheet>";
+            string html = adKontrolkiADVv2.adPodgladDokumentu.KodHtmlNX(1, baza.BazaSQL, baza, null, Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(xslt)));
+            Assert.Contains("<body>2211.5400</body>", html);
+        }
+
+        [Fact]
         public void Nieznany_towar_to_blad()
         {
             Assert.False(baza.Towary.PobierzTowar(out ITowarERP towar, out string err, 999));

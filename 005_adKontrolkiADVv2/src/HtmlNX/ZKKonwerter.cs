@@ -103,11 +103,11 @@ namespace adKontrolkiADVv2.HtmlNX
                                 new XElement("Kod", dokument.OdbiorcaAdresH?.Kod),
                                 new XElement("Miasto", dokument.OdbiorcaAdresH?.Miejscowosc),
                                 new XElement("Wojewodztwo",
-                                    new XAttribute("Ident", dokument.OdbiorcaAdresH?.Wojwodztwo_Id),
+                                    new XAttribute("Ident", (object)dokument.OdbiorcaAdresH?.Wojwodztwo_Id ?? ""),
                                     new XElement("Nazwa", dokument.OdbiorcaAdresH?.Wojewodztwo?.Nazwa)
                         ),
                                 new XElement("Panstwo",
-                                    new XAttribute("Ident", dokument.OdbiorcaAdresH?.Panstwo_Id),
+                                    new XAttribute("Ident", (object)dokument.OdbiorcaAdresH?.Panstwo_Id ?? ""),
                                     new XElement("Nazwa", dokument.OdbiorcaAdresH?.Panstwo?.Nazwa)
                         )
                                 )));
@@ -131,11 +131,11 @@ namespace adKontrolkiADVv2.HtmlNX
                                 new XElement("Kod", dokument.PlatnikAdresH?.Kod),
                                 new XElement("Miasto", dokument.PlatnikAdresH?.Miejscowosc),
                                 new XElement("Wojewodztwo",
-                                    new XAttribute("Ident", dokument.PlatnikAdresH?.Wojwodztwo_Id),
+                                    new XAttribute("Ident", (object)dokument.PlatnikAdresH?.Wojwodztwo_Id ?? ""),
                                     new XElement("Nazwa", dokument.PlatnikAdresH?.Wojewodztwo?.Nazwa)
                         ),
                                 new XElement("Panstwo",
-                                    new XAttribute("Ident", dokument.PlatnikAdresH?.Panstwo_Id),
+                                    new XAttribute("Ident", (object)dokument.PlatnikAdresH?.Panstwo_Id ?? ""),
                                     new XElement("Nazwa", dokument.PlatnikAdresH?.Panstwo?.Nazwa)
                         )
                                 )));
@@ -195,7 +195,7 @@ namespace adKontrolkiADVv2.HtmlNX
                 new XElement("Platnosci",
                     new XElement("PlatnoscGotowkowa",
                         new XElement("KwotaWalut", 0),
-                        new XElement("Kwota", dokument.PlatnosciDokumentu.Where(platnosc => platnosc.FormaPlatnosci_Id == 1).Select(plat => plat.KwotaPlatnosci)),
+                        new XElement("Kwota", dokument.PlatnosciDokumentu.Where(platnosc => platnosc.FormaPlatnosci_Id == 1).Sum(plat => plat.KwotaPlatnosci)),
                         new XElement("DokWaluta", 0),
                         new XElement("DokWalKurs", 0),
                         new XElement("DokWalLiczbaJedn", 0),
@@ -244,7 +244,7 @@ namespace adKontrolkiADVv2.HtmlNX
                         ),
                     new XElement("PlatnoscPrzelewem",
                         new XElement("KwotaWalut", 0),
-                        new XElement("Kwota", dokument.PlatnosciDokumentu.Where(platnosc => platnosc.FormaPlatnosci_Id == 2).Select(plat => plat.KwotaPlatnosci)),
+                        new XElement("Kwota", dokument.PlatnosciDokumentu.Where(platnosc => platnosc.FormaPlatnosci_Id == 2).Sum(plat => plat.KwotaPlatnosci)),
                         new XElement("DokWaluta", 0),
                         new XElement("DokWalKurs", 0),
                         new XElement("DokWalLiczbaJedn", 0),
@@ -439,7 +439,7 @@ namespace adKontrolkiADVv2.HtmlNX
                 new XElement("Platnosci",
                     new XElement("PlatnoscGotowkowa",
                         new XElement("KwotaWalut", 0),
-                        new XElement("Kwota", dokument.PlatnosciDokumentu.Where(platnosc => platnosc.FormaPlatnosci_Id == 1).Select(plat => plat.KwotaPlatnosci)),
+                        new XElement("Kwota", dokument.PlatnosciDokumentu.Where(platnosc => platnosc.FormaPlatnosci_Id == 1).Sum(plat => plat.KwotaPlatnosci)),
                         new XElement("DokWaluta", 0),
                         new XElement("DokWalKurs", 0),
                         new XElement("DokWalLiczbaJedn", 0),
@@ -488,7 +488,7 @@ namespace adKontrolkiADVv2.HtmlNX
                         ),
                     new XElement("PlatnoscPrzelewem",
                         new XElement("KwotaWalut", 0),
-                        new XElement("Kwota", dokument.PlatnosciDokumentu.Where(platnosc => platnosc.FormaPlatnosci_Id == 2).Select(plat => plat.KwotaPlatnosci)),
+                        new XElement("Kwota", dokument.PlatnosciDokumentu.Where(platnosc => platnosc.FormaPlatnosci_Id == 2).Sum(plat => plat.KwotaPlatnosci)),
                         new XElement("DokWaluta", 0),
                         new XElement("DokWalKurs", 0),
                         new XElement("DokWalLiczbaJedn", 0),
