@@ -31,7 +31,7 @@ namespace adKontrolkiADVv2.tordeToext
                     // join the four conditions with AND.
                     string scenariuszWarunek = scenariuszGT == null ? " (1=1) " : " (tr_Scenariusz = @tr_Scenariusz) ";
                     string etapWarunek = etapGT == null ? " (1=1) " : " (tr_Etap = @tr_Etap) ";
-                    string uzytkownikWarunek = uzytkownikGT == null ? " (1=1) " : " (adr__Ewid.adr_IdObiektu = @UzytkownikId) ";
+                    string uzytkownikWarunek = uzytkownikGT == null ? " (1=1) " : " (mo.adr_IdObiektu = @UzytkownikId) ";
                     
                     // The date filter builds its own condition and parameters; they are passed
                     // alongside the fixed three.
@@ -57,7 +57,7 @@ namespace adKontrolkiADVv2.tordeToext
                       ,et.*
                       ,mo.*
 
-                      ,adr__Ewid.adr_IdObiektu AS UzytkownikId
+                      ,mo.adr_IdObiektu AS UzytkownikId
                     FROM tr__Transakcja
                     LEFT OUTER JOIN adr__Ewid mo ON mo.adr_Id = tr_MaObsluzyc
                     LEFT OUTER JOIN dok__Dokument of ON of.dok_Id = tr_Oferta
