@@ -162,7 +162,7 @@ namespace bravaFen
                                         // Class byte 0xFF with GET DATA and P1 = 0 asks the reader
                                         // itself for the card's identifier; Le = 0 requests the
                                         // full length.
-                                        PCSC.Iso7816.CommandApdu capdu = new PCSC.Iso7816.CommandApdu(PCSC.Iso7816.IsoCase.Case1, reader.ActiveProtocol)
+                                        PCSC.Iso7816.CommandApdu capdu = new PCSC.Iso7816.CommandApdu(PCSC.Iso7816.IsoCase.Case2Short, reader.ActiveProtocol)
                                         {
                                             CLA = 0xFF,
                                             Instruction = PCSC.Iso7816.InstructionCode.GetData,
@@ -176,7 +176,7 @@ namespace bravaFen
                                             SCardPCI pioRecvPci = new SCardPCI(); ;
                                             IntPtr pioSendPci = SCardPCI.GetPci(reader.ActiveProtocol);
 
-                                            // 256 bytes is the largest short response a Case 1
+                                            // 256 bytes is the largest short response a Case 2
                                             // exchange can return; Transmit shrinks bRecv to the
                                             // actual length through ref.
                                             byte[] bRecv = new byte[256];
@@ -184,7 +184,7 @@ namespace bravaFen
                                             byte[] bSend = capdu.ToArray();
                                             PCSC.SCardError sc = reader.Transmit(pioSendPci, bSend, pioRecvPci, ref bRecv);
 
-                                            PCSC.Iso7816.ResponseApdu rapdu = new PCSC.Iso7816.ResponseApdu(bRecv, PCSC.Iso7816.IsoCase.Case1, reader.ActiveProtocol);
+                                            PCSC.Iso7816.ResponseApdu rapdu = new PCSC.Iso7816.ResponseApdu(bRecv, PCSC.Iso7816.IsoCase.Case2Short, reader.ActiveProtocol);
 
                                             lock (apduLock)
                                             {

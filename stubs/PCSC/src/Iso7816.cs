@@ -5,8 +5,8 @@ using System.Linq;
 
 namespace PCSC.Iso7816
 {
-    /// <summary>Case 1: header only, no command data and no expected response length.</summary>
-    public enum IsoCase { Case1 }
+    /// <summary>Case 1: header only; case 2 short: header and a one-byte expected response length Le.</summary>
+    public enum IsoCase { Case1, Case2Short }
 
     public enum InstructionCode : byte { GetData = 0xCA }
 
@@ -26,9 +26,11 @@ namespace PCSC.Iso7816
         public byte P2 { get; set; }
         public int Le { get; set; }
 
-        /// <summary>A case 1 command is its four header bytes; Le has no place in it.</summary>
+        /// <summary>A case 1 command is its four header bytes; case 2 short adds Le (0 asks for up to 256 bytes).</summary>
         public byte[] ToArray()
         {
+            if (Case == IsoCase.Case2Short)
+                return new byte[] { CLA, (byte)Instruction, P1, P2, (byte)Le };
             return new byte[] { CLA, (byte)Instruction, P1, P2 };
         }
     }

@@ -107,9 +107,11 @@ namespace PCSC
             if (id == null)
                 return SCardError.RemovedCard;
 
-            byte[] odpowiedz = sendBuffer[0] == 0xFF && sendBuffer[1] == 0xCA && sendBuffer[2] == 0x00
-                ? id.Concat(new byte[] { 0x90, 0x00 }).ToArray()
-                : new byte[] { 0x6D, 0x00 };
+            // GET DATA of the card's identifier is a case 2 command: without its Le byte the answer is 67 00 (wrong length).
+            byte[] odpowiedz = sendBuffer[0] != 0xFF || sendBuffer[1] != 0xCA || sendBuffer[2] != 0x00
+                ? new byte[] { 0x6D, 0x00 }
+                : sendBuffer.Length != 5 ? new byte[] { 0x67, 0x00 }
+                : id.Concat(new byte[] { 0x90, 0x00 }).ToArray();
             if (receiveBuffer == null || receiveBuffer.Length < odpowiedz.Length)
                 return SCardError.InsufficientBuffer;
             Array.Copy(odpowiedz, receiveBuffer, odpowiedz.Length);
