@@ -204,7 +204,7 @@ namespace zenmeLor
                             if (!File.Exists("Interop.DbManLib.dll"))
                             {
                                 AutoResetEvent zd1 = new AutoResetEvent(false);
-                                string par = "\"" + sciezkaNavireo + "DbMan.dll\" /asmversion: " + wersja + " /machine:x86 /NAMESPACE:DbManLib /out: Interop.DbManLib.dll";
+                                string par = "\"" + sciezkaNavireo + "DbMan.dll\" /asmversion:" + wersja + " /machine:x86 /NAMESPACE:DbManLib /out:Interop.DbManLib.dll";
                                 // Process.Start runs on a separate STA thread and the caller waits
                                 // at most 5 seconds for it to be started. The wait only covers
                                 // launching the tool, not TlbImp2 finishing, so the output file
@@ -264,7 +264,7 @@ namespace zenmeLor
                             }
                             if (!File.Exists("Interop.InsERT.dll"))
                             {
-                                string par = "\"" + sciezkaNavireo + "GTA64.dll\" /asmversion: " + FileVersionInfo.GetVersionInfo(sciezkaNavireo + "GTA64.dll").FileVersion + " /machine:x86 /NAMESPACE:InsERT /out:Interop.InsERT.dll";
+                                string par = "\"" + sciezkaNavireo + "GTA64.dll\" /asmversion:" + FileVersionInfo.GetVersionInfo(sciezkaNavireo + "GTA64.dll").FileVersion + " /machine:x86 /NAMESPACE:InsERT /out:Interop.InsERT.dll";
                                 AutoResetEvent zd = new AutoResetEvent(false);
                                 Thread zwatek = new Thread(delegate ()
                                 {
@@ -316,7 +316,7 @@ namespace zenmeLor
                             }
                             if (!File.Exists("Interop.InsERT4.dll"))
                             {
-                                string par = "\"" + sciezkaNavireo + "GTA64.dll\" /asmversion: " + FileVersionInfo.GetVersionInfo(sciezkaNavireo + "GTA64.dll").FileVersion + " /machine:x86 /NAMESPACE:InsERT /out:Interop.InsERT4.dll";
+                                string par = "\"" + sciezkaNavireo + "GTA64.dll\" /asmversion:" + FileVersionInfo.GetVersionInfo(sciezkaNavireo + "GTA64.dll").FileVersion + " /machine:x86 /NAMESPACE:InsERT /out:Interop.InsERT4.dll";
                                 AutoResetEvent zd = new AutoResetEvent(false);
                                 Thread zwatek = new Thread(delegate ()
                                 {
