@@ -243,7 +243,7 @@ namespace dordaVio.Encje
             {
                 // Only an empty stored number falls back to the batches; a null stored number is
                 // returned as is. Reading Partie here may run the batch query.
-                if (numerSeryjny == "" && Partie.Any())
+                if (numerSeryjny == "" && Partie?.Any() == true)
                 {
                     // Pierwszy numer seryjny z pozycji
                     return Partie.First().Numer;
