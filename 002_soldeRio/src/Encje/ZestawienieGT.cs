@@ -49,10 +49,11 @@ namespace soldeRio.Encje
                 }
                 else return kategoriaZestawien;
             }
-            // Only the cached object is replaced; KategoriaZestawien_Id is not updated to match.
+            // The setter also updates KategoriaZestawien_Id; assigning null clears the id.
             set
             {
                 kategoriaZestawien = value;
+                KategoriaZestawien_Id = value?.Id ?? 0;
             }
         }
         #endregion

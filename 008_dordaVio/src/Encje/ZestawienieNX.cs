@@ -44,11 +44,11 @@ namespace dordaVio.Encje
                 else
                     return kategoriaZestawien;
             }
-            // The setter does not update KategoriaZestawien_Id; after assigning null the getter
-            // fetches the category again from the old id.
+            // The setter also updates KategoriaZestawien_Id; assigning null clears the id.
             set
             {
                 kategoriaZestawien = value;
+                KategoriaZestawien_Id = value?.Id ?? 0;
             }
         }
 
