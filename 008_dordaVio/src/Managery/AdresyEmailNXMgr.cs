@@ -21,8 +21,8 @@ namespace dordaVio.Managery
         }
 
         /// <summary>
-        /// Succeeds only when exactly one row comes back; zero rows, or several rows because the
-        /// subject has more than one address, both give false.
+        /// Succeeds when at least one row comes back; several rows because the subject has more
+        /// than one address give the first one, and zero rows give false.
         /// </summary>
         public bool PobierzAdresEmail(out IAdresEmailERP adresEmail, out string err, int adrEmail_id)
         {
@@ -39,13 +39,13 @@ namespace dordaVio.Managery
 	                    1 AS am_Rodzaj
                     FROM [ModelDanychContainer].[Kontakty] k
                     LEFT JOIN [ModelDanychContainer].[Adresy_AdresPodmiotu] ap on ap.Podmiot_Id = k.Podmiot_Id
-                    WHERE k.Rodzaj_Id = 3 AND k.Id = @id", //Rodzaj_id-> 3 to jest wskazanie, że kontakt to jest typ email
+                    WHERE k.Rodzaj_Id = 3 AND k.Id = @id
+                    ORDER BY ap.Id ASC", //Rodzaj_id-> 3 to jest wskazanie, że kontakt to jest typ email
                     new SqlParameter[] { new SqlParameter("@id", adrEmail_id) },
                     10))
                 {
-                    // Treating more than one row as failure means the id alone does not guarantee
-                    // success if the join multiplies rows.
-                    if (dt.Rows.Count == 1)
+                    // Rows multiplied by the join are the same contact, so the first one is taken.
+                    if (dt.Rows.Count >= 1)
                     {
                         adresEmail = AdresEmailNX.EncjaZRow(dt.Rows[0], BazaERP);
                         err = "";
@@ -54,7 +54,7 @@ namespace dordaVio.Managery
                     else
                     {
                         adresEmail = null;
-                        err = $"PobierzAdresEmail({adrEmail_id.NaString()}): dt.Rows.Count != 1";
+                        err = $"PobierzAdresEmail({adrEmail_id.NaString()}): dt.Rows.Count == 0";
                         return false;
                     }
                 }
