@@ -1036,6 +1036,7 @@ namespace dordaVio.Managery
                         // Keyed by kh_Id so that the repeated rows of one partner merge into a
                         // single entity. Values.ToArray() follows no documented order.
                         Dictionary<int, IKontrahentERP> dslKontrahenci = new Dictionary<int, IKontrahentERP>();
+                        HashSet<string> dodaneCechy = new HashSet<string>();
 
                         foreach(DataRow dr in dt.Rows)
                         {
@@ -1064,6 +1065,7 @@ namespace dordaVio.Managery
                                 // kontrahent.Cechy.
                                 if(dr["ck_IdCecha"].NaInt() != 0)
                                 {
+                                    dodaneCechy.Add(dr["kh_Id"].NaInt() + ":" + dr["ck_IdCecha"].NaInt());
                                     ICechaKontrahentaERP cecha_kontrahenta = CechaKontrahentaNX.EncjaZRow(dr, this.BazaERP);
                                     ICecha_KontrahentERP cecha = Cecha_KontrahentNX.EncjaZRow(dr, this.BazaERP);
                                     cecha.Kontrahent = kontrahent;
@@ -1089,8 +1091,10 @@ namespace dordaVio.Managery
                                 // A repeated row for a known partner means another joined row,
                                 // usually another feature. The feature is appended by copying
                                 // Cechy into a list and writing the array back. When the repeat
-                                // comes from a second group or address row, the same feature is
-                                // added again.
+                                // comes from a second group or address row, a feature already
+                                // added, or a missing one, is skipped.
+                                if (dr["ck_IdCecha"].NaInt() == 0 || !dodaneCechy.Add(dr["kh_Id"].NaInt() + ":" + dr["ck_IdCecha"].NaInt()))
+                                    continue;
                                 IKontrahentERP kontrahent = dslKontrahenci[dr["kh_Id"].NaInt()];
                                 ICechaKontrahentaERP cecha_kontrahenta = CechaKontrahentaNX.EncjaZRow(dr, this.BazaERP);
                                 ICecha_KontrahentERP cecha = Cecha_KontrahentNX.EncjaZRow(dr, this.BazaERP);
