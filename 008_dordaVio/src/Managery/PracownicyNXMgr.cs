@@ -27,8 +27,8 @@ namespace dordaVio.Managery
 
 		/// <summary>
 		/// Reads one employee by Id and succeeds only on exactly one row. The join to PodmiotGrupa
-		/// can yield one row per group, so an employee in two or more groups gets several rows and
-		/// this lookup fails.
+		/// takes one group per entity (the lowest Grupy_Id), so an employee in two or more groups
+		/// still gives a single row.
 		/// </summary>
 		public bool PobierzPracownika(out IPracownikERP pracownik, out string err, int pr_id)
 		{
@@ -51,7 +51,7 @@ namespace dordaVio.Managery
                     FROM [ModelDanychContainer].[Pracownicy] pr
                     LEFT JOIN [ModelDanychContainer].[Osoby] os ON pr.Osoba_Id = os.Id
                     LEFT OUTER JOIN [ModelDanychContainer].[Podmioty] p ON p.Id = os.Podmiot_Id
-                    LEFT OUTER JOIN [ModelDanychContainer].PodmiotGrupa pg ON pg.Podmioty_Id = os.Podmiot_Id
+                    LEFT OUTER JOIN (SELECT Podmioty_Id, MIN(Grupy_Id) AS Grupy_Id FROM [ModelDanychContainer].PodmiotGrupa GROUP BY Podmioty_Id) pg ON pg.Podmioty_Id = os.Podmiot_Id
                     WHERE pr.Id = @id
                     /*ORDER BY os.Nazwisko ASC, os.Imie ASC*/",
 								 new SqlParameter[] {
