@@ -43,14 +43,13 @@ namespace dordaVio.Managery
                         ks.NazwaBanku as rb_Bank, 
                         w.Symbol as rb_IdWaluty,
                         CASE 
-                        cgf.WlascicielPodstawowego_Id 
-                        WHEN null THEN '0' 
+                        WHEN cgf.WlascicielPodstawowego_Id IS NULL THEN '0' 
                         else '1' 
                         END as rb_Podstawowy
                         FROM [ModelDanychContainer].[CentraGromadzeniaFinansow_RachunekBankowy] cgf
                         left join [ModelDanychContainer].[Podmioty] p
                         on cgf.Wlasciciel_Id = p.Id
-                        left join Nexo_DemoGratNexoPro.ModelDanychContainer.KodySWIFT ks
+                        left join [ModelDanychContainer].[KodySWIFT] ks
                         on cgf.KodSWIFTId = ks.Id
                         left join [ModelDanychContainer].[Waluty] w
                         on w.Id = cgf.Waluta_Id
