@@ -75,7 +75,7 @@ namespace dordaVio.Managery
 						FROM [ModelDanychContainer].[KodyKreskowe] kk
 						LEFT OUTER JOIN ModelDanychContainer.JednostkiMiarAsortymentow jma ON jma.Id = kk.JednostkaMiaryAsortymentu_Id
 						--WHERE jma.AsortymentPodstawowej_Id IS NULL AND jma.Asortyment_Id = @id
-                    ) KKK ON KKK.kk_IdTowar = aso.Id
+                    ) KKK ON KKK.kk_IdTowar = aso.Id AND KKK.kk_Kod = @kod
                     --LEFT OUTER JOIN (SELECT JednostkaMiaryAsortymentu_Id, STRING_AGG(ISNULL(Kod, ''), ';') AS Kody FROM ModelDanychContainer.KodyKreskowe GROUP BY JednostkaMiaryAsortymentu_Id) KODY ON KODY.JednostkaMiaryAsortymentu_Id = jma.Id
                     WHERE kk.Kod = @kod OR KKK.kk_Kod = @kod", new SqlParameter[] { new SqlParameter("@kod", kodKreskowy) }, 10))
                 {
@@ -210,7 +210,7 @@ namespace dordaVio.Managery
 						FROM [ModelDanychContainer].[KodyKreskowe] kk
 						LEFT OUTER JOIN ModelDanychContainer.JednostkiMiarAsortymentow jma ON jma.Id = kk.JednostkaMiaryAsortymentu_Id
 						--WHERE jma.AsortymentPodstawowej_Id IS NULL AND jma.Asortyment_Id = @id
-                    ) KKK ON KKK.kk_IdTowar = aso.Id
+                    ) KKK ON KKK.kk_IdTowar = aso.Id AND KKK.kk_Kod = @kod
                     --LEFT OUTER JOIN (SELECT JednostkaMiaryAsortymentu_Id, STRING_AGG(ISNULL(Kod, ''), ';') AS Kody FROM ModelDanychContainer.KodyKreskowe GROUP BY JednostkaMiaryAsortymentu_Id) KODY ON KODY.JednostkaMiaryAsortymentu_Id = jma.Id
                     WHERE (kk.Kod = @kod OR KKK.kk_Kod = @kod) AND aso.IsInRecycleBin = 0", new SqlParameter[] { new SqlParameter("@kod", kodKreskowy) }, 10))
                 {
