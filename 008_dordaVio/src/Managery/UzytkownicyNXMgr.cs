@@ -130,7 +130,7 @@ namespace dordaVio.Managery
         }
 
         /// <summary>
-        /// Only rows with Ukryty = 0 are returned.
+        /// Only rows whose Ukryty matches the given status are returned.
         /// </summary>
         public bool PobierzUzytkownikow(out IUzytkownikERP[] uzytkownicy, out string err, StatusUzytkownikaERP status)
         {
@@ -152,7 +152,7 @@ namespace dordaVio.Managery
                     LEFT OUTER JOIN [ModelDanychContainer].KontaPocztowe k ON k.Id = u.PodstawoweKontoPocztoweId
                     LEFT OUTER JOIN [ModelDanychContainer].Pracownicy p ON p.Osoba_Id = u.Osoba_Id
 
-                    WHERE u.Ukryty = 0
+                    WHERE u.Ukryty = @st
                     /*ORDER BY o.Nazwisko ASC, o.Imie ASC*/",
                     new SqlParameter[] { new SqlParameter("@st", status == StatusUzytkownikaERP.Aktywny ? 0 : 1) }))
                 {
