@@ -241,13 +241,13 @@ namespace MontazystaZalneTec.Baza.Encje
                                 new SqlParameter("@Montaz_Id", this.Montaz_Id),
                                                new SqlParameter("@DataWykonania", this.DataWykonania),
                                                new SqlParameter("@IloscDemontowana", this.IloscDemontowana),
-                                               new SqlParameter("@Uzytkownik_NazwiskoImie", this.Uzytkownik_NazwiskoImie),
+                                               new SqlParameter("@Uzytkownik_NazwiskoImie", (object)this.Uzytkownik_NazwiskoImie ?? DBNull.Value),
                                                new SqlParameter("@Uzytkownik_Id", this.Uzytkownik_Id),
-                                               new SqlParameter("@DokumentPW_NrPelny", this.DokumentPW_NrPelny),
+                                               new SqlParameter("@DokumentPW_NrPelny", (object)this.DokumentPW_NrPelny ?? DBNull.Value),
                                                new SqlParameter("@DokumentPW_Id", this.DokumentPW_Id),
-                                               new SqlParameter("@DokumentRW_NrPelny", this.DokumentRW_NrPelny),
+                                               new SqlParameter("@DokumentRW_NrPelny", (object)this.DokumentRW_NrPelny ?? DBNull.Value),
                                                new SqlParameter("@DokumentRW_Id", this.DokumentRW_Id),
-                                               new SqlParameter("@Uwagi", this.Uwagi),
+                                               new SqlParameter("@Uwagi", (object)this.Uwagi ?? DBNull.Value),
                                             }, false, true)
                 }, IsolationLevel.Serializable, "Montazysta", odp))
                     {
@@ -295,13 +295,13 @@ namespace MontazystaZalneTec.Baza.Encje
                                                                     new SqlParameter("@Montaz_Id", this.Montaz_Id),
                                                new SqlParameter("@DataWykonania", this.DataWykonania),
                                                new SqlParameter("@IloscDemontowana", this.IloscDemontowana),
-                                               new SqlParameter("@Uzytkownik_NazwiskoImie", this.Uzytkownik_NazwiskoImie),
+                                               new SqlParameter("@Uzytkownik_NazwiskoImie", (object)this.Uzytkownik_NazwiskoImie ?? DBNull.Value),
                                                new SqlParameter("@Uzytkownik_Id", this.Uzytkownik_Id),
-                                               new SqlParameter("@DokumentPW_NrPelny", this.DokumentPW_NrPelny),
+                                               new SqlParameter("@DokumentPW_NrPelny", (object)this.DokumentPW_NrPelny ?? DBNull.Value),
                                                new SqlParameter("@DokumentPW_Id", this.DokumentPW_Id),
-                                               new SqlParameter("@DokumentRW_NrPelny", this.DokumentRW_NrPelny),
+                                               new SqlParameter("@DokumentRW_NrPelny", (object)this.DokumentRW_NrPelny ?? DBNull.Value),
                                                new SqlParameter("@DokumentRW_Id", this.DokumentRW_Id),
-                                               new SqlParameter("@Uwagi", this.Uwagi),                                     
+                                               new SqlParameter("@Uwagi", (object)this.Uwagi ?? DBNull.Value),                                     
                                  }, false, false)
                 }, IsolationLevel.Serializable, "Montazysta", odp))
                     {
