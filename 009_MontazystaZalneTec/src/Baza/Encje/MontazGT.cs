@@ -203,11 +203,11 @@ namespace MontazystaZalneTec.Baza.Encje
                 // Amount handed out, in the kit's unit. It is the net assembled amount converted
                 // by PrzelicznikJm, minus what is still in stock on the PW document. For example,
                 // IloscZmontowana 10, dismantled 2, PrzelicznikJm 2 and 3 remaining gives (10 - 2)
-                // / 2 - 3 = 1. The divisor comes from the komplet field, not the Komplet property,
-                // so it is 1 whenever the kit has not been loaded yet.
+                // / 2 - 3 = 1. The divisor comes from the Komplet property, so it is 1 only when
+                // there is no kit.
                 if (DokumentPW != null)
                     return
-                       (this.IloscZmontowana - Demontaze.Sum(d => d.IloscDemontowana)) / ( komplet == null ? 1 : komplet.PrzelicznikJm )
+                       (this.IloscZmontowana - Demontaze.Sum(d => d.IloscDemontowana)) / ( Komplet == null ? 1 : Komplet.PrzelicznikJm )
                         - DokumentPW.PozycjeDokumentu.Sum( p => 
                             p.DokMagRuchy.Sum( r => r.RuchySerii.Where( 
                                 x => x.Magazyn_Id == r.Magazyn_Id
@@ -233,14 +233,14 @@ namespace MontazystaZalneTec.Baza.Encje
             {
                 // Stock still left on the PW document, converted back by PrzelicznikJm. For
                 // example, 3 remaining times PrzelicznikJm 2 gives 6. As in Ilosc_Rozdysponowana,
-                // the factor is 1 when the komplet field is still null.
+                // the factor is 1 when there is no kit.
                 if( DokumentPW != null )
                     return
                         DokumentPW.PozycjeDokumentu.Sum(p =>
                             p.DokMagRuchy.Sum(r => r.RuchySerii.Where(
                                 x => x.Magazyn_Id == r.Magazyn_Id
                                     && x.Rodzaj != RodzajDokMagRuchuERP.Rozchod).Sum(x => x.Pozostalo))) *
-                            ( komplet == null ? 1 : komplet.PrzelicznikJm );
+                            ( Komplet == null ? 1 : Komplet.PrzelicznikJm );
                 else
                     return 0;
             }
