@@ -233,13 +233,13 @@ namespace MontazystaZalneTec.Baza.Encje
                         else if (dt.Rows.Count > 1)
                         {
                             encja = PoleUstawienia.EncjaZRow(dt.Rows[0], bazaMagazyn);
-                            // This delete ignores Uzytkownik_Id, so the same name saved for other
-                            // users is removed too.
+                            // This delete is limited to the kept row's Uzytkownik_Id, so the same
+                            // name saved for other users is left untouched.
                             using (DataTable dt_del = bazaMagazyn.BazaSQL.Zapytanie(
                                 @"
                                     DELETE FROM _montazystaGT_PoleUstawienia
-                                    WHERE Nazwa = @nazwa AND Id <> @id",
-                                new SqlParameter[] { new SqlParameter("@nazwa", nazwa), new SqlParameter("@id", encja.Id) }, 10
+                                    WHERE Nazwa = @nazwa AND Uzytkownik_Id = @Uzytkownik_Id AND Id <> @id",
+                                new SqlParameter[] { new SqlParameter("@nazwa", nazwa), new SqlParameter("@Uzytkownik_Id", encja.Uzytkownik_Id), new SqlParameter("@id", encja.Id) }, 10
                                 ))
                             { }
                             // The kept row is returned even if the delete fails inside the
