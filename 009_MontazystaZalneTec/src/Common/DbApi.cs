@@ -191,7 +191,7 @@ namespace MontazystaZalneTec.Common
             
             Debug.WriteLine(string.Format(@"Połączono z bazą danych {0}.",builder.InitialCatalog));
 
-            connection = new SqlConnection(builder.ToString());            
+            Connection = new SqlConnection(builder.ToString());            
         }
 
         public void PolaczWgConnectionString(string connectionString, string nazwaAplikacji = @"MontazystaGT") 
