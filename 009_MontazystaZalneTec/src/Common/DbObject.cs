@@ -152,8 +152,10 @@ namespace MontazystaZalneTec.Common
                 primaryKeys = DbApi.Get().Result(@"
 SELECT c.name FROM sys.tables t
 LEFT JOIN sys.indexes i ON t.object_id = i.object_id
-LEFT JOIN sys.columns c ON c.column_id = i.index_id AND c.object_id = t.object_id
-WHERE i.is_primary_key = 1 AND t.name = @name", new SqlParameter[] { new SqlParameter(@"@name", tableName) }).AsEnumerable().Select(dr => dr.Field<string>(@"name")).ToArray();                
+LEFT JOIN sys.index_columns ic ON ic.object_id = i.object_id AND ic.index_id = i.index_id
+LEFT JOIN sys.columns c ON c.column_id = ic.column_id AND c.object_id = t.object_id
+WHERE i.is_primary_key = 1 AND t.name = @name
+ORDER BY ic.key_ordinal", new SqlParameter[] { new SqlParameter(@"@name", tableName) }).AsEnumerable().Select(dr => dr.Field<string>(@"name")).ToArray();                
                 return primaryKeys;
             }
             else
@@ -204,9 +206,9 @@ WHERE i.is_primary_key = 1 AND t.name = @name", new SqlParameter[] { new SqlPara
         /// </summary>
         public int CompareTo(object obj)
         {
-            if (obj != DBNull.Value)
+            if (obj != null && obj != DBNull.Value)
                 if (obj.GetType() == typeof(TDbObject))
-                    return (obj as TDbObject).PrimaryKey.CompareTo(PrimaryKey);
+                    return Comparer<object>.Default.Compare((obj as TDbObject).PrimaryKey, PrimaryKey);
             return 0;
         }
 
@@ -276,13 +278,13 @@ WHERE i.is_primary_key = 1 AND t.name = @name", new SqlParameter[] { new SqlPara
                         }
                     }
 
-                    // @@identity is converted to int and becomes the new key; it reflects the last
-                    // identity in the session, including one from a trigger.
+                    // SCOPE_IDENTITY() is converted to int and becomes the new key; it reflects the
+                    // last identity in this scope, not one from a trigger.
                     fields[primaryKey] = DbApi.Get().Result<int>(
                         @"INSERT INTO " + GetTableName() +
                         @" (" + String.Join(@", ", columns_values.Keys.ToArray()) + @")" +
                         @" VALUES (" + String.Join(@", ", columns_values.Values.ToArray()) + @")" +
-                        @"; SELECT @@identity;", parameters.ToArray());
+                        @"; SELECT SCOPE_IDENTITY();", parameters.ToArray());
                 }
                 catch (Exception ex)
                 {
