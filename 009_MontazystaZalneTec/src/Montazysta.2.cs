@@ -498,7 +498,17 @@ namespace MontazystaZalneTec {
                         }
                         rw.Zamknij();
                     } catch (System.Exception e) {
-                        err = "Błąd tworzenia RW: " + SferaCore.TranslateCOMException(e); demontaz = null; return false;
+                        err = "Błąd tworzenia RW: " + SferaCore.TranslateCOMException(e);
+                        if (id_OkPW > 0) {
+                            try {
+                                pw = (InsERT.SuDokument)dm.Wczytaj(id_OkPW);
+                                if (pw != null)
+                                    pw.Usun(false);
+                            } catch (Exception ex) {
+                                err += "Błąd Usuwania PW, " + SferaCore.TranslateCOMException(ex);
+                            }
+                        }
+                        demontaz = null; return false;
                     }
                     #endregion
 
