@@ -697,9 +697,9 @@ namespace MontazystaZalneTec
                                 }
 
                             // This loop runs for the advanced pallet kind and whenever an explicit
-                            // list of outputs is given, and spreads the cost by quantity times
-                            // weight (Item4).
-                            if (rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv || kompletyWyjscioweIloscKodWaga != null)
+                            // list of outputs is given for a kind other than the plain pallet kind,
+                            // and spreads the cost by quantity times weight (Item4).
+                            if (rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletamiAdv || (rodzaj != RodzajMontazu.ProporcjonalnyCalosciowyPaletami && kompletyWyjscioweIloscKodWaga != null))
                                 foreach (var artykuly in ((rodzaj == RodzajMontazu.ProporcjonalnyCalosciowyPaletami)?kompletyWyjscioweIloscKodWaga.Where(k => k.Item1.Rodzaj == RodzajTowaruERP.Towar) : kompletyWyjscioweIloscKodWaga))
                                 {
                                     try

@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using adWspolne;
 using MontazystaZalneTec;
 using MontazystaZalneTec.Baza;
 using MontazystaZalneTec.Baza.Encje;
@@ -117,6 +118,24 @@ namespace Produkcja.Tests
             Assert.Equal(1m, rw.IloscMagazynowa);
             Assert.True(MontazGT.Wczytaj(out MontazGT zapisany, serwer.Baza.BazaGT, montaz.Id, true));
             Assert.Equal(1m, zapisany.Demontaze.Sum(d => d.IloscDemontowana));
+        }
+
+        [Fact]
+        public void Montaz_paletowy_przyjmuje_kazdy_wyrob_raz()
+        {
+            var towary = serwer.Baza.BazaGT.Towary;
+            Assert.True(towary.PobierzTowar(out ITowarERP noga, out string err, SerwerMontazysty.Noga), err);
+            Assert.True(towary.PobierzTowar(out ITowarERP wkret, out err, SerwerMontazysty.Wkret), err);
+
+            // 8 screws go out on the RW and 2 legs come in on the PW, in one line.
+            Assert.True(Montazysta.GT_MontujProporcjonalnieCalosciowoZkodami(out err, out MontazGT montaz, serwer.Subiekt, serwer.Baza.BazaGT, serwer.Operator,
+                PochodzenieMontazu.KompletacjaPLUS, "test", new[] { new Tuple2<ITowarERP, decimal, string, decimal>(noga, 2m, null, 1m) },
+                new[] { new Tuple2<ITowarERP, decimal, string>(wkret, 8m, null) }, null, 2m, false, 1, 1, SerwerMontazysty.Magazyn, "", null, "",
+                SerwerMontazysty.Magazyn, "", null, false, false, false, false, false, 0, 0, 0, 0, null), err);
+
+            var pw = montaz.DokumentPW.PozycjeDokumentu.Single();
+            Assert.Equal(SerwerMontazysty.Noga, pw.Towar_Id);
+            Assert.Equal(2m, pw.IloscMagazynowa);
         }
 
         /// <summary>
