@@ -213,10 +213,9 @@ namespace MontazystaZalneTec
                         }
                     }
 
-                    // Runs for the Adv mode or whenever per-item tuples were passed, so with the
-                    // pallet mode and a non-empty array the items are added twice: once above and
-                    // once here (filtered to positive quantities).
-                    if (cx.Var(a => a.RodzajMontazu_ProporcjonalnyCalosciowyPaletamiAdv) || cx.Var(a => a.kompletyPWIloscKodWaga).Count() != 0)
+                    // Runs for the Adv mode or whenever per-item tuples were passed outside the
+                    // pallet mode, so in the pallet mode each item is added only once, above.
+                    if (cx.Var(a => a.RodzajMontazu_ProporcjonalnyCalosciowyPaletamiAdv) || (!cx.Var(a => a.RodzajMontazu_ProporcjonalnyCalosciowyPaletami) && cx.Var(a => a.kompletyPWIloscKodWaga).Count() != 0))
                     {
                         // In Adv mode without the pallet flag, tuples with zero quantity are also
                         // added.
