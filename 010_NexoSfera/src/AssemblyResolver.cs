@@ -138,8 +138,8 @@ namespace NexoSfera
                 uchwyt = GetUchwyt(UI, UruchamiajGestora ? ProductId.Gestor : ProductId.Subiekt);
 
             // Only one operator is kept per instance. Once someone has logged in, another guid
-            // gets false without any new login attempt, and the same guid gets true without
-            // checking the password.
+            // gets false without any new login attempt, and the same guid has its password
+            // checked again.
             if (!this.operatorId.HasValue)
             {
                 if (uchwyt.ZalogujOperatora(guid, haslo))
@@ -151,7 +151,7 @@ namespace NexoSfera
             }
 
             if (this.operatorId.Value.Equals(guid))
-                return true;
+                return uchwyt.ZalogujOperatora(guid, haslo);
             return false;
         }
 
@@ -170,8 +170,9 @@ namespace NexoSfera
                 if (uchwyt == null)
                     uchwyt = GetUchwyt(false, UruchamiajGestora ? ProductId.Gestor : ProductId.Subiekt);
 
-                // When an operator is already stored, the guid and password passed in are ignored.
-                if (this.operatorId.HasValue || uchwyt.ZalogujOperatora(guid.Value, haslo))
+                // When an operator is already stored and no guid is passed, that operator is used.
+                // A passed guid must match the stored operator, and its password is checked.
+                if ((!guid.HasValue && this.operatorId.HasValue) || (guid.HasValue && (!this.operatorId.HasValue || this.operatorId.Value.Equals(guid.Value)) && uchwyt.ZalogujOperatora(guid.Value, haslo)))
                 {
                     if (!this.operatorId.HasValue && guid.HasValue)
                         this.operatorId = guid;
