@@ -171,7 +171,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                     pozycjeTeZetkowe.Select(p => p.ZlecenieLogistyczneId).ToArray(),
                                     out _)
                                     && dokumenty != null
-                                    && dokumenty.Count() > 0)
+                                    && dokumenty.Any(d => d.TerminRealizacji.HasValue))
                                 {
                                     // Documents without TerminRealizacji are left out. The order's
                                     // date becomes the earliest remaining one, with the time cut
@@ -296,19 +296,38 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         else if (ri1000 != null && ri1001 == null)
                         {
                             // RI_1000 on its own can be removed only while nothing has been
-                            // realised on it. No stock has moved yet in that case, so no MM is
-                            // needed.
+                            // realised on it. Any quantity already marked as ready is moved back
+                            // with an MM first.
                             if (ri1000.Zrealizowano == 0)
                             {
-                                if (CyvavoBazaGTExt.OdblokujIWyzerujPozycjeZL(lp)
-                                    && ZlecenieElement.Usun(Program.BazaProdukcji, ri1000.Id))
+                                int documentId = 0;
+                                if (lp.IloscGotowa.NaDecimal() == 0 ||
+                                    Sfera.WystawMM(out err, out documentId,
+                                                out string wystawionoDokNr,
+                                                null, null,
+                                                new Tuple<ITowarERP, decimal>[] { new Tuple<ITowarERP, decimal>(lpTowarERP, lp.IloscGotowa.NaDecimal()) },
+                                                RI_ZP.Cyvavo_MagazynOdprawH45,
+                                                RI_ZP.Cyvavo_MagazynWyrobowH45,
+                                                "Anulowanie pozycji z: " + (dokumentZL == null ? "(usunięty)" : dokumentZL.NrPelny),
+                                                false, true,
+                                                navireo, 0))
                                 {
-                                    err = "";
-                                    return true;
+                                    if (CyvavoBazaGTExt.OdblokujIWyzerujPozycjeZL(lp)
+                                        && ZlecenieElement.Usun(Program.BazaProdukcji, ri1000.Id))
+                                    {
+                                        err = "";
+                                        return true;
+                                    }
+                                    else
+                                    {
+                                        if (documentId != 0) Sfera.UsunDokument(navireo, documentId, true);
+                                        err = "Błąd zapisu danych do bazy ";
+                                        return false;
+                                    }
                                 }
                                 else
                                 {
-                                    err = "Błąd zapisu danych do bazy ";
+                                    err = "Błąd wystawiania dokumentu MM, " + err;
                                     return false;
                                 }
                             }
@@ -980,10 +999,12 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         {
                             if (MessageBox.Show("Anulować pozycję: " + pozycja.Symbol + ", " + pozycja.Nazwa + "?", "Anulowanie pozycji", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
-                                // This uses the first workstation of the chosen user without a
-                                // check. The cancel path for order lines above falls back to the
-                                // order's approving workstation instead.
-                                if (Program.BazaProdukcji.AnulujZlecenie(out anulowanoZP, pozycja.Zlecenie_Id, pozycja.Id, Ustawienia.Handler.WybranyUżytkownik, Ustawienia.Handler.WybranyUzytkownikStanowisko[0], Program.BazaMagazyn))
+                                // This uses the first workstation of the chosen user, falling
+                                // back to the order's approving workstation when there is none.
+                                if (Program.BazaProdukcji.AnulujZlecenie(out anulowanoZP, pozycja.Zlecenie_Id, pozycja.Id, Ustawienia.Handler.WybranyUżytkownik,
+                                    Ustawienia.Handler.WybranyUzytkownikStanowisko != null && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() > 0
+                                        ? Ustawienia.Handler.WybranyUzytkownikStanowisko[0] : pozycja.Zlecenie.StanowiskoAkceptujacy,
+                                    Program.BazaMagazyn))
                                 {
                                     anulowanoPoz = true;
                                     return true;
@@ -1033,7 +1054,10 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     {
                         if (MessageBox.Show("Anulować pozycję: " + pozycja.Symbol + ", " + pozycja.Nazwa + "?", "Anulowanie pozycji", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            if (Program.BazaProdukcji.AnulujZlecenie(out anulowanoZP, pozycja.Zlecenie_Id, pozycja.Id, Ustawienia.Handler.WybranyUżytkownik, Ustawienia.Handler.WybranyUzytkownikStanowisko[0], Program.BazaMagazyn))
+                            if (Program.BazaProdukcji.AnulujZlecenie(out anulowanoZP, pozycja.Zlecenie_Id, pozycja.Id, Ustawienia.Handler.WybranyUżytkownik,
+                                Ustawienia.Handler.WybranyUzytkownikStanowisko != null && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() > 0
+                                    ? Ustawienia.Handler.WybranyUzytkownikStanowisko[0] : pozycja.Zlecenie.StanowiskoAkceptujacy,
+                                Program.BazaMagazyn))
                             {
                                 anulowanoPoz = true;
                                 return true;
@@ -1099,6 +1123,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 if (normy.Count() > 0)
                 {
                     normy = normy.Where(n => n.WariantNumer == norma.WariantNumer).OrderByDescending(n => n.Id).ToArray();
+                    if (normy.Count() > 0) norma = normy[0];
                 }
                 // Assemblies of any other product group are left untouched and reported as
                 // successful.
@@ -1137,6 +1162,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             catch
                             {
                                 err = "Błąd usuwania pozycji RW";
+                                return false;
                             }
                             finally
                             {
