@@ -42,7 +42,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         decimal ilMM = zle.Elementy.Where(e => e.Id != pow.Item1.Id).Sum(e => e.Ilosc);
 
                         decimal ilTeor = ilPoz + ilZew - ilMM;
-                        decimal ilRez = zle.Pozycje.Where(p => p.Id != pow.Item1.Id).Sum(p => p.PozycjaDokZewnetrznego_Id) - zle.Pozycje.Where(p => p.Id != pow.Item1.Id).SelectMany(p => p.Etykiety).Sum(e => e.Ilosc);
+                        decimal ilRez = zle.Pozycje.Where(p => p.Id != pow.Item1.Id).Sum(p => p.Ilosc) - zle.Pozycje.Where(p => p.Id != pow.Item1.Id).SelectMany(p => p.Etykiety).Sum(e => e.Ilosc);
 
                         // The order's available amount is the smaller of the theoretical and the
                         // reserved figures, so both limits must hold.
@@ -189,13 +189,13 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     // quantity of 25 gives two new lines of 10 and leaves 5. A quantity of 20
                     // gives one new line and leaves 10. The Przelicznik > 0 filter keeps a zero
                     // package size from looping forever.
-                    while (nowaPozycja.Ilosc > nowaPozycja.Towar.JednostkiMiary.First(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0).Przelicznik)
+                    while (nowaPozycja.Ilosc > nowaPozycja.Towar.JednostkiMiary.First(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0).Przelicznik * nowaPozycja.Towar.PrzelicznikJm)
                     {
                         IPozycjaDokumentuERP dodanaPoz = Program.BazaMagazyn.PozycjeDokumentu.NowaPozycja(0, 0, 0, nowaPozycja.Towar.Id, 0, 0, 0);
 
                         // The new line's Ilosc is the package size times PrzelicznikJm, while
-                        // IloscMagazynowa is the package size itself. The loop, however, compares
-                        // Ilosc with the bare package size.
+                        // IloscMagazynowa is the package size itself. The loop compares Ilosc
+                        // with the package size times PrzelicznikJm.
                         dodanaPoz.Ilosc = (nowaPozycja.Towar.JednostkiMiary.First(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0).Przelicznik * dodanaPoz.Towar.PrzelicznikJm);
                         dodanaPoz.IloscMagazynowa = nowaPozycja.Towar.JednostkiMiary.First(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0).Przelicznik;
                         dodanaPoz.Opis = "";
