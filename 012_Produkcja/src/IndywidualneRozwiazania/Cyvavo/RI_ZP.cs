@@ -298,11 +298,12 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
                         foreach(IPozycjaDokumentuERP poz in zk.PozycjeDokumentu.Where(p => !p.CzyAnulowana)) {
                             zerozycji = true;
 
-                            // The sum of all non-cancelled quantities is compared with each item's
-                            // own finished-goods stock (Cyvavo_MagazynWyrobowH45), so one item
-                            // short of the order total is enough to set ok to false. Example:
-                            // items of 3 and 5 need at least 8 in stock for every item.
-                            if (zk.PozycjeDokumentu.Where(p => !p.CzyAnulowana).Sum(p => p.Ilosc) >
+                            // The non-cancelled quantities of the item's own product are summed
+                            // and compared with that product's finished-goods stock
+                            // (Cyvavo_MagazynWyrobowH45), so one product short is enough to set ok
+                            // to false. Example: items of 3 and 5 of different products need at
+                            // least 3 and 5 in stock; of the same product, at least 8.
+                            if (zk.PozycjeDokumentu.Where(p => !p.CzyAnulowana && p.Towar_Id == poz.Towar_Id).Sum(p => p.Ilosc) >
                                 poz.Towar.StanyMagazynowe.Where(s => s.GrupaMagazynowa_Id == Cyvavo_MagazynWyrobowH45).Sum(s => s.IloscWybrana)) {
 
                                 ok = false;
