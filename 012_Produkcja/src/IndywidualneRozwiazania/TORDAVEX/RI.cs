@@ -194,7 +194,7 @@ namespace Produkcja.IndywidualneRozwiazania.TORDAVEX
 				okno.adGridScheme2.ZalpamietajUklad();
 				// Filtr2 here is cast to Uzytkownik without a null check, unlike Filtr3 and
 				// Filtr4.
-				if (Zlecenie.Wczytaj_WgStatusuKierownikaUtworzoneTermin_AnulowaneiZakonczone(ref okno.ZleceniaProdukcji_lista, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, (StatusZlecenia?)okno.adGridScheme2.Filtr1.WybranaOpcja.Wartosc, (Uzytkownik)okno.adGridScheme2.Filtr2.WybranaOpcja.Wartosc, okno.adGridScheme2.FiltrDaty1, okno.adGridScheme2.FiltrDaty2, okno.adGridScheme2.FiltrDaty3, (okno.adGridScheme2.Filtr3.WybranaOpcja == null) ? null : (TrybZlecenia?)okno.adGridScheme2.Filtr3.WybranaOpcja.Wartosc, (okno.adGridScheme2.Filtr4.WybranaOpcja == null) ? null : (IKontrahentERP)okno.adGridScheme2.Filtr4.WybranaOpcja.Wartosc, okno.buffor))
+				if (Zlecenie.Wczytaj_WgStatusuKierownikaUtworzoneTermin_AnulowaneiZakonczone(ref okno.ZleceniaProdukcji_lista, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, (StatusZlecenia?)okno.adGridScheme2.Filtr1.WybranaOpcja.Wartosc, (Uzytkownik)okno.adGridScheme2.Filtr2.WybranaOpcja.Wartosc, okno.adGridScheme2.FiltrDaty1, okno.adGridScheme2.FiltrDaty2, okno.adGridScheme2.FiltrDaty3, (okno.adGridScheme2.Filtr4.WybranaOpcja == null) ? null : (TrybZlecenia?)okno.adGridScheme2.Filtr4.WybranaOpcja.Wartosc, (okno.adGridScheme2.Filtr3.WybranaOpcja == null) ? null : (IKontrahentERP)okno.adGridScheme2.Filtr3.WybranaOpcja.Wartosc, okno.buffor))
 				{
 					var lista_do_tabeli = new System.Data.DataTable();
 					lista_do_tabeli.Columns.Add("Zlecenie", typeof(Zlecenie));
@@ -243,7 +243,7 @@ namespace Produkcja.IndywidualneRozwiazania.TORDAVEX
 					okno.adGridScheme2.UstawTypProcentPelnyProgressBar(12);
 					okno.adGridScheme2.PodlinkujKolumny(11);
 					
-					okno.adGridScheme2.WylaczFiltry(new int[] { 1, 2, 5, 7, 8, 9, 10, 12 }, okno.adGridScheme2.FiltrDaty1, okno.adGridScheme2.FiltrDaty2, okno.adGridScheme2.FiltrDaty3, okno.adGridScheme2.Filtr1, okno.adGridScheme1.Filtr3, okno.adGridScheme2.Filtr2, okno.adGridScheme1.Filtr4, null);
+					okno.adGridScheme2.WylaczFiltry(new int[] { 1, 2, 5, 7, 8, 9, 10, 12 }, okno.adGridScheme2.FiltrDaty1, okno.adGridScheme2.FiltrDaty2, okno.adGridScheme2.FiltrDaty3, okno.adGridScheme2.Filtr1, okno.adGridScheme2.Filtr3, okno.adGridScheme2.Filtr2, okno.adGridScheme2.Filtr4, null);
 					okno.adGridScheme2.GridControl.EndUpdate();
 				}
 				okno.adGridScheme2.PrzywrocUklad();

@@ -143,7 +143,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 adGridScheme2.PodlinkujKolumny(10); adGridScheme2.UstawTypDokumentu(10);
                 // Column indexes are paired by position with the filters that already cover them,
                 // for example 1 with FiltrDaty1. Progress, at 11, is paired with null.
-                adGridScheme2.WylaczFiltry(new int[] { 1, 2, 5, 6, 7, 8, 9, 11 }, new adKontrolki.GridScheme.adFiltr[] { adGridScheme2.FiltrDaty1, adGridScheme2.FiltrDaty2, adGridScheme2.FiltrDaty3, adGridScheme2.Filtr1, adGridScheme1.Filtr3, adGridScheme2.Filtr2, adGridScheme1.Filtr4, null });
+                adGridScheme2.WylaczFiltry(new int[] { 1, 2, 5, 6, 7, 8, 9, 11 }, new adKontrolki.GridScheme.adFiltr[] { adGridScheme2.FiltrDaty1, adGridScheme2.FiltrDaty2, adGridScheme2.FiltrDaty3, adGridScheme2.Filtr1, adGridScheme2.Filtr3, adGridScheme2.Filtr2, adGridScheme2.Filtr4, null });
                 adGridScheme2.GridControl.EndUpdate();
             }
             adGridScheme2.PrzywrocUklad();
