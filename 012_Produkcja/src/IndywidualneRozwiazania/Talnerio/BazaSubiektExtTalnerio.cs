@@ -16,8 +16,8 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
             try
             {
                 // The subquery left-joins flag values, so a document with several flags yields
-                // several rows; IN collapses those, but a document with any non-excluded flag row
-                // passes even if it also carries 1001, 1002 or 1003.
+                // several rows; IN collapses those, and a document carrying 1001, 1002 or 1003
+                // is excluded whatever other flag rows it has.
                 using (var d = mg.BazaERP.BazaSQL.Zapytanie(@"
                     SELECT * 
                     FROM dok_Pozycja 
@@ -33,7 +33,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 	                    AND dok_DoDokId IS NULL
 	                    AND dok_MagId IN (1,2,15)
 	                    AND dok_Status = 6
-	                    AND (flw_IdFlagi IS NULL OR flw_IdFlagi <> 1001 AND flw_IdFlagi <> 1002 AND flw_IdFlagi <> 1003)
+	                    AND NOT EXISTS (SELECT 1 FROM [Talnerio].[dbo].[fl_Wartosc] fx WHERE fx.flw_IdObiektu = dok__Dokument.dok_Id AND fx.flw_IdFlagi IN (1001,1002,1003))
                     )
                     AND tw.tw_Rodzaj = 8
                     AND tw.tw_IdGrupa = 2
