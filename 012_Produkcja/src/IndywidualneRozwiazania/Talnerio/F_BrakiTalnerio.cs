@@ -410,13 +410,13 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 {
                     braki.Add(new BrakiSurowcow(tw, "", masowy, wKomplecieSzt, 0, 0, 0));
 
-                    // Rows keyed by Id alone still take their stock from the delivery-code
-                    // entries, filtered by kodDostawy or the universal code.
+                    // Rows keyed by Id alone take their stock from all delivery-code entries
+                    // of the warehouse, whatever their code.
                     braki.First(b => (b.Towar.Id == tw.Id)).NaStanieSzt = Math.Max(0, tw.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == idMagazynu
-                        && (s.KodDostawy == kodDostawy || s.KodDostawy == kodUniwerslany)).Sum(s => s.Stan) * tw.PrzelicznikJm);
+                        ).Sum(s => s.Stan) * tw.PrzelicznikJm);
                     
                     braki.First(b => (b.Towar.Id == tw.Id)).NaStanieSzt_2 = Math.Max(0, tw.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == idMagazynu2
-                        && (s.KodDostawy == kodDostawy || s.KodDostawy == kodUniwerslany)).Sum(s => s.Stan) * tw.PrzelicznikJm);
+                        ).Sum(s => s.Stan) * tw.PrzelicznikJm);
                     
                 }
 
