@@ -139,6 +139,8 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         KodDostawy = el.KodDostawy
                     });
                 }
+                if (!zlecenie.Dokumenty.ContainsKey(TypDokumentuGT.MM))
+                    zlecenie.Dokumenty.Add(TypDokumentuGT.MM, new List<ZlecenieDokument>());
                 var resultsGrzejnik = new List<int>();
                 // Orders from the two excluded warehouses are only flagged (see below). The rest
                 // are served by due date, or by issue date when no due date is set, with the
@@ -193,6 +195,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                         wszystkieGrzejnikiCale = false;
                                     }
                                 }
+                                else wszystkieGrzejnikiCale = false;
                             }
                             else wszystkieGrzejnikiCale = false;
                         }
