@@ -83,6 +83,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                             Ustawienia.Handler.ParametryMontazysta.KodUniwersalny))
                                     {
                                         przerwij = true;
+                                        return true;
                                     }
                                 }
                             }
@@ -90,8 +91,8 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                     }
                 }
 
-                // Every path through the Talnerio branch ends here, so the przerwij = true set when
-                // the MM cannot be issued is overwritten and the caller always gets false.
+                // Every path through the Talnerio branch except a failed MM ends here, so the
+                // caller gets false.
                 przerwij = false;
                 return true;
 
