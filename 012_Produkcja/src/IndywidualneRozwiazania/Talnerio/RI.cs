@@ -399,13 +399,11 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         if (poz.NumerSeryjny != "")
                         {
                             string txt = $"Grzejnik biały ({poz.Towar.Nazwa}) ma kod dostawy. Należy potwierdzić przed kontynuacją.";
-                            // Answering Yes stops the wizard, and No lets it continue. Only the
-                            // first white item with a code is asked about, because either answer
-                            // returns straight away.
+                            // Answering Yes stops the wizard, and No moves on to the remaining
+                            // lines, so each white item with a code is asked about.
                             if (MessageBox.Show(txt, "Kod dostawy na białym grzejniku", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             { ok = false; return true; }
-                            ok = true;
-                            return true;
+                            continue;
                         }
                     }
                 }
