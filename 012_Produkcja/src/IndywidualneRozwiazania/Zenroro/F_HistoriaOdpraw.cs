@@ -224,7 +224,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
 
                     }
                 }
-                foreach (IDokumentERP d in ch.Item2.SelectMany(x => x.ZurzyciaPaletyBezDokNULL).Select(x => x.DokumentGT).DistinctBy(x => x.Id).OrderBy(x => x.Id))
+                foreach (IDokumentERP d in ch.Item2.SelectMany(x => x.ZurzyciaPaletyBezDokNULL).Select(x => x.DokumentGT).Where(x => x != null).DistinctBy(x => x.Id).OrderBy(x => x.Id))
                 {
                     try
                     {
@@ -464,7 +464,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                             // The order document comes from the order position's target document
                             // when it exists. Otherwise it comes from the first MPK order
                             // document, then from the text in Uwagi before the first '-'.
-                            if (pal.Przydzial != null && pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu != null)
+                            if (pal.Przydzial != null && pal.Przydzial.PozycjaZlecenia != null && pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu != null)
                             {
                                 dokZK = pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu.Handlowy;
                             }
