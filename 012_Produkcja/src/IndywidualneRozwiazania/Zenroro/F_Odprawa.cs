@@ -317,7 +317,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 // The "Zlecenie" column here shows the first GT document of the production order's
                 // WZ-type documents and its payer. It is not the pallet's DokumentZK shown in the
                 // upper list.
-                if (e.Przydzial != null && e.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.WZ]
+                if (e.Przydzial != null && e.Przydzial.PozycjaZlecenia != null && e.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.WZ]
                     .Any(d => d.DokumentGT != null))
                     zk = e.Przydzial.PozycjaZlecenia.Zlecenie.Dokumenty[tordeTo.Encje.TypDokumentuGT.WZ]
                     .Where(d => d.DokumentGT != null).First().DokumentGT;
@@ -443,10 +443,10 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
         /// Issues WZ notes for the given pallets, books each pallet's issue against its WZ and
         /// releases the pallet locks. With okno null no dialogs are shown by the checks; errors
         /// come back only in err and the service log. Returns false with ZKWZ null on any refusal
-        /// or failure before the WZ are issued. Returns true with ZKWZ holding (order, WZ) pairs on
-        /// success, and also when printing fails, because by then the notes are issued and the
-        /// pallets booked. When _bazaPGT is given, Sfera connects to that database and printing is
-        /// skipped.
+        /// or failure before every pallet is booked. Returns true with ZKWZ holding (order, WZ)
+        /// pairs on success, and also when printing fails, because by then the notes are issued
+        /// and the pallets booked. When _bazaPGT is given, Sfera connects to that database and
+        /// printing is skipped.
         /// </summary>
         public static bool Odpraw(out string err, out Tuple2<tordeTo.Encje.IDokumentERP, tordeTo.Encje.IDokumentERP>[] ZKWZ, 
             Form okno, string uwaga, adBazaProdukcja.Encje.Paleta[] wybrane, bool potwierdzamPonownaOdprawe, 
@@ -462,7 +462,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
 
                 foreach (adBazaProdukcja.Encje.Paleta pal in wybrane)
                 {
-                    if (pal.Przydzial != null && pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu != null)
+                    if (pal.Przydzial != null && pal.Przydzial.PozycjaZlecenia != null && pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu != null)
                     {
                         paletyPPD.Add(new Tuple2<adBazaProdukcja.Encje.Paleta, tordeTo.Encje.IPozycjaDokumentuERP>(pal, 
                             pal.Przydzial.PozycjaZlecenia.DoPozycjaDokumentu));
@@ -790,8 +790,25 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         tordeTo.Encje.IDokumentERP zk = x.Item2.Handlowy;
                         tordeTo.Encje.IDokumentERP wz = spisZK.First(y => y.Item1.Id == zk.Id).Item2;
                         if (wz != null)
-                            Produkcja.UrzadzeniaZewnetrzne.Kolektory2.Kolektory2_RozchodPalety(Program.BazaProdukcji, out err, Ustawienia.Handler.WybranyUżytkownik,
-                                x.Item1.Ilosc, wz.Id, "", x.Item1.Id, 0, Program.BazaMagazyn, Program.BazaKadry);
+                        {
+                            if (Produkcja.UrzadzeniaZewnetrzne.Kolektory2.Kolektory2_RozchodPalety(Program.BazaProdukcji, out err, Ustawienia.Handler.WybranyUżytkownik,
+                                x.Item1.Ilosc, wz.Id, "", x.Item1.Id, 0, Program.BazaMagazyn, Program.BazaKadry) == false)
+                            {
+                                err = "Nie udało się rozchodować palety: " + x.Item1.NumerPelny + Environment.NewLine + err;
+                                if (okno != null)
+                                    MessageBox.Show(err, "Wystawianie dokumentów", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
+                                {
+                                    Data = Program.BazaProdukcji.CzasSerwera(),
+                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
+                                    Nazwa = "Odprawa palet",
+                                    Opis = err,
+                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
+                                }.Zapisz(Program.BazaProdukcji);
+                                ZKWZ = null;
+                                return false;
+                            }
+                        }
                         else
                         {
                             err = "Nie udało się wystawić dokumentu/ów WZ. Sprawdź listę ostatnio wystawionych WZ czy nie są powtórzone lub błędne.";
