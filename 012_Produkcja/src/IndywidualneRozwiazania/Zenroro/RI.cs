@@ -304,9 +304,9 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         okno.adGridScheme2.FiltrDaty2,
                         okno.adGridScheme2.FiltrDaty3,
                         okno.adGridScheme2.Filtr1,
-                        okno.adGridScheme1.Filtr3,
+                        okno.adGridScheme2.Filtr3,
                         okno.adGridScheme2.Filtr2,
-                        okno.adGridScheme1.Filtr4,
+                        okno.adGridScheme2.Filtr4,
                         null,
                         null
                     });
