@@ -103,7 +103,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 {
                     MiejsceWyst = "Miasteczko",
                     DataWyst = d.DataTimePL(),
-                    DataWystENG = d.ToString("dd-MM-yyyy hh:mm"),
+                    DataWystENG = d.ToString("dd-MM-yyyy HH:mm"),
                     Odbiorca = wwzz[0].PlatnikAdresH == null ? wwzz[0].Platnik.NaString() : wwzz[0].PlatnikAdresH.PelnaNazwa.NaString(),
                     OdbiorcaAdres = wwzz[0].PlatnikAdresH == null ? "" : wwzz[0].PlatnikAdresH.AdresCaly.NaString(),
                     OdbiorcaKodMiasto = wwzz[0].PlatnikAdresH == null ? "" : wwzz[0].PlatnikAdresH.Kod.NaString() + ", " + wwzz[0].PlatnikAdresH.Miejscowosc.NaString(),
