@@ -92,9 +92,10 @@ namespace Produkcja.Interfejs.Instalator
 
                     hala.Lokalizacja = loka;
                     hala.Zapisz(Program.BazaProdukcji, false);
+                    Dalej?.Invoke(sender, e);
                 }
-
-                Dalej?.Invoke(sender, e);
+                else
+                    MessageBox.Show("Nie udało się wczytać danych hali, ustawienia magazynów nie zostały zapisane", "Wybór magazynów", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
