@@ -68,7 +68,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                 string errMsg;
                 tordeTo.Encje.IMagazynERP[] magazyny;
                 // The four lists are filled only when the ERP returns its warehouses. Otherwise
-                // they keep whatever the designer gave them.
+                // the error is shown and the dialog is not opened.
                 if (Program.BazaMagazyn.Magazyny.PobierzMagazyny(out magazyny, out errMsg))
                 {
                     ((ComboBox)f.f_magazynGlowny.ValueControl).Items.Clear();
@@ -101,6 +101,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                         if (m.Id == f.hala.MagazynPomocniczy_Id)
                             ((ComboBox)f.f_magazynPomocniczy.ValueControl).SelectedIndex = ((ComboBox)f.f_magazynPomocniczy.ValueControl).Items.Count - 1;
                     }
+                }
+                else
+                {
+                    MessageBox.Show(errMsg, "Błąd pobierania magazynów", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return DialogResult.Cancel;
                 }
                 // Without the ProdukcjaNX licence the auxiliary list is read-only. Whatever it
                 // preselected is still written back on save.
