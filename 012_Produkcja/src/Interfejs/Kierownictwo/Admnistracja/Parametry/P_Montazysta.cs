@@ -301,27 +301,30 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
         }
         private void UstawAwp()
         {
-            f_awp_konto.Enabled = f_awp.Checked;
-            f_awp_kontoInfo.Enabled = f_awp.Checked;
-            f_awpIgnorujUprawnienia.Enabled = f_awp.Checked;
+            bool awp = f_awp.Checked &&
+                (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Szef ||
+                 Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Kierownik);
+            f_awp_konto.Enabled = awp;
+            f_awp_kontoInfo.Enabled = awp;
+            f_awpIgnorujUprawnienia.Enabled = awp;
             // With hall warehouses chosen, the manual warehouse controls are off. magazyn2
             // additionally needs the output-warehouse checkbox.
-            f_awp_magazyn.Enabled = f_awp.Checked && !f_magazynyZHali.Checked;
-            f_awp_magazynInfo.Enabled = f_awp.Checked && !f_magazynyZHali.Checked;
-            f_awp_magazynWyjsciowy.Enabled = f_awp.Checked && !f_magazynyZHali.Checked;
-            f_awp_magazyn2.Enabled = f_awp.Checked && f_awp_magazynWyjsciowy.Checked && !f_magazynyZHali.Checked;
-            f_magazynyZHali.Enabled = f_awp.Checked;
-            f_awp_rozliczony.Enabled = f_awp.Checked;
-            f_awp_Np.Enabled = f_awp.Checked;
-            f_awp_norma.Enabled = f_awp.Checked;
+            f_awp_magazyn.Enabled = awp && !f_magazynyZHali.Checked;
+            f_awp_magazynInfo.Enabled = awp && !f_magazynyZHali.Checked;
+            f_awp_magazynWyjsciowy.Enabled = awp && !f_magazynyZHali.Checked;
+            f_awp_magazyn2.Enabled = awp && f_awp_magazynWyjsciowy.Checked && !f_magazynyZHali.Checked;
+            f_magazynyZHali.Enabled = awp;
+            f_awp_rozliczony.Enabled = awp;
+            f_awp_Np.Enabled = awp;
+            f_awp_norma.Enabled = awp;
             f_awp_NpOd.Enabled = f_awp_norma.Checked;
             f_awp_NpKreska.Enabled = f_awp_norma.Checked;
             f_awp_NpDo.Enabled = f_awp_norma.Checked;
-            f_awp_ilosc.Enabled = f_awp.Checked;
+            f_awp_ilosc.Enabled = awp;
             f_awp_IlOd.Enabled = f_awp_ilosc.Checked;
             f_awp_IlKreska.Enabled = f_awp_ilosc.Checked;
             f_awp_IlDo.Enabled = f_awp_ilosc.Checked;
-            f_awp_odrzuty.Enabled = f_awp.Checked;
+            f_awp_odrzuty.Enabled = awp;
             f_awp_OdrzutyIl.Enabled = f_awp_odrzuty.Checked;
             // The ranges need the parent checkbox both enabled and checked, so clearing f_awp
             // disables them even if norma, ilosc or odrzuty are still ticked.
@@ -332,8 +335,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
             f_awp_IlKreska.Enabled = f_awp_ilosc.Enabled && f_awp_ilosc.Checked;
             f_awp_IlDo.Enabled = f_awp_ilosc.Enabled && f_awp_ilosc.Checked;
             f_awp_OdrzutyIl.Enabled = f_awp_odrzuty.Enabled && f_awp_odrzuty.Checked;
-            f_awp_anulowane.Enabled = f_awp.Checked;
-            f_awp_pomijajIlosc0.Enabled = f_awp.Checked;
+            f_awp_anulowane.Enabled = awp;
+            f_awp_pomijajIlosc0.Enabled = awp;
 
             // For SubiektGT the ignore-permissions checkbox is hidden, whatever its enabled state.
             if (Ustawienia.Handler.RodzajERP == RodzajERP.SubiektGT)
@@ -541,9 +544,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
             // Toggles the manual warehouse controls from this flag alone. UstawAwp recomputes them
             // together with f_awp when that checkbox changes.
             f_awp_magazyn.Enabled = !f_magazynyZHali.Checked;
-            f_awp_magazyn2.Enabled = !f_magazynyZHali.Checked;
+            f_awp_magazyn2.Enabled = !f_magazynyZHali.Checked && f_awp_magazynWyjsciowy.Checked;
             f_awp_magazynInfo.Enabled = !f_magazynyZHali.Checked;
-            f_awp_magazynWyjsciowy.Enabled = !f_magazynyZHali.Checked && f_awp_magazynWyjsciowy.Checked;
+            f_awp_magazynWyjsciowy.Enabled = !f_magazynyZHali.Checked;
         }
         private void f_awpIgnorujUprawnienia_CheckedChanged(object sender, EventArgs e)
         {
