@@ -368,9 +368,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 if (braki.Count(b => b.Towar.Id == tw.Id) == 0)
                 {
                     braki.Add(new BrakiSurowcow(tw, "", jestMasa, wKomplecieSzt, 0, 0, 0));
-                    // Entries here are keyed by Id only and carry an empty code, but stock is
-                    // still limited to the requested or universal delivery code.
-                    braki.First(b => b.Towar.Id == tw.Id).NaStanieSzt = Math.Max(0, tw.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == idMagazynu && (s.KodDostawy == kodDostawy || s.KodDostawy == kodUniwerslany)).Sum(s => s.Stan) * tw.PrzelicznikJm);
+                    // Entries here are keyed by Id only and carry an empty code, and stock counts
+                    // every delivery code in idMagazynu.
+                    braki.First(b => b.Towar.Id == tw.Id).NaStanieSzt = Math.Max(0, tw.StanyMagazynoweKodowDostaw.Where(s => s.Magazyn_Id == idMagazynu).Sum(s => s.Stan) * tw.PrzelicznikJm);
                 }
             }
         }
