@@ -32,7 +32,7 @@ namespace Produkcja.Tests
         }
 
         /// <summary>An order of STOL-01 with its norm, allocated to a worker who started and finished it (the station's calls).</summary>
-        Wynik Zarejestrowana(decimal ilosc, Stanowisko kierownik = null)
+        Wynik Zarejestrowana(decimal ilosc, Stanowisko kierownik = null, decimal uszkodzone = 0)
         {
             var erp = bp.BazaMagazyn; var uz = Ustawienia.Handler.WybranyUżytkownik; var dzis = DateTime.Today;
             var pr = new Pracownik(bp, erp, erp) { Imie = "Piotr", Nazwisko = "Nowak", Identyfikator = "P" + ilosc, PIN = "", PESEL = "", Aktywny = true, Haslo_Sub = "", RFID = "", Uwaga = "" };
@@ -53,7 +53,7 @@ namespace Produkcja.Tests
                 RuchyMagazynowe = new List<RuchMagazynowy>(), Brygadzista = uz, StanowiskoPracownika = st, StatusPrzydzialu = StatusPrzydzialu.W_kolejce, TerminZP = dzis, Pomiary = new List<Pomiar>(), DataPrzydzielenia = DateTime.Now };
             var t0 = bp.CzasSerwera().AddHours(-1);
             Assert.True(p.Zapisz(bp, true) && bp.WystartujPrzydzial(out _, p.Id, false, st, pr, 1, t0) && bp.SpauzujPrzydzial(p.Id, false, t0.AddMinutes(30)));
-            var w = new Wynik(bp, erp, erp) { Id_tw = 4, Ilosc = ilosc, Uwagi = "", DataFinalizacji = t0.AddMinutes(31), DataAkceptacji = t0, DataModyfikacji = t0, Stanowisko = st, Pracownik = pr, StacjaRobocza = sr,
+            var w = new Wynik(bp, erp, erp) { Id_tw = 4, Ilosc = ilosc, IloscUszkodzonych = uszkodzone, Uwagi = "", DataFinalizacji = t0.AddMinutes(31), DataAkceptacji = t0, DataModyfikacji = t0, Stanowisko = st, Pracownik = pr, StacjaRobocza = sr,
                 WMS_NrOryginalu = "", UwagaAutoAkceptacji = "", OdrzutyProdukcji = new List<OdrzutProdukcji>(), Palety = new List<Paleta>(), DaneKosztow = new List<DaneKosztuProdukcji>() };
             Assert.True(bp.FinalizacjaPrzydzialuProdukcji(w, p.Id, t0, false, 0, false, TrybObslugiWMS.Brak));
             return w;
@@ -132,7 +132,7 @@ namespace Produkcja.Tests
         [Fact]
         public void Korekta_nie_zmienia_sumy_wykonanej_a_rozbicie_dzieli_wynik()
         {
-            var w = Zarejestrowana(10);
+            var w = Zarejestrowana(10, null, 4);
             Akceptuj(w.Id);
             Assert.True(Wynik.Wczytaj(out w, bp, bp.BazaMagazyn, bp.BazaKadry, w.Id, false));
             Ustawienia.Handler.ParametryOgolne.KorygowanieWP = UstawieniaProdukcja.KorygowanieWP.KorygowanieZrozbijaniem;
@@ -151,6 +151,9 @@ namespace Produkcja.Tests
             var p = bp.Baza.Zapytanie("SELECT q.Ilosc, q.StatusProdukcji FROM _produkcjaGT_Przydzial p JOIN _produkcjaGT_Produkcja q ON q.Przydzial_Id = p.Id WHERE p.PozycjaZlecenia_Id = @p",
                 new SqlParameter("@p", w.Przydzial.PozycjaZlecenia_Id)).Rows.Cast<System.Data.DataRow>();
             Assert.Equal(new[] { "5 1", "5 1" }, p.Select(r => Convert.ToDecimal(r[0]).ToString("0") + " " + r[1]));
+            // The 4 damaged are split too, not counted again.
+            Assert.Equal(4m, Convert.ToDecimal(bp.Baza.Zapytanie("SELECT SUM(q.IloscUszkodzonych) FROM _produkcjaGT_Przydzial p JOIN _produkcjaGT_Produkcja q ON q.Przydzial_Id = p.Id WHERE p.PozycjaZlecenia_Id = @p",
+                new SqlParameter("@p", w.Przydzial.PozycjaZlecenia_Id)).Rows[0][0]));
         }
     }
 }

@@ -147,6 +147,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         // The original keeps the remainder, e.g. 7 - 3 = 4.
                         p.Ilosc = p.Ilosc - przyd.Ilosc;
                         p.Produkcja.Ilosc = p.Produkcja.Ilosc - prod.Ilosc;
+                        p.Produkcja.IloscUszkodzonych = p.Produkcja.IloscUszkodzonych - prod.IloscUszkodzonych;
 
                         // The new assignment must be in the position's list before the tables are
                         // redrawn, or it would not be shown.
