@@ -18,9 +18,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 		{
 			f_dataRozpoczecia2.Error = false;
 			f_dataZakonczenia2.Error = false;
-			// Checked before the confirmation prompt, using the dates currently stored on the job,
-			// not the values in the date pickers.
-			if (produkcja.DataFinalizacji < produkcja.Przydzial.DataStartu)
+			// Checked before the confirmation prompt, using the date pickers when they will be
+			// applied, otherwise the dates currently stored on the job.
+			if ((produkcja.Modyfikowana && produkcja.Przydzial.Akordowy) ? f_dataZakonczenia2.Value < f_dataRozpoczecia2.Value : produkcja.DataFinalizacji < produkcja.Przydzial.DataStartu)
 			{
 				MessageBox.Show("Data rozpoczęcia nie może być wcześniejsza niż data zakończenia zadania.", "Błędne czasy pracy", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				f_dataRozpoczecia2.Error = true;
