@@ -74,7 +74,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             f_dataZakonczenia2.Error = false;
             // The finish date must not be earlier than the assignment start date. Both date
             // pickers are flagged so the user can see which pair of values is wrong.
-            if (produkcja.DataFinalizacji < produkcja.Przydzial.DataStartu)
+            if ((produkcja.Modyfikowana && produkcja.Przydzial.Akordowy ? f_dataZakonczenia2.Value : produkcja.DataFinalizacji) < (produkcja.Modyfikowana && produkcja.Przydzial.Akordowy ? f_dataRozpoczecia2.Value : produkcja.Przydzial.DataStartu))
             {
                 System.Windows.Forms.MessageBox.Show("Data rozpoczęcia nie może być wcześniejsza niż data zakończenia zadania.", "Błędne czasy pracy", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 f_dataRozpoczecia2.Error = true;
