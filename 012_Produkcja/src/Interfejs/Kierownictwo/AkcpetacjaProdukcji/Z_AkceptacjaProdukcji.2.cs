@@ -281,7 +281,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             p.Przydzial.ToString(),
                             p.Przydzial.PozycjaZlecenia.Symbol,
                             p.Przydzial.PozycjaZlecenia.Nazwa + (p.Przydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + p.Przydzial.PozycjaZlecenia.KodDostawy + "]"),
-                            (p.TowarGT.GrupaTowaru==null) ? "":p.TowarGT.GrupaTowaru.Nazwa,
+                            ((p.TowarGT != null && p.TowarGT.GrupaTowaru != null) ? p.TowarGT.GrupaTowaru.Nazwa : ""),
                             p.Pracownik + (p.PracownikRaportujacy==null ? "" : $" ({p.PracownikRaportujacy})"),
                             p.Brygadzista,
                             p.Przydzial.PozycjaZlecenia.Zlecenie.Użytkownik,
