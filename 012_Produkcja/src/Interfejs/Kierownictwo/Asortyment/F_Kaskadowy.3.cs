@@ -91,7 +91,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         else
                         {
                             var brak = (decimal)(s.Ilosc / s.Komplet.PrzelicznikJm * ilosc) * s.SkladnikKompletu.PrzelicznikJm - (s.SkladnikKompletu.StanyMagazynowe.Where(s1 => s1.Magazyn_Id == magRW).Sum(x => x.Stan) * s.SkladnikKompletu.PrzelicznikJm);
-                            s.SkladnikKompletu.StanyMagazynowe.SingleOrDefault(s1 => s1.Magazyn_Id == magRW).Stan = 0;
+                            if (s.SkladnikKompletu.StanyMagazynowe.SingleOrDefault(s1 => s1.Magazyn_Id == magRW) != null)
+                                s.SkladnikKompletu.StanyMagazynowe.SingleOrDefault(s1 => s1.Magazyn_Id == magRW).Stan = 0;
                             if(s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet)
                             {
                                 doKompletacji.Add(new Tuple2<ITowarERP, decimal>(s.SkladnikKompletu, brak));
