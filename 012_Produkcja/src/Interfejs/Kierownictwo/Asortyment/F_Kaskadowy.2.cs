@@ -227,7 +227,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 					}
 					// With nexo the proportional posting is tried first. The whole-batch posting
 					// is tried only when it fails and batches exist. The price level passed here
-					// is 0, not the selected one.
+					// is 0, not the selected one; the whole-batch posting passes the selected
+					// level, or 0 when the read-only combo stays on "(wybierz)".
 					if (nexo != null)
 					{
 						bool zmontowano = Montazysta.NX_MontujProporcjonalnie(out var blad,
@@ -244,7 +245,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 							zmontowano = Montazysta.NX_MontujProporcjonalnieCalosciowo(out blad,
 								out montaz, nexo, Program.BazaMagazyn, user, PochodzenieMontazu.Kaskadowy, f_uwagi2.Value,
 								komplet, (from s in komplet.Skladniki where s.Ilosc > 0 select new adWspolne.Tuple2<ITowarERP, decimal>(s.SkladnikKompletu, s.Ilosc * ilosc)).ToArray(), ilosc, f_uslugi.Value,
-								((IPoziomCenyERP)((ComboBox)f_poziomyCen2.ValueControl).SelectedItem).Id, 1,
+								(((ComboBox)f_poziomyCen2.ValueControl).SelectedItem as IPoziomCenyERP)?.Id ?? 0, 1,
 								idMagazynuUzupelniajacego, "", f_zKodemDostaw.Value ? f_kodDostawy.Value : null, "",
 								glowny ? idMagazynuGlownego : idMagazynuUzupelniajacego, "", f_zKodemDostaw.Value ? f_kodDostawy.Value : null,
 								!f_pokazDokumenty.Value, true, false, false, idKategoriiMagazynowejRW, idKategoriiMagazynowejPW,

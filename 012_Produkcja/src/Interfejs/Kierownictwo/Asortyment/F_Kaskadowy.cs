@@ -200,10 +200,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
         private void f_ilosc_ValueControl_ValueChanged(object sender, EventArgs e)
         {
-            // f_wykonaj is enabled only when the quantity is non-zero and the price level and both
-            // warehouses are past the "(wybierz)" entry at index 0. The same check is repeated in
-            // the handlers below.
-            if (f_ilosc.Value != 0 && f_poziomyCen2.ValueControl.SelectedIndex != 0 && f_magazyn1.ValueControl.SelectedIndex != 0 &&
+            // f_wykonaj is enabled only when the quantity is non-zero and the price level (unless
+            // read-only) and both warehouses are past the "(wybierz)" entry at index 0. The same
+            // check is repeated in the handlers below.
+            if (f_ilosc.Value != 0 && (f_poziomyCen2.ReadOnly || f_poziomyCen2.ValueControl.SelectedIndex != 0) && f_magazyn1.ValueControl.SelectedIndex != 0 &&
                 f_magazyn2.ValueControl.SelectedIndex != 0)
             {
                 this.f_wykonaj.Enabled = true;
@@ -216,7 +216,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
         private void f_poziomyCen2_ValueControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (f_ilosc.Value != 0 && f_poziomyCen2.ValueControl.SelectedIndex != 0 && f_magazyn1.ValueControl.SelectedIndex != 0 &&
+            if (f_ilosc.Value != 0 && (f_poziomyCen2.ReadOnly || f_poziomyCen2.ValueControl.SelectedIndex != 0) && f_magazyn1.ValueControl.SelectedIndex != 0 &&
                 f_magazyn2.ValueControl.SelectedIndex != 0)
             {
                 this.f_wykonaj.Enabled = true;
@@ -229,7 +229,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 
         private void f_magazyn1_ValueControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (f_ilosc.Value != 0 && f_poziomyCen2.ValueControl.SelectedIndex != 0 && f_magazyn1.ValueControl.SelectedIndex != 0 &&
+            if (f_ilosc.Value != 0 && (f_poziomyCen2.ReadOnly || f_poziomyCen2.ValueControl.SelectedIndex != 0) && f_magazyn1.ValueControl.SelectedIndex != 0 &&
                 f_magazyn2.ValueControl.SelectedIndex != 0)
             {
                 this.f_wykonaj.Enabled = true;
