@@ -88,14 +88,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                             {
                                 adGridScheme1.Filtr4.DodajOpcje(new adKontrolki.GridScheme.FiltrOpcja(x.Key.NaString()), true, false);
 
-                                // The counter j is incremented after adding the header so the
-                                // group's members are passed the position just after it, keeping
-                                // them under their header.
+                                // The default entry sits at index 0, so after the increment j
+                                // is the index of the header just added.
                                 j++;
 
-                                // Members are added at index j, but j only counts single entries
-                                // and headers, not the members already inserted for earlier
-                                // groups.
+                                // Members go into the header's submenu, so j counts only
+                                // top-level entries.
                                 adGridScheme1.Filtr4.DodajOpcje(x.Lista.OrderBy(g => g.AdresSiedziby.Nazwa).Select(gr => new adKontrolki.GridScheme.FiltrOpcja(gr.ToString(), gr)).ToArray(), j);
                             }
                         }
