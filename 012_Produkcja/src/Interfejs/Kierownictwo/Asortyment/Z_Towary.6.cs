@@ -214,8 +214,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Nanieś szablon Normy produkcji", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                adGridScheme1_ZaladujListe(null, null);
             }
         }
 
