@@ -466,9 +466,13 @@ namespace Produkcja.Interfejs.Kierownictwo.BilbliotekaPlikow
                  {
                      // The suggested file name is the part after the last backslash of the network
                      // path.
-                     this.PobierzPlik(
+                     if (!this.PobierzPlik(
                         (string)this.f_pliki.Rows[e.RowIndex].Cells[0].Value,
-                        ((string)this.f_pliki.Rows[e.RowIndex].Cells[0].Value).Split('\\').Last());
+                        ((string)this.f_pliki.Rows[e.RowIndex].Cells[0].Value).Split('\\').Last()))
+                     {
+                         MessageBox.Show("Błąd pobierania pliku", "Pobieranie pliku",
+                             MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     }
                  }
              }
              if (e.ColumnIndex == Column8.Index)
