@@ -190,7 +190,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Cenniki
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Błąd wgrywania cen: " + ex.Message, "Wgrywanie cen", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #endregion
         #region Zdarzenia - Cenniki - GridScheme
