@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using adBazaProdukcja;
 using adBazaProdukcja.Encje;
+using Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu;
 using Produkcja.Interfejs.Kierownictwo.Raporty.Raporty;
 using Produkcja.Interfejs.Pracownicza;
 using Produkcja.Interfejs.Pracownicza.EkranZadania;
@@ -17,7 +18,7 @@ namespace Produkcja.Tests
 {
     /// <summary>
     /// Output pallets of a norm made on pallets, from the collector and from the station's pallet window, and the
-    /// working-time report that counts each worker's output from their items.
+    /// working-time report that counts each worker's output from their items; the working-time register's list.
     /// </summary>
     public class PaletyCzasPracyTests : IClassFixture<ProdukcjaFixture>
     {
@@ -95,6 +96,20 @@ namespace Produkcja.Tests
                 Assert.EndsWith(" 00:10:00", wiersze("f_normowaneAkordowe"));
                 Assert.Equal("0:10:00", ((Label)Pole(r, "f_pod_norA")).Text);
             }
+        }
+
+        [Fact]
+        public void Ewidencja_czasu_pracy_otwarta_przez_analityka_laduje_liste()
+        {
+            Ustawienia.Handler.UstawUzytkownika(p.Kierownik);
+            var z = new Z_EwidencjaCzasu();
+            var f = new Form { Controls = { z } };
+            f.Show();
+            // An analyst has no employees of their own: the list loads with the employee filter's fixed options.
+            z.EwidenczjaCzasu_Przygotuj(Rola.Analityk, Uzytkownik.DostepneModulyEmpty());
+            var siatka = (adKontrolki.GridScheme.adGridScheme)Pole(z, "adGridScheme1");
+            Assert.NotNull(siatka.GridControl.DataSource);
+            f.Close();
         }
     }
 }

@@ -181,7 +181,7 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                 Encje.Pracownik[] pracownicy = null;
 
                 // Administrator, Serwisant and Dyrektor see all employees. For other roles, or
-                // when positions fail to load, pracownicy stays null.
+                // when positions fail to load, pracownicy stays null and is treated as empty below.
                 if (rola == Rola.Szef || rola == Rola.Serwisant || rola == Rola.Szef)
                 {
                     Encje.Pracownik.Wczytaj_Wszystkie(out pracownicy,
@@ -216,6 +216,9 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                 // can attach children to the group just created. Indices 1 and 2 are the two
                 // options above, and the "(nieaktywni)" node, when present, becomes 3.
                 int n = 2;
+
+                if (pracownicy == null)
+                    pracownicy = new Encje.Pracownik[0];
 
                 if (pracownicy.Count(p => !p.Aktywny) > 0)
                 {
@@ -1087,8 +1090,20 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
                         }
                     }
                     
+                    // Editing by double-click follows the same access level as the edit button.
+                    if (!this.f_edytuj.Enabled)
+                        return;
+
                     if (row.Row.ItemArray[0] is Encje.Bloczek)
                     {
+                        if (this.moiPracownicy != null && this.moiPracownicy.Count(p => p.Id == ((Encje.Bloczek)row.Row.ItemArray[0]).Pracownik_Id) == 0)
+                        {
+                            MessageBox.Show("Edytować można wpisy dotyczące tylko swoich Pracowników", "Edycja",
+                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+                            return;
+                        }
+
                         // Here the list is reloaded only when the dialog returns OK.
                         if (F_EdycjaCzasuPracy.PopUp((Bloczek)row.Row.ItemArray[0], null) == DialogResult.OK)
                         {
@@ -1099,6 +1114,14 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                     if (row.Row.ItemArray[0] is Encje.Przerwa)
                     {
+                        if (this.moiPracownicy != null && this.moiPracownicy.Count(p => p.Id == ((Encje.Przerwa)row.Row.ItemArray[0]).Pracownik_Id) == 0)
+                        {
+                            MessageBox.Show("Edytować można wpisy dotyczące tylko swoich Pracowników", "Edycja",
+                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+                            return;
+                        }
+
                         if (F_EdycjaCzasuPracy.PopUp(null, (Przerwa)row.Row.ItemArray[0]) == DialogResult.OK)
                         {
                             this.buffor.WyczyscBufory(false, false);
