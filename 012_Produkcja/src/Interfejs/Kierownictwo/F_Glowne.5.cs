@@ -73,6 +73,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // SingleOrDefault matches the button by caption, so two buttons with the same text
                 // throw, and a missing one passes null to the handler.
                 menu_ZlecenieProdukcji(menuPrzyciskow1.przyciski.SingleOrDefault(p => p.Text == f_Zp.Text), null);
+                z_ZleceniaProdukcji1.ZleceniaProdukcji_Przygotuj(rola, moduly);
                 if (Ustawienia.Handler.LicencjaProgramu.Rodzaj!=RodzajPosiadanejLicencji.LicencjaDemonstracyjna)
                 {
                     m_skrot.Visible = true;
