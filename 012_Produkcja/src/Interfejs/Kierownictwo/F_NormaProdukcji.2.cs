@@ -431,9 +431,9 @@ namespace Produkcja.Interfejs.Kierownictwo
             // put into TwId_na_Norma.
             if (!szablon && !jedenPoziom)
             {
-                // TwId_na_Norma[k.Id] throws if no norm copy was added for k, for example when
+                // Sub-sets are skipped if no norm copy was added for k, for example when
                 // PobierzKopieNormyProdukcji failed in the non-main branch.
-                if (k.Skladniki(TwId_na_Norma[k.Id], TwId_na_Norma[k.Id]?.Buffor).Where(s => s.SkladnikKompletu != null && s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet).Count() > 0)
+                if (TwId_na_Norma.ContainsKey(k.Id) && k.Skladniki(TwId_na_Norma[k.Id], TwId_na_Norma[k.Id]?.Buffor).Where(s => s.SkladnikKompletu != null && s.SkladnikKompletu.Rodzaj == RodzajTowaruERP.Komplet).Count() > 0)
                 {
 
                     foreach (var s2 in k.Skladniki(TwId_na_Norma[k.Id], TwId_na_Norma[k.Id]?.Buffor).
