@@ -255,6 +255,23 @@ namespace MontazystaZalneTec {
         #region Rozmontuj
 
 
+        /// <summary>
+        /// Deletes the PW already saved when its RW fails, so no unpaired receipt stays in the
+        /// warehouse. Returns the error text of a failed deletion, or "" (also when no PW was saved).
+        /// </summary>
+        static string UsunPW(InsERT.SuDokumentyManager dm, int id_OkPW) {
+            if (id_OkPW > 0) {
+                try {
+                    var pw = (InsERT.SuDokument)dm.Wczytaj(id_OkPW);
+                    if (pw != null)
+                        pw.Usun(false);
+                } catch (Exception ex) {
+                    return "Błąd Usuwania PW, " + SferaCore.TranslateCOMException(ex);
+                }
+            }
+            return "";
+        }
+
         static bool Rozmontuj(out string err, out DemontazGT demontaz, MontazGT montaz, Navireo navireo, InsERT.Subiekt subiekt, IBazaERP bazaMagazyn, IUzytkownikERP user,
                 string uwagaDemontazu, decimal iloscSzt, string uwagaRW, int magPwId, string uwagaPW, bool wyswietl, bool wylaczKontroleUprawnien) {
                 // Builds the list of (RW line, stock movement, quantity) to take back. For each
@@ -428,15 +445,7 @@ namespace MontazystaZalneTec {
                                 err = "Błąd dodawania pozycji do RW: " + SferaCore.TranslateCOMException(e);
                                 // From here on a PW already exists, so every RW failure path tries
                                 // to delete it to avoid leaving an unpaired receipt.
-                                if (id_OkPW > 0) {
-                                    try {
-                                        pw = (InsERT.SuDokument)dm.Wczytaj(id_OkPW);
-                                        if (pw != null)
-                                            pw.Usun(false);
-                                    } catch (Exception ex) {
-                                        err += "Błąd Usuwania PW, " + SferaCore.TranslateCOMException(ex);
-                                    }
-                                }
+                                err += UsunPW(dm, id_OkPW);
                                 demontaz = null;
                                 rw.Zamknij();
                                 return false;
@@ -468,30 +477,14 @@ namespace MontazystaZalneTec {
                             id_OkRW = (int)rw.Identyfikator;
                         } catch (Exception e) {
                             id_OkRW = -1; err = "Błąd zapisu RW, " + SferaCore.TranslateCOMException(e);
-                            if (id_OkPW > 0) {
-                                try {
-                                    pw = (InsERT.SuDokument)dm.Wczytaj(id_OkPW);
-                                    if (pw != null)
-                                        pw.Usun(false);
-                                } catch (Exception ex) {
-                                    err += "Błąd Usuwania PW, " + SferaCore.TranslateCOMException(ex);
-                                }
-                            }
+                            err += UsunPW(dm, id_OkPW);
                             demontaz = null;
                             rw.Zamknij();
                             return false;
                         }
                         if (!(id_OkRW > 0)) {
                             id_OkRW = -1; err = "Błąd zapisu2 RW";
-                            if (id_OkPW > 0) {
-                                try {
-                                    pw = (InsERT.SuDokument)dm.Wczytaj(id_OkPW);
-                                    if (pw != null)
-                                        pw.Usun(false);
-                                } catch (Exception ex) {
-                                    err += "Błąd Usuwania PW, " + SferaCore.TranslateCOMException(ex);
-                                }
-                            }
+                            err += UsunPW(dm, id_OkPW);
                             demontaz = null;
                             rw.Zamknij();
                             return false;
@@ -499,15 +492,7 @@ namespace MontazystaZalneTec {
                         rw.Zamknij();
                     } catch (System.Exception e) {
                         err = "Błąd tworzenia RW: " + SferaCore.TranslateCOMException(e);
-                        if (id_OkPW > 0) {
-                            try {
-                                pw = (InsERT.SuDokument)dm.Wczytaj(id_OkPW);
-                                if (pw != null)
-                                    pw.Usun(false);
-                            } catch (Exception ex) {
-                                err += "Błąd Usuwania PW, " + SferaCore.TranslateCOMException(ex);
-                            }
-                        }
+                        err += UsunPW(dm, id_OkPW);
                         demontaz = null; return false;
                     }
                     #endregion
