@@ -235,6 +235,26 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
             }
         }
         /// <summary>
+        /// Moves the line's quantity already marked as ready back from the dispatch warehouse to the
+        /// finished-goods warehouse with an MM. A ready quantity of zero needs no MM and leaves
+        /// documentId 0.
+        /// </summary>
+        static bool ZwrocGotoweMM(out string err, out int documentId, ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja lp, ITowarERP lpTowarERP, IDokumentERP dokumentZL, InsERT.Navireo navireo)
+        {
+            err = "";
+            documentId = 0;
+            return lp.IloscGotowa.NaDecimal() == 0 ||
+                Sfera.WystawMM(out err, out documentId,
+                                out string wystawionoDokNr,
+                                null, null,
+                                new Tuple<ITowarERP, decimal>[] { new Tuple<ITowarERP, decimal>(lpTowarERP, lp.IloscGotowa.NaDecimal()) },
+                                RI_ZP.Cyvavo_MagazynOdprawH45,
+                                RI_ZP.Cyvavo_MagazynWyrobowH45,
+                                "Anulowanie pozycji z: " + (dokumentZL == null ? "(usunięty)" : dokumentZL.NrPelny),
+                                false, true,
+                                navireo, 0);
+        }
+        /// <summary>
         /// Detaches one order line from production. The stock movement comes first, then the order
         /// line is unlocked and zeroed, and then the production elements are deleted. If saving the
         /// database changes fails, the MM already posted is deleted again, so stock and data do not
@@ -261,17 +281,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             int documentId = 0;
                             // A ready quantity of zero skips the MM entirely, and documentId stays
                             // 0 for the rollback below.
-                            if (lp.IloscGotowa.NaDecimal() == 0 ||
-
-                                Sfera.WystawMM(out err, out documentId,
-                                                out string wystawionoDokNr,
-                                                null, null,
-                                                new Tuple<ITowarERP, decimal>[] { new Tuple<ITowarERP, decimal>(lpTowarERP, lp.IloscGotowa.NaDecimal()) },
-                                                RI_ZP.Cyvavo_MagazynOdprawH45,
-                                                RI_ZP.Cyvavo_MagazynWyrobowH45,
-                                                "Anulowanie pozycji z: " + (dokumentZL == null ? "(usunięty)" : dokumentZL.NrPelny),
-                                                false, true,
-                                                navireo, 0))
+                            if (ZwrocGotoweMM(out err, out documentId, lp, lpTowarERP, dokumentZL, navireo))
                             {
                                 if (CyvavoBazaGTExt.OdblokujIWyzerujPozycjeZL(lp))
                                 {
@@ -301,16 +311,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             if (ri1000.Zrealizowano == 0)
                             {
                                 int documentId = 0;
-                                if (lp.IloscGotowa.NaDecimal() == 0 ||
-                                    Sfera.WystawMM(out err, out documentId,
-                                                out string wystawionoDokNr,
-                                                null, null,
-                                                new Tuple<ITowarERP, decimal>[] { new Tuple<ITowarERP, decimal>(lpTowarERP, lp.IloscGotowa.NaDecimal()) },
-                                                RI_ZP.Cyvavo_MagazynOdprawH45,
-                                                RI_ZP.Cyvavo_MagazynWyrobowH45,
-                                                "Anulowanie pozycji z: " + (dokumentZL == null ? "(usunięty)" : dokumentZL.NrPelny),
-                                                false, true,
-                                                navireo, 0))
+                                if (ZwrocGotoweMM(out err, out documentId, lp, lpTowarERP, dokumentZL, navireo))
                                 {
                                     if (CyvavoBazaGTExt.OdblokujIWyzerujPozycjeZL(lp)
                                         && ZlecenieElement.Usun(Program.BazaProdukcji, ri1000.Id))
