@@ -789,42 +789,26 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     {
                         tordeTo.Encje.IDokumentERP zk = x.Item2.Handlowy;
                         tordeTo.Encje.IDokumentERP wz = spisZK.First(y => y.Item1.Id == zk.Id).Item2;
-                        if (wz != null)
-                        {
-                            if (Produkcja.UrzadzeniaZewnetrzne.Kolektory2.Kolektory2_RozchodPalety(Program.BazaProdukcji, out err, Ustawienia.Handler.WybranyUżytkownik,
-                                x.Item1.Ilosc, wz.Id, "", x.Item1.Id, 0, Program.BazaMagazyn, Program.BazaKadry) == false)
-                            {
-                                err = "Nie udało się rozchodować palety: " + x.Item1.NumerPelny + Environment.NewLine + err;
-                                if (okno != null)
-                                    MessageBox.Show(err, "Wystawianie dokumentów", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                                new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
-                                {
-                                    Data = Program.BazaProdukcji.CzasSerwera(),
-                                    Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
-                                    Nazwa = "Odprawa palet",
-                                    Opis = err,
-                                    Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
-                                }.Zapisz(Program.BazaProdukcji);
-                                ZKWZ = null;
-                                return false;
-                            }
-                        }
-                        else
-                        {
+                        if (wz == null)
                             err = "Nie udało się wystawić dokumentu/ów WZ. Sprawdź listę ostatnio wystawionych WZ czy nie są powtórzone lub błędne.";
-                            if (okno != null)
-                                MessageBox.Show(err, "Wystawianie dokumentów", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                            new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
-                            {
-                                Data = Program.BazaProdukcji.CzasSerwera(),
-                                Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
-                                Nazwa = "Odprawa palet",
-                                Opis = err,
-                                Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
-                            }.Zapisz(Program.BazaProdukcji);
-                            ZKWZ = null;
-                            return false;
-                        }
+                        else if (Produkcja.UrzadzeniaZewnetrzne.Kolektory2.Kolektory2_RozchodPalety(Program.BazaProdukcji, out err, Ustawienia.Handler.WybranyUżytkownik,
+                                x.Item1.Ilosc, wz.Id, "", x.Item1.Id, 0, Program.BazaMagazyn, Program.BazaKadry) == false)
+                            err = "Nie udało się rozchodować palety: " + x.Item1.NumerPelny + Environment.NewLine + err;
+                        else
+                            continue;
+                        // A missing WZ or a failed booking stops the dispatch.
+                        if (okno != null)
+                            MessageBox.Show(err, "Wystawianie dokumentów", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        new adBazaProdukcja.Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
+                        {
+                            Data = Program.BazaProdukcji.CzasSerwera(),
+                            Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.BladOgolny,
+                            Nazwa = "Odprawa palet",
+                            Opis = err,
+                            Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania
+                        }.Zapisz(Program.BazaProdukcji);
+                        ZKWZ = null;
+                        return false;
                     }
 
                     // Prints one call per WZ, passing the whole spisZK so each note can be matched
