@@ -595,6 +595,18 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
             }
         }
 
+        /// <summary>
+        /// Entries can be edited only for the user's own employees (any, when moiPracownicy is
+        /// null); otherwise the user is told so.
+        /// </summary>
+        private bool MoznaEdytowac(int pracownik_Id)
+        {
+            if (this.moiPracownicy == null || this.moiPracownicy.Any(p => p.Id == pracownik_Id))
+                return true;
+            MessageBox.Show("Edytować można wpisy dotyczące tylko swoich Pracowników", "Edycja",
+                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            return false;
+        }
         private void f_edycja_Click(object sender, EventArgs e)
         {
             try
@@ -606,13 +618,8 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                     if (row.Row.ItemArray[0] is Encje.Bloczek)
                     {
-                        if (this.moiPracownicy != null && this.moiPracownicy.Count(p => p.Id == ((Encje.Bloczek)row.Row.ItemArray[0]).Pracownik_Id) == 0)
-                        {
-                            MessageBox.Show("Edytować można wpisy dotyczące tylko swoich Pracowników", "Edycja",
-                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
+                        if (!MoznaEdytowac(((Encje.Bloczek)row.Row.ItemArray[0]).Pracownik_Id))
                             return;
-                        }
 
                         // The buffer is cleared and the list reloaded even if the dialog is
                         // cancelled.
@@ -625,13 +632,8 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                     if (row.Row.ItemArray[0] is Encje.Przerwa)
                     {
-                        if (this.moiPracownicy != null && this.moiPracownicy.Count(p => p.Id == ((Encje.Przerwa)row.Row.ItemArray[0]).Pracownik_Id) == 0)
-                        {
-                            MessageBox.Show("Edytować można wpisy dotyczące tylko swoich Pracowników", "Edycja",
-                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
+                        if (!MoznaEdytowac(((Encje.Przerwa)row.Row.ItemArray[0]).Pracownik_Id))
                             return;
-                        }
 
                         if (F_EdycjaCzasuPracy.PopUp(null, (Przerwa)row.Row.ItemArray[0]) == DialogResult.OK)
                         { }
@@ -1096,13 +1098,8 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                     if (row.Row.ItemArray[0] is Encje.Bloczek)
                     {
-                        if (this.moiPracownicy != null && this.moiPracownicy.Count(p => p.Id == ((Encje.Bloczek)row.Row.ItemArray[0]).Pracownik_Id) == 0)
-                        {
-                            MessageBox.Show("Edytować można wpisy dotyczące tylko swoich Pracowników", "Edycja",
-                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
+                        if (!MoznaEdytowac(((Encje.Bloczek)row.Row.ItemArray[0]).Pracownik_Id))
                             return;
-                        }
 
                         // Here the list is reloaded only when the dialog returns OK.
                         if (F_EdycjaCzasuPracy.PopUp((Bloczek)row.Row.ItemArray[0], null) == DialogResult.OK)
@@ -1114,13 +1111,8 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                     if (row.Row.ItemArray[0] is Encje.Przerwa)
                     {
-                        if (this.moiPracownicy != null && this.moiPracownicy.Count(p => p.Id == ((Encje.Przerwa)row.Row.ItemArray[0]).Pracownik_Id) == 0)
-                        {
-                            MessageBox.Show("Edytować można wpisy dotyczące tylko swoich Pracowników", "Edycja",
-                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
+                        if (!MoznaEdytowac(((Encje.Przerwa)row.Row.ItemArray[0]).Pracownik_Id))
                             return;
-                        }
 
                         if (F_EdycjaCzasuPracy.PopUp(null, (Przerwa)row.Row.ItemArray[0]) == DialogResult.OK)
                         {
@@ -1215,13 +1207,8 @@ namespace Produkcja.Interfejs.Kierownictwo.EwidencjaCzasu
 
                     if (row.Row.ItemArray[0] is Encje.Przerwa)
                     {
-                        if (this.moiPracownicy != null && this.moiPracownicy.Count(p => p.Id == ((Encje.Przerwa)row.Row.ItemArray[0]).Pracownik_Id) == 0)
-                        {
-                            MessageBox.Show("Edytować można wpisy dotyczące tylko swoich Pracowników", "Edycja",
-                                MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
+                        if (!MoznaEdytowac(((Encje.Przerwa)row.Row.ItemArray[0]).Pracownik_Id))
                             return;
-                        }
 
                         if (MessageBox.Show("Usunąć wybraną przerwę?", "Usuń odcinek",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
