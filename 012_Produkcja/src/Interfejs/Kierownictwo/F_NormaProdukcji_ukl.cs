@@ -138,7 +138,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                             if (skladnik.Ilosc <= 0)
                             {
                                 MessageBox.Show(
-                                "Składnik: " + skladnik.TowarGT.Symbol + " - " + skladnik.TowarGT.Nazwa + " ma podaną błędną ilość. Ilości składników zero dostępne są tylko dla produkcji z korygowaniem składników niewymagających przygotowania.",
+                                "Składnik: " + (skladnik.TowarGT != null ? skladnik.TowarGT.Symbol + " - " + skladnik.TowarGT.Nazwa : "") + " ma podaną błędną ilość. Ilości składników zero dostępne są tylko dla produkcji z korygowaniem składników niewymagających przygotowania.",
                                 "Błędna ilość składnika",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error
                             );
@@ -399,8 +399,8 @@ namespace Produkcja.Interfejs.Kierownictwo
 
         /// <summary>
         /// Column10 loads a version into the editor, and Column15 corrects its times. Header clicks
-        /// (RowIndex &lt; 0) are ignored. Any exception in either action is swallowed, so a failed
-        /// load leaves the editor as it was with no message.
+        /// (RowIndex &lt; 0) are ignored. Any exception in either action is reported to the user in
+        /// an error message.
         /// </summary>
         private void f_stareNormy2_CellContentClick(object sender, global::System.Windows.Forms.DataGridViewCellEventArgs e)
         {
@@ -418,6 +418,15 @@ namespace Produkcja.Interfejs.Kierownictwo
                         {
                             if (norma_wybrana != null)
                             {
+                                // Every standard of this item is read before anything is copied,
+                                // so a failed read leaves the editor as it was.
+                                NormaProdukcji[] wszystkie;
+                                if (!NormaProdukcji.Wczytaj_WgIdTw(out wszystkie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, norma_wybrana.Id_Tw))
+                                {
+                                    MessageBox.Show("Błąd wczytywania danych z bazy", "Błąd bazy Produkcji", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    return;
+                                }
+
                                 // Only the definition fields are copied onto the edited standard.
                                 // Its identity, item, variant number and variant name stay as they
                                 // were, so loading an older version overwrites the content of the
@@ -474,10 +483,6 @@ namespace Produkcja.Interfejs.Kierownictwo
                                 TwId_na_Norma[Norma.Id_Tw].PolaDoPomiaru = norma_wybrana.PolaDoPomiaru;
 
                                 ((ComboBox)f_wariant2.ValueControl).Items.Clear();
-
-                                NormaProdukcji[] wszystkie;
-
-                                NormaProdukcji.Wczytaj_WgIdTw(out wszystkie, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, norma_wybrana.Id_Tw);
 
                                 // The combo is rebuilt from every standard of this item: one entry
                                 // per variant from 1 up to the highest stored number, plus a new
@@ -551,7 +556,10 @@ namespace Produkcja.Interfejs.Kierownictwo
                             }
                         }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Błąd wczytywania danych z bazy: " + ex.Message, "Błąd bazy Produkcji", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void f_pozycje_KeyDown(object sender, global::System.Windows.Forms.KeyEventArgs e)
