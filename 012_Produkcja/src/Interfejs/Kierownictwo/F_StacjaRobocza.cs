@@ -12,6 +12,7 @@ namespace Produkcja.Interfejs.Kierownictwo
     public partial class F_StacjaRobocza : Form
     {
         int id_sr;
+        adBazaProdukcja.Encje.StacjaRobocza wczytanaStacja;
 
         public F_StacjaRobocza()
         {
@@ -85,6 +86,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                     if (adBazaProdukcja.Encje.StacjaRobocza.Wczytaj(out sc, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id, false))
                     {
                         f.id_sr = id;
+                        f.wczytanaStacja = sc;
                         f.Text = "Stacja robocza - Edycja";
                         f.f_naglowek.Text = "Parametry stacji roboczej";
                         f.f_nazwa.Value = sc.Nazwa;
@@ -193,8 +195,7 @@ namespace Produkcja.Interfejs.Kierownictwo
             }
             else
             {//Edytowana stacja robocza
-                // Same fixed values as for a new station, so whatever was loaded for those fields
-                // is not carried over.
+                // Fields not shown on the form are carried over from the loaded station.
                 var s = new adBazaProdukcja.Encje.StacjaRobocza(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null)
                 {
                     Id = id_sr,
@@ -202,16 +203,16 @@ namespace Produkcja.Interfejs.Kierownictwo
                     Opis = f_opis.Value,
                     Hostname = f_hostname.Value,
                     Hala = f_hala.ValueControl.SelectedIndex == 0 ? null : (adBazaProdukcja.Encje.Hala)f_hala.ValueControl.SelectedItem,
-                    Hala2 = null,
-                    Hala3 = null,
-                    Hala4 = null,
-                    Hala5 = null,
+                    Hala2 = wczytanaStacja.Hala2,
+                    Hala3 = wczytanaStacja.Hala3,
+                    Hala4 = wczytanaStacja.Hala4,
+                    Hala5 = wczytanaStacja.Hala5,
                     DrukarkaEtykiet = f_drukarka.ValueControl.Text,
                     Uklad = (adBazaProdukcja.Encje.UkladStacji)f_uklad.ValueControl.SelectedIndex,
                     UkryjZadania = (adBazaProdukcja.Encje.UkryjZadaniaStacji)f_ukryjZadania.ValueControl.SelectedIndex,
                     Ekran = (adBazaProdukcja.Encje.EkranPoZalogowaniu)f_ekran.ValueControl.SelectedIndex,
-                    DrukarkaWydrukow = "",
-                    Archiwalna = false
+                    DrukarkaWydrukow = wczytanaStacja.DrukarkaWydrukow,
+                    Archiwalna = wczytanaStacja.Archiwalna
                 };
 
                 if (s.Zapisz(Program.BazaProdukcji, true))
