@@ -112,10 +112,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 item.Tag = new Tuple<ContextMenuStrip, PracownikDoWyboru>(m, pracownik);
                 item.Click += Pracownik_Click;
                 // With no paired allocation only single-station items can be checked; with a pair
-                // set, only pair items can match. Each branch reads the member of the other kind,
-                // so it relies on that kind being present on the item.
-                if (prz.Sparowany == null) item.Checked = prz.StanowiskoPracownika != null && prz.StanowiskoPracownika_Id == pracownik._Stanowisko.Id;
-                else item.Checked = prz.StanowiskoPracownika != null && prz.StanowiskoPracownika_Id == pracownik._ParaStanowisk.Stanowisko1_Id && prz.Sparowany.StanowiskoPracownika != null && prz.Sparowany.StanowiskoPracownika_Id == pracownik._ParaStanowisk.Stanowisko2_Id;
+                // set, only pair items can match. Each branch reads one kind of member and treats
+                // an item without that member as unchecked.
+                if (prz.Sparowany == null) item.Checked = prz.StanowiskoPracownika != null && pracownik._Stanowisko != null && prz.StanowiskoPracownika_Id == pracownik._Stanowisko.Id;
+                else item.Checked = prz.StanowiskoPracownika != null && pracownik._ParaStanowisk != null && prz.StanowiskoPracownika_Id == pracownik._ParaStanowisk.Stanowisko1_Id && prz.Sparowany.StanowiskoPracownika != null && prz.Sparowany.StanowiskoPracownika_Id == pracownik._ParaStanowisk.Stanowisko2_Id;
                 m.Items.Add(item);
             }
             f_pozycja.Rows[r].Cells[c] = cellCzcionki;
