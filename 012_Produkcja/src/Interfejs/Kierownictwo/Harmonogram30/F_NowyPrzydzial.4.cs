@@ -37,9 +37,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             {
                 f_pracownik2.Error = false;
 
-                // Id 0 marks an assignment not yet stored, and only such an assignment goes
-                // through the insert path. Anything else returns without saving.
-                if (ValuePrzydzial1 != null && ValuePrzydzial1.Id == 0)
+                // Id 0 marks an assignment not yet stored, and only such an assignment, or a stored
+                // one whose pair is not yet saved, goes through the insert path. Anything else
+                // returns without saving.
+                if (ValuePrzydzial1 != null && (ValuePrzydzial1.Id == 0 || ValuePrzydzial2 != null))
                 {
                     if (ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                     {
@@ -210,12 +211,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // f_gdzie maps to the three insert flags. Index 1 sets the first flag, 2 sets
                     // the first and second, 3 sets only the third, and 0 sets none. The last
                     // argument is always false here.
-                    if (Program.BazaProdukcji.WstawNowyPrzydzial(ValuePrzydzial1, f_gdzie.SelectedIndex == 1 || f_gdzie.SelectedIndex == 2, f_gdzie.SelectedIndex == 2, f_gdzie.SelectedIndex == 3, false))
+                    if (ValuePrzydzial1.Id != 0 || Program.BazaProdukcji.WstawNowyPrzydzial(ValuePrzydzial1, f_gdzie.SelectedIndex == 1 || f_gdzie.SelectedIndex == 2, f_gdzie.SelectedIndex == 2, f_gdzie.SelectedIndex == 3, false))
                     {
                         // The second assignment is inserted only after the first succeeded, and
                         // the pairing is written last, once both inserts have run. Both inserts
                         // get the same placement flags from f_gdzie.
-                        if (ValuePrzydzial2 == null || (Program.BazaProdukcji.WstawNowyPrzydzial(ValuePrzydzial2, f_gdzie.SelectedIndex == 1 || f_gdzie.SelectedIndex == 2, f_gdzie.SelectedIndex == 2, f_gdzie.SelectedIndex == 3, false) && ValuePrzydzial1.ZapiszTylkoSparowany(null)))
+                        if (ValuePrzydzial2 == null || ((ValuePrzydzial2.Id != 0 || Program.BazaProdukcji.WstawNowyPrzydzial(ValuePrzydzial2, f_gdzie.SelectedIndex == 1 || f_gdzie.SelectedIndex == 2, f_gdzie.SelectedIndex == 2, f_gdzie.SelectedIndex == 3, false)) && ValuePrzydzial1.ZapiszTylkoSparowany(null)))
                         {
                             // The order's mode is refreshed only after every write succeeded.
                             // After that the dialog closes with OK.
