@@ -1109,7 +1109,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
             if (przydział.Id == 0)
             {
-                if (OszacujPrzydzial(przydział, true))
+                if (OszacujPrzydzial(przydział, true) && przydział.Bloczki.Count() > 0)
                 {
                     // The range covers all blocks, including finished ones.
                     dataZakonczenia = przydział.Bloczki.Max(b => b.Data_Do);
@@ -1290,7 +1290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 	                            ) st ON st.st_TowId = tw.tw_Id AND st.st_MagId = @mag
                             LEFT OUTER JOIN tw__Towar kom ON kom.tw_Id = @kom
                             LEFT OUTER JOIN tw_CechaTw ce ON ce.cht_IdTowar = tw.tw_Id AND ce.cht_IdCecha = @masowy
-                            WHERE tw.tw_Id IN (" + String.Join(", ", przydział.NormaProdukcji.SkladnikiNormy.Select(s => s.Towar_Id).Distinct().Select(t => t.ToString()).ToArray()) + ") AND st.st_MagId = @mag", new System.Data.SqlClient.SqlParameter[] { new System.Data.SqlClient.SqlParameter("@id", przydział.PozycjaZlecenia.IdTw_Sub), new System.Data.SqlClient.SqlParameter("@kom", przydział.PozycjaZlecenia.IdTw_Sub), new System.Data.SqlClient.SqlParameter("@mag", przydział.Hala.MagazynWejscia_Id), new System.Data.SqlClient.SqlParameter("@kod", przydział.PozycjaZlecenia.KodDostawy), new System.Data.SqlClient.SqlParameter("@kod2", Ustawienia.Handler.ParametryMontazysta.KodUniwersalny == "" ? przydział.PozycjaZlecenia.KodDostawy : Ustawienia.Handler.ParametryMontazysta.KodUniwersalny), new System.Data.SqlClient.SqlParameter("@masowy", Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) }, 10) : null)
+                            WHERE tw.tw_Id IN (" + String.Join(", ", przydział.NormaProdukcji.SkladnikiNormy.Select(s => s.Towar_Id).Distinct().Select(t => t.ToString()).ToArray()) + ")", new System.Data.SqlClient.SqlParameter[] { new System.Data.SqlClient.SqlParameter("@id", przydział.PozycjaZlecenia.IdTw_Sub), new System.Data.SqlClient.SqlParameter("@kom", przydział.PozycjaZlecenia.IdTw_Sub), new System.Data.SqlClient.SqlParameter("@mag", przydział.Hala.MagazynWejscia_Id), new System.Data.SqlClient.SqlParameter("@kod", przydział.PozycjaZlecenia.KodDostawy), new System.Data.SqlClient.SqlParameter("@kod2", Ustawienia.Handler.ParametryMontazysta.KodUniwersalny == "" ? przydział.PozycjaZlecenia.KodDostawy : Ustawienia.Handler.ParametryMontazysta.KodUniwersalny), new System.Data.SqlClient.SqlParameter("@masowy", Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId) }, 10) : null)
                             {
                                 if (dt != null)
                                 {
