@@ -148,6 +148,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // The lock is placed on TypObiektu.Przydzial with the worker station's id
                         // as key, not the assignment id.
                         int id_obj = ((Przydział)o.Tag).StanowiskoPracownika_Id;
+                        int id_blokady = id_obj;
 
                         bool zablokowano;
                         Blokada bl;
@@ -573,6 +574,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         }
                         else
                             MessageBox.Show("Edytowac można tylko przydziały o statusie 'Do przygotowania', 'Przygotowane częściowo' oraz 'W kolejce'", "Edycja Przydziału", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, id_blokady, Ustawienia.Handler.WybranyUżytkownik);
                     }
                 }
             }
