@@ -187,7 +187,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // assignment, or after the order has shifted. A row that already holds
                         // this assignment only gets its start and end refreshed, so its status,
                         // progress and icons keep the values from when it was last written.
-                        if (tp.Nodes[i].Tag == null || (tp.Nodes[i].Tag is adBazaProdukcja.Encje.Przydział && ((adBazaProdukcja.Encje.Przydział)tp.Nodes[i].Tag).Id != p.Id) || zmianaWKolejceWyswietlania)
+                        if (!(tp.Nodes[i].Tag is adBazaProdukcja.Encje.Przydział) || ((adBazaProdukcja.Encje.Przydział)tp.Nodes[i].Tag).Id != p.Id || zmianaWKolejceWyswietlania)
                         {
                             // Once any existing row turns out to hold a different assignment, this
                             // flag stays set for the rest of the call. Every later row, in every
@@ -310,7 +310,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     foreach (adBazaProdukcja.Encje.Przydział p in przydzialy.Where(p => p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_kolejce || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.Spauzowane || p.StatusPrzydzialu == adBazaProdukcja.Encje.StatusPrzydzialu.W_tolku).OrderBy(p => p.NumerPorzadkowy))
                     {
                         if (tp.Nodes.Count <= i) tp.Nodes.Add(new object[] { "", "" });
-                        if (tp.Nodes[i].Tag == null || (tp.Nodes[i].Tag is adBazaProdukcja.Encje.Przydział && ((adBazaProdukcja.Encje.Przydział)tp.Nodes[i].Tag).Id != p.Id) || zmianaWKolejceWyswietlania)
+                        if (!(tp.Nodes[i].Tag is adBazaProdukcja.Encje.Przydział) || ((adBazaProdukcja.Encje.Przydział)tp.Nodes[i].Tag).Id != p.Id || zmianaWKolejceWyswietlania)
                         {
                             if (tp.Nodes[i].Tag is adBazaProdukcja.Encje.Przydział && ((adBazaProdukcja.Encje.Przydział)tp.Nodes[i].Tag).Id != p.Id) zmianaWKolejceWyswietlania = true;
                             tp.Nodes[i].SetValue(0, p.ToString());
