@@ -103,6 +103,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
                         if (harmonogram.Id != 0)
                             if (istniejacy.Zapisz(Program.BazaProdukcji, false) == false)
                             {
+                                istniejacy.Aktywny = true;
                                 MessageBox.Show("Błąd zapisu wyjątku do bazy", "Błąd zapisu", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 // The dialog stays open, and the exceptions already deactivated in
                                 // this loop stay inactive.
@@ -134,6 +135,7 @@ namespace Produkcja.Interfejs.Kierownictwo.HarmonogramFirmy
             {
                 if (wyjatek.Zapisz(Program.BazaProdukcji, false) == false)
                 {
+                    harmonogram.WyjatkiPracy.Remove(wyjatek);
                     MessageBox.Show("Błąd zapisu wyjątku do bazy", "Błąd zapisu", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
