@@ -44,6 +44,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             var l1_kh = wszystkieStanowiska.SingleOrDefault(s => s.Id == 7);
             string Blad;
             Navireo Nav = null;
+            bool ukonczono = false;
             try
             {
                 // All card changes go through this Navireo session, so nothing is imported if it
@@ -709,6 +710,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     }
                     catch { }
                 }
+                ukonczono = true;
             }
             finally
             {
@@ -717,6 +719,11 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 if (Nav != null)
                 {
                     Sfera.ZamknijNavireo(Nav);
+                }
+                if (!ukonczono)
+                {
+                    f_importuj.Enabled = true;
+                    f_wstecz.Enabled = true;
                 }
             }
             MessageBox.Show("Import wykonany", "Import wykonany", MessageBoxButtons.OK, MessageBoxIcon.Information);
