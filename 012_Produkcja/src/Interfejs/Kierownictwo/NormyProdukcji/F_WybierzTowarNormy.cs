@@ -199,7 +199,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                            String.Join("; ", buffor.PodajWszystkieKodyTowaru(towar)),
                            towar.Opis,
                            towar.GrupaTowaru == null ? "(brak)" : towar.GrupaTowaru.Nazwa,
-                           String.Join("; ", towar.Cechy.Select(c => c.CechaTowaru.Nazwa).ToArray()),
+                           towar.Cechy != null ? String.Join("; ", towar.Cechy.Where(c => c.CechaTowaru != null).Select(c => c.CechaTowaru.Nazwa.NaString()).ToArray()) : "",
                            _normy == null ? "" : String.Join("; ", _normy.OrderBy(x => x.WariantNumer).Select(x => x.ToString()))
                             );
                         }
