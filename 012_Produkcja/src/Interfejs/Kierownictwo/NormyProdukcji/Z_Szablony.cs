@@ -78,11 +78,11 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 {
                     DataRowView row = (DataRowView)adGridScheme1.GridView.GetRow(e.RowHandle);
 
-                    // Ctrl+double-click on the Symbol column opens the goods preview and skips the
-                    // template dialog.
+                    // Ctrl+double-click on the Opis column (which holds the symbol) opens the goods
+                    // preview and skips the template dialog.
                     if ((ModifierKeys & Keys.Control) == Keys.Control)
                     {
-                        if (e.Column.FieldName == "Symbol")
+                        if (e.Column.FieldName == "Opis")
                         {
                             adKontrolkiADVv2.adPodgladTowaru.PopUp(((NormaProdukcji)row.Row.ItemArray[0]).Id_Tw, Program.BazaMagazyn.BazaSQL, Program.BazaMagazyn);
                             return;
