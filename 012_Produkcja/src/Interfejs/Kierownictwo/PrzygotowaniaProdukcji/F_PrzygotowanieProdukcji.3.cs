@@ -374,7 +374,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                 .Where(q => q.Id_tw == s.SkladnikKompletu_Id && q.KodDostawy == przydzial.PozycjaZlecenia.KodDostawy)
                 .Sum(q => q.Ilosc))) : 0) > 0)
                 .Select(s => new adWspolne.Tuple2<int, string, decimal>(s.SkladnikKompletu_Id, przydzial.PozycjaZlecenia.KodDostawy,
-                przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(s.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne) ? 0 :
+                !przydzial.StanowiskoPracownika.CzyPasujeMUElementMasowy(s.SkladnikKompletu_Id, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne) ? 0 :
                 (przydzial.Produkcja == null || przydzial.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji ?
                 Math.Max(0, przydzial.Ilosc * s.Ilosc / s.Komplet.PrzelicznikJm * s.SkladnikKompletu.PrzelicznikJm -
                 (przydzial.StanowiskoPracownika.StanyMagazynowe
