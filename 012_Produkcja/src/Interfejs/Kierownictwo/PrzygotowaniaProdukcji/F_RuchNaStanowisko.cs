@@ -593,7 +593,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
 				PozycjaRuchuNaStanowisko poz = (PozycjaRuchuNaStanowisko)r.Cells[0].Value;
 				// Each row with a positive quantity whose element does not suit the station needs
 				// an explicit Yes; any other answer stops validation.
-				if (poz.Ilosc > 0 && !ruch.Stanowisko.CzyPasujeMUElementMasowy(poz.Id_tw, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
+				if (r.Cells[Column21.Index].Value.NaDecimal() > 0 && !ruch.Stanowisko.CzyPasujeMUElementMasowy(poz.Id_tw, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne))
 				{
 					if (MessageBox.Show("Wybrany element masowy: " + poz.TowarGT.Nazwa + " - jest niezalecany dla tego stanowiska pracownika. Należy potwierdzić decyzję."
 						, "Niezalecany element masowy", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return false;
