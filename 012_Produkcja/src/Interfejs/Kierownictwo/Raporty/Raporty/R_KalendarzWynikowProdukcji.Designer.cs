@@ -37,9 +37,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             this.monthView1 = new adKontrolki.Kalendarz.MonthView();
             this.calendar1 = new adKontrolki.Kalendarz.Calendar();
             this.adFiltr1 = new adKontrolki.GridScheme.adFiltr();
-            this.toolTip1 = new System.Windows.Forms.ToolTip();
-            this.toolTipController1 = new DevExpress.Utils.ToolTipController();
-            this.timer1 = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.toolTipController1 = new DevExpress.Utils.ToolTipController(this.components);
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
