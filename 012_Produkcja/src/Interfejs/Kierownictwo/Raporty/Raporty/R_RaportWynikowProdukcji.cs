@@ -259,7 +259,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                     _wyniki.Where(p => p.Id_tw == tw.Id).Sum(x => x.Przydzial.Ilosc),
                                     _wyniki.Where(p => p.Id_tw == tw.Id).Sum(x => x.Ilosc),
                                     (tw.PrzelicznikJm == 1 ? tw.Jm : tw.JmPrzelicznika),
-                                    tw.Masa * _wyniki.Where(p => p.Id_tw == tw.Id).Sum(x => x.Przydzial.Ilosc),
+                                    tw.Masa * _wyniki.Where(p => p.Id_tw == tw.Id).Sum(x => x.Ilosc),
                                     _wyniki.Where(p => p.Id_tw == tw.Id).Count(),
                                     tw.Uwagi);
                                 // Fills the row just added. The column exists only under the same
