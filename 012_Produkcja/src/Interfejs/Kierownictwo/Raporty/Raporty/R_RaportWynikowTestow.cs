@@ -209,6 +209,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                 dt.Rows.Add(tw, tw.Symbol, tw.Nazwa, tw.Opis, tw.GrupaTowaru == null ? "---" : tw.GrupaTowaru.ToString(),
                                     String.Join("; ", tw.Cechy.Select(c => c.CechaTowaru.Nazwa)),
                                     array.Where(p => p.Id_tw == tw.Id).Sum(x => x.Przydzial.Ilosc),
+                                    array.Where(p => p.Id_tw == tw.Id).Sum(x => x.Ilosc + x.IloscUszkodzonych),
                                     array.Where(p => p.Id_tw == tw.Id).Sum(x => x.Ilosc),
                                     array.Where(p => p.Id_tw == tw.Id).Sum(x => x.IloscUszkodzonych),
                                     tw.PrzelicznikJm == 1 ? tw.Jm : tw.JmPrzelicznika,
