@@ -430,7 +430,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         stanYY,
                         tw.StanMin,
                         tw.StanMaks,
-                        pozDoDostYY.Count() == 0 ? "" : String.Join(Environment.NewLine + ";", pozDoDostYY.GroupBy(p => p.Handlowy_Id).Select(p => p.First().Handlowy.NrPelny + " | " + string.Format("{0:# ##0.000}", p.Sum(a => a.IloscMagazynowa * tw.PrzelicznikJm)) + " | " + p.First().Handlowy.TerminRealizacji.Value.DataPL()).ToArray()),
+                        pozDoDostYY.Count() == 0 ? "" : String.Join(Environment.NewLine + ";", pozDoDostYY.GroupBy(p => p.Handlowy_Id).Select(p => p.First().Handlowy.NrPelny + " | " + string.Format("{0:# ##0.000}", p.Sum(a => a.IloscMagazynowa * tw.PrzelicznikJm)) + " | " + (p.First().Handlowy.TerminRealizacji.HasValue ? p.First().Handlowy.TerminRealizacji.Value.DataPL() : "")).ToArray()),
                         buffor.GetKontrahentGT(tw.PodstDostawca_Id) == null ? "(brak)" : buffor.GetKontrahentGT(tw.PodstDostawca_Id).AdresSiedziby.Nazwa,
                         pozDoDostYY.Count() == 0 ? 0 : pozDoDostYY.Sum(a => a.IloscMagazynowa * tw.PrzelicznikJm)
                         );
@@ -521,6 +521,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
         private void f_dalej_Click(object sender, EventArgs e)
         {
             var dt = (DataTable)this.adGridScheme1.GridControl.DataSource;
+            if (dt == null) return;
 
             var zk = new List<Tuple2<ITowarERP, decimal>>();
             foreach (DataRow dr in dt.Rows)
