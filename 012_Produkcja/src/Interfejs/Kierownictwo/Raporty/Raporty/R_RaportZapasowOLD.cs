@@ -28,7 +28,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
 	/// <summary>
 	/// Stock report for production planning: warehouse stock, production still to come, production
-	/// demand, projected stock against min/max, open customer orders and main supplier, plus a
+	/// demand, projected stock against min/max, open supplier orders and main supplier, plus a
 	/// button that proposes replenishment quantities.
 	/// </summary>
 	public class R_RaportZapasowOLD:
@@ -280,7 +280,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 			buffor.ZaladujNormyProdukcjiPlus(zlec.SelectMany(z => z.Pozycje).Select(p => p.NormaProdukcji_Id).ToArray());
 
 			Program.BazaMagazyn.Dokumenty.PobierzDokumentyTypuMagazynuStatusemOdDatyWystWrazZpozycjami(out dok, out bl,
-				TypDokumentuGT.ZK, StatusDokumentuGT.Zamówienie_nie_zrealizowane, Program.BazaProdukcji.CzasSerwera().AddYears(-1).Date, mag == null ? null : mag.Select(m => m.Id).ToArray());
+				TypDokumentuGT.ZD, StatusDokumentuGT.Zamówienie_nie_zrealizowane, Program.BazaProdukcji.CzasSerwera().AddYears(-1).Date, mag == null ? null : mag.Select(m => m.Id).ToArray());
 			// The query uses server time. This second pass keeps only documents issued strictly
 			// after the same day one year ago by the client's date.
 			dok = dok.Where(d => d.DataWyst > DateTime.Today.AddYears(-1)).ToArray();
@@ -538,7 +538,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 				Program.BazaMagazyn.Towary.PobierzTowar(out tow, out bl, ((ITowarERP)r[0]).Id);
 				zap = (decimal)r["Stan wyliczony"];
 				zam = (decimal)r["Suma zamówień"];
-				// Customer order quantities are added to projected stock before the quantity rules
+				// Open supplier order quantities are added to projected stock before the quantity rules
 				// below.
 				zap += zam;
 				if ((tow.Rodzaj == RodzajTowaruERP.Towar || tow.Rodzaj == RodzajTowaruERP.Opakowanie) && !tow.Zablokowany)
