@@ -259,7 +259,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                         IDokumentERP dok = buffor.GetDokumentGT(p.Id_Dok_RW_odrzuty);
 
-                        if (dok != null)
+                        if (dok != null && o == p.OdrzutyProdukcji.First(x => x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.ElementUszkodzony))
                         {
                             foreach (IPozycjaDokumentuERP pozRW in dok.PozycjeDokumentu)
                             {
