@@ -154,7 +154,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         // zero first. With no logged blocks the ratio shows 0 instead of dividing
                         // by zero. Example: 1800 s of one reason against 36000 s of blocks gives
                         // 5.00.
-                        daneProdukcja.Rows.Add(kP.Key, ((decimal)kP.Value.TotalSeconds).HHmmss(), kP.Value.TotalSeconds / dPoP.Sum(c => c.Value.TotalSeconds) * 100,
+                        daneProdukcja.Rows.Add(kP.Key, ((decimal)kP.Value.TotalSeconds).HHmmss(), dPoP.Sum(c => c.Value.TotalSeconds) == 0 ? 0 : kP.Value.TotalSeconds / dPoP.Sum(c => c.Value.TotalSeconds) * 100,
                             produkcje.Sum(p => p.Przydzial.Bloczki.Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds)) == 0 ? 0 : kP.Value.TotalSeconds / produkcje.Sum(p => p.Przydzial.Bloczki.Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds)) * 100);
                         j++;
                     }
@@ -163,7 +163,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         // The percentage divides by the total of dPoP, not dGP. Both dictionaries
                         // sum the same downtimes, so the totals match and each table's % column
                         // adds up to 100.
-                        daneProdukcja2.Rows.Add(kP.Key, ((decimal)kP.Value.TotalSeconds).HHmmss(), kP.Value.TotalSeconds / dPoP.Sum(c => c.Value.TotalSeconds) * 100,
+                        daneProdukcja2.Rows.Add(kP.Key, ((decimal)kP.Value.TotalSeconds).HHmmss(), dPoP.Sum(c => c.Value.TotalSeconds) == 0 ? 0 : kP.Value.TotalSeconds / dPoP.Sum(c => c.Value.TotalSeconds) * 100,
                             produkcje.Sum(p => p.Przydzial.Bloczki.Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds)) == 0 ? 0 : kP.Value.TotalSeconds / produkcje.Sum(p => p.Przydzial.Bloczki.Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds)) * 100);
                         k++;
                     }
