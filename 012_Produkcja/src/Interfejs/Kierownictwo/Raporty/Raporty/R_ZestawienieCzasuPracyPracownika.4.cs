@@ -43,7 +43,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 					// normy" total, so this label matches that grid's footer.
 					int P_norA = (int)sum_czasA_normy;
 					int P_nnor = (int)pozycje_prod.Where(p => !p.Przydzial.Akordowy && p.Przydzial.NormaProdukcji == null).Sum(p => p.Przydzial.Bloczki.Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds));
-					int P_nnorA = (int)sum_czas_normy2;
+					int P_nnorA = (int)sum_czasA_normy2;
 
 					// Break time is counted in seconds, like the work totals, so all of them can
 					// be added together for the grand total.
