@@ -328,6 +328,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     arkusz.Cells[dt.Rows.Count + 2, 7].Formula = "=SUM(G1:G" + (dt.Rows.Count + 1).ToString() + ")";
                     arkusz.Cells[dt.Rows.Count + 2, 7].NumberFormat = "[g]:mm:ss";
 
+                    arkusz.Cells[dt.Rows.Count + 2, 9].Formula = "=SUM(I1:I" + (dt.Rows.Count + 1).ToString() + ")";
+                    arkusz.Cells[dt.Rows.Count + 2, 9].NumberFormat = "[g]:mm:ss";
+
                     arkusz.Cells[dt.Rows.Count + 2, 11].Formula = "=SUM(K1:K" + (dt.Rows.Count + 1).ToString() + ")";
                     arkusz.Cells[dt.Rows.Count + 2, 11].NumberFormat = "[g]:mm:ss";
 
