@@ -154,9 +154,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // standard; otherwise it stays zero and the row shows zero plan.
                     if (np.StanMaszyny.Trim().Length == 0 && czasy.Count(c => c.Item1 == np.Id) == 1) czasPlanowy = (int)czasy.SingleOrDefault(c => c.Item1 == np.Id).Item2;
                     // A non-empty machine state switches to the time without setup.
-                    // SingleOrDefault here has no count guard, so a missing entry would
-                    // dereference null and more than one would throw.
-                    if (np.StanMaszyny.Trim().Length > 0) czasPlanowy = (int)czasyBezSzykowania.SingleOrDefault(c => c.Item1 == np.Id).Item2;
+                    // As above, it is taken only when exactly one entry exists for this
+                    // standard; otherwise it stays zero.
+                    if (np.StanMaszyny.Trim().Length > 0 && czasyBezSzykowania.Count(c => c.Item1 == np.Id) == 1) czasPlanowy = (int)czasyBezSzykowania.SingleOrDefault(c => c.Item1 == np.Id).Item2;
 
 
                     if (przydzialy.Count() > 0)
