@@ -119,9 +119,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // one entry matches its Id; otherwise cWg stays 0.
                     if (np.StanMaszyny.Trim().Length == 0 && czasyWg.Count(c => c.Item1 == np.Id) == 1)
                         cWg = (int)czasyWg.SingleOrDefault(c => c.Item1 == np.Id).Item2;
-                    // A norm with a machine state uses the time without setup. If no entry
-                    // matches, SingleOrDefault returns null and reading Item2 throws.
-                    if (np.StanMaszyny.Trim().Length > 0)
+                    // A norm with a machine state uses the time without setup when exactly one
+                    // entry matches its Id; otherwise cWg stays 0.
+                    if (np.StanMaszyny.Trim().Length > 0 && czasySrednie.Count(c => c.Item1 == np.Id) == 1)
                         cWg = (int)czasySrednie.SingleOrDefault(c => c.Item1 == np.Id).Item2;
                     if (prodOr.Count() > 0)
                     {
