@@ -276,9 +276,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 if (e.RowHandle >= 0)
                 {
                     DataRowView wiersz = (DataRowView)adGridScheme2.GridView.GetRow(e.RowHandle);
-                    // The percentage is parsed from the cell's text at index 17. If parsing or the
-                    // cast fails, the catch leaves the row's default look.
-                    decimal czasRzeczywistyWgNormy = Convert.ToDecimal(adGridScheme2.GridView.GetRowCellValue(e.RowHandle, adGridScheme2.GridView.Columns[17]).ToString());
+                    // The percentage is parsed from the cell's text at index 17, or 18 when the
+                    // "Akordowy" column is present. If parsing or the cast fails, the catch leaves the
+                    // row's default look.
+                    decimal czasRzeczywistyWgNormy = Convert.ToDecimal(adGridScheme2.GridView.GetRowCellValue(e.RowHandle, adGridScheme2.GridView.Columns[Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.Wszystkie ? 18 : 17]).ToString());
                     #region Pastele                    
                     // Bands are green for 90–110 %, yellow for 70–90 and 110–130 %, and pink
                     // outside 70–130 %. For example, 3600 s by norm against 4000 s worked gives 90
