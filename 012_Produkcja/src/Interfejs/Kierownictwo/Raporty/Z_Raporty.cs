@@ -106,14 +106,15 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty
                 }
 
 
-                if (!Ustawienia.Handler.ParametryIndywidualne.ZakazDostepuDoRaportu(RodzajRaportu.W2WydajnoscPracownikow, Ustawienia.Handler.WybranyUżytkownik))
+                if (!Ustawienia.Handler.ParametryIndywidualne.ZakazDostepuDoRaportu(RodzajRaportu.W2WydajnoscPracownikow, Ustawienia.Handler.WybranyUżytkownik)
+                    || !Ustawienia.Handler.ParametryIndywidualne.ZakazDostepuDoRaportu(RodzajRaportu.W2WydajnoscPracownikow2023, Ustawienia.Handler.WybranyUżytkownik))
                 {
                     // Both efficiency reports are limited to the two NIPs listed.
                     if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_W2 || Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_W2B)
                         {
                             if (!Ustawienia.Handler.ParametryIndywidualne.ZakazDostepuDoRaportu(RodzajRaportu.W2WydajnoscPracownikow, Ustawienia.Handler.WybranyUżytkownik))
                                 Raporty_DodajPozycjeListy(Raporty.R_RaportWydajnosci.Obrazek, Raporty.R_RaportWydajnosci.Naglowek, Raporty.R_RaportWydajnosci.Opis, RodzajRaportu.W2WydajnoscPracownikow);
-                            if (!Ustawienia.Handler.ParametryIndywidualne.ZakazDostepuDoRaportu(RodzajRaportu.W2WydajnoscPracownikow, Ustawienia.Handler.WybranyUżytkownik))
+                            if (!Ustawienia.Handler.ParametryIndywidualne.ZakazDostepuDoRaportu(RodzajRaportu.W2WydajnoscPracownikow2023, Ustawienia.Handler.WybranyUżytkownik))
                                 Raporty_DodajPozycjeListy(Raporty.R_RaportWydajnosci2023.Obrazek, Raporty.R_RaportWydajnosci2023.Naglowek, Raporty.R_RaportWydajnosci2023.Opis, RodzajRaportu.W2WydajnoscPracownikow2023);
                         }
                  }
