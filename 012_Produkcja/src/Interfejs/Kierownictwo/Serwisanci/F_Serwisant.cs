@@ -202,6 +202,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Serwisanci
                             }.Zapisz(Program.BazaProdukcji, true);
 
                         }
+                        else
+                        {
+                            Uzytkownik konto = serwisant.Uzytkownik;
+                            konto.IdSub = ((IUzytkownikERP)f_konto.ValueControl.SelectedItem).Id;
+                            konto.Zapisz(Program.BazaProdukcji, true);
+                        }
 
                         MessageBox.Show("Zapisano zmiany", "Zapis zmian", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         DialogResult = DialogResult.OK;
