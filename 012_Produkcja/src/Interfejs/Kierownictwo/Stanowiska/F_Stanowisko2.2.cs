@@ -127,8 +127,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                              // The selected index relies on the add order: the
                                              // placeholder is at 0, then Użytkownik, Użytkownik2
                                              // and so on, each appended to its own list first.
-                                             // Selecting slot n at index n therefore assumes every
-                                             // earlier slot was appended before it.
+                                             // Each slot selects the last item of its own list,
+                                             // which is the user just appended to it.
                                              f_osoba.ValueControl.SelectedIndex = 1;
                                              f_osoba2.ValueControl.Items.Add(stanowisko.Użytkownik);
                                              f_osoba3.ValueControl.Items.Add(stanowisko.Użytkownik);
@@ -138,7 +138,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         if (stanowisko.Użytkownik2 != null)
                                         {
                                              f_osoba2.ValueControl.Items.Add(stanowisko.Użytkownik2);
-                                             f_osoba2.ValueControl.SelectedIndex = 2;
+                                             f_osoba2.ValueControl.SelectedIndex = f_osoba2.ValueControl.Items.Count - 1;
                                              f_osoba.ValueControl.Items.Add(stanowisko.Użytkownik2);
                                              f_osoba3.ValueControl.Items.Add(stanowisko.Użytkownik2);
                                              f_osoba4.ValueControl.Items.Add(stanowisko.Użytkownik2);
@@ -147,7 +147,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         if (stanowisko.Użytkownik3 != null)
                                         {
                                              f_osoba3.ValueControl.Items.Add(stanowisko.Użytkownik3);
-                                             f_osoba3.ValueControl.SelectedIndex = 3;
+                                             f_osoba3.ValueControl.SelectedIndex = f_osoba3.ValueControl.Items.Count - 1;
                                              f_osoba.ValueControl.Items.Add(stanowisko.Użytkownik3);
                                              f_osoba2.ValueControl.Items.Add(stanowisko.Użytkownik3);
                                              f_osoba4.ValueControl.Items.Add(stanowisko.Użytkownik3);
@@ -156,7 +156,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         if (stanowisko.Użytkownik4 != null)
                                         {
                                              f_osoba4.ValueControl.Items.Add(stanowisko.Użytkownik4);
-                                             f_osoba4.ValueControl.SelectedIndex = 4;
+                                             f_osoba4.ValueControl.SelectedIndex = f_osoba4.ValueControl.Items.Count - 1;
                                              f_osoba.ValueControl.Items.Add(stanowisko.Użytkownik4);
                                              f_osoba2.ValueControl.Items.Add(stanowisko.Użytkownik4);
                                              f_osoba3.ValueControl.Items.Add(stanowisko.Użytkownik4);
@@ -165,7 +165,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         if (stanowisko.Użytkownik5 != null)
                                         {
                                              f_osoba5.ValueControl.Items.Add(stanowisko.Użytkownik5);
-                                             f_osoba5.ValueControl.SelectedIndex = 5;
+                                             f_osoba5.ValueControl.SelectedIndex = f_osoba5.ValueControl.Items.Count - 1;
                                              f_osoba.ValueControl.Items.Add(stanowisko.Użytkownik5);
                                              f_osoba2.ValueControl.Items.Add(stanowisko.Użytkownik5);
                                              f_osoba3.ValueControl.Items.Add(stanowisko.Użytkownik5);
@@ -261,7 +261,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         if (stanowisko.Użytkownik2 != null)
                                         {
                                              f_osoba2.ValueControl.Items.Add(stanowisko.Użytkownik2);
-                                             f_osoba2.ValueControl.SelectedIndex = 2;
+                                             f_osoba2.ValueControl.SelectedIndex = f_osoba2.ValueControl.Items.Count - 1;
                                              f_osoba.ValueControl.Items.Add(stanowisko.Użytkownik2);
                                              f_osoba3.ValueControl.Items.Add(stanowisko.Użytkownik2);
                                              f_osoba4.ValueControl.Items.Add(stanowisko.Użytkownik2);
@@ -270,7 +270,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         if (stanowisko.Użytkownik3 != null)
                                         {
                                              f_osoba3.ValueControl.Items.Add(stanowisko.Użytkownik3);
-                                             f_osoba3.ValueControl.SelectedIndex = 3;
+                                             f_osoba3.ValueControl.SelectedIndex = f_osoba3.ValueControl.Items.Count - 1;
                                              f_osoba.ValueControl.Items.Add(stanowisko.Użytkownik3);
                                              f_osoba2.ValueControl.Items.Add(stanowisko.Użytkownik3);
                                              f_osoba4.ValueControl.Items.Add(stanowisko.Użytkownik3);
@@ -279,7 +279,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         if (stanowisko.Użytkownik4 != null)
                                         {
                                              f_osoba4.ValueControl.Items.Add(stanowisko.Użytkownik4);
-                                             f_osoba4.ValueControl.SelectedIndex = 4;
+                                             f_osoba4.ValueControl.SelectedIndex = f_osoba4.ValueControl.Items.Count - 1;
                                              f_osoba.ValueControl.Items.Add(stanowisko.Użytkownik4);
                                              f_osoba2.ValueControl.Items.Add(stanowisko.Użytkownik4);
                                              f_osoba3.ValueControl.Items.Add(stanowisko.Użytkownik4);
@@ -288,7 +288,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         if (stanowisko.Użytkownik5 != null)
                                         {
                                              f_osoba5.ValueControl.Items.Add(stanowisko.Użytkownik5);
-                                             f_osoba5.ValueControl.SelectedIndex = 5;
+                                             f_osoba5.ValueControl.SelectedIndex = f_osoba5.ValueControl.Items.Count - 1;
                                              f_osoba.ValueControl.Items.Add(stanowisko.Użytkownik5);
                                              f_osoba2.ValueControl.Items.Add(stanowisko.Użytkownik5);
                                              f_osoba3.ValueControl.Items.Add(stanowisko.Użytkownik5);
@@ -349,9 +349,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                               {
                                    f_nadzorca.ValueControl.Items.Clear();
                                    f_nadzorca.ValueControl.Items.Add("(wybierz)");
+                                   f_nadzorca.ValueControl.SelectedIndex = 0;
                                    if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Szef || Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Serwisant)
                                    {
-                                        f_nadzorca.ValueControl.SelectedIndex = 0;
                                         Stanowisko[] nz;
                                         if (Stanowisko.Wczytaj_Wszystkie(out nz, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
                                         {
@@ -361,10 +361,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                              }
                                         }
                                    }
-                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik)
+                                   if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() > 0)
                                    {
-                                        // The index [0] assumes a manager has at least one station
-                                        // of their own.
+                                        // The index [0] is used only when the manager has at least
+                                        // one station of their own.
                                         f_nadzorca.ValueControl.Items.Add(new adWspolne.ItemObject<Stanowisko>(Ustawienia.Handler.WybranyUzytkownikStanowisko[0], Ustawienia.Handler.WybranyUzytkownikStanowisko[0].ToStringAll()));
                                         f_nadzorca.ValueControl.SelectedIndex = 1;
                                         f_nadzorca.ReadOnly = true;
@@ -612,7 +612,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                                         else
                                         {
                                             foreach (var ws in Ustawienia.Handler.WybranyUzytkownikStanowisko) f_nadzorca.ValueControl.Items.Add(new adWspolne.ItemObject<Stanowisko>(ws, ws.ToStringAll()));
-                                            f_nadzorca.ValueControl.SelectedIndex = 1;
+                                            f_nadzorca.ValueControl.SelectedIndex = f_nadzorca.ValueControl.Items.Count > 1 ? 1 : 0;
                                         }
                                    }
                               }
