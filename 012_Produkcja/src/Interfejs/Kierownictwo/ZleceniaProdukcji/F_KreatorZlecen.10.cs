@@ -173,7 +173,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     // Only the part of the demand not covered by stock under the delivery code is
                     // taken from the universal code's stock. Example: demand 10, stock under the
                     // delivery code 4, so 6 is taken from the universal code.
-                    if (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "") StanMagazynowy(skladnik.SkladnikKompletu_Id, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, hala, 2, Math.Max(0, ((skladnik.Ilosc / skladnik.Komplet.PrzelicznikJm) * skladnik.SkladnikKompletu.PrzelicznikJm) * ilosc - pobr));
+                    if (Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != "" && Ustawienia.Handler.ParametryMontazysta.KodUniwersalny != kodDostawy) StanMagazynowy(skladnik.SkladnikKompletu_Id, Ustawienia.Handler.ParametryMontazysta.KodUniwersalny, hala, 2, Math.Max(0, ((skladnik.Ilosc / skladnik.Komplet.PrzelicznikJm) * skladnik.SkladnikKompletu.PrzelicznikJm) * ilosc - pobr));
                 }
                 else
                 {
