@@ -322,6 +322,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
     /// </summary>
     private void f_ilosciPozycji_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
+      if (e.RowIndex < 0 || e.ColumnIndex < 0)
+        return;
       if (f_ilosciPozycji.Rows[e.RowIndex].Cells[e.ColumnIndex].GetType() == typeof(DataGridViewLinkCell))
       {
         if (f_ilosciPozycji.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected)
