@@ -264,7 +264,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                 // This is the target level in document units, plus demand, less
                                 // order supply and free stock, floored at 0. For example, a
                                 // minimum of 10, factor 1, demand 5, supply 3 and stock 4 give 8.
-                                pozycja.Ilosc = Math.Max(0, (rodzajNaList == 1 || rodzajNaList == 3 ? tw.StanMin : tw.StanMaks) * pozycja.Towar.PrzelicznikJm + potrzebneIlosci - ileMamy - mamy);
+                                pozycja.Ilosc = Math.Max(0, (rodzajNaList == 1 || rodzajNaList == 3 ? tw.StanMin : tw.StanMaks) * pozycja.Towar.PrzelicznikJm + potrzebneIlosci - ileMamy - mamy * pozycja.Towar.PrzelicznikJm);
                                 // The same result in stock units. The level and stock are used as
                                 // they are, and only the demand less supply is divided by
                                 // PrzelicznikJm.
@@ -327,7 +327,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                 // subtracted here, only the stock, floored at 0.
                                 if (odp.Value_Magazyn == null) mamy = tw.Item1.StanyMagazynoweKodowDostaw.Where(s => s.KodDostawy.Trim() == tw.Item2.Trim()).Sum(s => Math.Max(0, s.Stan)); else mamy = tw.Item1.StanyMagazynoweKodowDostaw.Where(s => s.KodDostawy.Trim() == tw.Item2.Trim()).Where(s => s.Magazyn_Id == odp.Value_Magazyn.Id).Sum(s => Math.Max(0, s.Stan));
 
-                                pozycja.Ilosc = Math.Max(0, (rodzajNaList == 1 || rodzajNaList == 3 ? tw.Item1.StanMin : tw.Item1.StanMaks) * pozycja.Towar.PrzelicznikJm + potrzebneIlosci - ileMamy - mamy);
+                                pozycja.Ilosc = Math.Max(0, (rodzajNaList == 1 || rodzajNaList == 3 ? tw.Item1.StanMin : tw.Item1.StanMaks) * pozycja.Towar.PrzelicznikJm + potrzebneIlosci - ileMamy - mamy * pozycja.Towar.PrzelicznikJm);
                                 pozycja.IloscMagazynowa = Math.Max(0, (rodzajNaList == 1 || rodzajNaList == 3 ? tw.Item1.StanMin : tw.Item1.StanMaks) + (potrzebneIlosci - ileMamy) / pozycja.Towar.PrzelicznikJm - mamy);
                                 pozycja.Opis = tw.Item2;
                                 // The delivery code is kept in both Opis and NumerSeryjny.
