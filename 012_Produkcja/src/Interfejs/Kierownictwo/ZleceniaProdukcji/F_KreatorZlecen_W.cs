@@ -127,8 +127,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     else if (czyPodpiecie && !isBlokada)
                     {
                         // Keeps only entries with the id of the first selected order, so the
-                        // wizard goes on with that single order; the others stay locked because
-                        // nothing releases them here.
+                        // wizard goes on with that single order; the others are unlocked first.
+                        foreach (IDokumentERP dok in this.wybraneZK.Where(z => z.Id != this.wybraneZK.First().Id).ToList())
+                        {
+                            adBazaProdukcja.Encje.Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, dok.Id, Ustawienia.Handler.WybranyUżytkownik);
+                        }
                         this.wybraneZK.RemoveAll(z => z.Id != this.wybraneZK.First().Id);
                         this.ZaladujListe();
                         this.ListaWybranychZK();
@@ -272,10 +275,10 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             List<Tuple2<int, string>> zleceniaDoId = new List<Tuple2<int,string>>(doId);
             foreach (IDokumentERP dok in this.wybraneZK)
             {
-                // The due date is read through Value, so an order without a due date throws here.
+                // An order without a due date shows an empty due date cell.
                 TreeListNode nodeDok = this.adTreeList1.Nodes.Add(new object[]
                     {false, dok.NrPelny + (dok.NrPelnyOryg.Trim().Length > 0 ? " - " + dok.NrPelnyOryg.Trim() : ""),
-                dok.OdbiorcaAdresH == null ? "" : dok.OdbiorcaAdresH.Nazwa, dok.Uwagi,"","","","", dok.TerminRealizacji.Value.DataPL()
+                dok.OdbiorcaAdresH == null ? "" : dok.OdbiorcaAdresH.Nazwa, dok.Uwagi,"","","","", dok.TerminRealizacji.HasValue ? dok.TerminRealizacji.Value.DataPL() : ""
                     });
                 nodeDok.Tag = dok;
                 ZlecenieElement[] zlecenia;
