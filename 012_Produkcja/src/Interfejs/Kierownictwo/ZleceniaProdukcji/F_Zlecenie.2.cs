@@ -76,12 +76,12 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                     Stanowisko.Wczytaj_Wszystkie(out form.stanowiskaBrygadzistów, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
                     // Foreman order: keep only worker stations directly under that foreman.
-                    // Inactive stations stay listed only while the order is not finished, so a
+                    // Inactive stations stay listed only when the order is finished, so a
                     // finished order can still show who worked on it.
-                    if (form.zlecenie.Stanowisko.Rola == Rola.Brygadzista) form.stanowiskaBrygadzistów = form.stanowiskaBrygadzistów.Where(s => (s.Rola == Rola.Pracownik) && (s.Ojciec_Id == form.zlecenie.Stanowisko_Id) && (s.Aktywne || form.zlecenie.StatusZlecenia != StatusZlecenia.Zakonczone)).ToArray();
+                    if (form.zlecenie.Stanowisko.Rola == Rola.Brygadzista) form.stanowiskaBrygadzistów = form.stanowiskaBrygadzistów.Where(s => (s.Rola == Rola.Pracownik) && (s.Ojciec_Id == form.zlecenie.Stanowisko_Id) && (s.Aktywne || form.zlecenie.StatusZlecenia == StatusZlecenia.Zakonczone)).ToArray();
                     // Worker order: keep the worker stations that share the order station's
                     // parent, with the same rule for inactive stations.
-                    if (form.zlecenie.Stanowisko.Rola == Rola.Pracownik) form.stanowiskaBrygadzistów = form.stanowiskaBrygadzistów.Where(s => (s.Rola == Rola.Pracownik) && (s.Ojciec_Id == form.zlecenie.Stanowisko.Ojciec_Id) && (s.Aktywne || form.zlecenie.StatusZlecenia != StatusZlecenia.Zakonczone)).ToArray();
+                    if (form.zlecenie.Stanowisko.Rola == Rola.Pracownik) form.stanowiskaBrygadzistów = form.stanowiskaBrygadzistów.Where(s => (s.Rola == Rola.Pracownik) && (s.Ojciec_Id == form.zlecenie.Stanowisko.Ojciec_Id) && (s.Aktywne || form.zlecenie.StatusZlecenia == StatusZlecenia.Zakonczone)).ToArray();
 
                     form.rodzaje_przygotowania = ExRodzajPrzygotowania.GetAllRodzaje(RodzajPrzygotowania.NONE);
 
@@ -127,6 +127,17 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
 
                         foreach (PozycjaZlecenia pozycja in form.zlecenie.Pozycje) form.WstawPozycje(pozycja, true, null);
+                    }
+                    else if (form.zlecenie.Pozycje.Count() > 0)
+                    {
+                        try
+                        {
+                            if ((DevExpress.XtraSplashScreen.SplashScreenManager.Default != null) && (DevExpress.XtraSplashScreen.SplashScreenManager.Default.IsSplashFormVisible)) DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
+                        }
+                        catch { }
+                        MessageBox.Show("Błąd wczytywania towarów Zlecenia produkcji", "Błąd bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.ZlecenieProdukcji, id_zlecenia, Ustawienia.Handler.WybranyUżytkownik);
+                        return DialogResult.Abort;
                     }
                     //z opisem
                     form.Text = "Zlecenie produkcji: " + form.zlecenie.Nazwa;
