@@ -235,9 +235,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         if (pzFored.IdTw_Sub == pz.IdTw_Sub)
                         {
                             pzFored.TowarGT = buffor.GetTowarGT(pz.IdTw_Sub);
-                            // pz is passed rather than pzFored, so every matching row is redrawn
-                            // with the selected position's data.
-                            WstawPozycje(pz, false, dgvr);
+                            // Each matching row is redrawn with its own position's data.
+                            WstawPozycje(pzFored, false, dgvr);
                         }
                     }
                 }
