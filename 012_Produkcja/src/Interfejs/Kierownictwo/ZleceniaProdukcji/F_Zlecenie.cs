@@ -132,9 +132,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     f.stanowiskaBrygadzistów = f.stanowiskaBrygadzistów.Where(s => (s.Rola == Rola.Brygadzista && Ustawienia.Handler.WybranyUzytkownikStanowiska(s.Ojciec_Id) && s.Aktywne)).ToArray();
                 }
                 // A foreman sees only active foreman workstations that share the parent of their
-                // own first workstation. If that parent is null, the filter is skipped and the
-                // full list is kept.
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista && Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Ojciec != null)
+                // own first workstation. If there is no such workstation or its parent is null,
+                // the filter is skipped and the full list is kept.
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Brygadzista && Ustawienia.Handler.WybranyUzytkownikStanowisko != null && Ustawienia.Handler.WybranyUzytkownikStanowisko.Count() != 0 && Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Ojciec != null)
                 {
                     f.stanowiskaBrygadzistów = f.stanowiskaBrygadzistów.Where(s => (s.Rola == Rola.Brygadzista && s.Ojciec_Id == Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Ojciec_Id && s.Aktywne)).ToArray();
                 }
