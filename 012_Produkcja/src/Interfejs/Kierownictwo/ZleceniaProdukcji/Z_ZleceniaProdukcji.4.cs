@@ -181,7 +181,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             this.adGridScheme2.Filtr2.WartoscDefault = oplist[21] == "" ? (int?)null : Convert.ToInt32(oplist[21]);
                             this.adGridScheme2.Filtr3.WartoscDefault = oplist[22] == "" ? (int?)null : Convert.ToInt32(oplist[22]);
                             this.adGridScheme2.Filtr4.WartoscDefault = (int)Enum.Parse(typeof(Produkcja.DostepneModulyZlecenProdukcji.AktywnyModuł), oplist[23]); ;
-                            this.adGridScheme2.Filtr5.WartoscDefault = oplist[24] == "" ? (int?)null : Convert.ToInt32(oplist[25]);
+                            this.adGridScheme2.Filtr5.WartoscDefault = oplist[24] == "" ? (int?)null : Convert.ToInt32(oplist[24]);
                         }
                     #endregion
                     // The reload runs after the filters are set, so the first list load already
@@ -249,7 +249,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         this.adGridScheme1.Filtr2.WartoscDefault = oplist[21] == "" ? (int?)null : Convert.ToInt32(oplist[21]);
                         this.adGridScheme1.Filtr3.WartoscDefault = oplist[22] == "" ? (int?)null : Convert.ToInt32(oplist[22]);
                         this.adGridScheme1.Filtr4.WartoscDefault = (int)Enum.Parse(typeof(Produkcja.DostepneModulyZlecenProdukcji.AktywnyModuł), oplist[23]); ;
-                        this.adGridScheme1.Filtr5.WartoscDefault = oplist[24] == "" ? (int?)null : Convert.ToInt32(oplist[25]);
+                        this.adGridScheme1.Filtr5.WartoscDefault = oplist[24] == "" ? (int?)null : Convert.ToInt32(oplist[24]);
                     }
                     // The current grid is reloaded even when field 1 is not "0".
                     this.adGridScheme1.ZaladujListe(false);
@@ -402,7 +402,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 if (e.Column.FieldName == "Status")
                 {
                     /// usunięty
-                    if (e.CellValue.ToString() == "Usunięt")
+                    if (e.CellValue.ToString().StartsWith("Usunięt"))
                     {
                         ToolBar_ZP.f_Przywroc.Enabled = true;
                         ToolBar_ZP.f_ZwolnijWszystkie.Enabled = false;
@@ -512,7 +512,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
             // A focused row with a DBNull Id opens nothing. Otherwise the window opens under the
             // "/ZlecenieProdukcjiNowe" path, and the (int) cast requires a boxed int Id.
-            if (zd !=System.DBNull.Value ) {
+            if (zd != null && zd !=System.DBNull.Value ) {
                 Z_Towar zt = new Z_Towar();
                 zt.AbsolutnaSciezkaOtwarcia = @"/ZlecenieProdukcjiNowe";
                 zt.Otworz((int)zd);
