@@ -140,6 +140,7 @@ namespace Produkcja.Interfejs.Kontrolki
                         rect.Height),
                     GraphicsUnit.Pixel
                     );
+                painter.Dispose();
                 // The original bounds are restored because ObjectArgs is shared with later drawing
                 // of this header.
                 e.ObjectArgs.Bounds = rect;
