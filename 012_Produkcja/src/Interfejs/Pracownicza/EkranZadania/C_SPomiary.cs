@@ -73,8 +73,12 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                adGrupa1.Enabled = false;
+                adGrupa1.Visible = false;
+                UkrytoPomiary?.Invoke(null, null);
+                MessageBox.Show(ex.Message, "Pomiary", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -101,20 +105,26 @@ namespace Produkcja.Interfejs.Pracownicza.EkranZadania
             }
 
             gridControl1.BeginUpdate();
-            // Clearing the columns and the data source makes the grid rebuild its columns from the
-            // new table, so the indexes below follow the order of the Columns.Add calls above.
-            gridView1.Columns.Clear();
-            gridControl1.DataSource = null;
-            gridControl1.DataSource = tableSource;
+            try
+            {
+                // Clearing the columns and the data source makes the grid rebuild its columns from
+                // the new table, so the indexes below follow the order of the Columns.Add calls
+                // above.
+                gridView1.Columns.Clear();
+                gridControl1.DataSource = null;
+                gridControl1.DataSource = tableSource;
 
-            // Column 0 is Id, kept in the table but never shown.
-            gridView1.Columns[0].Visible = false;
+                // Column 0 is Id, kept in the table but never shown.
+                gridView1.Columns[0].Visible = false;
 
-            gridView1.Columns[1].Width = 35;
-            gridView1.Columns[2].Width = 110;
-            gridView1.Columns[3].Width = 150;
-
-            gridControl1.EndUpdate();
+                gridView1.Columns[1].Width = 35;
+                gridView1.Columns[2].Width = 110;
+                gridView1.Columns[3].Width = 150;
+            }
+            finally
+            {
+                gridControl1.EndUpdate();
+            }
 
             if (przydzial.StatusPrzydzialu == StatusPrzydzialu.W_kolejce
                 || przydzial.StatusPrzydzialu == StatusPrzydzialu.W_tolku)
