@@ -955,6 +955,7 @@ namespace Produkcja.Interfejs.Pracownicza
         /// </summary>
         private string NazwaPracownika(adBazaProdukcja.Encje.Pracownik pracownik)
         {
+            if (pracownik == null) return "";
 
             if (Ustawienia.Handler.ParametryOgolne.RodzajeKafelkowPracownikow ==
                 Produkcja.UstawieniaProdukcja.RodzajeKafelkowPracownikow.Identyfikator) return pracownik.Identyfikator;
@@ -981,6 +982,7 @@ namespace Produkcja.Interfejs.Pracownicza
         /// </summary>
         private void f_timer_rfid_Tick(object sender, EventArgs e)
         {
+            bool wylaczone = false;
             try
             {
                 string apu = RFIDmonitor.Handler.GetAPDU();
@@ -997,6 +999,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         if (f_pracownicy.Enabled)
                         {
                             f_pracownicy.Enabled = false;
+                            wylaczone = true;
 
                             adBazaProdukcja.Encje.Stanowisko[] stanowiska3;
                             if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out stanowiska3, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
@@ -1073,6 +1076,7 @@ namespace Produkcja.Interfejs.Pracownicza
                         if (f_pracownicy.Enabled)
                         {
                             f_pracownicy.Enabled = false;
+                            wylaczone = true;
 
                             if (apu.Length > 0)
                             {
@@ -1136,7 +1140,7 @@ namespace Produkcja.Interfejs.Pracownicza
                     }
                 }
             }
-            catch { }
+            catch { if (wylaczone) f_pracownicy.Enabled = true; }
         }
     }
 }
