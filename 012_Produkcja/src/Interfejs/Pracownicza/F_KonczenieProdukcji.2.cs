@@ -22,8 +22,8 @@ namespace Produkcja.Interfejs.Pracownicza
     {
         /// <summary>
         /// Opens the modal window for closing one assignment. ilosc is the planned quantity and
-        /// also sets the editor's bounds. Returns Abort when the assignment cannot be loaded or its
-        /// status does not allow finishing; otherwise returns the dialog's result.
+        /// also sets the editor's bounds. Returns Abort when the assignment or its product cannot be
+        /// loaded or its status does not allow finishing; otherwise returns the dialog's result.
         /// </summary>
         public static DialogResult PopUP(int id_tw, decimal ilosc, Stanowisko _stanowisko, int id_przydzialu, Size parentFormSize, Pracownik _pracownik)
         {
@@ -72,8 +72,8 @@ namespace Produkcja.Interfejs.Pracownicza
                 }
 
                 string tekstBledu;
-                // If the product can be neither taken from the norm nor loaded, all of the set-up
-                // inside this block is skipped.
+                // If the product can be neither taken from the norm nor loaded, the load error is
+                // shown and the window is not opened.
                 if (formularz.komplet != null || Program.BazaMagazyn.Towary.PobierzTowar(out formularz.komplet, out tekstBledu, id_tw))
                 {
                     formularz.f_komplet.Text = formularz.komplet.Symbol + " - " + formularz.komplet.Nazwa +
@@ -406,7 +406,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                     {
                                         // Only dependent lines whose product is a component of
                                         // this set with a positive quantity per set constrain it.
-                                        if (BazaSubiektExt.Skladniki(formularz.komplet, formularz.przydzial.NormaProdukcji, formularz.przydzial.Buffor).SingleOrDefault(r => r.SkladnikKompletuID == zalez_poz.TowarID).Ilosc > 0)
+                                        if (BazaSubiektExt.Skladniki(formularz.komplet, formularz.przydzial.NormaProdukcji, formularz.przydzial.Buffor).SingleOrDefault(r => r.SkladnikKompletuID == zalez_poz.TowarID)?.Ilosc > 0)
                                         {
                                             // The dependent line's finished quantity counts only
                                             // assignments in Gotowe, Zamkniety or Zakonczony.
@@ -517,6 +517,11 @@ namespace Produkcja.Interfejs.Pracownicza
                     formularz.ObliczCzasyNorm();
 
                     formularz.ListaSurowcow(true);
+                }
+                else
+                {
+                    adKontrolki.adMsgBox.PopUpError("Błąd bazy Magazynu", "Błąd wczytywania towaru", tekstBledu, "OK");
+                    return DialogResult.Abort;
                 }
 
                 // Rejects are hidden under a PelnaE licence or when damaged-element management is
