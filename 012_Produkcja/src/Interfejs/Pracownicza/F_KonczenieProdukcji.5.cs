@@ -581,18 +581,18 @@ namespace Produkcja.Interfejs.Pracownicza
                             f_dodatkowe.Rows[e.RowIndex].Cells[3].Value = string.Format("{0:# ##0.000}", 0);
                     }
                 }
-                if (e.ColumnIndex == 5)
+                if (e.ColumnIndex == 6)
                 {
                     decimal d;
-                    if (decimal.TryParse(f_dodatkowe.Rows[e.RowIndex].Cells[5].Value.NaString(), out d))
+                    if (decimal.TryParse(f_dodatkowe.Rows[e.RowIndex].Cells[6].Value.NaString(), out d))
                     {
-                        if (f_dodatkowe.Rows[e.RowIndex].Cells[5].Value.NaString() != string.Format("{0:# ##0.000}", d))
-                            f_dodatkowe.Rows[e.RowIndex].Cells[5].Value = string.Format("{0:# ##0.000}", d);
+                        if (f_dodatkowe.Rows[e.RowIndex].Cells[6].Value.NaString() != string.Format("{0:# ##0.000}", d))
+                            f_dodatkowe.Rows[e.RowIndex].Cells[6].Value = string.Format("{0:# ##0.000}", d);
                     }
                     else
                     {
-                        if (f_dodatkowe.Rows[e.RowIndex].Cells[5].Value.NaString() != string.Format("{0:# ##0.000}", 0))
-                            f_dodatkowe.Rows[e.RowIndex].Cells[5].Value = string.Format("{0:# ##0.000}", 0);
+                        if (f_dodatkowe.Rows[e.RowIndex].Cells[6].Value.NaString() != string.Format("{0:# ##0.000}", 0))
+                            f_dodatkowe.Rows[e.RowIndex].Cells[6].Value = string.Format("{0:# ##0.000}", 0);
                     }
                 }
             }
