@@ -89,7 +89,7 @@ namespace Produkcja.Interfejs.Pracownicza
         private void tileItem13_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
         {
             // Asks for the last row on top. The grid scrolls only as far as it can.
-            f_dodatkoweWydroby.FirstDisplayedScrollingRowIndex = f_dodatkoweWydroby.RowCount - 1;
+            if (f_dodatkoweWydroby.RowCount > 0) f_dodatkoweWydroby.FirstDisplayedScrollingRowIndex = f_dodatkoweWydroby.RowCount - 1;
         }
 
         private void tileItem14_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
@@ -97,7 +97,7 @@ namespace Produkcja.Interfejs.Pracownicza
             int index = f_dodatkoweWydroby.FirstDisplayedScrollingRowIndex + 2;
             // Steps two rows down but never past the last row.
             if (index > (f_dodatkoweWydroby.RowCount - 1)) index = f_dodatkoweWydroby.RowCount - 1;
-            f_dodatkoweWydroby.FirstDisplayedScrollingRowIndex = index;
+            if (index >= 0) f_dodatkoweWydroby.FirstDisplayedScrollingRowIndex = index;
         }
 
         private void tileItem15_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
