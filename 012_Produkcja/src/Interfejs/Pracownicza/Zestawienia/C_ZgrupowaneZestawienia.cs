@@ -58,10 +58,10 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia
     {
       if (Handler.ParametryOgolne.TrybTabletuSR)
       {
-        // Moves down two nodes, e.g. a top index of 4 becomes 6. Past the root-node count it jumps
-        // to VisibleNodesCount instead.
+        // Moves down two nodes, e.g. a top index of 4 becomes 6. Past the visible-node count it
+        // stops at VisibleNodesCount instead.
         int p = f_wyniki.TopVisibleNodeIndex + 2;
-        if (p > f_wyniki.Nodes.Count)
+        if (p > f_wyniki.VisibleNodesCount)
           p = f_wyniki.VisibleNodesCount;
 
         f_wyniki.TopVisibleNodeIndex = p;
@@ -78,7 +78,7 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia
       if (!Handler.ParametryOgolne.TrybTabletuSR)
       {
         int p = f_wyniki.TopVisibleNodeIndex + 2;
-        if (p > f_wyniki.Nodes.Count)
+        if (p > f_wyniki.VisibleNodesCount)
           p = f_wyniki.VisibleNodesCount;
 
         f_wyniki.TopVisibleNodeIndex = p;
