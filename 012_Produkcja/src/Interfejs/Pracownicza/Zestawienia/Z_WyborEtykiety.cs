@@ -451,8 +451,8 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
         }
 
         /// <summary>
-        /// Wybierz is raised before any printing. Each check below reads the grid selection again,
-        /// after any refresh done by the checks before it.
+        /// Wybierz is raised before any printing. Only the first check below that matches the
+        /// selected row is run, so a refresh after printing cannot start another print.
         /// </summary>
         private void f_wybierz_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e) {
             #region  odniesienie
@@ -468,16 +468,12 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
                     fd.PopUp(WybranaProdukcja.Id);
                     Etykiety_OdswiezListe2();
                 }
-            }
-
-            if (WybranaZawieszka != null) {
+            } else if (WybranaZawieszka != null) {
                 using (F_Drukowanie fd = new F_Drukowanie()) {
                     fd.PopUp(new int[] { WybranaZawieszka.Id });
                     Etykiety_OdswiezListe2();
                 }
-            }
-
-            if (WybranaPaleta != null) {
+            } else if (WybranaPaleta != null) {
                 // A pallet with nothing left (remaining 0 or less) is not printed. The worker gets
                 // a message instead. Otherwise the remaining amount is passed to the print dialog.
                 if (WybranaPaleta.IloscPozostalaBezDokNULL(Ustawienia.Handler.ParametryTechnolog.SledzenieSerii) > 0.0m) {
@@ -490,9 +486,7 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
                         Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta + " zużyta",
                         Ustawienia.Handler.ParametryMontazysta.nazwenictwo0Paleta + ": " + WybranaPaleta.NumerPelny + " została już zużyta.", "OK");
                 }
-            }
-
-            if (WybranaNaklejka != null) {
+            } else if (WybranaNaklejka != null) {
                 using (F_Drukowanie fd = new F_Drukowanie()) {
                     fd.PopUp(WybranaNaklejka);
                     Etykiety_OdswiezListe2();
