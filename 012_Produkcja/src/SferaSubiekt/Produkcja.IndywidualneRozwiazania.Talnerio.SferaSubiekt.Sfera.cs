@@ -580,6 +580,7 @@ namespace Produkcja.SferaSubiekt
                             else
                             {
                                 err = "Brak elementów typu: " + w.Towar.Nazwa + ", o kodzie dostawy: " + w.KodDostawy + ", na magazynie.";
+                                if (idMMG != 0) UsunDokument(idMMG, true);
                                 dokMMnrPelny = "";
                                 dokMMid = 0;
                                 dokMMnrPelny2 = "";
