@@ -207,9 +207,9 @@ namespace Produkcja.SferaSubiekt {
 
 				}
 
-				// Unblocked records are updated whatever ret is, in ascending order of their
+				// Unblocked records are updated only when ret is true, in ascending order of their
 				// order-line id.
-				if (ppp.Count() > 0) {
+				if (ret && ppp.Count() > 0) {
 					foreach (var pozycjaZL in ppp.Where(p => !p.Zablokowane).OrderBy(p => p.ZleceniePozycjaId)) {
 						RI_ZP.AktualizujDaneNaPozycjiZL(pozycjaZL.Id, pozycjaZL.IloscMag, "zrealizowano poza produkcją");
 					}
