@@ -263,6 +263,8 @@ namespace Produkcja.SferaSubiekt
                                 else
                                 {
                                     err = "Brak elementów typu: " + kZ.Towar.Nazwa + ", o kodzie dostawy: " + kZ.KodDostawy + ", na magazynie.";
+                                    if( idDok != 0 )
+                                        UsunDokument( idDok, true );
                                     dokMMnrPelny = "";
                                     dokMMid = 0;
                                     dokMMnrPelny2 = "";
