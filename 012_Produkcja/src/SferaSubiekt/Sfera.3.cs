@@ -283,6 +283,9 @@ namespace Produkcja.SferaSubiekt
                             {
                                 err = "Brak elementów typu: " + d.Towar.Nazwa + ", o kodzie dostawy: " + d.KodDostawy + ", na magazynie.";
 
+                                if (id != 0)
+                                    Sfera.UsunDokument(id, true);
+
                                 dokMMnrPelny = "";
                                 dokMMid = 0;
 
