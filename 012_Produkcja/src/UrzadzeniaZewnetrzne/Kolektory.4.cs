@@ -211,9 +211,11 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                         if ((rn == null || (rn != null && Sfera.WystawMM(out err, out IdDokGT_MM, out QRCodeGT_MM, null, _zalogowanyUzytkownik.UzytkownikGT, rn.PozycjeRuchuNaStanowisko.Select(p => new Tuple<ITowarERP, decimal>(p.TowarGT, p.Ilosc)).ToArray(), stanowisko.Ojciec.Hala.MagazynWejscia_Id, stanowisko.Ojciec.Hala.MagazynWProdukcji_Id, "Wydanie elementów na Stanowisko: " + stanowisko.ToString() + " " + dodatkowaUwagaMM, false, true, navireo))) && (rn2 == null || (rn2 != null && Sfera.WystawMM(out err, out IdDokGT_MM2, out QRCodeGT_MM2, null, _zalogowanyUzytkownik.UzytkownikGT, rn2.PozycjeRuchuNaStanowisko.Select(p => new Tuple<ITowarERP, decimal>(p.TowarGT, p.Ilosc)).ToArray(), stanowisko2.Ojciec.Hala.MagazynWejscia_Id, stanowisko2.Ojciec.Hala.MagazynWProdukcji_Id, "Wydanie elementów na Stanowisko: " + stanowisko2.ToString() + " " + dodatkowaUwagaMM, false, true, navireo))))
                         {
                             // Moves are written only after both documents exist. If either write
-                            // fails, the branch below deletes every document already issued, so
-                            // the ERP is not left holding a transfer with no matching move.
-                            if ((rn == null || (rn != null && rn.WstawRuchNaStanowisko(Produkcja.Ustawienia.Handler.WybranyUżytkownik, IdDokGT_MM, QRCodeGT_MM))) && (rn2 == null || (rn2 != null && rn2.WstawRuchNaStanowisko(Produkcja.Ustawienia.Handler.WybranyUżytkownik, IdDokGT_MM2, QRCodeGT_MM2))))
+                            // fails, the branch below deletes every document whose move was not
+                            // written, so the ERP is not left holding a transfer with no matching
+                            // move.
+                            bool ruch1Zapisany = false;
+                            if ((rn == null || (rn != null && (ruch1Zapisany = rn.WstawRuchNaStanowisko(Produkcja.Ustawienia.Handler.WybranyUżytkownik, IdDokGT_MM, QRCodeGT_MM)))) && (rn2 == null || (rn2 != null && rn2.WstawRuchNaStanowisko(Produkcja.Ustawienia.Handler.WybranyUżytkownik, IdDokGT_MM2, QRCodeGT_MM2))))
                             {
 
                                 err = ""; juzIstniejaca = null;
@@ -235,7 +237,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 // A nonzero id is used as proof that the document was created.
                                 // Both ids start at 0 so that a document that was never issued is
                                 // not deleted.
-                                if (IdDokGT_MM != 0) Sfera.UsunDokument(navireo, IdDokGT_MM, true);
+                                if (IdDokGT_MM != 0 && !ruch1Zapisany) Sfera.UsunDokument(navireo, IdDokGT_MM, true);
                                 if (IdDokGT_MM2 != 0) Sfera.UsunDokument(navireo, IdDokGT_MM2, true);
                                 err = "Błąd zapisu ruchów na stanowiska"; juzIstniejaca = null; new adBazaProdukcja.Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry) { Id = 0, Data = bazaPGT.CzasSerwera(), Nazwa = "Kolektory_ZrobWydanieMasowe", Opis = "error 202 " + magazynierId.ToString() + " " + stanowiskoId.NaString(), Rodzaj = adBazaProdukcja.Encje.RodzajLoguSerwisowego.WMS, Status = adBazaProdukcja.Encje.StatusLoguSerwisowego.DoWyslania }.Zapisz(bazaPGT); return false;
                             }
