@@ -226,10 +226,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     Boolean existsAndIsBusy2; Blokada blokada2;
                                     if (Blokada.ZalozBlokade(out existsAndIsBusy2, out blokada2, bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko2Id.Value, u, minut))
                                     {
-                                        // Unlike the assignment branch, the first workstation lock
-                                        // is not released when the second workstation is held by
-                                        // someone else. The method still returns false, and the
-                                        // first lock stays in place.
+                                        // As in the assignment branch, the first workstation lock
+                                        // is released when the second workstation is held by
+                                        // someone else, and the method returns false.
                                         if (existsAndIsBusy2 == true)
                                         {
                                             err = "";
@@ -240,6 +239,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         {
                                             // This message text is shared with the assignment
                                             // branch even though the object here is a workstation.
+                                            Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, stanowiskoId.Value, u);
                                             err = "Przydział ten jest zablokowany.";
                                             juzIstniejaca = blokada2;
                                             return false;
@@ -247,8 +247,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     }
                                     else
                                     {
-                                        // A failed second workstation lock also leaves the first
-                                        // workstation lock in place.
+                                        // A failed second workstation lock releases the first
+                                        // one as well, as in the assignment branch.
+                                        Blokada.ZdejmijBlokade(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, TypObiektu.Pracownika_Konsola, stanowiskoId.Value, u);
                                         err = "Błąd zakłądania blokady.";
                                         juzIstniejaca = null;
                                         LogSerwisowy log = new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry);
