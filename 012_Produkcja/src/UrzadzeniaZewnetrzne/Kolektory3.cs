@@ -167,11 +167,11 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                 if (poswiadczajacy != null) // oznacza, że poświadczyć mógł tylko użytkownik systemu
                 {
-                    if (!poswiadczajacy.CzyHasloPoprawne(hasloLUBpinPoswiadczajacego.Trim()) ||
-                        poswiadczajacy.HasloJawne.Trim().Length == 0
-                        && (!(hasloLUBpinPoswiadczajacego.Trim() == poswiadczajacy.Pin.Trim()
+                    if (!poswiadczajacy.CzyHasloPoprawne(hasloLUBpinPoswiadczajacego.Trim()) &&
+                        !(poswiadczajacy.HasloJawne.Trim().Length == 0
+                        && hasloLUBpinPoswiadczajacego.Trim() == poswiadczajacy.Pin.Trim()
                               &&
-                              poswiadczajacy.Pin.Trim().Length == 4)))
+                              poswiadczajacy.Pin.Trim().Length == 4))
                     {
                         err = "Błędny PIN";
                         return false;
@@ -1155,7 +1155,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 if (ilosc <= 0) { err = "Ilośc musi być większa od 0."; nowyPrzydzial = null; return false; }
                 if (ilosc != Math.Round(ilosc, 3)) { err = "Ilość musi być podana z dokładnością maksymalnie do 3 miejsc po przecinku."; nowyPrzydzial = null; return false; }
                 if (!norma.Aktywna) { err = "Norma jest nieaktywna."; nowyPrzydzial = null; return false; }
-                if (norma.Brygady.Count() == 0 || norma.Brygady.Count(b => b.Stanowisko_Id == stanowisko.Ojciec_Id) == 0) { err = "Tego zadania nie można wykonać na tym Stanowisku."; nowyPrzydzial = null; return false; }
+                if (norma.Brygady.Count() > 0 && norma.Brygady.Count(b => b.Stanowisko_Id == stanowisko.Ojciec_Id) == 0) { err = "Tego zadania nie można wykonać na tym Stanowisku."; nowyPrzydzial = null; return false; }
                 if (norma.TowarGT == null || norma.TowarGT.Zablokowany) { err = "Towar nie istnieje lub jest zablokowany"; nowyPrzydzial = null; return false; }
                 if (bazaPGT.DodajPozycjeDoZPc(out przyd, bazaPGT.CzasSerwera(), (int)Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc, Ustawienia.Handler.ParametryMontazysta.KodyDostaw, stanowisko, stanowisko.Ojciec, stanowisko.Ojciec.Ojciec, poswiadczajacy, norma, ilosc, "", uwagi, false, true)) { err = ""; nowyPrzydzial = przyd; return true; }
                 else { err = "Błąd dodawania Zadania"; nowyPrzydzial = null; return false; }
