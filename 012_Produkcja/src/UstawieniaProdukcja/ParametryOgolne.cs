@@ -420,8 +420,8 @@ namespace Produkcja.UstawieniaProdukcja
                     if (((Dictionary<string, DateTime>)Ustawienia.Handler.OstatniaSynchronizacjaParametrow).ContainsKey("ParOgolne_RozdzielczoscNormyProdukcji")) Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_RozdzielczoscNormyProdukcji"] = DateTime.Now;
                     else Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Add("ParOgolne_RozdzielczoscNormyProdukcji", DateTime.Now);
 
-                    rozdzielczoscNormyProdukcji = poleUstawien.Wartosc.NaInt();
-                    return poleUstawien.Wartosc.NaInt();
+                    rozdzielczoscNormyProdukcji = poleUstawien.Wartosc.NaDecimal();
+                    return poleUstawien.Wartosc.NaDecimal();
                 }
             }
             set
