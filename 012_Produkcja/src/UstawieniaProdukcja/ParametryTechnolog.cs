@@ -613,13 +613,19 @@ namespace Produkcja.UstawieniaProdukcja
                             { }
                         }
                         string[] problemy;
+                        bool? wynik;
+                        try
+                        {
                         // wymusNow replaces the 15 and 60 arguments with 0 and 0. The feature ids
                         // and the tracking flag are read through the shared
                         // Ustawienia.Handler.ParametryTechnolog, not this instance.
-                        bool? wynik =  Program.BazaProdukcji.SynchronizujSerie(out problemy, Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId, Ustawienia.Handler.ParametryTechnolog.CechaPaletowaRozszczelnionaId, wymusNow == false ? 15 : 0, wymusNow == false ? 60 : 0, Ustawienia.Handler.WybranyUżytkownik, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii, Produkcja.IndywidualneRozwiazania.Rozwiazania.Po_UtworzNaPodstawiePozycjiDokumentu);
+                        wynik =  Program.BazaProdukcji.SynchronizujSerie(out problemy, Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId, Ustawienia.Handler.ParametryTechnolog.CechaPaletowaRozszczelnionaId, wymusNow == false ? 15 : 0, wymusNow == false ? 60 : 0, Ustawienia.Handler.WybranyUżytkownik, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii, Produkcja.IndywidualneRozwiazania.Rozwiazania.Po_UtworzNaPodstawiePozycjiDokumentu);
                         // This is stamped after the call returns, so the one-minute interval
                         // counts from the end of the sync.
                         ostatniaSynchronizacja = DateTime.Now;
+                        }
+                        finally
+                        {
                         if (okno != null)
                         {
                             // The form is closed only if it is still visible. Errors are ignored
@@ -634,6 +640,7 @@ namespace Produkcja.UstawieniaProdukcja
                         // The lock is released before the message box is shown, so other users are
                         // not blocked while the warning waits for OK.
                         Blokada.ZdejmijBlokade(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Parametr, 1, Ustawienia.Handler.WybranyUżytkownik);
+                        }
                         // Problems are shown only when there is a window to own the message. They
                         // are listed one per line.
                         if (okno != null && problemy.Count() > 0)
