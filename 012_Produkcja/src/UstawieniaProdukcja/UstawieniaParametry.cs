@@ -483,7 +483,7 @@ namespace Produkcja.UstawieniaProdukcja
             }
             else
             {
-                parametr.Wartosc = newValue.NaString();
+                parametr.Wartosc = newValue ? "1" : "0";
                 parametr.Zapisz(Program.BazaProdukcji, true);
             }
 
