@@ -48,7 +48,7 @@ namespace ProdukcjaNX {
 
                     // Item1 carries the item kind as int, which the document-building step filters
                     // on.
-                    listaRWOdrzut.Add(new Tuple2<int, int, decimal, string>((int)item.TowarGT.Rodzaj, item.TowarGT.Id, ilosc, item.Uwagi.NaString()));
+                    listaRWOdrzut.Add(new Tuple2<int, int, decimal, string>((item.TowarGT == null) ? 0 : (int)item.TowarGT.Rodzaj, (item.TowarGT == null) ? 0 : item.TowarGT.Id, ilosc, item.Uwagi.NaString()));
                 }
 
                 Tuple2<int, int, decimal, string>[] rwOdrzutIloscOpis = listaRWOdrzut.ToArray();
