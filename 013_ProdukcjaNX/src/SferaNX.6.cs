@@ -67,12 +67,12 @@ namespace ProdukcjaNX
                                 // Item4 is cut to its first 250 characters, so a description of
                                 // exactly 250 passes through unchanged and longer ones are
                                 // truncated.
-                                pozycjaPoc.Opis = odrz.Item4.Length >= 250 ? odrz.Item4.NaString().Substring(0, 250) : odrz.Item4.NaString();
+                                pozycjaPoc.Opis = odrz.Item4.NaString().Length >= 250 ? odrz.Item4.NaString().Substring(0, 250) : odrz.Item4.NaString();
                             }
                             else
                             {
                                 PozycjaDokumentu pozycjaPoc2 = rw.Pozycje.Dodaj(asortyment, odrz.Item3.ZaokraglenieIlosci(asortyment.PodstawowaJednostkaMiaryAsortymentu.Precyzja), asortyment.PodstawowaJednostkaMiaryAsortymentu);
-                                pozycjaPoc2.Opis = odrz.Item4.Length >= 250 ? odrz.Item4.NaString().Substring(0, 250) : odrz.Item4.NaString();
+                                pozycjaPoc2.Opis = odrz.Item4.NaString().Length >= 250 ? odrz.Item4.NaString().Substring(0, 250) : odrz.Item4.NaString();
                             } 
                         }
                     }
