@@ -123,7 +123,8 @@ namespace ProdukcjaNX
 
                     // The message is saved before the outbox entry is created, so the entry refers
                     // to a stored message.
-                    wiadomosc.Zapisz();
+                    if (!wiadomosc.Zapisz())
+                        return cx.CreateFailure("Błąd wysyłania wiadomości");
 
                     using (var wiadomoscKopia = cx.PodajObiektTypu<InsERT.Moria.KlientPoczty.IWiadomosciPocztowe>().UtworzNowaWiadomosc(konta))
                     {
