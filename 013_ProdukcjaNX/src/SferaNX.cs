@@ -47,6 +47,7 @@ namespace ProdukcjaNX
                         if (zalogowano && guidUsera.ToString() != Guid.Empty.ToString() && (aktualnyUser.ToString() != guidUsera.ToString() || aktualneHaslo != hasloUsera || zaladowanoUI != UI))
                         {
                             proxy.Dispose();
+                            zalogowano = false;
                             aktualnyUser = Guid.Empty;
                             aktualneHaslo = "";
                             if (auth)
@@ -64,8 +65,12 @@ namespace ProdukcjaNX
                         }
                     }
                 }
-                catch
+                catch (Exception wyjInit)
                 {
+                    // A proxy that failed to start is closed, so the next call starts a new one.
+                    ZamknijSfere();
+                    err = wyjInit.Message;
+                    return false;
                 }
                 // Loguj operatora lub nie
                 if (guidUsera.ToString() != Guid.Empty.ToString())
