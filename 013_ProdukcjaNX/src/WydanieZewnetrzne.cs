@@ -41,6 +41,8 @@ namespace ProdukcjaNX
                 var flaga = true;
                 var allWZ = new List<InsERT.Moria.Dokumenty.Logistyka.IWydanieZewnetrzne>();
 
+                try
+                {
                 foreach (var _zkWZ in cx.Var(a => a._zk_WZ2))
                 {
                     int wzMozliweIdDla_zk = 0;
@@ -272,6 +274,12 @@ namespace ProdukcjaNX
                             }
                         }
                     }
+                }
+                }
+                catch (Exception ex3)
+                {
+                    opakAsIds.Add("Błąd wystawiania WZ: " + ex3.Message);
+                    flaga = false;
                 }
 
                 //jeżeli coś poszło nie tak to usuwamy utworzone dokumenty
