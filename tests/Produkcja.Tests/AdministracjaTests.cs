@@ -161,6 +161,20 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Edycja_stacji_roboczej_zachowuje_pola_spoza_formularza()
+        {
+            var hala = new Hala(bp, bp.BazaMagazyn, bp.BazaKadry) { Nazwa = "Hala B", Symbol = "HB", MagazynWejscia_Id = 1, MagazynWProdukcji_Id = 1, MagazynWyjscia_Id = 1, Aktywna = true };
+            Lokalizacja.Wczytaj(out Lokalizacja lok, bp, bp.BazaMagazyn, bp.BazaKadry, 1, false); hala.Lokalizacja = lok;
+            Assert.True(hala.Zapisz(bp));
+            var sr = new StacjaRobocza(bp, bp.BazaMagazyn, bp.BazaKadry) { Nazwa = "Stacja B", Opis = "", Hostname = "", DrukarkaEtykiet = "", Hala2 = hala, DrukarkaWydrukow = "Karty", Archiwalna = true };
+            Assert.True(sr.Zapisz(bp));
+
+            Assert.Equal(DialogResult.OK, Okno<F_StacjaRobocza>(() => F_StacjaRobocza.PopUp(sr.Id), f => Klik(f, "f_zapisz_Click")));
+            Assert.True(StacjaRobocza.Wczytaj(out StacjaRobocza s, bp, bp.BazaMagazyn, bp.BazaKadry, sr.Id));
+            Assert.Equal(new object[] { hala.Id, "Karty", true }, new object[] { s.Hala2_Id, s.DrukarkaWydrukow, s.Archiwalna });
+        }
+
+        [Fact]
         public void Eksport_parametrow_wczytuje_sie_z_powrotem_bez_rodzaju_ERP()
         {
             string plik = System.IO.Path.GetTempFileName();
