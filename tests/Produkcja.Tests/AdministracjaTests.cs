@@ -161,6 +161,23 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Stanowisko_brygadzisty_z_luka_w_przydzialach_otwiera_sie_i_zapisuje_obu()
+        {
+            var kier = new Stanowisko(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Nazwa = "KIER2", Rola = Rola.Kierownik, Aktywne = true, Użytkownik = p.Kierownik, Uwaga = "" };
+            Uzytkownik Brygadzista(string n) => new Uzytkownik(bp, bp.BazaMagazyn, bp.BazaKadry) { IdSub = 1, Rola = Rola.Brygadzista, Aktywny = true, RFID = "", Pin = "", NazwaSkrocona = n, Moduly = new List<UzytkownikModuly>() };
+            var (b1, b3) = (Brygadzista("B1"), Brygadzista("B3"));
+            Assert.True(kier.Zapisz(bp, true) && b1.Zapisz(bp, true) && b3.Zapisz(bp, true));
+            Assert.True(Hala.Wczytaj(out Hala hala, bp, bp.BazaMagazyn, bp.BazaKadry, 1, false));
+            // The first and third slots are filled and the second is left empty.
+            var bryg = new Stanowisko(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Nazwa = "BRYG2", Rola = Rola.Brygadzista, Aktywne = true, Uwaga = "", Hala = hala, Ojciec = kier, Użytkownik = b1, Użytkownik3 = b3 };
+            Assert.True(bryg.Zapisz(bp, true));
+
+            Assert.Equal(DialogResult.OK, Okno<F_Stanowisko2>(() => F_Stanowisko2.PopUp(bryg.Id), f => Klik(f, "f_zapisz_Click")));
+            Assert.True(Stanowisko.Wczytaj(out Stanowisko s, bp, bp.BazaMagazyn, bp.BazaKadry, bryg.Id, false));
+            Assert.Equal(new[] { b1.Id, b3.Id }, s.Uzytkownicy.Select(u => u.Id));
+        }
+
+        [Fact]
         public void Edycja_stacji_roboczej_zachowuje_pola_spoza_formularza()
         {
             var hala = new Hala(bp, bp.BazaMagazyn, bp.BazaKadry) { Nazwa = "Hala B", Symbol = "HB", MagazynWejscia_Id = 1, MagazynWProdukcji_Id = 1, MagazynWyjscia_Id = 1, Aktywna = true };
