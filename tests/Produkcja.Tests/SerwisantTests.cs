@@ -77,5 +77,31 @@ namespace Produkcja.Tests
             powitalny.Dispose();
             program.GetField("Powitalny").SetValue(null, poprzedni);
         }
+
+        [Fact]
+        public void Edycja_serwisanta_zapisuje_nowo_wybrane_konto_ERP()
+        {
+            var bp = ProdukcjaFixture.Wolaj<adBazaProdukcja.BazaProdukcji>("get_BazaProdukcji");
+            new adBaza.MSSQL(p.Polaczenie("Subiekt")).Zapytanie("INSERT INTO pd_Uzytkownik (uz_Id, uz_Identyfikator, uz_Imie, uz_Nazwisko, uz_Status, uz_EMail, uz_Haslo, uz_IdPracownika) VALUES (2, 'PZ', 'Piotr', 'Zieliński', 1, '', '', 0)");
+            var s = new Serwisant(bp, bp.BazaMagazyn, bp.BazaKadry) { Imie = "Adam", Nazwisko = "Naprawczy", Telefon = "600", Firma = "Serwis", AdresFirmy = "Serwisowa 2", Haslo = "h", Aktywny = true };
+            Assert.True(s.Zapisz(bp, true));
+            Assert.True(new Uzytkownik(bp, bp.BazaMagazyn, bp.BazaKadry) { Aktywny = true, IdSub = 1, Rola = Rola.Serwisant, Serwisant_Id = s.Id, RFID = "" }.Zapisz(bp, true));
+            // The technician is edited and moved to the other ERP operator's account.
+            using (var t = new Timer { Interval = 250 })
+            {
+                t.Tick += (o, e) =>
+                {
+                    var f = Application.OpenForms.OfType<F_Serwisant>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    t.Stop();
+                    var konto = (ComboBox)Pole(f, "f_konto").GetType().GetProperty("ValueControl").GetValue(Pole(f, "f_konto"));
+                    konto.SelectedItem = konto.Items.OfType<tordeTo.Encje.IUzytkownikERP>().Single(u => u.Id == 2);
+                    f.BeginInvoke(new Action(() => f.GetType().GetMethod("f_zapisz_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty })));
+                };
+                t.Start();
+                ProdukcjaFixture.Komunikaty(() => Assert.Equal(DialogResult.OK, F_Serwisant.PopUp(s)));
+            }
+            Assert.Equal(2, s.Uzytkownik.IdSub);
+        }
     }
 }
