@@ -263,7 +263,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                 //dokumenty
                 IDokumentERP[] dkm;
-                Program.BazaMagazyn.Dokumenty.PobierzDokumentyTypuMagazynuStatusemOdDatyWystWrazZpozycjami(out dkm, out info, TypDokumentuGT.ZK, StatusDokumentuGT.Zamówienie_nie_zrealizowane, Program.BazaProdukcji.CzasSerwera().AddYears(-1).Date, mag == null ? null : mag.Select(m => m.Id).ToArray());
+                Program.BazaMagazyn.Dokumenty.PobierzDokumentyTypuMagazynuStatusemOdDatyWystWrazZpozycjami(out dkm, out info, TypDokumentuGT.ZD, StatusDokumentuGT.Zamówienie_nie_zrealizowane, Program.BazaProdukcji.CzasSerwera().AddYears(-1).Date, mag == null ? null : mag.Select(m => m.Id).ToArray());
                 // The query is bounded by server time, while this refilter uses the local clock.
                 // Only documents issued strictly after today minus one year remain.
                 dkm = dkm.Where(d => d.DataWyst > DateTime.Today.AddYears(-1)).ToArray();
