@@ -432,7 +432,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 						stanMag,
 						tw.StanMin,
 						tw.StanMaks,
-						zleceniaZap.Count() == 0 ? "" : string.Join(Environment.NewLine + ";", zleceniaZap.GroupBy(p => p.Handlowy_Id).Select(p => p.First().Handlowy.NrPelny + " | " + string.Format("{0:# ##0.000}", p.Sum(a => a.IloscMagazynowa * tw.PrzelicznikJm)) + " | " + p.First().Handlowy.TerminRealizacji.Value.DataPL()).ToArray()),
+						zleceniaZap.Count() == 0 ? "" : string.Join(Environment.NewLine + ";", zleceniaZap.GroupBy(p => p.Handlowy_Id).Select(p => p.First().Handlowy.NrPelny + " | " + string.Format("{0:# ##0.000}", p.Sum(a => a.IloscMagazynowa * tw.PrzelicznikJm)) + " | " + (p.First().Handlowy.TerminRealizacji.HasValue ? p.First().Handlowy.TerminRealizacji.Value.DataPL() : "")).ToArray()),
 						buffor.GetKontrahentGT(tw.PodstDostawca_Id) == null ? "(brak)" : buffor.GetKontrahentGT(tw.PodstDostawca_Id).AdresSiedziby.Nazwa,
 						zleceniaZap.Count() == 0 ? 0 : (zleceniaZap.Sum(a => a.IloscMagazynowa * tw.PrzelicznikJm))
 					);
@@ -529,6 +529,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 		private void f_dalej_Click(object sender, EventArgs e)
 		{
 			var dt = (DataTable)adGridScheme1.GridControl.DataSource;
+			if (dt == null) return;
 			List<Tuple2<ITowarERP, decimal>> naZapas = new List<Tuple2<ITowarERP, decimal>>();
 			foreach (DataRow r in dt.Rows)
 			{
