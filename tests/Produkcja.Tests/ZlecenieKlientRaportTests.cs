@@ -1,5 +1,5 @@
 // The customer of an order the wizard makes from the seeded "ZK 1/2024" (MEBLEX) and that ZK's number in the
-// acceptance list; the managers' grouped-results report loaded by its period filter. Behind the licence (ProdukcjaFixture).
+// acceptance list; the managers' grouped-results report loaded by its period filter; the test-results report summed. Behind the licence (ProdukcjaFixture).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -129,6 +129,33 @@ namespace Produkcja.Tests
             var dzien = tl.Nodes.Cast<TreeListNode>().Single();
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 8 01:15:00 01:05:00", Wiersz(dzien));
             Assert.Equal(new[] { "BLAT-01 - Blat dębowy 120x60 5 00:30:00 00:25:00", "STOL-01 - Stół dębowy 120x60 3 00:45:00 00:40:00" }, dzien.Nodes.Cast<TreeListNode>().Select(Wiersz));
+        }
+
+        [Fact]
+        public void Raport_testow_zsumowany_pokazuje_sztuki_pod_swoimi_naglowkami()
+        {
+            // Yesterday: 4 h of MONTAZ by Ewa Lis on an assignment of a test norm.
+            var n = new NormaProdukcji(bp, m, k, null) { Id_Tw = 5, Symbol = "T5", Nazwa = "T5", WariantNumer = 1, WariantNazwa = "Podstawowy", Aktywna = true, Testowy = true, WagaKosztu = 100, MnoznikUslugi = 1,
+                IloscEtykiet = 1, ParametrPomiaru = "", Zmiany = true, PozycjeNormy = new List<PozycjaNormy>(), PakowaniaWyrobu = new List<PakowanieWyrobu>(),
+                SkladnikiNormy = new List<SkladnikNormy>(), KosztyNormy = new List<KosztNormy>(), PowiazaneKomplety = new List<PowiazanyKompletNormy>() };
+            n.PozycjeNormy.Add(new PozycjaNormy(bp, m, k) { Id_Tw = 5, Numer = 1, Opis = "Test", Czas = 10 });
+            Assert.True(bp.ZapiszNorme(n, kier));
+            var zl = new Zlecenie(bp, m, k) { Nazwa = "ZP T", Termin = DateTime.Today, Info = "", StatusZlecenia = StatusZlecenia.Aktywne, Tryb = TrybZlecenia.Prosty, Użytkownik = kier, DataUtworzenia = DateTime.Today,
+                DataAktualizacji = DateTime.Today, DataAkceptacji = DateTime.Today, DataAnulowania = DateTime.Today, MagazynyKreatora = new[] { new[] { 1 }, new[] { 1 }, new int[0] }, Pozycje = new List<PozycjaZlecenia>() };
+            zl.Pozycje.Add(new PozycjaZlecenia(bp, m, k) { IdTw_Sub = 5, Symbol = "T5", Nazwa = "T5", Ilosc_Zlecenia = 4, Czas_z_reki = 1, Stanowisko = brygada, Hala = hala, NormaProdukcji = n, Zlecenie = zl });
+            Assert.True(zl.Zapisz(bp, true));
+            var w = Zakoncz(zl.Pozycje[0], st1, pr1, 4, 10, bp.CzasSerwera().Date.AddDays(-1).AddHours(1));
+            w.Przydzial.NormaProdukcji = n;
+            Assert.True(w.Przydzial.ZapiszTylkoNormaProdukcji(bp));
+
+            // The report as Raporty opens it, over the last two days, then summed as the user chooses.
+            var okno = new F_Raport();
+            okno.Show(RodzajRaportu.WynikiTestow);
+            var g = (adKontrolkiADVv2.adGridSchemeAdv)Pole(((Control)Pole(okno, "tableLayoutPanel1")).Controls.OfType<R_RaportWynikowTestow>().Single(), "adGridScheme1");
+            g.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.DowolnyOkres, true, DateTime.Today.AddDays(-1), DateTime.Today);
+            ((ContextMenuStrip)Pole(g.Filtr5, "contextMenuStrip1")).Items.Cast<ToolStripItem>().Single(i => i.Text == "tak").PerformClick();
+            var r = ((DataTable)g.GridControl.DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "MONTAZ", 4m, 4m, 4m, 0m, "godz.", 1m }, new[] { "Symbol wyrobu", "Zlecono", "Przetestowano", "Zdało testy", "Nie zdało testów", "Jm", "Wystąpień" }.Select(c => r[c]));
         }
 
         /// <summary>A task of the line for the worker, started at t0, paused after the minutes and finished (the station's calls).</summary>
