@@ -197,7 +197,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         {
                             item.Key,
                             ((decimal)item.Value.TotalSeconds).HHmmss(),
-                            (item.Value.TotalSeconds / lst_przyczyny.Sum(c => c.Value.TotalSeconds)) * 100,
+                            lst_przyczyny.Sum(c => c.Value.TotalSeconds) == 0 ? 0 : (item.Value.TotalSeconds / lst_przyczyny.Sum(c => c.Value.TotalSeconds)) * 100,
                             (produkcja.Sum(p => p.Przydzial.Bloczki.Sum(b => ((TimeSpan)(b.Data_Do - b.Data_Od)).TotalSeconds)) == 0)
                             ? 0
                             : (item.Value.TotalSeconds / produkcja.Sum(p => p.Przydzial.Bloczki.Sum(b => ((TimeSpan)(b.Data_Do - b.Data_Od)).TotalSeconds))) * 100,
@@ -211,7 +211,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         {
                             item.Key,
                             ((decimal)item.Value.TotalSeconds).HHmmss(),
-                            (item.Value.TotalSeconds / lst_przyczyny.Sum(c => c.Value.TotalSeconds)) * 100,
+                            lst_przyczyny.Sum(c => c.Value.TotalSeconds) == 0 ? 0 : (item.Value.TotalSeconds / lst_przyczyny.Sum(c => c.Value.TotalSeconds)) * 100,
                             (produkcja.Sum(p => p.Przydzial.Bloczki.Sum(b => ((TimeSpan)(b.Data_Do - b.Data_Od)).TotalSeconds)) == 0)
                             ? 0
                             :(item.Value.TotalSeconds / produkcja.Sum(p => p.Przydzial.Bloczki.Sum(b => ((TimeSpan)(b.Data_Do - b.Data_Od)).TotalSeconds))) * 100,
