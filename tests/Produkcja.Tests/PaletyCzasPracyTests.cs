@@ -99,6 +99,20 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Zestawienie_postojow_bez_czasu_trwania_pokazuje_zero_procent()
+        {
+            var bp = ProdukcjaFixture.Wolaj<BazaProdukcji>("get_BazaProdukcji");
+            var (m, k, t) = (bp.BazaMagazyn, bp.BazaKadry, bp.CzasSerwera());
+            var pr = new Pracownik(bp, m, k) { Imie = "Anna", Nazwisko = "Lis", Identyfikator = "AL", PIN = "3333", PESEL = "", Aktywny = true, Haslo_Sub = "", RFID = "", Uwaga = "" };
+            var w = new Wymówka(bp) { Nazwa = "Awaria", Opis = "", Grupa = "Maszyny", Aktywna = true };
+            Assert.True(pr.Zapisz(bp, true) && w.Zapisz(bp));
+            // The period's only downtime ends the moment it starts.
+            Assert.True(new Przerwa(bp, m, k) { Pracownik = pr, DataOd = t, DataDo = t, Wymówka = w, DataEdycji = t, UwagaPracownika = "", NotatkaPracownika = "", UwagaKierownika = "" }.Zapisz(bp));
+            using (var r = new R_ZestawienieCzasuPracyPracownika())
+                Assert.Equal(0m, ((DataTable)((DevExpress.XtraGrid.GridControl)Pole(r, "f_zestawienie")).DataSource).Rows.Cast<DataRow>().Single()["% czasów postoju"]);
+        }
+
+        [Fact]
         public void Ewidencja_czasu_pracy_otwarta_przez_analityka_laduje_liste()
         {
             Ustawienia.Handler.UstawUzytkownika(p.Kierownik);
