@@ -143,7 +143,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 adGridScheme2.PodlinkujKolumny(10); adGridScheme2.UstawTypDokumentu(10);
                 // Column indexes are paired by position with the filters that already cover them,
                 // for example 1 with FiltrDaty1. Progress, at 11, is paired with null.
-                adGridScheme2.WylaczFiltry(new int[] { 1, 2, 5, 6, 7, 8, 9, 11 }, new adKontrolki.GridScheme.adFiltr[] { adGridScheme2.FiltrDaty1, adGridScheme2.FiltrDaty2, adGridScheme2.FiltrDaty3, adGridScheme2.Filtr1, adGridScheme2.Filtr3, adGridScheme2.Filtr2, adGridScheme2.Filtr4, null });
+                adGridScheme2.WylaczFiltry(new int[] { 1, 2, 5, 6, 7, 8, 9, 11 }, new adKontrolki.GridScheme.adFiltr[] { adGridScheme2.FiltrDaty1, adGridScheme2.FiltrDaty2, adGridScheme2.FiltrDaty3, adGridScheme2.Filtr1, adGridScheme2.Filtr4, adGridScheme2.Filtr2, adGridScheme2.Filtr3, null });
                 adGridScheme2.GridControl.EndUpdate();
             }
             adGridScheme2.PrzywrocUklad();
@@ -165,11 +165,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             //porządkuje
             if (Zlecenie.Wczytaj_Wszystkie(out Zlecenie[] ListaZP, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
                 foreach (Zlecenie z in ListaZP.Where(z => z.StatusZlecenia == StatusZlecenia.Wycofywane))
-                    if (!Program.BazaProdukcji.AnulujZlecenie(out bool KomponentyWyczysczone, z.Id, null, Ustawienia.Handler.WybranyUżytkownik, Ustawienia.Handler.WybranyUzytkownikStanowisko[0], Program.BazaMagazyn))
+                    if (Program.BazaProdukcji.AnulujZlecenie(out bool KomponentyWyczysczone, z.Id, null, Ustawienia.Handler.WybranyUżytkownik, Ustawienia.Handler.WybranyUzytkownikStanowisko[0], Program.BazaMagazyn))
                     {
-                        // These steps run only when AnulujZlecenie returns false. Reservation
-                        // sync, the status-change notice and the error message are all inside that
-                        // branch, so successful cancellations produce none of them.
+                        // These steps run only when AnulujZlecenie returns true. Reservation
+                        // sync and the status-change notice follow a successful cancellation;
+                        // a failed one shows the error message instead.
                         if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != RodzajRezerwacjiZaopatrzenia.Brak)
                             Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(z.Id, null, null,
                                 Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.KompletySurowce,
@@ -178,8 +178,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                 Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne, false, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych);
 
                         Sfera.ZmienionoStatusZP(z.Id);
-                        MessageBox.Show("Błąd anulowywania zlecenia", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                    else
+                        MessageBox.Show("Błąd anulowywania zlecenia", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             // This is shown even if loading the orders failed or some cancellations reported
             // errors.
             MessageBox.Show("Gotowe");
