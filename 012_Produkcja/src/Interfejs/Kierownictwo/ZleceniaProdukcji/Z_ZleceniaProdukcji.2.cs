@@ -186,7 +186,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 adGridScheme1.UstawTypDokumentu(10);
 
                 // Wyłączenie wbudowanych filtrów z kolumn
-                adGridScheme1.WylaczFiltry(constWlaczFiltrDlaKolumn: new int[] { 1, 2, 5, 6, 7, 8, 9, 11, 12 }, WlaczoneFiltry: new adKontrolki.GridScheme.adFiltr[] { adGridScheme1.FiltrDaty1, adGridScheme1.FiltrDaty2, adGridScheme1.FiltrDaty3, adGridScheme1.Filtr1, adGridScheme1.Filtr3, adGridScheme1.Filtr2, adGridScheme1.Filtr4, null, null });
+                adGridScheme1.WylaczFiltry(constWlaczFiltrDlaKolumn: new int[] { 1, 2, 5, 6, 7, 8, 9, 11, 12 }, WlaczoneFiltry: new adKontrolki.GridScheme.adFiltr[] { adGridScheme1.FiltrDaty1, adGridScheme1.FiltrDaty2, adGridScheme1.FiltrDaty3, adGridScheme1.Filtr1, adGridScheme1.Filtr4, adGridScheme1.Filtr2, adGridScheme1.Filtr3, null, null });
 
                 adGridScheme1.GridControl.EndUpdate();
             }
