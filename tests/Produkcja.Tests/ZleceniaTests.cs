@@ -20,11 +20,13 @@ namespace Produkcja.Tests
         readonly BazaProdukcji bp;
         readonly tordeTo.IBazaERP m, k;
         readonly Uzytkownik kier;
+        readonly ProdukcjaFixture fx;
         static Stanowisko stanowisko;
 
         public ZleceniaTests(ProdukcjaFixture p)
         {
             bp = ProdukcjaFixture.Wolaj<BazaProdukcji>("get_BazaProdukcji");
+            fx = p;
             (m, k, kier) = (bp.BazaMagazyn, bp.BazaKadry, p.Kierownik);
             if (stanowisko != null) return;
             // The manager's post, a hall's brigade under it with a foreman, a worker's post under that; the norm of STOL-01.
@@ -89,6 +91,35 @@ namespace Produkcja.Tests
             poz.Przydziały = null;
             var p = poz.Przydziały.Single();
             Assert.Equal(new object[] { 2m, stanowisko.Id, kier.Id }, new object[] { p.Ilosc, p.StanowiskoPracownika_Id, p.Brygadzista.Id });
+        }
+
+        [Fact]
+        public void Kreator_przyjmuje_ZK_bez_terminu_realizacji()
+        {
+            var gt = new adBaza.MSSQL(fx.Polaczenie("Subiekt"));
+            gt.Zapytanie("UPDATE dok__Dokument SET dok_TerminRealizacji = NULL WHERE dok_Id = 1", new System.Data.SqlClient.SqlParameter[0]);
+            object termin = null;
+            try
+            {
+                Okna<F_KreatorZlecen>(() => F_KreatorZlecen.PopUp(DostepDoSymulacjiKreatoraZlecen.WszystkieEkrany_ZElementamiAzDoZapisz), kr =>
+                {
+                    try
+                    {
+                        var g = (adKontrolkiADVv2.adGridSchemeAdv)Pole(kr, "adGridScheme1");
+                        g.FiltrDaty1.UstawWartosc(adKontrolki.GridScheme.adFiltrDaty.adRodzajDaty.DowolnyOkres, true, new DateTime(2024, 1, 1), DateTime.Today);
+                        kr.ZaladujListe();
+                        g.GridView.SelectRow(0);
+                        Wolaj(kr, "f_add_Click");
+                        Wolaj(kr, "f_wybierzPozycje_Click");
+                        var tl = (DevExpress.XtraTreeList.TreeList)Pole(kr, "adTreeList1");
+                        termin = tl.Nodes[0].GetValue(tl.Columns[8]);
+                        Wolaj(kr, "simpleButton2_Click");
+                    }
+                    finally { kr.Close(); }
+                });
+            }
+            finally { gt.Zapytanie("UPDATE dok__Dokument SET dok_TerminRealizacji = '2024-03-15' WHERE dok_Id = 1", new System.Data.SqlClient.SqlParameter[0]); }
+            Assert.Equal("", termin);
         }
 
         void Przydziel(PozycjaZlecenia poz, decimal ilosc) =>
