@@ -199,16 +199,15 @@ namespace Produkcja.Interfejs.Pracownicza
 
         private void f_suerowce_VV_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
         {
-            f_odrzuty.FirstDisplayedScrollingRowIndex = f_odrzuty.RowCount - 1;
+            if (f_odrzuty.RowCount > 0) f_odrzuty.FirstDisplayedScrollingRowIndex = f_odrzuty.RowCount - 1;
         }
 
         private void f_surowce_V_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
         {
-            // Scrolls two rows down, clamped to the last row. The grid needs at least one row,
-            // since an empty grid gives an index of -1.
+            // Scrolls two rows down, clamped to the last row. An empty grid is left as it is.
             int i = f_odrzuty.FirstDisplayedScrollingRowIndex + 2;
             if (i > f_odrzuty.RowCount - 1) i = f_odrzuty.RowCount - 1;
-            f_odrzuty.FirstDisplayedScrollingRowIndex = i;
+            if (i >= 0) f_odrzuty.FirstDisplayedScrollingRowIndex = i;
         }
 
         private void f_surowce_X_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
@@ -341,14 +340,14 @@ namespace Produkcja.Interfejs.Pracownicza
 
         private void tileItem1_ItemClick(object sender, TileItemEventArgs e)
         {
-            f_surowce.FirstDisplayedScrollingRowIndex = f_surowce.RowCount - 1;
+            if (f_surowce.RowCount > 0) f_surowce.FirstDisplayedScrollingRowIndex = f_surowce.RowCount - 1;
         }
 
         private void tileItem2_ItemClick(object sender, TileItemEventArgs e)
         {
             int i = f_surowce.FirstDisplayedScrollingRowIndex + 2;
             if (i > f_surowce.RowCount - 1) i = f_surowce.RowCount - 1;
-            f_surowce.FirstDisplayedScrollingRowIndex = i;
+            if (i >= 0) f_surowce.FirstDisplayedScrollingRowIndex = i;
         }
 
         private void tileItem3_ItemClick(object sender, TileItemEventArgs e)
@@ -489,14 +488,14 @@ namespace Produkcja.Interfejs.Pracownicza
 
         private void tileItem5_ItemClick(object sender, TileItemEventArgs e)
         {
-            f_dodatkowe.FirstDisplayedScrollingRowIndex = f_dodatkowe.RowCount - 1;
+            if (f_dodatkowe.RowCount > 0) f_dodatkowe.FirstDisplayedScrollingRowIndex = f_dodatkowe.RowCount - 1;
         }
 
         private void tileItem6_ItemClick(object sender, TileItemEventArgs e)
         {
             int i = f_dodatkowe.FirstDisplayedScrollingRowIndex + 2;
             if (i > f_dodatkowe.RowCount - 1) i = f_dodatkowe.RowCount - 1;
-            f_dodatkowe.FirstDisplayedScrollingRowIndex = i;
+            if (i >= 0) f_dodatkowe.FirstDisplayedScrollingRowIndex = i;
         }
 
         private void tileItem7_ItemClick(object sender, TileItemEventArgs e)
@@ -669,14 +668,14 @@ namespace Produkcja.Interfejs.Pracownicza
 
         private void tileItem9_ItemClick(object sender, TileItemEventArgs e)
         {
-            f_koszty.FirstDisplayedScrollingRowIndex = f_koszty.RowCount - 1;
+            if (f_koszty.RowCount > 0) f_koszty.FirstDisplayedScrollingRowIndex = f_koszty.RowCount - 1;
         }
 
         private void tileItem10_ItemClick(object sender, TileItemEventArgs e)
         {
             int i = f_koszty.FirstDisplayedScrollingRowIndex + 2;
             if (i > f_koszty.RowCount - 1) i = f_koszty.RowCount - 1;
-            f_koszty.FirstDisplayedScrollingRowIndex = i;
+            if (i >= 0) f_koszty.FirstDisplayedScrollingRowIndex = i;
         }
 
         private void tileItem11_ItemClick(object sender, TileItemEventArgs e)
