@@ -230,6 +230,19 @@ namespace Produkcja.Tests
             File.Delete(plik);
         }
 
+        [Fact]
+        public void Ekran_wyboru_pracownikow_pokazuje_stanowisko_bez_pracownika()
+        {
+            // An active post with no worker on it gets its tile like any other.
+            var wolne = new Stanowisko(bp, gt, gt) { Rola = Rola.Pracownik, Nazwa = "Frezarka", Aktywne = true, Uwaga = "", Ojciec = st.Ojciec, RejestracjaFaktow = RejestracjaFaktowStanowiska.Domyslnie };
+            Assert.True(wolne.Zapisz(bp, false));
+            using (var glowne = new F_Glowne())
+            {
+                typeof(F_Glowne).GetMethod("PrzygotujEkranWyboruPracowników", F).Invoke(glowne, null);
+                Assert.Contains(((TileGroup)Pole(glowne, "tileGroup7")).Items.Cast<TileItem>(), t => (t.Tag as Stanowisko)?.Id == wolne.Id);
+            }
+        }
+
         static object Pole(object o, string n) => o.GetType().GetField(n, F).GetValue(o);
 
         /// <summary>Presses a tile as a tap does.</summary>
