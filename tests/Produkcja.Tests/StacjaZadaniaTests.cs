@@ -149,6 +149,31 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Kolektor_wstawia_zadanie_z_normy_bez_brygad()
+        {
+            var licencja = Ustawienia.Handler.LicencjaProgramu;
+            var rodzaj = licencja.Rodzaj;
+            bool technolog = Ustawienia.Handler.Licencje[RodzajPosiadanejLicencji.Technolog];
+            try
+            {
+                licencja.Rodzaj = RodzajPosiadanejLicencji.Terminowa;
+                Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.Technolog, true);
+                Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc = UstawieniaProdukcja.OkresowoscZPc.Miesiac;
+                // The collector offers the norm, which names no brigade, and inserts it as a task on the post.
+                Assert.True(Kolektory3.Kolektory3_ListaOpcjiWstawZadanieZreki(bp, st.Id, out string err, out NormaProdukcji[] opcje), err);
+                Assert.Contains(norma.Id, opcje.Select(n => n.Id));
+                Assert.True(Kolektory3.Kolektory3_WstawZadanieZreki(bp, st.Id, norma.Id, 3, "", out err, out Przydział nowe), err);
+                Assert.Equal(3, nowe.Ilosc);
+            }
+            finally
+            {
+                Ustawienia.Handler.ParametryTechnolog.OkresowoscZPc = UstawieniaProdukcja.OkresowoscZPc.Wylaczone;
+                licencja.Rodzaj = rodzaj;
+                Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.Technolog, technolog);
+            }
+        }
+
+        [Fact]
         public void Pomiar_pokazuje_pola_karty_i_zapisuje_wpisane_wartosci()
         {
             // A card as its editor saves it (the fields keep their default visibility), both fields measured by the norm.
