@@ -729,6 +729,8 @@ namespace Produkcja.SferaSubiekt
                             else
                             {
                                 err = "Brak elementów typu: " + pozZKtypML.Towar.Nazwa + ", o kodzie dostawy: " + pozZKtypML.Opis.Trim() + ", na magazynie.";
+                                if (dokId1 != 0)
+                                    UsunDokument(dokId1, true);
                                 return false;
                             }
                         }
