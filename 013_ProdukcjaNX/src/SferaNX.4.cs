@@ -142,7 +142,8 @@ namespace ProdukcjaNX
 
                             // The message is saved first, and only then is it attached to the send
                             // task that is placed in the account's outbox.
-                            wiad.Zapisz();
+                            if (!wiad.Zapisz())
+                                return cx.CreateFailure("Błąd wysyłania wiadomości");
 
                             using (var ts = cx.PodajObiektTypu<InsERT.Moria.KlientPoczty.IWiadomosciPocztowe>().UtworzNowaWiadomosc(konto))
                             {
