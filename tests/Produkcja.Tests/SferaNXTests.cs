@@ -62,6 +62,32 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void RW_na_odrzuty_pomija_odrzut_bez_towaru_w_nexo()
+        {
+            var bp = new BazaProdukcji(Guid.NewGuid().ToString(), nexo, nexo);
+            Assert.True(nexo.Towary.PobierzTowar(out ITowarERP blat, out string err, 1), err);
+            var przydzial = new Przydział(bp, nexo, nexo) { Id = 8, StanowiskoPracownika = new Stanowisko(bp, nexo, nexo) { Id = 3, Nazwa = "Piła" } };
+            przydzial.UstawWspolrzedne("Z1//Poz 1//Prz 2//");
+            var produkcja = new adBazaProdukcja.Encje.Produkcja(bp, nexo, nexo)
+            {
+                Przydzial = przydzial,
+                OdrzutyProdukcji = new List<OdrzutProdukcji>
+                {
+                    new OdrzutProdukcji(bp, nexo, nexo) { Id_tw = 0, Ilosc = 1, Uwagi = "Bez towaru", RodzajOdrzutu = RodzajOdrzutu.ElementUszkodzony },
+                    new OdrzutProdukcji(bp, nexo, nexo) { TowarGT = blat, Ilosc = 3, Uwagi = "Pęknięty blat", RodzajOdrzutu = RodzajOdrzutu.ElementUszkodzony },
+                },
+            };
+
+            Assert.True(SferaNX.WystawRWNaOdrzuty(produkcja, false, 1, false));
+
+            Assert.True(nexo.Dokumenty.PobierzDokument(out IDokumentERP rw, out err, produkcja.Id_Dok_RW_odrzuty), err);
+            Assert.True(nexo.PozycjeDokumentu.PobierzPozycjeDokumentu(out IPozycjaDokumentuERP[] pozycje, out err, rw), err);
+            var pozycja = Assert.Single(pozycje);
+            Assert.Equal(1, pozycja.Towar_Id);
+            Assert.Equal(3m, pozycja.Ilosc);
+        }
+
+        [Fact]
         public void InformatorTowaru_uruchamia_zbudowany_NexoShow()
         {
             using (var proces = SferaNX.InformatorTowaru(out string err, serwer.Polaczenie(SerwerNexo.Baza), "1.49.04", SerwerNexo.Operator, "", 1))
