@@ -94,7 +94,7 @@ namespace Produkcja.Tests
                 NormaProdukcji = zl.Pozycje[0].NormaProdukcji, Zlecenie = zl, KodDostawy = "", Info = "" });
             Assert.True(zl.Zapisz(bp, true));
             Zlecenie.Wczytaj_Wszystkie(out z, bp, m, k);
-            var w = Zakoncz(z.Single(x => x.Id == zl.Id).Pozycje.Single(x => x.DoPozycjaDokumentu == null), st2, pr2, 2, 30, bp.CzasSerwera().AddDays(-1));
+            var w = Zakoncz(z.Single(x => x.Id == zl.Id).Pozycje.Single(x => x.DoPozycjaDokumentu == null), st2, pr2, 2, 30, bp.CzasSerwera().Date.AddDays(-1).AddHours(1));
             Okna<F_PodgladProdukcji>(() => F_PodgladProdukcji.PopUp(w.Id), f => { ((Button)Pole(f, "f_akceptuj")).PerformClick(); f.Close(); });
             var a = new Z_AkceptacjaProdukcji();
             new Form { Controls = { a } }.Show();
