@@ -21,7 +21,7 @@ namespace Produkcja.Tests
         readonly SerwerNexo serwer;
         public NexoShowTests(SerwerNexo serwer) { this.serwer = serwer; }
 
-        /// <summary>Runs bin/NexoShow.exe the way 013's SferaNX prepares it (quoted values, output read back).</summary>
+        /// <summary>Runs bin/NexoShow.exe the way ProdukcjaNX's SferaNX prepares it (quoted values, output read back).</summary>
         string NexoShow(string operacja, int twId)
         {
             var p = Process.Start(new ProcessStartInfo

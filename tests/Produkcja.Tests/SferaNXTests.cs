@@ -11,7 +11,7 @@ using Xunit;
 namespace Produkcja.Tests
 {
     /// <summary>
-    /// 013's SferaNX on the nexo database of the SQL Server stand-in: documents go in through the nexo Sfera
+    /// ProdukcjaNX's SferaNX on the nexo database of the SQL Server stand-in: documents go in through the nexo Sfera
     /// (SferaProxy on the stand-in) and are read back through dordaVio's managers.
     /// </summary>
     public class SferaNXTests : IClassFixture<SerwerNexo>, IDisposable

@@ -9,7 +9,7 @@ using Xunit;
 namespace Produkcja.Tests
 {
     /// <summary>
-    /// The worker station (012 Interfejs/Pracownicza): the rules behind its start, pause and finish buttons.
+    /// The worker station (Produkcja, Interfejs/Pracownicza): the rules behind its start, pause and finish buttons.
     /// </summary>
     public class StacjaTests : IClassFixture<SerwerProdukcji>
     {

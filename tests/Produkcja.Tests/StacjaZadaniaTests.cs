@@ -18,7 +18,7 @@ using Xunit;
 namespace Produkcja.Tests
 {
     /// <summary>
-    /// The worker station's task screen (012 Interfejs/Pracownicza): the tiles a task's state offers, the place in the
+    /// The worker station's task screen (Produkcja, Interfejs/Pracownicza): the tiles a task's state offers, the place in the
     /// queue, the ad-hoc task and its tile, which follows the ad-hoc order period, the measurement card, the label a collector
     /// orders for a workstation, and finishing a task with the label switch and the notes.
     /// </summary>
