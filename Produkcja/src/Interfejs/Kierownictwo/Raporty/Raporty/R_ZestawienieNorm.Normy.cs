@@ -43,7 +43,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 adGridScheme1.Filtr2.DodajOpcje(new FiltrOpcja("500000 jm", 500000), false, false);
                 // The default option is set to 100 units even though the list default label says 1
                 // unit.
-                adGridScheme1.Filtr2.OpcjaDomyslna = new FiltrOpcja("100 jm", (int)100);
+                adGridScheme1.Filtr2.OpcjaDomyslna = new FiltrOpcja("100 jm", 100);
 
                 if (Ustawienia.Handler.ParametryBibliotekiPlikow.PokazujFlagi(adBazaProdukcja.Encje.TypObiektuEncji.Pracownik))
                 {
