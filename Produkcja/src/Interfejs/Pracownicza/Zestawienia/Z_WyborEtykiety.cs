@@ -32,10 +32,10 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
             get {
                 try {
                     if (adGridScheme1.GridView.SelectedRowsCount > 0) {
-                        object obj = adGridScheme1.GridView.GetRow(adGridScheme1.GridView.GetSelectedRows()[0]);
-                        System.Data.DataRowView _obj = (System.Data.DataRowView)obj;
-                        if (_obj.Row.ItemArray[0] is adBazaProdukcja.Encje.Produkcja)
-                            return (adBazaProdukcja.Encje.Produkcja)_obj.Row.ItemArray[0];
+                        object wiersz = adGridScheme1.GridView.GetRow(adGridScheme1.GridView.GetSelectedRows()[0]);
+                        System.Data.DataRowView wierszDanych = (System.Data.DataRowView)wiersz;
+                        if (wierszDanych.Row.ItemArray[0] is adBazaProdukcja.Encje.Produkcja)
+                            return (adBazaProdukcja.Encje.Produkcja)wierszDanych.Row.ItemArray[0];
                         return null;
                     }
                     return null;
@@ -50,10 +50,10 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
             get {
                 try {
                     if (adGridScheme1.GridView.SelectedRowsCount > 0) {
-                        object obj = adGridScheme1.GridView.GetRow(adGridScheme1.GridView.GetSelectedRows()[0]);
-                        System.Data.DataRowView _obj = (System.Data.DataRowView)obj;
-                        if (_obj.Row.ItemArray[0] is adBazaProdukcja.Encje.EtykietaPozycjiZlecenia)
-                            return (adBazaProdukcja.Encje.EtykietaPozycjiZlecenia)_obj.Row.ItemArray[0];
+                        object wiersz = adGridScheme1.GridView.GetRow(adGridScheme1.GridView.GetSelectedRows()[0]);
+                        System.Data.DataRowView wierszDanych = (System.Data.DataRowView)wiersz;
+                        if (wierszDanych.Row.ItemArray[0] is adBazaProdukcja.Encje.EtykietaPozycjiZlecenia)
+                            return (adBazaProdukcja.Encje.EtykietaPozycjiZlecenia)wierszDanych.Row.ItemArray[0];
                         return null;
                     }
                     return null;
@@ -69,10 +69,10 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
             get {
                 try {
                     if (adGridScheme1.GridView.SelectedRowsCount > 0) {
-                        object obj = adGridScheme1.GridView.GetRow(adGridScheme1.GridView.GetSelectedRows()[0]);
-                        System.Data.DataRowView _obj = (System.Data.DataRowView)obj;
-                        if (_obj.Row.ItemArray[0] is adBazaProdukcja.Encje.Paleta)
-                            return (adBazaProdukcja.Encje.Paleta)_obj.Row.ItemArray[0];
+                        object wiersz = adGridScheme1.GridView.GetRow(adGridScheme1.GridView.GetSelectedRows()[0]);
+                        System.Data.DataRowView wierszDanych = (System.Data.DataRowView)wiersz;
+                        if (wierszDanych.Row.ItemArray[0] is adBazaProdukcja.Encje.Paleta)
+                            return (adBazaProdukcja.Encje.Paleta)wierszDanych.Row.ItemArray[0];
                         return null;
                     }
                     return null;
@@ -88,10 +88,10 @@ namespace Produkcja.Interfejs.Pracownicza.Zestawienia {
             get {
                 try {
                     if (adGridScheme1.GridView.SelectedRowsCount > 0) {
-                        object obj = adGridScheme1.GridView.GetRow(adGridScheme1.GridView.GetSelectedRows()[0]);
-                        System.Data.DataRowView _obj = (System.Data.DataRowView)obj;
-                        if (_obj.Row.ItemArray[0] is adBazaProdukcja.Encje.Naklejka)
-                            return (adBazaProdukcja.Encje.Naklejka)_obj.Row.ItemArray[0];
+                        object wiersz = adGridScheme1.GridView.GetRow(adGridScheme1.GridView.GetSelectedRows()[0]);
+                        System.Data.DataRowView wierszDanych = (System.Data.DataRowView)wiersz;
+                        if (wierszDanych.Row.ItemArray[0] is adBazaProdukcja.Encje.Naklejka)
+                            return (adBazaProdukcja.Encje.Naklejka)wierszDanych.Row.ItemArray[0];
                         return null;
                     }
                     return null;

@@ -104,11 +104,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             // ones.
             if ( adGridScheme1.Filtr3.WybranaOpcja == null || adGridScheme1.Filtr3.WybranaOpcja.Wartosc == null || adGridScheme1.Filtr3.WybranaOpcja.Wartosc is int )
             {
-                int test = ( adGridScheme1.Filtr3.WybranaOpcja == null || adGridScheme1.Filtr3.WybranaOpcja.Wartosc == null || !( adGridScheme1.Filtr3.WybranaOpcja.Wartosc is int ) ) ? 0 : (int)adGridScheme1.Filtr3.WybranaOpcja.Wartosc;
+                int FiltrPracownikaTyp = ( adGridScheme1.Filtr3.WybranaOpcja == null || adGridScheme1.Filtr3.WybranaOpcja.Wartosc == null || !( adGridScheme1.Filtr3.WybranaOpcja.Wartosc is int ) ) ? 0 : (int)adGridScheme1.Filtr3.WybranaOpcja.Wartosc;
                 // Any other int code leaves prac null, and the month loop below would then fail.
-                if ( test == 0 ) prac = pracownicy;
-                if ( test == 1 ) prac = pracownicy.Where(p => p.Aktywny).ToArray();
-                if ( test == 2 ) prac = pracownicy.Where(p => !p.Aktywny).ToArray();
+                if ( FiltrPracownikaTyp == 0 ) prac = pracownicy;
+                if ( FiltrPracownikaTyp == 1 ) prac = pracownicy.Where(p => p.Aktywny).ToArray();
+                if ( FiltrPracownikaTyp == 2 ) prac = pracownicy.Where(p => !p.Aktywny).ToArray();
             }
             else
                 prac = pracownicy.Where(p => p.Id == ((Pracownik)adGridScheme1.Filtr3.WybranaOpcja.Wartosc).Id).ToArray();

@@ -95,7 +95,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             cenaTw.Clear();
 
             // Pobierz wyniki
-            adBazaProdukcja.Encje.Produkcja[] array;
+            adBazaProdukcja.Encje.Produkcja[] wyniki;
 
             string blad;
             int[] ids;
@@ -153,7 +153,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             // Filtr1 can hold either a Pracownik or an int. An int selection passes a null worker
             // and that int, a Pracownik passes the worker and 0, and no selection passes null and
             // 0. A null Filtr4 selection means any customer.
-            if (adBazaProdukcja.Encje.Produkcja.Wczytaj_WgTestowePracownikaKontrahentZPzOkresu(out array, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adGridScheme1.Filtr1.WybranaOpcja == null || adGridScheme1.Filtr1.WybranaOpcja.Wartosc == null ? null : adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int ? null : (Pracownik)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr1.WybranaOpcja == null || adGridScheme1.Filtr1.WybranaOpcja.Wartosc == null || !(adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int) ? 0 : (int)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr4.WybranaOpcja == null ? null : (IKontrahentERP)adGridScheme1.Filtr4.WybranaOpcja.Wartosc, adGridScheme1.FiltrDaty1, buffor))
+            if (adBazaProdukcja.Encje.Produkcja.Wczytaj_WgTestowePracownikaKontrahentZPzOkresu(out wyniki, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adGridScheme1.Filtr1.WybranaOpcja == null || adGridScheme1.Filtr1.WybranaOpcja.Wartosc == null ? null : adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int ? null : (Pracownik)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr1.WybranaOpcja == null || adGridScheme1.Filtr1.WybranaOpcja.Wartosc == null || !(adGridScheme1.Filtr1.WybranaOpcja.Wartosc is int) ? 0 : (int)adGridScheme1.Filtr1.WybranaOpcja.Wartosc, adGridScheme1.Filtr4.WybranaOpcja == null ? null : (IKontrahentERP)adGridScheme1.Filtr4.WybranaOpcja.Wartosc, adGridScheme1.FiltrDaty1, buffor))
             {
                 // Podsumuj wyniki
                 if ((bool)adGridScheme1.Filtr5.WybranaOpcja.Wartosc)
@@ -161,10 +161,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // Pobranie informacji o towarach
                     string blad1;
                     ITowarERP[] towary;
-                    Program.BazaMagazyn.Towary.PobierzTowary(out towary, out blad1, array.Select(p => p.Id_tw).ToArray());
+                    Program.BazaMagazyn.Towary.PobierzTowary(out towary, out blad1, wyniki.Select(p => p.Id_tw).ToArray());
 
                     // Assignments are loaded before the loop reads Przydzial for each result.
-                    buffor.ZaladujPrzydzialy(array.Select(p => p.Przydzial_Id).ToArray());
+                    buffor.ZaladujPrzydzialy(wyniki.Select(p => p.Przydzial_Id).ToArray());
 
                     DataTable dt = new DataTable();
                     // Column 0 holds the product object itself. The click handler reads it through
@@ -208,12 +208,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                             {
                                 dt.Rows.Add(tw, tw.Symbol, tw.Nazwa, tw.Opis, tw.GrupaTowaru == null ? "---" : tw.GrupaTowaru.ToString(),
                                     String.Join("; ", tw.Cechy.Select(c => c.CechaTowaru.Nazwa)),
-                                    array.Where(p => p.Id_tw == tw.Id).Sum(x => x.Przydzial.Ilosc),
-                                    array.Where(p => p.Id_tw == tw.Id).Sum(x => x.Ilosc + x.IloscUszkodzonych),
-                                    array.Where(p => p.Id_tw == tw.Id).Sum(x => x.Ilosc),
-                                    array.Where(p => p.Id_tw == tw.Id).Sum(x => x.IloscUszkodzonych),
+                                    wyniki.Where(p => p.Id_tw == tw.Id).Sum(x => x.Przydzial.Ilosc),
+                                    wyniki.Where(p => p.Id_tw == tw.Id).Sum(x => x.Ilosc + x.IloscUszkodzonych),
+                                    wyniki.Where(p => p.Id_tw == tw.Id).Sum(x => x.Ilosc),
+                                    wyniki.Where(p => p.Id_tw == tw.Id).Sum(x => x.IloscUszkodzonych),
                                     tw.PrzelicznikJm == 1 ? tw.Jm : tw.JmPrzelicznika,
-                                    array.Where(p => p.Id_tw == tw.Id).Count(),
+                                    wyniki.Where(p => p.Id_tw == tw.Id).Count(),
                                     tw.Uwagi);
 
                                 // Dodaję pola
@@ -256,10 +256,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 {
                     // Assignments must be loaded before the next line, which reads
                     // p.Przydzial.PozycjaZlecenia_Id for every result.
-                    buffor.ZaladujPrzydzialy(array.Select(p => p.Przydzial_Id).ToArray());
-                    buffor.ZaladujPozycjaZlecenia(array.Select(p => p.Przydzial.PozycjaZlecenia_Id).ToArray());
-                    buffor.ZaladujTowaryGT(array.Select(p => p.Id_tw).ToArray());
-                    buffor.ZaladujPracownik(array.Select(p => p.Pracownik_Id).ToArray());
+                    buffor.ZaladujPrzydzialy(wyniki.Select(p => p.Przydzial_Id).ToArray());
+                    buffor.ZaladujPozycjaZlecenia(wyniki.Select(p => p.Przydzial.PozycjaZlecenia_Id).ToArray());
+                    buffor.ZaladujTowaryGT(wyniki.Select(p => p.Id_tw).ToArray());
+                    buffor.ZaladujPracownik(wyniki.Select(p => p.Pracownik_Id).ToArray());
 
 
                     DataTable dtm = new DataTable();
@@ -295,7 +295,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                     // Results without TowarGT are skipped, because both filters and every row
                     // value below dereference TowarGT.
-                    foreach (adBazaProdukcja.Encje.Produkcja gr in array.Where(p=>p.TowarGT!=null).OrderBy(p=>p.TowarGT.Symbol))
+                    foreach (adBazaProdukcja.Encje.Produkcja gr in wyniki.Where(p=>p.TowarGT!=null).OrderBy(p=>p.TowarGT.Symbol))
                     {
                         // Filtr grupy towarów
                         if (adGridScheme1.Filtr2.WybranaOpcja == null || adGridScheme1.Filtr2.WybranaOpcja.Wartosc == null || ((IGrupaTowaruERP)adGridScheme1.Filtr2.WybranaOpcja.Wartosc).Id == gr.TowarGT.GrupaTowaru_Id)

@@ -334,12 +334,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                 // both factors 1 and skl.Ilosc 2.5 give 150. A zero PrzelicznikJm
                                 // on the product throws DivideByZeroException, and the outer catch
                                 // then empties the whole report.
-                                var zzz = ((poz.Ilosc_Zlecenia - poz.Przypisano) / poz.TowarGT.PrzelicznikJm * skl.Ilosc * tw.PrzelicznikJm);
-                                naZleceniYY += zzz;
+                                var zapotrzebowanie = ((poz.Ilosc_Zlecenia - poz.Przypisano) / poz.TowarGT.PrzelicznikJm * skl.Ilosc * tw.PrzelicznikJm);
+                                naZleceniYY += zapotrzebowanie;
                                 // Only positions with positive remaining demand are listed in
                                 // "Potrzebny na". Cancelled positions skip the unassigned part but
                                 // still count their open assignments below.
-                                if (zzz > 0) naZlecenia.Add(poz);
+                                if (zapotrzebowanie > 0) naZlecenia.Add(poz);
                             }
 
                             //wyprodukowane i niezarejestrowane
@@ -348,8 +348,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                 if (prz.Produkcja == null || prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)
                                 {
                                     //naleznosc
-                                    var zzz = ((prz.Ilosc / poz.TowarGT.PrzelicznikJm * skl.Ilosc * tw.PrzelicznikJm));
-                                    if (zzz > 0 && !naZlecenia.Any(q => q.Id == poz.Id)) naZlecenia.Add(poz);
+                                    var zapotrzebowanie = ((prz.Ilosc / poz.TowarGT.PrzelicznikJm * skl.Ilosc * tw.PrzelicznikJm));
+                                    if (zapotrzebowanie > 0 && !naZlecenia.Any(q => q.Id == poz.Id)) naZlecenia.Add(poz);
 
                                     //rozchody + niewnioski przyznane
                                     var przychody = 0m;
@@ -374,27 +374,27 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                                         if (sta.Single(s => s.Id == prz.StanowiskoPracownika_Id).StanyMagazynowe.Any(s => s.Id_tw == tw.Id))
                                         {
                                             var stmPoz = sta.Single(s => s.Id == prz.StanowiskoPracownika_Id).StanyMagazynowe.Where(s => s.Id_tw == tw.Id).First();
-                                            if (zzz - przychody > 0)
+                                            if (zapotrzebowanie - przychody > 0)
                                             {
-                                                if (zzz - przychody <= stmPoz.Ilosc)
+                                                if (zapotrzebowanie - przychody <= stmPoz.Ilosc)
                                                 {
-                                                    stmPoz.Ilosc -= (zzz - przychody);
+                                                    stmPoz.Ilosc -= (zapotrzebowanie - przychody);
                                                     naZleceniYY += 0; //bo meze byc ujemna polprodukt
                                                 }
                                                 else
                                                 {
-                                                    naZleceniYY += Math.Max(0, zzz - (przychody + stmPoz.Ilosc));
+                                                    naZleceniYY += Math.Max(0, zapotrzebowanie - (przychody + stmPoz.Ilosc));
                                                     stmPoz.Ilosc = 0;
                                                 }
                                             }
                                             else
-                                                naZleceniYY += Math.Max(0, zzz - przychody);
+                                                naZleceniYY += Math.Max(0, zapotrzebowanie - przychody);
                                         }
                                         else
-                                            naZleceniYY += Math.Max(0, zzz - przychody);
+                                            naZleceniYY += Math.Max(0, zapotrzebowanie - przychody);
                                     }
                                     else
-                                        naZleceniYY += Math.Max(0, zzz - przychody);
+                                        naZleceniYY += Math.Max(0, zapotrzebowanie - przychody);
                                 }
                             }
                         }

@@ -41,12 +41,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // which value drives the colour. A null cell throws on ToString and a
                     // non-numeric text fails to convert; both end in the empty catch, leaving the
                     // row in its default look.
-                    decimal val = Convert.ToDecimal(adGridScheme1.GridView.GetRowCellValue(e.RowHandle, adGridScheme1.GridView.Columns[10]).ToString());
+                    decimal odchylenie = Convert.ToDecimal(adGridScheme1.GridView.GetRowCellValue(e.RowHandle, adGridScheme1.GridView.Columns[10]).ToString());
 
-                    // Bands: 0 < val < 10 green, 10 ≤ val < 30 yellow, val ≥ 30 pink; zero and
+                    // Bands: 0 < odchylenie < 10 green, 10 ≤ odchylenie < 30 yellow, odchylenie ≥ 30 pink; zero and
                     // negative values keep the default colour. For example, 9.99 is green and 10
                     // is yellow.
-                    if (val > 0 && val < 10)
+                    if (odchylenie > 0 && odchylenie < 10)
                     {
                         // The exact ARGB 250,250,250 background gets a fixed shade, and any other
                         // background gets the named colour.
@@ -61,7 +61,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                             e.Appearance.BackColor2 = System.Drawing.Color.LightGreen;
                         }
                     }
-                    if (val >= 10 && val < 30)
+                    if (odchylenie >= 10 && odchylenie < 30)
                     {
                         if (e.Appearance.BackColor == System.Drawing.Color.FromArgb(255, 250, 250, 250))
                         {
@@ -75,7 +75,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         }
                     }
 
-                    if (val >= 30)
+                    if (odchylenie >= 30)
                     {
                         if (e.Appearance.BackColor == System.Drawing.Color.FromArgb(255, 250, 250, 250))
                         {
