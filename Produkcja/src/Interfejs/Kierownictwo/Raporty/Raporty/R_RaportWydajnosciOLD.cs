@@ -156,32 +156,32 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 adGridScheme1.FiltryWczytane = true;
             }
 
-            Pracownik[] lp;
+            Pracownik[] prac;
             // Filtr3 holds either an int group code or a Pracownik. The single employee is matched
             // by Id.
             if (adGridScheme1.Filtr3.WybranaOpcja == null || adGridScheme1.Filtr3.WybranaOpcja.Wartosc == null)
-                lp = pracownicy;
+                prac = pracownicy;
             else if (adGridScheme1.Filtr3.WybranaOpcja.Wartosc is int)
                 switch ((int) adGridScheme1.Filtr3.WybranaOpcja.Wartosc)
                 {
                     case 0:
-                        lp = pracownicy;
+                        prac = pracownicy;
                         break;
                     case 1:
-                        lp = pracownicy.Where(p => p.Aktywny).ToArray();
+                        prac = pracownicy.Where(p => p.Aktywny).ToArray();
                         break;
                     case 2:
-                        lp = pracownicy.Where(p => !p.Aktywny).ToArray();
+                        prac = pracownicy.Where(p => !p.Aktywny).ToArray();
                         break;
                     default:
-                        lp = null;
+                        prac = null;
                         break;
                 }
             else
-                lp = pracownicy.Where(p => p.Id == ((Pracownik) adGridScheme1.Filtr3.WybranaOpcja.Wartosc).Id).ToArray();
+                prac = pracownicy.Where(p => p.Id == ((Pracownik) adGridScheme1.Filtr3.WybranaOpcja.Wartosc).Id).ToArray();
 
-            // Item1 of each wetwz entry is the area's feature id, used by the per-area totals.
-            PracownikObszar.WczytajWszystkieObszary(out var wetwz, Program.BazaProdukcji, Program.BazaMagazyn,
+            // Item1 of each obszary entry is the area's feature id, used by the per-area totals.
+            PracownikObszar.WczytajWszystkieObszary(out var obszary, Program.BazaProdukcji, Program.BazaMagazyn,
                 Program.BazaKadry);
 
             // The layout is saved before the columns are cleared and the data source is rebound.
@@ -209,96 +209,96 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             dt.Columns.Add("Strata na detalach zniszczonych - 10zł", typeof(decimal));
             dt.Columns.Add("Kwota premii mies.", typeof(decimal));
 
-            int[] ld = {1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12};
+            int[] miesiace = {1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12};
             // Codes 1-12 select one month, 20-23 select the three months of a quarter, and 0 keeps
             // the whole year.
             if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                 (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc != 0 &&
                 (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc <= 12)
-                ld = new[] {(int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc};
+                miesiace = new[] {(int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc};
             if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                 (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 20)
-                ld = new[] {1, 2, 3};
+                miesiace = new[] {1, 2, 3};
             if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                 (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 21)
-                ld = new[] {4, 5, 6};
+                miesiace = new[] {4, 5, 6};
             if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                 (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 22)
-                ld = new[] {7, 8, 9};
+                miesiace = new[] {7, 8, 9};
             if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                 (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 23)
-                ld = new[] {10, 11, 12};
+                miesiace = new[] {10, 11, 12};
 
             // If no year is chosen, 2014 is used, the first year offered.
             var rok = 2014;
             if (adGridScheme1.Filtr1.WybranaOpcja != null && adGridScheme1.Filtr1.WybranaOpcja.Wartosc != null)
                 rok = (int) adGridScheme1.Filtr1.WybranaOpcja.Wartosc;
 
-            var wg =
+            var sumyDlaKwartalow =
                 new List<Tuple2<int, int, decimal, decimal, decimal, decimal, decimal, decimal, Tuple<int, decimal>[],
                     decimal>>();
             var ok = false;
             var odgp = new DateTime();
             var dogp = new DateTime();
-            foreach (var m in ld)
+            foreach (var m in miesiace)
             {
                 var od = new DateTime(rok, m, 1);
                 var doo = od.AddMonths(1).AddDays(-1);
                 // The upper bound is the first day of the next month, so the whole last day is
                 // included.
-                adBazaProdukcja.Encje.Produkcja.Wczytaj_WgIdPracownikaDataFinalizacji(out var pw, Program.BazaProdukcji,
+                adBazaProdukcja.Encje.Produkcja.Wczytaj_WgIdPracownikaDataFinalizacji(out var prod, Program.BazaProdukcji,
                     Program.BazaMagazyn, Program.BazaKadry, null, od, doo.AddDays(1), buffor);
-                Przerwa.Wczytaj_WgIdPracownikaDataOdDo(out var pp, Program.BazaProdukcji, Program.BazaMagazyn,
+                Przerwa.Wczytaj_WgIdPracownikaDataOdDo(out var przerwy, Program.BazaProdukcji, Program.BazaMagazyn,
                     Program.BazaKadry, null, od, doo.AddDays(1), buffor);
                 WykazElementow.WczytajWykazyMiesiaca(out var wElementow, Program.BazaProdukcji, Program.BazaMagazyn,
                     Program.BazaKadry, od.Date, buffor);
                 // The assignments must be loaded into the buffer first, because the next line
                 // already reads p.Przydzial. All later lambdas read it too.
-                buffor.ZaladujPrzydzialy(pw.Select(p => p.Przydzial_Id).ToArray());
-                buffor.ZaladujNormyProdukcji(pw.Select(p => p.Przydzial.NormaProdukcji_Id).ToArray());
+                buffor.ZaladujPrzydzialy(prod.Select(p => p.Przydzial_Id).ToArray());
+                buffor.ZaladujNormyProdukcji(prod.Select(p => p.Przydzial.NormaProdukcji_Id).ToArray());
 
-                foreach (var pra in lp)
+                foreach (var pra in prac)
                 {
-                    var nct = 0;
-                    var wct = 0;
-                    var wax = 0;
+                    var czasNominalny = 0;
+                    var czasBezAbsencji = 0;
+                    var czasWgGrafiku = 0;
 
                     // Each day from the first to the last day of the month is visited once.
-                    var dd = od;
+                    var dzien = od;
                     do
                     {
                         // The minutes for a day are added only when the call returns true and ok
-                        // is set. The passing and empty id lists give the two totals, wct and nct.
-                        if (pra.PobierzGodzinyPracyBezAbsencji(ref ok, ref odgp, ref dogp, dd.Date,
+                        // is set. The passing and empty id lists give the two totals, czasBezAbsencji and czasNominalny.
+                        if (pra.PobierzGodzinyPracyBezAbsencji(ref ok, ref odgp, ref dogp, dzien.Date,
                             new[] {1, 6}))
                             if (ok)
-                                wct += (int) (dogp - odgp).TotalMinutes;
+                                czasBezAbsencji += (int) (dogp - odgp).TotalMinutes;
 
-                        if (pra.PobierzGodzinyPracyBezAbsencji(ref ok, ref odgp, ref dogp, dd.Date, new int[0]))
+                        if (pra.PobierzGodzinyPracyBezAbsencji(ref ok, ref odgp, ref dogp, dzien.Date, new int[0]))
                             if (ok)
-                                nct += (int) (dogp - odgp).TotalMinutes;
+                                czasNominalny += (int) (dogp - odgp).TotalMinutes;
 
-                        if (pra.PobierzGodzinyPracy(out ok, out odgp, out dogp, dd.Date))
+                        if (pra.PobierzGodzinyPracy(out ok, out odgp, out dogp, dzien.Date))
                             if (ok)
-                                wax += (int) (dogp - odgp).TotalMinutes;
-                        dd = dd.AddDays(1);
-                    } while (dd <= doo);
+                                czasWgGrafiku += (int) (dogp - odgp).TotalMinutes;
+                        dzien = dzien.AddDays(1);
+                    } while (dzien <= doo);
 
                     // Minutes are truncated to whole minutes before the decimal conversion. A
                     // break counts only if its group, after trimming, matches one of the exact
                     // labels. Any other group is left out of every column.
-                    var nct1 = (decimal) (int) pp.Where(p => p.Pracownik_Id == pra.Id && p.Wymówka.Grupa.Trim() == "Płatna")
+                    var przerwy1 = (decimal) (int) przerwy.Where(p => p.Pracownik_Id == pra.Id && p.Wymówka.Grupa.Trim() == "Płatna")
                         .Sum(p => (p.DataDo - p.DataOd).TotalMinutes);
-                    var nct2 = (decimal) (int) pp.Where(p => p.Pracownik_Id == pra.Id && p.Wymówka.Grupa.Trim() == "Płatna II")
+                    var przerwy2 = (decimal) (int) przerwy.Where(p => p.Pracownik_Id == pra.Id && p.Wymówka.Grupa.Trim() == "Płatna II")
                         .Sum(p => (p.DataDo - p.DataOd).TotalMinutes);
-                    var nct3 = (decimal) (int) pp.Where(p => p.Pracownik_Id == pra.Id && p.Wymówka.Grupa.Trim() == "Płatna III")
+                    var przerwy3 = (decimal) (int) przerwy.Where(p => p.Pracownik_Id == pra.Id && p.Wymówka.Grupa.Trim() == "Płatna III")
                         .Sum(p => (p.DataDo - p.DataOd).TotalMinutes);
-                    var wct1 = (decimal) (int) pp
+                    var przerwyNieplatne = (decimal) (int) przerwy
                         .Where(p => p.Pracownik_Id == pra.Id && p.Wymówka.Grupa.Trim() == "Nie płatna")
                         .Sum(p => (p.DataDo - p.DataOd).TotalMinutes);
                     // Minutes on assignments flagged W2FlagaWlasnaNauka are added to paid
-                    // non-productive time, together with nct1.
-                    var wx = (decimal) (int) pw
+                    // non-productive time, together with przerwy1.
+                    var nauka = (decimal) (int) prod
                         .Where(p =>
                             p.Pracownik_Id == pra.Id && p.Przydzial.FlagaWlasna_Id == W2FlagaWlasnaNauka)
                         .SelectMany(p => p.Przydzial.Bloczki)
@@ -306,17 +306,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                     // This is the gap between the two scheduled totals. It is booked as unpaid
                     // non-productive time.
-                    var wd = (decimal) (wct - wax);
+                    var odchylenie = (decimal) (czasBezAbsencji - czasWgGrafiku);
                     var rozdzielczosc = Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji;
-                    // This filter must stay identical to the one for bx so the two totals cover
-                    // the same assignments. ax is in seconds, not minutes.
-                    var ax = (decimal) pw.Where(p =>
+                    // This filter must stay identical to the one for czasNormy so the two totals cover
+                    // the same assignments. czasPracy is in seconds, not minutes.
+                    var czasPracy = (decimal) prod.Where(p =>
                             p.Pracownik_Id == pra.Id && p.Przydzial.NormaProdukcji != null &&
                             p.Przydzial.FlagaWlasna_Id != W2FlagaWlasnaNauka &&
                             p.Przydzial.FlagaWlasna_Id != W2FlagaWlasnaDoNienormowanych)
                         .SelectMany(p => p.Przydzial.Bloczki)
                         .Sum(b => (b.Data_Do - b.Data_Od).TotalSeconds);
-                    var bx = pw.Where(p =>
+                    var czasNormy = prod.Where(p =>
                             p.Pracownik_Id == pra.Id && p.Przydzial.NormaProdukcji != null &&
                             p.Przydzial.FlagaWlasna_Id != W2FlagaWlasnaNauka &&
                             p.Przydzial.FlagaWlasna_Id != W2FlagaWlasnaDoNienormowanych)
@@ -325,25 +325,25 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // Efficiency is norm seconds over actual seconds on the same filtered
                     // assignments. It is 0 when nothing normed was worked. Example: 36000 / 32000
                     // = 1.125, which gives 400.
-                    var wax2 = ax == 0 ? 0 : (decimal) bx / ax;
+                    var wydajnosc = czasPracy == 0 ? 0 : (decimal) czasNormy / czasPracy;
 
                     // Quality errors come from the month's element lists. Scrap value is the net
                     // value of rejection documents plus element-list documents, and only the part
                     // above 10 zł is deducted.
-                    var bx2 = wElementow.Where(w => w.Pracownik_Id == pra.Id)
+                    var bledy = wElementow.Where(w => w.Pracownik_Id == pra.Id)
                         .Sum(w => w.BledowJakosciowych);
-                    var bx3 = pw.Where(p => p.Pracownik_Id == pra.Id && p.DokumentGTRWOdrzuty != null)
+                    var sumaRW = prod.Where(p => p.Pracownik_Id == pra.Id && p.DokumentGTRWOdrzuty != null)
                         .Sum(p => p.DokumentGTRWOdrzuty.WartNetto);
-                    var bx4 = wElementow.Where(w => w.Pracownik_Id == pra.Id && w.DokumentGT != null)
+                    var sumaWE = wElementow.Where(w => w.Pracownik_Id == pra.Id && w.DokumentGT != null)
                         .Sum(w => w.DokumentGT.WartNetto);
 
-                    // This gives seconds per area from wetwz, counting only products carrying that
+                    // This gives seconds per area from obszary, counting only products carrying that
                     // area exactly once while the employee was not assigned to it on the
                     // finalization day. The quarterly view sums these into hours per area.
-                    var lo = new List<Tuple<int, decimal>>();
-                    foreach (var ob in wetwz.Select(o => o.Item1))
-                        lo.Add(new Tuple<int, decimal>(ob,
-                            (decimal) pw.Where(p =>
+                    var sekundyWgObszarow = new List<Tuple<int, decimal>>();
+                    foreach (var ob in obszary.Select(o => o.Item1))
+                        sekundyWgObszarow.Add(new Tuple<int, decimal>(ob,
+                            (decimal) prod.Where(p =>
                                         p.Pracownik_Id == pra.Id && p.TowarGT != null &&
                                         p.TowarGT.Cechy.Count(c => c.CechaTowaru_Id == ob) == 1 &&
                                         pra.ObszaryNaDzien(p.DataFinalizacji, RodzajObszaru.Zalecany)
@@ -362,59 +362,59 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // nominal 9600 min, productive 8000 min gives 200 / 160 h * 133.33 h = 166.67.
                     // One quality error adds 50. Paid breaks of 120 min add 2 and II-rate breaks
                     // of 60 min add 2. Scrap of 25 deducts 15. Total 205.67.
-                    wg.Add(new
+                    sumyDlaKwartalow.Add(new
                         Tuple2<int, int, decimal, decimal, decimal, decimal, decimal, decimal, Tuple<int, decimal>[],
-                            decimal>(m, pra.Id, nct, nct1 + wx, wct1 + wd,
-                            nct - (nct1 + wx + nct2 + nct3 + wct1 + wd), ax, bx, lo.ToArray(),
-                            bx3 + bx4 >= 50
+                            decimal>(m, pra.Id, czasNominalny, przerwy1 + nauka, przerwyNieplatne + odchylenie,
+                            czasNominalny - (przerwy1 + nauka + przerwy2 + przerwy3 + przerwyNieplatne + odchylenie), czasPracy, czasNormy, sekundyWgObszarow.ToArray(),
+                            sumaRW + sumaWE >= 50
                                 ? 0
-                                : (nct == 0
+                                : (czasNominalny == 0
                                       ? 0
-                                      : WydajnoscNaPremie(wax2) / ((decimal) nct / 60) *
-                                        ((nct - (nct1 + wx + nct2 + nct3 + wct1 + wd)) / 60)) +
-                                  (nct == 0
+                                      : WydajnoscNaPremie(wydajnosc) / ((decimal) czasNominalny / 60) *
+                                        ((czasNominalny - (przerwy1 + nauka + przerwy2 + przerwy3 + przerwyNieplatne + odchylenie)) / 60)) +
+                                  (czasNominalny == 0
                                       ? 0
-                                      : BledowNaPremie(bx2,
-                                            WydajnoscNaPremie(wax2) / ((decimal) nct / 60) *
-                                            ((nct - (nct1 + wx + nct2 + nct3 + wct1 + wd)) / 60)))
-                                  + (nct1 + wx) / 60 * 1 + nct2 / 60 * 2 + nct3 / 60 * 3 -
-                                  (bx3 + bx4 <= 10 ? 0 : bx3 + bx4 - 10)));
+                                      : BledowNaPremie(bledy,
+                                            WydajnoscNaPremie(wydajnosc) / ((decimal) czasNominalny / 60) *
+                                            ((czasNominalny - (przerwy1 + nauka + przerwy2 + przerwy3 + przerwyNieplatne + odchylenie)) / 60)))
+                                  + (przerwy1 + nauka) / 60 * 1 + przerwy2 / 60 * 2 + przerwy3 / 60 * 3 -
+                                  (sumaRW + sumaWE <= 10 ? 0 : sumaRW + sumaWE - 10)));
 
-                    // The last value repeats the bonus expression stored in wg and must be kept
+                    // The last value repeats the bonus expression stored in sumyDlaKwartalow and must be kept
                     // identical to it. The quarterly average adds up the stored copy.
                     dt.Rows.Add(pra, NazwaMiesiaca(m) + " " + rok.ToString(), pra.ToString(),
-                        adWspolne.Extensions.HHmm((decimal) nct * 60), adWspolne.Extensions.HHmm((nct1 + wx) * 60),
-                        adWspolne.Extensions.HHmm(nct2 * 60), adWspolne.Extensions.HHmm(nct3 * 60),
-                        adWspolne.Extensions.HHmm((wct1 + wd) * 60),
-                        adWspolne.Extensions.HHmm((nct - (nct1 + wx + nct2 + nct3 + wct1 + wd)) * 60),
-                        wax2 * 100, WydajnoscNaPremie(wax2),
-                        nct == 0
+                        adWspolne.Extensions.HHmm((decimal) czasNominalny * 60), adWspolne.Extensions.HHmm((przerwy1 + nauka) * 60),
+                        adWspolne.Extensions.HHmm(przerwy2 * 60), adWspolne.Extensions.HHmm(przerwy3 * 60),
+                        adWspolne.Extensions.HHmm((przerwyNieplatne + odchylenie) * 60),
+                        adWspolne.Extensions.HHmm((czasNominalny - (przerwy1 + nauka + przerwy2 + przerwy3 + przerwyNieplatne + odchylenie)) * 60),
+                        wydajnosc * 100, WydajnoscNaPremie(wydajnosc),
+                        czasNominalny == 0
                             ? 0
-                            : WydajnoscNaPremie(wax2) / ((decimal) nct / 60) *
-                              ((nct - (nct1 + wx + nct2 + nct3 + wct1 + wd)) / 60),
-                        bx2,
-                        nct == 0
+                            : WydajnoscNaPremie(wydajnosc) / ((decimal) czasNominalny / 60) *
+                              ((czasNominalny - (przerwy1 + nauka + przerwy2 + przerwy3 + przerwyNieplatne + odchylenie)) / 60),
+                        bledy,
+                        czasNominalny == 0
                             ? 0
-                            : BledowNaPremie(bx2,
-                                WydajnoscNaPremie(wax2) / ((decimal) nct / 60) *
-                                ((nct - (nct1 + wx + nct2 + nct3 + wct1 + wd)) / 60)),
-                        (nct1 + wx) / 60 * 1,
-                        nct2 / 60 * 2,
-                        nct3 / 60 * 3,
-                        bx3 + bx4 <= 10 ? 0 : bx3 + bx4 - 10,
-                        bx3 + bx4 >= 50
+                            : BledowNaPremie(bledy,
+                                WydajnoscNaPremie(wydajnosc) / ((decimal) czasNominalny / 60) *
+                                ((czasNominalny - (przerwy1 + nauka + przerwy2 + przerwy3 + przerwyNieplatne + odchylenie)) / 60)),
+                        (przerwy1 + nauka) / 60 * 1,
+                        przerwy2 / 60 * 2,
+                        przerwy3 / 60 * 3,
+                        sumaRW + sumaWE <= 10 ? 0 : sumaRW + sumaWE - 10,
+                        sumaRW + sumaWE >= 50
                             ? 0
-                            : (nct == 0
+                            : (czasNominalny == 0
                                   ? 0
-                                  : WydajnoscNaPremie(wax2) / ((decimal) nct / 60) *
-                                    ((nct - (nct1 + wx + nct2 + nct3 + wct1 + wd)) / 60)) +
-                              (nct == 0
+                                  : WydajnoscNaPremie(wydajnosc) / ((decimal) czasNominalny / 60) *
+                                    ((czasNominalny - (przerwy1 + nauka + przerwy2 + przerwy3 + przerwyNieplatne + odchylenie)) / 60)) +
+                              (czasNominalny == 0
                                   ? 0
-                                  : BledowNaPremie(bx2,
-                                        WydajnoscNaPremie(wax2) / ((decimal) nct / 60) *
-                                        ((nct - (nct1 + wx + nct2 + nct3 + wct1 + wd)) / 60))) +
-                              (nct1 + wx) / 60 * 1 + nct2 / 60 * 2 + nct3 / 60 * 3 -
-                              (bx3 + bx4 <= 10 ? 0 : bx3 + bx4 - 10));
+                                  : BledowNaPremie(bledy,
+                                        WydajnoscNaPremie(wydajnosc) / ((decimal) czasNominalny / 60) *
+                                        ((czasNominalny - (przerwy1 + nauka + przerwy2 + przerwy3 + przerwyNieplatne + odchylenie)) / 60))) +
+                              (przerwy1 + nauka) / 60 * 1 + przerwy2 / 60 * 2 + przerwy3 / 60 * 3 -
+                              (sumaRW + sumaWE <= 10 ? 0 : sumaRW + sumaWE - 10));
                 }
             }
 
@@ -435,7 +435,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
             adGridScheme1.GridControl.EndUpdate();
 
             // The quarterly panel is filled only for the whole year or a quarter, because only
-            // then does wg contain complete quarters.
+            // then does sumyDlaKwartalow contain complete quarters.
             if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                 ((int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc >= 20 ||
                  (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 0))
@@ -444,85 +444,85 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 tableLayoutPanel1.RowStyles[1].Height = 40f;
                 adGrupa5.Visible = true;
 
-                var dtk = new DataTable();
-                dtk.Columns.Add("Prac", typeof(Pracownik));
-                dtk.Columns.Add("Kwartał", typeof(string));
-                dtk.Columns.Add("Pracownik", typeof(string));
-                dtk.Columns.Add("Nominalny czas pracy", typeof(string));
-                dtk.Columns.Add("Czas nieproduktywny płatny", typeof(string));
-                dtk.Columns.Add("Czas nieproduktywny niepłatny", typeof(string));
-                dtk.Columns.Add("Czas produktywny", typeof(string));
-                dtk.Columns.Add("Wydajność", typeof(decimal));
-                dtk.Columns.Add("Premia kwartalna za pełen miesiąc", typeof(decimal));
-                dtk.Columns.Add("Premia wydajnościowa", typeof(decimal));
-                dtk.Columns.Add("Ilość obszarów pozamacierzystych pow. 50h", typeof(decimal));
-                dtk.Columns.Add("Pko - dodatek za pracę w różnych obszarach", typeof(decimal));
-                dtk.Columns.Add("Razem premia kwartalna", typeof(decimal));
-                dtk.Columns.Add("Razem premia średniomiesięcznie", typeof(decimal));
+                var dtKwartaly = new DataTable();
+                dtKwartaly.Columns.Add("Prac", typeof(Pracownik));
+                dtKwartaly.Columns.Add("Kwartał", typeof(string));
+                dtKwartaly.Columns.Add("Pracownik", typeof(string));
+                dtKwartaly.Columns.Add("Nominalny czas pracy", typeof(string));
+                dtKwartaly.Columns.Add("Czas nieproduktywny płatny", typeof(string));
+                dtKwartaly.Columns.Add("Czas nieproduktywny niepłatny", typeof(string));
+                dtKwartaly.Columns.Add("Czas produktywny", typeof(string));
+                dtKwartaly.Columns.Add("Wydajność", typeof(decimal));
+                dtKwartaly.Columns.Add("Premia kwartalna za pełen miesiąc", typeof(decimal));
+                dtKwartaly.Columns.Add("Premia wydajnościowa", typeof(decimal));
+                dtKwartaly.Columns.Add("Ilość obszarów pozamacierzystych pow. 50h", typeof(decimal));
+                dtKwartaly.Columns.Add("Pko - dodatek za pracę w różnych obszarach", typeof(decimal));
+                dtKwartaly.Columns.Add("Razem premia kwartalna", typeof(decimal));
+                dtKwartaly.Columns.Add("Razem premia średniomiesięcznie", typeof(decimal));
 
-                var lkw = new int[] { };
+                var kwartaly = new int[] { };
                 if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                     (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 0)
-                    lkw = new[] {1, 2, 3, 4};
+                    kwartaly = new[] {1, 2, 3, 4};
                 if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                     (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 20)
-                    lkw = new[] {1};
+                    kwartaly = new[] {1};
                 if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                     (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 21)
-                    lkw = new[] {2};
+                    kwartaly = new[] {2};
                 if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                     (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 22)
-                    lkw = new[] {3};
+                    kwartaly = new[] {3};
                 if (adGridScheme1.Filtr2.WybranaOpcja != null && adGridScheme1.Filtr2.WybranaOpcja.Wartosc != null &&
                     (int) adGridScheme1.Filtr2.WybranaOpcja.Wartosc == 23)
-                    lkw = new[] {4};
-                foreach (var kwartal in lkw)
-                foreach (var pra in lp)
+                    kwartaly = new[] {4};
+                foreach (var kwartal in kwartaly)
+                foreach (var pra in prac)
                 {
                     // Quarter k covers months (k-1)*3+1 to (k-1)*3+3, for example quarter 3 covers
-                    // 7, 8 and 9. It only finds them if ld loaded those months above.
-                    var da = wg.Where(s => (s.Item1 == (kwartal - 1) * 3 + 1) || (s.Item1 == (kwartal - 1) * 3 + 2) ||
+                    // 7, 8 and 9. It only finds them if miesiace loaded those months above.
+                    var miesiaceKwartalu = sumyDlaKwartalow.Where(s => (s.Item1 == (kwartal - 1) * 3 + 1) || (s.Item1 == (kwartal - 1) * 3 + 2) ||
                                            (s.Item1 == (kwartal - 1) * 3 + 3)).Where(s => s.Item2 == pra.Id).ToArray();
                     // Per-area seconds from all months are summed and converted to hours. Each
                     // area above 50 h adds 50 zł in the quarter.
-                    var daa = da.SelectMany(s => s.Item9)
+                    var godzinyWgObszarow = miesiaceKwartalu.SelectMany(s => s.Item9)
                         .GroupBy(x => x.Item1, (o, c) => new Tuple<int, decimal>(o, c.Sum(z => z.Item2) / 3600)).ToArray();
 
                     // This is a weighted ratio over the quarter's summed seconds, not an average
                     // of the monthly ratios. Example: 100000 norm s / 84000 actual s = 1.19, which
                     // gives 150.
-                    var wafz = da.Sum(s => s.Item7) == 0 ? 0 : da.Sum(s => s.Item8) / da.Sum(s => s.Item7);
+                    var wydajnoscKwartalna = miesiaceKwartalu.Sum(s => s.Item7) == 0 ? 0 : miesiaceKwartalu.Sum(s => s.Item8) / miesiaceKwartalu.Sum(s => s.Item7);
 
                     // The quarterly bonus is scaled by (productive + paid non-productive) /
                     // nominal minutes. Example: PKW 300, nominal 28800 min, 25920 min counted
                     // gives 270. The average column adds the monthly bonuses and divides by 3
                     // regardless of how many months had data.
-                    dtk.Rows.Add(pra, kwartal + ". kwartał " + rok.ToString(), pra.ToString(),
-                        adWspolne.Extensions.HHmm(da.Sum(s => s.Item3) * 60),
-                        adWspolne.Extensions.HHmm(da.Sum(s => s.Item4) * 60),
-                        adWspolne.Extensions.HHmm(da.Sum(s => s.Item5) * 60),
-                        adWspolne.Extensions.HHmm(da.Sum(s => s.Item6) * 60),
-                        wafz * 100, WydajnoscKwartalnaNaPremie(wafz),
-                        da.Sum(s => s.Item3) == 0
+                    dtKwartaly.Rows.Add(pra, kwartal + ". kwartał " + rok.ToString(), pra.ToString(),
+                        adWspolne.Extensions.HHmm(miesiaceKwartalu.Sum(s => s.Item3) * 60),
+                        adWspolne.Extensions.HHmm(miesiaceKwartalu.Sum(s => s.Item4) * 60),
+                        adWspolne.Extensions.HHmm(miesiaceKwartalu.Sum(s => s.Item5) * 60),
+                        adWspolne.Extensions.HHmm(miesiaceKwartalu.Sum(s => s.Item6) * 60),
+                        wydajnoscKwartalna * 100, WydajnoscKwartalnaNaPremie(wydajnoscKwartalna),
+                        miesiaceKwartalu.Sum(s => s.Item3) == 0
                             ? 0
-                            : WydajnoscKwartalnaNaPremie(wafz) / da.Sum(s => s.Item3) * da.Sum(s => s.Item6 + s.Item4),
-                        daa.Count(o => o.Item2 > 50), daa.Count(o => o.Item2 > 50) * 50,
-                        da.Sum(s => s.Item3) == 0
+                            : WydajnoscKwartalnaNaPremie(wydajnoscKwartalna) / miesiaceKwartalu.Sum(s => s.Item3) * miesiaceKwartalu.Sum(s => s.Item6 + s.Item4),
+                        godzinyWgObszarow.Count(o => o.Item2 > 50), godzinyWgObszarow.Count(o => o.Item2 > 50) * 50,
+                        miesiaceKwartalu.Sum(s => s.Item3) == 0
                             ? 0
-                            : WydajnoscKwartalnaNaPremie(wafz) / da.Sum(s => s.Item3) * da.Sum(s => s.Item6 + s.Item4) +
-                              daa.Count(o => o.Item2 > 50) * 50,
-                        (da.Sum(s => s.Item3) == 0
+                            : WydajnoscKwartalnaNaPremie(wydajnoscKwartalna) / miesiaceKwartalu.Sum(s => s.Item3) * miesiaceKwartalu.Sum(s => s.Item6 + s.Item4) +
+                              godzinyWgObszarow.Count(o => o.Item2 > 50) * 50,
+                        (miesiaceKwartalu.Sum(s => s.Item3) == 0
                             ? 0
-                            : da.Sum(s => s.Item10) + WydajnoscKwartalnaNaPremie(wafz) / da.Sum(s => s.Item3) *
-                              da.Sum(s => s.Item6 + s.Item4) +
-                              daa.Count(o => o.Item2 > 50) * 50) / 3);
+                            : miesiaceKwartalu.Sum(s => s.Item10) + WydajnoscKwartalnaNaPremie(wydajnoscKwartalna) / miesiaceKwartalu.Sum(s => s.Item3) *
+                              miesiaceKwartalu.Sum(s => s.Item6 + s.Item4) +
+                              godzinyWgObszarow.Count(o => o.Item2 > 50) * 50) / 3);
                 }
 
                 f_kwartaly.BeginUpdate();
                 f_kwartalyView.Columns.Clear();
                 f_kwartaly.DataSource = null;
-                f_kwartaly.DataSource = dtk;
-                // The indices follow the order of dtk's columns. Column 0 holds the Pracownik
+                f_kwartaly.DataSource = dtKwartaly;
+                // The indices follow the order of dtKwartaly's columns. Column 0 holds the Pracownik
                 // object and is hidden.
                 f_kwartalyView.Columns[0].Visible = false;
                 f_kwartalyView.Columns[0].OptionsColumn.ShowInCustomizationForm = false;
