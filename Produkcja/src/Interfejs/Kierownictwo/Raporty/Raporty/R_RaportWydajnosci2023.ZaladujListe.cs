@@ -221,8 +221,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                 int zmniejszenieWymiaruGodzin = Ustawienia.Handler.ParametryKadr.ZmniejszenieWymiaruGodzin;
                 foreach ( Pracownik pra in prac )
                 {
-                    int czasPracy, golgPoza, golgNominalne, golgWypadkowy, gnInny;
-                    czasPracy = golgPoza = golgNominalne = golgWypadkowy = gnInny = 0;
+                    int czasPracy, golgPoza, golgNominalne, golgWypadkowy, golgInne;
+                    czasPracy = golgPoza = golgNominalne = golgWypadkowy = golgInne = 0;
 
                     DateTime d = od;
                     // Day loop over the month. All totals are in minutes: czasPracy is the full
@@ -260,8 +260,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         // absences are removed, i.e. days lost to group 2 absence.
                         if ( odczytano3 && !odczytano2 )
                         {
-                            gnInny += (int)( dDo3 - dOd3 ).TotalMinutes;
-                            gnInny -= zmniejszenieWymiaruGodzin;
+                            golgInne += (int)( dDo3 - dOd3 ).TotalMinutes;
+                            golgInne -= zmniejszenieWymiaruGodzin;
                         }
 
                         d = d.AddDays(1);
@@ -271,7 +271,6 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // Difference between the schedule without group 1 absences and the full
                     // schedule, taken away from productive time below.
                     int odch = golgPoza - czasPracy;
-                    int golgInne = gnInny;
 
                     // Break minutes by excuse group; the group name is matched after trimming.
                     // Breaks from other groups are not counted.
@@ -307,21 +306,21 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // at 150 or more the whole monthly bonus is 0.
                     dat.Rows.Add(pra, NazwaMiesiaca(m) + " " + rok, pra.ToString(), czasPracy, golgNominalne, golgPoza, golgWypadkowy, odch, golgInne, przerwy1, przerwy2, przerwy3, przerwyNieplatne, naukaWbloczkach, sumaMasBloczkow / 60, sumaCzasuNorma / 60, wydajnosc, bledy, sumaRW, sumaWE, sumaRW_WE,
                         ( (decimal)golgNominalne * 60.0m ).HHmm(),
-                        ( ( (decimal)przerwy1 + (decimal)naukaWbloczkach ) * 60.0m ).HHmm(),
+                        ( ( (decimal)przerwy1 + naukaWbloczkach ) * 60.0m ).HHmm(),
                         ( (decimal)przerwy2 * 60.0m ).HHmm(),
                         ( (decimal)przerwy3 * 60.0m ).HHmm(),
                         ( (decimal)( przerwyNieplatne + golgInne ) * 60.0m ).HHmm(),
-                        ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + (decimal)naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) * 60.0m ).HHmm(),
+                        ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) * 60.0m ).HHmm(),
                         wydajnosc * 100,
                         WydajnoscNaPremie(wydajnosc),
-                        ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + (decimal)naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ),
+                        ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ),
                         bledy,
-                        BledowNaPremie(bledy, ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + (decimal)naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) ),
+                        BledowNaPremie(bledy, ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) ),
                         ( ( przerwy1 + naukaWbloczkach ) / 60.0m ) * 1,
                         ( przerwy2 / 60.0m ) * 2,
                         ( przerwy3 / 60.0m ) * 3,
                         ( sumaRW_WE <= 10 ? 0 : ( sumaRW_WE - 10 ) ),
-                        ( sumaRW_WE >= 150 ? 0 : ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + (decimal)naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) + BledowNaPremie(bledy, ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + (decimal)naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) ) + ((decimal)przerwy1 + naukaWbloczkach ) / 60.0m * 1 + (decimal)przerwy2 / 60.0m * 2 + (decimal)przerwy3 / 60.0m * 3 - ( sumaRW_WE <= 10 ? 0 : ( sumaRW_WE - 10 ) ) )
+                        ( sumaRW_WE >= 150 ? 0 : ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) + BledowNaPremie(bledy, ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) ) + ((decimal)przerwy1 + naukaWbloczkach ) / 60.0m * 1 + (decimal)przerwy2 / 60.0m * 2 + (decimal)przerwy3 / 60.0m * 3 - ( sumaRW_WE <= 10 ? 0 : ( sumaRW_WE - 10 ) ) )
                     );
 
                     // Block seconds per area, counted only for goods with exactly one feature
@@ -337,7 +336,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
                     // The bonus value stored here repeats the monthly total from the row above;
                     // both must change together.
-                    store.Add(new Tuple2<int, int, decimal, decimal, decimal, decimal, decimal, decimal, Tuple<int, decimal>[], decimal, decimal, decimal>(m, pra.Id, golgNominalne, (decimal)przerwy1 + naukaWbloczkach, (decimal)( przerwyNieplatne + golgInne ), (decimal)golgNominalne - ( (decimal)przerwy1 + (decimal)naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ), sumaMasBloczkow, sumaCzasuNorma, mapOb.ToArray(), ( sumaRW_WE >= 150 ? 0 : ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + (decimal)naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) + BledowNaPremie(bledy, ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + (decimal)naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) ) + ((decimal)przerwy1 + naukaWbloczkach ) / 60.0m * 1 + (decimal)przerwy2 / 60.0m * 2 + (decimal)przerwy3 / 60.0m * 3 - ( sumaRW_WE <= 10 ? 0 : ( sumaRW_WE - 10 ) ) ), (decimal)przerwy2, (decimal)przerwy3 ));
+                    store.Add(new Tuple2<int, int, decimal, decimal, decimal, decimal, decimal, decimal, Tuple<int, decimal>[], decimal, decimal, decimal>(m, pra.Id, golgNominalne, (decimal)przerwy1 + naukaWbloczkach, (decimal)( przerwyNieplatne + golgInne ), (decimal)golgNominalne - ( (decimal)przerwy1 + naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ), sumaMasBloczkow, sumaCzasuNorma, mapOb.ToArray(), ( sumaRW_WE >= 150 ? 0 : ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) + BledowNaPremie(bledy, ( golgNominalne == 0 ? 0 : WydajnoscNaPremie(wydajnosc) / ( (decimal)golgNominalne / 60.0m ) * ( ( (decimal)golgNominalne - ( (decimal)przerwy1 + naukaWbloczkach + (decimal)przerwy2 + (decimal)przerwy3 + (decimal)przerwyNieplatne + (decimal)odch ) ) / 60.0m ) ) ) + ((decimal)przerwy1 + naukaWbloczkach ) / 60.0m * 1 + (decimal)przerwy2 / 60.0m * 2 + (decimal)przerwy3 / 60.0m * 3 - ( sumaRW_WE <= 10 ? 0 : ( sumaRW_WE - 10 ) ) ), (decimal)przerwy2, (decimal)przerwy3 ));
                 }
             }
 
