@@ -294,8 +294,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     }
                     while (pod <= doo);
 
-                    int OdchzenieWartoscABS = GodzinyPracyWgGr1 - GodzinyPracyWgDniaTygodnia;
-                    int OdchzenieWartoscRobocze = GodzinyPracyWgRoboczyGr0;
+                    int OdchylenieWartoscABS = GodzinyPracyWgGr1 - GodzinyPracyWgDniaTygodnia;
+                    int OdchylenieWartoscRobocze = GodzinyPracyWgRoboczyGr0;
 
                     // Pause groups are matched by exact trimmed text. A group name spelled any
                     // other way is counted in none of the four totals.
@@ -337,8 +337,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         GodzinyPracyWgYNo,
                         GodzinyPracyWgGr1,
                         GodzinyPracyWgGr2,
-                        OdchzenieWartoscABS,
-                        OdchzenieWartoscRobocze,
+                        OdchylenieWartoscABS,
+                        OdchylenieWartoscRobocze,
                         Przerwy1,
                         Przerwy2,
                         Przerwy3,
@@ -356,13 +356,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                         ((Przerwy1 + nauka1) * 60.0M).HHmm(),
                         ((decimal)Przerwy2 * 60.0M).HHmm(),
                         ((decimal)Przerwy3 * 60.0M).HHmm(),
-                        ((decimal)(Przerwy4 + OdchzenieWartoscRobocze) * 60.0M).HHmm(),
-                        (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchzenieWartoscABS)) * 60.0M).HHmm(),
+                        ((decimal)(Przerwy4 + OdchylenieWartoscRobocze) * 60.0M).HHmm(),
+                        (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchylenieWartoscABS)) * 60.0M).HHmm(),
                         Wydajnosc * 100,
                         WydajnoscNaPremie(Wydajnosc),
-                        (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchzenieWartoscABS)) / 60.0M)),
+                        (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchylenieWartoscABS)) / 60.0M)),
                         Bledy,
-                        BledowNaPremie(Bledy, (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchzenieWartoscABS)) / 60.0M))),
+                        BledowNaPremie(Bledy, (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchylenieWartoscABS)) / 60.0M))),
 
                         ((Przerwy1 + nauka1) / 60.0M * 1M),
                         (Przerwy2 / 60.0M * 2M),
@@ -370,7 +370,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
 
 
                         SumaWE + SumaRW > 10 ? (SumaWE + SumaRW - 10) : 0,
-                        SumaWE + SumaRW < 150 ? (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchzenieWartoscABS)) / 60.0M)) + BledowNaPremie(Bledy, (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchzenieWartoscABS)) / 60.0M))) + (Przerwy1 + nauka1) / 60.0M * 1M + Przerwy2 / 60.0M * 2M + Przerwy3 / 60.0M * 3M - (SumaWE + SumaRW > 10 ? (SumaWE + SumaRW - 10) : 0) : 0
+                        SumaWE + SumaRW < 150 ? (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchylenieWartoscABS)) / 60.0M)) + BledowNaPremie(Bledy, (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchylenieWartoscABS)) / 60.0M))) + (Przerwy1 + nauka1) / 60.0M * 1M + Przerwy2 / 60.0M * 2M + Przerwy3 / 60.0M * 3M - (SumaWE + SumaRW > 10 ? (SumaWE + SumaRW - 10) : 0) : 0
                     });
 
                     // Seconds of normed work per product area, counted only where the product
@@ -387,7 +387,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Raporty.Raporty
                     // Item10 repeats the "Kwota premii mies." expression from the row above. Both
                     // must be changed together, or the quarterly average will stop matching the
                     // monthly table.
-                    sumyDlaKwartalow.Add(new Tuple2<int, int, decimal, decimal, decimal, decimal, decimal, decimal, Tuple<int, decimal>[], decimal, decimal, decimal>(miesiac, pracownik.Id, GodzinyPracyWgYNo, Przerwy1 + nauka1, Przerwy4 + OdchzenieWartoscRobocze, GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchzenieWartoscABS), CzasPracy, CzasNormy, grupyProduktowe.ToArray(), SumaWE + SumaRW < 150 ? (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchzenieWartoscABS)) / 60.0M)) + BledowNaPremie(Bledy, (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchzenieWartoscABS)) / 60.0M))) + (Przerwy1 + nauka1) / 60.0M * 1M + Przerwy2 / 60.0M * 2M + Przerwy3 / 60.0M * 3M - (SumaWE + SumaRW > 10 ? (SumaWE + SumaRW - 10) : 0) : 0, Przerwy2, Przerwy3));
+                    sumyDlaKwartalow.Add(new Tuple2<int, int, decimal, decimal, decimal, decimal, decimal, decimal, Tuple<int, decimal>[], decimal, decimal, decimal>(miesiac, pracownik.Id, GodzinyPracyWgYNo, Przerwy1 + nauka1, Przerwy4 + OdchylenieWartoscRobocze, GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchylenieWartoscABS), CzasPracy, CzasNormy, grupyProduktowe.ToArray(), SumaWE + SumaRW < 150 ? (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchylenieWartoscABS)) / 60.0M)) + BledowNaPremie(Bledy, (GodzinyPracyWgYNo == 0 ? 0 : WydajnoscNaPremie(Wydajnosc) / ((decimal)GodzinyPracyWgYNo / 60.0M) * (((decimal)GodzinyPracyWgYNo - (Przerwy1 + nauka1 + Przerwy2 + Przerwy3 + Przerwy4 + OdchylenieWartoscABS)) / 60.0M))) + (Przerwy1 + nauka1) / 60.0M * 1M + Przerwy2 / 60.0M * 2M + Przerwy3 / 60.0M * 3M - (SumaWE + SumaRW > 10 ? (SumaWE + SumaRW - 10) : 0) : 0, Przerwy2, Przerwy3));
                 }
             }
 
