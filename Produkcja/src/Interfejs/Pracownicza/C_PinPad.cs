@@ -1137,11 +1137,11 @@ namespace Produkcja.Interfejs.Pracownicza
             {
             try
                 {
-                var apu = ((F_Glowne)this.FindForm()).rfid;
-                if (apu.Trim() != "" && userzy.Any(x => x.RFID == apu.Trim()))
+                var rfid = ((F_Glowne)this.FindForm()).rfid;
+                if (rfid.Trim() != "" && userzy.Any(x => x.RFID == rfid.Trim()))
                     {
-                    wybrany = userzy.First(x => x.RFID.Trim() != "" && x.RFID == apu.Trim());
-                    f_haslo.Text = apu.Trim();
+                    wybrany = userzy.First(x => x.RFID.Trim() != "" && x.RFID == rfid.Trim());
+                    f_haslo.Text = rfid.Trim();
                     OKOK();
                     }
                 }

@@ -220,12 +220,12 @@ namespace Produkcja.Interfejs.Pracownicza
             bool czyOdswiezone = false;
             if (stanowiska != null)
             {
-                adBazaProdukcja.Encje.Stanowisko[] stanowiska2;
-                if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out stanowiska2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) && stanowiska2 != null)
+                adBazaProdukcja.Encje.Stanowisko[] aktualneStanowiska;
+                if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out aktualneStanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) && aktualneStanowiska != null)
                 {
-                    stanowiska2 = stanowiska2.Where(s => s.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
+                    aktualneStanowiska = aktualneStanowiska.Where(s => s.Rola == adBazaProdukcja.Encje.Rola.Pracownik)
                                             .Where(r => r.Aktywne).ToArray();
-                    if (stanowiska2.Count() != stanowiska.Count())
+                    if (aktualneStanowiska.Count() != stanowiska.Count())
                     {
                         czyOdswiezone = true;
                         PrzygotujEkranWyboruPracowników();
@@ -233,13 +233,13 @@ namespace Produkcja.Interfejs.Pracownicza
                     else
                         foreach (adBazaProdukcja.Encje.Stanowisko st in stanowiska)
                         {
-                            if (stanowiska2.Count(s => s.Id == st.Id) == 0)
+                            if (aktualneStanowiska.Count(s => s.Id == st.Id) == 0)
                             {
                                 czyOdswiezone = true;
                                 PrzygotujEkranWyboruPracowników();
                                 break;
                             }
-                            if (st.Pracownik_Id != stanowiska2.First(s => s.Id == st.Id).Pracownik_Id)
+                            if (st.Pracownik_Id != aktualneStanowiska.First(s => s.Id == st.Id).Pracownik_Id)
                             {
                                 czyOdswiezone = true;
                                 PrzygotujEkranWyboruPracowników();
@@ -985,13 +985,13 @@ namespace Produkcja.Interfejs.Pracownicza
             bool wylaczone = false;
             try
             {
-                string apu = RFIDmonitor.Handler.GetAPDU();
-                rfid = apu;
+                string apdu = RFIDmonitor.Handler.GetAPDU();
+                rfid = apdu;
                 rfidPracownik = null;
 
                 if (f_zakladki.SelectedTabPage == xtraTabPage4) //Czekanie na RFID z poziomu karty logowania
                 {
-                    if (apu.Length > 0)
+                    if (apdu.Length > 0)
                     {
                         // f_pracownicy.Enabled serves as a busy flag shared with
                         // Pracownik_ItemClick. A card read is ignored while a tile click is being
@@ -1001,30 +1001,30 @@ namespace Produkcja.Interfejs.Pracownicza
                             f_pracownicy.Enabled = false;
                             wylaczone = true;
 
-                            adBazaProdukcja.Encje.Stanowisko[] stanowiska3;
-                            if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out stanowiska3, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
-                                if (stanowiska3 != null)
+                            adBazaProdukcja.Encje.Stanowisko[] wszystkieStanowiska;
+                            if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out wszystkieStanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
+                                if (wszystkieStanowiska != null)
                                 {
                                     // Tablet posts match the card directly: the post is active
                                     // with role PRACOWNIK, and its worker is of kind
                                     // ProdukcjaPneumatyczna with an equal RFID. The first match is
                                     // opened.
-                                    var stanowiska4 = stanowiska3.Where(s => s.Aktywne == true &&
+                                    var stanowiskaKarty = wszystkieStanowiska.Where(s => s.Aktywne == true &&
                                                 s.Tryb == adBazaProdukcja.Encje.TrybStanowiska.NONE &&
                                                 s.Rola == adBazaProdukcja.Encje.Rola.Pracownik &&
                                                 s.Pracownik != null &&
                                                 s.Pracownik.Rodzaj == adBazaProdukcja.Encje.RodzajPracownika.Normalny &&
-                                                s.Pracownik.RFID == apu &&
+                                                s.Pracownik.RFID == apdu &&
                                                 s.Pracownik.RFID != "").ToArray();
-                                    if (stanowiska4.Count() > 0)
-                                        PokazPracownika(stanowiska4[0]);
+                                    if (stanowiskaKarty.Count() > 0)
+                                        PokazPracownika(stanowiskaKarty[0]);
                                     else
                                     {
                                         adBazaProdukcja.Encje.Pracownik[] pp;
                                         // When no tablet post matches, the card must identify
                                         // exactly one active ProdukcjaPneumatyczna worker. Zero or
                                         // several matches do nothing.
-                                        if (adBazaProdukcja.Encje.Pracownik.Wczytaj_WgRFIDaktywny(out pp, Program.BazaProdukcji, apu, adBazaProdukcja.Encje.RodzajPracownika.Normalny))
+                                        if (adBazaProdukcja.Encje.Pracownik.Wczytaj_WgRFIDaktywny(out pp, Program.BazaProdukcji, apdu, adBazaProdukcja.Encje.RodzajPracownika.Normalny))
                                             if (pp != null)
                                             {
                                                 if (pp.Count() == 1)
@@ -1078,21 +1078,21 @@ namespace Produkcja.Interfejs.Pracownicza
                             f_pracownicy.Enabled = false;
                             wylaczone = true;
 
-                            if (apu.Length > 0)
+                            if (apdu.Length > 0)
                             {
-                                adBazaProdukcja.Encje.Stanowisko[] stanowiska3;
-                                if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out stanowiska3, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
-                                    if (stanowiska3 != null)
+                                adBazaProdukcja.Encje.Stanowisko[] wszystkieStanowiska;
+                                if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_Wszystkie(out wszystkieStanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
+                                    if (wszystkieStanowiska != null)
                                     {
-                                        var stanowiska4 = stanowiska3.Where(s => s.Aktywne == true &&
+                                        var stanowiskaKarty = wszystkieStanowiska.Where(s => s.Aktywne == true &&
                                                 s.Tryb == adBazaProdukcja.Encje.TrybStanowiska.NONE &&
                                                 s.Rola == adBazaProdukcja.Encje.Rola.Pracownik &&
                                                 s.Pracownik != null &&
                                                 s.Pracownik.Rodzaj == adBazaProdukcja.Encje.RodzajPracownika.Normalny &&
-                                                s.Pracownik.RFID == apu &&
+                                                s.Pracownik.RFID == apdu &&
                                                 s.Pracownik.RFID != "").ToArray();
-                                        if (stanowiska4.Count() > 0)
-                                            PokazPracownika(stanowiska4[0]);
+                                        if (stanowiskaKarty.Count() > 0)
+                                            PokazPracownika(stanowiskaKarty[0]);
                                         else
                                         {
 
@@ -1104,7 +1104,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                             if (stanowiskoZakladki.Aktywne && stanowiskoZakladki.Tryb == adBazaProdukcja.Encje.TrybStanowiska.Wspoldzielone)
                                             {
                                                 adBazaProdukcja.Encje.Pracownik[] pp;
-                                                if (adBazaProdukcja.Encje.Pracownik.Wczytaj_WgRFIDaktywny(out pp, Program.BazaProdukcji, apu,
+                                                if (adBazaProdukcja.Encje.Pracownik.Wczytaj_WgRFIDaktywny(out pp, Program.BazaProdukcji, apdu,
                                                     adBazaProdukcja.Encje.RodzajPracownika.Normalny))
                                                     if (pp != null)
                                                     {
@@ -1112,7 +1112,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                                         // that worker must not be among the shift workers of
                                                         // any active post.
                                                         if (pp.Count() == 1 &&
-                                                            stanowiska3.Count(s => s.Aktywne &&
+                                                            wszystkieStanowiska.Count(s => s.Aktywne &&
                                                                 s.PracownicyZmian().Count(x => x.Id == pp[0].Id) > 0) == 0)
                                                         {
                                                             rfidPracownik = pp[0];

@@ -199,13 +199,13 @@ namespace Produkcja.Interfejs.Pracownicza
             try
             {
                 // Any exception during a read is ignored, and the next tick tries again.
-                string apu = bravaFen.RFIDmonitor.Handler.GetAPDU();
-                if (apu.Trim() != "")
+                string apdu = bravaFen.RFIDmonitor.Handler.GetAPDU();
+                if (apdu.Trim() != "")
                 {
                     // Users with a blank RFID never match.
-                    if (userzy.Any(x => x.RFID == apu.Trim() && x.RFID.Trim() != ""))
+                    if (userzy.Any(x => x.RFID == apdu.Trim() && x.RFID.Trim() != ""))
                     {
-                        WybranyPoswiadzcajacy = userzy.First(x => x.RFID == apu.Trim());
+                        WybranyPoswiadzcajacy = userzy.First(x => x.RFID == apdu.Trim());
                     
                         this.DialogResult = DialogResult.OK;
 
