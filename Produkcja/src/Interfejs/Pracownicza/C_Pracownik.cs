@@ -1341,26 +1341,26 @@ namespace Produkcja.Interfejs.Pracownicza
 				{
 					if (adKontrolki.adMsgBox.PopUpPytTN("Anulowanie startu", "Anulować start zadania?", "Anulowanie startu przywróci Przydział produkcji do stanu 'W kolejce' tak jakby start nigdy nie miał miejsca.", "Tak", "Nie") == DialogResult.Yes)
 					{
-						bool excOk = false;
+						bool usunPalety = false;
 						if (wybrany_przydzial.Palety.Count() > 0 || wybrany_przydzial.OdrzutyProdukcji.Count() > 0)
 						{
-							// The "No" answer is the "keep" button, so excOk true means the pallet
-							// data is kept.
+							// The "Tak - usuń" button answers No, so usunPalety true means the pallet
+							// data is deleted.
 							if (adKontrolki.adMsgBox.PopUpPytTN("Usuwanie wprowadzonych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower(), "Usuwanie wprowadzonych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo8Palet.ToLower(), "Usunąć dane o wyprodukowanych i zużytych " + Ustawienia.Handler.ParametryMontazysta.nazwenictwo12Paletach.ToLower() + "?", "Nie - zostaw", "Tak - usuń") == DialogResult.No)
 							{
-								excOk = true;
+								usunPalety = true;
 							}
 						}
-						bool pomiar2 = false;
+						bool usunPomiary = false;
 						if (wybrany_przydzial.Pomiary.Where(x => x.Aktywny).Count() > 0)
 						{
-							// As above, pomiar2 true means the active measurements are kept.
+							// As above, usunPomiary true means the active measurements are deleted.
 							if (adKontrolki.adMsgBox.PopUpPytTN("Usuwanie wprowadzonych pomiarów", "Usuwanie wprowadzonych pomiarów", "Usunąć dane o wyprodukowanych pomiarach?", "Nie - zostaw", "Tak - usuń") == DialogResult.No)
 							{
-								pomiar2 = true;
+								usunPomiary = true;
 							}
 						}
-						if (Program.BazaProdukcji.AnulujStartPrzydzialu(wybrany_przydzial.Id, excOk, Ustawienia.Handler.ParametryTechnolog.RezerwacjaPalet, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii, pomiar2))
+						if (Program.BazaProdukcji.AnulujStartPrzydzialu(wybrany_przydzial.Id, usunPalety, Ustawienia.Handler.ParametryTechnolog.RezerwacjaPalet, Ustawienia.Handler.ParametryTechnolog.SledzenieSerii, usunPomiary))
 						{
 							adKontrolki.adMsgBox.PopUpOkej("Anulowanie startu", "Start zadania anulowany", "Start Przydziału produkcji został anulowany. Status powrócił do poprzedniego stanu.", "OK");
 							// An order left in the Wykonywane status is handed to AnulujZlecenie
