@@ -27,20 +27,20 @@ namespace Produkcja.Interfejs.Pracownicza
         /// </summary>
         public static DialogResult PopUP(int id_tw, decimal ilosc, Stanowisko _stanowisko, int id_przydzialu, Size parentFormSize, Pracownik _pracownik)
         {
-            Przydział czyPrzydzial;
+            Przydział wczytanyPrzydzial;
 
             // A failed load shows an error and aborts before any form is created.
-            if (Przydział.Wczytaj(out czyPrzydzial, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_przydzialu) == false)
+            if (Przydział.Wczytaj(out wczytanyPrzydzial, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, id_przydzialu) == false)
             {
                 adKontrolki.adMsgBox.PopUpError("Błąd bazy Produkcji", "Błąd wczytywania przydziału", "", "OK");
                 return DialogResult.Abort;
             }
 
             // Sprawdzenie dla akordowych
-            if (czyPrzydzial.Akordowy && !(
-                   czyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku ||
-                   czyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku ||
-                   czyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane))
+            if (wczytanyPrzydzial.Akordowy && !(
+                   wczytanyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku ||
+                   wczytanyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Akord_W_toku ||
+                   wczytanyPrzydzial.StatusPrzydzialu == StatusPrzydzialu.Spauzowane))
             {
                 // Piecework can be finished only from StartAkord, WznowienieAkordu or Wstrzymany;
                 // any other status aborts without a message.
@@ -48,7 +48,7 @@ namespace Produkcja.Interfejs.Pracownicza
             }
 
             // Sprawdzenie dla nieakordowych
-            if (!czyPrzydzial.Akordowy && czyPrzydzial.StatusPrzydzialu != StatusPrzydzialu.Spauzowane)
+            if (!wczytanyPrzydzial.Akordowy && wczytanyPrzydzial.StatusPrzydzialu != StatusPrzydzialu.Spauzowane)
             {
                 // Non-piecework can be finished only with the machine switched off.
                 return DialogResult.Abort;
@@ -66,9 +66,9 @@ namespace Produkcja.Interfejs.Pracownicza
 
                 // With id_tw of -100 and a norm present, the product comes from the norm, and
                 // short-circuit evaluation skips the lookup below.
-                if (id_tw == -100 && czyPrzydzial.NormaProdukcji != null)
+                if (id_tw == -100 && wczytanyPrzydzial.NormaProdukcji != null)
                 {
-                    formularz.komplet = czyPrzydzial.NormaProdukcji.TowarGT;
+                    formularz.komplet = wczytanyPrzydzial.NormaProdukcji.TowarGT;
                 }
 
                 string tekstBledu;
@@ -77,16 +77,16 @@ namespace Produkcja.Interfejs.Pracownicza
                 if (formularz.komplet != null || Program.BazaMagazyn.Towary.PobierzTowar(out formularz.komplet, out tekstBledu, id_tw))
                 {
                     formularz.f_komplet.Text = formularz.komplet.Symbol + " - " + formularz.komplet.Nazwa +
-                        (czyPrzydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + czyPrzydzial.PozycjaZlecenia.KodDostawy + "]");
+                        (wczytanyPrzydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + wczytanyPrzydzial.PozycjaZlecenia.KodDostawy + "]");
 
-                    if (czyPrzydzial.FlagaWlasna != null)
+                    if (wczytanyPrzydzial.FlagaWlasna != null)
                     {
-                        formularz.f_komplet.Appearance.Image = Kolorystyka.ZwrocBitmapeFlagi(czyPrzydzial.FlagaWlasna);
+                        formularz.f_komplet.Appearance.Image = Kolorystyka.ZwrocBitmapeFlagi(wczytanyPrzydzial.FlagaWlasna);
                     }
 
                     formularz.f_kompletow.Value = ilosc;
                     formularz.stanowisko = _stanowisko;
-                    formularz.przydzial = czyPrzydzial;
+                    formularz.przydzial = wczytanyPrzydzial;
                     formularz.pracownik = _pracownik;
 
                     if (formularz.przydzial.Sparowany != null)
@@ -129,12 +129,12 @@ namespace Produkcja.Interfejs.Pracownicza
                                                                                 formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM
                                ))
                                 formularz.f_odrzuty.Rows.Add(skorygowanySkladnik, skorygowanySkladnik.Nazwa + (
-                                    czyPrzydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + czyPrzydzial.PozycjaZlecenia.KodDostawy + "]"),
-                                    "-", String.Format("{0:# ##0.000}", czyPrzydzial.RuchyMagazynowe.Where(r => r.PozycjeRuchuMagazynowego.Any(o => o.Przeznaczenie == 4)).SelectMany(r => r.PozycjeRuchuMagazynowego).Where(poz => poz.IdTowaru == skorygowanySkladnik.Id).Sum(poz => poz.Ilosc)), "+",
+                                    wczytanyPrzydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + wczytanyPrzydzial.PozycjaZlecenia.KodDostawy + "]"),
+                                    "-", String.Format("{0:# ##0.000}", wczytanyPrzydzial.RuchyMagazynowe.Where(r => r.PozycjeRuchuMagazynowego.Any(o => o.Przeznaczenie == 4)).SelectMany(r => r.PozycjeRuchuMagazynowego).Where(poz => poz.IdTowaru == skorygowanySkladnik.Id).Sum(poz => poz.Ilosc)), "+",
                                     skorygowanySkladnik.PrzelicznikJm == 1 ? skorygowanySkladnik.Jm : skorygowanySkladnik.JmPrzelicznika, "");
                             else
                                 formularz.f_odrzuty.Rows.Add(skorygowanySkladnik, skorygowanySkladnik.Nazwa + (
-                                    czyPrzydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + czyPrzydzial.PozycjaZlecenia.KodDostawy + "]"),
+                                    wczytanyPrzydzial.PozycjaZlecenia.KodDostawy == "" ? "" : " [" + wczytanyPrzydzial.PozycjaZlecenia.KodDostawy + "]"),
                                     "-", String.Format("{0:# ##0.000}", 0), "+",
                                     skorygowanySkladnik.PrzelicznikJm == 1 ? skorygowanySkladnik.Jm : skorygowanySkladnik.JmPrzelicznika, "");
                         }
@@ -151,7 +151,7 @@ namespace Produkcja.Interfejs.Pracownicza
                                                                                formularz.przydzial.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM
                             ))
                                 formularz.f_odrzuty.Rows.Add(skorygowanySkladnik, skorygowanySkladnik.Nazwa,
-                                    "-", String.Format("{0:# ##0.000}", czyPrzydzial.RuchyMagazynowe.Where(r => r.PozycjeRuchuMagazynowego.Any(o => o.Przeznaczenie == 4)).SelectMany(r => r.PozycjeRuchuMagazynowego).Where(poz => poz.IdTowaru == skorygowanySkladnik.Id).Sum(poz => poz.Ilosc)), "+",
+                                    "-", String.Format("{0:# ##0.000}", wczytanyPrzydzial.RuchyMagazynowe.Where(r => r.PozycjeRuchuMagazynowego.Any(o => o.Przeznaczenie == 4)).SelectMany(r => r.PozycjeRuchuMagazynowego).Where(poz => poz.IdTowaru == skorygowanySkladnik.Id).Sum(poz => poz.Ilosc)), "+",
                                     skorygowanySkladnik.PrzelicznikJm == 1 ? skorygowanySkladnik.Jm : skorygowanySkladnik.JmPrzelicznika, "");
                             else
                                 formularz.f_odrzuty.Rows.Add(skorygowanySkladnik, skorygowanySkladnik.Nazwa,
@@ -190,7 +190,7 @@ namespace Produkcja.Interfejs.Pracownicza
 
                     // Piecework shows tab 2 and disables tab 1; other work does the reverse. Time
                     // editing stays enabled unless the setting is Brak.
-                    if (czyPrzydzial.Akordowy == false)
+                    if (wczytanyPrzydzial.Akordowy == false)
                     {
                         formularz.xtraTabControl1.SelectedTabPage = formularz.xtraTabPage1;
                         formularz.xtraTabPage2.PageEnabled = false;
