@@ -50,30 +50,30 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             {
                 // Only inter-warehouse and internal transfer issues are listed, oldest first. The
                 // contractor column is filled only for inter-warehouse transfers.
-                List<tordeTo.Encje.IDokMagRuchERP> list = (from x in this.paleta.DokMagRuch.RuchySerii
+                List<tordeTo.Encje.IDokMagRuchERP> ruchyMM = (from x in this.paleta.DokMagRuch.RuchySerii
                                                              where x.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM || x.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM
                                                              orderby x.PozycjaDokumentu.Magazynowy.DataWyst
                                                              select x).ToList();
-                using (List<tordeTo.Encje.IDokMagRuchERP>.Enumerator enumerator = list.GetEnumerator())
+                using (List<tordeTo.Encje.IDokMagRuchERP>.Enumerator ruchyMMEnumerator = ruchyMM.GetEnumerator())
                 {
-                    while (enumerator.MoveNext())
+                    while (ruchyMMEnumerator.MoveNext())
                     {
-                        tordeTo.Encje.IDokMagRuchERP j = enumerator.Current;
-                        adBazaProdukcja.Encje.Produkcja.Wczytaj_WgIdRWlubRWo(ref produkcja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, j.PozycjaDokumentu.Magazynowy_Id);
+                        tordeTo.Encje.IDokMagRuchERP ruch = ruchyMMEnumerator.Current;
+                        adBazaProdukcja.Encje.Produkcja.Wczytaj_WgIdRWlubRWo(ref produkcja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, ruch.PozycjaDokumentu.Magazynowy_Id);
 
                         dataTable.Rows.Add(
                             new object[] {
-                                j.PozycjaDokumentu.Magazynowy,
-                            j.PozycjaDokumentu.Magazynowy.NrPelny,
-                            j.PozycjaDokumentu.Magazynowy.DataWyst,
-                            j.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM ? j.PozycjaDokumentu.Magazynowy.Odbiorca.ToString() : "",
-                            j.PozycjaDokumentu.Magazynowy.DoDokNrPelny,
+                                ruch.PozycjaDokumentu.Magazynowy,
+                            ruch.PozycjaDokumentu.Magazynowy.NrPelny,
+                            ruch.PozycjaDokumentu.Magazynowy.DataWyst,
+                            ruch.PozycjaDokumentu.Magazynowy.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM ? ruch.PozycjaDokumentu.Magazynowy.Odbiorca.ToString() : "",
+                            ruch.PozycjaDokumentu.Magazynowy.DoDokNrPelny,
                             produkcja == null ? "" : (produkcja).Przydzial.Wspolrzedne.Substring(0, (produkcja).Przydzial.Wspolrzedne.Length - 2),
-                            j.PozycjaDokumentu.Magazynowy.Uwagi,
-                            j.PozycjaDokumentu.Magazynowy.Magazyn.ToString(),
-                            j.PozycjaDokumentu.Magazynowy.Wystawil.ToString(),
-            j.PozycjaDokumentu.Opis,
-                            j.Ilosc, this.paleta.TowarGT == null ? "" : this.paleta.TowarGT.PrzelicznikJm == 1 ? this.paleta.TowarGT.Jm : this.paleta.TowarGT.JmPrzelicznika
+                            ruch.PozycjaDokumentu.Magazynowy.Uwagi,
+                            ruch.PozycjaDokumentu.Magazynowy.Magazyn.ToString(),
+                            ruch.PozycjaDokumentu.Magazynowy.Wystawil.ToString(),
+            ruch.PozycjaDokumentu.Opis,
+                            ruch.Ilosc, this.paleta.TowarGT == null ? "" : this.paleta.TowarGT.PrzelicznikJm == 1 ? this.paleta.TowarGT.Jm : this.paleta.TowarGT.JmPrzelicznika
                     }
                         );
                     }
@@ -85,31 +85,31 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // Covers production usage and reservations that have no production, or whose
                 // production is still only prepared. Column 0 stays null, so these rows open no
                 // preview.
-                List<adBazaProdukcja.Encje.OdrzutProdukcji> list2 = (from x in this.paleta.ZurzyciaPaletyBezDokNULL
+                List<adBazaProdukcja.Encje.OdrzutProdukcji> zuzycia = (from x in this.paleta.ZurzyciaPaletyBezDokNULL
                                                                      where (x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodPaletyZaplanowany || x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RezerwacjaPalety) && (x.Produkcja == null || x.Produkcja.StatusProdukcji == adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji)
                                                                      orderby x.DataUtworzenia
                                                                      select x).ToList();
-                using (List<adBazaProdukcja.Encje.OdrzutProdukcji>.Enumerator enumerator2 = list2.GetEnumerator())
+                using (List<adBazaProdukcja.Encje.OdrzutProdukcji>.Enumerator zuzyciaEnumerator = zuzycia.GetEnumerator())
                 {
-                    while (enumerator2.MoveNext())
+                    while (zuzyciaEnumerator.MoveNext())
                     {
-                        adBazaProdukcja.Encje.OdrzutProdukcji k = enumerator2.Current;
+                        adBazaProdukcja.Encje.OdrzutProdukcji zuzycie = zuzyciaEnumerator.Current;
 
                         // Rows are appended group by group, so the table is sorted only within
                         // each group, not across groups.
                         dataTable.Rows.Add(
                             new object[] {
                                 null,
-                                k.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RezerwacjaPalety ? "(rezerwacja)" : "(wprowadzono na produkcji)",
-                            k.DataUtworzenia,
+                                zuzycie.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RezerwacjaPalety ? "(rezerwacja)" : "(wprowadzono na produkcji)",
+                            zuzycie.DataUtworzenia,
                             "",
                             "",
-                            k.Przydzial == null ? "" : k.Przydzial.Wspolrzedne.Substring(0, k.Przydzial.Wspolrzedne.Length - 2),
-                            k.Uwagi,
-                            k.Przydzial == null ? "": k.Przydzial.PozycjaZlecenia.Stanowisko.Hala.MagazynWejscia.ToString(),
-                            k.Raportujacy,
+                            zuzycie.Przydzial == null ? "" : zuzycie.Przydzial.Wspolrzedne.Substring(0, zuzycie.Przydzial.Wspolrzedne.Length - 2),
+                            zuzycie.Uwagi,
+                            zuzycie.Przydzial == null ? "": zuzycie.Przydzial.PozycjaZlecenia.Stanowisko.Hala.MagazynWejscia.ToString(),
+                            zuzycie.Raportujacy,
                             "",
-            k.Ilosc,
+            zuzycie.Ilosc,
                             this.paleta.TowarGT == null ? "": this.paleta.TowarGT.PrzelicznikJm == 1 ? this.paleta.TowarGT.Jm : this.paleta.TowarGT.JmPrzelicznika
                     }
                         );
@@ -118,30 +118,30 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 // Issues by document without an assignment. The document may be null, and then
                 // that column and the fields taken from it fall back to empty values.
-                List<adBazaProdukcja.Encje.OdrzutProdukcji> list3 = (from x in this.paleta.ZurzyciaPaletyBezDokNULL
+                List<adBazaProdukcja.Encje.OdrzutProdukcji> rozchodyDokumentem = (from x in this.paleta.ZurzyciaPaletyBezDokNULL
                                                                      where x.RodzajOdrzutu == adBazaProdukcja.Encje.RodzajOdrzutu.RozchodDokumentem
 
                                                                      orderby x.DataUtworzenia
                                                                      select x).ToList();
-                using (List<adBazaProdukcja.Encje.OdrzutProdukcji>.Enumerator enumerator3 = list3.GetEnumerator())
+                using (List<adBazaProdukcja.Encje.OdrzutProdukcji>.Enumerator rozchodyEnumerator = rozchodyDokumentem.GetEnumerator())
                 {
-                    while (enumerator3.MoveNext())
+                    while (rozchodyEnumerator.MoveNext())
                     {
-                        adBazaProdukcja.Encje.OdrzutProdukcji l = enumerator3.Current;
+                        adBazaProdukcja.Encje.OdrzutProdukcji rozchod = rozchodyEnumerator.Current;
 
                         dataTable.Rows.Add(
                             new object[] {
-                                l.DokumentGT,
+                                rozchod.DokumentGT,
                             "(rozchód dokumentem)",
-                            l.DataUtworzenia,
-                            l.DokumentGT != null && l.DokumentGT.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM ? l.DokumentGT.Odbiorca.ToString() : "",
-                            l.DokumentGT == null ? "":  l.DokumentGT.DoDokNrPelny,
-                            l.Przydzial == null ? "" : l.Przydzial.Wspolrzedne.Substring(0, l.Przydzial.Wspolrzedne.Length - 2),
-                            l.Uwagi,
-            l.Przydzial == null ? (l.DokumentGT == null ? "" : l.DokumentGT.Magazyn.ToString()) : l.Przydzial.PozycjaZlecenia.Stanowisko.Hala.MagazynWejscia.ToString(),
-                            l.DokumentGT == null ? l.Raportujacy.ToString() : l.DokumentGT.Wystawil.ToString(),
+                            rozchod.DataUtworzenia,
+                            rozchod.DokumentGT != null && rozchod.DokumentGT.TypDokumentuGT == tordeTo.Encje.TypDokumentuGT.MM ? rozchod.DokumentGT.Odbiorca.ToString() : "",
+                            rozchod.DokumentGT == null ? "":  rozchod.DokumentGT.DoDokNrPelny,
+                            rozchod.Przydzial == null ? "" : rozchod.Przydzial.Wspolrzedne.Substring(0, rozchod.Przydzial.Wspolrzedne.Length - 2),
+                            rozchod.Uwagi,
+            rozchod.Przydzial == null ? (rozchod.DokumentGT == null ? "" : rozchod.DokumentGT.Magazyn.ToString()) : rozchod.Przydzial.PozycjaZlecenia.Stanowisko.Hala.MagazynWejscia.ToString(),
+                            rozchod.DokumentGT == null ? rozchod.Raportujacy.ToString() : rozchod.DokumentGT.Wystawil.ToString(),
                             "",
-            l.Ilosc,
+            rozchod.Ilosc,
                             this.paleta.TowarGT == null ? "": this.paleta.TowarGT.PrzelicznikJm == 1 ? this.paleta.TowarGT.Jm : this.paleta.TowarGT.JmPrzelicznika
                     }
                         );
@@ -196,7 +196,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         {
                             if ((tordeTo.Encje.IDokumentERP)dataRowView.Row.ItemArray[0] != null && ((tordeTo.Encje.IDokumentERP)dataRowView.Row.ItemArray[0]).DoDokument != null)
                             {
-                                adKontrolkiADVv2.adPodgladDokumentu.PopUp(((tordeTo.Encje.IDokumentERP)((tordeTo.Encje.IDokumentERP)dataRowView.Row.ItemArray[0])).DoDokument.Id, "Dokument: " + ((tordeTo.Encje.IDokumentERP)((tordeTo.Encje.IDokumentERP)dataRowView.Row.ItemArray[0])).DoDokument.NrPelny, Program.BazaMagazyn.BazaSQL,
+                                adKontrolkiADVv2.adPodgladDokumentu.PopUp(((tordeTo.Encje.IDokumentERP)dataRowView.Row.ItemArray[0]).DoDokument.Id, "Dokument: " + ((tordeTo.Encje.IDokumentERP)dataRowView.Row.ItemArray[0]).DoDokument.NrPelny, Program.BazaMagazyn.BazaSQL,
                                 Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, (tordeTo.Encje.IDokumentERP)null,
                                 Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                             }
