@@ -674,7 +674,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // The reservation sync result is ignored. The sets flag is true for TylkoKomplety
                 // and KompletySurowce, and the raw-materials flag is true for TylkoSurowce and
                 // KompletySurowce.
-                bool b = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(produkcja.Przydzial.PozycjaZlecenia.Zlecenie_Id, new int[] { produkcja.Przydzial.PozycjaZlecenia_Id }, null,
+                Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(produkcja.Przydzial.PozycjaZlecenia.Zlecenie_Id, new int[] { produkcja.Przydzial.PozycjaZlecenia_Id }, null,
                     Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce,
                     Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce,
                     false, !Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? 0 : Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId,

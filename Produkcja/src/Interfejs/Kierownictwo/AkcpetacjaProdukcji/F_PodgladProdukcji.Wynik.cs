@@ -301,10 +301,10 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             {
                 if (wybor.ShowDialog("Podłącz montaż", "Montaż:", montaze.Where(m => m.Komplet_Id == produkcja.Id_tw).OrderByDescending(m => m.DataWykonania).ToArray(), "(wybierz)", null) != DialogResult.OK || wybor.ResultValue == null)
                     return;
-                var m0 = wybor.ResultValue;
-                produkcja.Montaz = m0;
-                produkcja.Id_Dok_PW = m0.DokumentPW_Id;
-                produkcja.Id_Dok_RW = m0.DokumentRW_Id;
+                var montaz = wybor.ResultValue;
+                produkcja.Montaz = montaz;
+                produkcja.Id_Dok_PW = montaz.DokumentPW_Id;
+                produkcja.Id_Dok_RW = montaz.DokumentRW_Id;
                 produkcja.Akceptujacy = Ustawienia.Handler.WybranyUżytkownik;
                 produkcja.DataAkceptacji = Program.BazaProdukcji.CzasSerwera();
                 produkcja.StatusProdukcji = StatusProdukcji.Zaakceptowane;

@@ -17,7 +17,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
         {
             // Receives error text from the ERP and sfera calls. It is appended to the messages
             // shown when a step fails.
-            string bPZ = null;
+            string bladERP = null;
 
             bool czyozablokowana;
             adBazaProdukcja.Encje.Blokada blokada;
@@ -624,7 +624,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 {
                     // Opens Subiekt GT on the source warehouse as the accepting user's ERP
                     // account.
-                    if (!Produkcja.SferaSubiekt.Sfera.UruchomSfere(out bPZ, out sr, out sf, idm, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT))
+                    if (!Produkcja.SferaSubiekt.Sfera.UruchomSfere(out bladERP, out sr, out sf, idm, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT))
                     {
                         sferaok = false;
                         try
@@ -633,7 +633,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
                         }
                         catch { }
-                        System.Windows.Forms.MessageBox.Show("Montowanie nieudane. Błąd uruchamiania sfery. " + bPZ, "Błąd Subiekta GT", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        System.Windows.Forms.MessageBox.Show("Montowanie nieudane. Błąd uruchamiania sfery. " + bladERP, "Błąd Subiekta GT", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }
                     else
                     {
@@ -649,7 +649,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 if (Ustawienia.Handler.RodzajERP == RodzajERP.Navireo)
                 {
-                    if (!Produkcja.SferaSubiekt.Sfera.UruchomNavireo(out bPZ, out nav, idm, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Ustawienia.Handler.ParametryOgolne.IgnorujUprawnienia))
+                    if (!Produkcja.SferaSubiekt.Sfera.UruchomNavireo(out bladERP, out nav, idm, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Ustawienia.Handler.ParametryOgolne.IgnorujUprawnienia))
                     {
                         sferaok = false;
                         try
@@ -658,7 +658,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
                         }
                         catch { }
-                        System.Windows.Forms.MessageBox.Show("Montowanie nieudane. Błąd uruchamiania sfery. " + bPZ, "Błąd Navireo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        System.Windows.Forms.MessageBox.Show("Montowanie nieudane. Błąd uruchamiania sfery. " + bladERP, "Błąd Navireo", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }
                     else
                     {
@@ -676,7 +676,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 {
                     // Opens nexo using the production database connection settings and the user's
                     // ERP GUID. new Guid throws if UzytkownikGT.GUID is not a valid GUID string.
-                    if (!ProdukcjaNX.SferaNX.UchwytNX(out bPZ, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza, Program.BazaMagazyn.BazaSQL.autentykcja, Program.BazaMagazyn.BazaSQL.user, Program.BazaMagazyn.BazaSQL.haslo, new System.Guid(Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT.GUID), Ustawienia.Handler.WybranyUżytkownik.HasloJawne, false, Ustawienia.Handler.ParametryOgolne.NexoGestor))
+                    if (!ProdukcjaNX.SferaNX.UchwytNX(out bladERP, Program.BazaMagazyn.BazaSQL.serwer, Program.BazaMagazyn.BazaSQL.baza, Program.BazaMagazyn.BazaSQL.autentykcja, Program.BazaMagazyn.BazaSQL.user, Program.BazaMagazyn.BazaSQL.haslo, new System.Guid(Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT.GUID), Ustawienia.Handler.WybranyUżytkownik.HasloJawne, false, Ustawienia.Handler.ParametryOgolne.NexoGestor))
                     {
                         sferaok = false;
                         try
@@ -685,7 +685,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
                         }
                         catch { }
-                        System.Windows.Forms.MessageBox.Show("Montowanie nieudane. Błąd uruchamiania Sfery Nexo. " + bPZ, "Błąd NEXO", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        System.Windows.Forms.MessageBox.Show("Montowanie nieudane. Błąd uruchamiania Sfery Nexo. " + bladERP, "Błąd NEXO", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     }
                     else
                     {
@@ -712,7 +712,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         // used when it is non-zero, and the global setting otherwise.
                         if (idm != idmw)
                         {
-                            if (!Montuj(out bPZ, sf, nav,
+                            if (!Montuj(out bladERP, sf, nav,
                                 idm, idmw,
                                 produkcja, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Ustawienia.Handler.ParametryOgolne.PokazujMontaze, true, Ustawienia.Handler.ParametryOgolne.IgnorujUprawnienia, montujForm, pwForm, (produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.KategoriaDokRW != 0) ? produkcja.Przydzial.NormaProdukcji.KategoriaDokRW : Ustawienia.Handler.ParametryMontazysta.KategoriaRW, (produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.KategoriaDokPW != 0) ? produkcja.Przydzial.NormaProdukcji.KategoriaDokPW : Ustawienia.Handler.ParametryMontazysta.KategoriaPW,
                                 (produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyRW != 0) ? produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyRW : Ustawienia.Handler.ParametryMontazysta.DefiniowalneRW, (produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyPW != 0) ? produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyPW : Ustawienia.Handler.ParametryMontazysta.DefiniowalnePW, koszty
@@ -733,7 +733,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                         }
                         else
                         {
-                            if (!Montuj(out bPZ, sf, nav,
+                            if (!Montuj(out bladERP, sf, nav,
                                 idm, idm,
                                 produkcja, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, Ustawienia.Handler.ParametryOgolne.PokazujMontaze, true, Ustawienia.Handler.ParametryOgolne.IgnorujUprawnienia, montujForm, pwForm, (produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.KategoriaDokRW != 0) ? produkcja.Przydzial.NormaProdukcji.KategoriaDokRW : Ustawienia.Handler.ParametryMontazysta.KategoriaRW, (produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.KategoriaDokPW != 0) ? produkcja.Przydzial.NormaProdukcji.KategoriaDokPW : Ustawienia.Handler.ParametryMontazysta.KategoriaPW,
                                 (produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyRW != 0) ? produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyRW : Ustawienia.Handler.ParametryMontazysta.DefiniowalneRW, (produkcja.Przydzial.NormaProdukcji != null && produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyPW != 0) ? produkcja.Przydzial.NormaProdukcji.DokumentDefiniowalnyPW : Ustawienia.Handler.ParametryMontazysta.DefiniowalnePW, koszty
@@ -762,7 +762,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             // norm removes produced raw materials.
                             if (!pwForm && (produkcja.Przydzial.NormaProdukcji != null && (produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletami || produkcja.Przydzial.NormaProdukcji.KorygowanieSkladnikow == adBazaProdukcja.Encje.RodzajKorygowania.ProdukcjaPaletamiAdv)))
                             {
-                                if (!Program.BazaProdukcji.PowiazPaletyDoPozycjiDokumentuPW(out bPZ, produkcja.Palety.ToArray(), produkcja.Id_Dok_PW))
+                                if (!Program.BazaProdukcji.PowiazPaletyDoPozycjiDokumentuPW(out bladERP, produkcja.Palety.ToArray(), produkcja.Id_Dok_PW))
                                 {
                                     produkcja.Akceptujacy = null;
                                     produkcja.StatusProdukcji = adBazaProdukcja.Encje.StatusProdukcji.Do_Akceptacji;
@@ -770,7 +770,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                                     f_etap3.BackColor = System.Drawing.Color.Pink;
                                     System.Windows.Forms.Application.DoEvents();
-                                    System.Windows.Forms.MessageBox.Show("Akceptacja przerwana - błąd powiązywania palet z PW: " + bPZ, "Akceptacja przerwana", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                                    System.Windows.Forms.MessageBox.Show("Akceptacja przerwana - błąd powiązywania palet z PW: " + bladERP, "Akceptacja przerwana", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                                     // If linking fails, the assembly just created is deleted
                                     // together with its documents. If that deletion also fails, a
                                     // service log entry with the production id is written so the
@@ -1072,7 +1072,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             // setting decides whether sets, raw materials or both are reserved.
             if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
             {
-                bool ro = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(produkcja.Przydzial.PozycjaZlecenia.Zlecenie_Id, new int[] { produkcja.Przydzial.PozycjaZlecenia_Id }, null, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, false, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne, false, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych);
+                Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(produkcja.Przydzial.PozycjaZlecenia.Zlecenie_Id, new int[] { produkcja.Przydzial.PozycjaZlecenia_Id }, null, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.KompletySurowce, false, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe ? Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId : 0, Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasoweStanowiskNeutralne, false, Ustawienia.Handler.ParametryZaopatrzenie.IgnorujStanElementowMasowych);
             }
 
             try
