@@ -30,7 +30,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
         {
             // A Bool custom field shows true only when its stored number equals this value. Any
             // other non-null number shows false, and null leaves the cell empty.
-            int _cerberon = 1;
+            int haczykZaznaczony = 1;
             // Clears the shared buffer so entities cached by an earlier load are not mixed into
             // this one.
             buffor.WyczyscBufory();
@@ -145,14 +145,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 dt.Columns.Add("Uwaga autoakceptacji", typeof(string));
 
                 //pola własne
-                bool ppok = false;
+                bool saPolaWlasne = false;
                 // The same active-and-ordered selection of custom fields is repeated in three
                 // loops. All three must keep the same filter and order, or values and formats land
                 // in the wrong columns.
                 PolaWlasne pw = Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.WynikProdukcji);
                 foreach (PoleWlasne pwp in pw.Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
                 {
-                    ppok = true;
+                    saPolaWlasne = true;
                     // Custom field columns get a leading space in their name, presumably to avoid
                     // clashing with the fixed column names. Every lookup below must use the same
                     // prefix.
@@ -195,7 +195,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                     if (adGridScheme1.Filtr4.WybranaOpcja != null && adGridScheme1.Filtr4.WybranaOpcja.Wartosc != null && !(p.TowarGT.GrupaTowaru_Id == ((IGrupaTowaruERP)adGridScheme1.Filtr4.WybranaOpcja.Wartosc).Id)) continue;
 
                     //ustawnienie pól własnych
-                    if (ppok)
+                    if (saPolaWlasne)
                     {
                         // Custom field values are recomputed only when at least one field is
                         // active, since otherwise no columns exist to fill.
@@ -254,14 +254,14 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             );
                         // Custom field values go into the row just added, which is always the last
                         // row of the table.
-                        if (ppok)
+                        if (saPolaWlasne)
                         {
                             foreach (PoleWlasne ppwe in pw.Pola.Where(x => x.Aktywne).OrderBy(x => x.Kolejnosc))
                             {
                                 // Each field's value is matched by Index. First throws if the
                                 // entity has no entry with that Index.
                                 if (ppwe.Rodzaj == RodzajPola.Haczyk && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null))
-                                    dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN == _cerberon);
+                                    dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN == haczykZaznaczony);
                                 if ((ppwe.Rodzaj == RodzajPola.Tekst || ppwe.Rodzaj == RodzajPola.WynikSQL_Tekst || ppwe.Rodzaj == RodzajPola.SlownikSQL_Tekst || ppwe.Rodzaj == RodzajPola.SlownikPGT_Tekst) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS != null))
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS;
                                 if ((ppwe.Rodzaj == RodzajPola.Data || ppwe.Rodzaj == RodzajPola.WynikSQL_Data || ppwe.Rodzaj == RodzajPola.SlownikSQL_Data || ppwe.Rodzaj == RodzajPola.SlownikPGT_Data) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscD!=null))
@@ -300,12 +300,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             p.Uwagi,
                             ((p.WynikAutoAkceptacji == WynikAutoAkceptacji.NieAutoAkceptowany) ? ("") : (ExWynikAutoAkceptacji.GetNapis(p.WynikAutoAkceptacji)) + ": ") + p.UwagaAutoAkceptacji
                             );
-                        if (ppok)
+                        if (saPolaWlasne)
                         {
                             foreach (PoleWlasne ppwe in pw.Pola.Where(x => x.Aktywne).OrderBy(x => x.Kolejnosc))
                             {
                                 if (ppwe.Rodzaj == RodzajPola.Haczyk && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN != null))
-                                    dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN == _cerberon);
+                                    dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscN == haczykZaznaczony);
                                 if ((ppwe.Rodzaj == RodzajPola.Tekst || ppwe.Rodzaj == RodzajPola.WynikSQL_Tekst || ppwe.Rodzaj == RodzajPola.SlownikSQL_Tekst || ppwe.Rodzaj == RodzajPola.SlownikPGT_Tekst) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS != null))
                                     dt.Rows[dt.Rows.Count - 1][" " + ppwe.Nazwa] = p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscS;
                                 if ((ppwe.Rodzaj == RodzajPola.Data || ppwe.Rodzaj == RodzajPola.WynikSQL_Data || ppwe.Rodzaj == RodzajPola.SlownikSQL_Data || ppwe.Rodzaj == RodzajPola.SlownikPGT_Data) && (p.PolaWlasne.Pola.First(pp => pp.Index == ppwe.Index).WartoscD != null))

@@ -26,8 +26,6 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 if (e.Column.FieldName == "FW")
                 {
-                    DevExpress.XtraGrid.Views.Grid.GridView vList = sender as DevExpress.XtraGrid.Views.Grid.GridView;
-
                     // The row is read from this handler's own grid, so it stays tied to the first
                     // list whatever view raised the event.
                     DataRowView l = (DataRowView)adGridScheme1.GridView.GetRow(e.RowHandle);
@@ -67,8 +65,6 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                 if (e.Column.FieldName == "FW")
                 {
-                    DevExpress.XtraGrid.Views.Grid.GridView vList = sender as DevExpress.XtraGrid.Views.Grid.GridView;
-
                     DataRowView l = (DataRowView)adGridScheme2.GridView.GetRow(e.RowHandle);
                     if (l != null)
                     {

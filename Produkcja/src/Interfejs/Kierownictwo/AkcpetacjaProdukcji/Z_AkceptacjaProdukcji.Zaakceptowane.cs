@@ -26,7 +26,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
         {
             // A TakNie custom field stores its answer as a decimal. A stored value equal to 1
             // shows as a ticked box, and any other non-null value shows as unticked.
-            int ri =1; 
+            int haczykZaznaczony =1; 
 
             // The caches are cleared on every reload, so entities loaded by an earlier refresh are
             // not reused with stale data.
@@ -289,7 +289,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                                 // matching entry in p.PolaWlasne.Pola with the same Index. A null
                                 // value leaves the cell as DBNull, so the cell shows empty.
                                 if (pw.Rodzaj == RodzajPola.Haczyk && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
-                                    dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN == (decimal)ri;
+                                    dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN == haczykZaznaczony;
                                 if ((pw.Rodzaj == RodzajPola.Tekst || pw.Rodzaj == RodzajPola.WynikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikPGT_Tekst) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS;
                                 if ((pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.SlownikSQL_Data || pw.Rodzaj == RodzajPola.WynikSQL_Data || pw.Rodzaj == RodzajPola.SlownikPGT_Data) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD != null)
@@ -335,7 +335,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                             foreach (PoleWlasne pw in polaWlasnePrzydzialow.Pola.Where(p => p.Aktywne).OrderBy(p => p.Kolejnosc))
                             {
                                 if (pw.Rodzaj == RodzajPola.Haczyk && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN != null)
-                                    dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN == (decimal)ri;
+                                    dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscN == haczykZaznaczony;
                                 if ((pw.Rodzaj == RodzajPola.Tekst || pw.Rodzaj == RodzajPola.WynikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikSQL_Tekst || pw.Rodzaj == RodzajPola.SlownikPGT_Tekst) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS != null)
                                     dt.Rows[dt.Rows.Count - 1][" " + pw.Nazwa] = p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscS;
                                 if ((pw.Rodzaj == RodzajPola.Data || pw.Rodzaj == RodzajPola.SlownikSQL_Data || pw.Rodzaj == RodzajPola.WynikSQL_Data || pw.Rodzaj == RodzajPola.SlownikPGT_Data) && p.PolaWlasne.Pola.First(p => p.Index == pw.Index).WartoscD != null)
