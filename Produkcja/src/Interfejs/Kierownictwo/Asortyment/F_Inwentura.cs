@@ -420,9 +420,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
             // object added by WstawDokument.
             if (e.RowIndex >= 0 && e.ColumnIndex == Column8.Index)
             {
-                var obj = (IDokumentERP)f_dokumenty.Rows[e.RowIndex].Cells[0].Value;
-                if (obj != null)
-                    adPodgladDokumentu.PopUp(obj.Id, "Dokument: " + obj.NrPelny, Program.BazaMagazyn.BazaSQL);
+                var dokument = (IDokumentERP)f_dokumenty.Rows[e.RowIndex].Cells[0].Value;
+                if (dokument != null)
+                    adPodgladDokumentu.PopUp(dokument.Id, "Dokument: " + dokument.NrPelny, Program.BazaMagazyn.BazaSQL);
             }
         }
     }

@@ -43,15 +43,15 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
         {
             try
             {
-                ITowarERP[] txtow = adGridScheme1.WybraneWiersze<ITowarERP>();
+                ITowarERP[] towary = adGridScheme1.WybraneWiersze<ITowarERP>();
                 // With a null or empty selection the method does nothing.
-                if (txtow != null && txtow.Count() > 0)
+                if (towary != null && towary.Count() > 0)
                 {
-                    foreach (ITowarERP txt in txtow)
+                    foreach (ITowarERP towar in towary)
                     {
                         // Returns on the first row that is not a kit, before the template dialog
                         // opens and before anything is saved.
-                        if (txt.Rodzaj != RodzajTowaruERP.Komplet)
+                        if (towar.Rodzaj != RodzajTowaruERP.Komplet)
                         {
                             MessageBox.Show("Normę można nanieść tylko na komplety", "Nanieś szablon Normy produkcji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
@@ -59,9 +59,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                         NormaProdukcji[] normyW;
                         // A kit that already has a current norm also cancels the batch, so a
                         // second current norm is never created for the same kit.
-                        if (NormaProdukcji.Wczytaj_WgIdTwAktualna(out normyW, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, txt.Id, true) && normyW != null && normyW.Any())
+                        if (NormaProdukcji.Wczytaj_WgIdTwAktualna(out normyW, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, towar.Id, true) && normyW != null && normyW.Any())
                         {
-                            MessageBox.Show("Komplet: " + txt.Symbol + "-" + txt.Nazwa + " - posiada już Normę produkcji.", "Nanieś szablon Normy produkcji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show("Komplet: " + towar.Symbol + "-" + towar.Nazwa + " - posiada już Normę produkcji.", "Nanieś szablon Normy produkcji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
                     }
@@ -78,7 +78,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                             // in the loop.
                             NormaProdukcji.Wczytaj(out norma, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, nowy.ResultValue.Id, false);
 
-                            foreach (ITowarERP txt in txtow)
+                            foreach (ITowarERP towar in towary)
                             {
                                 // Each kit gets a fresh unsaved norm (Id 0) bound to that kit.
                                 // These values are only defaults, because the template is applied
@@ -86,7 +86,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                 NormaProdukcji normaNowa = new NormaProdukcji(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                                 {
                                     Id = 0,
-                                    Id_Tw = txt.Id,
+                                    Id_Tw = towar.Id,
                                     Aktualna = true,
                                     DataUtworzenia = Ustawienia.Handler.CzasNow,
                                     DataDeaktywacji = Ustawienia.Handler.CzasNow,
@@ -96,8 +96,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                     PakowaniaWyrobu = new List<PakowanieWyrobu>(),
                                     PowiazaneKomplety = new List<PowiazanyKompletNormy>(),
                                     Użytkownik = Ustawienia.Handler.WybranyUżytkownik,
-                                    Symbol = txt.Symbol,
-                                    Nazwa = txt.Nazwa,
+                                    Symbol = towar.Symbol,
+                                    Nazwa = towar.Nazwa,
                                     Aktywna = true,
 
                                     CzasSprzatania = 0,
@@ -157,7 +157,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                     StanMaszyny = "",
                                     Testowy = false,
 
-                                    TowarGT = txt,
+                                    TowarGT = towar,
 
                                     Zmiany = true,
 
@@ -175,11 +175,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                                     normaNowa.PozycjeNormy.Add(new PozycjaNormy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                                     {
                                         Id = 0,
-                                        Id_Tw = txt.Id,
+                                        Id_Tw = towar.Id,
                                         Numer = normaNowa.PozycjeNormy.Where(x => x.DoUsuniecia == false).Count() + 1,
                                         Czas = 1,
                                         Opis = "Praca",
-                                        Symbol = txt.Symbol
+                                        Symbol = towar.Symbol
                                     });
                                 }
                                 else

@@ -213,7 +213,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 					// The bulk-item feature id is passed only when bulk items are on and is 0
 					// otherwise. This call differs from the refresh handlers only in the seventh
 					// argument, true, which marks the release as temporary.
-					bool a = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(0, null, wieszaki.Select((ITowarERP x) => x.Id).ToArray(),
+					Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(0, null, wieszaki.Select((ITowarERP x) => x.Id).ToArray(),
 						Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.KompletySurowce,
 						Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.KompletySurowce,
 						false,
@@ -240,7 +240,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 				{
 					// Same arguments as the release, except the seventh argument is false, so
 					// reservations are rebuilt rather than released.
-					bool a = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(0, null, hakiWieszakowe.Select((ITowarERP x) => x.Id).ToArray(),
+					Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(0, null, hakiWieszakowe.Select((ITowarERP x) => x.Id).ToArray(),
 						Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.KompletySurowce,
 						Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.KompletySurowce,
 						false,
@@ -265,7 +265,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 				Program.BazaProdukcji.WszystkieIdTowarowOkoloProdukcyjnych(out var idTw, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo);
 				// Only this full-catalogue refresh passes true as the fourth argument. The
 				// per-selection handlers pass false.
-				bool a = Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(0, null, idTw,
+				Program.BazaProdukcji.SynchronizujRezerwacjeDoERP(0, null, idTw,
 					Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.TylkoKomplety || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.KompletySurowce,
 					Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.TylkoSurowce || Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia == RodzajRezerwacjiZaopatrzenia.KompletySurowce,
 					true,
@@ -333,15 +333,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 				// reloaded in every case.
 				if (wybraneWiersze != null && wybraneWiersze.Count() > 0 && MessageBox.Show("Zamienić wybrane kartoteki towarów na komplety?", "Zamień towar na komplet", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
-					ITowarERP[] array = wybraneWiersze;
-					foreach (ITowarERP t in array)
+					foreach (ITowarERP t in wybraneWiersze)
 					{
-						string b;
+						string blad;
 						// Each item is converted separately, so a failure shows its error message
 						// and the loop moves on to the next selected item.
-						if (!Montazysta.ZamienTowarNaKomplet(out b, t.Id, Program.BazaMagazyn))
+						if (!Montazysta.ZamienTowarNaKomplet(out blad, t.Id, Program.BazaMagazyn))
 						{
-							MessageBox.Show("Błąd zamiany towaru " + t.Symbol + "-" + t.Nazwa + " w komplet. " + b, "Błąd zamiany towaru na komplet", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show("Błąd zamiany towaru " + t.Symbol + "-" + t.Nazwa + " w komplet. " + blad, "Błąd zamiany towaru na komplet", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 					}
 				}
