@@ -20,7 +20,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             Range zakres = ws.UsedRange;
 
             List<string> lk = new List<string>();
-            bool blad = true;
+            bool poprawne = true;
             int wiersz1 = 2;
             List<NowyKosz> lsz = new List<NowyKosz>();
             int nr = 0;
@@ -36,7 +36,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     // required-field checks below then also report the same row, so one bad cell
                     // can produce two messages.
                     try { sz.Symbol = zakres[wiersz1, Col.A] == null ? "" : zakres[wiersz1, Col.A].Value2.ToString().Trim(); }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie A wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie A wiersz: {0}", wiersz1)); poprawne = false; }
 
                     // Columns B, E, G, L and P are optional: a failure here adds a warning
                     // ("Uwaga") but does not clear the result flag.
@@ -44,10 +44,10 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch { lk.Add(string.Format("Nowe wyroby gotowe - Uwaga - brak danych w kolumnie B wiersz: {0}", wiersz1)); sz.SymbolUKlienta = ""; }
 
                     try { sz.Klient = zakres[wiersz1, Col.C] == null ? "" : zakres[wiersz1, Col.C].Value2.ToString().Trim(); }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie C wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie C wiersz: {0}", wiersz1)); poprawne = false; }
 
                     try { sz.Nazwa = zakres[wiersz1, Col.D] == null ? "" : zakres[wiersz1, Col.D].Value2.ToString().Trim(); }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie D wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie D wiersz: {0}", wiersz1)); poprawne = false; }
 
                     try { sz.TypProjektu = zakres[wiersz1, Col.E] == null ? "" : zakres[wiersz1, Col.E].Value2.ToString().Trim(); }
                     catch { lk.Add(string.Format("Nowe wyroby gotowe - Uwaga - brak danych w kolumnie E wiersz: {0}", wiersz1)); sz.TypProjektu = ""; }
@@ -55,41 +55,41 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     // Casting Value2 to decimal only succeeds when the cell holds a number; for
                     // text, the cast throws and is reported as a data error.
                     try { sz.Wysokosc = zakres[wiersz1, Col.F] == null ? 0 : Math.Round((decimal)zakres[wiersz1, Col.F].Value2, 2); }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie F wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie F wiersz: {0}", wiersz1)); poprawne = false; }
 
                     try { sz.Dlugosc = zakres[wiersz1, Col.G] == null ? 0 : Math.Round((decimal)zakres[wiersz1, Col.G].Value2, 2); }
                     catch { lk.Add(string.Format("Nowe wyroby gotowe - Uwaga - brak danych w kolumnie G wiersz: {0}", wiersz1)); sz.Dlugosc = 0; }
 
                     try { sz.LastFall = zakres[wiersz1, Col.H] == null ? "" : zakres[wiersz1, Col.H].Value2().ToString().Trim(); }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie H wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie H wiersz: {0}", wiersz1)); poprawne = false; }
 
                     try { sz.MetrowTira = zakres[wiersz1, Col.I] == null ? 0 : Math.Round((decimal)zakres[wiersz1, Col.I].Value2, 2); }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie I wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie I wiersz: {0}", wiersz1)); poprawne = false; }
 
 
                     // Integer columns are cast directly, so a numeric cell holding a fraction is
                     // not rounded to an integer here. A text cell throws and is reported.
                     try { sz.IloscWPaczce = zakres[wiersz1, Col.J] == null ? 0 : (int)zakres[wiersz1, Col.J].Value2; }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie J wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie J wiersz: {0}", wiersz1)); poprawne = false; }
 
 
                     try { sz.IloscPalet = zakres[wiersz1, Col.K] == null ? 0 : (int)zakres[wiersz1, Col.K].Value2; }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie K wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie K wiersz: {0}", wiersz1)); poprawne = false; }
 
                     try { sz.WysokoscPaczki = zakres[wiersz1, Col.L] == null ? 0 : Math.Round((decimal)zakres[wiersz1, Col.L].Value2, 2); }
                     catch { lk.Add(string.Format("Nowe wyroby gotowe - Uwaga - brak danych w kolumnie L wiersz: {0}", wiersz1)); }
 
 
                     try { sz.Szykowanie = zakres[wiersz1, Col.M] == null ? 0 : (int)zakres[wiersz1, Col.M].Value2; }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie M wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie M wiersz: {0}", wiersz1)); poprawne = false; }
 
                     try { sz.Sprzatanie = zakres[wiersz1, Col.N] == null ? 0 : (int)zakres[wiersz1, Col.N].Value2; }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie N wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie N wiersz: {0}", wiersz1)); poprawne = false; }
 
                     // This value is rounded to whole seconds, while the dimension columns keep 2
                     // decimals and mass and raw-material length keep 3.
                     try { sz.CzasProdukcjiSekundy = zakres[wiersz1, Col.O] == null ? 0 : Math.Round((decimal)zakres[wiersz1, Col.O].Value2); }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie O wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie O wiersz: {0}", wiersz1)); poprawne = false; }
 
                     try { sz.Uwagi = zakres[wiersz1, Col.P] == null ? "" : zakres[wiersz1, Col.P].Value2.ToString().Trim(); }
                     catch { lk.Add(string.Format("Nowe wyroby gotowe - Uwaga - brak danych w kolumnie P wiersz: {0}", wiersz1)); sz.Uwagi = ""; }
@@ -109,16 +109,16 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                             sz.MEP = false;
                         if (sz.MEP == null)
                         {
-                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie Q wiersz: {0}", wiersz1)); blad = false;
+                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie Q wiersz: {0}", wiersz1)); poprawne = false;
                         }
                     }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie Q wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie Q wiersz: {0}", wiersz1)); poprawne = false; }
 
                     try { sz.Masa = zakres[wiersz1, Col.R] == null ? 0 : Math.Round((decimal)zakres[wiersz1, Col.R].Value2, 3); }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie R wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie R wiersz: {0}", wiersz1)); poprawne = false; }
 
                     try { sz.DlugoscSurowca = zakres[wiersz1, Col.S] == null ? 0 : Math.Round((decimal)zakres[wiersz1, Col.S].Value2, 3); }
-                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie S wiersz: {0}", wiersz1)); blad = false; }
+                    catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie S wiersz: {0}", wiersz1)); poprawne = false; }
 
                     sz.Skladniki = new List<Tuple2<string, string, decimal, ITowarERP>>();
                     int brakzsk = 0;
@@ -141,20 +141,20 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                 {
                                     tuple.Item1 = zakres[wiersz1, Col.T + palsk * 3] == null ? "" : zakres[wiersz1, Col.T + palsk * 3].Value2.ToString().Trim();
                                 }
-                                catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie nazwy składnika {0} wiersz: {1}", palsk + 1, wiersz1)); blad = false; }
+                                catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie nazwy składnika {0} wiersz: {1}", palsk + 1, wiersz1)); poprawne = false; }
 
                                 try
                                 {
                                     tuple.Item2 = zakres[wiersz1, Col.U + palsk * 3] == null ? "" : zakres[wiersz1, Col.U + palsk * 3].Value2.ToString().Trim();
                                 }
-                                catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie symbolu składnika {0} wiersz: {1}", palsk + 1, wiersz1)); blad = false; }
+                                catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie symbolu składnika {0} wiersz: {1}", palsk + 1, wiersz1)); poprawne = false; }
 
 
                                 try
                                 {
                                     tuple.Item3 = zakres[wiersz1, Col.V + palsk * 3] == null ? 0 : Math.Round((decimal)zakres[wiersz1, Col.V + palsk * 3].Value2, 3);
                                 }
-                                catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie ilości składnika {0} wiersz: {1}", palsk + 1, wiersz1)); blad = false; }
+                                catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w kolumnie ilości składnika {0} wiersz: {1}", palsk + 1, wiersz1)); poprawne = false; }
 
                                 tuple.Item4 = null;
 
@@ -171,7 +171,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                                     break;
                             }
                         }
-                        catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych składnika {0} w wierszu: {1}", palsk + 1, wiersz1)); blad = false; }
+                        catch { lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych składnika {0} w wierszu: {1}", palsk + 1, wiersz1)); poprawne = false; }
                     }
 
                     // The row is added before validation, so rows with errors are still part of
@@ -181,49 +181,49 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     if (sz.Symbol.Trim().Length == 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak symbolu - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
                     if (sz.Nazwa.Trim().Length == 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak nazwy - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
                     if (sz.Wysokosc <= 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak wysokosci - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
                     if (sz.MetrowTira <= 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak metrów tira - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
 
                     if (sz.IloscWPaczce <= 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak ilości w 1 paczce - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
                     if (sz.IloscPalet <= 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak ilości zajmowanych palet - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
 
                     if (sz.Szykowanie <= 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak czasu szykowania - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
                     if (sz.Sprzatanie <= 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak czasu sprzątania - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
                     if (sz.CzasProdukcjiSekundy <= 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak czasu produkcji - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
                     // Any time of one second or less is raised to 1 after the error check, so the
                     // stored value is never zero or negative, but the row is still flagged as
@@ -234,43 +234,43 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     if (sz.MEP == null)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak rodzaju produkcji - MEP/Linia - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
 
                     if (sz.Skladniki.Count() == 0)
                     {
                         lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak składników - wiersz: {0}", wiersz1));
-                        blad = false;
+                        poprawne = false;
                     }
 
-                    int sksk = 1;
+                    int nrSkladnika = 1;
                     foreach (var skl in sz.Skladniki)
                     {
                         if (skl.Item1.Trim().Length == 0)
                         {
-                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak nazwy składnika {0}. - wiersz: {1}", sksk, wiersz1));
-                            blad = false;
+                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak nazwy składnika {0}. - wiersz: {1}", nrSkladnika, wiersz1));
+                            poprawne = false;
                         }
                         if (skl.Item2.Trim().Length == 0)
                         {
-                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak symbolu składnika {0}. - wiersz: {1}", sksk, wiersz1));
-                            blad = false;
+                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak symbolu składnika {0}. - wiersz: {1}", nrSkladnika, wiersz1));
+                            poprawne = false;
                         }
                         if (skl.Item3 <= 0)
                         {
-                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak ilości składnika {0}. - wiersz: {1}", sksk, wiersz1));
-                            blad = false;
+                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - brak ilości składnika {0}. - wiersz: {1}", nrSkladnika, wiersz1));
+                            poprawne = false;
                         }
                         // Duplicate symbols are reported once per occurrence, so two identical
                         // symbols yield two messages. Blank symbols are excluded here because they
                         // are already reported above.
                         if (skl.Item2.Trim().Length > 0 && sz.Skladniki.Count(s => s.Item2.Trim() == skl.Item2.Trim()) > 1)
                         {
-                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - powtórzony składnik {0}. - wiersz: {1}", sksk, wiersz1));
-                            blad = false;
+                            lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych - powtórzony składnik {0}. - wiersz: {1}", nrSkladnika, wiersz1));
+                            poprawne = false;
                         }
 
-                        sksk++;
+                        nrSkladnika++;
                     }
 
                     // The row index is advanced before the progress update. If the outer catch
@@ -293,12 +293,12 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             catch
             {
                 lk.Add(string.Format("Nowe wyroby gotowe - Błąd danych w wierszu: {0}", wiersz1));
-                blad = false;
+                poprawne = false;
             }
 
             err = lk.ToArray();
             nowekosze = lsz.ToArray();
-            return blad;
+            return poprawne;
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             Range UsRw = ws.UsedRange;
             List<string> Err = new List<string>();
             List<NowyPolprodukt> ret = new List<NowyPolprodukt>();
-            bool b = true;
+            bool poprawne = true;
             // Row 1 is treated as the header.
             int wiersz = 2;
             int licznik = 0;
@@ -66,7 +66,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie A wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     try
                     {
@@ -75,7 +75,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie B wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     try
                     {
@@ -84,7 +84,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie C wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     try
                     {
@@ -93,7 +93,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie D wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     try
                     {
@@ -103,7 +103,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie E wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     try
                     {
@@ -112,7 +112,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie F wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
 
                     }
                     try
@@ -125,7 +125,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie G wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     try
                     {
@@ -135,7 +135,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie H wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
 
                     }
                     try
@@ -146,7 +146,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie I wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
 
                     }
                     try
@@ -157,7 +157,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     }
                     catch
                     {
-                        // A bad length only adds a warning and leaves b unchanged, so the row
+                        // A bad length only adds a warning and leaves poprawne unchanged, so the row
                         // still counts as valid with length 0.
                         Err.Add(String.Format("Nowe półprodukty - Uwaga - Brak danych w kolumnie J wiersz: {0}", wiersz));
 
@@ -180,13 +180,13 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                         if (polprodukt.Masowy == null)
                         {
                             Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie K wiersz: {0}", wiersz));
-                            b = false;
+                            poprawne = false;
                         }
                     }
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie K wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     try
                     {
@@ -197,7 +197,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie L wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
 
                     }
                     try
@@ -207,7 +207,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie M wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
 
                     }
                     try
@@ -218,7 +218,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     catch
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych w kolumnie N wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
 
                     }
 
@@ -234,59 +234,59 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                     {
 
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak nazwy - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     if (polprodukt.Symbol.Trim().Length == 0)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak symbolu - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     if (polprodukt.Jm.Trim().Length == 0)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak jm - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     if (polprodukt.SymbolSurowca.Trim().Length == 0)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak symbolu surowca - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     // Zero is rejected as well as negatives, because an empty cell also reads as
                     // 0.
                     if (polprodukt.WagaSurowca <= 0M)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak wagi surowca - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     if (polprodukt.WagaZRysunku <= 0M)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak wagi z rysunku - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     if (polprodukt.WagaRzeczywista <= 0M)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak wagi rzeczywistej - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     if (polprodukt.Masowy == null)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - błąd typu (masowy-tak/nie) - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     if (polprodukt.Przezbrojenie <= 0)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak przezbrojenia - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     if (polprodukt.Sprzatanie <= 0)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak czasu sprzątania - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
                     if (polprodukt.CzasProdukcjiSekundy <= 0)
                     {
                         Err.Add(String.Format("Nowe półprodukty - Błąd danych - brak czasu produkcji - wiersz: {0}", wiersz));
-                        b = false;
+                        poprawne = false;
                     }
 
                     // Advanced only after validation, so every message above reports the row it
@@ -311,7 +311,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
                 // Any unexpected exception stops the loop. Rows read up to that point are still
                 // returned, and this row number is reported.
                 Err.Add(String.Format("Nowe półprodukty - Błąd danych w wierszu: {0}", wiersz));
-                b = false;
+                poprawne = false;
 
             }
 
@@ -319,7 +319,7 @@ namespace Produkcja.Interfejs.Kierownictwo.NormyProdukcji
             err = Err.ToArray();
             polprodukty = ret.ToArray();
 
-            return b;
+            return poprawne;
 
         }
     }
