@@ -290,8 +290,7 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     // for this cell, not the assignment's full gradient.
                     if (!rowStyle2[p.Id].ContainsKey(e.Column.AbsoluteIndex))
                     {
-                        // Brigade-leader rows are plain white when issuing to brigades is off,
-                        // which matches the rows that line 89 refuses to open.
+                        // Brigade-leader rows are plain white when issuing to brigades is off.
                         if (p.StanowiskoPracownika.Rola == Rola.Brygadzista && !Ustawienia.Handler.ParametryZaopatrzenie.WydaniaNaBrygade)
                         {
                             DevExpress.Utils.AppearanceObject ap = new DevExpress.Utils.AppearanceObject();
