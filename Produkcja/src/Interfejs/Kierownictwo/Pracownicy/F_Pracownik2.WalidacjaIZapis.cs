@@ -14,19 +14,19 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
 
         private bool Walidacja()
         {
-            bool flag = true;
+            bool walidacja = true;
             
 
             if (pracownik.Imie.Trim().Length == 0)
             {
-                flag = false;
+                walidacja = false;
                 f_imie.Error = true;
             }
             else
                 f_imie.Error = false;
             if (pracownik.Nazwisko.Trim().Length == 0)
             {
-                flag = false;
+                walidacja = false;
                 f_nazwisko.Error = true;
             }
             else
@@ -34,7 +34,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             // An identifier needs at least 3 non-blank characters.
             if (pracownik.Identyfikator.Trim().Length < 3)
             {
-                flag = false;
+                walidacja = false;
                 f_identyfikator.Error = true;
             }
             else
@@ -42,16 +42,16 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             f_rfid.Error = false;
             if (pracownik.RFID.Length > 0)
             {
-                adBazaProdukcja.Encje.Pracownik[] array;
-                adBazaProdukcja.Encje.Pracownik.Wczytaj_Wszystkie(out array, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
+                adBazaProdukcja.Encje.Pracownik[] pracownicy;
+                adBazaProdukcja.Encje.Pracownik.Wczytaj_Wszystkie(out pracownicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null);
                 // The card number must be unique among all other records, but a record may keep
                 // its own number. Comparing Id excludes the record being edited, and an empty RFID
                 // skips the check entirely.
-                if (array.Count(p => p.Id != pracownik.Id && p.RFID == pracownik.RFID) > 0)
+                if (pracownicy.Count(p => p.Id != pracownik.Id && p.RFID == pracownik.RFID) > 0)
                 {
                     f_rfid.Error = true;
-                    flag = false;
-                    MessageBox.Show("Pracownik " + array.First(p => p.Id != pracownik.Id && p.RFID == pracownik.RFID).Nazwisko + " " + array.First(p => p.Id != pracownik.Id && p.RFID == pracownik.RFID).Imie + " ma już przypisaną kartę zbliżeniową o tym numerze.", "Powtórzona karta zbliżeniowa", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    walidacja = false;
+                    MessageBox.Show("Pracownik " + pracownicy.First(p => p.Id != pracownik.Id && p.RFID == pracownik.RFID).Nazwisko + " " + pracownicy.First(p => p.Id != pracownik.Id && p.RFID == pracownik.RFID).Imie + " ma już przypisaną kartę zbliżeniową o tym numerze.", "Powtórzona karta zbliżeniowa", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 
             }
@@ -61,13 +61,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             // compared separately, so matching short PINs still fail.
             if (pracownik.PIN.Trim().Length < 4)
             {
-                flag = false;
+                walidacja = false;
                 f_pin.Error = true;
                 f_pin2.Error = true;
             }
             if (f_pin.Value != f_pin2.Value)
             {
-                flag = false;
+                walidacja = false;
                 f_pin.Error = true;
                 f_pin2.Error = true;
             }
@@ -76,7 +76,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             // stored as null.
             if (pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Harmonogram && pracownik.HarmonogramPracy == null)
             {
-                flag = false;
+                walidacja = false;
                 f_harmonogram.Error = true;
             }
             else
@@ -85,14 +85,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             // enable PESEL control.
             if (pracownik.RodzajEwidencjiCzasu == adBazaProdukcja.Encje.RodzajEwidencjiCzasu.Kadry && (Ustawienia.Handler.ParametryKadr.KontrolaPESEL && !pracownik.PESEL.IsValidPESEL()))
             {
-                flag = false;
+                walidacja = false;
                 f_pesel.Error = true;
             }
             else
                 f_pesel.Error = false;
             // All field checks above run before returning, so every wrong field is marked at once.
             // The database and HR lookups below run only on valid input.
-            if (!flag)
+            if (!walidacja)
             {
                 MessageBox.Show("Niektóre pola są uzupełnione błędnie.", "Błędne dane", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
@@ -203,15 +203,15 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
             // edits of existing records skip it.
             if (pracownik.Id == 0 && !zespol)
             {
-                adBazaProdukcja.Encje.Pracownik[] array2;
-                if (adBazaProdukcja.Encje.Pracownik.Wczytaj_Wszystkie(out array2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null))
+                adBazaProdukcja.Encje.Pracownik[] imiennicy;
+                if (adBazaProdukcja.Encje.Pracownik.Wczytaj_Wszystkie(out imiennicy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null))
                 {
                     // Names are compared trimmed and case-insensitively. For example, " jan "
                     // matches "Jan".
-                    array2 = array2.Where(p => p.Imie.ToLower().Trim() == pracownik.Imie.ToLower().Trim() && p.Nazwisko.ToLower().Trim() == pracownik.Nazwisko.ToLower().Trim()).ToArray();
+                    imiennicy = imiennicy.Where(p => p.Imie.ToLower().Trim() == pracownik.Imie.ToLower().Trim() && p.Nazwisko.ToLower().Trim() == pracownik.Nazwisko.ToLower().Trim()).ToArray();
                     // An active namesake takes precedence. The inactive-namesake prompt appears
                     // only when no active one exists, so the user sees at most one question.
-                    if (array2.Count(p => p.Aktywny) > 0)
+                    if (imiennicy.Count(p => p.Aktywny) > 0)
                     {
                         if (MessageBox.Show("Istnieje już aktywny pracownik o takim imieniu i nazwisku. Kontynuować dodawanie pracownika?", "Dodawanie pracownika", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
                         {
@@ -220,7 +220,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     }
                     else
                     {
-                        if (array2.Count(p => !p.Aktywny) > 0)
+                        if (imiennicy.Count(p => !p.Aktywny) > 0)
                         {
                             if (MessageBox.Show("Istnieje już nieaktywny pracownik o takim imieniu i nazwisku. Kontynuować dodawanie pracownika?", "Dodawanie pracownika", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
                             {

@@ -480,13 +480,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska
                     {
                         // The current shift has just been left empty, so the station is released
                         // through OddajStanowisko before the current shift moves on. If that
-                        // fails, the message shows b and nothing is saved.
+                        // fails, the message shows the reason and nothing is saved.
                         if (stanowisko.PracownikZmiany(stanowisko.AktualnaZmiana) == null)
                         {
-                            string b;
-                            if (!Program.BazaProdukcji.OddajStanowisko(out b, stanowisko.Id, Ustawienia.Handler.ParametryOgolne.IloscZmian, Ustawienia.Handler.ParametryOgolne.Zmiany, -1, true))
+                            string powod;
+                            if (!Program.BazaProdukcji.OddajStanowisko(out powod, stanowisko.Id, Ustawienia.Handler.ParametryOgolne.IloscZmian, Ustawienia.Handler.ParametryOgolne.Zmiany, -1, true))
                             {
-                                MessageBox.Show("Stanowisko " + stanowisko + " " + b, "Oddawanie Stanowiska", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                MessageBox.Show("Stanowisko " + stanowisko + " " + powod, "Oddawanie Stanowiska", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
                             }
 

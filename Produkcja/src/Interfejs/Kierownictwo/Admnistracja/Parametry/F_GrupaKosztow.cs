@@ -69,7 +69,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
         /// </summary>
         private void f_zapisz_Click(object sender, EventArgs e)
         {
-            var b = true;
+            var poprawne = true;
             //-------------------
             f_nazwa.Error = false;
             // Each field is checked separately, so every empty field is marked at once.
@@ -77,21 +77,21 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
             if (!(f_nazwa.Value.Trim().Length > 0))
             {
                 f_nazwa.Error = true;
-                b = false;
+                poprawne = false;
             }
             //-------------------
             f_opis.Error = false;
             if (!(f_opis.Value.Trim().Length > 0))
             {
                 f_opis.Error = true;
-                b = false;
+                poprawne = false;
             }
             //-------------------
             f_jm.Error = false;
             if (!(f_jm.Value.Trim().Length > 0))
             {
                 f_jm.Error = true;
-                b = false;
+                poprawne = false;
             }
             //-------------------
             //-------------------
@@ -106,7 +106,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
             grupa.Jm = f_jm.Value;
             
             
-            if (b)
+            if (poprawne)
             {
                 if (grupa.Zapisz(Program.BazaProdukcji, false))
                 {

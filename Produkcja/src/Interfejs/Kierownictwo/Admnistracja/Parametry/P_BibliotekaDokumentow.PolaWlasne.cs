@@ -203,14 +203,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                         // p's, inactive fields included. With orders 1, 3, 7, moving the field at
                         // 7 up swaps it with the one at 3. A field with the same Kolejnosc as p is
                         // never picked, because the test is strict.
-                        var a = pws.Pola.Where(x => x.Index != p.Index && x.Kolejnosc < p.Kolejnosc).OrderByDescending(x => x.Kolejnosc).FirstOrDefault();
+                        var sasiad = pws.Pola.Where(x => x.Index != p.Index && x.Kolejnosc < p.Kolejnosc).OrderByDescending(x => x.Kolejnosc).FirstOrDefault();
                         // A null neighbour means p is already first, and nothing is saved or
                         // reloaded.
-                        if (a != null)
+                        if (sasiad != null)
                         {
-                            int tmp = p.Kolejnosc;
-                            p.Kolejnosc = a.Kolejnosc;
-                            a.Kolejnosc = tmp;
+                            int kolejnosc = p.Kolejnosc;
+                            p.Kolejnosc = sasiad.Kolejnosc;
+                            sasiad.Kolejnosc = kolejnosc;
                             pws.Zapisz(Program.BazaProdukcji, true);
                             // This runs only after Zapisz has stored the swapped orders, so the
                             // handler forgets this type's fields once they are in the database.
@@ -227,12 +227,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                         p = pws.Pola.First(x => x.Index == p.Index);
                         // This mirrors the move up: the nearest larger Kolejnosc is the neighbour
                         // below, and null means p is already last.
-                        var a = pws.Pola.Where(x => x.Index != p.Index && x.Kolejnosc > p.Kolejnosc).OrderBy(x => x.Kolejnosc).FirstOrDefault();
-                        if (a != null)
+                        var sasiad = pws.Pola.Where(x => x.Index != p.Index && x.Kolejnosc > p.Kolejnosc).OrderBy(x => x.Kolejnosc).FirstOrDefault();
+                        if (sasiad != null)
                         {
-                            int tmp = p.Kolejnosc;
-                            p.Kolejnosc = a.Kolejnosc;
-                            a.Kolejnosc = tmp;
+                            int kolejnosc = p.Kolejnosc;
+                            p.Kolejnosc = sasiad.Kolejnosc;
+                            sasiad.Kolejnosc = kolejnosc;
                             pws.Zapisz(Program.BazaProdukcji, true);
                             Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(pws.TypObiektu);
                             ZaladujListePolWlasnychWynikowProdukcji();
@@ -311,12 +311,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                         // Unlike the grid, which lists only active fields, the neighbour search
                         // covers all fields of the type. A swap with an inactive field changes
                         // Kolejnosc without moving any visible row.
-                        var a = pws.Pola.Where(x => x.Index != p.Index && x.Kolejnosc < p.Kolejnosc).OrderByDescending(x => x.Kolejnosc).FirstOrDefault();
-                        if (a != null)
+                        var sasiad = pws.Pola.Where(x => x.Index != p.Index && x.Kolejnosc < p.Kolejnosc).OrderByDescending(x => x.Kolejnosc).FirstOrDefault();
+                        if (sasiad != null)
                         {
-                            int tmp = p.Kolejnosc;
-                            p.Kolejnosc = a.Kolejnosc;
-                            a.Kolejnosc = tmp;
+                            int kolejnosc = p.Kolejnosc;
+                            p.Kolejnosc = sasiad.Kolejnosc;
+                            sasiad.Kolejnosc = kolejnosc;
                             pws.Zapisz(Program.BazaProdukcji, true);
                             Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(pws.TypObiektu);
                             ZaladujListePolWlasnychBloczkowCzasow();
@@ -329,12 +329,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                     if (PolaWlasne.Wczytaj_WgTypObiekt(out pws, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektuEncji.BloczekCzasu))
                     {
                         p = pws.Pola.First(x => x.Index == p.Index);
-                        var a = pws.Pola.Where(x => x.Index != p.Index && x.Kolejnosc > p.Kolejnosc).OrderBy(x => x.Kolejnosc).FirstOrDefault();
-                        if (a != null)
+                        var sasiad = pws.Pola.Where(x => x.Index != p.Index && x.Kolejnosc > p.Kolejnosc).OrderBy(x => x.Kolejnosc).FirstOrDefault();
+                        if (sasiad != null)
                         {
-                            int tmp = p.Kolejnosc;
-                            p.Kolejnosc = a.Kolejnosc;
-                            a.Kolejnosc = tmp;
+                            int kolejnosc = p.Kolejnosc;
+                            p.Kolejnosc = sasiad.Kolejnosc;
+                            sasiad.Kolejnosc = kolejnosc;
                             pws.Zapisz(Program.BazaProdukcji, true);
                             Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(pws.TypObiektu);
                             ZaladujListePolWlasnychBloczkowCzasow();

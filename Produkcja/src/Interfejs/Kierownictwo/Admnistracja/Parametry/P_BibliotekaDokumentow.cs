@@ -337,13 +337,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
                         // the values are 10, 20 and 30 and the field at 20 moves up, it takes 10
                         // and the other field takes 20. If no such field exists, the field is
                         // already first and nothing is saved.
-                        PoleWlasne pole2 = (PoleWlasne)pola.Pola.Where(p => p.Index != pole.Index && p.Kolejnosc < pole.Kolejnosc).OrderByDescending(p => p.Kolejnosc).FirstOrDefault();
+                        PoleWlasne sasiad = pola.Pola.Where(p => p.Index != pole.Index && p.Kolejnosc < pole.Kolejnosc).OrderByDescending(p => p.Kolejnosc).FirstOrDefault();
 
-                        if (pole2 != null)
+                        if (sasiad != null)
                         {
-                            int k = pole.Kolejnosc;
-                            pole.Kolejnosc = pole2.Kolejnosc;
-                            pole2.Kolejnosc = k;
+                            int kolejnosc = pole.Kolejnosc;
+                            pole.Kolejnosc = sasiad.Kolejnosc;
+                            sasiad.Kolejnosc = kolejnosc;
 
                             // Both changed Kolejnosc values are saved in one call on the whole
                             // set.
@@ -363,13 +363,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
                         // Moving down is the mirror case: the swap is with the nearest field that
                         // has a higher Kolejnosc. If the field is already last, nothing is saved.
-                        PoleWlasne pole2 = (PoleWlasne)pola.Pola.Where(p => p.Index != pole.Index && p.Kolejnosc > pole.Kolejnosc).OrderBy(p => p.Kolejnosc).FirstOrDefault();
+                        PoleWlasne sasiad = pola.Pola.Where(p => p.Index != pole.Index && p.Kolejnosc > pole.Kolejnosc).OrderBy(p => p.Kolejnosc).FirstOrDefault();
 
-                        if (pole2 != null)
+                        if (sasiad != null)
                         {
-                            int k = pole.Kolejnosc;
-                            pole.Kolejnosc = pole2.Kolejnosc;
-                            pole2.Kolejnosc = k;
+                            int kolejnosc = pole.Kolejnosc;
+                            pole.Kolejnosc = sasiad.Kolejnosc;
+                            sasiad.Kolejnosc = kolejnosc;
 
                             pola.Zapisz(Program.BazaProdukcji, true);
                             Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(pola.TypObiektu);
@@ -393,13 +393,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
                         // This is the same up-move swap as for staff fields, applied to pallet
                         // fields.
-                        PoleWlasne pole2 = (PoleWlasne)pola.Pola.Where(p => p.Index != pole.Index && p.Kolejnosc < pole.Kolejnosc).OrderByDescending(p => p.Kolejnosc).FirstOrDefault();
+                        PoleWlasne sasiad = pola.Pola.Where(p => p.Index != pole.Index && p.Kolejnosc < pole.Kolejnosc).OrderByDescending(p => p.Kolejnosc).FirstOrDefault();
 
-                        if (pole2 != null)
+                        if (sasiad != null)
                         {
-                            int k = pole.Kolejnosc;
-                            pole.Kolejnosc = pole2.Kolejnosc;
-                            pole2.Kolejnosc = k;
+                            int kolejnosc = pole.Kolejnosc;
+                            pole.Kolejnosc = sasiad.Kolejnosc;
+                            sasiad.Kolejnosc = kolejnosc;
 
                             pola.Zapisz(Program.BazaProdukcji, true);
                             Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(pola.TypObiektu);
@@ -415,13 +415,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Admnistracja.Parametry
 
                         // This is the down-move swap for pallet fields. A field that is already
                         // last is left unchanged.
-                        PoleWlasne pole2 = (PoleWlasne)pola.Pola.Where(p => p.Index != pole.Index && p.Kolejnosc > pole.Kolejnosc).OrderBy(p => p.Kolejnosc).FirstOrDefault();
+                        PoleWlasne sasiad = pola.Pola.Where(p => p.Index != pole.Index && p.Kolejnosc > pole.Kolejnosc).OrderBy(p => p.Kolejnosc).FirstOrDefault();
 
-                        if (pole2 != null)
+                        if (sasiad != null)
                         {
-                            int k = pole.Kolejnosc;
-                            pole.Kolejnosc = pole2.Kolejnosc;
-                            pole2.Kolejnosc = k;
+                            int kolejnosc = pole.Kolejnosc;
+                            pole.Kolejnosc = sasiad.Kolejnosc;
+                            sasiad.Kolejnosc = kolejnosc;
 
                             pola.Zapisz(Program.BazaProdukcji, true);
                             Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(pola.TypObiektu);
