@@ -24,7 +24,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // read at 10:00:00 is followed by a cached read at 10:00:59, and a database read
                 // happens again at 10:01:00.
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_UkryjMenuZalaczniki") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_UkryjMenuZalaczniki"]).TotalSeconds < 60)
-                    return (bool)ukryjMenuZalaczniki;
+                    return ukryjMenuZalaczniki;
 
                 PoleUstawienia p;
 
@@ -110,7 +110,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // The cache is shared by name across instances. The backing field of this instance
                 // must already hold a value, or the cast to bool throws.
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_WymusUwageZniszczen") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_WymusUwageZniszczen"]).TotalSeconds < 60)
-                    return (bool)wymusUwageZniszczen;
+                    return wymusUwageZniszczen;
 
                 PoleUstawienia p;
 
@@ -178,7 +178,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // Returns this instance's field for up to 60 seconds after the last database read
                 // of this name.
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_AutoryzacjaZakanczania") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_AutoryzacjaZakanczania"]).TotalSeconds < 60)
-                    return (bool)autoryzacjaZakanczania;
+                    return autoryzacjaZakanczania;
 
                 PoleUstawienia p;
 
@@ -246,7 +246,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // Returns this instance's field for up to 60 seconds after the last database read
                 // of this name.
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_AkceptujPoNowemu") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_AkceptujPoNowemu"]).TotalSeconds < 60)
-                    return (bool)akceptujPoNowemu;
+                    return akceptujPoNowemu;
 
                 PoleUstawienia p;
 
@@ -313,7 +313,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // Returns this instance's field for up to 60 seconds after the last database read
                 // of this name.
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_TowarPlaskiPoNowemu") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_TowarPlaskiPoNowemu"]).TotalSeconds < 60)
-                    return (bool)towarPlaskiPoNowemu;
+                    return towarPlaskiPoNowemu;
 
                 PoleUstawienia p;
 
@@ -379,7 +379,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // Returns this instance's field for up to 60 seconds after the last database read
                 // of this name.
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_KontrolaZadanPar") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_KontrolaZadanPar"]).TotalSeconds < 60)
-                    return (bool)kontrolaZadanPar;
+                    return kontrolaZadanPar;
 
                 PoleUstawienia p;
 
@@ -446,7 +446,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // Returns this instance's field for up to 60 seconds after the last database read
                 // of this name.
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_PokazSymbolNaHarmonogramie") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_PokazSymbolNaHarmonogramie"]).TotalSeconds < 60)
-                    return (bool)pokazSymbolNaHarmonogramie;
+                    return pokazSymbolNaHarmonogramie;
 
                 PoleUstawienia p;
 
@@ -512,7 +512,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // Returns this instance's field for up to 60 seconds after the last database read
                 // of this name.
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_ZmianaBrygady") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_ZmianaBrygady"]).TotalSeconds < 60)
-                    return (bool)zmianaBrygady;
+                    return zmianaBrygady;
 
                 PoleUstawienia p;
 
@@ -579,7 +579,7 @@ namespace Produkcja.UstawieniaProdukcja
                 // Returns this instance's field for up to 60 seconds after the last database read
                 // of this name.
                 if (Ustawienia.Handler.OstatniaSynchronizacjaParametrow.ContainsKey("ParOgolne_PokazMaseNaHarmonogramie") && (DateTime.Now - Ustawienia.Handler.OstatniaSynchronizacjaParametrow["ParOgolne_PokazMaseNaHarmonogramie"]).TotalSeconds < 60)
-                    return (bool)pokazMaseNaHarmonogramie;
+                    return pokazMaseNaHarmonogramie;
 
                 PoleUstawienia p;
 

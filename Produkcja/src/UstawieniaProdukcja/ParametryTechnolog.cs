@@ -364,14 +364,14 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_CechaPaletowa"))
                 {
-                    // The int is boxed so that the NaString extension on object turns it into the
+                    // The NaString extension on object turns the int into the
                     // stored text.
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((object)value).NaString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowa", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
                 {
-                    temp.Wartosc = ((object)value).NaString();
+                    temp.Wartosc = value.NaString();
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 cechaPaletowa = value;
@@ -486,12 +486,12 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_PrecyzjaSkladnikow"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_PrecyzjaSkladnikow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((object)value).NaString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_PrecyzjaSkladnikow", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
                 {
-                    temp.Wartosc = ((object)value).NaString();
+                    temp.Wartosc = value.NaString();
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 precyzjaSkladnikow = value;
@@ -719,12 +719,12 @@ namespace Produkcja.UstawieniaProdukcja
                 PoleUstawienia temp;
                 if (!PoleUstawienia.WczytajWgNazwa(out temp, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, "ParTechnolog_CechaPaletowaRozszczelniona"))
                 {
-                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowaRozszczelniona", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = ((object)value).NaString(), Użytkownik = null };
+                    temp = new PoleUstawienia(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Id = 0, NadPoleUstawienia = null, Nazwa = "ParTechnolog_CechaPaletowaRozszczelniona", PodPola = new List<PoleUstawienia>(), Rodzaj = RodzajPolaUstawien.ZwyklePole, Wartosc = value.NaString(), Użytkownik = null };
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 else
                 {
-                    temp.Wartosc = ((object)value).NaString();
+                    temp.Wartosc = value.NaString();
                     temp.Zapisz(Program.BazaProdukcji, true);
                 }
                 cechaPaletowaRozszczelniona = value;

@@ -24,7 +24,7 @@ namespace Produkcja.Interfejs.Kierownictwo
             ((DevExpress.XtraEditors.GroupControl)adGrupa2).AppearanceCaption.Options.UseBackColor = true;
             ((DevExpress.XtraEditors.GroupControl)adGrupa2).AppearanceCaption.Options.UseFont = true;
             ((DevExpress.XtraEditors.GroupControl)adGrupa2).CaptionImagePadding = new Padding(-3, -1, 0, 0);
-            adGrupa2.CaptionKolor = (adKontrolki.ZestawKolorow)0;
+            adGrupa2.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             ((Control)adGrupa2).Controls.Add(tableLayoutPanel11);
             ((Control)adGrupa2).Cursor = Cursors.Arrow;
             ((Control)adGrupa2).Dock = DockStyle.Fill;
@@ -442,7 +442,7 @@ namespace Produkcja.Interfejs.Kierownictwo
             this.adGrupa1.AppearanceCaption.Options.UseBackColor = true;
             this.adGrupa1.AppearanceCaption.Options.UseFont = true;
             this.adGrupa1.CaptionImagePadding = new System.Windows.Forms.Padding(-3, -1, 0, 0);
-            this.adGrupa1.CaptionKolor = ((adKontrolki.ZestawKolorow)(0));
+            this.adGrupa1.CaptionKolor = adKontrolki.ZestawKolorow.Niebieski;
             this.adGrupa1.Controls.Add(this.tableLayoutPanel14);
             this.adGrupa1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.adGrupa1.Dock = System.Windows.Forms.DockStyle.Fill;
