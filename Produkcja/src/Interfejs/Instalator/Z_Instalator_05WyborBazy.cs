@@ -118,8 +118,8 @@
                   cm.CommandText =
   @"SELECT CONVERT(BIT, CASE WHEN COUNT(1) > 0 THEN 1 ELSE 0 END) AS has FROM sys.databases WHERE name = @name";
                   cm.Parameters.Add(new SqlParameter("@name", cbBazaDanych.Text));
-                  bool head = (bool)cm.ExecuteScalar();
-                  if (!head)
+                  bool istnieje = (bool)cm.ExecuteScalar();
+                  if (!istnieje)
                   {
                       // false covers both a missing name and a failed connection; callers cannot
                       // tell them apart.
@@ -167,8 +167,8 @@
                           cm.CommandText =
   @"SELECT CONVERT(BIT, CASE WHEN COUNT(1) > 0 THEN 1 ELSE 0 END) AS has FROM sys.databases WHERE name = @name";
                           cm.Parameters.Add(new SqlParameter("@name", f_nazwa.Text));
-                          bool head = (bool)cm.ExecuteScalar();
-                          if (head)
+                          bool istnieje = (bool)cm.ExecuteScalar();
+                          if (istnieje)
                           {
                               MessageBox.Show("Taka baza już istnieje na serwerze", "Błędne dane", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                               return false;

@@ -495,10 +495,9 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // The division by 1000 puts idle time in seconds, the unit compared against
                 // minutes * 60 below.
                 this.idleTime = (IdleTimeFinder.GetIdleTime()) / 1000;
-                var AktualnyCzasBezkaruzeli = idleTime;
                 // The same limit choice as in the countdown: individual if positive, otherwise
                 // general.
-                if ((long)AktualnyCzasBezkaruzeli > (Ustawienia.Handler.ParametryIndywidualne.CzasDoWylogowania(Ustawienia.Handler.WybranyUżytkownik) > 0 ? Ustawienia.Handler.ParametryIndywidualne.CzasDoWylogowania(Ustawienia.Handler.WybranyUżytkownik) : Ustawienia.Handler.ParametryOgolne.CzasAutoWylogowaniaUzytkownika) * 60)
+                if ((long)idleTime > (Ustawienia.Handler.ParametryIndywidualne.CzasDoWylogowania(Ustawienia.Handler.WybranyUżytkownik) > 0 ? Ustawienia.Handler.ParametryIndywidualne.CzasDoWylogowania(Ustawienia.Handler.WybranyUżytkownik) : Ustawienia.Handler.ParametryOgolne.CzasAutoWylogowaniaUzytkownika) * 60)
                     licznik++;
                 else
                     licznik = 0;
