@@ -1,5 +1,5 @@
 // The user's idle time in milliseconds, which F_Glowne's auto-logout timer reads, through the Windows
-// call whose layout LASTINPUTINFO (Magazyn.json.cs) holds. Where user32 is
+// call whose layout LASTINPUTINFO (RodzajPozycjiWMenu.cs) holds. Where user32 is
 // not there (Mono on Linux), the last keyboard or mouse message the program itself receives is the last input.
 using System;
 using System.Runtime.InteropServices;
