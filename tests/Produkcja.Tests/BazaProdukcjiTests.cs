@@ -77,7 +77,7 @@ namespace Produkcja.Tests
             Assert.True(przemigrowano);
             Assert.Equal("1.49.00", SerwerProdukcji.Wersja(bp));
 
-            // The columns the steps of Migracje.9.cs add are there for the entities that read them.
+            // The columns the steps of Migracje.BrakujaceTabele.cs add are there for the entities that read them.
             Assert.True(bp.Baza.KolumnaIstnieje(out bool jest, "_produkcjaGT_Stanowisko", "Archiwalne") && jest);
             Assert.True(bp.Baza.KolumnaIstnieje(out jest, "_produkcjaGT_Przydzial", "DataPrzydzielenia") && jest);
         }

@@ -1,4 +1,4 @@
-// The migration steps and UsunPolskieZnaki that Migruj (Migracje.2.cs) calls. Each step creates what the
+// The migration steps and UsunPolskieZnaki that Migruj (Migracje.Migruj.cs) calls. Each step creates what the
 // entities' own SQL reads and writes and what no other step creates: the tables whose Kreacja no other step
 // calls (Serwisant, LogSerwisowy, PoleUstawienia, Licencja, Opiekun, DzienPracy, PozycjaInwentaryzacji) and
 // the columns queried but added by no other step, placed before the first step that needs them (1.12 indexes
