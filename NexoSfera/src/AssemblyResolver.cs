@@ -183,7 +183,7 @@ namespace NexoSfera
                         // InternalSferaContext<T>, with T being the dynamic type of the variables,
                         // so caller code can read them through typed lambdas.
                         var type = typeof(InternalSferaContext<>).MakeGenericType(variables.DynamicType);
-                        return (ISferaContext)Activator.CreateInstance(type, this, (object)this.operatorId.Value, (Object)variables);
+                        return (ISferaContext)Activator.CreateInstance(type, this, this.operatorId.Value, variables);
                     }
 
                     return new InternalSferaContext(this, this.operatorId.Value);    
@@ -205,7 +205,7 @@ namespace NexoSfera
 
                 var type = typeof(InternalSferaContext<>).MakeGenericType(variables.DynamicType);
                 // This generic branch passes Guid.Empty as the operator and never logs anyone in.
-                return (ISferaContext)Activator.CreateInstance(type, this, (object)Guid.Empty, (object)variables);
+                return (ISferaContext)Activator.CreateInstance(type, this, Guid.Empty, variables);
             }
 
             // This line reads operatorId.Value, so it throws InvalidOperationException unless an

@@ -33,8 +33,7 @@ namespace NexoSfera
                     // A missing variable, or a value of a different type, also gives
                     // default(TValue) and does not throw.
                     if (value is TValue) {
-                        TValue variable = (TValue)value;
-                        return variable;
+                        return (TValue)value;
                     }
                     return default(TValue);
                 }

@@ -31,7 +31,7 @@ namespace NexoSfera
             // A HashSet is used so that an entity met twice during the traversal is reported only
             // once.
             HashSet<ITypedDataErrorInfo> sprawdzone = new HashSet<ITypedDataErrorInfo>();
-            ((IGetDataDomain)(object)ob).DataDomain.TraverseData(((IBusinessObject)(object)ob).Data, (Func<object, bool>)(o =>
+            ((IGetDataDomain)ob).DataDomain.TraverseData(((IBusinessObject)ob).Data, (Func<object, bool>)(o =>
             {
                 ITypedDataErrorInfo typedDataErrorInfo = o as ITypedDataErrorInfo;
                 if (this.HasAnyErrors(meta, typedDataErrorInfo))
@@ -43,25 +43,25 @@ namespace NexoSfera
             }));
             // The errors are collected lazily with yield return. They are computed only while the
             // result is being enumerated, and the handle is used at that time.
-            foreach (ITypedDataErrorInfo bledyENCJi in sprawdzone)
+            foreach (ITypedDataErrorInfo bledyEncji in sprawdzone)
             {
-                foreach (IDataError bladenencji in bledyENCJi.Errors)
+                foreach (IDataError bladEncji in bledyEncji.Errors)
                 {
                     var b = new StringBuilder();
-                    b.AppendLine(bladenencji.ToString());
-                    b.Append(" na encjach:" + bledyENCJi.GetType().Name);
+                    b.AppendLine(bladEncji.ToString());
+                    b.Append(" na encjach:" + bledyEncji.GetType().Name);
                     // The severity comes from the validation metadata for the error's CLR type.
-                    var info = meta.GetEntryForClrType(bladenencji.GetType());
+                    var info = meta.GetEntryForClrType(bladEncji.GetType());
                     yield return new InternalErrorInfo(b.ToString(), info.Severity);
                 }
                 // Member errors are grouped by error. Each group becomes one message listing the
                 // fields as EntityType.Field, joined with commas.
-                foreach (IGrouping<IDataError, string> bladNaKonkretnychPolach in bledyENCJi.MemberErrors)
+                foreach (IGrouping<IDataError, string> bladNaKonkretnychPolach in bledyEncji.MemberErrors)
                 {
                     var b = new StringBuilder(3);
                     b.AppendLine(bladNaKonkretnychPolach.Key.ToString());
                     b.AppendLine(" na polach:");
-                    b.AppendLine(string.Join(", ", bladNaKonkretnychPolach.Select(pole => bledyENCJi.GetType().Name + "." + pole)));
+                    b.AppendLine(string.Join(", ", bladNaKonkretnychPolach.Select(pole => bledyEncji.GetType().Name + "." + pole)));
                     var info = meta.GetEntryForClrType(bladNaKonkretnychPolach.Key.GetType());
                     yield return new InternalErrorInfo(b.ToString(), info.Severity);
                 }
