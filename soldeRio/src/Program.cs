@@ -421,10 +421,10 @@ namespace soldeRio
             }
 
             // ToUInt64 keeps the comparison working for any underlying enum type.
-            ulong num = Convert.ToUInt64(value);
-            ulong value2 = Convert.ToUInt64(variable);
+            ulong flagBits = Convert.ToUInt64(value);
+            ulong variableBits = Convert.ToUInt64(variable);
 
-            return (value2 & num) == num;
+            return (variableBits & flagBits) == flagBits;
         }
     }
 }
