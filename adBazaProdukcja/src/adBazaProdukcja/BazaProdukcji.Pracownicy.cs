@@ -417,9 +417,9 @@ namespace adBazaProdukcja
                 // Counters are kept per year, keyed by the first of January of the given date, so
                 // all dates within one year share a single sequence.
                 DateTime data = new DateTime(Data.Year, 1, 1);
-                if (Numerator.Wczytaj_WgRoku(out Numerator[] num, this, data, typObiektu))
+                if (Numerator.Wczytaj_WgRoku(out Numerator[] numeratory, this, data, typObiektu))
                 {
-                    if (num.Count() == 0)
+                    if (numeratory.Count() == 0)
                     {
                         // A year with no counter row yet gets one saved with Numer = 2, because
                         // number 1 is handed out right now; the next call then reads 2 and stores
@@ -443,15 +443,15 @@ namespace adBazaProdukcja
                         // Numer always holds the next number to hand out: it is returned as is and
                         // only the stored value moves on, so a counter at 7 yields 7 and is saved
                         // as 8.
-                        Numerator tmp = num[0];
-                        numer = tmp.Numer;
-                        tmp.Numer++;
+                        Numerator numerator = numeratory[0];
+                        numer = numerator.Numer;
+                        numerator.Numer++;
                         // With bezZapisu the number is only previewed; the counter is not saved,
                         // so the next call returns the same number again.
                         if (bezZapisu)
                             return true;
 
-                        if (tmp.Zapisz(this, false))
+                        if (numerator.Zapisz(this, false))
                         {
                             return true;
                         }
@@ -495,9 +495,9 @@ namespace adBazaProdukcja
             {
                 try
                 {
-                    if (Numerator.Wczytaj_WgRoku(out Numerator[] num, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
+                    if (Numerator.Wczytaj_WgRoku(out Numerator[] numeratory, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
                     {
-                        if (num.Count() == 0)
+                        if (numeratory.Count() == 0)
                         {
                             // As in PobierzNumerator, a new counter is stored with 2 while 0001 is
                             // returned, so the first order of a period is numbered 0001 and the
@@ -513,15 +513,15 @@ namespace adBazaProdukcja
                         }
                         else
                         {
-                            Numerator tmp = num[0];
-                            int tmp2 = tmp.Numer;
-                            tmp.Numer++;
-                            if (tmp.Zapisz(this, false))
+                            Numerator numerator = numeratory[0];
+                            int wydanyNumer = numerator.Numer;
+                            numerator.Numer++;
+                            if (numerator.Zapisz(this, false))
                             {
                                 // The sequence number is zero-padded to four digits, for example
                                 // 12 in 2024 gives "ZPc 0012/2024"; numbers above 9999 simply grow
                                 // longer.
-                                numer = "ZPc " + tmp2.ToString().PadLeft(4, '0') + "/" + data.Year;
+                                numer = "ZPc " + wydanyNumer.ToString().PadLeft(4, '0') + "/" + data.Year;
                                 return true;
                             }
                             numer = "";
@@ -541,9 +541,9 @@ namespace adBazaProdukcja
             {
                 try
                 {
-                    if (Numerator.Wczytaj_WgRoku(out Numerator[] num, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
+                    if (Numerator.Wczytaj_WgRoku(out Numerator[] numeratory, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
                     {
-                        if (num.Count() == 0)
+                        if (numeratory.Count() == 0)
                         {
                             Numerator numerator = new Numerator(this, null) { Id = 0, Numer = 2, Rok = dataDoOperacji.Value, TypObiektu = TypObiektu.ZlecenieProdukcjiCyklicznej };
                             if (numerator.Zapisz(this, false))
@@ -559,12 +559,12 @@ namespace adBazaProdukcja
                         }
                         else
                         {
-                            Numerator tmp = num[0];
-                            int tmp2 = tmp.Numer;
-                            tmp.Numer++;
-                            if (tmp.Zapisz(this, false))
+                            Numerator numerator = numeratory[0];
+                            int wydanyNumer = numerator.Numer;
+                            numerator.Numer++;
+                            if (numerator.Zapisz(this, false))
                             {
-                                numer = "ZPc " + tmp2.ToString().PadLeft(4, '0') + "/K" + ((data.Month - 1) / 3 + 1) + "/" + data.Year;
+                                numer = "ZPc " + wydanyNumer.ToString().PadLeft(4, '0') + "/K" + ((data.Month - 1) / 3 + 1) + "/" + data.Year;
                                 return true;
                             }
                             numer = "";
@@ -584,9 +584,9 @@ namespace adBazaProdukcja
             {
                 try
                 {
-                    if (Numerator.Wczytaj_WgRoku(out Numerator[] num, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
+                    if (Numerator.Wczytaj_WgRoku(out Numerator[] numeratory, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
                     {
-                        if (num.Count() == 0)
+                        if (numeratory.Count() == 0)
                         {
                             Numerator numerator = new Numerator(this, null) { Id = 0, Numer = 2, Rok = dataDoOperacji.Value, TypObiektu = TypObiektu.ZlecenieProdukcjiCyklicznej };
                             if (numerator.Zapisz(this, false))
@@ -600,12 +600,12 @@ namespace adBazaProdukcja
                         }
                         else
                         {
-                            Numerator tmp = num[0];
-                            int tmp2 = tmp.Numer;
-                            tmp.Numer++;
-                            if (tmp.Zapisz(this, false))
+                            Numerator numerator = numeratory[0];
+                            int wydanyNumer = numerator.Numer;
+                            numerator.Numer++;
+                            if (numerator.Zapisz(this, false))
                             {
-                                numer = "ZPc " + tmp2.ToString().PadLeft(4, '0') + "/M" + data.Month.ToString().PadLeft(2, '0') + "/" + data.Year;
+                                numer = "ZPc " + wydanyNumer.ToString().PadLeft(4, '0') + "/M" + data.Month.ToString().PadLeft(2, '0') + "/" + data.Year;
                                 return true;
                             }
                             else
@@ -633,16 +633,16 @@ namespace adBazaProdukcja
                     // week 1 being the week that holds January 1 and weeks starting on Monday. A
                     // date late in December can therefore get week 53, but the year part still
                     // comes from data.Year.
-                    int week2 = ciCurr.Calendar.GetWeekOfYear(data, CalendarWeekRule.FirstDay, System.DayOfWeek.Monday);
+                    int tydzien = ciCurr.Calendar.GetWeekOfYear(data, CalendarWeekRule.FirstDay, System.DayOfWeek.Monday);
 
-                    if (Numerator.Wczytaj_WgRoku(out Numerator[] num, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
+                    if (Numerator.Wczytaj_WgRoku(out Numerator[] numeratory, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
                     {
-                        if (num.Count() == 0)
+                        if (numeratory.Count() == 0)
                         {
                             Numerator numerator = new Numerator(this, null) { Id = 0, Numer = 2, Rok = dataDoOperacji.Value, TypObiektu = TypObiektu.ZlecenieProdukcjiCyklicznej };
                             if (numerator.Zapisz(this, false))
                             {
-                                numer = "ZPc 0001/T" + week2.ToString().PadLeft(2, '0') + "/" + data.Year;
+                                numer = "ZPc 0001/T" + tydzien.ToString().PadLeft(2, '0') + "/" + data.Year;
                                 return true;
                             }
                             numer = "";
@@ -650,12 +650,12 @@ namespace adBazaProdukcja
                         }
                         else
                         {
-                            Numerator tmp = num[0];
-                            int tmp2 = tmp.Numer;
-                            tmp.Numer++;
-                            if (tmp.Zapisz(this, false))
+                            Numerator numerator = numeratory[0];
+                            int wydanyNumer = numerator.Numer;
+                            numerator.Numer++;
+                            if (numerator.Zapisz(this, false))
                             {
-                                numer = "ZPc " + tmp2.ToString().PadLeft(4, '0') + "/T" + week2.ToString().PadLeft(2, '0') + "/" + data.Year;
+                                numer = "ZPc " + wydanyNumer.ToString().PadLeft(4, '0') + "/T" + tydzien.ToString().PadLeft(2, '0') + "/" + data.Year;
                                 return true;
                             }
                             numer = "";
@@ -675,9 +675,9 @@ namespace adBazaProdukcja
             {
                 try
                 {
-                    if (Numerator.Wczytaj_WgRoku(out Numerator[] num, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
+                    if (Numerator.Wczytaj_WgRoku(out Numerator[] numeratory, this, dataDoOperacji.Value, TypObiektu.ZlecenieProdukcjiCyklicznej))
                     {
-                        if (num.Count() == 0)
+                        if (numeratory.Count() == 0)
                         {
                             Numerator numerator = new Numerator(this, null) { Id = 0, Numer = 2, Rok = dataDoOperacji.Value, TypObiektu = TypObiektu.ZlecenieProdukcjiCyklicznej };
                             if (numerator.Zapisz(this, false))
@@ -692,12 +692,12 @@ namespace adBazaProdukcja
                         }
                         else
                         {
-                            Numerator tmp = num[0];
-                            int tmp2 = tmp.Numer;
-                            tmp.Numer++;
-                            if (tmp.Zapisz(this, false))
+                            Numerator numerator = numeratory[0];
+                            int wydanyNumer = numerator.Numer;
+                            numerator.Numer++;
+                            if (numerator.Zapisz(this, false))
                             {
-                                numer = "ZPc " + tmp2.ToString().PadLeft(4, '0') + "/D" + data.DayOfYear.ToString().PadLeft(3, '0') + "/" + data.Year;
+                                numer = "ZPc " + wydanyNumer.ToString().PadLeft(4, '0') + "/D" + data.DayOfYear.ToString().PadLeft(3, '0') + "/" + data.Year;
                                 return true;
                             }
                             numer = "";
