@@ -46,8 +46,7 @@ namespace dordaVio.Encje
                         IKontrahentERP k;
                         // The message from the fetch is dropped, so callers only see null on
                         // failure.
-                        bool b = Baza.Kontrahenci.PobierzKontrahenta(out k, out komunikat, Kontrahent_Id);
-                        if (b)
+                        if (Baza.Kontrahenci.PobierzKontrahenta(out k, out komunikat, Kontrahent_Id))
                         {
                             kontrahent = k;
                             return kontrahent;
@@ -90,8 +89,7 @@ namespace dordaVio.Encje
                     {
                         string komunikat;
                         ICechaKontrahentaERP t;
-                        bool b = Baza.CechyKontrahenta.PobierzCecheKontrahenta(out t, out komunikat, Cecha_Id);
-                        if (b)
+                        if (Baza.CechyKontrahenta.PobierzCecheKontrahenta(out t, out komunikat, Cecha_Id))
                         {
                             cechaKontrahenta = t;
                             return cechaKontrahenta;

@@ -44,8 +44,7 @@ namespace dordaVio.Encje
                         IPracownikERP k;
                         // The message from the fetch is dropped, so callers only see null on
                         // failure.
-                        bool b = Baza.Pracownicy.PobierzPracownika(out k, out komunikat, Pracownik_Id);
-                        if (b)
+                        if (Baza.Pracownicy.PobierzPracownika(out k, out komunikat, Pracownik_Id))
                         {
                             pracownik = k;
                             return pracownik;
@@ -88,8 +87,7 @@ namespace dordaVio.Encje
                     {
                         string komunikat;
                         ICechaPracownikaERP t;
-                        bool b = Baza.CechyPracownika.PobierzCechePracownika(out t, out komunikat, Cecha_Id);
-                        if (b)
+                        if (Baza.CechyPracownika.PobierzCechePracownika(out t, out komunikat, Cecha_Id))
                         {
                             cechaPracownika = t;
                             return cechaPracownika;

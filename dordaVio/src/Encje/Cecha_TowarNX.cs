@@ -42,8 +42,7 @@ namespace dordaVio.Encje
                     {
                         string komunikat;
                         ITowarERP t;
-                        bool b = Baza.Towary.PobierzTowar(out t, out komunikat, Towar_Id);
-                        if (b)
+                        if (Baza.Towary.PobierzTowar(out t, out komunikat, Towar_Id))
                         {
                             towar = t;
                             return towar;
@@ -86,8 +85,7 @@ namespace dordaVio.Encje
                     {
                         string komunikat;
                         ICechaTowaruERP t;
-                        bool b = Baza.CechyTowaru.PobierzCecheTowaru(out t, out komunikat, CechaTowaru_Id);
-                        if (b)
+                        if (Baza.CechyTowaru.PobierzCecheTowaru(out t, out komunikat, CechaTowaru_Id))
                         {
                             cechaTowaru = t;
                             return cechaTowaru;

@@ -47,8 +47,7 @@ namespace dordaVio.Encje
                     {
                         string komunikat;
                         IPozycjaDokumentuERP k;
-                        bool b = Baza.PozycjeDokumentu.PobierzPozycjeDokumentu(out k, out komunikat, PozycjaDokumentu_Id);
-                        if (b)
+                        if (Baza.PozycjeDokumentu.PobierzPozycjeDokumentu(out k, out komunikat, PozycjaDokumentu_Id))
                         {
                             pozycjaDokumentu = k;
                             return pozycjaDokumentu;
@@ -89,8 +88,7 @@ namespace dordaVio.Encje
                         IDokMagRuchERP w;
                         // The parent is fetched as kind NONE. The same id with another kind
                         // passed to PobierzRuch may resolve differently.
-                        bool b = Baza.DokMagRuchy.PobierzRuch(out w, out komunikat, NadRuch_Id, RodzajDokMagRuchuERP.NONE);
-                        if (b)
+                        if (Baza.DokMagRuchy.PobierzRuch(out w, out komunikat, NadRuch_Id, RodzajDokMagRuchuERP.NONE))
                         {
                             nadRuch = w;
                             return nadRuch;
@@ -126,8 +124,7 @@ namespace dordaVio.Encje
                     IDokMagRuchERP[] w;
                     // A failed fetch returns null, not an empty array, so callers must handle null
                     // separately from "no children".
-                    bool b = Baza.DokMagRuchy.PobierzPodRuchyRuchu(out w, out komunikat, this);
-                    if (b)
+                    if (Baza.DokMagRuchy.PobierzPodRuchyRuchu(out w, out komunikat, this))
                     {
                         podRuchy = w;
                         return podRuchy;
@@ -155,8 +152,7 @@ namespace dordaVio.Encje
                 {
                     string komunikat;
                     IDokMagRuchERP[] w;
-                    bool b = Baza.DokMagRuchy.PobierzSerieRuchu(out w, out komunikat, this);
-                    if (b)
+                    if (Baza.DokMagRuchy.PobierzSerieRuchu(out w, out komunikat, this))
                     {
                         ruchySerii = w;
                         return ruchySerii;
@@ -192,8 +188,7 @@ namespace dordaVio.Encje
                     {
                         string komunikat;
                         ITowarERP t;
-                        bool b = Baza.Towary.PobierzTowar(out t, out komunikat, Towar_Id);
-                        if (b)
+                        if (Baza.Towary.PobierzTowar(out t, out komunikat, Towar_Id))
                         {
                             towar = t;
                             return towar;
@@ -231,8 +226,7 @@ namespace dordaVio.Encje
                     {
                         string komunikat;
                         IMagazynERP m;
-                        bool b = Baza.Magazyny.PobierzMagazyn(out m, out komunikat, Magazyn_Id);
-                        if (b)
+                        if (Baza.Magazyny.PobierzMagazyn(out m, out komunikat, Magazyn_Id))
                         {
                             magazyn = m;
                             return magazyn;
@@ -270,8 +264,7 @@ namespace dordaVio.Encje
                         string komunikat;
                         IDokMagRuchERP m;
                         // The series start is fetched as kind PoczatekSerii, using the series id.
-                        bool b = Baza.DokMagRuchy.PobierzRuch(out m, out komunikat, SeriaId, RodzajDokMagRuchuERP.PoczatekSerii);
-                        if (b)
+                        if (Baza.DokMagRuchy.PobierzRuch(out m, out komunikat, SeriaId, RodzajDokMagRuchuERP.PoczatekSerii))
                         {
                             poczatekSerii = m;
                             return poczatekSerii;
