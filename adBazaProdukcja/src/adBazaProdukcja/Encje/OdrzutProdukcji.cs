@@ -615,8 +615,7 @@ namespace adBazaProdukcja.Encje
                 foreach (int[] idsPager in ids.Pagination(10000))
                 {
                     OdrzutProdukcji[] odpowiedz;
-                    bool _returnValue = WczytajOdrzutyPaletyWgIdsPaletPart(out odpowiedz, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, idsPager);
-                    if (!_returnValue)
+                    if (!WczytajOdrzutyPaletyWgIdsPaletPart(out odpowiedz, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, idsPager))
                     {
                         encje = null;
                         return false;
@@ -687,8 +686,7 @@ namespace adBazaProdukcja.Encje
                 foreach (int[] idsPager in ids.Pagination(10000))
                 {
                     OdrzutProdukcji[] odpowiedz;
-                    bool _returnValue = WczytajOdrzutyPaletyWgIdsDokumentowPart(out odpowiedz, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, idsPager);
-                    if (!_returnValue)
+                    if (!WczytajOdrzutyPaletyWgIdsDokumentowPart(out odpowiedz, bazaProdukcji, bazaMagazyn, bazaKadry, buffor, idsPager))
                     {
                         encje = null;
                         return false;
@@ -813,8 +811,7 @@ namespace adBazaProdukcja.Encje
                 foreach (string[] kodyPager in kody.Pagination(2000))
                 {
                     OdrzutProdukcji[] odpowiedz;
-                    bool _returnValue = WczytajOdrzutyPaletTowaruDostawyPrzedAkceptacjaPart(out odpowiedz, bazaProdukcji, bazaMagazyn, bazaKadry, towarId, kodyPager, magazynWejsciaId);
-                    if (!_returnValue)
+                    if (!WczytajOdrzutyPaletTowaruDostawyPrzedAkceptacjaPart(out odpowiedz, bazaProdukcji, bazaMagazyn, bazaKadry, towarId, kodyPager, magazynWejsciaId))
                     {
                         encje = null;
                         return false;
