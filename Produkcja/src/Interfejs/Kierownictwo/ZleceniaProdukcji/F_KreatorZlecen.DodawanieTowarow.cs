@@ -171,7 +171,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             }
                         }
 
-                        System.Type fff = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
+                        System.Type formType = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
                         try
                         {
                             // Any wait form still showing is closed first, so a new one can be
@@ -187,7 +187,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                             }
 
-                            SplashScreenManager.ShowForm(this, fff, false, false);
+                            SplashScreenManager.ShowForm(this, formType, false, false);
                             SplashScreenManager.Default.SetWaitFormCaption("Proszę czekać...");
                             SplashScreenManager.Default.SetWaitFormDescription("Trwa wylicznie pozycji");
                         }

@@ -441,13 +441,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
             try
             {
-            var x1 = new Excel.Application();
+            var excel = new Excel.Application();
             // GetTempFileName creates an empty file. Appending the suffix produces a second path,
             // and the export writes there.
             string plik = Path.GetTempFileName()+"_zrzut.xls";
             f_rozbite.ExportToXls(plik);
-            var wb = x1.Workbooks.OpenXML(plik);
-            x1.Visible = true;
+            var wb = excel.Workbooks.OpenXML(plik);
+            excel.Visible = true;
             }
             catch
             {

@@ -30,27 +30,27 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // when no order touches it.
             foreach (var mg in mag) if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == mg) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, mg, 0, 0));
 
-            foreach (var __poz in poz)
+            foreach (var pozycja in poz)
             {
-                if (!__poz.Anulowana)
+                if (!pozycja.Anulowana)
                 {
-                    decimal a = __poz.Ilosc_Zlecenia;
+                    decimal a = pozycja.Ilosc_Zlecenia;
                     // Allocations in progress or done whose production has not started are taken
                     // off the ordered amount. All others leave the full amount counted.
-                    foreach (var prz in __poz.Przydziały) if ((prz.StatusPrzydzialu == StatusPrzydzialu.W_tolku || prz.StatusPrzydzialu == StatusPrzydzialu.Zakończone) && prz.Produkcja != null && prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji) a -= prz.Ilosc;
+                    foreach (var prz in pozycja.Przydziały) if ((prz.StatusPrzydzialu == StatusPrzydzialu.W_tolku || prz.StatusPrzydzialu == StatusPrzydzialu.Zakończone) && prz.Produkcja != null && prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji) a -= prz.Ilosc;
                     // Rows are keyed by item, delivery code and warehouse. Single relies on this
                     // check having kept that key unique.
-                    if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWyjscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, __poz.Hala.MagazynWyjscia_Id, a , 0));
-                    else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWyjscia_Id).Item4 += a;
+                    if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == pozycja.Hala.MagazynWyjscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, pozycja.Hala.MagazynWyjscia_Id, a , 0));
+                    else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == pozycja.Hala.MagazynWyjscia_Id).Item4 += a;
                 }
                 else
                 {
                     decimal b = 0;
                     // On a cancelled line only live allocations still planned, or with no
                     // production yet, keep stock tied to the output warehouse.
-                    foreach (var prz in __poz.Przydziały) if (prz.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && (prz.Produkcja == null || prz.Produkcja != null && prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)) b += prz.Ilosc;
-                    if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWyjscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, __poz.Hala.MagazynWyjscia_Id, b, 0));
-                    else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWyjscia_Id).Item4 += b;
+                    foreach (var prz in pozycja.Przydziały) if (prz.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany && (prz.Produkcja == null || prz.Produkcja != null && prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)) b += prz.Ilosc;
+                    if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == pozycja.Hala.MagazynWyjscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, pozycja.Hala.MagazynWyjscia_Id, b, 0));
+                    else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == pozycja.Hala.MagazynWyjscia_Id).Item4 += b;
                 }
             }
 
@@ -62,17 +62,17 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             buffor2.ZaladujNormyProdukcji(poz.Select(p => p.NormaProdukcji_Id).ToArray());
             buffor2.ZaladujTowaryGTZbuforowanychNormProdukcji();
 
-            foreach (var __poz in poz)
+            foreach (var pozycja in poz)
             {
                 // A null kod means all delivery codes. Otherwise only input-side lines with the
                 // same trimmed code count.
-                if (kod == null || __poz.KodDostawy.Trim() == kod)
+                if (kod == null || pozycja.KodDostawy.Trim() == kod)
                 {
-                    foreach (var sklad in adBazaProdukcja.BazaSubiektExt.Skladniki(buffor2.GetTowarGT(__poz.IdTw_Sub), __poz.NormaProdukcji, buffor2).Where(s => s.SkladnikKompletu_Id == twId))
+                    foreach (var sklad in adBazaProdukcja.BazaSubiektExt.Skladniki(buffor2.GetTowarGT(pozycja.IdTw_Sub), pozycja.NormaProdukcji, buffor2).Where(s => s.SkladnikKompletu_Id == twId))
                     {
                         // Lines already fully assigned add no open demand, but their allocations
                         // are still walked below.
-                        if (__poz.Ilosc_Zlecenia - __poz.Przypisano > 0)
+                        if (pozycja.Ilosc_Zlecenia - pozycja.Przypisano > 0)
                         {
                             decimal br = 0;
                             // Demand still to assign on the order line, converted through the
@@ -80,27 +80,27 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             // then into the component's unit. Example: 10 left, product factor 2,
                             // 3 per product, component factor 1 gives 10 / 2 * 3 * 1 = 15. A
                             // cancelled line adds 0.
-                            if (!__poz.Anulowana) br = ((__poz.Ilosc_Zlecenia - __poz.Przypisano) / buffor2.GetTowarGT(__poz.IdTw_Sub).PrzelicznikJm * sklad.Ilosc) * buffor2.GetTowarGT(sklad.SkladnikKompletu_Id).PrzelicznikJm;
+                            if (!pozycja.Anulowana) br = ((pozycja.Ilosc_Zlecenia - pozycja.Przypisano) / buffor2.GetTowarGT(pozycja.IdTw_Sub).PrzelicznikJm * sklad.Ilosc) * buffor2.GetTowarGT(sklad.SkladnikKompletu_Id).PrzelicznikJm;
 
-                            if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWejscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, __poz.Hala.MagazynWejscia_Id, 0, Math.Max(0, br)));
-                            else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWejscia_Id).Item5 += Math.Max(0, br);
+                            if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == pozycja.Hala.MagazynWejscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, pozycja.Hala.MagazynWejscia_Id, 0, Math.Max(0, br)));
+                            else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == pozycja.Hala.MagazynWejscia_Id).Item5 += Math.Max(0, br);
                         }
 
-                        foreach (var prz in __poz.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany))
+                        foreach (var prz in pozycja.Przydziały.Where(p => p.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany))
                         {
                             if (prz.Produkcja == null || prz.Produkcja.StatusProdukcji == StatusProdukcji.Do_Akceptacji)
                             {
-                                decimal dd = (prz.Ilosc / buffor2.GetTowarGT(__poz.IdTw_Sub).PrzelicznikJm * sklad.Ilosc) * buffor2.GetTowarGT(sklad.SkladnikKompletu_Id).PrzelicznikJm;
+                                decimal dd = (prz.Ilosc / buffor2.GetTowarGT(pozycja.IdTw_Sub).PrzelicznikJm * sklad.Ilosc) * buffor2.GetTowarGT(sklad.SkladnikKompletu_Id).PrzelicznikJm;
                                 decimal di = 0;
 
-                                if (__poz.NormaProdukcji != null && (__poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
-                                                                     __poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
-                                                                     __poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
-                                                                     __poz.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
-                                                                     (__poz.NormaProdukcji == null && (__poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga || 
-                                                                                                       __poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
-                                                                                                       __poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
-                                                                                                       __poz.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM))
+                                if (pozycja.NormaProdukcji != null && (pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.Wymaga ||
+                                                                     pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaBezMM ||
+                                                                     pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProste ||
+                                                                     pozycja.NormaProdukcji.RodzajPrzygotowania == RodzajPrzygotowania.WymagaProsteBezMM) ||
+                                                                     (pozycja.NormaProdukcji == null && (pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.Wymaga || 
+                                                                                                       pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaBezMM ||
+                                                                                                       pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProste ||
+                                                                                                       pozycja.RodzajPrzygotowania_z_reki == RodzajPrzygotowania.WymagaProsteBezMM))
                                                                                                        )
                                 {
                                     // For these preparation kinds, stock already issued or moved
@@ -113,8 +113,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                                 // Math.Max clamps at zero, so an allocation whose issues exceed
                                 // its requirement never lowers the warehouse total.
-                                if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWejscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, __poz.Hala.MagazynWejscia_Id, 0, Math.Max(0, dd - di)));
-                                else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == __poz.Hala.MagazynWejscia_Id).Item5 += Math.Max(0, dd - di);
+                                if (stanMagazynowyPP.Count(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == pozycja.Hala.MagazynWejscia_Id) == 0) stanMagazynowyPP.Add(new Tuple2<int, string, int, decimal, decimal>(twId, kod, pozycja.Hala.MagazynWejscia_Id, 0, Math.Max(0, dd - di)));
+                                else stanMagazynowyPP.Single(s => s.Item1 == twId && s.Item2 == kod && s.Item3 == pozycja.Hala.MagazynWejscia_Id).Item5 += Math.Max(0, dd - di);
                             }
                         }
                     }
@@ -130,7 +130,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         /// </summary>
         void RozbitaLista()
         {
-            Type fff = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
+            Type formType = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
             try
             {
                 try
@@ -143,7 +143,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 {
                 }
 
-                DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, fff, false, false);
+                DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, formType, false, false);
                 DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Proszę czekać...");
                 DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Trwa analiza zamówień");
             }
@@ -161,40 +161,40 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             
             buffor2.WyczyscBufory(false, false);
 
-            foreach (var __poz in wybranePozycje.Where(p => p.DecimalTag > 0))
+            foreach (var pozycja in wybranePozycje.Where(p => p.DecimalTag > 0))
             {
                 Hala hala = null;
                 // Tag2 holds a Stanowisko. When it is set, only its hall's output warehouse is
                 // listed for the line.
-                if (__poz.Tag2 != null) hala = ((Stanowisko)__poz.Tag2).Hala;
+                if (pozycja.Tag2 != null) hala = ((Stanowisko)pozycja.Tag2).Hala;
 
                 var mg = magWyrobow.ToArray();
                 if (hala != null) mg = mg.Where(m => m.Id == hala.MagazynWyjscia_Id).ToArray();
 
-                var nn = f_rozbite.Nodes.Add(__poz.Towar.Symbol, __poz.Towar.Nazwa, __poz.Opis, __poz.NumerSeryjny, __poz.DecimalTag, __poz.DecimalTag,
-                                             __poz.Towar.PrzelicznikJm == 1 ? __poz.Towar.Jm : __poz.Towar.JmPrzelicznika, __poz.Towar.Rodzaj.ToString(), 
+                var nn = f_rozbite.Nodes.Add(pozycja.Towar.Symbol, pozycja.Towar.Nazwa, pozycja.Opis, pozycja.NumerSeryjny, pozycja.DecimalTag, pozycja.DecimalTag,
+                                             pozycja.Towar.PrzelicznikJm == 1 ? pozycja.Towar.Jm : pozycja.Towar.JmPrzelicznika, pozycja.Towar.Rodzaj.ToString(), 
                                              string.Join(", ", mg.Select(m => m.Symbol).ToArray()), 
-                                             __poz.BoolTag ? (decimal?)null : __poz.DecimalTag2, __poz.Towar.StanMin, 
-                                             !f_rozbijPozycje.Checked ? Math.Max(0, __poz.Ilosc) : Math.Max(0, __poz.Ilosc));
+                                             pozycja.BoolTag ? (decimal?)null : pozycja.DecimalTag2, pozycja.Towar.StanMin, 
+                                             !f_rozbijPozycje.Checked ? Math.Max(0, pozycja.Ilosc) : Math.Max(0, pozycja.Ilosc));
 
 
-                nn.Tag = __poz.Towar;
-                __poz.Towar.Tag = __poz.Tag;
-                __poz.Towar.Tag2 = __poz.Tag2;
+                nn.Tag = pozycja.Towar;
+                pozycja.Towar.Tag = pozycja.Tag;
+                pozycja.Towar.Tag2 = pozycja.Tag2;
                 // Lines with Id <= 0 keep no back-reference on the goods.
-                __poz.Towar.Tag3 = __poz.Id <= 0 ? null : __poz;
+                pozycja.Towar.Tag3 = pozycja.Id <= 0 ? null : pozycja;
 
                 // Kompletowanie
-                decimal bbb = !f_rozbijPozycje.Checked ? Math.Max(0, __poz.Ilosc) : Math.Max(0, __poz.Ilosc);
+                decimal ilosc = !f_rozbijPozycje.Checked ? Math.Max(0, pozycja.Ilosc) : Math.Max(0, pozycja.Ilosc);
                 // Components are expanded only for a positive quantity. The norm is taken from
                 // Towar.Tag, copied there two lines above.
-                if (__poz.Ilosc > 0)
-                    foreach (var sklad in adBazaProdukcja.BazaSubiektExt.Skladniki(__poz.Towar, (adBazaProdukcja.Encje.NormaProdukcji)__poz.Towar.Tag, buffor))
+                if (pozycja.Ilosc > 0)
+                    foreach (var sklad in adBazaProdukcja.BazaSubiektExt.Skladniki(pozycja.Towar, (adBazaProdukcja.Encje.NormaProdukcji)pozycja.Towar.Tag, buffor))
                     {
-                        WstawKomplet(nn, sklad, bbb, __poz.NumerSeryjny, __poz.Opis, hala);
+                        WstawKomplet(nn, sklad, ilosc, pozycja.NumerSeryjny, pozycja.Opis, hala);
                     }
                   
-                if (bbb > 0) nn.Expanded = true;
+                if (ilosc > 0) nn.Expanded = true;
             }
 
             try
@@ -223,9 +223,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         /// Walks the tree recursively. Services and nodes without demand recorded for their item
         /// are left blank, but their children are still visited.
         /// </summary>
-        void UstawZapotrzebowanie(TreeListNode[] ttnn)
+        void UstawZapotrzebowanie(TreeListNode[] wezly)
         {
-            foreach (var t in ttnn)
+            foreach (var t in wezly)
             {
                 if (t.Tag != null && t.Tag is ITowarERP && ((ITowarERP)t.Tag).Rodzaj != RodzajTowaruERP.Usluga)
                 {
