@@ -31,11 +31,6 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         /// </summary>
         private void WstawBrygadzistow(int r, int c, tordeTo.Encje.IPozycjaDokumentuERP poz, bool nowoWstawiana)
         {
-            var ce = new
-            {
-                poz = poz,
-                fxy = this
-            };
             DataGridViewLinkCell d = new DataGridViewLinkCell();
             d.Style.Font = f_ilosciPozycji.DefaultCellStyle.Font;
             d.ActiveLinkColor = f_ilosciPozycji.DefaultCellStyle.SelectionForeColor;
@@ -45,31 +40,31 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // exactly one team. The order is the single available team (only for a newly inserted
             // line), then the standard's default team, then the buffered per-item hint, then the
             // RI suggestion. If none applies, the cell shows "(wybierz)".
-            if (ce.poz.Tag2 == null)
+            if (poz.Tag2 == null)
             {
                 // A standard with an empty Brygady list counts as no standard, so every team in
                 // brygadzisci is allowed.
-                if (ce.poz.Tag == null || ((NormaProdukcji)ce.poz.Tag).Brygady.Count() == 0)
+                if (poz.Tag == null || ((NormaProdukcji)poz.Tag).Brygady.Count() == 0)
                 {
                     // The single-team shortcut applies only when nowoWstawiana is true, so a line
                     // rebuilt after a menu click is not silently reassigned.
-                    if (nowoWstawiana && brygadzisci.Count() == 1) { ce.poz.Tag2 = brygadzisci[0]; d.Value = ce.poz.Tag2; }
+                    if (nowoWstawiana && brygadzisci.Count() == 1) { poz.Tag2 = brygadzisci[0]; d.Value = poz.Tag2; }
                     else
                     {
-                        if (ce.poz.Tag != null && ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada != null && brygadzisci.Where(b => b.Id == ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada_Id).Count() == 1)
+                        if (poz.Tag != null && ((NormaProdukcji)poz.Tag).DomyslnaBrygada != null && brygadzisci.Where(b => b.Id == ((NormaProdukcji)poz.Tag).DomyslnaBrygada_Id).Count() == 1)
                         {
-                            ce.poz.Tag2 = brygadzisci.Single(b => b.Id == ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada_Id);
-                            d.Value = ce.poz.Tag2;
+                            poz.Tag2 = brygadzisci.Single(b => b.Id == ((NormaProdukcji)poz.Tag).DomyslnaBrygada_Id);
+                            d.Value = poz.Tag2;
                         }
                         else
                         {
                             // Single, not First, is safe here only because the same condition
                             // demands exactly one team with Indeks_Asortyment equal to the item.
-                            if (buffor.GetPodpowiadanyBrygadzistaTw(ce.poz.Towar_Id) != 0 && brygadzisci.Where(b => b.Indeks_Asortyment == ce.poz.Towar_Id).Count() == 1) { ce.poz.Tag2 = brygadzisci.Single(b => b.Indeks_Asortyment == ce.poz.Towar_Id); d.Value = ce.poz.Tag2; }
+                            if (buffor.GetPodpowiadanyBrygadzistaTw(poz.Towar_Id) != 0 && brygadzisci.Where(b => b.Indeks_Asortyment == poz.Towar_Id).Count() == 1) { poz.Tag2 = brygadzisci.Single(b => b.Indeks_Asortyment == poz.Towar_Id); d.Value = poz.Tag2; }
                             else
                             {
-                                if (RI.PodpowiedzBrygadziste(out adBazaProdukcja.Encje.Stanowisko brRI, brygadzisci, ce.poz.Towar) && brRI != null) { ce.poz.Tag2 = brRI; d.Value = ce.poz.Tag2; }
-                                else { ce.poz.Tag2 = null; d.Value = "(wybierz)"; }
+                                if (RI.PodpowiedzBrygadziste(out adBazaProdukcja.Encje.Stanowisko brRI, brygadzisci, poz.Towar) && brRI != null) { poz.Tag2 = brRI; d.Value = poz.Tag2; }
+                                else { poz.Tag2 = null; d.Value = "(wybierz)"; }
                             }
                         }
                     }
@@ -78,36 +73,36 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 {
                     // When the standard restricts teams and exactly one of them is among
                     // brygadzisci, that team wins before the default team is considered.
-                    if (brygadzisci.Where(b => ((NormaProdukcji)ce.poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0).Count() == 1)
+                    if (brygadzisci.Where(b => ((NormaProdukcji)poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0).Count() == 1)
                     {
-                        ce.poz.Tag2 = brygadzisci.First(b => ((NormaProdukcji)ce.poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0);
-                        d.Value = ce.poz.Tag2;
+                        poz.Tag2 = brygadzisci.First(b => ((NormaProdukcji)poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0);
+                        d.Value = poz.Tag2;
                     }
                     else
                     {
                         // The default team is taken only if it is also on the standard's Brygady
                         // list.
-                        if (ce.poz.Tag != null && ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada != null && brygadzisci.Where(b => b.Id == ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada_Id && ((NormaProdukcji)ce.poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0).Count() == 1)
+                        if (poz.Tag != null && ((NormaProdukcji)poz.Tag).DomyslnaBrygada != null && brygadzisci.Where(b => b.Id == ((NormaProdukcji)poz.Tag).DomyslnaBrygada_Id && ((NormaProdukcji)poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0).Count() == 1)
                         {
-                            ce.poz.Tag2 = brygadzisci.Single(b => b.Id == ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada_Id);
-                            d.Value = ce.poz.Tag2;
+                            poz.Tag2 = brygadzisci.Single(b => b.Id == ((NormaProdukcji)poz.Tag).DomyslnaBrygada_Id);
+                            d.Value = poz.Tag2;
                         }
                         else
                         {
                             // This check compares against Tag2_StanowiskoId while Tag2 is still
                             // null on this path, so it depends on what that property returns for
                             // no team.
-                            if (buffor.GetPodpowiadanyBrygadzistaTw(ce.poz.Towar_Id) != 0 && brygadzisci.Where(b => b.Indeks_Asortyment == ce.poz.Towar_Id).Count() == 1 && ((NormaProdukcji)ce.poz.Tag).Brygady.Where(br => br.Stanowisko_Id == ce.poz.Tag2_StanowiskoId).Count() == 1)
+                            if (buffor.GetPodpowiadanyBrygadzistaTw(poz.Towar_Id) != 0 && brygadzisci.Where(b => b.Indeks_Asortyment == poz.Towar_Id).Count() == 1 && ((NormaProdukcji)poz.Tag).Brygady.Where(br => br.Stanowisko_Id == poz.Tag2_StanowiskoId).Count() == 1)
                             {
-                                ce.poz.Tag2 = brygadzisci.Single(b => b.Indeks_Asortyment == ce.poz.Towar_Id);
-                                d.Value = ce.poz.Tag2;
+                                poz.Tag2 = brygadzisci.Single(b => b.Indeks_Asortyment == poz.Towar_Id);
+                                d.Value = poz.Tag2;
                             }
                             else
                             {
                                 // The RI suggestion is accepted only when it appears exactly once
                                 // in the standard's Brygady list.
-                                if (RI.PodpowiedzBrygadziste(out adBazaProdukcja.Encje.Stanowisko brRI, brygadzisci, ce.poz.Towar) && brRI != null && ((NormaProdukcji)ce.poz.Tag).Brygady.Where(br => br.Stanowisko_Id == brRI.Id).Count() == 1) { ce.poz.Tag2 = brRI; d.Value = ce.poz.Tag2; }
-                                else { ce.poz.Tag2 = null; d.Value = "(wybierz)"; }
+                                if (RI.PodpowiedzBrygadziste(out adBazaProdukcja.Encje.Stanowisko brRI, brygadzisci, poz.Towar) && brRI != null && ((NormaProdukcji)poz.Tag).Brygady.Where(br => br.Stanowisko_Id == brRI.Id).Count() == 1) { poz.Tag2 = brRI; d.Value = poz.Tag2; }
+                                else { poz.Tag2 = null; d.Value = "(wybierz)"; }
                             }
                         }
                     }
@@ -118,14 +113,14 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // A team is already stored, so it is kept only while it is still in brygadzisci
                 // and, with a non-empty standard, also on its Brygady list. Otherwise it is
                 // cleared, for example after the standard was changed.
-                if (ce.poz.Tag == null || ((NormaProdukcji)ce.poz.Tag).Brygady.Count() == 0) { if (brygadzisci.Where(b => b.Id == ce.poz.Tag2_StanowiskoId).Count() == 0) { ce.poz.Tag2 = null; d.Value = "(wybierz)"; } else d.Value = ce.poz.Tag2; }
+                if (poz.Tag == null || ((NormaProdukcji)poz.Tag).Brygady.Count() == 0) { if (brygadzisci.Where(b => b.Id == poz.Tag2_StanowiskoId).Count() == 0) { poz.Tag2 = null; d.Value = "(wybierz)"; } else d.Value = poz.Tag2; }
                 else
                 {
-                    if (brygadzisci.Where(b => b.Id == ce.poz.Tag2_StanowiskoId && ((NormaProdukcji)ce.poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0).Count() == 0)
+                    if (brygadzisci.Where(b => b.Id == poz.Tag2_StanowiskoId && ((NormaProdukcji)poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0).Count() == 0)
                     {
-                        ce.poz.Tag2 = null; d.Value = "(wybierz)";
+                        poz.Tag2 = null; d.Value = "(wybierz)";
                     }
-                    else d.Value = ce.poz.Tag2;
+                    else d.Value = poz.Tag2;
                 }
             }
             // The menu is attached to the cell through d.Tag. Its own Tag carries the cell and the
@@ -133,29 +128,29 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             ContextMenuStrip cms = new ContextMenuStrip();
             cms.ShowCheckMargin = true;
             cms.ShowImageMargin = false;
-            cms.Tag = new Tuple<DataGridViewLinkCell, tordeTo.Encje.IPozycjaDokumentuERP>(d, ce.poz); d.Tag = cms;
+            cms.Tag = new Tuple<DataGridViewLinkCell, tordeTo.Encje.IPozycjaDokumentuERP>(d, poz); d.Tag = cms;
             ToolStripMenuItem tsmi = new ToolStripMenuItem();
             tsmi.Text = "(wybierz)";
             // The "(wybierz)" entry carries a dummy Stanowisko with Id 0. Brygadzista_Click treats
             // any Id of 0 or less as clearing the choice.
             tsmi.Tag = new Tuple<ContextMenuStrip, adBazaProdukcja.Encje.Stanowisko>(cms, new adBazaProdukcja.Encje.Stanowisko(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry) { Id = 0 });
             tsmi.Click += new EventHandler(Brygadzista_Click);
-            tsmi.Checked = ce.poz.Tag2 == null;
+            tsmi.Checked = poz.Tag2 == null;
             cms.Items.Add(tsmi);
             if (!Ustawienia.Handler.ParametryOgolne.ProdukcjaHalami)
             {
                 // Flat list, sorted by display text. It is restricted to the standard's teams when
                 // the standard lists any.
-                IEnumerable<adBazaProdukcja.Encje.Stanowisko> prBrygadzisci = ce.poz.Tag != null && ((NormaProdukcji)ce.poz.Tag).Brygady.Count() != 0 ? brygadzisci.Where(b => ((NormaProdukcji)ce.poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0) : brygadzisci;
+                IEnumerable<adBazaProdukcja.Encje.Stanowisko> prBrygadzisci = poz.Tag != null && ((NormaProdukcji)poz.Tag).Brygady.Count() != 0 ? brygadzisci.Where(b => ((NormaProdukcji)poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0) : brygadzisci;
                 foreach (adBazaProdukcja.Encje.Stanowisko st in prBrygadzisci.OrderBy(b => b.ToString()))
                 {
                     ToolStripMenuItem tsmis = new ToolStripMenuItem();
                     tsmis.Text = st.ToString();
                     // Bold marks the standard's default team.
-                    if (ce.poz.Tag != null && ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada != null && st.Id == ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada_Id) { tsmis.Font = new Font(tsmis.Font, FontStyle.Bold); }
+                    if (poz.Tag != null && ((NormaProdukcji)poz.Tag).DomyslnaBrygada != null && st.Id == ((NormaProdukcji)poz.Tag).DomyslnaBrygada_Id) { tsmis.Font = new Font(tsmis.Font, FontStyle.Bold); }
                     tsmis.Tag = new Tuple<ContextMenuStrip, adBazaProdukcja.Encje.Stanowisko>(cms, st);
                     tsmis.Click += new EventHandler(Brygadzista_Click);
-                    tsmis.Checked = ce.poz.Tag2 != null && ((adBazaProdukcja.Encje.Stanowisko)ce.poz.Tag2).Id == st.Id;
+                    tsmis.Checked = poz.Tag2 != null && ((adBazaProdukcja.Encje.Stanowisko)poz.Tag2).Id == st.Id;
                     cms.Items.Add(tsmis);
                 }
             }
@@ -164,7 +159,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                 // Grouped mode places teams under one submenu per hall, ordered by location symbol
                 // and then by hall symbol. Hall items have no click handler, so only teams can be
                 // picked.
-                adBazaProdukcja.Encje.Stanowisko[] prBrygadzisci = !(ce.poz.Tag != null && ((NormaProdukcji)ce.poz.Tag).Brygady.Count() != 0) ? brygadzisci : (brygadzisci.Where(b => ((NormaProdukcji)ce.poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0).ToArray());
+                adBazaProdukcja.Encje.Stanowisko[] prBrygadzisci = !(poz.Tag != null && ((NormaProdukcji)poz.Tag).Brygady.Count() != 0) ? brygadzisci : (brygadzisci.Where(b => ((NormaProdukcji)poz.Tag).Brygady.Where(br => br.Stanowisko_Id == b.Id).Count() != 0).ToArray());
                 // GroupBy on Hala_Id then First().Hala takes the hall object from the first team
                 // of each group.
                 foreach (adBazaProdukcja.Encje.Hala h in prBrygadzisci.GroupBy(b => b.Hala_Id).Select(b => b.First().Hala).OrderBy(a => a.Lokalizacja.Symbol).ThenBy(a => a.Symbol))
@@ -172,17 +167,17 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                     ToolStripMenuItem haltsmi = new ToolStripMenuItem();
                     haltsmi.Text = h.Lokalizacja.Symbol + " \\ " + h.Symbol;
                     // A hall is shown in bold when it contains the default team.
-                    if (ce.poz.Tag != null && ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada != null && h.Id == ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada.Hala_Id) { haltsmi.Font = new Font(haltsmi.Font, FontStyle.Bold); }
+                    if (poz.Tag != null && ((NormaProdukcji)poz.Tag).DomyslnaBrygada != null && h.Id == ((NormaProdukcji)poz.Tag).DomyslnaBrygada.Hala_Id) { haltsmi.Font = new Font(haltsmi.Font, FontStyle.Bold); }
                     cms.Items.Add(haltsmi);
                     foreach (adBazaProdukcja.Encje.Stanowisko st in prBrygadzisci.Where(b => b.Hala_Id == h.Id).OrderBy(b => b.ToString()))
                     {
                         ToolStripMenuItem tsmis = new ToolStripMenuItem();
                         tsmis.Text = st.ToString();
-                        if (ce.poz.Tag != null && ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada != null && st.Id == ((NormaProdukcji)ce.poz.Tag).DomyslnaBrygada_Id) tsmis.Font = new Font(tsmis.Font, FontStyle.Bold);
+                        if (poz.Tag != null && ((NormaProdukcji)poz.Tag).DomyslnaBrygada != null && st.Id == ((NormaProdukcji)poz.Tag).DomyslnaBrygada_Id) tsmis.Font = new Font(tsmis.Font, FontStyle.Bold);
                         else tsmis.Font = new Font(tsmis.Font, FontStyle.Regular);
                         tsmis.Tag = new Tuple<ContextMenuStrip, adBazaProdukcja.Encje.Stanowisko>(cms, st);
                         tsmis.Click += new EventHandler(Brygadzista_Click);
-                        tsmis.Checked = ce.poz.Tag2 != null && ((adBazaProdukcja.Encje.Stanowisko)ce.poz.Tag2).Id == st.Id;
+                        tsmis.Checked = poz.Tag2 != null && ((adBazaProdukcja.Encje.Stanowisko)poz.Tag2).Id == st.Id;
                         haltsmi.DropDownItems.Add(tsmis);
                     }
                 }

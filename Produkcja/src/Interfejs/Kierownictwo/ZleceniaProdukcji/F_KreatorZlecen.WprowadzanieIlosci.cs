@@ -180,7 +180,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 			// Blokujemy wszystkie ZP:
 			if (wybraneZK != null)
 				foreach (tordeTo.Encje.IDokumentERP zk in wybraneZK)
-					adBazaProdukcja.Encje.Blokada.ZalozBlokade(out stop, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.Encje.TypObiektu.ZlecenieProdukcji, ((tordeTo.Encje.IEncja)zk).Id, Ustawienia.Handler.WybranyUżytkownik, 15);
+					adBazaProdukcja.Encje.Blokada.ZalozBlokade(out stop, out blokada, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, adBazaProdukcja.Encje.TypObiektu.ZlecenieProdukcji, zk.Id, Ustawienia.Handler.WybranyUżytkownik, 15);
 
 			// The grid values are copied into the position objects before the check below.
 			// DecimalTag holds Column5, DecimalTag2 holds Column7, and Ilosc holds Column9.
@@ -211,7 +211,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 				{
 					foreach (tordeTo.Encje.ITowarERP t in f.Value_Towary)
 					{
-						tordeTo.Encje.IPozycjaDokumentuERP po = Program.BazaMagazyn.PozycjeDokumentu.NowaPozycja(0, 0, 0, ((tordeTo.Encje.IEncja)t).Id, 0, 0, 0);
+						tordeTo.Encje.IPozycjaDokumentuERP po = Program.BazaMagazyn.PozycjeDokumentu.NowaPozycja(0, 0, 0, t.Id, 0, 0, 0);
 						po.Ilosc = 1;
 						// A new position starts at one unit, and its stock quantity is converted
 						// with PrzelicznikJm the same way as in the grid edit.

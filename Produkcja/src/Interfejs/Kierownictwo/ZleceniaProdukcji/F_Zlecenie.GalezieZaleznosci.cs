@@ -271,7 +271,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         p.Produkcja==null ? "" : p.Produkcja.Uwagi});
                     t.Tag = p;
                     // An assignment without a flag uses the image mapped for flag id 0.
-                    t.SelectImageIndex = FlagaIdFlagaIndex[p.FlagaWlasna == null ? (int)0 : p.FlagaWlasna_Id];
+                    t.SelectImageIndex = FlagaIdFlagaIndex[p.FlagaWlasna == null ? 0 : p.FlagaWlasna_Id];
 
                     // Pallets are listed under the assignment only when the norm corrects
                     // components by pallet owner or by individual pallet feeding. Pallet rows
@@ -307,7 +307,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         p.Produkcja==null ? "" : p.Produkcja.Uwagi}
                         );
                     t.Tag = p;
-                    t.SelectImageIndex = FlagaIdFlagaIndex[p.FlagaWlasna == null ? (int)0 : p.FlagaWlasna_Id];
+                    t.SelectImageIndex = FlagaIdFlagaIndex[p.FlagaWlasna == null ? 0 : p.FlagaWlasna_Id];
 
                     if (p.NormaProdukcji != null && (p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami || p.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                     {
