@@ -245,12 +245,12 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         if (this.adGridScheme1.Filtr5.Opcje.Count(o => ((int?)o.Wartosc) == odp.Value_Towar.Id) == 0)
                         {
                             this.adGridScheme1.Filtr5.DodajOpcje(new FiltrOpcja(odp.Value_Towar.Nazwa, odp.Value_Towar.Id, false), false, false, -1);
-                            this.adGridScheme1.Filtr5.UstawWartoscEquals((object)odp.Value_Towar.Id, false);
+                            this.adGridScheme1.Filtr5.UstawWartoscEquals(odp.Value_Towar.Id, false);
                             this.adGridScheme1.Filtr5.OpcjaDomyslna = this.adGridScheme1.Filtr5.WybranaOpcja;
                         }
                         else
                         {
-                            this.adGridScheme1.Filtr5.UstawWartoscEquals((object)odp.Value_Towar.Id, false);
+                            this.adGridScheme1.Filtr5.UstawWartoscEquals(odp.Value_Towar.Id, false);
                             this.adGridScheme1.Filtr5.OpcjaDomyslna = this.adGridScheme1.Filtr5.WybranaOpcja;
                         }
                     }

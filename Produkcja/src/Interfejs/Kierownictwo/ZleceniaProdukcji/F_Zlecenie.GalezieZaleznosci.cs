@@ -115,7 +115,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         p.Przydziały.SelectMany(x => x.Palety).Sum(x => x.IloscOdprawionaBezDokNULL),
                         IloscZlecona + zostaloDoZrobienia == 0 ? 0 : (int)(IloscWyprodukowana / (IloscZlecona + zostaloDoZrobienia) * 100),
                         !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ?
-                        (int)(IloscGotowa + gotoweZZakonczonychPrzydzialow == 0 ? 0 : (int)(WyprodukowanoZPalet / (IloscGotowa + gotoweZZakonczonychPrzydzialow) * 100)) :
+                        (IloscGotowa + gotoweZZakonczonychPrzydzialow == 0 ? 0 : (int)(WyprodukowanoZPalet / (IloscGotowa + gotoweZZakonczonychPrzydzialow) * 100)) :
                         (p.Przydziały.Where(x => x.Produkcja != null && (x.StatusPrzydzialu == StatusPrzydzialu.Zakończone || x.StatusPrzydzialu == StatusPrzydzialu.Zakończone)).Sum(x => x.Ilosc) +
                         p.Przydziały.Where(x => x.Produkcja == null).SelectMany(x => x.Palety).Sum(x => x.Ilosc)) / p.Ilosc_Zlecenia * 100,
                         (int)(p.Przydziały.Where(x => x.StatusPrzydzialu != StatusPrzydzialu.ZakonczonyAnulowany)
@@ -265,7 +265,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                                                                                                                                          : p.Produkcja.Stanowisko.Nazwa + " - (" + p.Produkcja.Pracownik + ")", 
                         p.Ilosc, p.DodatkoweInfo, ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu), p.FlagaUwonienia, p.Akordowy, (p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.W_tolku || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.Spauzowane)? (DateTime?)p.DataStartu : null, !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ?
                         (p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone ? 100 : (sumaCzasu>0 ? (int)(sumaCzasu / Math.Max(1, czasWgNormy) * 100) : 0)) :
-                        (p.Ilosc>0 ? (((p.Produkcja==null ? (decimal)p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych) / p.Ilosc) * 100) : 0)
+                        (p.Ilosc>0 ? (((p.Produkcja==null ? p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych) / p.Ilosc) * 100) : 0)
                         , p.Produkcja==null ? null : (DateTime?)p.Produkcja.DataFinalizacji,
                         p.Produkcja==null ? p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych,
                         p.Produkcja==null ? "" : p.Produkcja.Uwagi});
@@ -301,7 +301,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                                                                                                                        : p.Produkcja.Stanowisko.Nazwa + " - (" + p.Produkcja.Pracownik + ")", 
                     p.Ilosc, p.DodatkoweInfo, ExStatusPrzydziału.GetNapis(p.StatusPrzydzialu), p.FlagaUwonienia, p.Akordowy, (p.StatusPrzydzialu==StatusPrzydzialu.W_tolku || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone)? (DateTime?)p.DataStartu : null, !Ustawienia.Handler.ParametryOgolne.IloscGotowaHarmonogramu ?
                         (p.StatusPrzydzialu==StatusPrzydzialu.Zakończone || p.StatusPrzydzialu==StatusPrzydzialu.Zakończone ? 100 : (int)((sumaCzasu / Math.Max(1, czasWgNormy)) * 100)) :
-                        (p.Ilosc>0 ? (((p.Produkcja==null ? (decimal)p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych) / p.Ilosc) * 100) : 0), 
+                        (p.Ilosc>0 ? (((p.Produkcja==null ? p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych) / p.Ilosc) * 100) : 0), 
                         p.Produkcja==null ? null : (DateTime?)p.Produkcja.DataFinalizacji,
                         p.Produkcja==null ? p.Palety.Sum(x=>x.Ilosc) : p.Produkcja.Ilosc+p.Produkcja.IloscUszkodzonych,
                         p.Produkcja==null ? "" : p.Produkcja.Uwagi}
