@@ -1,7 +1,6 @@
 namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {
-    // The order form's designer part (F_Zlecenie.Designer.cs
-    // holds UstawDaneZlecenia): its constructor, the state its split files share and the controls
+    // The order form's designer part: its constructor, the state its split files share and the controls
     // its code uses, laid out plainly; grid columns follow the order of the values the code adds.
     partial class F_Zlecenie
     {
