@@ -92,7 +92,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                             if (d.Count() == 1)
                             {
                                 if (d[0] != null)
-                                    adPodgladDokumentu.PopUp((int)d[0].Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
+                                    adPodgladDokumentu.PopUp(d[0].Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                 return;
                             }
                             else if (d.Count() > 0)
@@ -168,7 +168,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                             if (d.Count() == 1)
                             {
-                                adPodgladDokumentu.PopUp((int)d[0].Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
+                                adPodgladDokumentu.PopUp(d[0].Id, "Podgląd dokumentu", KontrolkiADVv2.BazaSubiekt.BazaSQL, Ustawienia.Handler.RodzajERP == RodzajERP.Nexo ? Program.BazaMagazyn : null, null, Ustawienia.Handler.ParametryBibliotekiPlikow.TranslacjaDokumentu, Ustawienia.Handler.ParametryBibliotekiPlikow.ZrodloDanych);
                                 return;
                             }
                             else if (d.Count() > 0)
