@@ -25,11 +25,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 {
     /// <summary>
     /// Dialog that picks products from a stock grid, collects quantities and split options in a
-    /// lower grid, and appends the resulting lines to zlecnie.
+    /// lower grid, and appends the resulting lines to zlecenie.
     /// </summary>
     public class F_DodajPozycje : Form
     {
-        private Zlecenie zlecnie;
+        private Zlecenie zlecenie;
         int[] tw_ids;
         private List<ITowarERP> wybrane;
         /// <summary>
@@ -69,7 +69,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
         /// <summary>
         /// Reloads the upper product grid from the current filters and the selected station's hall.
         /// </summary>
-        void ZaladujTabele2()
+        void ZaladujTabeleTowarow()
         {
             // Filter options are added only once, because reloads triggered by the filters
             // themselves would otherwise append duplicate options.
@@ -298,16 +298,16 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             ZaladujTabeleWybranych();
         }
 
-        public static DialogResult PopUp(Zlecenie _zlecnie, Stanowisko[] brygady)
+        public static DialogResult PopUp(Zlecenie _zlecenie, Stanowisko[] brygady)
         {
             using (F_DodajPozycje f = new F_DodajPozycje())
             {
                 try
                 {
-                    f.zlecnie = _zlecnie;
+                    f.zlecenie = _zlecenie;
                     // Runs before the station list is filled, so the first load always uses the
                     // default hall. Any exception in setup or in the dialog returns Abort.
-                    f.ZaladujTabele2();
+                    f.ZaladujTabeleTowarow();
                     f.f_brygady.ValueControl.Items.Clear();
                     f.f_brygady.ValueControl.Items.Add("(wybierz)");
                     f.f_brygady.ValueControl.SelectedIndex = 0;
@@ -434,7 +434,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
         private void f_wybierz_Click(object sender, EventArgs e)
         {
-            // Loaded with the same arguments as in ZaladujTabele2 and used when no station is
+            // Loaded with the same arguments as in ZaladujTabeleTowarow and used when no station is
             // chosen.
             Hala hala = null;
             Hala.Wczytaj(out hala, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1, false);
@@ -548,13 +548,13 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             // Lines are collected first and appended only after every product is processed, so the
             // order's Pozycje list is untouched if any product throws. Setting DialogResult closes
             // the modal dialog.
-            zlecnie.Pozycje.AddRange(nowe.ToArray());
+            zlecenie.Pozycje.AddRange(nowe.ToArray());
             DialogResult = DialogResult.OK;
         }
 
         private void adGridScheme1_Filtr1_Wybrano(object sender, EventArgs e)
         {
-            ZaladujTabele2();
+            ZaladujTabeleTowarow();
             if (adGridScheme1.Filtr1.WybranaOpcja != null)
             {
                 // Saved as the default group for the next opening, or 0 when "(dowolnej)" is
@@ -570,22 +570,22 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
         private void adGridScheme1_Filtr2_Wybrano(object sender, EventArgs e)
         {
-            ZaladujTabele2();
+            ZaladujTabeleTowarow();
         }
 
         private void adGridScheme1_Filtr3_Wybrano(object sender, EventArgs e)
         {
-            ZaladujTabele2();
+            ZaladujTabeleTowarow();
         }
 
         private void adGridScheme1_Filtr4_Wybrano(object sender, EventArgs e)
         {
-            ZaladujTabele2();
+            ZaladujTabeleTowarow();
         }
 
         private void adGridScheme1_GridButton_Odswież(object sender, EventArgs e)
         {
-            ZaladujTabele2();
+            ZaladujTabeleTowarow();
         }
 
 
@@ -630,7 +630,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
                         if (dr.Row.ItemArray[0] is int)
                         {
                             // Products already on the order are shown green, matched by IdTw_Sub.
-                            if (zlecnie.Pozycje.Any(p => p.IdTw_Sub == (int)dr.Row.ItemArray[0]))
+                            if (zlecenie.Pozycje.Any(p => p.IdTw_Sub == (int)dr.Row.ItemArray[0]))
                             {
                                 e.Appearance.BackColor = Color.LightGreen;
                                 e.Appearance.BackColor2 = Color.LightGreen;

@@ -660,9 +660,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             this.Name = "F_WybierzTowary";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Wybierz komplety";
-            this.Activated += new System.EventHandler(this.adWybierzTowary_Activated);
-            this.Load += new System.EventHandler(this.adWybierzTowary_Load);
-            this.Shown += new System.EventHandler(this.adWybierzTowary_Shown);
+            this.Activated += new System.EventHandler(this.F_WybierzTowary_Activated);
+            this.Load += new System.EventHandler(this.F_WybierzTowary_Load);
+            this.Shown += new System.EventHandler(this.F_WybierzTowary_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).EndInit();
             this.groupControl3.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);

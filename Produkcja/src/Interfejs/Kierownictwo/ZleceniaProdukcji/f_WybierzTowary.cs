@@ -34,7 +34,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             InitializeComponent();
         }
 
-        private void adWybierzTowary_Load(object sender, EventArgs e)
+        private void F_WybierzTowary_Load(object sender, EventArgs e)
         {
         }
 
@@ -345,7 +345,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             adGridScheme1.PrzywrocUklad();
         }
 
-        private void adWybierzTowary_Activated(object sender, EventArgs e)
+        private void F_WybierzTowary_Activated(object sender, EventArgs e)
         {
             adGridScheme1.GridView.Focus();
         }
@@ -513,7 +513,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             }
         }
 
-        private void adWybierzTowary_Shown(object sender, EventArgs e)
+        private void F_WybierzTowary_Shown(object sender, EventArgs e)
         {
             // Pending messages are processed so the form paints before the long load.
             Application.DoEvents();
