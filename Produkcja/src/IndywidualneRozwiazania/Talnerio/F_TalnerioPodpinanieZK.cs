@@ -8,7 +8,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 {
     /// <summary>
     /// Shows the proposed links of a customer order's positions to the surplus of existing production
-    /// orders (RI.6). OK links them without a new ZP, No drops every link, Cancel stops linking and
+    /// orders (RI.PropozycjaPodpiecia). OK links them without a new ZP, No drops every link, Cancel stops linking and
     /// saving, Retry builds the proposals again from fresh data.
     /// </summary>
     public partial class F_TalnerioPodpinanieZK : Form
