@@ -10,7 +10,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
 {
     /// <summary>
     /// Lets the user split a logistics order's positions between the surplus of production orders
-    /// (the proposals in wyniki) and the stock of the finished-goods store (RI_ZP.2). On OK, Wynik
+    /// (the proposals in wyniki) and the stock of the finished-goods store (RI_ZP.ZleceniaLogistyczne). On OK, Wynik
     /// holds the links with the quantity given in "Przypisz" and Zapasy the quantities taken from
     /// stock; No drops every link, Cancel stops linking and saving, Retry builds the proposals again.
     /// </summary>
