@@ -129,7 +129,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         // The target location is loaded through the static Program
                                         // databases rather than bazaPGT, so this lookup and the
                                         // move log below can hit a different connection from the
-                                        // label save at 124. An id that loads nothing leaves the
+                                        // label save. An id that loads nothing leaves the
                                         // location fields unchanged and the set-down still
                                         // proceeds.
                                         LokalizacjaWMS.Wczytaj(out LokalizacjaWMS nowaLokalizacja, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, nowaLokalizacjaId, false);
@@ -151,8 +151,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             etykietaPozycjiZlecenia.WMS_LokalizacjaWMS = nowaLokalizacja;
                                             etykietaPozycjiZlecenia.WMS_Magazyn = nowaLokalizacja.Magazyn1;
 
-                                            // This info entry is written before the label is saved
-                                            // at 124, so a move can appear in the service log even
+                                            // This info entry is written before the label is saved,
+                                            // so a move can appear in the service log even
                                             // when that save fails.
                                             new Encje.LogSerwisowy(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, null) { Data = Program.BazaProdukcji.CzasSerwera(), Nazwa = "Kolektory_OdstawPalete", Opis = $"{etykietaPozycjiZlecenia.WMS_RodzajObiektu} - {etykietaPozycjiZlecenia.WMS_IdObiektu} - {userId}{lokalizacja?.Symbol??"-"}->{etykietaPozycjiZlecenia.WMS_LokalizacjaWMS.Symbol}", Rodzaj = Encje.RodzajLoguSerwisowego.WMS, Status = Encje.StatusLoguSerwisowego.Brak }.Zapisz(Program.BazaProdukcji);
                                         }
@@ -282,7 +282,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
         /// <summary>
         /// Records a scanned sticker or hanging label as printed at the given workstation together
-        /// with the printed quantities. Null quantities are replaced as described at 253.
+        /// with the printed quantities. Null quantities are replaced as described in the body.
         /// </summary>
         public static bool Kolektory_DrukujEtykiete(adBazaProdukcja.BazaProdukcji bazaPGT, out string err, string kodKreskowy, 
                                                     int stacjaId, decimal? innaIlosc = null, decimal? drugaIlosc = null)
@@ -306,13 +306,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                 Produkcja.StacjaRoboczaWydruku = stacja;
 
                                 // For a sticker, a missing quantity is stored as 0. For a hanging
-                                // label at 282, a missing first quantity falls back to the label's
+                                // label, a missing first quantity falls back to the label's
                                 // own Ilosc instead.
                                 Produkcja.IloscNaWydruku = innaIlosc ?? 0;
                                 Produkcja.IloscNaWydruku2 = drugaIlosc ?? 0;
 
                                 // This save takes no database argument, unlike the hanging-label
-                                // save at 285. It is meant to write only the print flag, station
+                                // save. It is meant to write only the print flag, station
                                 // and quantities.
                                 if (Produkcja.ZapiszTylkoFlagaDrukowaniaIStacjaIlosc())
                                 {

@@ -54,7 +54,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 f_odprawy.FiltrDaty1.OpcjaDomyslna = f_odprawy.FiltrDaty1.WybranaOpcja;
                 f_odprawy.FiltryWczytane = true;
             }
-            // Saves the grid layout before reloading. It is restored at 1449, which runs even when
+            // Saves the grid layout before reloading. It is restored by PrzywrocUklad at the end, which runs even when
             // nothing was read.
             f_odprawy.ZalpamietajUklad();
             OdrzutProdukcji[] od = null;
@@ -125,8 +125,8 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                     dt.Columns.Add("Kontrahent", typeof(string));
                     dt.Columns.Add("Dokumenty ZK", typeof(string));
                     dt.Columns.Add("Dokumenty WZ", typeof(string));
-                    // The indices passed at 1442-1444 follow this column order: 1 Data, 2 Numer
-                    // odprawy, 7 Masa, 8 Powierzchnia. Adding or moving a column shifts them.
+                    // The indices passed to UstawTypDatyCzasu, UstawTypDokumentu and UstawTypDecimal follow
+                    // this column order: 1 Data, 2 Numer odprawy, 7 Masa, 8 Powierzchnia. Adding or moving a column shifts them.
                     dt.Columns.Add("Masa kg", typeof(Decimal));
                     dt.Columns.Add("Powierzchnia m2", typeof(Decimal));
 
@@ -275,8 +275,8 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
 
                 buffor.ZaladujKontrahentGT(ch.Item2.Select(s => s.Kontrahent_Id).ToArray());
 
-                // The indices at 1592-1595 follow this column order: 0 Paleta, 4 Data utworzenia,
-                // 10 and 11 the two quantities.
+                // The indices passed to UstawTypDatyCzasu, UstawTypDecimal and UstawSumatorWStopce follow
+                // this column order: 0 Paleta, 4 Data utworzenia, 10 and 11 the two quantities.
                 DataTable dt = new DataTable();
                 dt.Columns.Add("Paleta", typeof(Paleta));
                 dt.Columns.Add("Numer", typeof(int));
