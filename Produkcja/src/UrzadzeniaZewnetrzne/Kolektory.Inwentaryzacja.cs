@@ -26,7 +26,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 // "error 001" marks a failure reported by the database call, as opposed to "error
                 // 000" for an exception. In this branch err keeps the message set by the call, and
                 // only the count id goes to the log, not err itself.
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -38,7 +38,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 };
                 // If writing the log entry throws inside the catch block, that exception is not
                 // caught here and reaches the caller instead of false.
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }
@@ -49,7 +49,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 // text; the real message goes to the log.
                 err = "Nieokreślony błąd";
 
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -59,7 +59,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Serwisant = null,
                     Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }
@@ -87,7 +87,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     return true;
                 }
 
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -97,7 +97,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Serwisant = null,
                     Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }
@@ -105,7 +105,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 err = new string[] { "Nieokreślony błąd" };
 
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -115,7 +115,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Serwisant = null,
                     Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }
@@ -142,7 +142,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     return true;
                 }
 
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -152,7 +152,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Serwisant = null,
                     Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }
@@ -160,7 +160,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 err = new string[] { "Nieokreślony błąd" };
 
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -170,7 +170,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Serwisant = null,
                     Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }
@@ -198,7 +198,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     return true;
                 }
 
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -208,7 +208,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Serwisant = null,
                     Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }
@@ -216,7 +216,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 err = new string[] { "Nieokreślony błąd" };
 
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -226,7 +226,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Serwisant = null,
                     Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }
@@ -255,7 +255,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     return true;
                 }
 
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -265,7 +265,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Serwisant = null,
                     Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }
@@ -273,7 +273,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
             {
                 err = new string[] { "Nieokreślony błąd" };
 
-                var logpob = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
+                var log = new Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     Data = bazaPGT.CzasSerwera(),
@@ -283,7 +283,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                     Serwisant = null,
                     Status = Encje.StatusLoguSerwisowego.DoWyslania,
                 };
-                logpob.Zapisz(bazaPGT, false);
+                log.Zapisz(bazaPGT, false);
 
                 return false;
             }

@@ -83,18 +83,16 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             {
                                                 err = "Nie można wykonać wydania ponieważ etykieta znajduje się na innym magazynie";
                                                 juzIstniejaca = null;
-                                                // Label failures log codes 660 to 663. These differ
-                                                // from the numbers in the variable names, so log
-                                                // entries are found by the code text.
-                                                var log662 = new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null);
-                                                log662.Id = 0;
-                                                log662.Data = bazaPGT.CzasSerwera();
-                                                log662.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
-                                                log662.Opis = "error 660 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                                log662.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
-                                                log662.Serwisant = null;
-                                                log662.Status = StatusLoguSerwisowego.DoWyslania;
-                                                log662.Zapisz(bazaPGT);
+                                                // Label failures log codes 660 to 663.
+                                                var log = new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null);
+                                                log.Id = 0;
+                                                log.Data = bazaPGT.CzasSerwera();
+                                                log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
+                                                log.Opis = "error 660 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
+                                                log.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
+                                                log.Serwisant = null;
+                                                log.Status = StatusLoguSerwisowego.DoWyslania;
+                                                log.Zapisz(bazaPGT);
                                                 return false;
                                             }
                                             
@@ -105,15 +103,15 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                             {
                                                 err = "Nie można wykonać wydania z nieaktywnej etykiety";
                                                 juzIstniejaca = null;
-                                                var log663 = new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null);
-                                                log663.Id = 0;
-                                                log663.Data = bazaPGT.CzasSerwera();
-                                                log663.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
-                                                log663.Opis = "error 661 mag:" + magazynierId + " prz:" + przydzialId.NaString() +  " ele:" + elementId.NaString();
-                                                log663.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
-                                                log663.Serwisant = null;
-                                                log663.Status = StatusLoguSerwisowego.DoWyslania;
-                                                log663.Zapisz(bazaPGT);
+                                                var log = new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null);
+                                                log.Id = 0;
+                                                log.Data = bazaPGT.CzasSerwera();
+                                                log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
+                                                log.Opis = "error 661 mag:" + magazynierId + " prz:" + przydzialId.NaString() +  " ele:" + elementId.NaString();
+                                                log.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
+                                                log.Serwisant = null;
+                                                log.Status = StatusLoguSerwisowego.DoWyslania;
+                                                log.Zapisz(bazaPGT);
                                                 return false;
                                             }
                                         }
@@ -125,15 +123,15 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         {
                                             err = "Nie można wykonać wydania ponieważ na lokalizacji " + etykieta.WMS.WMS_LokalizacjaWMS.Symbol+ " etykiety trwa inwentaryzacja";
                                             juzIstniejaca = null;
-                                            var log664 = new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null);
-                                            log664.Id = 0;
-                                            log664.Data = bazaPGT.CzasSerwera();
-                                            log664.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
-                                            log664.Opis = "error 662 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                            log664.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
-                                            log664.Serwisant = null;
-                                            log664.Status = StatusLoguSerwisowego.DoWyslania;
-                                            log664.Zapisz(bazaPGT);
+                                            var log = new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null);
+                                            log.Id = 0;
+                                            log.Data = bazaPGT.CzasSerwera();
+                                            log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
+                                            log.Opis = "error 662 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
+                                            log.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
+                                            log.Serwisant = null;
+                                            log.Status = StatusLoguSerwisowego.DoWyslania;
+                                            log.Zapisz(bazaPGT);
                                             return false;
                                         }
                                         
@@ -149,15 +147,15 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         {
                                             err = "Nie można wykonać wydania ponieważ trwa inwentaryzacja danego towaru";
                                             juzIstniejaca = null;
-                                            var log665 = new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null);
-                                            log665.Id = 0;
-                                            log665.Data = bazaPGT.CzasSerwera();
-                                            log665.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
-                                            log665.Opis = "error 663 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
-                                            log665.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
-                                            log665.Serwisant = null;
-                                            log665.Status = StatusLoguSerwisowego.DoWyslania;
-                                            log665.Zapisz(bazaPGT);
+                                            var log = new LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null);
+                                            log.Id = 0;
+                                            log.Data = bazaPGT.CzasSerwera();
+                                            log.Nazwa = "Kolektory_ZrobWydaniePodPrzydzial";
+                                            log.Opis = "error 663 mag:" + magazynierId + " prz:" + przydzialId.NaString() + " ele:" + elementId.NaString();
+                                            log.Rodzaj = RodzajLoguSerwisowego.BladOgolny;
+                                            log.Serwisant = null;
+                                            log.Status = StatusLoguSerwisowego.DoWyslania;
+                                            log.Zapisz(bazaPGT);
                                             return false;
                                         }
                                     }

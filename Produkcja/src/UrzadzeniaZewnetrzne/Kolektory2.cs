@@ -2006,10 +2006,10 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 // fills the oldest orders first.
                 zzdd = zzdd.Where(x => x.Odbiorca_Id == dostawcaId)
                           .OrderBy(x => x.TerminRealizacji).ToArray();
-                string[] bledypopodporpan;
+                string[] bledy;
                 // The fixed numbers passed here go to UpychajZD unchanged. On success, ppzz holds
                 // the ids of the generated PZ documents.
-                if (SferaNX.UpychajZD(bazaPGT.BazaMagazyn, out bledypopodporpan, out ppzz, zzdd.Select(x => x.Id).ToArray(), asisi, magazynier.Id, 100000, dostawcaId, nrOryginalu, uwagi, logi.ToString()))
+                if (SferaNX.UpychajZD(bazaPGT.BazaMagazyn, out bledy, out ppzz, zzdd.Select(x => x.Id).ToArray(), asisi, magazynier.Id, 100000, dostawcaId, nrOryginalu, uwagi, logi.ToString()))
                 {
 
                     IDokumentERP[] wygenerowanePZ = null;
@@ -2051,7 +2051,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                 {
                     // All error lines from UpychajZD are joined, one per line. The labels are left
                     // unchanged.
-                    err = string.Join(Environment.NewLine, bledypopodporpan);
+                    err = string.Join(Environment.NewLine, bledy);
                     return false;
 
                 }

@@ -764,10 +764,10 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                     przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletami
                                     || przydzial.NormaProdukcji.KorygowanieSkladnikow == RodzajKorygowania.ProdukcjaPaletamiAdv))
                             {
-                                var kmp = bazaPGT.SkladnikiProd(towar, przydzial.NormaProdukcji, przydzial.Buffor);
-                                for(int i=0;i<kmp.Length;i++)
+                                var komponenty = bazaPGT.SkladnikiProd(towar, przydzial.NormaProdukcji, przydzial.Buffor);
+                                for(int i=0;i<komponenty.Length;i++)
                                 {
-                                    var kom = kmp[i];
+                                    var kom = komponenty[i];
                                     // towar zgodny - dodaj surowiec pasujący w bazie
                                     if (kom.SkladnikKompletu.Cechy.Any(c => c.CechaTowaru_Id == Ustawienia.Handler.ParametryTechnolog.CechaPaletowaId))
                                     {
