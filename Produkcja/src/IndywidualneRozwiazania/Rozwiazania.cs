@@ -197,10 +197,10 @@ namespace Produkcja.IndywidualneRozwiazania
 
         public static bool KreatorZP_CzyZKGotoweBezProdukcji(out bool ok, tordeTo.Encje.IDokumentERP dok)
         {
-            var bb = false;
-            if (Cyvavo.RI_ZP.KreatorZP_CzyZKGotoweBezProdukcji(out bb, dok))
+            var czyGotowe = false;
+            if (Cyvavo.RI_ZP.KreatorZP_CzyZKGotoweBezProdukcji(out czyGotowe, dok))
             {
-                ok = bb;
+                ok = czyGotowe;
                 return true;
             }
 
@@ -210,10 +210,10 @@ namespace Produkcja.IndywidualneRozwiazania
 
         public static bool KreatorZP_CzyPozycjaMaBycZaznaczona(out bool ok, tordeTo.Encje.IPozycjaDokumentuERP poz)
         {
-            var bb = false;
-            if (Cyvavo.RI_ZP.KreatorZP_CzyPozycjaMaBycZaznaczona(out bb, poz))
+            var czyZaznaczona = false;
+            if (Cyvavo.RI_ZP.KreatorZP_CzyPozycjaMaBycZaznaczona(out czyZaznaczona, poz))
             {
-                ok = bb;
+                ok = czyZaznaczona;
                 return true;
             }
 
@@ -647,15 +647,15 @@ namespace Produkcja.IndywidualneRozwiazania
         /// <summary>
         /// When no handler claims the step, the list received is returned unchanged.
         /// </summary>
-        public static Tuple2<object, string, string, Color, Color, Image>[] F_DodajZadanie_ListaStanowisk(F_DodajZadanie f_DodajZadanie, Tuple2<object, string, string, Color, Color, Image>[] ss)
+        public static Tuple2<object, string, string, Color, Color, Image>[] F_DodajZadanie_ListaStanowisk(F_DodajZadanie f_DodajZadanie, Tuple2<object, string, string, Color, Color, Image>[] stanowiska)
         {
-            Tuple2<object, string, string, Color, Color, Image>[] s;
-            if (Produkcja.IndywidualneRozwiazania.Talnerio.RI.F_DodajZadanie_ListaStanowisk(out s, f_DodajZadanie, ss))
+            Tuple2<object, string, string, Color, Color, Image>[] wynik;
+            if (Produkcja.IndywidualneRozwiazania.Talnerio.RI.F_DodajZadanie_ListaStanowisk(out wynik, f_DodajZadanie, stanowiska))
             {
-                return s;
+                return wynik;
             }
             
-            return ss;
+            return stanowiska;
         }
         public static bool Przed_DodajPozycjeDoZPc(C_Pracownik c_pracownik, F_DodajZadanie f_DodajZadanie)
         {

@@ -321,7 +321,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         // the open logistics lines.
                         foreach (var pow in powiazania)
                         {
-                            var noE = new adBazaProdukcja.Encje.ZlecenieElement(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
+                            var nowyElement = new adBazaProdukcja.Encje.ZlecenieElement(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             {
                                 Id = 0,
                                 DoUsuniecia = false,
@@ -333,9 +333,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 Zrealizowano = 0M,
                                 PozycjaDokGT_Id = pozZl.First(p => p.Id == pow.Item1.Id).Id,
                             };
-                            pow.Item2.Elementy.Add(noE);
+                            pow.Item2.Elementy.Add(nowyElement);
                             pow.Item2.ZapiszTylkoElementy();
-                            AktualizujDaneNaPozycjiZL(pozZl.First(p => p.Id == pow.Item1.Id).Id, noE.Zrealizowano, noE.Zrealizowano < noE.Ilosc ? "realizowane na: " + pow.Item2.Nazwa : "zrealizowano na: " + pow.Item2.Nazwa);
+                            AktualizujDaneNaPozycjiZL(pozZl.First(p => p.Id == pow.Item1.Id).Id, nowyElement.Zrealizowano, nowyElement.Zrealizowano < nowyElement.Ilosc ? "realizowane na: " + pow.Item2.Nazwa : "zrealizowano na: " + pow.Item2.Nazwa);
                             // Each linked order is kept once in this list, even when several links
                             // point to it.
                             if (zaRealZPList.Count(z => z.Id == pow.Item2.Id) == 0)
@@ -351,7 +351,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         // follow the customer-order sequence.
                         foreach (var poz in pozZl.Where(p => p.Dane.zapotrzebowania > 0 && p.Dane.status != "ZAMKNIĘTE").OrderBy(p => p.Dane.lp))
                         {
-                            var noE = new adBazaProdukcja.Encje.ZlecenieElement(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
+                            var nowyElement = new adBazaProdukcja.Encje.ZlecenieElement(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             {
                                 Id = 0,
                                 DoUsuniecia = false,
@@ -363,17 +363,17 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 Zrealizowano = Math.Max(0, Math.Min(poz.IloscMag, zlecenie.Elementy.Where(x => x.PozycjaDokGT_Id == poz.Id).Sum(s => s.Zrealizowano) - zlecenie.Elementy.Where(x => x.PozycjaDokGT_Id == poz.Id && x.Rodzaj == adBazaProdukcja.Encje.RodzajElementu.ProdukowanaPozycja).Sum(s => s.Zrealizowano))),
                                 PozycjaDokGT_Id = poz.Id,
                             };
-                            zlecenie.Elementy.Add(noE);
+                            zlecenie.Elementy.Add(nowyElement);
 
                             // The status reads "realizowane" while less than the full quantity is
                             // done and "zrealizowano" once it is complete. The same rule applies
                             // at the earlier call for linked orders.
-                            AktualizujDaneNaPozycjiZL(poz.Id, noE.Zrealizowano, noE.Zrealizowano < noE.Ilosc ? "realizowane na: " + zlecenie.Nazwa : "zrealizowano na: " + zlecenie.Nazwa);
+                            AktualizujDaneNaPozycjiZL(poz.Id, nowyElement.Zrealizowano, nowyElement.Zrealizowano < nowyElement.Ilosc ? "realizowane na: " + zlecenie.Nazwa : "zrealizowano na: " + zlecenie.Nazwa);
 
                             // This is a semi-finished twin of the element above, with the same
                             // quantity and realised amount. It is the element the formula above
                             // subtracts on a later pass.
-                            var noE2 = new adBazaProdukcja.Encje.ZlecenieElement(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
+                            var elementProdukowany = new adBazaProdukcja.Encje.ZlecenieElement(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry)
                             {
                                 Id = 0,
                                 DoUsuniecia = false,
@@ -382,10 +382,10 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 Rodzaj = adBazaProdukcja.Encje.RodzajElementu.ProdukowanaPozycja,
                                 Towar_Id = poz.TowarId,
                                 Zlecenie = zlecenie,
-                                Zrealizowano = noE.Zrealizowano,
+                                Zrealizowano = nowyElement.Zrealizowano,
                                 PozycjaDokGT_Id = poz.Id,
                             };
-                            zlecenie.Elementy.Add(noE2);
+                            zlecenie.Elementy.Add(elementProdukowany);
                         }
                         // All elements added in the loop are saved in one call after it.
                         zlecenie.ZapiszTylkoElementy();

@@ -292,11 +292,11 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
                         out ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pp,
                         zk.PozycjeDokumentu.Where(p => !p.CzyAnulowana).Select(p => p.Id).ToArray()) && pp != null) {
 
-                        bool zerozycji = false;
+                        bool saPozycje = false;
                         ok = true;
 
                         foreach(IPozycjaDokumentuERP poz in zk.PozycjeDokumentu.Where(p => !p.CzyAnulowana)) {
-                            zerozycji = true;
+                            saPozycje = true;
 
                             // The non-cancelled quantities of the item's own product are summed
                             // and compared with that product's finished-goods stock
@@ -313,7 +313,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo {
 
                         // With no non-cancelled item the loop never runs, so this keeps an empty
                         // order from counting as ready.
-                        if (zerozycji == false) ok = false;
+                        if (saPozycje == false) ok = false;
 
                         return true;
 

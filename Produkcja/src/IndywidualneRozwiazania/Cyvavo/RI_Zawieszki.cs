@@ -317,13 +317,13 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         // rounding each line up. It is the denominator in "E n/r". Example: lines
                         // 25 and 10 with factor 10 give 3 + 1 = 4.
                         int r = 0;
-                        foreach (var eee in prod.Przydzial.PozycjaZlecenia.Zlecenie.Pozycje) if (eee.TowarGT.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || eee.TowarGT.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2)
-                                if (eee.TowarGT.JednostkiMiary.Count(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0) > 0)
-                                    r += (int)Math.Ceiling(eee.Ilosc_Zlecenia / eee.TowarGT.JednostkiMiary.First(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0).Przelicznik);
+                        foreach (var pozycja in prod.Przydzial.PozycjaZlecenia.Zlecenie.Pozycje) if (pozycja.TowarGT.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || pozycja.TowarGT.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2)
+                                if (pozycja.TowarGT.JednostkiMiary.Count(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0) > 0)
+                                    r += (int)Math.Ceiling(pozycja.Ilosc_Zlecenia / pozycja.TowarGT.JednostkiMiary.First(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0).Przelicznik);
 
                         // Label numbers continue after all labels already issued on the order,
                         // across every line.
-                        int nr_eee = prod.Przydzial.PozycjaZlecenia.Zlecenie.Pozycje.SelectMany(e => e.Etykiety).Count() + 1;
+                        int nrEtykiety = prod.Przydzial.PozycjaZlecenia.Zlecenie.Pozycje.SelectMany(e => e.Etykiety).Count() + 1;
 
                         // Full packages before this result and after it. Example: factor 10, 23
                         // earlier, 9 now gives 2 and 3, so one new label.
@@ -370,7 +370,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 {
                                     Id = 0,
                                     PozycjaZlecenia = prod.Przydzial.PozycjaZlecenia,
-                                    NumerPelny = "E " + nr_eee.ToString() + "/" + r.ToString() + " - " + prod.Przydzial.PozycjaZlecenia.Zlecenie.Nazwa,
+                                    NumerPelny = "E " + nrEtykiety.ToString() + "/" + r.ToString() + " - " + prod.Przydzial.PozycjaZlecenia.Zlecenie.Nazwa,
                                     TowarGT = prod.TowarGT,
                                     Ilosc = ile2,
                                     DataUtworzenia = prod.DataFinalizacji,
@@ -433,7 +433,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 }
 
                                 wp_gotowe++;
-                                nr_eee++;
+                                nrEtykiety++;
                                 if (wp_gotowe >= wp_gotowe2) break;
                             }
 

@@ -30,7 +30,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 		public static string PoleWlasneZKoMM2 = "Automatyczne MM c.d.";
 		public static string PoleWlasneZKoMM3 = "Automatyczne MM c.d.2";
 		public static int TalnerioMagM3 = 3;
-		public static int CeachaM3 = 16;
+		public static int CechaM3 = 16;
 
 		/// <summary>
 		/// Returns true only when the current company tax number matches this customer; ok then

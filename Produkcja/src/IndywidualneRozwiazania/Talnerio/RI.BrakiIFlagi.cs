@@ -32,7 +32,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         // positive quantity carries the M3 attribute.
                         if (BazaSubiektExt.Skladniki(_produkcja.Przydzial.PozycjaZlecenia.TowarGT, _produkcja.Przydzial.NormaProdukcji).Any(s =>
                                          s.Ilosc > 0 &&
-                                         (s.SkladnikKompletu?.Cechy.Any(c => c.CechaTowaru_Id == CeachaM3) ?? false)))
+                                         (s.SkladnikKompletu?.Cechy.Any(c => c.CechaTowaru_Id == CechaM3) ?? false)))
                         {
                             // When the operator cancels, no MM is created and processing continues
                             // without stopping.
@@ -43,7 +43,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                 foreach (var m3 in BazaSubiektExt.Skladniki(_produkcja.Przydzial.PozycjaZlecenia.TowarGT, _produkcja.Przydzial.NormaProdukcji))
                                 {
                                     if (m3.Ilosc > 0 &&
-                                        (m3.SkladnikKompletu?.Cechy.Any(c => c.CechaTowaru_Id == CeachaM3) ?? false))
+                                        (m3.SkladnikKompletu?.Cechy.Any(c => c.CechaTowaru_Id == CechaM3) ?? false))
                                     {
                                         // Need per operator-entered quantity, converted through
                                         // both units. Example: _produkcja.Ilosc 10, m3.Ilosc 2,
@@ -126,7 +126,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 {
                     if (BazaSubiektExt.Skladniki(_przydzial.PozycjaZlecenia.TowarGT, _przydzial.NormaProdukcji).Any(s =>
                                      s.Ilosc > 0 &&
-                                     (s.SkladnikKompletu?.Cechy.Any(c => c.CechaTowaru_Id == CeachaM3) ?? false)))
+                                     (s.SkladnikKompletu?.Cechy.Any(c => c.CechaTowaru_Id == CechaM3) ?? false)))
                     {
                         // Cancelling the dialog stops the caller, and confirming lets it continue.
                         // This is the only overload that can actually return przerwij = true.

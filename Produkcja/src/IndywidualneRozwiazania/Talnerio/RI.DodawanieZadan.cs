@@ -105,14 +105,14 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
         /// </summary>
         /// <returns></returns>
         public static bool F_DodajZadanie_ListaStanowisk(
-            out Tuple2<object, string, string, Color, Color, Image>[] sss,
+            out Tuple2<object, string, string, Color, Color, Image>[] wynik,
             F_DodajZadanie f_DodajZadanie,
-            Tuple2<object, string, string, Color, Color, Image>[] ss)
+            Tuple2<object, string, string, Color, Color, Image>[] stanowiska)
         {
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Talnerio)
             {
                 // Without a selected assignment nothing is greyed out and false is returned, so
-                // the caller keeps its default list. sss is always the same array as ss.
+                // the caller keeps its default list. wynik is always the same array as stanowiska.
                 if (f_DodajZadanie.c_Pracownik.wybrany_przydzial != null)
                 {
 
@@ -132,29 +132,29 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                 stanowiskaDozwolenia.Add(przyd.StanowiskoPracownika);
                     }
 
-                    // The items in ss are changed in place. Stations that are not allowed get both
+                    // The items in stanowiska are changed in place. Stations that are not allowed get both
                     // colours darkened, while allowed ones keep theirs.
-                    foreach (var ii in ss)
-                        if (stanowiskaDozwolenia.Any(x => x.Id == ((Stanowisko)ii.Item1).Id))
+                    foreach (var wpis in stanowiska)
+                        if (stanowiskaDozwolenia.Any(x => x.Id == ((Stanowisko)wpis.Item1).Id))
                         { }
                         else
                         {
-                            ii.Item4 = Kolorystyka.PrzyciemnijKolor(Kolorystyka.KolorJasny(KolorystykaMenu.Wyszarzony), 65);
-                            ii.Item5 = Kolorystyka.PrzyciemnijKolor(Kolorystyka.KolorCiemny(KolorystykaMenu.Wyszarzony), 65);
+                            wpis.Item4 = Kolorystyka.PrzyciemnijKolor(Kolorystyka.KolorJasny(KolorystykaMenu.Wyszarzony), 65);
+                            wpis.Item5 = Kolorystyka.PrzyciemnijKolor(Kolorystyka.KolorCiemny(KolorystykaMenu.Wyszarzony), 65);
                         }
                     
-                    sss = ss;
+                    wynik = stanowiska;
                     return true;
                 }                    
                 else
                 {
-                    sss = ss;
+                    wynik = stanowiska;
                     return false;
                 }
             }
             else
             {
-                sss = ss;
+                wynik = stanowiska;
                 return false;
             }
         }

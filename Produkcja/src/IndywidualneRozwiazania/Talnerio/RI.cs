@@ -325,7 +325,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Talnerio)
             {
                 //jeżeli element ma być ważony to bez tej zależności
-                if (skl.SkladnikKompletu != null && skl.Ilosc > 0 && skl.SkladnikKompletu.Cechy.Any(x => x.CechaTowaru_Id == CeachaM3))
+                if (skl.SkladnikKompletu != null && skl.Ilosc > 0 && skl.SkladnikKompletu.Cechy.Any(x => x.CechaTowaru_Id == CechaM3))
                 {
                     // When mass elements are enabled and this component carries the mass feature
                     // and suits the workstation, the estimate is left unchanged.

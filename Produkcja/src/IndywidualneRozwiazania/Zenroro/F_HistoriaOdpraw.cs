@@ -74,9 +74,9 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
 
                     if (pgroups.Any(x => Math.Abs((x.Item1 - on.DataUtworzenia.Value).TotalSeconds) < 60))
                     {
-                        var pgg = pgroups.First(x => (x.Item1 - on.DataUtworzenia.Value).TotalSeconds < 60);
+                        var grupa = pgroups.First(x => (x.Item1 - on.DataUtworzenia.Value).TotalSeconds < 60);
 
-                        pgg.Item1.AddSeconds((on.DataUtworzenia.Value - pgg.Item1).TotalSeconds / 2);
+                        grupa.Item1.AddSeconds((on.DataUtworzenia.Value - grupa.Item1).TotalSeconds / 2);
                     }
                     else
                         pgroups.Add(new Tuple2<DateTime, List<Paleta>>(on.DataUtworzenia.Value, new List<Paleta>()));
@@ -140,12 +140,12 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                         var numer_pelny = "";
                         try
                         {
-                            var plz = pg.Item2.SelectMany(x => x.ZurzyciaPaletyBezDokNULL).ToList();
+                            var zuzycia = pg.Item2.SelectMany(x => x.ZurzyciaPaletyBezDokNULL).ToList();
                             // The dispatch number is the subtitle of the first usage document that
                             // contains "/20" and whose parts before and after the first '/' are
                             // left unchanged by OczyscIntegera. For example, "12/2024" qualifies
                             // and "A12/2024" does not. Any exception leaves the number empty.
-                            var odpr = plz.FirstOrDefault(x => x.DokumentGT != null && x.DokumentGT.Podtytul.NaString().Contains("/20") && x.DokumentGT.Podtytul.NaString().Split('/')[0].OczyscIntegera() == x.DokumentGT.Podtytul.NaString().Split('/')[0] && x.DokumentGT.Podtytul.NaString().Split('/')[1].OczyscIntegera() == x.DokumentGT.Podtytul.NaString().Split('/')[1]);
+                            var odpr = zuzycia.FirstOrDefault(x => x.DokumentGT != null && x.DokumentGT.Podtytul.NaString().Contains("/20") && x.DokumentGT.Podtytul.NaString().Split('/')[0].OczyscIntegera() == x.DokumentGT.Podtytul.NaString().Split('/')[0] && x.DokumentGT.Podtytul.NaString().Split('/')[1].OczyscIntegera() == x.DokumentGT.Podtytul.NaString().Split('/')[1]);
 
                             if (odpr != null)
                                 numer_pelny = odpr.DokumentGT.Podtytul.NaString();
