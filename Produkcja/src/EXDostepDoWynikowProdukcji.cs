@@ -11,104 +11,104 @@ public static class EXDostepDoWynikowProdukcji
     /// string rather than an exception, so a newly added enum member shows as a blank label until a
     /// branch is added here.
     /// </summary>
-    public static string Napis(this DostepDoWynikowProdukcji obj)
+    public static string Napis(this DostepDoWynikowProdukcji dostep)
     {
-        if (obj == DostepDoWynikowProdukcji.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoWynikowProdukcji.TylkoPodglad) return "Tylko podgląd";
-        else if (obj == DostepDoWynikowProdukcji.TylkoModyfikacja) return "Tylko modyfikacja";
-        else if (obj == DostepDoWynikowProdukcji.AkceptacjaTylkoRozliczonych_BezModyfikacji) return "Akceptacja tylko rozliczonych ale bez modyfikacji";
-        else if (obj == DostepDoWynikowProdukcji.AkceptacjaTylkoRozliczonych_PlusModyfikacja) return "Akceptacja tylko rozliczonych wraz z modyfikacją";
-        else if (obj == DostepDoWynikowProdukcji.AkceptacjaWszystkich_BezModyfikacji) return "Akceptacja ale bez modyfikacji";
-        else if (obj == DostepDoWynikowProdukcji.AkceptacjaWszystkich_PlusModyfikacja) return "Akceptacja wraz z modyfikacją";
+        if (dostep == DostepDoWynikowProdukcji.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoWynikowProdukcji.TylkoPodglad) return "Tylko podgląd";
+        else if (dostep == DostepDoWynikowProdukcji.TylkoModyfikacja) return "Tylko modyfikacja";
+        else if (dostep == DostepDoWynikowProdukcji.AkceptacjaTylkoRozliczonych_BezModyfikacji) return "Akceptacja tylko rozliczonych ale bez modyfikacji";
+        else if (dostep == DostepDoWynikowProdukcji.AkceptacjaTylkoRozliczonych_PlusModyfikacja) return "Akceptacja tylko rozliczonych wraz z modyfikacją";
+        else if (dostep == DostepDoWynikowProdukcji.AkceptacjaWszystkich_BezModyfikacji) return "Akceptacja ale bez modyfikacji";
+        else if (dostep == DostepDoWynikowProdukcji.AkceptacjaWszystkich_PlusModyfikacja) return "Akceptacja wraz z modyfikacją";
         else return "";
     }
     /// <summary>
     /// Schedule access levels; each label must stay in step with the enum member it names, because
     /// callers display only the text.
     /// </summary>
-    public static string Napis(this DostepDoHarmonogramow obj)
+    public static string Napis(this DostepDoHarmonogramow dostep)
     {
-        if (obj == DostepDoHarmonogramow.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoHarmonogramow.TylkoPodglad) return "Tylko podgląd";
-        else if (obj == DostepDoHarmonogramow.TylkoEdycja) return "Tylko edycja";
-        else if (obj == DostepDoHarmonogramow.EdycjaUsuwanie) return "Edycja i usuwanie";
-        else if (obj == DostepDoHarmonogramow.PelnyDostep) return "Pełny dostęp";
+        if (dostep == DostepDoHarmonogramow.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoHarmonogramow.TylkoPodglad) return "Tylko podgląd";
+        else if (dostep == DostepDoHarmonogramow.TylkoEdycja) return "Tylko edycja";
+        else if (dostep == DostepDoHarmonogramow.EdycjaUsuwanie) return "Edycja i usuwanie";
+        else if (dostep == DostepDoHarmonogramow.PelnyDostep) return "Pełny dostęp";
         else return "";
     }
-    public static string Napis(this DostepDoWycofaniaWP obj)
+    public static string Napis(this DostepDoWycofaniaWP dostep)
     {
-        if (obj == DostepDoWycofaniaWP.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoWycofaniaWP.PelnyDostep) return "Pełny dostęp";
+        if (dostep == DostepDoWycofaniaWP.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoWycofaniaWP.PelnyDostep) return "Pełny dostęp";
         else return "";
     }
-    public static string Napis(this DostepDoWydanZpoziomuBiura obj)
+    public static string Napis(this DostepDoWydanZpoziomuBiura dostep)
     {
-        if (obj == DostepDoWydanZpoziomuBiura.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoWydanZpoziomuBiura.PelnyDostep) return "Pełny dostęp";
+        if (dostep == DostepDoWydanZpoziomuBiura.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoWydanZpoziomuBiura.PelnyDostep) return "Pełny dostęp";
         else return "";
     }
-    public static string Napis(this DostepDoEdycjiKhNaZP obj)
+    public static string Napis(this DostepDoEdycjiKhNaZP dostep)
     {
-        if (obj == DostepDoEdycjiKhNaZP.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoEdycjiKhNaZP.PelnyDostep) return "Pełny dostęp";
+        if (dostep == DostepDoEdycjiKhNaZP.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoEdycjiKhNaZP.PelnyDostep) return "Pełny dostęp";
         else return "";
     }
     /// <summary>
     /// The screen-range members map to labels about manual items and ZK, not to screen numbers, so
     /// the label text is not derivable from the member name.
     /// </summary>
-    public static string Napis(this DostepDoSymulacjiKreatoraZlecen obj)
+    public static string Napis(this DostepDoSymulacjiKreatoraZlecen dostep)
     {
-        if (obj == DostepDoSymulacjiKreatoraZlecen.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoSymulacjiKreatoraZlecen.TylkoEkrany345_BezElementow) return "Tylko pozycje z ręki, bez elementów brakujących";
-        else if (obj == DostepDoSymulacjiKreatoraZlecen.TylkoEkrany345_ZElementami) return "Tylko pozycje z ręki, z elementami brakującymi";
-        else if (obj == DostepDoSymulacjiKreatoraZlecen.WszystkieEkrany_BezElementow) return "ZK i pozycje z ręki, bez elementów brakujących";
-        else if (obj == DostepDoSymulacjiKreatoraZlecen.WszystkieEkrany_ZElementami) return "ZK i pozycje z ręki, z elementami brakującymi";
-        else if (obj == DostepDoSymulacjiKreatoraZlecen.WszystkieEkrany_ZElementamiAzDoZapisz) return "ZK i pozycje z ręki, z elementami brakującymi z opcją zapisu";
+        if (dostep == DostepDoSymulacjiKreatoraZlecen.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoSymulacjiKreatoraZlecen.TylkoEkrany345_BezElementow) return "Tylko pozycje z ręki, bez elementów brakujących";
+        else if (dostep == DostepDoSymulacjiKreatoraZlecen.TylkoEkrany345_ZElementami) return "Tylko pozycje z ręki, z elementami brakującymi";
+        else if (dostep == DostepDoSymulacjiKreatoraZlecen.WszystkieEkrany_BezElementow) return "ZK i pozycje z ręki, bez elementów brakujących";
+        else if (dostep == DostepDoSymulacjiKreatoraZlecen.WszystkieEkrany_ZElementami) return "ZK i pozycje z ręki, z elementami brakującymi";
+        else if (dostep == DostepDoSymulacjiKreatoraZlecen.WszystkieEkrany_ZElementamiAzDoZapisz) return "ZK i pozycje z ręki, z elementami brakującymi z opcją zapisu";
         else return "";
     }
-    public static string Napis(this DostepDoZlecenProdukcji obj)
+    public static string Napis(this DostepDoZlecenProdukcji dostep)
     {
-        if (obj == DostepDoZlecenProdukcji.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoZlecenProdukcji.TylkoPodglad) return "Tylko podgląd";
-        else if (obj == DostepDoZlecenProdukcji.TylkoEdycja) return "Tylko edycja";
-        else if (obj == DostepDoZlecenProdukcji.PelnyDostep) return "Pełny dostęp";
+        if (dostep == DostepDoZlecenProdukcji.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoZlecenProdukcji.TylkoPodglad) return "Tylko podgląd";
+        else if (dostep == DostepDoZlecenProdukcji.TylkoEdycja) return "Tylko edycja";
+        else if (dostep == DostepDoZlecenProdukcji.PelnyDostep) return "Pełny dostęp";
         else return "";
     }
-    public static string Napis(this DostepDoMenuAsortymentow obj)
+    public static string Napis(this DostepDoMenuAsortymentow dostep)
     {
-        if (obj == DostepDoMenuAsortymentow.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoMenuAsortymentow.TylkoPodglad) return "Tylko podgląd";
-        else if (obj == DostepDoMenuAsortymentow.PelnyDostep) return "Pełny dostęp";
+        if (dostep == DostepDoMenuAsortymentow.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoMenuAsortymentow.TylkoPodglad) return "Tylko podgląd";
+        else if (dostep == DostepDoMenuAsortymentow.PelnyDostep) return "Pełny dostęp";
         else return "";
     }
     /// <summary>
     /// Unlike the other two-level enums, PelnyDostep here reads "Posiada dostęp" rather than "Pełny
     /// dostęp".
     /// </summary>
-    public static string Napis(this DostepDoUwalnianiaNaHarmonogramie obj)
+    public static string Napis(this DostepDoUwalnianiaNaHarmonogramie dostep)
     {
-        if (obj == DostepDoUwalnianiaNaHarmonogramie.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoUwalnianiaNaHarmonogramie.PelnyDostep) return "Posiada dostęp";
+        if (dostep == DostepDoUwalnianiaNaHarmonogramie.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoUwalnianiaNaHarmonogramie.PelnyDostep) return "Posiada dostęp";
         else return "";
     }
-    public static string Napis(this DostepDoHarmonogramowFirmy obj)
+    public static string Napis(this DostepDoHarmonogramowFirmy dostep)
     {
-        if (obj == DostepDoHarmonogramowFirmy.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoHarmonogramowFirmy.TylkoPodglad) return "Tylko podgląd";
-        else if (obj == DostepDoHarmonogramowFirmy.PelnyDostep) return "Pełny dostęp";
+        if (dostep == DostepDoHarmonogramowFirmy.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoHarmonogramowFirmy.TylkoPodglad) return "Tylko podgląd";
+        else if (dostep == DostepDoHarmonogramowFirmy.PelnyDostep) return "Pełny dostęp";
         else return "";
     }
 
     /// <summary>
     /// Timesheet (ECP) access; OgraniczonaEdycja sits between read-only and full access.
     /// </summary>
-    public static string Napis(this DostepDoECP obj)
+    public static string Napis(this DostepDoECP dostep)
     {
-        if (obj == DostepDoECP.BrakDostepu) return "Brak dostępu";
-        else if (obj == DostepDoECP.TylkoPodglad) return "Tylko podgląd";
-        else if (obj == DostepDoECP.OgraniczonaEdycja) return "Ograniczona edycja";
-        else if (obj == DostepDoECP.PelnyDostep) return "Pełny dostęp";
+        if (dostep == DostepDoECP.BrakDostepu) return "Brak dostępu";
+        else if (dostep == DostepDoECP.TylkoPodglad) return "Tylko podgląd";
+        else if (dostep == DostepDoECP.OgraniczonaEdycja) return "Ograniczona edycja";
+        else if (dostep == DostepDoECP.PelnyDostep) return "Pełny dostęp";
         else return "";
     }
 
