@@ -841,9 +841,7 @@ namespace Produkcja
           }
           catch { }
 
-          Type t = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
-
-          DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(t, true, true);
+          DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(typeof(DevExpress.XtraWaitForm.DemoWaitForm), true, true);
           DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Proszę czekać...");
           DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie instalatora");
         }
@@ -933,9 +931,7 @@ namespace Produkcja
       {
         if (File.Exists("Interop.DbManLib.dll"))
         {
-          string xPath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\Interop.DbManLib.dll";
-          Assembly DLL = Assembly.LoadFile(xPath);
-          return DLL;
+          return Assembly.LoadFile(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\Interop.DbManLib.dll");
         }
       }
       if (args.Name.Contains("Interop.InsERT4"))

@@ -550,7 +550,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                             // equals the entered quantity.
                                                                             if(iloscJuzZmagazynowanaP1 <= iloscJuzZmagazynowanaP2)
                                                                             {
-                                                                                iloscP1 = Math.Min(Math.Ceiling(((decimal)iloscWpisanaSzt) / 2), iloscPotrzebnaP1);
+                                                                                iloscP1 = Math.Min(Math.Ceiling(iloscWpisanaSzt / 2), iloscPotrzebnaP1);
                                                                                 iloscP2 = Math.Min(iloscWpisanaSzt - iloscP1, iloscPotrzebnaP2);
                                                                                 // Recomputing P1 from P2 keeps iloscP1 + iloscP2
                                                                                 // equal to iloscWpisanaSzt. The earlier check that
@@ -565,7 +565,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                                 // second. Math.Ceiling makes the favoured side take
                                                                                 // the odd unit. For example, 5 entered gives 3
                                                                                 // before the caps are applied.
-                                                                                iloscP2 = Math.Min(Math.Ceiling(((decimal)iloscWpisanaSzt) / 2), iloscPotrzebnaP2);
+                                                                                iloscP2 = Math.Min(Math.Ceiling(iloscWpisanaSzt / 2), iloscPotrzebnaP2);
                                                                                 iloscP1 = Math.Min(iloscWpisanaSzt - iloscP2, iloscPotrzebnaP1);
                                                                                 // As above, P2 absorbs the remainder so the two
                                                                                 // parts always add up to the entered quantity.

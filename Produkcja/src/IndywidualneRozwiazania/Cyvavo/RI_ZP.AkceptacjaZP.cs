@@ -135,8 +135,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
                     }
                     catch { }
-                    Type formType = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
-                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, formType, false, false);
+                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, typeof(DevExpress.XtraWaitForm.DemoWaitForm), false, false);
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Proszę czekać...");
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Trwa weryfikacja stanów magazynowych");
                 }
@@ -226,8 +225,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
                     }
                     catch { }
-                    Type formType = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
-                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, formType, false, false);
+                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, typeof(DevExpress.XtraWaitForm.DemoWaitForm), false, false);
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Proszę czekać...");
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Trwa rozdysponowywanie wyników");
                 }

@@ -141,10 +141,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 }
                 catch
                 { }
-                Type formType = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
                 try
                 {
-                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, formType, false, false);
+                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, typeof(DevExpress.XtraWaitForm.DemoWaitForm), false, false);
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Proszę czekać...");
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Wyszukiwanie podpięć");
                 }

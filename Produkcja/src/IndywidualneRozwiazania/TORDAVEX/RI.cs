@@ -266,7 +266,7 @@ namespace Produkcja.IndywidualneRozwiazania.TORDAVEX
 		{
 			// DayOfWeek puts Sunday at 0, so Sunday is mapped to 7 to give Monday=1..Sunday=7.
 			// Substring(2, 2) assumes a four-digit year.
-			return GetIso8601WeekOfYear(DateTime.Today).ToString().PadLeft(2, '0') + DateTime.Today.Year.ToString().Substring(2, 2) + ((int)(DateTime.Today.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)DateTime.Today.DayOfWeek)).ToString().PadLeft(2, '0') + "_S" + tw.Symbol;
+			return GetIso8601WeekOfYear(DateTime.Today).ToString().PadLeft(2, '0') + DateTime.Today.Year.ToString().Substring(2, 2) + (DateTime.Today.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)DateTime.Today.DayOfWeek).ToString().PadLeft(2, '0') + "_S" + tw.Symbol;
 		}
 
 		/// <summary>

@@ -115,8 +115,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 			{
 				// Errors from the wait form are swallowed, so the UI cannot stop the booking.
 				try { if (SplashScreenManager.Default != null && SplashScreenManager.Default.IsSplashFormVisible) SplashScreenManager.CloseForm(); } catch { }
-				var type = typeof(DemoWaitForm);
-				SplashScreenManager.ShowForm(okno, type, false, false);
+				SplashScreenManager.ShowForm(okno, typeof(DemoWaitForm), false, false);
 				SplashScreenManager.Default.SetWaitFormCaption("Proszę czekać...");
 				SplashScreenManager.Default.SetWaitFormDescription("Trwa rozdysponowywanie wyników");
 			}

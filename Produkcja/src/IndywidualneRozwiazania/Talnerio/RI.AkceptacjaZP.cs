@@ -31,8 +31,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         if (SplashScreenManager.Default != null && SplashScreenManager.Default.IsSplashFormVisible) DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
                     }
                     catch { }
-                    var sf = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
-                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, sf, false, false);
+                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, typeof(DevExpress.XtraWaitForm.DemoWaitForm), false, false);
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Proszę czekać...");
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Trwa rozdysponowywanie wyników");
                 }

@@ -210,8 +210,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                 try
                 {
                     try { if (SplashScreenManager.Default != null && SplashScreenManager.Default.IsSplashFormVisible) SplashScreenManager.CloseForm(); } catch { }
-                    Type demoWaitForm = typeof(DemoWaitForm);
-                    SplashScreenManager.ShowForm(okno, demoWaitForm, false, false);
+                    SplashScreenManager.ShowForm(okno, typeof(DemoWaitForm), false, false);
                     SplashScreenManager.Default.SetWaitFormCaption("Proszę czekać...");
                     SplashScreenManager.Default.SetWaitFormDescription("Trwa weryfikacja stanów magazynowych");
                 }

@@ -26,8 +26,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         // stop the linking.
                         try { if (DevExpress.XtraSplashScreen.SplashScreenManager.Default != null && DevExpress.XtraSplashScreen.SplashScreenManager.Default.IsSplashFormVisible) DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(); }  catch {}
 
-                        Type ss = typeof(DevExpress.XtraWaitForm.DemoWaitForm);
-                        DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, ss, false, false); // ustawiam też form parent aby splashScreen nie chowało się pod innymi dostępnymi na ekranie oknami
+                        DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(okno, typeof(DevExpress.XtraWaitForm.DemoWaitForm), false, false); // ustawiam też form parent aby splashScreen nie chowało się pod innymi dostępnymi na ekranie oknami
                         DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption("Proszę czekać..."); // w takiej kolejności aby opis się pojawiał a nie tak aby się tylko opis zmieniał a tytuł był generyczy
                         DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("Wyszukiwanie podpięć");
                     }

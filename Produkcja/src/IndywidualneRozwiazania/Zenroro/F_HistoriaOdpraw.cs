@@ -401,8 +401,7 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 if(SplashScreenManager.Default != null && SplashScreenManager.Default.IsSplashFormVisible)
                     SplashScreenManager.Default.CloseWaitForm();
 
-                Type type = typeof(DemoWaitForm);
-                SplashScreenManager.ShowForm(this, type, false, false);
+                SplashScreenManager.ShowForm(this, typeof(DemoWaitForm), false, false);
                 SplashScreenManager.Default.SetWaitFormDescription("Proszę czekać...");
                 SplashScreenManager.Default.SetWaitFormCaption("Uruchamianie Sfery Nexo");
                 System.Windows.Forms.Application.DoEvents();
