@@ -307,7 +307,7 @@ namespace Produkcja
           }
 
           PoleUstawienia pu = null;
-          if (PoleUstawienia.WczytajWgNazwa(out pu, BazaProdukcji, "ParOgolne_RodzajERP") && pu != null && pu.Wartosc.NaInt() == 3)
+          if (PoleUstawienia.WczytajWgNazwa(out pu, BazaProdukcji, "ParOgolne_RodzajERP") && pu != null && pu.Wartosc.NaInt() == (int)RodzajERP.Navireo)
             BazaMagazyn.PolaczZBazaSubiekta(polaczenie.ConnectionString, out Komunikat, false, false);
           else
             BazaMagazyn.PolaczZBazaSubiekta(polaczenie.ConnectionString, out Komunikat, true, false);
@@ -603,7 +603,7 @@ namespace Produkcja
               }
 
               PoleUstawienia puKadry = null;
-              if (PoleUstawienia.WczytajWgNazwa(out puKadry, BazaProdukcji, "ParOgolne_RodzajERP") && puKadry != null && puKadry.Wartosc.NaInt() == 3)
+              if (PoleUstawienia.WczytajWgNazwa(out puKadry, BazaProdukcji, "ParOgolne_RodzajERP") && puKadry != null && puKadry.Wartosc.NaInt() == (int)RodzajERP.Navireo)
                 BazaKadry.PolaczZBazaSubiekta(polaczenieKadry.ConnectionString, out Komunikat, false, false);
               else
                 BazaKadry.PolaczZBazaSubiekta(polaczenieKadry.ConnectionString, out Komunikat, true, false);

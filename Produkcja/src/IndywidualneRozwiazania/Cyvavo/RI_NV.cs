@@ -1128,7 +1128,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                 }
                 // Assemblies of any other product group are left untouched and reported as
                 // successful.
-                if (!(montaz.DokumentPW.PozycjeDokumentu[0].Towar.GrupaTowaru_Id == 15))
+                if (!(montaz.DokumentPW.PozycjeDokumentu[0].Towar.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaPolprodukty))
                 {
                     err = "";
                     return true;
