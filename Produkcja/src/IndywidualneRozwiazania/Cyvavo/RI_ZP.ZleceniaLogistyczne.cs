@@ -24,7 +24,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         if (CyvavoBazaGTExt.PobierzPozycjeZLwgIdPozycjiDokZL(Program.BazaMagazyn, out pp, d.PozycjeDokumentu.Where(x => x.IloscMagazynowa > 0).Select(x => x.Id).ToArray()) && pp != null)
                         {
                             // Sprawdzanie czy wszystkie wyroby zapisane w zleceniu logistycznym są dostępne na stanie
-                            bool ssi = false;
+                            bool sprawdzonoPozycje = false;
                             bool ok = true;
 
                             // Przechodzenie po wszystkich pozycjach dokumentu ZL
@@ -33,7 +33,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 // Sprawdzanie czy pozycja nie jest oznaczona w załącznikach ZL jako nietypowa
                                 if (pp.Count(x => x.ZleceniePozycjaId == poz.Id && x.Towar == poz.Towar.Kod) == 0 || !pp.First(x => x.ZleceniePozycjaId == poz.Id && x.Towar == poz.Towar.Kod).Nietypowa)
                                 {
-                                    ssi = true;
+                                    sprawdzonoPozycje = true;
                                     // Sprawdzanie czy jest wystarczająca ilość na magazynie
                                     if (d.PozycjeDokumentu.Where(x => x.Towar.Kod == poz.Towar.Kod).Sum(x => x.IloscMagazynowa) > poz.Towar.StanyMagazynowe.Where(x => x.Magazyn_Id == d.Magazyn_Id).Sum(x => x.StanMagazynowy))
                                     {
@@ -48,9 +48,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                                 }
                             }
 
-                            // A document whose lines were all skipped never sets ssi. It is
+                            // A document whose lines were all skipped never sets sprawdzonoPozycje. It is
                             // rejected so that it is not offered as ready with nothing to ship.
-                            if (!ssi) ok = false;
+                            if (!sprawdzonoPozycje) ok = false;
                             if (ok) l.Add(d);
                         }
                         else

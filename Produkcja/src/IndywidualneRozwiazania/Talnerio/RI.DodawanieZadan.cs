@@ -90,7 +90,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
             // it. With no assignment, ResultKodDostawy is left unchanged.
             if (Rozwiazania.OBECNY_NIP == Rozwiazania.NIP_Talnerio)
             {
-                //Wymuszenie przekazania kodu dostawy Kod:RI1
+                //Wymuszenie przekazania kodu dostawy
                 if (c_pracownik.wybrany_przydzial != null)
                     f_DodajZadanie.ResultKodDostawy = c_pracownik.wybrany_przydzial.PozycjaZlecenia.KodDostawy;
 

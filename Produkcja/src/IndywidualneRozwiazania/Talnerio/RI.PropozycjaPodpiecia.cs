@@ -283,12 +283,12 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                         try { if (DevExpress.XtraSplashScreen.SplashScreenManager.Default != null && DevExpress.XtraSplashScreen.SplashScreenManager.Default.IsSplashFormVisible) DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(); } catch { }
                     }
                 }
-                catch (Exception fw)
+                catch (Exception ex)
                 {
                     // Any exception is only shown, and the method then returns false with all
                     // outputs cleared, as if no linking was attempted. The splash may stay open in
                     // that case.
-                    MessageBox.Show(fw.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
 
