@@ -9,9 +9,9 @@ using NexoSfera;
 
 namespace MontazystaZalneTec
 {
-    // Nexo: the steps of an assembly in the form Montazysta.5.cs calls them, cx.WystawRWdlaMontazystyGT() and
+    // Nexo: the steps of an assembly in the form Montazysta.MontazNexo.cs calls them, cx.WystawRWdlaMontazystyGT() and
     // cx.WystawPWdlaMontazystyGT(), on the context of the anonymous variables it hands to SferaProxy.Uruchom.
-    // Their bodies are MWMontazRW (Montazysta.7.cs) and DodajPWRWRodzajRozchodu (Montazysta.8.cs), which read the
+    // Their bodies are MWMontazRW (Montazysta.MontazRW.cs) and DodajPWRWRodzajRozchodu (Montazysta.MontazPW.cs), which read the
     // same variables by name through typed parameters (ParametryMontazuRW, ParametryPW). The functions of
     // MontazystaV3.cs take the plain ISferaContext and read their variables by name through ZmienneMontazu.
     public static partial class Montazysta
@@ -45,7 +45,7 @@ namespace MontazystaZalneTec
 
     /// <summary>
     /// Zmienne, które czytają funkcje Sfery biorące ISferaContext bez typu zmiennych: takie, jakie przekazuje
-    /// demontaż (Montazysta.3.cs) i usuwanie dokumentu.
+    /// demontaż (Montazysta.DemontazNexo.cs) i usuwanie dokumentu.
     /// </summary>
     public sealed class ZmienneMontazu
     {
