@@ -46,21 +46,21 @@ namespace MontazystaZalneTec
             //składniki, usługi, wartość pracy, uwaga do dokumentu, typ dokumentu
             try
             {
-                IAsortymenty asortymenty = ((ISferaContext)cx).PodajObiektTypu<IAsortymenty>();
-                IJednostkiMiar jednostkiMiar = ((ISferaContext)cx).PodajObiektTypu<IJednostkiMiar>();
-                IPodmioty podmioty = ((ISferaContext)cx).PodajObiektTypu<IPodmioty>();
-                var statusy = ((ISferaContext)cx).PodajObiektTypu<IStatusyDokumentow>().DaneDomyslne;
-                var kategorie = ((ISferaContext)cx).PodajObiektTypu<IKategorieDokumentow>();
+                IAsortymenty asortymenty = cx.PodajObiektTypu<IAsortymenty>();
+                IJednostkiMiar jednostkiMiar = cx.PodajObiektTypu<IJednostkiMiar>();
+                IPodmioty podmioty = cx.PodajObiektTypu<IPodmioty>();
+                var statusy = cx.PodajObiektTypu<IStatusyDokumentow>().DaneDomyslne;
+                var kategorie = cx.PodajObiektTypu<IKategorieDokumentow>();
                 int kategoriaRWId = cx.Var(v => v.kategoriaRW);
                 // Category id 0 means no category. An id that is not found also gives null, and
                 // the document then keeps the category from its configuration.
                 KategoriaDokumentu kategoriaRw = kategoriaRWId == 0 ? null : kategorie.Dane.Wszystkie().Where(k => k.Id == kategoriaRWId).FirstOrDefault();
-                var konfiguracje = ((ISferaContext)cx).PodajObiektTypu<IKonfiguracje>();
+                var konfiguracje = cx.PodajObiektTypu<IKonfiguracje>();
                 var konfigRw = konfiguracje.DaneDomyslne.RozchodWewnetrzny;
                 int _magRwId = cx.Var(v => v.magRwId);
-                var magazyny = ((ISferaContext)cx).PodajObiektTypu<IMagazyny>();
+                var magazyny = cx.PodajObiektTypu<IMagazyny>();
                 var magazynRw = magazyny.Dane.Wszystkie().Where(m => m.Id == _magRwId).FirstOrDefault();
-                var dokumentyRW = ((ISferaContext)cx).PodajObiektTypu<IRozchodyWewnetrzne>();
+                var dokumentyRW = cx.PodajObiektTypu<IRozchodyWewnetrzne>();
                 using (IRozchodWewnetrzny doc = dokumentyRW.Utworz(konfigRw))
                 {
                     bool DoProdukcji = false;
@@ -129,12 +129,12 @@ namespace MontazystaZalneTec
                                             }
                                             else
                                             {
-                                                var errors = ((ISferaContext)cx).GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
+                                                var errors = cx.GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
                                                 // The message names the delivery code that drove the
                                                 // choice of batches. In the pallet modes that is the
                                                 // component's own code (Item4). Otherwise it is the
                                                 // document-wide kodDostawyRW.
-                                                return ((ISferaContext)cx).CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + "" + Environment.NewLine + "Brak partii elementów typu: " + asortyment.Nazwa
+                                                return cx.CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + "" + Environment.NewLine + "Brak partii elementów typu: " + asortyment.Nazwa
                                                     + ", o kodzie dostawy: " + (cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletami) || cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletamiAdv) ? skladnik.Item4 : cx.Var(v => v.kodDostawyRW)) + ", na magazynie.");
                                             }
                                         }
@@ -142,8 +142,8 @@ namespace MontazystaZalneTec
                                     }
                                     else
                                     {
-                                        var errors = ((ISferaContext)cx).GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
-                                        return ((ISferaContext)cx).CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + Environment.NewLine + "Brak elementów typu: " + asortyment.Nazwa
+                                        var errors = cx.GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
+                                        return cx.CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + Environment.NewLine + "Brak elementów typu: " + asortyment.Nazwa
                                             + ", o kodzie dostawy: " + (cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletami) || cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletamiAdv) ? skladnik.Item4 : cx.Var(v => v.kodDostawyRW)) + ", na magazynie.");
                                     }
                                 }
@@ -177,8 +177,8 @@ namespace MontazystaZalneTec
                         }
                         catch (Exception ex2)
                         {
-                            var errors = ((ISferaContext)cx).GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
-                            return ((ISferaContext)cx).CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + Environment.NewLine + ex2.Message);
+                            var errors = cx.GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
+                            return cx.CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + Environment.NewLine + ex2.Message);
                         }
                     }
                     ((ICena)doc).UstawCenyIPrzelicz();
@@ -203,8 +203,8 @@ namespace MontazystaZalneTec
                             }
                             catch (Exception ex2)
                             {
-                                var errors = ((ISferaContext)cx).GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
-                                return ((ISferaContext)cx).CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + Environment.NewLine + ex2.Message);
+                                var errors = cx.GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
+                                return cx.CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + Environment.NewLine + ex2.Message);
                             }
                         }
                     }
@@ -225,8 +225,8 @@ namespace MontazystaZalneTec
                         }
                         catch (Exception ex2)
                         {
-                            var errors = ((ISferaContext)cx).GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
-                            return ((ISferaContext)cx).CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + Environment.NewLine + ex2.Message);
+                            var errors = cx.GetErrors(doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content);
+                            return cx.CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), string.Join(Environment.NewLine, errors) + Environment.NewLine + ex2.Message);
                         }
                     }
                     ((IDokument)doc).Dokument.Uwagi = cx.Var(v => v.RWuwagaRW);
@@ -239,17 +239,17 @@ namespace MontazystaZalneTec
                     {
                         // On a failed save, the partial totals are still returned with id 0, so
                         // callers must rely on the failure status and not on the values.
-                        return ((ISferaContext)cx).CreateFailure(new Tuple2<int, decimal, decimal, bool>(idDokumentuRW, ewidencyjna, wartosc, DoProdukcji), string.Join(Environment.NewLine, ((ISferaContext)cx).GetErrors((IObiektBiznesowy)doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content).ToArray()));
+                        return cx.CreateFailure(new Tuple2<int, decimal, decimal, bool>(idDokumentuRW, ewidencyjna, wartosc, DoProdukcji), string.Join(Environment.NewLine, cx.GetErrors((IObiektBiznesowy)doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content).ToArray()));
                     }
                     // A successful save that still leaves no positive id is reported as a failure.
                     if (((IDokument)doc).Dokument.Id > 0)
                     {
                         idDokumentuRW = ((IDokument)doc).Dokument.Id;
-                        return ((ISferaContext)cx).CreateSuccess(new Tuple2<int, decimal, decimal, bool>(idDokumentuRW, ewidencyjna, wartosc, DoProdukcji));
+                        return cx.CreateSuccess(new Tuple2<int, decimal, decimal, bool>(idDokumentuRW, ewidencyjna, wartosc, DoProdukcji));
                     }
                     else
                     {
-                        return ((ISferaContext)cx).CreateFailure(new Tuple2<int, decimal, decimal, bool>(idDokumentuRW, ewidencyjna, wartosc, DoProdukcji), string.Join(Environment.NewLine, ((ISferaContext)cx).GetErrors((IObiektBiznesowy)doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content).ToArray()));
+                        return cx.CreateFailure(new Tuple2<int, decimal, decimal, bool>(idDokumentuRW, ewidencyjna, wartosc, DoProdukcji), string.Join(Environment.NewLine, cx.GetErrors((IObiektBiznesowy)doc).Where(x => x.Level == System.Diagnostics.Tracing.EventLevel.Error).Select(x => x.Content).ToArray()));
                     }
                 }
             }
@@ -257,7 +257,7 @@ namespace MontazystaZalneTec
             {
                 // Any exception outside the per-line handlers, such as a null parameter array,
                 // ends as a failure with zeroed values.
-                return ((ISferaContext)cx).CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), ex.Message); ;
+                return cx.CreateFailure(new Tuple2<int, decimal, decimal, bool>(0, 0, 0, false), ex.Message); ;
             }
         }
 
