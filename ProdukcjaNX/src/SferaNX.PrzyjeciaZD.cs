@@ -61,7 +61,6 @@ namespace ProdukcjaNX {
                                             // at all.
                                             if ((System.Linq.Enumerable.Count<InsERT.Moria.ModelDanych.PozycjaDokumentu>(_pozycje) > 0)) {
                                                 using (InsERT.Moria.Dokumenty.Logistyka.IPrzyjecieZewnetrzne przyjecie = przyjeciaZewnetrzne.Utworz(konfiguracja)) {
-                                                    int temp = 0;
                                                     // The receipt is filled from the selected order
                                                     // lines, then given the warehouse of the order.
                                                     przyjecie.WypelnijNaPodstawieZD(_pozycje, zamDoDostawcy.Dane);
@@ -145,8 +144,7 @@ namespace ProdukcjaNX {
                                                         // Successfully saved ids are recorded so they can be
                                                         // deleted if a later step fails.
                                                         if (przyjecie.Zapisz()) {
-                                                            temp = przyjecie.Dokument.Id;
-                                                            ppzzTemp.Add(temp);
+                                                            ppzzTemp.Add(przyjecie.Dokument.Id);
                                                         }
                                                         else {
                                                             bledy.Add("Wystąpił błąd podczas zapisu dokumentu");
@@ -178,7 +176,6 @@ namespace ProdukcjaNX {
                                         int khId = cx.Var<int>(a => a.dostawcaId);
                                         InsERT.Moria.ModelDanych.Podmiot dostawca = System.Linq.Queryable.FirstOrDefault<InsERT.Moria.ModelDanych.Podmiot>(System.Linq.Queryable.Where<InsERT.Moria.ModelDanych.Podmiot>(((InsERT.Mox.ObiektyBiznesowe.IDane<InsERT.Moria.ModelDanych.Podmiot>)((InsERT.Mox.ObiektyBiznesowe.IObiektyBiznesowe<InsERT.Moria.ModelDanych.Podmiot, InsERT.Moria.Klienci.IPodmiotyDane>)cx.PodajObiektTypu<InsERT.Moria.Klienci.IPodmioty>()).Dane).Wszystkie(new string[0]), p => (p.Id == khId)));
                                         using (InsERT.Moria.Dokumenty.Logistyka.IPrzyjecieZewnetrzne przyjecie = przyjeciaZewnetrzne.Utworz(konfiguracja)) {
-                                            int temp = 0;
                                             przyjecie.Dane.Magazyn = magazyn;
                                             przyjecie.Dane.Podmiot = dostawca;
                                             foreach (var item in _twKodPozostalo) {
@@ -189,15 +186,15 @@ namespace ProdukcjaNX {
                                                     InsERT.Moria.ModelDanych.Asortyment asortyment = System.Linq.Queryable.First<InsERT.Moria.ModelDanych.Asortyment>(System.Linq.Queryable.Where<InsERT.Moria.ModelDanych.Asortyment>(((InsERT.Mox.ObiektyBiznesowe.IDane<InsERT.Moria.ModelDanych.Asortyment>)((InsERT.Mox.ObiektyBiznesowe.IObiektyBiznesowe<InsERT.Moria.ModelDanych.Asortyment, InsERT.Moria.Asortymenty.IAsortymentyDane>)asortymenty).Dane).Wszystkie(new string[0]), t => (item.Item1 == t.Id)));
                                                     // The line is added with zero quantity. The split
                                                     // below supplies the amount and the delivery code.
-                                                    InsERT.Moria.ModelDanych.PozycjaDokumentu doc = przyjecie.Pozycje.Dodaj(asortyment, 0, asortyment.JednostkaSprzedazy);
+                                                    InsERT.Moria.ModelDanych.PozycjaDokumentu pozycja = przyjecie.Pozycje.Dodaj(asortyment, 0, asortyment.JednostkaSprzedazy);
                                                     InsERT.Moria.Dokumenty.Logistyka.IDokumentZRozbiciem dokumentZRozbiciem = (InsERT.Moria.Dokumenty.Logistyka.IDokumentZRozbiciem)(przyjecie);
-                                                    InsERT.Moria.Dokumenty.Logistyka.IRozbiciePozycjiPrzyjeciowe IRozbiciePozycjiPrzyjeciowe = ((InsERT.Moria.Dokumenty.Logistyka.IRozbiciePozycjiPrzyjeciowe)(dokumentZRozbiciem.RozpocznijRozbicie(doc)));
-                                                    InsERT.Moria.Dokumenty.Logistyka.IPozycjaRozbiciaPrzyjeciowa elementRozbicia = IRozbiciePozycjiPrzyjeciowe.DodajPozycje();
+                                                    InsERT.Moria.Dokumenty.Logistyka.IRozbiciePozycjiPrzyjeciowe rozbicie = ((InsERT.Moria.Dokumenty.Logistyka.IRozbiciePozycjiPrzyjeciowe)(dokumentZRozbiciem.RozpocznijRozbicie(pozycja)));
+                                                    InsERT.Moria.Dokumenty.Logistyka.IPozycjaRozbiciaPrzyjeciowa elementRozbicia = rozbicie.DodajPozycje();
                                                     elementRozbicia.Ilosc = NexoSfera.MyExtensions.ZaokraglenieIlosci(item.Item3, asortyment.JednostkaSprzedazy.Precyzja);
                                                     if ((item.Item2 != null)) {
                                                         elementRozbicia.KodDostawy = item.Item2;
                                                     }
-                                                    IRozbiciePozycjiPrzyjeciowe.ZakonczRozbicie();
+                                                    rozbicie.ZakonczRozbicie();
                                                     // Clears the entry once it is on the receipt.
                                                     item.Item3 = 0;
                                                 }
@@ -207,8 +204,7 @@ namespace ProdukcjaNX {
                                             przyjecie.Dane.Wystawil = cx.Var<string>(a => a.odebral);
                                             przyjecie.Dane.FlagaWlasna = flagaWlasna.Dane;
                                             if (przyjecie.Zapisz()) {
-                                                temp = przyjecie.Dokument.Id;
-                                                ppzzTemp.Add(temp);
+                                                ppzzTemp.Add(przyjecie.Dokument.Id);
                                             }
                                             else {
                                                 bledy.Add("Wystąpił błąd podczas zapisu dokumentu");
