@@ -230,13 +230,10 @@ namespace ProdukcjaNX
 
                 #endregion
 
-                var idp = new Tuple2<int, string>(123, "ala ma kota");
-
                 // -- AKCJA -- 
                 var wynik = proxy.Uruchom(sferaK =>
                 {
-                    var res = WystawWydaniaZewnetrzne(sferaK);
-                    return res;
+                    return WystawWydaniaZewnetrzne(sferaK);
                 }, () => new ParametryWydaniaZewnetrznego { _zk_WZ2 = _zk_WZ2, _zk_PP2 = _zk_PP2, _ppI2_Ilosc2 = _ppI2_Ilosc2, userId2 = userId2, uwaga2 = uwaga2, _zk_opak2 = _zk_opak2, _zk_odebral = _zk_odebral, WZbezZK = WZbezZK, numerator = numerator });
 
                 // zworc poprawny wynik

@@ -170,8 +170,7 @@ namespace ProdukcjaNX
                                 // The standalone document is issued only when WZbezZK is set and
                                 // the exception message contains "pozycjeZK". Any other exception
                                 // is reported and ends the run.
-                                var WZ = cx.Var(a => a.WZbezZK) && ex.Message.Contains("pozycjeZK");
-                                if (WZ)
+                                if (cx.Var(a => a.WZbezZK) && ex.Message.Contains("pozycjeZK"))
                                 {
                                     // Takes the custom flag with id 100002. If it does not exist,
                                     // f is null and reading f.Dane at the flag assignment throws,
