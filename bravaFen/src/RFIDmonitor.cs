@@ -42,8 +42,8 @@ namespace bravaFen
 
                 // Starts the watcher only if at least one reader is attached; with none it returns
                 // false and no thread is created.
-                string[] powiazania = GetReaderNames();
-                if (powiazania.Count() > 0)
+                string[] czytniki = GetReaderNames();
+                if (czytniki.Count() > 0)
                 {
                     watekMonitorDziala = true;
                     watekMonitor = new Thread(Watek);
@@ -98,8 +98,8 @@ namespace bravaFen
         {
             try
             {
-                string[] powiazania = GetReaderNames();
-                if (powiazania.Count() > 0)
+                string[] czytniki = GetReaderNames();
+                if (czytniki.Count() > 0)
                 {
                     // This local monitor shadows the field, so the field stays null and Zamknij
                     // can only stop the wait loop below; disposing this instance is what halts
@@ -107,7 +107,7 @@ namespace bravaFen
                     using (var monitor = MonitorFactory.Instance.Create(SCardScope.System))
 {
                         AttachToAllEvents(monitor);
-                        monitor.Start(powiazania);
+                        monitor.Start(czytniki);
                         while (watekMonitorDziala) Thread.Sleep(10);
                         Zamknij();
                     }
