@@ -62,9 +62,9 @@ namespace zenmeLor
                 XDocument dokument = new XDocument();
                 XElement korzen = new XElement("Ustawienia");
                 dokument.Add(korzen);
-                foreach (var bo in Konfiguracje)
+                foreach (var konfiguracja in Konfiguracje)
                 {
-                    korzen.Add(bo.Serializuj());
+                    korzen.Add(konfiguracja.Serializuj());
                 }
                 dokument.Save(plikKonfiguracyjnySciezka);
                 return true;
@@ -86,8 +86,8 @@ namespace zenmeLor
                 if (File.Exists(plikKonfiguracyjnySciezka))
                 {
                     XDocument dokument = XDocument.Load(plikKonfiguracyjnySciezka);
-                    var _node = dokument.Element("Ustawienia");
-                    foreach (var ele in _node.Nodes())
+                    var korzen = dokument.Element("Ustawienia");
+                    foreach (var ele in korzen.Nodes())
                     {
                         if (ele is XElement)
                         {
@@ -203,7 +203,7 @@ namespace zenmeLor
                             }
                             if (!File.Exists("Interop.DbManLib.dll"))
                             {
-                                AutoResetEvent zd1 = new AutoResetEvent(false);
+                                AutoResetEvent zd = new AutoResetEvent(false);
                                 string par = "\"" + sciezkaNavireo + "DbMan.dll\" /asmversion:" + wersja + " /machine:x86 /NAMESPACE:DbManLib /out:Interop.DbManLib.dll";
                                 // Process.Start runs on a separate STA thread and the caller waits
                                 // at most 5 seconds for it to be started. The wait only covers
@@ -215,11 +215,11 @@ namespace zenmeLor
                                     info.UseShellExecute = false;
                                     info.CreateNoWindow = true;
                                     Process.Start(info);
-                                    zd1.Set();
+                                    zd.Set();
                                 });
                                 zwatek.SetApartmentState(ApartmentState.STA);
                                 zwatek.Start();
-                                zd1.WaitOne(5 * 1000);
+                                zd.WaitOne(5 * 1000);
                             }
                         }
                         catch
