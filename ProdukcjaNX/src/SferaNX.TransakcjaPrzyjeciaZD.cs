@@ -74,7 +74,6 @@ namespace ProdukcjaNX
                                 {
                                     using (InsERT.Moria.Dokumenty.Logistyka.IPrzyjecieZewnetrzne bufor = magSfera.Utworz(konfPZ))
                                     {
-                                        int bid = 0;
                                         // Warehouse is copied from the order after filling, so the
                                         // order's warehouse is always the one used on these
                                         // receipts.
@@ -91,8 +90,8 @@ namespace ProdukcjaNX
                                             // stays at zero and is removed below.
                                             p.Ilosc = 0;
 
-                                            var zborcz = (IDokumentZRozbiciem)bufor;
-                                            var rozbicie = (IRozbiciePozycjiPrzyjeciowe)zborcz.RozpocznijRozbicie(p);
+                                            var dokumentZRozbiciem = (IDokumentZRozbiciem)bufor;
+                                            var rozbicie = (IRozbiciePozycjiPrzyjeciowe)dokumentZRozbiciem.RozpocznijRozbicie(p);
                                             // Entries are consumed in list order. Example: line
                                             // quantity 10 with entries 4 (code A) and 8 (code B)
                                             // gives split lines 4/A and 6/B. A is left at 0 and B
@@ -167,8 +166,7 @@ namespace ProdukcjaNX
                                             if (bufor.Zapisz())
                                             {
                                                 // jeżeli dokument się zapisał istnieje ogólnie
-                                                bid = bufor.Dokument.Id;
-                                                importujDokumenty.Add(bid);
+                                                importujDokumenty.Add(bufor.Dokument.Id);
                                             }
                                             else
                                             {
@@ -213,7 +211,6 @@ namespace ProdukcjaNX
                             // dok bufor
                             using (InsERT.Moria.Dokumenty.Logistyka.IPrzyjecieZewnetrzne bufor = magSfera.Utworz(konfPZ))
                             {
-                                int bit2 = 0;
                                 bufor.Dane.Magazyn = magVar;
                                 bufor.Dane.Podmiot = kh;
                                 foreach (var tw in twKodPozostaloSfera)
@@ -222,21 +219,21 @@ namespace ProdukcjaNX
                                     {
                                         // First throws if the product id does not exist. That
                                         // exception is caught below and fails the whole run.
-                                        var asortVar = ((InsERT.Moria.Asortymenty.IAsortymenty)asortSfera).Dane.Wszystkie().Where(t => t.Id == tw.Item1).First();
+                                        var asortVar = asortSfera.Dane.Wszystkie().Where(t => t.Id == tw.Item1).First();
 
                                         // Line is added with zero quantity. The real quantity
                                         // comes only from the split line, which also carries the
                                         // delivery code.
-                                        var p2 = bufor.Pozycje.Dodaj(asortVar, (decimal)0, asortVar.JednostkaSprzedazy);
+                                        var pozycja = bufor.Pozycje.Dodaj(asortVar, (decimal)0, asortVar.JednostkaSprzedazy);
 
-                                        var zborcz2 = (IDokumentZRozbiciem)bufor;
-                                        var rozbicie2 = (IRozbiciePozycjiPrzyjeciowe)zborcz2.RozpocznijRozbicie(p2);
+                                        var dokumentZRozbiciem = (IDokumentZRozbiciem)bufor;
+                                        var rozbicie = (IRozbiciePozycjiPrzyjeciowe)dokumentZRozbiciem.RozpocznijRozbicie(pozycja);
 
-                                        var np2 = rozbicie2.DodajPozycje();
-                                        np2.Ilosc = NexoSfera.MyExtensions.ZaokraglenieIlosci(tw.Item3, asortVar.JednostkaSprzedazy.Precyzja);
+                                        var np = rozbicie.DodajPozycje();
+                                        np.Ilosc = NexoSfera.MyExtensions.ZaokraglenieIlosci(tw.Item3, asortVar.JednostkaSprzedazy.Precyzja);
                                         if (tw.Item2 != null)
-                                            np2.KodDostawy = tw.Item2;
-                                        rozbicie2.ZakonczRozbicie();
+                                            np.KodDostawy = tw.Item2;
+                                        rozbicie.ZakonczRozbicie();
 
                                         // Zeroed so the entry is not counted as left over again.
                                         tw.Item3 = 0;
@@ -249,8 +246,7 @@ namespace ProdukcjaNX
                                 if (bufor.Zapisz())
                                 {
                                     // jeżeli dokument się zapisał istnieje ogólnie
-                                    bit2 = bufor.Dokument.Id;
-                                    importujDokumenty.Add(bit2);
+                                    importujDokumenty.Add(bufor.Dokument.Id);
                                 }
                                 else
                                 {
