@@ -276,22 +276,22 @@ namespace Produkcja.SferaSubiekt
                         if (dokMM.Pozycje.Liczba > 0)
                         {
                             #region do ominiecia weryfikacji brakow
-                            SuBraki brak = null;
+                            SuBraki braki = null;
 
                             try
                             {
                                 // Reservations are skipped during the shortage check before
                                 // saving, so stock reserved for other documents does not block the
                                 // transfer.
-                                brak = dokMM.PozycjeBrakujace;
-                                brak.PomijanieRezerwacji = true;
+                                braki = dokMM.PozycjeBrakujace;
+                                braki.PomijanieRezerwacji = true;
                             }
                             finally
                             {
-                                if (brak != null)
+                                if (braki != null)
                                 {
-                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(brak);
-                                    brak = null;
+                                    MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki);
+                                    braki = null;
                                 } 
                             }
                             #endregion

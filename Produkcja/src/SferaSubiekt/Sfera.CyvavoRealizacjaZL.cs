@@ -45,10 +45,10 @@ namespace Produkcja.SferaSubiekt {
 					return false;
 				}
 
-				ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] ppp;
+				ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] pozycjeZL;
 				// Loads the stored records, with their blocked flags, for the basket-group lines.
 				// Failure or a null result stops before any ERP session is opened.
-				if (!CyvavoBazaGTExt.PobierzPozycjeZLwgIdPozycjiDokZL(Program.BazaMagazyn, out ppp, dokZL.PozycjeDokumentu.Where(p => p.RodzajTowaru == RodzajTowaruERP.Towar && p.Towar != null && (p.Towar.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || p.Towar.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2)).Select(p => p.Id).ToArray()) || ppp == null) {
+				if (!CyvavoBazaGTExt.PobierzPozycjeZLwgIdPozycjiDokZL(Program.BazaMagazyn, out pozycjeZL, dokZL.PozycjeDokumentu.Where(p => p.RodzajTowaru == RodzajTowaruERP.Towar && p.Towar != null && (p.Towar.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze || p.Towar.GrupaTowaru_Id == RI_ZP.Cyvavo_GrupaKosze2)).Select(p => p.Id).ToArray()) || pozycjeZL == null) {
 					err = "Błąd wczytywania pozycji z dokumentu ZL";
 					return false;
 				}
@@ -96,13 +96,13 @@ namespace Produkcja.SferaSubiekt {
 				polecenie.MagazynOdbiorczyId = dokZL.Magazyn_Id;
 
 				// Takes only basket-group goods with a positive stock quantity. A line with no
-				// matching record in ppp counts as unblocked. When several records match, only the
+				// matching record in pozycjeZL counts as unblocked. When several records match, only the
 				// first one's flag decides.
 				foreach (var p in dokZL.PozycjeDokumentu.Where(p => p.RodzajTowaru == RodzajTowaruERP.Towar &&
 																	p.Towar != null &&
 																	(p.Towar.GrupaTowaru.Id == RI_ZP.Cyvavo_GrupaKosze || p.Towar.GrupaTowaru.Id == RI_ZP.Cyvavo_GrupaKosze2) &&
 																	p.IloscMagazynowa > 0 &&
-																	(ppp.Count(q => q.ZleceniePozycjaId == p.Id) == 0 || !ppp.First(q => q.ZleceniePozycjaId == p.Id).Zablokowane))) {
+																	(pozycjeZL.Count(q => q.ZleceniePozycjaId == p.Id) == 0 || !pozycjeZL.First(q => q.ZleceniePozycjaId == p.Id).Zablokowane))) {
 					// jezeli jakas ze wszystkich pozycji zbazy jest zablokowana to nie wyciagam prefabykantow z ilosci
 					InsERT.SuPozycja t = null;
 					try {
@@ -209,8 +209,8 @@ namespace Produkcja.SferaSubiekt {
 
 				// Unblocked records are updated only when ret is true, in ascending order of their
 				// order-line id.
-				if (ret && ppp.Count() > 0) {
-					foreach (var pozycjaZL in ppp.Where(p => !p.Zablokowane).OrderBy(p => p.ZleceniePozycjaId)) {
+				if (ret && pozycjeZL.Count() > 0) {
+					foreach (var pozycjaZL in pozycjeZL.Where(p => !p.Zablokowane).OrderBy(p => p.ZleceniePozycjaId)) {
 						RI_ZP.AktualizujDaneNaPozycjiZL(pozycjaZL.Id, pozycjaZL.IloscMag, "zrealizowano poza produkcją");
 					}
 				}

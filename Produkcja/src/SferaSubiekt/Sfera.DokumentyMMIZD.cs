@@ -251,18 +251,18 @@ namespace Produkcja.SferaSubiekt
                 // document.
                 nowyDokument.Uwagi = uwagi;
                 //Pomijanie rezerwacji
-                SuBraki brk = null;
+                SuBraki braki = null;
                 try
                 {
-                    brk = nowyDokument.PozycjeBrakujace;
+                    braki = nowyDokument.PozycjeBrakujace;
                     // Turns off reservation handling for the missing-items collection of this
                     // document. The COM object is released right after.
-                    brk.PomijanieRezerwacji = true;
+                    braki.PomijanieRezerwacji = true;
                 }
                 finally
                 {
-                    if (brk != null)
-                    { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(brk); brk = null; }
+                    if (braki != null)
+                    { MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki); braki = null; }
                 }
 
                 if (wyswietl)

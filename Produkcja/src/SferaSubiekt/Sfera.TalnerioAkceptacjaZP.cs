@@ -165,19 +165,19 @@ namespace Produkcja.SferaSubiekt
                 // document can then be linked.
                 if( dok.Pozycje.Liczba > 0 )
                 {
-                    InsERT.SuBraki brakuj = null;
+                    InsERT.SuBraki braki = null;
                     try
                     {
-                        brakuj = (InsERT.SuBraki)dok.PozycjeBrakujace;
+                        braki = dok.PozycjeBrakujace;
                         // Missing stock is not taken from reservations when the document is saved.
-                        brakuj.PomijanieRezerwacji = true;
+                        braki.PomijanieRezerwacji = true;
                     }
                     finally
                     {
-                        if( brakuj != null )
+                        if( braki != null )
                         {
-                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( brakuj );
-                            brakuj = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( braki );
+                            braki = null;
                         }
                     }
                     if( wyswietl )
@@ -289,18 +289,18 @@ namespace Produkcja.SferaSubiekt
                 // document got positions.
                 if( zamykaniemsek && dok2.Pozycje.Liczba > 0 )
                 {
-                    InsERT.SuBraki brakuj = null;
+                    InsERT.SuBraki braki = null;
                     try
                     {
-                        brakuj = (InsERT.SuBraki)dok2.PozycjeBrakujace;
-                        brakuj.PomijanieRezerwacji = true;
+                        braki = dok2.PozycjeBrakujace;
+                        braki.PomijanieRezerwacji = true;
                     }
                     finally
                     {
-                        if( brakuj != null )
+                        if( braki != null )
                         {
-                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( brakuj );
-                            brakuj = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM( braki );
+                            braki = null;
                         }
                     }
                     if( wyswietl )

@@ -199,10 +199,10 @@ namespace Produkcja.SferaSubiekt
 
                             if (wynik && !brakze)
                             {
-                                foreach (var iit in dysp)
+                                foreach (var dyspozycja in dysp)
                                 {
 
-                                    poz.Dysponuj(iit.DokMagRuch.Id, iit.Zadysponowane);
+                                    poz.Dysponuj(dyspozycja.DokMagRuch.Id, dyspozycja.Zadysponowane);
                                 }
                             }
                             else
@@ -622,21 +622,21 @@ namespace Produkcja.SferaSubiekt
                 if (suDok18.Pozycje.Liczba > 0)
                 {
 
-                    SuBraki buc = null;
+                    SuBraki braki = null;
                     try
                     {
-                        buc = suDok18.PozycjeBrakujace;
+                        braki = suDok18.PozycjeBrakujace;
                         // Skips reservations when lines are short, so saving does not stop on
                         // stock reserved for other documents.
-                        buc.PomijanieRezerwacji = true;
+                        braki.PomijanieRezerwacji = true;
 
                     }
                     finally
                     {
-                        if (buc != null)
+                        if (braki != null)
                         {
-                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(buc);
-                            buc = null;
+                            MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki);
+                            braki = null;
                         }
                     }
 
@@ -752,20 +752,20 @@ namespace Produkcja.SferaSubiekt
                     // false.
                     if (sukces && suDok19.Pozycje.Liczba > 0)
                     {
-                        SuBraki buc = null;
+                        SuBraki braki = null;
 
                         try
                         {
-                            buc = suDok19.PozycjeBrakujace;
-                            buc.PomijanieRezerwacji = true;
+                            braki = suDok19.PozycjeBrakujace;
+                            braki.PomijanieRezerwacji = true;
 
                         }
                         finally
                         {
-                            if (buc != null)
+                            if (braki != null)
                             {
-                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(buc);
-                                buc = null;
+                                MontazystaZalneTec.SferaCore.ZwolnijObiektCOM(braki);
+                                braki = null;
                             }
                         }
 
@@ -898,19 +898,19 @@ namespace Produkcja.SferaSubiekt
 
                 // Only the transfers that already received an identifier are named in the error
                 // log. err is appended directly after the second number, with no separator.
-                string bmk = "";
-                string ndk = "";
+                string nr1 = "";
+                string nr2 = "";
                 try
                 {
                     if (dokId1 != 0)
-                        bmk = dokNr1;
+                        nr1 = dokNr1;
                 }
                 catch { }
 
                 try
                 {
                     if (dokId2 != 0)
-                        ndk = dokNr2;
+                        nr2 = dokNr2;
                 }
                 catch { }
 
@@ -920,7 +920,7 @@ namespace Produkcja.SferaSubiekt
                     Data = Program.BazaProdukcji.CzasSerwera(false),
                     Buffor = null,
                     Nazwa = "BŁĄD RI -- zrealizuj ZK poza produkcją",
-                    Opis = dokZK.NrPelny + " - " + bmk + "," + ndk + "" + err,
+                    Opis = dokZK.NrPelny + " - " + nr1 + "," + nr2 + "" + err,
                     Rodzaj = RodzajLoguSerwisowego.Informacja,
                     Serwisant = null,
                     Status = StatusLoguSerwisowego.DoWyslania
