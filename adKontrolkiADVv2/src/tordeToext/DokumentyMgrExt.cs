@@ -122,7 +122,7 @@ namespace adKontrolkiADVv2.tordeToext
                     WHERE " + dok_Typ + " AND " + dok_Wystawil + " AND " + filtrData_utw + " AND " + filtrData_term + @"
                     /*ORDER BY dok_NrPelny ASC*/",
                     new SqlParameter[] {
-                    new SqlParameter("@dok_Typ", typDokumentu == null ? (int)0 : (int)typDokumentu),
+                    new SqlParameter("@dok_Typ", typDokumentu == null ? 0 : (int)typDokumentu),
                     new SqlParameter("@dok_Wystawil", uzytkownikGT == null ? "" : (uzytkownikGT.Imie + " " + uzytkownikGT.Nazwisko)) },
                     filtrDataParams_utw, filtrDataParams_term, 5
                    ))
@@ -594,7 +594,7 @@ namespace adKontrolkiADVv2.tordeToext
                         
                         /*ORDER BY dok_NrPelny ASC*/",
                         new SqlParameter[] {
-                        new SqlParameter("@dok_Typ", typDokumentu == null ? (int)0 : (int)typDokumentu),                       
+                        new SqlParameter("@dok_Typ", typDokumentu == null ? 0 : (int)typDokumentu),                       
                         new SqlParameter("@dok_MagId", magazyn == null ? 0 : magazyn.Id),                       
                         new SqlParameter("@dok_Wystawil", uzytkownikGT == null ? "" : (uzytkownikGT.Imie + " " + uzytkownikGT.Nazwisko)),
                         new SqlParameter("@idTw", idTw == null ? 0 : (int)idTw) },
@@ -1067,7 +1067,7 @@ namespace adKontrolkiADVv2.tordeToext
 
                         /*ORDER BY dok_NrPelny ASC*/",
                         new SqlParameter[] {
-                        new SqlParameter("@dok_Typ", typDokumentu == null ? (int)0 : (int)typDokumentu),
+                        new SqlParameter("@dok_Typ", typDokumentu == null ? 0 : (int)typDokumentu),
                         new SqlParameter("@dok_MagId", magazyn == null ? 0 : magazyn.Id),
                         new SqlParameter("@dok_Wystawil", uzytkownikGT == null ? "" : (uzytkownikGT.Imie + " " + uzytkownikGT.Nazwisko)),
                         new SqlParameter("@idTw", idTw == null ? 0 : (int)idTw) },
@@ -1435,7 +1435,7 @@ namespace adKontrolkiADVv2.tordeToext
                         WHERE " + ob_IdTw + " AND " + dok_Typ + " AND " + dok_MagId + " AND " + dok_Wystawil + " AND dok_DataWyst >= @dok_DataWyst" + @"
                         /*ORDER BY dok_NrPelny ASC*/",
                         new SqlParameter[] {
-                        new SqlParameter("@dok_Typ", typDokumentu == null ? (int)0 : (int)typDokumentu),
+                        new SqlParameter("@dok_Typ", typDokumentu == null ? 0 : (int)typDokumentu),
                         new SqlParameter("@dok_MagId", magazyn == null ? 0 : magazyn.Id),
                         new SqlParameter("@dok_Wystawil", uzytkownikGT == null ? "" : (uzytkownikGT.Imie + " " + uzytkownikGT.Nazwisko)),
                         new SqlParameter("@idTw", idTw == null ? 0 : (int)idTw),
