@@ -622,23 +622,23 @@ namespace Produkcja.SferaSubiekt
                 pozycja.Jm = "szt.";
                 // Dysponuj allocates the line to the given source with the given quantity while
                 // the line quantity itself stays 0.
-                pozycja.Dysponuj(475910, (int)11);
+                pozycja.Dysponuj(475910, 11);
 
                 pozycja2 = poz.Dodaj(10386);
                 pozycja2.IloscJm = 0;
                 pozycja2.Jm = "szt.";
-                pozycja2.Dysponuj(475911, (int)11);
+                pozycja2.Dysponuj(475911, 11);
 
                 // ramy
                 pozycja3 = poz.Dodaj(10386);
                 pozycja3.IloscJm = 0;
                 pozycja3.Jm = "szt.";
-                pozycja3.Dysponuj(475909, (int)1);
+                pozycja3.Dysponuj(475909, 1);
 
                 pozycja4 = poz.Dodaj(10386);
                 pozycja4.IloscJm = 0;
                 pozycja4.Jm = "szt.";
-                pozycja4.Dysponuj(475912, (int)1);
+                pozycja4.Dysponuj(475912, 1);
 
                 // ( błędy formuł )
                 pozycja5 = poz.Dodaj(10387);
