@@ -296,7 +296,7 @@ namespace MontazystaZalneTec
                 if (proc != null)
                 {
                     System.Threading.Thread.Sleep(100);
-                    IntPtr ptr3 = proc.MainWindowHandle;
+                    IntPtr oknoGlowne = proc.MainWindowHandle;
                     IntPtr[] windows = GetProcessWindows(par_t.Item1);
                     foreach (IntPtr item in windows)
                     {
@@ -306,10 +306,10 @@ namespace MontazystaZalneTec
                             // GetWindowText counts the terminating null in nMaxCount, so the
                             // buffer must be larger than the title length. Doubling it leaves
                             // room, for example 20 for a 10-character title.
-                            int my_windows = GetWindowTextLength(item) * 2;
-                            StringBuilder Buff = new StringBuilder(my_windows);
-                            GetWindowText(item, Buff, Buff.Capacity);
-                            title = Buff.ToString();
+                            int dlugoscBufora = GetWindowTextLength(item) * 2;
+                            StringBuilder bufor = new StringBuilder(dlugoscBufora);
+                            GetWindowText(item, bufor, bufor.Capacity);
+                            title = bufor.ToString();
                         }
                         catch { title = ""; }
                         try
@@ -365,17 +365,17 @@ namespace MontazystaZalneTec
                 if (proc != null)
                 {
                     System.Threading.Thread.Sleep(100);
-                    IntPtr ptr3 = proc.MainWindowHandle;
+                    IntPtr oknoGlowne = proc.MainWindowHandle;
                     IntPtr[] windows = GetProcessWindows(par_t.Item1);
                     foreach (IntPtr item in windows)
                     {
                         String title;
                         try
                         {
-                            int my_windows = GetWindowTextLength(item) * 2;
-                            StringBuilder Buff = new StringBuilder(my_windows);
-                            GetWindowText(item, Buff, Buff.Capacity);
-                            title = Buff.ToString();
+                            int dlugoscBufora = GetWindowTextLength(item) * 2;
+                            StringBuilder bufor = new StringBuilder(dlugoscBufora);
+                            GetWindowText(item, bufor, bufor.Capacity);
+                            title = bufor.ToString();
                         }
                         catch { title = ""; }
                         try
