@@ -111,7 +111,7 @@ namespace MontazystaZalneTec
                     }
 
                     // Services have no stock movements, so they get a single line with price 0.
-                    // The receipt lambda adds only type codes 1 and 8, so these lines are never
+                    // The receipt lambda adds only kinds Towar and Komplet, so these lines are never
                     // booked.
                     if (pozRoz.RodzajTowaru == RodzajTowaruERP.Usluga)
                     {
@@ -190,9 +190,9 @@ namespace MontazystaZalneTec
                             {
                                 try
                                 {
-                                    // Codes 1 and 8 are the only kinds booked. The same check is
+                                    // Towar and Komplet are the only kinds booked. The same check is
                                     // on the issue side.
-                                    if (towar.Item1 == 1 || towar.Item1 == 8) // Towar || Składnik z definicji
+                                    if (towar.Item1 == (int)RodzajTowaruERP.Towar || towar.Item1 == (int)RodzajTowaruERP.Komplet) // Towar || Składnik z definicji
                                     {
                                         var twId = towar.Item2;
                                         var asortyment1 = nexoAsortymenty.Dane.Wszystkie().Where(t => t.Id == twId).First();
@@ -297,7 +297,7 @@ namespace MontazystaZalneTec
                             {
                                 try
                                 {
-                                    if (towar.Item1 == 1 || towar.Item1 == 8) // Towar || Składnik z definicji
+                                    if (towar.Item1 == (int)RodzajTowaruERP.Towar || towar.Item1 == (int)RodzajTowaruERP.Komplet) // Towar || Składnik z definicji
                                     {
                                         var asortyment2 = nexoAsortymenty.Dane.Wszystkie().Where(t => t.Id == towar.Item2).First();
 

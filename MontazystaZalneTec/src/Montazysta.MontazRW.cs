@@ -77,9 +77,9 @@ namespace MontazystaZalneTec
                         var skladnik = RWSkl[a];
                         try
                         {
-                            // Only component types 1 and 8 are issued. Other types in the array
+                            // Only components of kind Towar and Komplet are issued. Other types in the array
                             // are skipped silently.
-                            if (skladnik.Item1 == 1 || skladnik.Item1 == 8) // Asortyment
+                            if (skladnik.Item1 == (int)tordeTo.Encje.RodzajTowaruERP.Towar || skladnik.Item1 == (int)tordeTo.Encje.RodzajTowaruERP.Komplet) // Asortyment
                             {
                                 // First() throws for an unknown item id. The inner catch turns
                                 // this into a failure that carries the document errors plus the
@@ -87,11 +87,11 @@ namespace MontazystaZalneTec
                                 var asortyment = asortymenty.Dane.Wszystkie().Where(t => t.Id == skladnik.Item2).First();
                                 PozycjaDokumentu pozycjaRw;
                                 // Batch allocation applies in three cases. In pallet modes, it
-                                // applies to any type 1 or 8 component that has its own delivery
-                                // code. Outside them, it applies only to type 8 components, and
+                                // applies to any Towar or Komplet component that has its own delivery
+                                // code. Outside them, it applies only to Komplet components, and
                                 // only when a document-wide delivery code is given. Every other
                                 // component is added by plain quantity.
-                                if ((!cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletami) && !cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletamiAdv) && skladnik.Item1 == 8 && cx.Var(v => v.kodDostawyRW) != null)
+                                if ((!cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletami) && !cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletamiAdv) && skladnik.Item1 == (int)tordeTo.Encje.RodzajTowaruERP.Komplet && cx.Var(v => v.kodDostawyRW) != null)
                                     || (cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletami) && skladnik.Item4 != null)
                                     || (cx.Var(v => v.RodzajMontazu_ProporcjonalnyCalosciowyPaletamiAdv) && skladnik.Item4 != null)) //skladniki palet montuje się metoda alokacji
                                 {

@@ -46,10 +46,10 @@ namespace MontazystaZalneTec
                     {
                         try
                         {
-                            // Only entries whose Item1 is 1 or 8 are issued; all other entries are
+                            // Only entries whose Item1 is Towar or Komplet are issued; all other entries are
                             // skipped without error.
-                            if (ppzzRtwTwMrSeZadX.Item1 == 1 ||
-                                ppzzRtwTwMrSeZadX.Item1 == 8)
+                            if (ppzzRtwTwMrSeZadX.Item1 == (int)tordeTo.Encje.RodzajTowaruERP.Towar ||
+                                ppzzRtwTwMrSeZadX.Item1 == (int)tordeTo.Encje.RodzajTowaruERP.Komplet)
                             {
                                 // First throws when no item has this id; the inner catch turns
                                 // that into a failure carrying the document's error messages.

@@ -101,14 +101,14 @@ namespace MontazystaZalneTec
                     {
                         try
                         {
-                            var rtwTwjq = rtwTwIloscSnCena.Item1;
+                            var rodzajTowaru = rtwTwIloscSnCena.Item1;
                             var _twId = rtwTwIloscSnCena.Item2;
                             var _ilosc = rtwTwIloscSnCena.Item3;
                             string _kodDostawy = rtwTwIloscSnCena.Item4;
 
-                            // Only rows whose first item is 1 or 8 become positions; any other
+                            // Only rows whose first item is Towar or Komplet become positions; any other
                             // value is skipped without error.
-                            if ((rtwTwjq == 1) || (rtwTwjq == 8))
+                            if ((rodzajTowaru == (int)RodzajTowaruERP.Towar) || (rodzajTowaru == (int)RodzajTowaruERP.Komplet))
                             {
 
                                 // First throws when the product id does not exist, which the
