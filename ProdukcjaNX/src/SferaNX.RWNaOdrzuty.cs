@@ -92,12 +92,12 @@ namespace ProdukcjaNX {
                             for(int i = 0; i < RWodrzutIloscOpis.Length; i++) {
                                 var odrz = RWodrzutIloscOpis[i];
 
-                                // Only item kinds 1 and 8 are added as positions; other rejects
+                                // Only item kinds Towar and Komplet are added as positions; other rejects
                                 // are silently left off the document.
-                                if (odrz.Item1 == 1 || odrz.Item1 == 8) {
+                                if (odrz.Item1 == (int)tordeTo.Encje.RodzajTowaruERP.Towar || odrz.Item1 == (int)tordeTo.Encje.RodzajTowaruERP.Komplet) {
                                     var towar = __Towary.Dane.Wszystkie().Where(t => t.Id == odrz.Item2).First();
 
-                                    if (odrz.Item1 == 8 && cx.Var((x) => x.kodDostawyRW) != null) {
+                                    if (odrz.Item1 == (int)tordeTo.Encje.RodzajTowaruERP.Komplet && cx.Var((x) => x.kodDostawyRW) != null) {
                                         // The quantity is rounded to the precision of the base
                                         // unit, and the position description is limited to 250
                                         // characters.

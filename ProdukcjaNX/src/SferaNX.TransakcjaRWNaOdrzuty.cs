@@ -51,14 +51,14 @@ namespace ProdukcjaNX
                     for (int i = 0; i < odrzuty.Length; i++)
                     {
                         var odrz = odrzuty[i];
-                        // Only rejects whose Item1 is 1 or 8 become positions; every other entry
+                        // Only rejects whose Item1 is Towar or Komplet become positions; every other entry
                         // is skipped, and an empty array yields a document with no positions.
-                        if (odrz.Item1 == 1 || odrz.Item1 == 8)
+                        if (odrz.Item1 == (int)RodzajTowaruERP.Towar || odrz.Item1 == (int)RodzajTowaruERP.Komplet)
                         {
                             // First throws when no assortment matches Item2, and the catch turns
                             // that into a failure carrying the exception message.
                             var asortyment = asortymenty.Dane.Wszystkie().Where(t => t.Id == odrz.Item2).First();
-                            if (odrz.Item1 == 8 && cx.Var(a => a.kodDostawyRW) != null)
+                            if (odrz.Item1 == (int)RodzajTowaruERP.Komplet && cx.Var(a => a.kodDostawyRW) != null)
                             {
                                 // The quantity is rounded to the precision of the base unit before
                                 // the position is added; with precision 2, a reject of 1.2345
