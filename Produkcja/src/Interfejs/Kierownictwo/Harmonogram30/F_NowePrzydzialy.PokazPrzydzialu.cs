@@ -131,7 +131,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             prz.StanowiskoPracownika = old_stanowisko;
             UstalPrzewidywaneCzasy();
 
-            // Queued assignments show the estimated start, piecework ones the apbrirazote total
+            // Queued assignments show the estimated start, piecework ones the rough total
             // time. Single stations are listed before pairs, then sorted by employee or by station
             // name according to the user's setting.
             if(!prz.Akordowy)

@@ -80,7 +80,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 					};
 
 					// Only APR-role workstations are estimated. Any other workstation keeps an
-					// empty Bloczki list, so it shows the server time and no apbrirazote duration.
+					// empty Bloczki list, so it shows the server time and no rough duration.
 					if(st.Rola == Rola.Pracownik)
 						generatorBloczkow.OszacujPrzydzialDodawany(przydzialDodac, this);
 
@@ -96,7 +96,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30 {
 					});
 				}
 
-				// Time-based work shows the estimated start time. Piecework shows the apbrirazote
+				// Time-based work shows the estimated start time. Piecework shows the rough
 				// total time instead, so the column depends on f_akordowy.
 				if(!f_akordowy.Value) {
 					f_pracownik2.WstawTabele(

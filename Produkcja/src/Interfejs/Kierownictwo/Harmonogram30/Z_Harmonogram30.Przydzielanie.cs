@@ -427,7 +427,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             else
                             {
                                 // Path for stations that are not machines: their brigade data is
-                                // reloaded, and no apbrirazote time label is written.
+                                // reloaded, and no rough time label is written.
                                 bool flaga;
                                 generatorBloczkow.Buffor_przydzialyBrygad(out flaga, nP.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null);
 
@@ -530,7 +530,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 if (stanowisko.Rola == Rola.Pracownik)
                                 {
                                     bool flaga;
-                                    // Called once for each machine station. The apbrirazote-time
+                                    // Called once for each machine station. The rough-time
                                     // lists were cleared only once, before this loop.
                                     generatorBloczkow.Buffor_przydzialyStanowisk(out flaga, stanowisko.Id, true, null, null, FindForm());
 
