@@ -205,8 +205,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     List<Tuple2<Stanowisko, int>> p_min = new List<Tuple2<Stanowisko, int>>();
                     foreach (Stanowisko s in stanowiska.Where(s => s.Pracownik != null))
                     {
-                        bool mr;
-                        Przydział[] p_9 = generatorBloczkow.Buffor_przydzialyStanowisk(out mr, s.Id, false, null, null, this);
+                        bool blad;
+                        Przydział[] p_9 = generatorBloczkow.Buffor_przydzialyStanowisk(out blad, s.Id, false, null, null, this);
                         p_9 = p_9.Where(p => p.Akordowy).ToArray();
                         int czas = p_9.Sum(p => p.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, p.PasujeStanMaszyny));
                         p_min.Add(new Tuple2<Stanowisko, int>(s, czas));

@@ -46,11 +46,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         F_PrzygotowanieProdukcji.PopUp(pp, true);
 
-                        bool no_x;
+                        bool blad;
                         if (pp.StanowiskoPracownika.Rola == Rola.Pracownik)
-                            this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                            this.generatorBloczkow.Buffor_przydzialyStanowisk(out blad, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else
-                            this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, pp.StanowiskoPracownika_Id, true, null, null);
+                            this.generatorBloczkow.Buffor_przydzialyBrygad(out blad, pp.StanowiskoPracownika_Id, true, null, null);
 
                         var brygada3 = f_przydzialy.FocusedNode.ParentNode;
                         // The scroll position is saved before the branch is rebuilt and restored
@@ -86,11 +86,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // is.
                             if (result == DialogResult.Abort || result == DialogResult.OK)
                             {
-                                bool no_x;
+                                bool blad;
                                 if (pp.StanowiskoPracownika.Rola == Rola.Pracownik)
-                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out blad, pp.StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                 else
-                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, pp.StanowiskoPracownika_Id, true, null, null);
+                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out blad, pp.StanowiskoPracownika_Id, true, null, null);
 
                                 var brygada2 = f_przydzialy.FocusedNode.ParentNode;
                                 int topvisible2 = f_przydzialy.TopVisibleNodeIndex;
@@ -160,11 +160,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // Even when no lock could be taken, the station's buffer and
                                 // branch are refreshed before returning, so the user sees the
                                 // current state.
-                                bool no_x;
+                                bool blad;
                                 if (((Przydział)o.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                 else
-                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
+                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
 
                                 var brygada = o.ParentNode;
                                 int topvisible = f_przydzialy.TopVisibleNodeIndex;
@@ -186,11 +186,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " + bl.Użytkownik + " od: " + bl.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             {
-                                bool no_x;
+                                bool blad;
                                 if (((Przydział)o.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                 else
-                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
+                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)o.Tag).StanowiskoPracownika_Id, true, null, null);
 
                                 var brygada = o.ParentNode;
                                 int topvisible = f_przydzialy.TopVisibleNodeIndex;
@@ -232,11 +232,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     // Same station: only its buffer and branch need rebuilding.
                                     if (stano.Id == fp.ValuePrzydzial1.StanowiskoPracownika_Id)
                                     {
-                                        bool no_x;
+                                        bool blad;
                                         if (stano.Rola == Rola.Pracownik)
-                                            this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm());
+                                            this.generatorBloczkow.Buffor_przydzialyStanowisk(out blad, stano.Id, true, null, null, this.FindForm());
                                         else
-                                            this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
+                                            this.generatorBloczkow.Buffor_przydzialyBrygad(out blad, stano.Id, true, null, null);
 
                                         var brygada = o.ParentNode;
                                         int topvisible = f_przydzialy.TopVisibleNodeIndex;
@@ -258,13 +258,13 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                             if (fp.ValuePrzydzial1.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == RodzajPowiazania.Skojarzony) > 0)
                                                 if (fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                                                 {
-                                                    bool no_x;
+                                                    bool blad;
                                                     // The old station's buffer is rebuilt first, and its
                                                     // assignments are scanned for linked kits.
                                                     Przydział[] buff =
                                                     stano.Rola == Rola.Pracownik ? 
-                                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm()) :
-                                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
+                                                    this.generatorBloczkow.Buffor_przydzialyStanowisk(out blad, stano.Id, true, null, null, this.FindForm()) :
+                                                    this.generatorBloczkow.Buffor_przydzialyBrygad(out blad, stano.Id, true, null, null);
 
                                                     foreach (var pz in buff)
                                                     {
@@ -368,11 +368,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                             // This block runs after every reassignment, with or
                                             // without kits: it rebuilds the old station's buffer
                                             // and the branch that held the edited row.
-                                            bool no_x;
+                                            bool blad;
                                             if (stano.Rola == Rola.Pracownik)
-                                                this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x, stano.Id, true, null, null, this.FindForm());
+                                                this.generatorBloczkow.Buffor_przydzialyStanowisk(out blad, stano.Id, true, null, null, this.FindForm());
                                             else
-                                                this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x, stano.Id, true, null, null);
+                                                this.generatorBloczkow.Buffor_przydzialyBrygad(out blad, stano.Id, true, null, null);
 
                                             var brygada = o.ParentNode;
                                             int topvisible = f_przydzialy.TopVisibleNodeIndex;
@@ -388,11 +388,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                         // The new station's buffer is rebuilt before
                                         // PrzyblizoneCzasy and PrzyblizoneCzasyKolejkowe are read
                                         // below.
-                                        bool no_x2;
+                                        bool bladNowegoStanowiska;
                                         if (fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
-                                            this.generatorBloczkow.Buffor_przydzialyStanowisk(out no_x2, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                            this.generatorBloczkow.Buffor_przydzialyStanowisk(out bladNowegoStanowiska, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null, this.FindForm());
                                         else
-                                            this.generatorBloczkow.Buffor_przydzialyBrygad(out no_x2, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null);
+                                            this.generatorBloczkow.Buffor_przydzialyBrygad(out bladNowegoStanowiska, fp.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null);
 
                                         if (stano.Rola == Rola.Pracownik || fp.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                                         {

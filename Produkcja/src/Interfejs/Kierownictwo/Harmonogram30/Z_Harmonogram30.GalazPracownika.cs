@@ -35,12 +35,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             }
             // This return comes before BeginUpdate, so no EndUpdate is owed on this path.
             if (tb == null) return;
-            bool ok;
+            bool blad;
             adBazaProdukcja.Encje.Przydział[] przydzialy;
             // Workers and crews are loaded through different buffer queries; the role decides both
             // the query and the layout below.
-            if (tb.Rola == adBazaProdukcja.Encje.Rola.Pracownik) przydzialy = generatorBloczkow.Buffor_przydzialyStanowisk(out ok, tb.Id, true, null, null, FindForm());
-            else przydzialy = generatorBloczkow.Buffor_przydzialyBrygad(out ok, tb.Id, true, null, null);
+            if (tb.Rola == adBazaProdukcja.Encje.Rola.Pracownik) przydzialy = generatorBloczkow.Buffor_przydzialyStanowisk(out blad, tb.Id, true, null, null, FindForm());
+            else przydzialy = generatorBloczkow.Buffor_przydzialyBrygad(out blad, tb.Id, true, null, null);
             // Paired with the EndUpdate at the end, this holds back repainting while rows are
             // added, rewritten and removed.
             f_przydzialy.BeginUpdate();

@@ -140,12 +140,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     if (p.NormaProdukcji != null && p.NormaProdukcji.PowiazaneKomplety.Count(x => x.RodzajPowiazania == RodzajPowiazania.Skojarzony) > 0
                         && p.StanowiskoPracownika != null && (p.StanowiskoPracownika.Rola == Rola.Pracownik || p.StanowiskoPracownika.Rola == Rola.Brygadzista))
                     {
-                        bool Zsynchronizowany;
+                        bool blad;
                         // Stations and brigades are read from different buffers, and only the
                         // station call gets the form. Other roles never reach this point because
                         // of the role check above.
-                        Przydział[] wszystkiePrzydziały = p.StanowiskoPracownika.Rola == Rola.Pracownik ? generatorBloczkow.Buffor_przydzialyStanowisk(out Zsynchronizowany, p.StanowiskoPracownika.Id, odNowa: true, p1: null, p2: null, okno: this.FindForm())
-                            : generatorBloczkow.Buffor_przydzialyBrygad(out Zsynchronizowany, p.StanowiskoPracownika.Id, odNowa: true, p1: null, p2: null);
+                        Przydział[] wszystkiePrzydziały = p.StanowiskoPracownika.Rola == Rola.Pracownik ? generatorBloczkow.Buffor_przydzialyStanowisk(out blad, p.StanowiskoPracownika.Id, odNowa: true, p1: null, p2: null, okno: this.FindForm())
+                            : generatorBloczkow.Buffor_przydzialyBrygad(out blad, p.StanowiskoPracownika.Id, odNowa: true, p1: null, p2: null);
                         foreach (var pz in wszystkiePrzydziały)
                         {
                             // Candidates are other assignments of the same order on the same

@@ -104,8 +104,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                         if (br.Koszykowa)
                         {
-                            bool przez_buffor_czy_bo_niedawno_ostatnio_brak_zmian2;
-                            var przydzialy1w1 = generatorBloczkow.Buffor_przydzialyBrygad(out przez_buffor_czy_bo_niedawno_ostatnio_brak_zmian2, br.Id);
+                            bool blad;
+                            var przydzialy1w1 = generatorBloczkow.Buffor_przydzialyBrygad(out blad, br.Id);
                             if (przydzialy1w1.Count() > 0)
                             {
                                 TreeListNode k3 = k2.Nodes.Add(new object[] { "Przydziały na brygadzie:", " " });
@@ -226,8 +226,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                     if (br.Koszykowa)
                     {
-                        bool przez_buffor_czy_bo_niedawno_ostatnio_brak_zmian2;
-                        var przydzialy1w1 = generatorBloczkow.Buffor_przydzialyBrygad(out przez_buffor_czy_bo_niedawno_ostatnio_brak_zmian2, br.Id);
+                        bool blad;
+                        var przydzialy1w1 = generatorBloczkow.Buffor_przydzialyBrygad(out blad, br.Id);
                         if (przydzialy1w1.Count() > 0)
                         {
                             TreeListNode k3 = k2.Nodes.Add(new object[] { "Przydziały na brygadzie:", " " });
@@ -298,8 +298,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // The single station of the user decides whether a tab node is shown.
                     if (Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Koszykowa)
                     {
-                        bool przez_buffor_czy_bo_niedawno_ostatnio_brak_zmian2;
-                        var przydzialy1w1 = generatorBloczkow.Buffor_przydzialyBrygad(out przez_buffor_czy_bo_niedawno_ostatnio_brak_zmian2, Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id);
+                        bool blad;
+                        var przydzialy1w1 = generatorBloczkow.Buffor_przydzialyBrygad(out blad, Ustawienia.Handler.WybranyUzytkownikStanowisko[0].Id);
                         if (przydzialy1w1.Count() > 0)
                         {
                             TreeListNode k3 = f_przydzialy.Nodes.Add(new object[] { "Przydziały na brygadzie:", " " });

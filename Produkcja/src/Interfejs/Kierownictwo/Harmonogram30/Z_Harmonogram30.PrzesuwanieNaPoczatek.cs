@@ -52,9 +52,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // A Pracownik queue is rebuilt per station. Any other role is rebuilt as a
                         // team queue.
                         if ((f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik)
-                            generatorBloczkow.Buffor_przydzialyStanowisk(out bool TrzebaPrzeladuj, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                            generatorBloczkow.Buffor_przydzialyStanowisk(out bool blad, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else
-                            generatorBloczkow.Buffor_przydzialyBrygad(out bool TrzebaPrzeladuj, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true);
+                            generatorBloczkow.Buffor_przydzialyBrygad(out bool blad, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true);
 
                         // Collapsing, clearing and adding one dummy child keeps the node
                         // expandable, so re-expanding rebuilds the branch. The top visible index
@@ -79,9 +79,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " 
                             + blokada.Użytkownik + " od: " + blokada.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         if ((f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik)
-                            generatorBloczkow.Buffor_przydzialyStanowisk(out bool TrzebaPrzeladuj, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                            generatorBloczkow.Buffor_przydzialyStanowisk(out bool blad, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                         else
-                            generatorBloczkow.Buffor_przydzialyBrygad(out bool TrzebaPrzeladuj, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true);
+                            generatorBloczkow.Buffor_przydzialyBrygad(out bool blad, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true);
                         TreeListNode węzeł = f_przydzialy.Selection[0].ParentNode;
                         int pozycjamyszy = f_przydzialy.TopVisibleNodeIndex;
                         węzeł.Expanded = false;
@@ -113,9 +113,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // On success the buffer is rebuilt with false and the two assignments
                             // returned by the move, and only the worker's branch is reloaded.
                             if ((f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                generatorBloczkow.Buffor_przydzialyStanowisk(out bool TrzebaPrzeladuj, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, false, PrzydziałWczorajszy, PrzydziałZaWczorem, this.FindForm());
+                                generatorBloczkow.Buffor_przydzialyStanowisk(out bool blad, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, false, PrzydziałWczorajszy, PrzydziałZaWczorem, this.FindForm());
                             else
-                                generatorBloczkow.Buffor_przydzialyBrygad(out bool TrzebaPrzeladuj, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, false, PrzydziałWczorajszy, PrzydziałZaWczorem);
+                                generatorBloczkow.Buffor_przydzialyBrygad(out bool blad, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, false, PrzydziałWczorajszy, PrzydziałZaWczorem);
 
                             TreeListNode węzeł = f_przydzialy.Selection[0].ParentNode;
 
@@ -127,9 +127,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // one of the children removed, and it is reselected afterwards.
                             Przydział zaznaczony = (Przydział)f_przydzialy.Selection[0].Tag;
                             if ((f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                generatorBloczkow.Buffor_przydzialyStanowisk(out bool TrzebaPrzeladuj, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                generatorBloczkow.Buffor_przydzialyStanowisk(out bool blad, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
                             else
-                                generatorBloczkow.Buffor_przydzialyBrygad(out bool TrzebaPrzeladuj, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true);
+                                generatorBloczkow.Buffor_przydzialyBrygad(out bool blad, (f_przydzialy.Selection[0].Tag as Przydział).StanowiskoPracownika_Id, true);
 
                             TreeListNode węzeł = f_przydzialy.Selection[0].ParentNode;
                             int pozycjamyszy = f_przydzialy.TopVisibleNodeIndex;

@@ -66,11 +66,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     bool xx; Blokada xb; if (!Blokada.ZalozBlokade(out xx, out xb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, ((Przydział)n.Tag).StanowiskoPracownika.Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        bool buforuj;
+                        bool blad;
                         if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                            generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
+                            generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
-                            generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
+                            generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
                         TreeListNode pw = n.ParentNode;
                         // The scroll position is saved before collapsing and restored after
                         // re-expanding, because clearing and reopening the branch would otherwise
@@ -96,11 +96,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     if (!xx)
                     {
                         MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " + xb.Użytkownik + " od: " + xb.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        bool buforuj;
+                        bool blad;
                         if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                            generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
+                            generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
-                            generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
+                            generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
                         TreeListNode pw = n.ParentNode;
                         int tv = f_przydzialy.TopVisibleNodeIndex;
                         pw.Expanded = false;
@@ -128,22 +128,22 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // The worker's role picks the buffer. Operators use the station
                                 // buffer, which also receives the owning form. Every other role
                                 // uses the brigade buffer.
-                                bool buforuj;
+                                bool blad;
                                 if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                    generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z, FindForm());
+                                    generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z, FindForm());
                                 else
-                                    generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z);
+                                    generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z);
                                 TreeListNode pw = n.ParentNode;
                                 PrzeladujGalazPracownika(pw, (Przydział)n.Tag, true);
                             }
                             else
                             {
                                 Przydział tt = (Przydział)n.Tag;
-                                bool buforuj;
+                                bool blad;
                                 if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                    generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
+                                    generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                                 else
-                                    generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
+                                    generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
                                 TreeListNode pw = n.ParentNode;
                                 int tv = f_przydzialy.TopVisibleNodeIndex;
                                 pw.Expanded = false;
@@ -190,11 +190,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     bool xx; Blokada xb; if (!Blokada.ZalozBlokade(out xx, out xb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, ((Przydział)n.Tag).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        bool buforuj;
+                        bool blad;
                         if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                            generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
+                            generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
-                            generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
+                            generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
                         TreeListNode pw = n.ParentNode;
                         int tv = f_przydzialy.TopVisibleNodeIndex;
                         pw.Expanded = false;
@@ -208,11 +208,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     if (!xx)
                     {
                         MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " + xb.Użytkownik + " od: " + xb.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        bool buforuj;
+                        bool blad;
                         if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                            generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
+                            generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
-                            generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
+                            generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
                         TreeListNode pw = n.ParentNode;
                         int tv = f_przydzialy.TopVisibleNodeIndex;
                         pw.Expanded = false;
@@ -241,11 +241,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // could be moved.
                                 if (PrzesuńPóźniej((Przydział)n.Tag, out var x, out var z))
                                 {
-                                    bool buforuj;
+                                    bool blad;
                                     if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                        generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z, FindForm());
+                                        generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z, FindForm());
                                     else
-                                        generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z);
+                                        generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z);
                                 }
                                 else
                                 {
@@ -267,11 +267,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // The assignment is taken from the node before its branch is
                                 // cleared, so it can be selected again in the rebuilt branch.
                                 Przydział tt = (Przydział)n.Tag;
-                                bool buforuj;
+                                bool blad;
                                 if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                    generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
+                                    generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                                 else
-                                    generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
+                                    generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
                                 TreeListNode pw = n.ParentNode;
                                 int tv = f_przydzialy.TopVisibleNodeIndex;
                                 pw.Expanded = false;
@@ -314,11 +314,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     bool xx; Blokada xb; if (!Blokada.ZalozBlokade(out xx, out xb, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, TypObiektu.Przydzial, ((Przydział)n.Tag).StanowiskoPracownika_Id, Ustawienia.Handler.WybranyUżytkownik, 15))
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        bool buforuj;
+                        bool blad;
                         if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                            generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
+                            generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
-                            generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
+                            generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
                         TreeListNode pw = n.ParentNode;
                         int tv = f_przydzialy.TopVisibleNodeIndex;
                         pw.Expanded = false;
@@ -332,11 +332,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     if (!xx)
                     {
                         MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " + xb.Użytkownik + " od: " + xb.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        bool buforuj;
+                        bool blad;
                         if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                            generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
+                            generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                         else
-                            generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
+                            generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
                         TreeListNode pw = n.ParentNode;
                         int tv = f_przydzialy.TopVisibleNodeIndex;
                         pw.Expanded = false;
@@ -361,11 +361,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 if (PrzesuńWcześniej((Przydział)n.Tag, out var x, out var z))
                                 {
 
-                                    bool buforuj;
+                                    bool blad;
                                     if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                        generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z, FindForm());
+                                        generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z, FindForm());
                                     else
-                                        generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z);
+                                        generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, false, x, z);
                                 }
                                 else
                                 {
@@ -381,11 +381,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             else
                             {
                                 Przydział tt = (Przydział)n.Tag;
-                                bool buforuj;
+                                bool blad;
                                 if (((Przydział)n.Tag).StanowiskoPracownika.Rola == Rola.Pracownik)
-                                    generatorBloczkow.Buffor_przydzialyStanowisk(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
+                                    generatorBloczkow.Buffor_przydzialyStanowisk(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null, FindForm());
                                 else
-                                    generatorBloczkow.Buffor_przydzialyBrygad(out buforuj, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
+                                    generatorBloczkow.Buffor_przydzialyBrygad(out blad, ((Przydział)n.Tag).StanowiskoPracownika_Id, true, null, null);
                                 TreeListNode pw = n.ParentNode;
                                 int tv = f_przydzialy.TopVisibleNodeIndex;
                                 pw.Expanded = false;

@@ -191,11 +191,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // A second assignment is refreshed along the machine path only.
                             if (nP.ValuePrzydzial1.StanowiskoPracownika.Rola == Rola.Pracownik)
                             {
-                                bool flaga;
+                                bool blad;
                                 // The second assignment's station is reloaded only when the dialog
                                 // returned one.
-                                generatorBloczkow.Buffor_przydzialyStanowisk(out flaga, nP.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null, FindForm());
-                                if (nP.ValuePrzydzial2 != null) generatorBloczkow.Buffor_przydzialyStanowisk(out flaga, nP.ValuePrzydzial2.StanowiskoPracownika_Id, true, null, null, FindForm());
+                                generatorBloczkow.Buffor_przydzialyStanowisk(out blad, nP.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null, FindForm());
+                                if (nP.ValuePrzydzial2 != null) generatorBloczkow.Buffor_przydzialyStanowisk(out blad, nP.ValuePrzydzial2.StanowiskoPracownika_Id, true, null, null, FindForm());
 
                                 var boxNodes = f_przydzialy.Nodes.Cast<TreeListNode>().ToArray();
 
@@ -428,8 +428,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             {
                                 // Path for stations that are not machines: their brigade data is
                                 // reloaded, and no rough time label is written.
-                                bool flaga;
-                                generatorBloczkow.Buffor_przydzialyBrygad(out flaga, nP.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null);
+                                bool blad;
+                                generatorBloczkow.Buffor_przydzialyBrygad(out blad, nP.ValuePrzydzial1.StanowiskoPracownika_Id, true, null, null);
 
                                 var boxNodes = f_przydzialy.Nodes.Cast<TreeListNode>().ToArray();
 
@@ -529,10 +529,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // dialog, where the first assignment decides.
                                 if (stanowisko.Rola == Rola.Pracownik)
                                 {
-                                    bool flaga;
+                                    bool blad;
                                     // Called once for each machine station. The rough-time
                                     // lists were cleared only once, before this loop.
-                                    generatorBloczkow.Buffor_przydzialyStanowisk(out flaga, stanowisko.Id, true, null, null, FindForm());
+                                    generatorBloczkow.Buffor_przydzialyStanowisk(out blad, stanowisko.Id, true, null, null, FindForm());
 
                                     var boxNodes = f_przydzialy.Nodes.Cast<TreeListNode>().ToArray();
 
@@ -637,10 +637,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 }
                                 else
                                 {
-                                    bool flaga;
+                                    bool blad;
                                     // Reloads the brigade data of each station that is not a
                                     // machine, with no time label.
-                                    generatorBloczkow.Buffor_przydzialyBrygad(out flaga, stanowisko.Id, true, null, null);
+                                    generatorBloczkow.Buffor_przydzialyBrygad(out blad, stanowisko.Id, true, null, null);
 
                                     var boxNodes = f_przydzialy.Nodes.Cast<TreeListNode>().ToArray();
 

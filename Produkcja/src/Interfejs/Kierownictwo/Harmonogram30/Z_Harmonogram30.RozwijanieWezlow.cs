@@ -52,7 +52,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 					{
 						#region Przydziały Stanowiska
 
-						bool ok;
+						bool blad;
 
 						// Any wait form still open is closed first, since SplashScreenManager
 						// keeps only one open at a time. Errors here and in ShowForm are ignored,
@@ -73,7 +73,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 						}
 						catch { }
 
-						var przydzialy = st.Rola == Rola.Pracownik ? generatorBloczkow.Buffor_przydzialyStanowisk(out ok, st.Id, false, null, null, this.FindForm()) : generatorBloczkow.Buffor_przydzialyBrygad(out ok, st.Id, false, null, null);
+						var przydzialy = st.Rola == Rola.Pracownik ? generatorBloczkow.Buffor_przydzialyStanowisk(out blad, st.Id, false, null, null, this.FindForm()) : generatorBloczkow.Buffor_przydzialyBrygad(out blad, st.Id, false, null, null);
 
 						// Stops redrawing while rows are added. It is paired with the EndUpdate
 						// after the estimate region.
@@ -256,9 +256,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 							e.Node.SetValue(3, przydzialy.SelectMany(p => p.Bloczki).Count() == 0 ? "-" : (object)przydzialy.SelectMany(p => p.Bloczki).OrderByDescending(b => b.Data_Do).First().Data_Do);
 						}
 						else
-							if (!ok)
+							if (!blad)
 						{
-							// Reached only when there is no non-piecework assignment and ok is
+							// Reached only when there is no non-piecework assignment and blad is
 							// false. The "(brak przydziałów)" row is added only under the Bez or
 							// Wszystkie setting and a task mode other than Ciągły.
 							if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.TylkoKolejkowe || Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == RodzajePrzydzialow.Wszystkie)
@@ -445,7 +445,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
 					if (st.Rola == Rola.Brygadzista && (e.Node.Nodes.Count == 0 || (e.Node.Nodes.Count == 1 && e.Node.Nodes[0].Tag == null)))
 					{
-						bool ok;
+						bool blad;
 
 						try
 						{
@@ -471,9 +471,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 						}
 						catch { }
 
-						// ok is not read in this branch. An empty result leaves the label with no
+						// blad is not read in this branch. An empty result leaves the label with no
 						// children, so the next expand loads it again.
-						var przydzialy = generatorBloczkow.Buffor_przydzialyBrygad(out ok, st.Id, false, null, null);
+						var przydzialy = generatorBloczkow.Buffor_przydzialyBrygad(out blad, st.Id, false, null, null);
 
 						// Every status except Oczekujący goes into one list ordered by
 						// NumerPorzadkowy, with no status grouping and no piecework section.

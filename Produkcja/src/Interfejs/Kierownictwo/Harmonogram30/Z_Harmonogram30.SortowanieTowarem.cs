@@ -145,10 +145,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             if (!tenSamTowar)
                             {
                                 int stanowiskoPracownika_Id = Przydzialy[0].StanowiskoPracownika_Id;
-                                bool zmieniono;
+                                bool blad;
                                 // The station's buffer is refreshed before the nodes are reloaded,
                                 // so the reloaded children see the new order.
-                                generatorBloczkow.Buffor_przydzialyStanowisk(out zmieniono, stanowiskoPracownika_Id, true, null, null, this.FindForm());
+                                generatorBloczkow.Buffor_przydzialyStanowisk(out blad, stanowiskoPracownika_Id, true, null, null, this.FindForm());
 
                                 // przeladuj wezly stanowiska pracownika (do trzech poziomow drzewa):
                                 foreach (TreeListNode wezel in f_przydzialy.Nodes)

@@ -65,12 +65,12 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // odswiezenie
-                        bool dane_zmienione;
+                        bool blad;
                         // The buffer is refreshed even when the lock fails, so the user sees data
                         // another user may have changed. Pomocnik stations reload the station
                         // buffer, and every other role reloads the brigade buffer.
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
-                        else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        else generatorBloczkow.Buffor_przydzialyBrygad(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         // Assumes an assignment node always has a parent; a top-level Przydział
                         // node would leave wezel_parent null.
                         DevExpress.XtraTreeList.Nodes.TreeListNode wezel_parent = wezel.ParentNode;
@@ -95,9 +95,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " + blokada.Użytkownik.ToString() +
                             " od: " + blokada.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // odswiezenie
-                        bool dane_zmienione;
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
-                        else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
+                        bool blad;
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        else generatorBloczkow.Buffor_przydzialyBrygad(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         DevExpress.XtraTreeList.Nodes.TreeListNode wezel_parent = wezel.ParentNode;
                         int visible_przydzialy = f_przydzialy.TopVisibleNodeIndex;
                         wezel_parent.Expanded = false;
@@ -113,11 +113,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     if (!bledy_allokacji)
                     {
                         // odswiezenie
-                        bool dane_zmienione;
+                        bool blad;
                         // The deleted Przydział is still read here for its station, so Usuń has to
                         // leave StanowiskoPracownika readable on the in-memory object.
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
-                        else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        else generatorBloczkow.Buffor_przydzialyBrygad(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         DevExpress.XtraTreeList.Nodes.TreeListNode wezel_parent = wezel.ParentNode;
                         int visible_przydzialy = f_przydzialy.TopVisibleNodeIndex;
                         wezel_parent.Expanded = false;
@@ -176,9 +176,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         MessageBox.Show("Błąd zakładania blokady na Przydziale produkcji", "Błąd blokady", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // odswiezenie
-                        bool dane_zmienione;
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
-                        else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
+                        bool blad;
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        else generatorBloczkow.Buffor_przydzialyBrygad(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         DevExpress.XtraTreeList.Nodes.TreeListNode wezel_parent = wezel.ParentNode;
                         int visible_przydzialy = f_przydzialy.TopVisibleNodeIndex;
                         wezel_parent.Expanded = false;
@@ -194,9 +194,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         MessageBox.Show("Nie można edytować tego Przydziału ponieważ inny Użytkownik właśnie je modyfikuje: " + blokada.Użytkownik.ToString() +
                             " od: " + blokada.Data.DataTimePL(), "Blokada edycji", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // odswiezenie
-                        bool dane_zmienione;
-                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
-                        else generatorBloczkow.Buffor_przydzialyBrygad(out dane_zmienione, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
+                        bool blad;
+                        if ((wezel.Tag as Przydział).StanowiskoPracownika.Rola == Rola.Pracownik) generatorBloczkow.Buffor_przydzialyStanowisk(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true, null, null, this.FindForm());
+                        else generatorBloczkow.Buffor_przydzialyBrygad(out blad, (wezel.Tag as Przydział).StanowiskoPracownika_Id, true);
                         DevExpress.XtraTreeList.Nodes.TreeListNode wezel_parent = wezel.ParentNode;
                         int visible_przydzialy = f_przydzialy.TopVisibleNodeIndex;
                         wezel_parent.Expanded = false;

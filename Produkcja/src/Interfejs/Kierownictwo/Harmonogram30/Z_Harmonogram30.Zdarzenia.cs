@@ -195,8 +195,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
             if (!b)
                 MessageBox.Show("Wystąpił nieokreślony błąd", "Szereguj według terminu", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-            bool zmieniono;
-            generatorBloczkow.Buffor_przydzialyStanowisk(out zmieniono, stanowiskoPracownika_Id, true, null, null, this.FindForm());
+            bool blad;
+            generatorBloczkow.Buffor_przydzialyStanowisk(out blad, stanowiskoPracownika_Id, true, null, null, this.FindForm());
             foreach (TreeListNode wezel in f_przydzialy.Nodes)
             {
                 PrzeladujWezelPracownika(wezel, stanowiskoPracownika_Id);

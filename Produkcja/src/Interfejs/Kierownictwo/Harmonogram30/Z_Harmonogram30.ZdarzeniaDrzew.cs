@@ -93,11 +93,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     // Worker stations are refreshed through the station buffer,
                                     // which also gets the owning form. All other roles use the
                                     // brigade buffer.
-                                    Boolean pusta;
+                                    Boolean blad;
                                     if (przydzial.StanowiskoPracownika.Rola == Encje.Rola.Pracownik)
-                                        generatorBloczkow.Buffor_przydzialyStanowisk(out pusta, przydzial.StanowiskoPracownika_Id, true, null, null, FindForm());
+                                        generatorBloczkow.Buffor_przydzialyStanowisk(out blad, przydzial.StanowiskoPracownika_Id, true, null, null, FindForm());
                                     else
-                                        generatorBloczkow.Buffor_przydzialyBrygad(out pusta, przydzial.StanowiskoPracownika_Id, true, null, null);
+                                        generatorBloczkow.Buffor_przydzialyBrygad(out blad, przydzial.StanowiskoPracownika_Id, true, null, null);
 
                                     // The branch is rebuilt by collapsing the parent, dropping its
                                     // children and leaving one two-column placeholder row so it
@@ -138,11 +138,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                     // the tree as it was. Alt skips the reload in either case.
                                     if (alt == false && (result == DialogResult.Abort || result == DialogResult.OK))
                                     {
-                                        Boolean pusta;
+                                        Boolean blad;
                                         if (przydzial.StanowiskoPracownika.Rola == Encje.Rola.Pracownik)
-                                            generatorBloczkow.Buffor_przydzialyStanowisk(out pusta, przydzial.StanowiskoPracownika_Id, true, null, null, FindForm());
+                                            generatorBloczkow.Buffor_przydzialyStanowisk(out blad, przydzial.StanowiskoPracownika_Id, true, null, null, FindForm());
                                         else
-                                            generatorBloczkow.Buffor_przydzialyBrygad(out pusta, przydzial.StanowiskoPracownika_Id, true, null, null);
+                                            generatorBloczkow.Buffor_przydzialyBrygad(out blad, przydzial.StanowiskoPracownika_Id, true, null, null);
 
                                         TreeListNode parent = f_przydzialy.FocusedNode.ParentNode;
                                         var nr = f_przydzialy.TopVisibleNodeIndex;
