@@ -56,7 +56,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // otherwise from the manual setting. If true, Akordowy gives Nadany2 and
                         // otherwise Nadany1. If false, Akordowy gives Nadany and otherwise
                         // Dowydania_bezprzygotowania.
-                        Przydział md = new Przydział(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, p.PozycjaZlecenia.Buffor)
+                        Przydział drugiZPary = new Przydział(Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, p.PozycjaZlecenia.Buffor)
                         {
                             Id = 0,
 
@@ -97,7 +97,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // pn is p itself, so both halves now point at each other. A row with
                         // several selected cells is visited once per cell, and the pair made on
                         // the last visit is the one kept.
-                        pn.Sparowany = md;
+                        pn.Sparowany = drugiZPary;
                     }
                     UstalPrzewidywaneCzasy();
                     OdswiezPrzydzialy(null);
@@ -202,14 +202,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                     // This is the total norm time in seconds of piecework already queued on each
                     // staffed station.
-                    List<Tuple2<Stanowisko, int>> p_min = new List<Tuple2<Stanowisko, int>>();
+                    List<Tuple2<Stanowisko, int>> obciazenieStanowisk = new List<Tuple2<Stanowisko, int>>();
                     foreach (Stanowisko s in stanowiska.Where(s => s.Pracownik != null))
                     {
                         bool blad;
-                        Przydział[] p_9 = generatorBloczkow.Buffor_przydzialyStanowisk(out blad, s.Id, false, null, null, this);
-                        p_9 = p_9.Where(p => p.Akordowy).ToArray();
-                        int czas = p_9.Sum(p => p.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, p.PasujeStanMaszyny));
-                        p_min.Add(new Tuple2<Stanowisko, int>(s, czas));
+                        Przydział[] przydzialyStanowiska = generatorBloczkow.Buffor_przydzialyStanowisk(out blad, s.Id, false, null, null, this);
+                        przydzialyStanowiska = przydzialyStanowiska.Where(p => p.Akordowy).ToArray();
+                        int czas = przydzialyStanowiska.Sum(p => p.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, p.PasujeStanMaszyny));
+                        obciazenieStanowisk.Add(new Tuple2<Stanowisko, int>(s, czas));
                     }
 
                     // Clearing every selected row first lets the null test below treat each as
@@ -233,11 +233,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) p.Akordowy = false;
                             p.Sparowany = null;
                         }
-                        if (p.StanowiskoPracownika == null && p.Akordowy && p_min.Count() > 0)
+                        if (p.StanowiskoPracownika == null && p.Akordowy && obciazenieStanowisk.Count() > 0)
                         {
                             // OrderBy is stable, so among equal loads the station listed first
                             // wins.
-                            p.StanowiskoPracownika = p_min.OrderBy(s => s.Item2).First().Item1;
+                            p.StanowiskoPracownika = obciazenieStanowisk.OrderBy(s => s.Item2).First().Item1;
                             if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) p.Akordowy = true;
                             if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) p.Akordowy = false;
                             p.Sparowany = null;
@@ -246,7 +246,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // 1500 s item goes to B, which becomes 2700 s, and the next item still
                             // goes to B. Item2 is set through the reference returned by First, so
                             // the change lands in the list.
-                            p_min.Where(s => s.Item1.Id == p.StanowiskoPracownika.Id).First().Item2 += p.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, p.NormaProdukcji == null ? "" : p.NormaProdukcji.StanMaszyny);
+                            obciazenieStanowisk.Where(s => s.Item1.Id == p.StanowiskoPracownika.Id).First().Item2 += p.CzasSekundyWgNormy(Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji, p.NormaProdukcji == null ? "" : p.NormaProdukcji.StanMaszyny);
                         }
                     }
                     UstalPrzewidywaneCzasy();

@@ -239,21 +239,21 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     f_zlecenia3.BeginUpdate();
                     f_zlecenia3.ClearNodes();
 
-                    var it1 = new List<string>();
-                    var it2 = new List<string>();
-                    var it3 = new List<string>();
+                    var numeryZP = new List<string>();
+                    var numeryZK = new List<string>();
+                    var kontrahenci = new List<string>();
 
                     foreach (var st in s)
                     {
                         var lista = generatorBloczkow.AktywneZleceniaWgZlecenia(true, st);
-                        it1.AddRange(lista.SelectMany(p => p.Value).Select(p => p.Item2.Split('-')[0].Trim()).ToArray());
-                        it2.AddRange(lista.SelectMany(p => p.Value).Where(p => p.Item2.Contains('-')).Select(p => p.Item2.Split('-')[1].Trim()).ToArray());
+                        numeryZP.AddRange(lista.SelectMany(p => p.Value).Select(p => p.Item2.Split('-')[0].Trim()).ToArray());
+                        numeryZK.AddRange(lista.SelectMany(p => p.Value).Where(p => p.Item2.Contains('-')).Select(p => p.Item2.Split('-')[1].Trim()).ToArray());
                         // The contractor is resolved through the buffer by order id. Orders whose
                         // contractor or seat address is missing add no name.
-                        it3.AddRange(lista.SelectMany(p => p.Value).Select(x => x.Item1).Where(x => generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(x.Zlecenie_Id).Kontrahent_Id) != null && generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(x.Zlecenie_Id).Kontrahent_Id).AdresSiedziby != null).Select(x => generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(x.Zlecenie_Id).Kontrahent_Id).AdresSiedziby.PelnaNazwa).ToArray());
+                        kontrahenci.AddRange(lista.SelectMany(p => p.Value).Select(x => x.Item1).Where(x => generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(x.Zlecenie_Id).Kontrahent_Id) != null && generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(x.Zlecenie_Id).Kontrahent_Id).AdresSiedziby != null).Select(x => generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(x.Zlecenie_Id).Kontrahent_Id).AdresSiedziby.PelnaNazwa).ToArray());
                     }
 
-                    ZaladujFiltryZPZKKH(it1.ToArray(), it2.ToArray(), it3.ToArray());
+                    ZaladujFiltryZPZKKH(numeryZP.ToArray(), numeryZK.ToArray(), kontrahenci.ToArray());
 
 
                     foreach (var x in s)

@@ -126,7 +126,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         // A worker station belongs under this brigade when Przelozony(br) holds.
                         foreach (var pr in stanowiskaOC.Where(x => x.Rola == Rola.Pracownik && x.Przelozony(br) && x.Dostepne == true).OrderBy(x => x.Nazwa))
                         {
-                            string autentyczni = pr.Pracownik.ToString();
+                            string opisPracownikow = pr.Pracownik.ToString();
                             if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Normalny)
                             {
                                 // The hand-over chain starts at the current shift and visits each
@@ -135,14 +135,14 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 // visits shifts 2 and then 0, giving "A >> B >> C". Shifts with no
                                 // worker are skipped. With IloscZmian of 1 or less the loop does
                                 // not run and only the current worker is shown.
-                                int kazanieczka = pr.AktualnaZmiana;
+                                int zmiana = pr.AktualnaZmiana;
                                 for (int i = 0; i < Ustawienia.Handler.ParametryOgolne.IloscZmian - 1; i++)
                                 {
-                                    kazanieczka++;
-                                    if (kazanieczka >= Ustawienia.Handler.ParametryOgolne.IloscZmian) kazanieczka = 0;
+                                    zmiana++;
+                                    if (zmiana >= Ustawienia.Handler.ParametryOgolne.IloscZmian) zmiana = 0;
 
-                                    if (pr.PracownikZmiany(kazanieczka) != null)
-                                        autentyczni += " >> " + pr.PracownikZmiany(kazanieczka).ToString();
+                                    if (pr.PracownikZmiany(zmiana) != null)
+                                        opisPracownikow += " >> " + pr.PracownikZmiany(zmiana).ToString();
                                 }
                             }
 
@@ -150,7 +150,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // server time.
                             if (pr.Tryb == TrybStanowiska.Wspoldzielone && pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)
                             {
-                                autentyczni += " (" + pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")";
+                                opisPracownikow += " (" + pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")";
                             }
 
                             var czasy = "";
@@ -178,7 +178,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             // non-null. The machine state is shown only when StanMaszyny at server
                             // time is non-empty, but the text comes from OstatniStanMaszyny.
                             TreeListNode k4 = k2.Nodes.Add(new object[] { "Stanowisko " + (pr.Tryb == TrybStanowiska.NONE ? "Pracownika" : "Zespołu") + " [" + pr.Nazwa + "]",
-                                autentyczni, czasy, nadczasy, "", "", (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Uwaga + ": " + pr.Pracownik.Uwaga : (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length == 0 ? "Uwagi: " + pr.Uwaga : (pr.Uwaga.Length == 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Pracownik.Uwaga : ""))), "", "", "", "", (pr.StanMaszyny(Program.BazaProdukcji.CzasSerwera()) == "" ? "" : "Stan maszyny: " + pr.OstatniStanMaszyny) });
+                                opisPracownikow, czasy, nadczasy, "", "", (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Uwaga + ": " + pr.Pracownik.Uwaga : (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length == 0 ? "Uwagi: " + pr.Uwaga : (pr.Uwaga.Length == 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Pracownik.Uwaga : ""))), "", "", "", "", (pr.StanMaszyny(Program.BazaProdukcji.CzasSerwera()) == "" ? "" : "Stan maszyny: " + pr.OstatniStanMaszyny) });
 
                             k4.Tag = pr;
                             k4.Nodes.Add(new object[] { "1", "2" });
@@ -243,23 +243,23 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                     foreach (var pr in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.NONE && x.Dostepne == true).OrderBy(x => x.Nazwa))
                     {
-                        string autentyczni = pr.Pracownik.ToString();
+                        string opisPracownikow = pr.Pracownik.ToString();
                         if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Normalny)
                         {
-                            int kazanieczka = pr.AktualnaZmiana;
+                            int zmiana = pr.AktualnaZmiana;
                             for (int i = 0; i < Ustawienia.Handler.ParametryOgolne.IloscZmian - 1; i++)
                             {
-                                kazanieczka++;
-                                if (kazanieczka >= Ustawienia.Handler.ParametryOgolne.IloscZmian) kazanieczka = 0;
+                                zmiana++;
+                                if (zmiana >= Ustawienia.Handler.ParametryOgolne.IloscZmian) zmiana = 0;
 
-                                if (pr.PracownikZmiany(kazanieczka) != null)
-                                    autentyczni += " >> " + pr.PracownikZmiany(kazanieczka).ToString();
+                                if (pr.PracownikZmiany(zmiana) != null)
+                                    opisPracownikow += " >> " + pr.PracownikZmiany(zmiana).ToString();
                             }
                         }
 
                         if (pr.Tryb == TrybStanowiska.Wspoldzielone && pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)
                         {
-                            autentyczni += " (" + pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")";
+                            opisPracownikow += " (" + pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")";
                         }
 
                         var czasy = "";
@@ -275,7 +275,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                                 + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == pr.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss();
 
                         TreeListNode k4 = k2.Nodes.Add(new object[] { "Stanowisko " + (pr.Tryb == TrybStanowiska.NONE ? "Pracownika" : "Zespołu") + " [" + pr.Nazwa + "]",
-                                autentyczni, czasy, nadczasy, "", "", (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Uwaga + ": " + pr.Pracownik.Uwaga : (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length == 0 ? "Uwagi: " + pr.Uwaga : (pr.Uwaga.Length == 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Pracownik.Uwaga : ""))), "", "", "", "", (pr.StanMaszyny(Program.BazaProdukcji.CzasSerwera()) == "" ? "" : "Stan maszyny: " + pr.OstatniStanMaszyny) });
+                                opisPracownikow, czasy, nadczasy, "", "", (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Uwaga + ": " + pr.Pracownik.Uwaga : (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length == 0 ? "Uwagi: " + pr.Uwaga : (pr.Uwaga.Length == 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Pracownik.Uwaga : ""))), "", "", "", "", (pr.StanMaszyny(Program.BazaProdukcji.CzasSerwera()) == "" ? "" : "Stan maszyny: " + pr.OstatniStanMaszyny) });
 
                         k4.Tag = pr;
                         k4.Nodes.Add(new object[] { "1", "2" });
@@ -316,23 +316,23 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
 
                 foreach (var pr in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.NONE && x.Dostepne == true).OrderBy(x => x.Nazwa))
                 {
-                    string autentyczni = pr.Pracownik.ToString();
+                    string opisPracownikow = pr.Pracownik.ToString();
                     if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Normalny)
                     {
-                        int kazanieczka = pr.AktualnaZmiana;
+                        int zmiana = pr.AktualnaZmiana;
                         for (int i = 0; i < Ustawienia.Handler.ParametryOgolne.IloscZmian - 1; i++)
                         {
-                            kazanieczka++;
-                            if (kazanieczka >= Ustawienia.Handler.ParametryOgolne.IloscZmian) kazanieczka = 0;
+                            zmiana++;
+                            if (zmiana >= Ustawienia.Handler.ParametryOgolne.IloscZmian) zmiana = 0;
 
-                            if (pr.PracownikZmiany(kazanieczka) != null)
-                                autentyczni += " >> " + pr.PracownikZmiany(kazanieczka).ToString();
+                            if (pr.PracownikZmiany(zmiana) != null)
+                                opisPracownikow += " >> " + pr.PracownikZmiany(zmiana).ToString();
                         }
                     }
 
                     if (pr.Tryb == TrybStanowiska.Wspoldzielone && pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()) != null)
                     {
-                        autentyczni += " (" + pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")";
+                        opisPracownikow += " (" + pr.OstatnioZalogowanyPracownik(Program.BazaProdukcji.CzasSerwera()).ToString() + ")";
                     }
 
                     var czasy = "";
@@ -348,7 +348,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             + (generatorBloczkow.PrzyblizoneCzasyKolejkowe.First(x => x.Item1 == pr.Id).Item3 * 60 / Ustawienia.Handler.ParametryOgolne.RozdzielczoscNormyProdukcji).HHmmss();
 
                     TreeListNode k4 = f_przydzialy.Nodes.Add(new object[] { "Stanowisko " + (pr.Tryb == TrybStanowiska.NONE ? "Pracownika" : "Zespołu") + " [" + pr.Nazwa + "]",
-                                autentyczni, czasy, nadczasy, "", "", (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Uwaga + ": " + pr.Pracownik.Uwaga : (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length == 0 ? "Uwagi: " + pr.Uwaga : (pr.Uwaga.Length == 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Pracownik.Uwaga : ""))), "", "", "", "", (pr.StanMaszyny(Program.BazaProdukcji.CzasSerwera()) == "" ? "" : "Stan maszyny: " + pr.OstatniStanMaszyny) });
+                                opisPracownikow, czasy, nadczasy, "", "", (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Uwaga + ": " + pr.Pracownik.Uwaga : (pr.Uwaga.Length > 0 && pr.Pracownik.Uwaga.Length == 0 ? "Uwagi: " + pr.Uwaga : (pr.Uwaga.Length == 0 && pr.Pracownik.Uwaga.Length > 0 ? "Uwagi: " + pr.Pracownik.Uwaga : ""))), "", "", "", "", (pr.StanMaszyny(Program.BazaProdukcji.CzasSerwera()) == "" ? "" : "Stan maszyny: " + pr.OstatniStanMaszyny) });
 
                     k4.Tag = pr;
                     k4.Nodes.Add(new object[] { "1", "2" });
