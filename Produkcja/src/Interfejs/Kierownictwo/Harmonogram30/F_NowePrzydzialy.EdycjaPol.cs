@@ -249,7 +249,6 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         if (prz.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe)
                             prz.Akordowy = false;
 
-                        var przd = prz;
                         // Choosing a pair of stations builds a second assignment for the pair's
                         // other station and links the two both ways, so the later flag, piece-rate
                         // and note edits can copy themselves onto the partner.

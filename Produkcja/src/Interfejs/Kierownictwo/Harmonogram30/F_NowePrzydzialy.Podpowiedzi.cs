@@ -47,7 +47,6 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoAkordowe) p.Akordowy = true;
                         if (p.StanowiskoPracownika.TrybZadan == TrybZadan.TylkoKolejkowe) p.Akordowy = false;
 
-                        Przydział pn = p;
                         // The second half of the pair goes on Stanowisko2 and takes the order
                         // quantity not yet covered by non-cancelled assignments. For example, 100
                         // ordered with 30 and 20 already assigned gives 50. Status follows
@@ -94,10 +93,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                             DataPrzydzielenia = DateTime.Now
                         };
 
-                        // pn is p itself, so both halves now point at each other. A row with
+                        // Both halves now point at each other. A row with
                         // several selected cells is visited once per cell, and the pair made on
                         // the last visit is the one kept.
-                        pn.Sparowany = drugiZPary;
+                        p.Sparowany = drugiZPary;
                     }
                     UstalPrzewidywaneCzasy();
                     OdswiezPrzydzialy(null);

@@ -42,7 +42,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     // negative here, means a pair of workers, handled in the else branch.
                     if ((int)f_pracownik2.ValueControl.EditValue > 0)
                     {
-                        Stanowisko stanowisko = ((PracownikDoWyboru)f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt()))._Stanowisko;
+                        Stanowisko stanowisko = f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt())._Stanowisko;
 
                         // The piecework box is driven by the worker's task mode only when the
                         // worker has just been picked. Later recalculations keep whatever the user
@@ -149,8 +149,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     {
                         // Both stations are read from the pair entry. The piecework mode below
                         // follows only the first station.
-                        Stanowisko stanowisko1 = ((PracownikDoWyboru)f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt()))._ParaStanowisk.Stanowisko1;
-                        Stanowisko stanowisko2 = ((PracownikDoWyboru)f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt()))._ParaStanowisk.Stanowisko2;
+                        Stanowisko stanowisko1 = f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt())._ParaStanowisk.Stanowisko1;
+                        Stanowisko stanowisko2 = f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt())._ParaStanowisk.Stanowisko2;
 
                         if (wybranoPracownika)
                         {
@@ -275,7 +275,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 // above.
                 if (przydzial != null)
                 {
-                    Stanowisko stanowisko = ((PracownikDoWyboru)f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt()))._Stanowisko;
+                    Stanowisko stanowisko = f_pracownik2.Items<PracownikDoWyboru>().SingleOrDefault(x => x.Id == f_pracownik2.Value.NaInt())._Stanowisko;
 
                     if (wybranoPracownika)
                     {

@@ -1041,7 +1041,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         public bool OszacujPrzydzialDodawany(Przydział nowyPrzydzial, System.Windows.Forms.Form okno)
         {
             bool error;
-            var ip = Buffor_przydzialyStanowisk(out error, nowyPrzydzial.StanowiskoPracownika_Id, false, null, null, okno);
+            Buffor_przydzialyStanowisk(out error, nowyPrzydzial.StanowiskoPracownika_Id, false, null, null, okno);
             if (error) return false;
             else return OszacujPrzydzial(nowyPrzydzial, true);
         }
@@ -1055,7 +1055,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         public bool OszacujPrzydzialyDodawaneStanowiska(Przydział[] nowePrzydzialy, System.Windows.Forms.Form okno)
         {
             bool error;
-            var ip = Buffor_przydzialyStanowisk(out error, nowePrzydzialy[0].StanowiskoPracownika_Id, false, null, null, okno);
+            Buffor_przydzialyStanowisk(out error, nowePrzydzialy[0].StanowiskoPracownika_Id, false, null, null, okno);
             if (error) return false;
             else
             {
@@ -1091,7 +1091,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         public bool OszacujPrzydzialEdytowany(Przydział nowyPrzydzial, System.Windows.Forms.Form okno)
         {
             bool error;
-            var ip = Buffor_przydzialyStanowisk(out error, nowyPrzydzial.StanowiskoPracownika_Id, false, nowyPrzydzial, null, okno);
+            Buffor_przydzialyStanowisk(out error, nowyPrzydzial.StanowiskoPracownika_Id, false, nowyPrzydzial, null, okno);
             if (error) return false;
             else return true;
         }

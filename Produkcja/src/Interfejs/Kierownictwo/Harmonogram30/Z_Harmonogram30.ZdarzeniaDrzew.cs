@@ -332,8 +332,6 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     TreeListNode node = f_przydzialy.Selection[0];
                     if (node.Tag is Encje.Przydział)
                     {
-                        var przydzial = ((Encje.Przydział)node.Tag);
-
                         // The dependency button is disabled under an ENOVA licence, whatever the
                         // role.
                         if (Ustawienia.Handler.LicencjaProgramu.Rodzaj != adLicencja.RodzajPosiadanejLicencji.ENOVA)

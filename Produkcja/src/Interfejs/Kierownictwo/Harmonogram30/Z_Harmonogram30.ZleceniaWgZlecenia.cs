@@ -37,11 +37,11 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30{
                 var pPots = pG.Value.ToArray();
                 // Both order-number filters are substring matches on Item2 and apply together, so
                 // a position must contain both values.
-                if (f_filtrZP.WybranaOpcja != null) pPots = pPots.Where(p => p.Item2.Contains(((object)f_filtrZP.WybranaOpcja.Wartosc).NaString().Trim())).ToArray();
-                if (f_filtrZK.WybranaOpcja != null) pPots = pPots.Where(p => p.Item2.Contains(((object)f_filtrZK.WybranaOpcja.Wartosc).NaString().Trim())).ToArray();
+                if (f_filtrZP.WybranaOpcja != null) pPots = pPots.Where(p => p.Item2.Contains(f_filtrZP.WybranaOpcja.Wartosc.NaString().Trim())).ToArray();
+                if (f_filtrZK.WybranaOpcja != null) pPots = pPots.Where(p => p.Item2.Contains(f_filtrZK.WybranaOpcja.Wartosc.NaString().Trim())).ToArray();
                 // A missing order contractor or address gives an empty name here instead of an
                 // exception.
-                if (f_filtrKH.WybranaOpcja != null) pPots = pPots.Where(p => (generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(p.Item1.Zlecenie_Id).Kontrahent_Id)?.AdresSiedziby?.PelnaNazwa ?? "").Contains(((object)f_filtrKH.WybranaOpcja.Wartosc).NaString().Trim())).ToArray();
+                if (f_filtrKH.WybranaOpcja != null) pPots = pPots.Where(p => (generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(p.Item1.Zlecenie_Id).Kontrahent_Id)?.AdresSiedziby?.PelnaNazwa ?? "").Contains(f_filtrKH.WybranaOpcja.Wartosc.NaString().Trim())).ToArray();
 
                 if (pPots.Count() > 0) {
                     var nGrupy = tg.Add(new object[] { pG.Key, pPots.Sum(p => p.Item5), pPots.Sum(p => p.Item6), pPots.Sum(p => p.Item5 - p.Item6) , pPots.Sum(p => p.Item7), Color.LightGreen });
