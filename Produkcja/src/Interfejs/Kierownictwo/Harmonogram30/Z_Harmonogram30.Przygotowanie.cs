@@ -38,7 +38,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 gotowe = true;
             }
 
-            if (Ustawienia.Handler.ParametryOgolne.TrybyZP != 0)
+            if (Ustawienia.Handler.ParametryOgolne.TrybyZP != UstawieniaProdukcja.TrybyZP.Niekatywne)
             {
                 f_zlecenia.StateImageList = imageList2;
                 f_zlecenia2.StateImageList = imageList2;
