@@ -34,22 +34,22 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30{
             bool symbol = Ustawienia.Handler.ParametryOgolne.PokazSymbolNaHarmonogramie;
             DevExpress.XtraTreeList.Nodes.TreeListNode dodany = null;
             foreach (var pG in pp.Where(p => p.Value.Count() > 0)) {
-                var pPots = pG.Value.ToArray();
+                var pozycjeGrupy = pG.Value.ToArray();
                 // Both order-number filters are substring matches on Item2 and apply together, so
                 // a position must contain both values.
-                if (f_filtrZP.WybranaOpcja != null) pPots = pPots.Where(p => p.Item2.Contains(f_filtrZP.WybranaOpcja.Wartosc.NaString().Trim())).ToArray();
-                if (f_filtrZK.WybranaOpcja != null) pPots = pPots.Where(p => p.Item2.Contains(f_filtrZK.WybranaOpcja.Wartosc.NaString().Trim())).ToArray();
+                if (f_filtrZP.WybranaOpcja != null) pozycjeGrupy = pozycjeGrupy.Where(p => p.Item2.Contains(f_filtrZP.WybranaOpcja.Wartosc.NaString().Trim())).ToArray();
+                if (f_filtrZK.WybranaOpcja != null) pozycjeGrupy = pozycjeGrupy.Where(p => p.Item2.Contains(f_filtrZK.WybranaOpcja.Wartosc.NaString().Trim())).ToArray();
                 // A missing order contractor or address gives an empty name here instead of an
                 // exception.
-                if (f_filtrKH.WybranaOpcja != null) pPots = pPots.Where(p => (generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(p.Item1.Zlecenie_Id).Kontrahent_Id)?.AdresSiedziby?.PelnaNazwa ?? "").Contains(f_filtrKH.WybranaOpcja.Wartosc.NaString().Trim())).ToArray();
+                if (f_filtrKH.WybranaOpcja != null) pozycjeGrupy = pozycjeGrupy.Where(p => (generatorBloczkow.buffor.GetKontrahentGT(generatorBloczkow.buffor.GetZlecenie(p.Item1.Zlecenie_Id).Kontrahent_Id)?.AdresSiedziby?.PelnaNazwa ?? "").Contains(f_filtrKH.WybranaOpcja.Wartosc.NaString().Trim())).ToArray();
 
-                if (pPots.Count() > 0) {
-                    var nGrupy = tg.Add(new object[] { pG.Key, pPots.Sum(p => p.Item5), pPots.Sum(p => p.Item6), pPots.Sum(p => p.Item5 - p.Item6) , pPots.Sum(p => p.Item7), Color.LightGreen });
-                    if (zaznaczenie != null && pPots[0].Item1.Id == zaznaczenie.Id) dodany = nGrupy;
+                if (pozycjeGrupy.Count() > 0) {
+                    var nGrupy = tg.Add(new object[] { pG.Key, pozycjeGrupy.Sum(p => p.Item5), pozycjeGrupy.Sum(p => p.Item6), pozycjeGrupy.Sum(p => p.Item5 - p.Item6) , pozycjeGrupy.Sum(p => p.Item7), Color.LightGreen });
+                    if (zaznaczenie != null && pozycjeGrupy[0].Item1.Id == zaznaczenie.Id) dodany = nGrupy;
                     // The tag keeps every position of the key, including those hidden by the
                     // filters.
                     nGrupy.Tag = new KeyValuePair<string, List<PozycjaZlecenia>>(pG.Key, pG.Value.Select(p => p.Item1).ToList());
-                    foreach (var p in pPots) {
+                    foreach (var p in pozycjeGrupy) {
                         var nTow = nGrupy.Nodes.Add(new object[] { p.Item4 == null ? "---" : (symbol ? p.Item4.Symbol + " - " : "") + p.Item4.Nazwa + (p.Item1.KodDostawy == "" ? "" : " [" + p.Item1.KodDostawy + "]"), p.Item5, p.Item6, p.Item5 - p.Item6, p.Item7, Color.LightGreen });
                         nTow.Tag = p.Item1;
                         if (zaznaczenie != null && p.Item1.Id == zaznaczenie.Id) dodany = nTow;
@@ -79,7 +79,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30{
                             nTow[5] = Color.FromArgb(192, 255, 192);
                             // The group takes this green only when its filtered totals of Item7
                             // cover its planned totals.
-                            if (pPots.Sum(p1 => p1.Item7) >= pPots.Sum(p1 => p1.Item5)) nGrupy[5] = nTow[5];
+                            if (pozycjeGrupy.Sum(p1 => p1.Item7) >= pozycjeGrupy.Sum(p1 => p1.Item5)) nGrupy[5] = nTow[5];
                         }
                     }
                 }
