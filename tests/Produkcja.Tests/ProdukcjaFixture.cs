@@ -34,8 +34,10 @@ namespace Produkcja.Tests
         public ProdukcjaFixture() : base("Subiekt=stubs/SqlServer/erp/SubiektGT.schema.sql,stubs/SqlServer/erp/SubiektGT.seed.sql")
         {
             Ustawienia.Handler.UstawPlikKonfiguracji(PlikUstawien);
-            // A new process starts with the ERP kind unread and no ERP objects; here they outlive earlier fixtures.
+            // A new process starts with the ERP kind unread, no ERP objects and no settings read in the last minute;
+            // here they outlive earlier fixtures.
             Ustawienia.Handler.RodzajERP = RodzajERP.NONE;
+            Ustawienia.Handler.OstatniaSynchronizacjaParametrow.Clear();
             foreach (var pole in new[] { "bazaMagazyn", "bazaKadry" }) Program.GetField(pole, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             new adBaza.MSSQL(Polaczenie("Subiekt")).Zapytanie("UPDATE pd_Uzytkownik SET uz_Haslo = @h WHERE uz_Id = 1", new[] { new SqlParameter("@h", Haslo) });
 
