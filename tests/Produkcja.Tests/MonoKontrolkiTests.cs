@@ -70,12 +70,14 @@ namespace Produkcja.Tests
         public void Nowa_norma_z_wybranego_kompletu_pokazuje_drzewo_i_zapisuje_sie()
         {
             // The manager picks the kit STOL-01 for a new norm, adds a step to it and saves; the files button takes the
-            // norm's files with the file library licence.
+            // norm's files with the file library licence. With label printing on, the page offers the label templates.
             Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.BibliotekaPlikow, true);
+            Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP = UstawieniaProdukcja.DrukowanieEtykiet.DomyslnieNie;
             Assert.True(new UzytkownikModuly(bp, bp.BazaMagazyn, bp.BazaKadry) { Użytkownik = k, Modul = RodzajModulu.Technolog }.Zapisz(bp, true));
             Assert.True(Uzytkownik.Wczytaj(out Uzytkownik technolog, bp, bp.BazaMagazyn, bp.BazaKadry, k.Id, true));
             Ustawienia.Handler.UstawUzytkownika(technolog);
             int kit = 0;
+            string wzor = null;
             Exception blad = null;
             var wynik = Okno<F_NormaProdukcji>(() => F_NormaProdukcji.PopUp(false),
                 f => Okno<F_WybierzTowarNormy>(() => { blad = Record.Exception(() => Klik(f, "f_wybierz_Click")); return DialogResult.OK; }, w =>
@@ -84,11 +86,13 @@ namespace Produkcja.Tests
                     widok.SelectRow(Enumerable.Range(0, widok.RowCount).Single(i => ((tordeTo.Encje.ITowarERP)((System.Data.DataRowView)widok.GetRow(i)).Row[0]).Id == 4));
                     Klik(w, "f_wybierz_Click");
                 }),
-                f => { kit = ((tordeTo.Encje.ITowarERP)((DevExpress.XtraTreeList.TreeList)Pole(f, "f_tree")).Nodes.Single().Tag).Id; Klik(f, "f_add_Click"); },
+                f => { kit = ((tordeTo.Encje.ITowarERP)((DevExpress.XtraTreeList.TreeList)Pole(f, "f_tree")).Nodes.Single().Tag).Id; wzor = ((ComboBox)((adKontrolki.Layout.adPoleList)Pole(f, "f_wzorWP")).ValueControl).Text; Klik(f, "f_add_Click"); },
                 f => { var w = f.f_pozycje.Rows[0]; w.Cells["Column8"].Value = "Montaż"; w.Cells["Column3"].Value = "00:20:00"; Klik(f, "f_zapisz_Click"); });
             Assert.Null(blad);
             Assert.Equal(DialogResult.OK, wynik);
+            Ustawienia.Handler.ParametryBibliotekiPlikow.DrukowanieEtykietWP = UstawieniaProdukcja.DrukowanieEtykiet.BrakObslugi;
             Assert.Equal(4, kit);
+            Assert.Equal("(domyslny)", wzor);
             Assert.True(NormaProdukcji.Wczytaj_WgIdTw(out NormaProdukcji[] normy, bp, bp.BazaMagazyn, bp.BazaKadry, 4));
             var pozycja = Assert.Single(Assert.Single(normy, n => n.Aktualna).PozycjeNormy);
             Assert.Equal(("Montaż", 20m), (pozycja.Opis, pozycja.Czas));

@@ -75,6 +75,15 @@ namespace Produkcja.Interfejs.Kierownictwo
 					IloscEtykiet = 1,
 					ParametrPomiaru = ""
 				};
+				// The print template lists, "(domyslny)" first, which the norm's page shows when label printing is on.
+				((ComboBox)f.f_wzorWP.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>("(domyslny)", null));
+				((ComboBox)f.f_wzorPalety.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>("(domyslny)", null));
+				if (WzorWydruku.Wczytaj_Wszystkie(out var wzory, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
+					foreach (var wzor in wzory.OrderBy(w => w.Nazwa))
+					{
+						if (wzor.TypObiektu == TypObiektu.NormaProdukcji) ((ComboBox)f.f_wzorWP.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>(wzor.ToString(), wzor));
+						if (wzor.TypObiektu == TypObiektu.Paleta) ((ComboBox)f.f_wzorPalety.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>(wzor.ToString(), wzor));
+					}
 				if (_szablon)
 				{
 					f.Norma.Zmiany = true;
