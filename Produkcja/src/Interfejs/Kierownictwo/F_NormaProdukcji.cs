@@ -75,15 +75,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 					IloscEtykiet = 1,
 					ParametrPomiaru = ""
 				};
-				// The print template lists, "(domyslny)" first, which the norm's page shows when label printing is on.
-				((ComboBox)f.f_wzorWP.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>("(domyslny)", null));
-				((ComboBox)f.f_wzorPalety.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>("(domyslny)", null));
-				if (WzorWydruku.Wczytaj_Wszystkie(out var wzory, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
-					foreach (var wzor in wzory.OrderBy(w => w.Nazwa))
-					{
-						if (wzor.TypObiektu == TypObiektu.NormaProdukcji) ((ComboBox)f.f_wzorWP.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>(wzor.ToString(), wzor));
-						if (wzor.TypObiektu == TypObiektu.Paleta) ((ComboBox)f.f_wzorPalety.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>(wzor.ToString(), wzor));
-					}
+				WypelnijWzoryWydrukow(f);
 				if (_szablon)
 				{
 					f.Norma.Zmiany = true;
@@ -94,6 +86,29 @@ namespace Produkcja.Interfejs.Kierownictwo
 					f.xtraTabPage3.PageVisible = false;
 				return f.ShowDialog();
 			}
+		}
+
+		/// <summary>The print template lists of the norm's page, each with "(domyslny)" first.</summary>
+		static void WypelnijWzoryWydrukow(F_NormaProdukcji f)
+		{
+			((ComboBox)f.f_wzorWP.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>("(domyslny)", null));
+			// Print templates are loaded twice, once per list; if loading fails, the list
+			// keeps only the "(domyslny)" entry with a null template, which stands for the
+			// default print.
+			if (WzorWydruku.Wczytaj_Wszystkie(out var wzory, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
+				foreach (var wzor in wzory.Where(w => w.TypObiektu == TypObiektu.NormaProdukcji).OrderBy(w => w.Nazwa))
+				{
+					((ComboBox)f.f_wzorWP.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>(wzor.ToString(), wzor));
+				}
+
+			((ComboBox)f.f_wzorPalety.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>("(domyslny)", null));
+			// Reuses the wzory variable from the first load; the result is overwritten by this
+			// second call.
+			if (WzorWydruku.Wczytaj_Wszystkie(out wzory, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
+				foreach (var wzor in wzory.Where(w => w.TypObiektu == TypObiektu.Paleta).OrderBy(w => w.Nazwa))
+				{
+					((ComboBox)f.f_wzorPalety.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>(wzor.ToString(), wzor));
+				}
 		}
 
 		/// <summary>
@@ -155,24 +170,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 				((ComboBox)f.f_ZPc.ValueControl).Items.Add(ExRodzajPrzygotowania.GetNapis(RejestracjaFaktow.BezOgraniczenPlusInneStanowiska));
 				((ComboBox)f.f_ZPc.ValueControl).SelectedIndex = 0;
 
-				((ComboBox)f.f_wzorWP.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>("(domyslny)", null));
-				// Print templates are loaded twice, once per list; if loading fails, the list
-				// keeps only the "(domyslny)" entry with a null template, which stands for the
-				// default print.
-				if (WzorWydruku.Wczytaj_Wszystkie(out var wzory, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
-					foreach (var wzor in wzory.Where(w => w.TypObiektu == TypObiektu.NormaProdukcji).OrderBy(w => w.Nazwa))
-					{
-						((ComboBox)f.f_wzorWP.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>(wzor.ToString(), wzor));
-					}
-
-				((ComboBox)f.f_wzorPalety.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>("(domyslny)", null));
-				// Reuses the wzory variable from the first load; the result is overwritten by this
-				// second call.
-				if (WzorWydruku.Wczytaj_Wszystkie(out wzory, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry))
-					foreach (var wzor in wzory.Where(w => w.TypObiektu == TypObiektu.Paleta).OrderBy(w => w.Nazwa))
-					{
-						((ComboBox)f.f_wzorPalety.ValueControl).Items.Add(new Tuple2<string, WzorWydruku>(wzor.ToString(), wzor));
-					}
+				WypelnijWzoryWydrukow(f);
 
 				// Zero marks editing an existing norm or template; any other value falls through
 				// to creating a new norm for that item.
