@@ -82,6 +82,16 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Okresy_kalendarza_umowy_maja_wlasne_id()
+        {
+            baza.BazaSQL.Zapytanie("INSERT INTO plb_UmowaKalendarz (uk_Id, uk_IdUmowy, uk_IdKalendarza, uk_DataOd) VALUES (11, 7, 1, '2024-01-01'), (12, 7, 2, '2024-07-01')");
+            IUmowa_KalendarzERP[] okresy;
+            string err;
+            Assert.True(baza.Umowa_Kalendarze.PobierzUmowa_Kalendarze(out okresy, out err, new[] { 7 }), err);
+            Assert.Equal(new[] { 11, 12 }, okresy.Select(o => o.Id).OrderBy(i => i).ToArray());
+        }
+
+        [Fact]
         public void Brak_towaru_o_podanym_id()
         {
             ITowarERP towar;

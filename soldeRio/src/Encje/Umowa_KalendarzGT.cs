@@ -124,7 +124,7 @@ namespace soldeRio.Encje
         {
             var t = new Umowa_KalendarzGT(bazaSubiekta, r["uk_IdUmowy"].NaInt2(), r["uk_IdKalendarza"].NaInt2())
             {
-                Id = r["uk_IdUmowy"].NaInt2(),
+                Id = r["uk_Id"].NaInt2(),
                 DataOd = r["uk_DataOd"].NaDateN2(),
                 DataDo = r["uk_DataDo"].NaDateN2(),
                 WymiarLicznik = r["uk_WymiarLicznik"].NaInt2(),               
