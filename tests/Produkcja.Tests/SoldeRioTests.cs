@@ -92,6 +92,24 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Stan_na_dzien_przed_pozniejszymi_wydaniami()
+        {
+            // The receipt of 3000 screws (2024-02-20) is issued later, 1000 on 2024-03-10 and 2000 on 2024-03-20.
+            baza.BazaSQL.Zapytanie(@"UPDATE dok_MagRuch SET mr_Pozostalo = 0 WHERE mr_Id = 3
+                INSERT INTO dok_MagRuch (mr_Id, mr_DoId, mr_SeriaId, mr_PozId, mr_TowId, mr_MagId, mr_Data, mr_Ilosc, mr_Pozostalo)
+                    VALUES (31, 3, 3, 31, 3, 1, '2024-03-10', 1000, 0), (32, 3, 3, 32, 3, 1, '2024-03-20', 2000, 0)");
+            ITowarERP towar;
+            IStanMagazynowyERP[] stany;
+            string err;
+            Assert.True(baza.Towary.PobierzTowar(out towar, out err, 3), err);
+            foreach (var dzien in new[] { new { Data = "2024-02-01", Stan = 0m }, new { Data = "2024-03-01", Stan = 3000m }, new { Data = "2024-03-15", Stan = 2000m }, new { Data = "2024-03-20", Stan = 0m } })
+            {
+                Assert.True(baza.StanyMagazynowe.PobierzStanyMagazynoweNaDzien(out stany, out err, towar, System.DateTime.Parse(dzien.Data)), err);
+                Assert.Equal(dzien.Stan, stany.Single().Stan);
+            }
+        }
+
+        [Fact]
         public void Brak_towaru_o_podanym_id()
         {
             ITowarERP towar;

@@ -95,16 +95,19 @@ namespace soldeRio.Managery
             {
                 // The LEFT JOIN keeps every warehouse listed in tw_Stan; a warehouse with no
                 // movements up to the date gets 0 through ISNULL. Movements with no warehouse are
-                // left out. The bound is inclusive: with movements remaining 5 and 3 dated on or
-                // before data, st_Stan is 8.
+                // left out. Each movement dated on or before data counts what remains of it now
+                // plus what the issues from it (mr_DoId, same warehouse) dated after data took:
+                // a receipt of 8 with 5 issued later still counts 8.
                 using (DataTable dt = BazaSQL.Zapytanie(
                         @"
                         SELECT st_TowId, st_MagId, ISNULL(T.Stan, 0) AS st_Stan, st_StanMin, st_StanRez, st_StanMax
                         FROM tw_Stan
                         LEFT OUTER JOIN 
                         (
-	                        SELECT mr.mr_TowId, mr.mr_MagId, SUM(mr.mr_Pozostalo) AS Stan
+	                        SELECT mr.mr_TowId, mr.mr_MagId, SUM(mr.mr_Pozostalo + ISNULL(W.Wydano, 0)) AS Stan
 	                        FROM dok_MagRuch mr
+	                        LEFT OUTER JOIN (SELECT mr_DoId, mr_MagId, SUM(mr_Ilosc) AS Wydano FROM dok_MagRuch WHERE mr_Data > @data GROUP BY mr_DoId, mr_MagId) W
+	                        ON W.mr_DoId = mr.mr_Id AND W.mr_MagId = mr.mr_MagId
 	                        WHERE mr.mr_MagId IS NOT NULL AND mr.mr_TowId = @id
 	                        AND mr_Data <= @data
 	                        GROUP BY mr.mr_TowId, mr.mr_MagId
