@@ -94,6 +94,19 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Rachunki_bankowe_kontrahenta()
+        {
+            baza.BazaSQL.Zapytanie(@"INSERT INTO KodySWIFT (Id, NazwaBanku) VALUES (1, N'Bank Próbny')
+                INSERT INTO CentraGromadzeniaFinansow_RachunekBankowy (Id, KodSWIFTId, NumerBezSeparatorow, Opis, Waluta_Id, Wlasciciel_Id, WlascicielPodstawowego_Id)
+                    VALUES (1, 1, N'61109010140000071219812874', N'Główny', 1, 1, 1), (2, 1, N'27114020040000300201355387', N'Tartak', 1, 3, 3)");
+            Assert.True(baza.RachunkiBankowe.PobierzRachunkiBankowe(out IRachunekBankowyERP[] rachunki, out string err, 1, TypObiektuRachunkuBankowegoERP.Kontrahent), err);
+            var rachunek = Assert.Single(rachunki);
+            Assert.Equal("61109010140000071219812874", rachunek.Numer);
+            Assert.Equal("Bank Próbny", rachunek.Bank);
+            Assert.True(rachunek.Podstawowy);
+        }
+
+        [Fact]
         public void Operator_z_guidem()
         {
             Assert.True(baza.Uzytkownicy.PobierzUzytkownika(out IUzytkownikERP uzytkownik, out string err, 1), err);

@@ -24,8 +24,9 @@ namespace dordaVio.Managery
         { }
 
         /// <summary>
-        /// Returns the accounts for obiektId and typObiektu. The enum is sent as its int value. An
-        /// empty result returns an empty array and true. Failure returns null and false.
+        /// Returns the accounts whose owner (Wlasciciel_Id) is the Podmioty row obiektId. Every
+        /// owner kind is a Podmioty row here, so typObiektu narrows nothing. An empty result
+        /// returns an empty array and true. Failure returns null and false.
         /// </summary>
         public bool PobierzRachunkiBankowe(out IRachunekBankowyERP[] rachunki, out string err,
             int obiektId, TypObiektuRachunkuBankowegoERP typObiektu)
@@ -53,7 +54,7 @@ namespace dordaVio.Managery
                         on cgf.KodSWIFTId = ks.Id
                         left join [ModelDanychContainer].[Waluty] w
                         on w.Id = cgf.Waluta_Id
-                    WHERE rb_IdObiektu = @id AND rb_TypObiektu = @typ",
+                    WHERE cgf.Wlasciciel_Id = @id",
                      new SqlParameter[] { new SqlParameter("@id", obiektId),
                     new SqlParameter("@typ", (int)typObiektu) }, 10))
                 {
