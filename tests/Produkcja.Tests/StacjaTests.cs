@@ -126,6 +126,24 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Nieudane_logowanie_na_stanowisku_wspoldzielonym_zostawia_blokade_konsoli_tej_stacji()
+        {
+            // The worker's console is held by this station (C_Pracownik's lock) and by a collector elsewhere, logged in
+            // by a user: logging the worker in on the shared post fails and leaves this station's lock in place.
+            var bp = serwer.NowaBaza("ProdukcjaBlokada");
+            var st = Zadanie(bp).StanowiskoPracownika;
+            st.Tryb = TrybStanowiska.Wspoldzielone;
+            var erp = serwer.Erp;
+            Assert.True(Uzytkownik.Wczytaj_Wszystkich(out Uzytkownik[] u, bp, erp, erp));
+            Assert.True(Blokada.ZalozBlokade(out bool zalozona, out _, bp, erp, erp, TypObiektu.Pracownika_Konsola, st.Pracownik_Id, null, 2) && zalozona);
+            Assert.True(Blokada.ZalozBlokade(out zalozona, out _, bp, erp, erp, TypObiektu.Pracownika_Konsola, st.Pracownik_Id, u[0], 2, Guid.NewGuid().ToString()) && zalozona);
+
+            Assert.False(bp.ZalozBlokadeStanowiskaPracownika(st, st.Pracownik, out _));
+            Assert.True(Blokada.Wczytaj_WgTypIdObiektu(out Blokada[] blokady, bp, erp, erp, TypObiektu.Pracownika_Konsola, st.Pracownik_Id));
+            Assert.Contains(blokady, b => b.Sesja == bp.GuidSesji);
+        }
+
+        [Fact]
         public void Konczenie_przyjmuje_wpisana_ilosc_gdy_nic_jej_nie_ogranicza()
         {
             // A maximum of 0 is the finishing window's mark of a quantity that must stay 0 (nothing to

@@ -283,8 +283,8 @@ namespace adBazaProdukcja
         /// <summary>
         /// In NONE mode only the workstation's worker console is locked. In shared mode the
         /// consoles of both the workstation's worker and the given worker are locked, and the
-        /// finally block releases both on every path, so success reports that both were free at the
-        /// moment of the check. Any other mode fails.
+        /// finally block releases each lock this call took, so success reports that both were free
+        /// at the moment of the check. Any other mode fails.
         /// </summary>
         public bool ZalozBlokadeStanowiskaPracownika(Stanowisko stanowisko, Pracownik pracownik, out string err)
         {
@@ -310,11 +310,12 @@ namespace adBazaProdukcja
                 err = "Nieznany błąd";
                 return false;
             }
+            blokadaZalozona = false;
+            bool blokadaPracownikaZalozona = false;
             try
             {
                 Blokada blokadaStanowiska;
                 Blokada blokadaPracownika;
-                bool blokadaPracownikaZalozona;
                 if (!(Blokada.ZalozBlokade(out blokadaZalozona, out blokadaStanowiska, this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null, 2) && Blokada.ZalozBlokade(out blokadaPracownikaZalozona, out blokadaPracownika, this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, pracownik.Id, null, 2)))
                 {
                     err = "Błąd zakładania blokady na Pracowniku. Spróbuj ponownie za chwilę.";
@@ -330,8 +331,10 @@ namespace adBazaProdukcja
             }
             finally
             {
-                Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null);
-                Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, pracownik.Id, null);
+                if (blokadaZalozona)
+                    Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, stanowisko.Pracownik_Id, null);
+                if (blokadaPracownikaZalozona)
+                    Blokada.ZdejmijBlokade(this, this.BazaMagazyn, this.BazaKadry, TypObiektu.Pracownika_Konsola, pracownik.Id, null);
             }
         }
 
