@@ -32,7 +32,7 @@ namespace Produkcja.Tests
         }
 
         /// <summary>An order of STOL-01 with its norm, allocated to a worker who started and finished it (the station's calls).</summary>
-        Wynik Zarejestrowana(decimal ilosc, Stanowisko kierownik = null, decimal uszkodzone = 0)
+        Wynik Zarejestrowana(decimal ilosc, Stanowisko kierownik = null, decimal uszkodzone = 0, string stan = "")
         {
             var erp = bp.BazaMagazyn; var uz = Ustawienia.Handler.WybranyUżytkownik; var dzis = DateTime.Today;
             var pr = new Pracownik(bp, erp, erp) { Imie = "Piotr", Nazwisko = "Nowak", Identyfikator = "P" + ilosc, PIN = "", PESEL = "", Aktywny = true, Haslo_Sub = "", RFID = "", Uwaga = "" };
@@ -41,10 +41,11 @@ namespace Produkcja.Tests
             var hala = new Hala(bp, erp, erp) { Nazwa = "Hala", Symbol = "H", MagazynWejscia_Id = 1, MagazynWProdukcji_Id = 1, MagazynWyjscia_Id = 1, Aktywna = true };
             Lokalizacja.Wczytaj(out Lokalizacja lok, bp, erp, erp, 1, false);
             hala.Lokalizacja = lok;
-            var n = new NormaProdukcji(bp, erp, erp) { Id_Tw = 4, Symbol = "STOL-01", Nazwa = "Stół", Aktywna = true, Aktualna = true, WariantNumer = 1, WariantNazwa = "", StanMaszyny = "",
+            var n = new NormaProdukcji(bp, erp, erp) { Id_Tw = 4, Symbol = "STOL-01", Nazwa = "Stół", Aktywna = true, Aktualna = true, WariantNumer = 1, WariantNazwa = "", StanMaszyny = stan,
                 Użytkownik = uz, DataUtworzenia = dzis, DataDeaktywacji = dzis, ParametrPomiaru = "", PozycjeNormy = new List<PozycjaNormy>() };
             Assert.True(pr.Zapisz(bp, true) && br.Zapisz(bp, false) && hala.Zapisz(bp, false) && n.Zapisz(bp, true) && sr.Zapisz(bp, true));
-            var st = new Stanowisko(bp, erp, erp) { Rola = Rola.Pracownik, Nazwa = "Montaż", Aktywne = true, Uwaga = "", Ojciec = br, Pracownik10 = pr };
+            var st = new Stanowisko(bp, erp, erp) { Rola = Rola.Pracownik, Nazwa = "Montaż", Aktywne = true, Uwaga = "", Ojciec = br, Pracownik10 = pr,
+                OstatniStanMaszyny = stan, OstatniStanMaszynyData = DateTime.Now };
             var zl = new Zlecenie(bp, erp, erp) { Nazwa = "ZP " + ilosc, Termin = dzis, Info = "", StatusZlecenia = StatusZlecenia.Aktywne, Tryb = TrybZlecenia.Prosty, Użytkownik = uz, Stanowisko = kierownik, DataUtworzenia = dzis, DataAktualizacji = dzis,
                 DataAkceptacji = dzis, DataAnulowania = dzis, MagazynyKreatora = new[] { new[] { 1 }, new[] { 1 }, new int[0] }, Pozycje = new List<PozycjaZlecenia> {
                     new PozycjaZlecenia(bp, erp, erp) { IdTw_Sub = 4, Symbol = "STOL-01", Nazwa = "Stół", Ilosc_Zlecenia = ilosc, Czas_z_reki = 1, Stanowisko = br, Hala = hala, NormaProdukcji = n } } };
@@ -154,6 +155,24 @@ namespace Produkcja.Tests
             // The 4 damaged are split too, not counted again.
             Assert.Equal(4m, Convert.ToDecimal(bp.Baza.Zapytanie("SELECT SUM(q.IloscUszkodzonych) FROM _produkcjaGT_Przydzial p JOIN _produkcjaGT_Produkcja q ON q.Przydzial_Id = p.Id WHERE p.PozycjaZlecenia_Id = @p",
                 new SqlParameter("@p", w.Przydzial.PozycjaZlecenia_Id)).Rows[0][0]));
+        }
+    
+        [Fact]
+        public void Korekta_pokazuje_stan_maszyny_normy_z_opisem_jako_zgodny()
+        {
+            // The station was left by the same norm: its state text, description included, is the start state.
+            var w = Zarejestrowana(7, null, 0, "A2 - szybki");
+            var stany = new List<bool>();
+            Okno<F_KorygowanieProdukcji>(() => F_KorygowanieProdukcji.PopUp(w.Przydzial.PozycjaZlecenia), f =>
+            {
+                var pasuje = (adKontrolki.Layout.adPoleCheckBox)Pole(f, "f_wpPasujeStan");
+                stany.Add(pasuje.Value);
+                pasuje.Value = false;
+                stany.Add(pasuje.Value);
+                pasuje.Value = true;
+                stany.Add(pasuje.Value);
+            });
+            Assert.Equal(new[] { true, false, true }, stany);
         }
     }
 }

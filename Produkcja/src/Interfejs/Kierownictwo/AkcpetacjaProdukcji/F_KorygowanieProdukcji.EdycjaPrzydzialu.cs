@@ -131,12 +131,12 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             if (prz.Produkcja != null)
             {
                 // The machine state is shown as matching when the norm's state text before the
-                // first '-' equals the recorded start state, both trimmed. For example, norm "A2 -
-                // fast" matches a start state of "A2".
+                // first '-' equals the recorded start state's, both trimmed. For example, norm "A2 -
+                // fast" matches a start state of "A2" or "A2 - fast".
                 if (prz.NormaProdukcji != null && prz.NormaProdukcji.StanMaszyny != "")
                 {
                     f_wpPasujeStan.Enabled = false;
-                    if (prz.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() == prz.StanMaszynyPrzyStarcie.Trim())
+                    if (prz.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() == prz.StanMaszynyPrzyStarcie.Split('-')[0].Trim())
                         f_wpPasujeStan.Value = true;
                     else
                         f_wpPasujeStan.Value = false;
@@ -170,7 +170,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 // not, using the same first-segment comparison as the checkbox.
                 if (prz.NormaProdukcji != null && prz.NormaProdukcji.StanMaszyny != "")
                 {
-                    if (prz.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() == prz.StanMaszynyPrzyStarcie.Trim())
+                    if (prz.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() == prz.StanMaszynyPrzyStarcie.Split('-')[0].Trim())
                         f_wpNorma.ValueControl.BackColor = Color.LightGreen;
                     else
                         f_wpNorma.ValueControl.BackColor = Color.LightPink;
@@ -212,7 +212,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 f_wpNorma.Value = new TimeSpan(0, 0, 0, (int)normaSekundy).ToString();
                 if (prz.NormaProdukcji != null && prz.NormaProdukcji.StanMaszyny != "")
                 {
-                    if (prz.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() == prz.StanMaszynyPrzyStarcie.Trim())
+                    if (prz.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() == prz.StanMaszynyPrzyStarcie.Split('-')[0].Trim())
                         f_wpNorma.ValueControl.BackColor = Color.LightGreen;
                     else
                         f_wpNorma.ValueControl.BackColor = Color.LightPink;
