@@ -164,5 +164,29 @@ namespace Produkcja.Tests
             Assert.True(Inwentaryzacja.Wczytaj(out Inwentaryzacja inw, bp, gt, gt, inwM));
             Assert.Equal(StatusInwtaryzacji.Wykonana, inw.Status);
         }
+    
+        [Fact]
+        public void Towary_pokazuja_rezerwacje_zamowienia_ERP_w_kolumnie_ERP_a_programu_zero()
+        {
+            // A customer order in GT reserving 3 BLAT-01 in MAG, as GT keeps it in st_StanRez; supply reservation is off.
+            gt.BazaSQL.Zapytanie("INSERT INTO dok__Dokument (dok_Id, dok_Typ, dok_NrPelny, dok_MagId, dok_JestRuchMag) VALUES (901, 16, N'ZK 9/2024', 1, 1)", new SqlParameter[0]);
+            gt.BazaSQL.Zapytanie("INSERT INTO dok_Pozycja (ob_Id, ob_DokHanId, ob_TowId, ob_Ilosc, ob_IloscMag, ob_MagId) VALUES (901, 901, 1, 3, 3, 1)", new SqlParameter[0]);
+            gt.BazaSQL.Zapytanie("UPDATE tw_Stan SET st_StanRez = 3 WHERE st_TowId = 1 AND st_MagId = 1", new SqlParameter[0]);
+            Assert.Equal(UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak, Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia);
+            using (var okno = new Form())
+            {
+                var z = new Z_Towary { Dock = DockStyle.Fill };
+                okno.Controls.Add(z); okno.Show();
+                z.Towary_Przygotuj(Rola.Kierownik, new Dictionary<RodzajModulu, bool>());
+                z.adGridScheme1_ZaladujListe(null, null);
+                var g = (adKontrolkiADVv2.adGridSchemeAdv)Pole(z, "adGridScheme1");
+                g.Filtr1.UstawWartoscEquals(tordeTo.Encje.RodzajTowaruERP.Towar, true);
+                g.Filtr5.UstawByNapis("(dowolnie)", true);
+                g.Filtr9.UstawByNapis("(dowolnymi)", true);
+                z.adGridScheme1_ZaladujListe(null, null);
+                var blat = g.Tabela.Rows.Cast<DataRow>().Single(r => (string)r["Symbol"] == "BLAT-01");
+                Assert.Equal(new[] { 0m, 3m }, new[] { (decimal)blat["Rezerwacja PGT"], (decimal)blat["Rezerwacja\nSubiekt GT"] });
+            }
+        }
     }
 }

@@ -85,10 +85,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     NormaProdukcji.Wczytaj_WgIdsTwAktualnaPokubelkowane(ref normy, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, lista.Select(x => x.Id).ToArray(), true);
 
                     Dictionary<Int32, List<Tuple2<Int32, Decimal>>> rezerwacje = new Dictionary<Int32, List<Tuple2<Int32, Decimal>>>();
-                    // Reservations are fetched only when supply reservation is enabled. Otherwise
-                    // the dictionary stays empty, so each product's reservation sum below is 0.
-                    if (Ustawienia.Handler.ParametryZaopatrzenie.RezerwacjaZaopatrzenia != UstawieniaProdukcja.RodzajRezerwacjiZaopatrzenia.Brak)
-                        Program.BazaProdukcji.StanRezerwacjiERPtowaru(out rezerwacje, lista.Select(x => x.Id).ToArray(), null);
+                    // The ERP's own reservations (its reserving documents) are fetched whether or
+                    // not supply reservation is enabled; the rest of the stock reservation is the
+                    // program's.
+                    Program.BazaProdukcji.StanRezerwacjiERPtowaru(out rezerwacje, lista.Select(x => x.Id).ToArray(), null);
 
 
                     // Barcodes for all loaded products are fetched in one batch, before any row
@@ -163,8 +163,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                             if (adGridScheme1.Filtr9.WybranaOpcja != null && (Int32?)adGridScheme1.Filtr9.WybranaOpcja.Wartosc == 13 && (t.StanMin == Decimal.Zero || t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Sum(s => s.Stan) <= t.StanMin)) continue;
                             if (adGridScheme1.Filtr9.WybranaOpcja != null && (Int32?)adGridScheme1.Filtr9.WybranaOpcja.Wartosc == 14 && (t.StanMaks == Decimal.Zero || t.StanyMagazynowe.Where(s => s.Magazyn_Id == magId || magId == 0).Sum(s => s.Stan) <= t.StanMaks)) continue;
 
-                            // This is the reservation sum from the supply reservations, restricted
-                            // to the same warehouse selection as the stock columns.
+                            // This is the ERP documents' reservation sum, restricted to the same
+                            // warehouse selection as the stock columns.
                             Decimal suma = default(Decimal);
 
                             if (rezerwacje.ContainsKey(t.Id))
