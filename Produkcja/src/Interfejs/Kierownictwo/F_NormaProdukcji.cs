@@ -127,8 +127,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 				// UstawWWszystkoPodSzablony run later and the template path tests f.szablon.
 				f.szablon = _szablon;
 				f.jedenPoziom = _jedenPoziom;
-				// A missing user also forces preview mode here, but the later MaModul checks on
-				// the loaded paths dereference the user without a null test.
+				// A missing user also forces preview mode here and in the lock-downs below.
 				if (Ustawienia.Handler.WybranyUżytkownik is null || !Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 					f.tylko_podglad = true;
 
@@ -249,7 +248,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 							// Without the production module every editor is locked, in addition to
 							// the preview flag set earlier. This block mirrors the one in the
 							// new-norm path; keep the two in step when adding controls.
-							if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
+							if (Ustawienia.Handler.WybranyUżytkownik is null || !Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 							{
 								f.f_wariant2.ReadOnly = true;
 								f.f_wariant2.ReadOnly = true;
@@ -493,7 +492,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 					}
 
 					// Same lock-down as on the edit path, applied to the new norm.
-					if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
+					if (Ustawienia.Handler.WybranyUżytkownik is null || !Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
 					{
 						f.f_add.Enabled = false;
 						f.f_del.Enabled = false;
