@@ -241,7 +241,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                         }
                     }
 
-                    foreach (var pr in stanowiskaOC.Where(x => x.Tryb == TrybStanowiska.NONE && x.Dostepne == true).OrderBy(x => x.Nazwa))
+                    foreach (var pr in stanowiskaOC.Where(x => x.Przelozony(br) && x.Tryb == TrybStanowiska.NONE && x.Dostepne == true).OrderBy(x => x.Nazwa))
                     {
                         string opisPracownikow = pr.Pracownik.ToString();
                         if (Ustawienia.Handler.ParametryOgolne.Zmianowki && pr.Pracownik.Rodzaj == RodzajPracownika.Normalny)
