@@ -118,6 +118,8 @@ namespace Produkcja.Tests
             Assert.Equal(1m, rw.IloscMagazynowa);
             Assert.True(MontazGT.Wczytaj(out MontazGT zapisany, serwer.Baza.BazaGT, montaz.Id, true));
             Assert.Equal(1m, zapisany.Demontaze.Sum(d => d.IloscDemontowana));
+            Assert.True(DemontazGT.Wczytaj(out DemontazGT wczytany, serwer.Baza.BazaGT, demontaz.Id, false));
+            Assert.Equal(demontaz.DokumentRW_Id, wczytany.DokumentRW_Id);
         }
 
         [Fact]

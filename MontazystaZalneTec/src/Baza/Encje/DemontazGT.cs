@@ -328,7 +328,7 @@ namespace MontazystaZalneTec.Baza.Encje
                 }
             }
         }
-        public static bool Wczytaj(DemontazGT encja, IBazaERP bazaMagazyn, int id, bool wczytywanie_kaskadowe)
+        public static bool Wczytaj(out DemontazGT encja, IBazaERP bazaMagazyn, int id, bool wczytywanie_kaskadowe)
         {
             try
             {
