@@ -36,9 +36,9 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                         ok = false;
                         return true;
                     }
-                    // A null unit list gives a null count, which is not equal to 0, so a basket
-                    // product with no unit list passes this check.
-                    if (pozycja.Towar != null && (pozycja.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze || pozycja.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze2) && pozycja.Towar.JednostkiMiary?.Count(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0) == 0)
+                    // A null unit list counts as no package defined, so the next check always
+                    // finds a package.
+                    if (pozycja.Towar != null && (pozycja.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze || pozycja.Towar.GrupaTowaru_Id == Cyvavo_GrupaKosze2) && (pozycja.Towar.JednostkiMiary?.Count(j => j.NazwaJednMiary == "paczka" && j.Przelicznik > 0) ?? 0) == 0)
                     {
                         MessageBox.Show("Wyrób gotowy: " + pozycja.Towar.Nazwa + ", nie ma zdefiniowanej wielkości paczki.", "Brak wielkości paczki", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         ok = false;
