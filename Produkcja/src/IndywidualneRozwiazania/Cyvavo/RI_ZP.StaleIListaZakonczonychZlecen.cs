@@ -192,7 +192,7 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     ZlecenieElement.Wczytaj_WgIdsZlecen(out ZeszytP4, okno.ZleceniaProdukcji_lista.Select(z => z.Id).ToArray(), Program.BazaProdukcji, Program.BazaKadry, Program.BazaKadry, okno.buffor);
                     // Only detail elements are linked to sales document positions, so only they
                     // are used to find logistics and sales documents.
-                    ZlecenieElement[] ZeszytP4_1000 = ZeszytP4.Where(q => q.Rodzaj == RodzajElementu.RI1000).ToArray();
+                    ZlecenieElement[] ZeszytP4_1000 = ZeszytP4 == null ? new ZlecenieElement[0] : ZeszytP4.Where(q => q.Rodzaj == RodzajElementu.RI1000).ToArray();
                     
                     ZlecenieLogistycznePozycjaZamowienieOdKlientaPozycja[] Pozycje_ZL;
 
