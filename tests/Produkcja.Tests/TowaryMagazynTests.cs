@@ -164,5 +164,33 @@ namespace Produkcja.Tests
             Assert.True(Inwentaryzacja.Wczytaj(out Inwentaryzacja inw, bp, gt, gt, inwM));
             Assert.Equal(StatusInwtaryzacji.Wykonana, inw.Status);
         }
+
+        /// <summary>Pallets from a receipt for an order (Zenroro) with a workstation but no active worker's position: the form
+        /// says so before anything is picked. PZ 1/2024 brings BLAT-01, NOGA and WKRET, each with a current norm and a default
+        /// packaging here, so without the check the pallets of ZK 1/2024 would be made.</summary>
+        [Fact]
+        public void Palety_z_PZ_do_ZK_bez_stanowiska_pracownika_koncza_sie_komunikatem()
+        {
+            Assert.True(new StacjaRobocza(bp, gt, gt) { Nazwa = "Przyjęcia", Opis = "", Hostname = "", DrukarkaEtykiet = "", DrukarkaWydrukow = "" }.Zapisz(bp, true));
+            foreach (var tw in new[] { 1, 2, 3 })
+            {
+                var n = new NormaProdukcji(bp, gt, gt) { Id_Tw = tw, Symbol = "", Nazwa = "", WariantNumer = 1, WariantNazwa = "", Aktualna = true, Aktywna = true, ParametrPomiaru = "", StanMaszyny = "",
+                    DataUtworzenia = DateTime.Today, DataDeaktywacji = DateTime.Today, Użytkownik = k,
+                    PozycjeNormy = new List<PozycjaNormy>(), SkladnikiNormy = new List<SkladnikNormy>(), PakowaniaWyrobu = new List<PakowanieWyrobu>() };
+                n.PakowaniaWyrobu.Add(new PakowanieWyrobu(bp, gt, gt) { Nazwa = "", Towar_Id = 3, Ilosc = 1, Aktywne = true, Domyslne = true, IloscEtykiet = 1 });
+                Assert.True(n.Zapisz(bp, true));
+            }
+            Func<string, Action<Form>> dokument = nr => w =>
+            {
+                var gv = ((adGridScheme)Pole(w, "adGridScheme1")).GridView;
+                gv.ClearSelection();
+                gv.SelectRow(Enumerable.Range(0, gv.RowCount).First(h => ((tordeTo.Encje.IDokumentERP)((DataRowView)gv.GetRow(h)).Row.ItemArray[0]).NrPelny == nr));
+                Klik(w, "f_wybierz");
+            };
+
+            using (var f = new Produkcja.IndywidualneRozwiazania.Zenroro.F_PZwZK())
+                Okna(() => Klik(f, "button1"), ("adWybierzDokument", dokument("PZ 1/2024")), ("adWybierzDokument", dokument("ZK 1/2024")));
+            Assert.Single(komunikaty);
+        }
     }
 }

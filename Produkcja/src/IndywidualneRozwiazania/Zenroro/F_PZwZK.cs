@@ -41,6 +41,11 @@ namespace Produkcja.IndywidualneRozwiazania.Zenroro
                 // Only active workstations with the finished-goods role are kept, and the first
                 // one is used for every pallet.
                 stRob = stRob.Where(s => s.Aktywne && s.Rola == Rola.Pracownik).ToArray();
+                if (stacje.Length == 0 || stRob.Length == 0)
+                {
+                    MessageBox.Show("Brak stacji roboczej lub aktywnego stanowiska pracownika");
+                    return;
+                }
 
                 // The picker is not limited to one document type, so the type is checked after the
                 // choice.
