@@ -134,6 +134,29 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Pracownik_z_bazy_kadrowej_pobrany_po_numerze_PESEL()
+        {
+            const string pesel = "44051401359";
+            new adBaza.MSSQL(p.Polaczenie("Subiekt")).Zapytanie("UPDATE pr_Pracownik SET pr_PESEL = @p WHERE pr_Id = 2", new[] { new System.Data.SqlClient.SqlParameter("@p", pesel) });
+            using (var f = new F_Pracownik())
+            using (var t = new Timer { Interval = 200 })
+            {
+                f.GetType().GetMethod("ZaladujListy", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+                ((ComboBox)Pole(f, "f_rodzajEwidencji")).SelectedIndex = 2;
+                ((Control)Pole(f, "f_pesel")).Text = pesel;
+                // The offer to fetch the worker's data is answered Yes.
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToArray())
+                        m.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick();
+                };
+                t.Start();
+                f.GetType().GetMethod("f_pesel_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Assert.Equal("Wiśniewski", ((Control)Pole(f, "f_nazwisko")).Text);
+            }
+        }
+
+        [Fact]
         public void Stanowisko_pracownika_na_zmianach_zapisuje_pracownika_zmiany()
         {
             Ustawienia.Handler.ParametryOgolne.Zmianowki = true;

@@ -591,9 +591,10 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 {
                     e.Cancel = false;
                     ep.SetError(f_pesel, string.Empty);
+                    skladnica_id = pracownicy?.FirstOrDefault()?.Id;
                     // Offers to fill the names from the HR data only while both name fields are
-                    // empty.
-                    if (string.IsNullOrEmpty(f_imię.Text) && string.IsNullOrEmpty(f_nazwisko.Text) && XtraMessageBox.Show("Czy pobrać informację o pracowniku o numerze " + f_pesel.Text.Trim() + "?", Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    // empty and the lookup found the worker.
+                    if (skladnica_id.HasValue && string.IsNullOrEmpty(f_imię.Text) && string.IsNullOrEmpty(f_nazwisko.Text) && XtraMessageBox.Show("Czy pobrać informację o pracowniku o numerze " + f_pesel.Text.Trim() + "?", Ustawienia.Handler.NazwaAplikacji, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         Pracownik p = null;
                         if (Program.BazaProdukcji.DociagnijPracownik(skladnica_id.Value, out p))
