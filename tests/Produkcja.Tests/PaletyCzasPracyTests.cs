@@ -96,6 +96,12 @@ namespace Produkcja.Tests
                 Assert.EndsWith(" 00:10:00", wiersze("f_normowaneAkordowe"));
                 Assert.Equal("0:10:00", ((Label)Pole(r, "f_pod_norA")).Text);
             }
+
+            // Pallets of goods no longer in the ERP are listed without the goods' name.
+            bp.Baza.Zapytanie("UPDATE _produkcjaGT_Paleta SET Id_tw = 999", new System.Data.SqlClient.SqlParameter[0]);
+            using (var r = new R_ZestawienieCzasuPracyPracownika())
+                foreach (var pole in new[] { "f_normowane", "f_normowaneAkordowe" })
+                    Assert.Equal("-", ((DataTable)((DevExpress.XtraGrid.GridControl)Pole(r, pole)).DataSource).Rows.Cast<DataRow>().Single()["Przydział"]);
         }
 
         [Fact]
