@@ -133,6 +133,14 @@ namespace Produkcja.Tests
             Assert.Equal("1234", p.Single(x => x.Identyfikator == "JK-01").PIN);
         }
 
+        /// <summary>A brigade station, the parent that a worker's station takes its defaults from.</summary>
+        Stanowisko Brygada()
+        {
+            var br = new Stanowisko(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Nazwa = "BR", Rola = Rola.Brygadzista, Aktywne = true, Uwaga = "" };
+            Assert.True(br.Zapisz(bp, false));
+            return br;
+        }
+
         [Fact]
         public void Pracownik_z_bazy_kadrowej_pobrany_po_numerze_PESEL()
         {
@@ -154,6 +162,21 @@ namespace Produkcja.Tests
                 f.GetType().GetMethod("f_pesel_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, new System.ComponentModel.CancelEventArgs() });
                 Assert.Equal("Wiśniewski", ((Control)Pole(f, "f_nazwisko")).Text);
             }
+        }
+
+        [Fact]
+        public void Ewidencja_czasu_pracownika_na_stanowisku_nie_zmienia_sie_przy_otwartym_bloczku()
+        {
+            var pr = new Pracownik(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Imie = "Ola", Nazwisko = "Kos", Identyfikator = "OK-1", PIN = "3333", Aktywny = true, Haslo_Sub = "", PESEL = "", RFID = "", Uwaga = "",
+                RodzajEwidencjiCzasu = RodzajEwidencjiCzasu.Harmonogram, HarmonogramPracy = Kalendarz() };
+            Assert.True(pr.Zapisz(bp, true));
+            var st = new Stanowisko(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Nazwa = "ST-OK", Rola = Rola.Pracownik, Aktywne = true, Uwaga = "", Ojciec = Brygada(), Pracownik10 = pr, ElementyMasowe = new List<StanowiskoElementMasowy>() };
+            var teraz = bp.CzasSerwera();
+            Assert.True(st.Zapisz(bp, true) && new Bloczek(bp, bp.BazaMagazyn, bp.BazaKadry) { Status = StatusBloczka.Otwarty, Pracownik = pr, Data_Od = teraz, Data_Do = teraz, DataEdycji = teraz }.Zapisz(bp));
+            // A note is saved while the slip is open; a new PESEL is refused.
+            Assert.Equal(DialogResult.OK, Okno<F_Pracownik2>(() => F_Pracownik2.PopUp(pr.Id), f => { Wartosc(f, "f_uwagi", "Nocki"); Klik(f, "f_zapisz_Click"); }));
+            Assert.Equal(DialogResult.Cancel, Okno<F_Pracownik2>(() => F_Pracownik2.PopUp(pr.Id), f => { Wartosc(f, "f_pesel", "44051401359"); Klik(f, "f_zapisz_Click"); }));
+            Assert.Equal("Błąd zmiany ewidencji czasu pracy", ProdukcjaFixture.Zamkniete.Last());
         }
 
         [Fact]

@@ -150,7 +150,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                 // The loaded position is kept in stanowiska and reused below. Exactly one position
                 // counts as "currently occupied", and a record in that state cannot be
                 // deactivated.
-                if (!pracownik.Aktywny && adBazaProdukcja.Encje.Stanowisko.Wczytaj_WgIdPracownika(out stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id) && stanowiska.Count() == 1)
+                if (adBazaProdukcja.Encje.Stanowisko.Wczytaj_WgIdPracownika(out stanowiska, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, pracownik.Id) && !pracownik.Aktywny && stanowiska.Count() == 1)
                 {
                     MessageBox.Show("Przed deaktywacją Pracownik musi zwolnić zajmowane przez niego obecnie Stanowisko.", "Błąd deaktywacji Pracownika", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     f_obecneStanowisko.Error = true;
@@ -163,7 +163,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Pracownicy
                     // Time-tracking settings count as changed only if the mode, the schedule or
                     // the PESEL differs from the stored copy. Other edits never reach the
                     // running-assignment check.
-                    if (pprac.RodzajEwidencjiCzasu != pracownik.RodzajEwidencjiCzasu || pprac.HarmonogramPracy != pracownik.HarmonogramPracy || pprac.PESEL != pracownik.PESEL)
+                    if (pprac.RodzajEwidencjiCzasu != pracownik.RodzajEwidencjiCzasu || pprac.HarmonogramPracy_Id != pracownik.HarmonogramPracy_Id || pprac.PESEL != pracownik.PESEL)
                     {
                         if (stanowiska != null && stanowiska.Count() == 1)
                         {
