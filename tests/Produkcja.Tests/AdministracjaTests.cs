@@ -180,6 +180,29 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Usuniety_element_masowy_stanowiska_nie_wraca_na_liste_po_powrocie_na_zakladke()
+        {
+            Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe = true;
+            Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId = 2; // "Zakup": BLAT-01 and NOGA-01
+            var st = new Stanowisko(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Nazwa = "ST-EM", Rola = Rola.Pracownik, Aktywne = true, Uwaga = "", Ojciec = Brygada(), ElementyMasowe = new List<StanowiskoElementMasowy>() };
+            st.ElementyMasowe.Add(new StanowiskoElementMasowy(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Id_tw = 1, Stanowisko = st, Rodzaj = RodzajZapotrzebowania.Niepotrzeny });
+            Assert.True(st.Zapisz(bp, true));
+            var wiersze = (-1, -1);
+            Okno<F_Stanowisko2>(() => F_Stanowisko2.PopUp(st.Id), f =>
+            {
+                var (zakladki, strona) = ((XtraTabControl)Pole(f, "xtraTabControl2"), (XtraTabPage)Pole(f, "xtraTabPage6"));
+                var (niezalecane, neutralne) = ((DataGridView)Pole(f, "f_niezalecane"), (DataGridView)Pole(f, "f_neutralne"));
+                zakladki.SelectedTabPage = strona;
+                niezalecane.Rows[0].Selected = true;
+                Klik(f, "f_delNZ_Click");
+                zakladki.SelectedTabPage = zakladki.TabPages[0];
+                zakladki.SelectedTabPage = strona;
+                wiersze = (niezalecane.Rows.Count, neutralne.Rows.Count);
+            });
+            Assert.Equal((0, 2), wiersze);
+        }
+
+        [Fact]
         public void Stanowisko_pracownika_na_zmianach_zapisuje_pracownika_zmiany()
         {
             Ustawienia.Handler.ParametryOgolne.Zmianowki = true;

@@ -86,17 +86,17 @@ namespace Produkcja.Interfejs.Kierownictwo.Stanowiska {
                 // the neutral list and StanowiskoElementMasowy in the other two.
                 if (Program.BazaMagazyn.Towary.PobierzTowaryZeSkladnikamiIStanamiWgCechy(out listaTowarow, out symbol, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId)) {
                     f_neutralne.Rows.Clear();
-                    // Any item that already has an element, whatever its kind or deletion flag, is
-                    // left out of the neutral list.
-                    foreach (tordeTo.Encje.ITowarERP towarERP in listaTowarow.Where(t => stanowisko.ElementyMasowe.Count(f => f.Id_tw == t.Id) == 0).OrderBy(t => t.Symbol)) {
+                    // Any item that already has an element not flagged for deletion, whatever its
+                    // kind, is left out of the neutral list.
+                    foreach (tordeTo.Encje.ITowarERP towarERP in listaTowarow.Where(t => stanowisko.ElementyMasowe.Count(f => f.Id_tw == t.Id && !f.DoUsuniecia) == 0).OrderBy(t => t.Symbol)) {
                         f_neutralne.Rows.Add(new object[] { towarERP, towarERP.Symbol, towarERP.Nazwa });
                     }
                     f_niezalecane.Rows.Clear();
-                    foreach (StanowiskoElementMasowy el in stanowisko.ElementyMasowe.Where(f => f.Rodzaj == RodzajZapotrzebowania.Niepotrzeny)) {
+                    foreach (StanowiskoElementMasowy el in stanowisko.ElementyMasowe.Where(f => f.Rodzaj == RodzajZapotrzebowania.Niepotrzeny && !f.DoUsuniecia)) {
                         f_niezalecane.Rows.Add(new object[] { el, el.TowarGT.Symbol, el.TowarGT.Nazwa });
                     }
                     f_zalecane.Rows.Clear();
-                    foreach (StanowiskoElementMasowy el in stanowisko.ElementyMasowe.Where(f => f.Rodzaj == RodzajZapotrzebowania.Potrzebny)) {
+                    foreach (StanowiskoElementMasowy el in stanowisko.ElementyMasowe.Where(f => f.Rodzaj == RodzajZapotrzebowania.Potrzebny && !f.DoUsuniecia)) {
                         f_zalecane.Rows.Add(new object[] { el, el.TowarGT.Symbol, el.TowarGT.Nazwa });
                     }
 
