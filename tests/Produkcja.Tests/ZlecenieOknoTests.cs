@@ -71,6 +71,13 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Akceptacja_paczki_z_biura_otwiera_sie_kierownikowi()
+        {
+            var zawieszka = new EtykietaPozycjiZlecenia(bp, bp.BazaMagazyn, bp.BazaKadry) { Id = 1, NumerPelny = "ZAW 1", Towar_Id = 4, Ilosc = 2 };
+            Assert.Equal(DialogResult.Cancel, Okno<F_AkcjaZawieszki>(() => F_AkcjaZawieszki.PopUp(zawieszka, StatusEtykietaPozycjiZlecenia.Sprawdzone)));
+        }
+
+        [Fact]
         public void Dodaj_towar_i_zrzut_do_Excela_na_elementach_zlecenia_przed_otwarciem_zakladki()
         {
             var arkusz = new List<string>();

@@ -68,7 +68,7 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                 }
 
                 if (_akcja == adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Sprawdzone) {
-                    if (Ustawienia.Handler.WybranyUżytkownik.Rola == adBazaProdukcja.Encje.Rola.Kierownik) {
+                    if (Ustawienia.Handler.WybranyUżytkownik.Rola != adBazaProdukcja.Encje.Rola.Kierownik) {
                         MessageBox.Show("Akceptację paczki z poziomu biura może dokonać tylko Kierownik. Brygadziści muszą to wykonać za pomocą kolektorów po zeskanowaniu etykiety.", "Akceptacja paczki", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return DialogResult.Abort;
                     }
