@@ -133,6 +133,75 @@ namespace Produkcja.Tests
             Assert.Equal("1234", p.Single(x => x.Identyfikator == "JK-01").PIN);
         }
 
+        /// <summary>A brigade station, the parent that a worker's station takes its defaults from.</summary>
+        Stanowisko Brygada()
+        {
+            var br = new Stanowisko(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Nazwa = "BR", Rola = Rola.Brygadzista, Aktywne = true, Uwaga = "" };
+            Assert.True(br.Zapisz(bp, false));
+            return br;
+        }
+
+        [Fact]
+        public void Pracownik_z_bazy_kadrowej_pobrany_po_numerze_PESEL()
+        {
+            const string pesel = "44051401359";
+            new adBaza.MSSQL(p.Polaczenie("Subiekt")).Zapytanie("UPDATE pr_Pracownik SET pr_PESEL = @p WHERE pr_Id = 2", new[] { new System.Data.SqlClient.SqlParameter("@p", pesel) });
+            using (var f = new F_Pracownik())
+            using (var t = new Timer { Interval = 200 })
+            {
+                f.GetType().GetMethod("ZaladujListy", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+                ((ComboBox)Pole(f, "f_rodzajEwidencji")).SelectedIndex = 2;
+                ((Control)Pole(f, "f_pesel")).Text = pesel;
+                // The offer to fetch the worker's data is answered Yes.
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToArray())
+                        m.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick();
+                };
+                t.Start();
+                f.GetType().GetMethod("f_pesel_Validating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Assert.Equal("Wiśniewski", ((Control)Pole(f, "f_nazwisko")).Text);
+            }
+        }
+
+        [Fact]
+        public void Ewidencja_czasu_pracownika_na_stanowisku_nie_zmienia_sie_przy_otwartym_bloczku()
+        {
+            var pr = new Pracownik(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Imie = "Ola", Nazwisko = "Kos", Identyfikator = "OK-1", PIN = "3333", Aktywny = true, Haslo_Sub = "", PESEL = "", RFID = "", Uwaga = "",
+                RodzajEwidencjiCzasu = RodzajEwidencjiCzasu.Harmonogram, HarmonogramPracy = Kalendarz() };
+            Assert.True(pr.Zapisz(bp, true));
+            var st = new Stanowisko(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Nazwa = "ST-OK", Rola = Rola.Pracownik, Aktywne = true, Uwaga = "", Ojciec = Brygada(), Pracownik10 = pr, ElementyMasowe = new List<StanowiskoElementMasowy>() };
+            var teraz = bp.CzasSerwera();
+            Assert.True(st.Zapisz(bp, true) && new Bloczek(bp, bp.BazaMagazyn, bp.BazaKadry) { Status = StatusBloczka.Otwarty, Pracownik = pr, Data_Od = teraz, Data_Do = teraz, DataEdycji = teraz }.Zapisz(bp));
+            // A note is saved while the slip is open; a new PESEL is refused.
+            Assert.Equal(DialogResult.OK, Okno<F_Pracownik2>(() => F_Pracownik2.PopUp(pr.Id), f => { Wartosc(f, "f_uwagi", "Nocki"); Klik(f, "f_zapisz_Click"); }));
+            Assert.Equal(DialogResult.Cancel, Okno<F_Pracownik2>(() => F_Pracownik2.PopUp(pr.Id), f => { Wartosc(f, "f_pesel", "44051401359"); Klik(f, "f_zapisz_Click"); }));
+            Assert.Equal("Błąd zmiany ewidencji czasu pracy", ProdukcjaFixture.Zamkniete.Last());
+        }
+
+        [Fact]
+        public void Usuniety_element_masowy_stanowiska_nie_wraca_na_liste_po_powrocie_na_zakladke()
+        {
+            Ustawienia.Handler.ParametryZaopatrzenie.ElementyMasowe = true;
+            Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId = 2; // "Zakup": BLAT-01 and NOGA-01
+            var st = new Stanowisko(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Nazwa = "ST-EM", Rola = Rola.Pracownik, Aktywne = true, Uwaga = "", Ojciec = Brygada(), ElementyMasowe = new List<StanowiskoElementMasowy>() };
+            st.ElementyMasowe.Add(new StanowiskoElementMasowy(bp, bp.BazaMagazyn, bp.BazaKadry, null) { Id_tw = 1, Stanowisko = st, Rodzaj = RodzajZapotrzebowania.Niepotrzeny });
+            Assert.True(st.Zapisz(bp, true));
+            var wiersze = (-1, -1);
+            Okno<F_Stanowisko2>(() => F_Stanowisko2.PopUp(st.Id), f =>
+            {
+                var (zakladki, strona) = ((XtraTabControl)Pole(f, "xtraTabControl2"), (XtraTabPage)Pole(f, "xtraTabPage6"));
+                var (niezalecane, neutralne) = ((DataGridView)Pole(f, "f_niezalecane"), (DataGridView)Pole(f, "f_neutralne"));
+                zakladki.SelectedTabPage = strona;
+                niezalecane.Rows[0].Selected = true;
+                Klik(f, "f_delNZ_Click");
+                zakladki.SelectedTabPage = zakladki.TabPages[0];
+                zakladki.SelectedTabPage = strona;
+                wiersze = (niezalecane.Rows.Count, neutralne.Rows.Count);
+            });
+            Assert.Equal((0, 2), wiersze);
+        }
+
         [Fact]
         public void Stanowisko_pracownika_na_zmianach_zapisuje_pracownika_zmiany()
         {
