@@ -98,6 +98,20 @@ namespace Produkcja.Tests
             Assert.Equal(("Montaż", 20m), (pozycja.Opis, pozycja.Czas));
         }
 
+        [Fact]
+        public void Norma_otwarta_bez_wybranego_uzytkownika_pokazuje_sie_do_podgladu()
+        {
+            var gt = bp.BazaMagazyn; var d = DateTime.Today;
+            var norma = new NormaProdukcji(bp, gt, gt) { Id_Tw = 1, Symbol = "BLAT-01", Nazwa = "Blat", Aktualna = true, Aktywna = true, DataUtworzenia = d, DataDeaktywacji = d,
+                WariantNumer = 1, WariantNazwa = "", Użytkownik = k, StanMaszyny = "", ParametrPomiaru = "", PozycjeNormy = new List<PozycjaNormy>() };
+            Assert.True(norma.Zapisz(bp, true));
+            bool? zapis = null;
+            Ustawienia.Handler.UstawUzytkownika(null);
+            try { Okno<F_NormaProdukcji>(() => F_NormaProdukcji.PopUp(norma.Id), f => zapis = ((Control)Pole(f, "f_zapisz")).Enabled); }
+            finally { Ustawienia.Handler.UstawUzytkownika(k); }
+            Assert.False(zapis);
+        }
+
         /// <summary>Window messages as the keyboard or the mouse sends them to a control (wParam, lParam 0).</summary>
         static void Wyslij(Control c, params (int msg, int w)[] komunikaty)
         {

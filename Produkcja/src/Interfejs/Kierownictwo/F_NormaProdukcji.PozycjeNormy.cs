@@ -639,7 +639,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 }
 
                 //edycja dla technologa
-                if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog) && maNorme)
+                if (Ustawienia.Handler.WybranyUżytkownik != null && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog) && maNorme)
                 {
                     f_czasSzykowanie.Enabled = true;
                     f_czasSprzatanie.Enabled = true;
@@ -736,7 +736,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                         f_pozycje.Rows[f_pozycje.Rows.Count - 1].DefaultCellStyle.BackColor = Color.Gray;
                         f_pozycje.Rows[f_pozycje.Rows.Count - 1].ReadOnly = true;
                     }
-                    if (!Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
+                    if (Ustawienia.Handler.WybranyUżytkownik is null || !Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
                     {
                         f_pozycje.Rows[f_pozycje.Rows.Count - 1].ReadOnly = true;
                     }

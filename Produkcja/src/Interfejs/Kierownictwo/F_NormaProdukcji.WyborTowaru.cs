@@ -322,7 +322,7 @@ namespace Produkcja.Interfejs.Kierownictwo
 
                     // Locking only happens for users with the production module. Other users open
                     // the norm without a lock.
-                    if(Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
+                    if(Ustawienia.Handler.WybranyUżytkownik != null && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
                     {
                         // The lock is requested for 60 on this norm's Id. Here kopia false means
                         // another user holds it, and the form must not continue.

@@ -534,7 +534,7 @@ namespace Produkcja.Interfejs.Kierownictwo
                 // the stored standard by id and does not copy it into the editor.
                 if (e.ColumnIndex == Column15.Index)
                     if (e.RowIndex >= 0)
-                        if (Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
+                        if (Ustawienia.Handler.WybranyUżytkownik != null && Ustawienia.Handler.WybranyUżytkownik.MaModul(RodzajModulu.Technolog))
                         {
                             var id_normy_wybranej = Convert.ToInt32(f_stareNormy2.Rows[e.RowIndex].Cells[0].Value.NaInt());
                             NormaProdukcji norma_wybrana = null;
