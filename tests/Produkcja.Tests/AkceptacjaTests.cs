@@ -174,5 +174,19 @@ namespace Produkcja.Tests
             });
             Assert.Equal(new[] { true, false, true }, stany);
         }
+
+        [Fact]
+        public void Paleta_pokazuje_czas_normy_ze_stanem_maszyny_z_opisem_jako_zgodny()
+        {
+            var kierownik = new Stanowisko(bp, bp.BazaMagazyn, bp.BazaKadry) { Rola = Rola.Kierownik, Nazwa = "Kierownik", Aktywne = true, Uwaga = "", Użytkownik = Ustawienia.Handler.WybranyUżytkownik };
+            Assert.True(kierownik.Zapisz(bp, false));
+            var w = Zarejestrowana(8, kierownik, 0, "A2 - szybki");
+            var p = new Paleta(bp, bp.BazaMagazyn, bp.BazaKadry) { NumerPelny = "E 1", Status = StatusPalety.Aktywna, Rodzaj = RodzajPalety.Wyjsciowa, Id_tw = 4, Ilosc = 8, KodDostawy = "", Uwagi = "",
+                DataUtworzenia = DateTime.Now, Przydzial = w.Przydzial, Produkcja = w, WagaKosztuPalety = 100, PozycjePalety = new List<PozycjaPalety>(), ZurzyciaPalety = new List<OdrzutProdukcji>() };
+            Assert.True(p.Zapisz(bp));
+            var kolor = System.Drawing.Color.Empty;
+            Okno<F_Paleta>(() => F_Paleta.PopUp(p.Id), f => kolor = ((adKontrolki.Layout.adPoleText2)Pole(f, "f_czasNormy2")).ValueControl.BackColor);
+            Assert.Equal(System.Drawing.Color.LightGreen, kolor);
+        }
     }
 }

@@ -157,11 +157,11 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
 
                         if (f.paleta.Przydzial.NormaProdukcji != null && f.paleta.Przydzial.NormaProdukcji.StanMaszyny != "")
                         {
-                            // Only the text before the first '-' of the norm's machine state is
-                            // compared, e.g. "A - opis" matches a start state of "A". Green means
-                            // the norm was made for the machine state at start, pink means it was
-                            // not.
-                            if (f.paleta.Przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() == f.paleta.Przydzial.StanMaszynyPrzyStarcie.Trim())
+                            // Only the text before the first '-' of the norm's machine state and
+                            // of the start state is compared, e.g. "A - opis" matches a start state
+                            // of "A" or "A - opis". Green means the norm was made for the machine
+                            // state at start, pink means it was not.
+                            if (f.paleta.Przydzial.NormaProdukcji.StanMaszyny.Split('-')[0].Trim() == f.paleta.Przydzial.StanMaszynyPrzyStarcie.Split('-')[0].Trim())
                                 f.f_czasNormy2.ValueControl.BackColor = Color.LightGreen;
                             else
                                 f.f_czasNormy2.ValueControl.BackColor = Color.LightPink;
