@@ -93,33 +93,38 @@ namespace Produkcja.Tests
         [Fact]
         public void Harmonogram_montazysty_pokazuje_pod_brygada_tylko_jej_stanowiska()
         {
-            // A second manager's brigade with its worker's post, run by an assembler (role Pracownik) with schedule access.
+            // A second manager's brigade with its worker's post, run by an assembler (role Pracownik) with schedule access,
+            // then by an administrator.
             var m = bp.BazaMagazyn;
             var mont = new Uzytkownik(bp, m, m) { IdSub = 1, Rola = Rola.Pracownik, Aktywny = true, RFID = "", Pin = "", NazwaSkrocona = "MO", Moduly = new List<UzytkownikModuly>() };
+            var szef = new Uzytkownik(bp, m, m) { IdSub = 1, Rola = Rola.Szef, Aktywny = true, RFID = "", Pin = "", NazwaSkrocona = "SZ", Moduly = new List<UzytkownikModuly>() };
             var pr = new Pracownik(bp, m, m) { Imie = "Anna", Nazwisko = "Lis", Identyfikator = "AL", PIN = "3", PESEL = "", Aktywny = true, Haslo_Sub = "", RFID = "", Uwaga = "" };
             var kier2 = new Stanowisko(bp, m, m) { Rola = Rola.Kierownik, Nazwa = "Kierownictwo 2", Aktywne = true, Uwaga = "" };
-            Assert.True(mont.Zapisz(bp, true) && pr.Zapisz(bp, true) && kier2.Zapisz(bp, true));
+            Assert.True(mont.Zapisz(bp, true) && szef.Zapisz(bp, true) && pr.Zapisz(bp, true) && kier2.Zapisz(bp, true));
             var lakiernia = new Stanowisko(bp, m, m) { Rola = Rola.Brygadzista, Nazwa = "Lakiernia", Aktywne = true, Uwaga = "", Hala = brygady.Hala, Ojciec = kier2, Użytkownik = mont };
             Assert.True(lakiernia.Zapisz(bp, true));
             var malowanie = new Stanowisko(bp, m, m) { Rola = Rola.Pracownik, Nazwa = "Malowanie", Aktywne = true, Uwaga = "", Hala = brygady.Hala, Ojciec = lakiernia, Pracownik10 = pr };
             Assert.True(malowanie.Zapisz(bp, true));
             Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(mont, DostepDoHarmonogramow.PelnyDostep);
-            Ustawienia.Handler.UstawUzytkownika(mont);
-            try
+            foreach (var u in new[] { mont, szef })
             {
-                using (var okno = new Form { Size = new Size(1200, 700) })
+                Ustawienia.Handler.UstawUzytkownika(u);
+                try
                 {
-                    var h = new Z_Harmonogram30 { Dock = DockStyle.Fill };
-                    okno.Controls.Add(h);
-                    okno.Show();
-                    h.Przygotuj(Rola.Pracownik, new Dictionary<RodzajModulu, bool>());
-                    var drzewo = (DevExpress.XtraTreeList.TreeList)h.GetType().GetField("f_przydzialy", F).GetValue(h);
-                    var pod = drzewo.Nodes.Cast<TreeListNode>().ToDictionary(n => ((Stanowisko)n.Tag).Id, n => n.Nodes.Cast<TreeListNode>().Select(x => ((Stanowisko)x.Tag).Id).ToArray());
-                    Assert.Equal(new[] { pracownika.Id }, pod[brygady.Id]);
-                    Assert.Equal(new[] { malowanie.Id }, pod[lakiernia.Id]);
+                    using (var okno = new Form { Size = new Size(1200, 700) })
+                    {
+                        var h = new Z_Harmonogram30 { Dock = DockStyle.Fill };
+                        okno.Controls.Add(h);
+                        okno.Show();
+                        h.Przygotuj(u.Rola, new Dictionary<RodzajModulu, bool>());
+                        var drzewo = (DevExpress.XtraTreeList.TreeList)h.GetType().GetField("f_przydzialy", F).GetValue(h);
+                        var pod = drzewo.Nodes.Cast<TreeListNode>().ToDictionary(n => ((Stanowisko)n.Tag).Id, n => n.Nodes.Cast<TreeListNode>().Select(x => ((Stanowisko)x.Tag).Id).ToArray());
+                        Assert.Equal(new[] { pracownika.Id }, pod[brygady.Id]);
+                        Assert.Equal(new[] { malowanie.Id }, pod[lakiernia.Id]);
+                    }
                 }
+                finally { Ustawienia.Handler.UstawUzytkownika(fx.Kierownik); }
             }
-            finally { Ustawienia.Handler.UstawUzytkownika(fx.Kierownik); }
         }
 
         [Fact]

@@ -47,7 +47,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
         {
             if (buffor_stanowiska == null)
             {
-                if (uzytkownik.Rola == Rola.Kierownik || uzytkownik.Rola == Rola.Pracownik || uzytkownik.Rola == Rola.Brygadzista || uzytkownik.Rola == Rola.Kierownik)
+                if (uzytkownik.Rola == Rola.Szef || uzytkownik.Rola == Rola.Pracownik || uzytkownik.Rola == Rola.Brygadzista || uzytkownik.Rola == Rola.Kierownik)
                     Program.BazaProdukcji.PobierzStanowiskaDlaSzefa2(out buffor_stanowiska);
                 if (uzytkownik.Rola == Rola.Kierownik)
                     Program.BazaProdukcji.PobierzStanowiskaDlaKierownika2(out buffor_stanowiska, stanowisko.Id);
