@@ -148,7 +148,7 @@ namespace adKontrolkiADVv2
                 #region FiltrDaty1 - Data wystawienia dokumentów
 
                 adGridScheme1.FiltrDaty1.Visible = true;
-                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Dowolny);
+                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Dowolny, true);
                 // The "Wszystkie" choice set above becomes the default option for the issue-date
                 // filter.
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;

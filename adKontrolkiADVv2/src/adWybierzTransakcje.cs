@@ -74,7 +74,7 @@ namespace adKontrolkiADVv2
                         adGridScheme1.Filtr3.DodajOpcje(new FiltrOpcja(uzytkownik.Imie + " " + uzytkownik.Nazwisko, uzytkownik));
 
                 adGridScheme1.FiltrDaty1.Visible = true;
-                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Dowolny);
+                adGridScheme1.FiltrDaty1.UstawWartosc(adFiltrDaty.adRodzajDaty.Dowolny, true);
 
                 //Wszystkie filtry dat ustawione domyśnie na "dowolne"
                 adGridScheme1.FiltrDaty1.OpcjaDomyslna = adGridScheme1.FiltrDaty1.WybranaOpcja;

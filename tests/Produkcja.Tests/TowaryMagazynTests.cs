@@ -191,7 +191,8 @@ namespace Produkcja.Tests
 
         /// <summary>Pallets from a receipt for an order (Zenroro) with a workstation but no active worker's position: the form
         /// says so before anything is picked. PZ 1/2024 brings BLAT-01, NOGA and WKRET, each with a current norm and a default
-        /// packaging here, so without the check the pallets of ZK 1/2024 would be made.</summary>
+        /// packaging here, so without the check the pallets of ZK 1/2024 would be made. The form's picker, opened as the form
+        /// opens it, lists the receipt and picks it.</summary>
         [Fact]
         public void Palety_z_PZ_do_ZK_bez_stanowiska_pracownika_koncza_sie_komunikatem()
         {
@@ -215,6 +216,11 @@ namespace Produkcja.Tests
             using (var f = new Produkcja.IndywidualneRozwiazania.Zenroro.F_PZwZK())
                 Okna(() => Klik(f, "button1"), ("adWybierzDokument", dokument("PZ 1/2024")), ("adWybierzDokument", dokument("ZK 1/2024")));
             Assert.Single(komunikaty);
+            using (var wd = new adKontrolkiADVv2.adWybierzDokument())
+            {
+                Okna(() => wd.PopUp(tordeTo.Encje.TypDokumentuGT.NONE), ("adWybierzDokument", dokument("PZ 1/2024")));
+                Assert.Equal("PZ 1/2024", wd.Value_Dokument?.NrPelny);
+            }
         }
     }
 }
