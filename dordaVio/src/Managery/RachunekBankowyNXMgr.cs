@@ -55,8 +55,7 @@ namespace dordaVio.Managery
                         left join [ModelDanychContainer].[Waluty] w
                         on w.Id = cgf.Waluta_Id
                     WHERE cgf.Wlasciciel_Id = @id",
-                     new SqlParameter[] { new SqlParameter("@id", obiektId),
-                    new SqlParameter("@typ", (int)typObiektu) }, 10))
+                     new SqlParameter[] { new SqlParameter("@id", obiektId) }, 10))
                 {
                     // A null table is reported as failure. Zero rows is reported as success with
                     // an empty array.
