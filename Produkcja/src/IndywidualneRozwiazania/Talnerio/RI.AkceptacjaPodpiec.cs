@@ -110,6 +110,7 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 		public static bool AkceptujPodpieciaBezProdukcji(out bool ok, Tuple2<IPozycjaDokumentuERP, Zlecenie, decimal, decimal>[] podpiecia, IDokumentERP zk, Tuple<IPozycjaDokumentuERP, decimal>[] pozBrakuje, Form okno)
 		{
 			var utworzoneDZ = new List<KreatorZasob>();
+			var dodaneElementy = new List<ZlecenieElement>();
 
 			try
 			{
@@ -177,10 +178,13 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
 					Zlecenie = pod.Item2,
 					Zrealizowano = 0m,
 				});
+				dodaneElementy.Add(pod.Item2.Elementy.Last());
 				if (!pod.Item2.ZapiszTylkoElementy(Program.BazaProdukcji))
 				{
-					// Removes the documents created above when a link cannot be saved. Links
-					// already saved to earlier orders stay in place.
+					// Removes the links added above, including those already saved to earlier
+					// orders, and the documents created above when a link cannot be saved.
+					dodaneElementy.ForEach(e => e.DoUsuniecia = true);
+					foreach (var z in dodaneElementy.Select(e => e.Zlecenie).Distinct()) z.ZapiszTylkoElementy(Program.BazaProdukcji);
 					if (newZkId > 0) Sfera.UsunDokument(newZkId, true);
 					if (newMmId > 0) Sfera.UsunDokument(newMmId, true);
 					ok = false;

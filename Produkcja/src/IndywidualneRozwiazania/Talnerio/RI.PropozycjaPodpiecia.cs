@@ -121,6 +121,9 @@ namespace Produkcja.IndywidualneRozwiazania.Talnerio
                                             // batch; what remains may be zero or negative, and
                                             // then nothing is proposed.
                                             nadmiar -= zle.Elementy.Where(x => x.Rodzaj == RodzajElementu.PodpietaPozycja && x.Towar_Id == pz.IdTw_Sub && x.KodDostawy == pz.KodDostawy).Sum(x => x.Ilosc);
+                                            // Also removes what earlier lines of this customer order
+                                            // already take from this order for the same product and batch.
+                                            nadmiar -= powiazaniaLista.Where(x => x.Item2 == zle && x.Item1.Towar_Id == pz.IdTw_Sub && x.Item1.Opis.Trim() == pz.KodDostawy).Sum(x => x.Item4);
 
                                             if (nadmiar > 0)
                                             {
