@@ -51,6 +51,16 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void XmlToDynamic_zachowuje_atrybuty_wezla_z_powtarzajacymi_sie_dziecmi()
+        {
+            var wynik = new System.Dynamic.ExpandoObject();
+            Produkcja.UstawieniaProdukcja.XmlToDynamic.Parse(wynik, System.Xml.Linq.XElement.Parse("<Linie typ=\"A\"><Linia>1</Linia><Linia>2</Linia></Linie>"));
+            var linie = (System.Collections.Generic.IDictionary<string, object>)((System.Collections.Generic.IDictionary<string, object>)wynik)["Linie"];
+            Assert.Equal("A", linie["typ"]);
+            Assert.Equal(new object[] { "1", "2" }, (System.Collections.Generic.List<object>)linie["Linia"]);
+        }
+
+        [Fact]
         public void Kierownik_zle_haslo_odmowa_dobre_otwiera_okno_glowne_z_menu()
         {
             var powitalny = p.Powitalny();

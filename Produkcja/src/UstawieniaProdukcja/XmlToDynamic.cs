@@ -30,14 +30,13 @@ namespace Produkcja.UstawieniaProdukcja
 
                 ExpandoObject item = new ExpandoObject();
              
+                foreach (var attribute in node.Attributes())
+                {
+                    AddProperty(item, attribute.Name.ToString(), attribute.Value.Trim());
+                }
+
                 foreach (var d in dd.Where(x => x.Value == 1))
                 {
-                    foreach (var attribute in node.Attributes())
-                    {
-                        AddProperty(item, attribute.Name.ToString(), attribute.Value.Trim());
-                    }
-
-
                     foreach (var element in node.Elements())
                     {
 
