@@ -20,7 +20,7 @@ namespace Produkcja.Tests
     /// <summary>
     /// The worker station's task screen (Produkcja, Interfejs/Pracownicza): the tiles a task's state offers, the place in the
     /// queue, the ad-hoc task and its tile, which follows the ad-hoc order period, the measurement card, the label a collector
-    /// orders for a workstation, and finishing a task with the label switch and the notes.
+    /// orders for a workstation, finishing a task with the label switch and the notes, and the custom fields asked for when a block ends.
     /// </summary>
     public class StacjaZadaniaTests : IClassFixture<ProdukcjaFixture>
     {
@@ -346,6 +346,43 @@ namespace Produkcja.Tests
                     Ustawienia.Handler.UstawLicencje(RodzajPosiadanejLicencji.Etykiety_WP, false);
                     File.Delete(plik);
                 }
+        }
+
+        [Fact]
+        public void Konczenie_bloczka_pokazuje_pola_wlasne_i_zapisuje_wpisana_wartosc()
+        {
+            // A block field as its editor saves it (visible everywhere by default).
+            var definicja = new PolaWlasne(bp, gt, gt) { TypObiektu = TypObiektuEncji.BloczekCzasu };
+            var pole = definicja.Pola[0]; pole.Aktywne = true; pole.Nazwa = "Przestój"; pole.Opis = ""; pole.Rodzaj = RodzajPola.Liczba;
+            Assert.True(definicja.Zapisz(bp, true));
+            Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(TypObiektuEncji.BloczekCzasu);
+            try
+            {
+                // Half an hour of work, then a pause, closes a block.
+                var p = Zadanie(StatusPrzydzialu.W_kolejce, 1);
+                var t0 = bp.CzasSerwera().AddHours(-1);
+                Assert.True(bp.WystartujPrzydzial(out _, p.Id, false, st, st.Pracownik, 1, t0) && bp.SpauzujPrzydzial(p.Id, false, t0.AddMinutes(30)));
+                Assert.True(Przydział.Wczytaj(out Przydział z, bp, gt, gt, p.Id, true));
+                var bloczek = z.Bloczki.OrderBy(b => b.Data_Do).Last();
+                bool pokazane = false;
+                DialogResult wynik = DialogResult.None;
+                Obsluz(() => wynik = F_KonczenieBloczka.PopUp(bloczek), (typeof(F_KonczenieBloczka), f =>
+                {
+                    pokazane = true;
+                    Kontrolki(f).OfType<C_PoleLiczba>().Single().Value = 15;
+                    Dotknij((TileItem)Pole(f, "f_ok"));
+                }));
+                Assert.True(pokazane, "okno");
+                Assert.Equal(DialogResult.OK, wynik);
+                Assert.True(PolaWlasneObiektu.Wczytaj_WgTypObiektId(out PolaWlasneObiektu dane, bp, gt, gt, TypObiektuEncji.BloczekCzasu, bloczek.Id));
+                Assert.Equal(15, dane.Pola[0].WartoscN);
+            }
+            finally
+            {
+                pole.Aktywne = false;
+                definicja.Zapisz(bp, true);
+                Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(TypObiektuEncji.BloczekCzasu);
+            }
         }
 
         [Fact]

@@ -19,10 +19,11 @@ namespace Produkcja.Interfejs.Pracownicza
         public static DialogResult PopUp(Bloczek _bloczek)
         {
             // Shown only if the block lasted over 0.1 minute (6 seconds) and at least one active
-            // block custom field passes the visibility test; otherwise OK is returned unseen.
+            // block custom field is neither hidden, restricted nor a draft (or is read-only);
+            // otherwise OK is returned unseen.
             if ((_bloczek.Data_Do - _bloczek.Data_Od).TotalMinutes > 0.1 &&
                 Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.BloczekCzasu).Pola.Count(p => p.Aktywne &&
-                                                                                                                                (!(p.Widocznosc != WidocznoscPola.Nigdzie &&
+                                                                                                                                ((p.Widocznosc != WidocznoscPola.Nigdzie &&
                                                                                                                                 p.Widocznosc != WidocznoscPola.DostepDlaUprawnionych &&
                                                                                                                                 p.Widocznosc != WidocznoscPola.Draft) ||
                                                                                                                                 p.Widocznosc == WidocznoscPola.TylkoDoOdczytu)) > 0)
