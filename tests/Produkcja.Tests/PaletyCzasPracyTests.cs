@@ -60,7 +60,13 @@ namespace Produkcja.Tests
             Assert.True(Kolektory3.Kolektory3_ZakonczPrzydzial(bp, akordowe, pr.Id, st.Id, "", out err), err);
 
             // The station: a task started, a pallet of 3 added on its screen (quantity window, then the pallet's
-            // save), paused after 20 minutes and finished as the finishing window saves its result.
+            // save, its tab of custom fields shown for a field visible everywhere), paused after 20 minutes and
+            // finished as the finishing window saves its result.
+            var definicja = new PolaWlasne(bp, m, k) { TypObiektu = TypObiektuEncji.Paleta };
+            var partia = definicja.Pola[0]; partia.Aktywne = true; partia.Nazwa = "Partia"; partia.Opis = ""; partia.Rodzaj = RodzajPola.Tekst;
+            Assert.True(definicja.Zapisz(bp, true));
+            Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(TypObiektuEncji.Paleta);
+            bool? polaPalety = null;
             var t0 = bp.CzasSerwera().AddMinutes(-30);
             int stacyjne = zadanie(false, StatusPrzydzialu.W_kolejce).Id;
             Assert.True(bp.WystartujPrzydzial(out _, stacyjne, false, st, pr, 1, t0));
@@ -74,11 +80,16 @@ namespace Produkcja.Tests
                     var ile = Application.OpenForms.OfType<F_IloscPalety>().FirstOrDefault(x => x.Visible);
                     var okno = Application.OpenForms.OfType<F_DodajPaleteWyjscia>().FirstOrDefault(x => x.Visible);
                     if (ile != null) { Wartosc(ile, "f_ilosc", 3m); ile.BeginInvoke((Action)(() => typeof(F_IloscPalety).GetMethod("OK", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ile, null))); }
-                    else if (okno != null) okno.BeginInvoke((Action)(() => typeof(F_DodajPaleteWyjscia).GetMethod("Zapisz", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, null)));
+                    else if (okno != null) okno.BeginInvoke((Action)(() =>
+                    {
+                        polaPalety = ((DevExpress.XtraTab.XtraTabPage)Pole(okno, "xtraTabPage2")).PageVisible;
+                        typeof(F_DodajPaleteWyjscia).GetMethod("Zapisz", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, null);
+                    }));
                 };
                 t.Start();
                 ProdukcjaFixture.Komunikaty(() => Klik(c, "f_dodaj_Click"));
             }
+            Assert.True(polaPalety);
             Assert.True(bp.SpauzujPrzydzial(stacyjne, false, t0.AddMinutes(20)));
             Assert.True(Przydział.Wczytaj(out s, bp, m, k, stacyjne, true));
             var wynik = new adBazaProdukcja.Encje.Produkcja(bp, m, k) { Id_tw = 4, Ilosc = 3, Uwagi = "", DataFinalizacji = bp.CzasSerwera(), DataAkceptacji = d, DataModyfikacji = d,

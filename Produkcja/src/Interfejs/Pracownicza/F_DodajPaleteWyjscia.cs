@@ -188,10 +188,9 @@ namespace Produkcja.Interfejs.Pracownicza
 
         private void ZaladujPolaWlasne()
         {
-            // Counts active pallet fields whose visibility is Ukryte, Menadżerskie, Montażysty or
-            // Dotykowe; the double negation reduces to that list. With none, the extended-data tab
-            // stays hidden.
-            if (Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Count(p => p.Aktywne && (!(p.Widocznosc != WidocznoscPola.Nigdzie && p.Widocznosc != WidocznoscPola.Menadżerskie && p.Widocznosc != WidocznoscPola.Montażysty) || p.Widocznosc == WidocznoscPola.Dotykowe)) > 0)
+            // Counts active pallet fields that are neither hidden, managerial nor the assembler's
+            // (or are for touch screens). With none, the extended-data tab stays hidden.
+            if (Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta).Pola.Count(p => p.Aktywne && ((p.Widocznosc != WidocznoscPola.Nigdzie && p.Widocznosc != WidocznoscPola.Menadżerskie && p.Widocznosc != WidocznoscPola.Montażysty) || p.Widocznosc == WidocznoscPola.Dotykowe)) > 0)
             {
                 f_PolaWlasne.ZaladujPolaWalsne(Ustawienia.Handler.ParametryBibliotekiPlikow.PolaWlasneTypu(TypObiektuEncji.Paleta), paleta, paleta.PolaWlasne, null, false);
 
