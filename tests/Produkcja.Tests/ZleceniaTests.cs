@@ -122,6 +122,33 @@ namespace Produkcja.Tests
             Assert.Equal("", termin);
         }
 
+        [Fact]
+        public void Kreator_dzieli_towar_masowy_na_porcje_w_jednostkach_magazynowych()
+        {
+            // NOGA-01 (bulk through feature 2) counted in tens: 5 tens, that is 50 pieces, in portions of 2 tens.
+            var gt = new adBaza.MSSQL(fx.Polaczenie("Subiekt"));
+            var pz = Ustawienia.Handler.ParametryZaopatrzenie;
+            var (porcja, cecha) = (pz.PorcjowanieMasowe, pz.CechaMasowaId);
+            gt.Zapytanie("UPDATE tw__Towar SET tw_JednMiary = N'k10' WHERE tw_Id = 2", new System.Data.SqlClient.SqlParameter[0]);
+            try
+            {
+                (pz.PorcjowanieMasowe, pz.CechaMasowaId) = (2m, 2);
+                using (var kr = new F_KreatorZlecen())
+                {
+                    var poz = m.PozycjeDokumentu.NowaPozycja(0, 0, 0, 2, 0, 0, 0);
+                    (poz.Ilosc, poz.IloscMagazynowa) = (50m, 5m);
+                    kr.RozbijNaPorcjeMasowe(poz);
+                    Assert.Equal(new[] { 20m, 2m, 20m, 2m }, kr.wybranePozycje.SelectMany(p => new[] { p.Ilosc, p.IloscMagazynowa }));
+                    Assert.Equal(new[] { 10m, 1m }, new[] { poz.Ilosc, poz.IloscMagazynowa });
+                }
+            }
+            finally
+            {
+                gt.Zapytanie("UPDATE tw__Towar SET tw_JednMiary = N'szt.' WHERE tw_Id = 2", new System.Data.SqlClient.SqlParameter[0]);
+                (pz.PorcjowanieMasowe, pz.CechaMasowaId) = (porcja, cecha);
+            }
+        }
+
         void Przydziel(PozycjaZlecenia poz, decimal ilosc) =>
             Okna<F_NowyPrzydzial>(() => { using (var f = new F_NowyPrzydzial()) f.ShowDialog(poz, new GeneratorBloczkow(Ustawienia.Handler.WybranyUzytkownikStanowisko?[0])); }, f =>
             {

@@ -68,6 +68,22 @@ namespace Produkcja.Tests
                 ("F_Zlecenie", z => { Zaznacz(z); Przycisk(z, "f_zmianaBrygady").PerformClick(); }), ("adInputListBox`1", w => Wpisz(w, lakiernia)), ("F_Zlecenie", z => z.Close()));
             Zlecenie.Wczytaj(out Zlecenie z2, bp, bp.BazaMagazyn, bp.BazaKadry, id, false);
             Assert.Equal(new object[] { 3m, lakiernia.Id }, new object[] { z2.Pozycje.Single().Ilosc_Zlecenia, z2.Pozycje.Single().Stanowisko_Id });
+
+            // With view-only access the saved order offers no quantity change, on the panel or in the menu.
+            var podglad = new List<bool>();
+            var kier = Ustawienia.Handler.WybranyUżytkownik;
+            Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(kier, DostepDoZlecenProdukcji.TylkoPodglad);
+            try
+            {
+                Okna(() => F_Zlecenie.PopUp(id), ("F_Zlecenie", z =>
+                {
+                    var menu = (DevExpress.Utils.Menu.DXPopupMenu)((DevExpress.XtraEditors.DropDownButton)Pole(z, "f_edytujPozycje")).DropDownControl;
+                    podglad.AddRange(new[] { Przycisk(z, "f_zmienIlosc").Enabled, menu.Items.Any(i => i.Caption == "&Zmień zleconą ilość") });
+                    z.Close();
+                }));
+            }
+            finally { Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(kier, DostepDoZlecenProdukcji.PelnyDostep); }
+            Assert.Equal(new[] { false, false }, podglad);
         }
 
         [Fact]
@@ -82,6 +98,7 @@ namespace Produkcja.Tests
         {
             var arkusz = new List<string>();
             var siatka = new List<string>();
+            decimal wpisana = -1;
             var wyjscie = Console.Out;
             Okna(() => F_Zlecenie.PopUp(null, new Dictionary<int, decimal> { { 2, 8m } }), ("F_Zlecenie", z =>
                 {
@@ -104,11 +121,16 @@ namespace Produkcja.Tests
                 {
                     var tc = (DevExpress.XtraTab.XtraTabControl)Pole(z, "xtraTabControl1");
                     tc.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Pole(z, "xtraTabPage2");
-                    siatka.AddRange(((DataGridView)Pole(z, "f_elementy")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                    var el = (DataGridView)Pole(z, "f_elementy");
+                    siatka.AddRange(el.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                    // A quantity typed in the form the cell shows is taken as typed.
+                    el.Rows[0].Cells[((DataGridViewColumn)Pole(z, "dataGridViewTextBoxColumn5")).Index].Value = string.Format("{0:# ##0.000}", 5m).Trim();
+                    wpisana = ((ZlecenieElement)el.Rows[0].Cells[0].Value).Ilosc;
                     z.Close();
                 }));
             Assert.Equal(new[] { "NOGA-01 8" }, arkusz);
             Assert.Equal(new[] { "NOGA-01", "BLAT-01" }, siatka);
+            Assert.Equal(5m, wpisana);
         }
 
         static Button Przycisk(Form z, string n) => (Button)Pole(z, n);

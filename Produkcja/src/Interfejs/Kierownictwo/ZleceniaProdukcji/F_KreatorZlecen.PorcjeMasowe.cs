@@ -35,10 +35,11 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                     // A zero or negative size would make the loop below never end, so nothing is
                     // split then.
                     if (porcjowanieMasowe > 0) {
+                        // The size is in stock units, so IloscMagazynowa is compared against it.
                         // Strict comparison keeps the last full portion on the original line. For
-                        // example, Ilosc 25 with size 10 and PrzelicznikJm 1 gives two new lines
-                        // of 10 and leaves 5; Ilosc 20 gives one new line and leaves 10.
-                        while (nowaPozycja.Ilosc > porcjowanieMasowe) {
+                        // example, IloscMagazynowa 25 with size 10 gives two new lines of 10 and
+                        // leaves 5; IloscMagazynowa 20 gives one new line and leaves 10.
+                        while (nowaPozycja.IloscMagazynowa > porcjowanieMasowe) {
                             IPozycjaDokumentuERP nwPozycja = Program.BazaMagazyn.PozycjeDokumentu.NowaPozycja(0, 0, 0, nowaPozycja.Towar.Id, 0, 0, 0);
                             nwPozycja.Ilosc = porcjowanieMasowe * nwPozycja.Towar.PrzelicznikJm;
                             nwPozycja.IloscMagazynowa = porcjowanieMasowe;
@@ -46,8 +47,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji {
                             nwPozycja.NumerSeryjny = nowaPozycja.NumerSeryjny;
                             this.wybranePozycje.Add(nwPozycja);
 
-                            // Ilosc is reduced in document units (size times PrzelicznikJm) while
-                            // the loop compares it against the size in stock units.
+                            // Ilosc is reduced in document units (size times PrzelicznikJm) and
+                            // IloscMagazynowa by the size itself.
                             nowaPozycja.Ilosc -= porcjowanieMasowe * nwPozycja.Towar.PrzelicznikJm;
                             nowaPozycja.IloscMagazynowa -= porcjowanieMasowe;
                         }

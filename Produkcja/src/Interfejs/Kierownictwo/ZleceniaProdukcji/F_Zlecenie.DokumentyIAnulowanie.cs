@@ -44,12 +44,12 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                     if (decimal.TryParse(f_elementy.Rows[e.RowIndex].Cells[dataGridViewTextBoxColumn5.Index].Value.NaString(), out ilosc))
                     {
+                        ((ZlecenieElement)f_elementy.Rows[e.RowIndex].Cells[0].Value).Ilosc = ilosc;
                         // Writing the formatted text back into the cell raises this event again.
                         // On that second pass the text already equals its formatted form, so this
                         // check ends the cycle instead of recursing.
                         if (string.Format("{0:# ##0.000}", ilosc).Trim() != f_elementy.Rows[e.RowIndex].Cells[dataGridViewTextBoxColumn5.Index].Value.NaString())
                         {
-                            ((ZlecenieElement)f_elementy.Rows[e.RowIndex].Cells[0].Value).Ilosc = ilosc;
                             // The cell is normalised to three decimals with a space group
                             // separator, e.g. 1234.5 is shown as "1 234.500". Leading spaces that
                             // the pattern leaves for small values are trimmed.

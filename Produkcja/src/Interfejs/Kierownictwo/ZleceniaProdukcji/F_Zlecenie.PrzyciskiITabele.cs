@@ -315,11 +315,14 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
             if (Ustawienia.Handler.ParametryOgolne.ZmianaIlosciPozZP && zlecenie.StatusZlecenia != StatusZlecenia.TylkoZapisane)
             {
 
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && (Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) != DostepDoZlecenProdukcji.PelnyDostep))
+                // A production manager changes the quantity with edit-only or full access, as with
+                // the other edits of an active order above.
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && (Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.TylkoEdycja))
                 {
                     menu.Items.Add(new DXMenuItem("&Zmień zleconą ilość", f_zmienIlosc_Click, Resources.edit1));
+                    f_zmienIlosc.Enabled = zlecenie.Id != 0;
                 }
-                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik)
+                if (Ustawienia.Handler.WybranyUżytkownik.Rola == Rola.Kierownik && Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(Ustawienia.Handler.WybranyUżytkownik) == DostepDoZlecenProdukcji.PelnyDostep)
                 {
                     menu.Items.Add(new DXMenuItem("&Zmień zleconą ilość", f_zmienIlosc_Click, Resources.edit1));
                     f_zmienIlosc.Enabled = zlecenie.Id != 0;
