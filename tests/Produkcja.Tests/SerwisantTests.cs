@@ -19,8 +19,10 @@ namespace Produkcja.Tests
 
         static object Pole(object o, string n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         static void Wartosc(object o, string pole, object v) { var c = Pole(o, pole); c.GetType().GetProperty("Value").SetValue(c, v); }
-        static void Kafel(Control c, string nazwa) =>
-            Wszystkie(c).OfType<Button>().First(b => ((DevExpress.XtraEditors.TileItem)b.Tag).Name == nazwa).PerformClick();
+        static void Kafel(Control c, string nazwa) => Dotknij(Wszystkie(c).OfType<Button>().First(b => ((DevExpress.XtraEditors.TileItem)b.Tag).Name == nazwa));
+        // One tap on a tile: the press, then the click, as the mouse or a touch screen gives them.
+        static void Dotknij(Button b) =>
+            typeof(DevExpress.XtraEditors.TileControl).GetMethod("RaiseItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b.Parent, new[] { b.Tag });
         static System.Collections.Generic.IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
 
         [Fact]
@@ -47,13 +49,22 @@ namespace Produkcja.Tests
             }
 
             // The welcome window's service tile lists the technicians; the tile carries the technician's user.
+            // Each tap selects once.
             var program = ProdukcjaFixture.Program;
             var poprzedni = program.GetField("Powitalny").GetValue(null);
             var powitalny = p.Powitalny();
             program.GetField("Powitalny").SetValue(null, powitalny);
-            Kafel((Control)Pole(powitalny, "z_Powitalny_Role31"), "f_serwisanci");
+            var role = (Produkcja.Interfejs.Powitalny.Z_Powitalny_Role3)Pole(powitalny, "z_Powitalny_Role31");
             var kafle = (Produkcja.Interfejs.Powitalny.Z_Powitalny_Uzytkownicy)Pole(powitalny, "z_Powitalny_Uzytkownicy1");
-            Wszystkie(kafle).OfType<Button>().Single(b => b.Text.Contains("Serwisowy")).PerformClick();
+            var przyciski = (Produkcja.Interfejs.Powitalny.Z_Powitalny_Uzytkownicy_Przyciski)Pole(powitalny, "z_Powitalny_Uzytkownicy_Przyciski1");
+            int rola = 0, wybrany = 0, wstecz = 0;
+            role.WybranoSerwisanta += (s, e) => rola++;
+            kafle.WybranoUzytkownika += (s, e) => wybrany++;
+            przyciski.Wstecz += (s, e) => wstecz++;
+            Kafel(role, "f_serwisanci");
+            Dotknij(Wszystkie(kafle).OfType<Button>().Single(b => b.Text.Contains("Serwisowy")));
+            Kafel(przyciski, "f_powrot_menu");
+            Assert.Equal((1, 1, 1), (rola, wybrany, wstecz));
             var serwisant = kafle.WybranyUzytkownik;
             Assert.Equal(Rola.Serwisant, serwisant.Rola);
 

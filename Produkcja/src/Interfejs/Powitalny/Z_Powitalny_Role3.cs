@@ -160,7 +160,7 @@ namespace Produkcja.Interfejs.Powitalny
 		}
 
 		/// <summary>
-		/// Each tile's ItemClick and ItemPress are both wired to its handler. The tile and its
+		/// Each tile's ItemClick is wired to its handler. The tile and its
 		/// arguments are passed on unchanged to subscribers, and nothing happens when nobody
 		/// subscribes.
 		/// </summary>
@@ -334,7 +334,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_administrator.IsLarge = true;
 			f_administrator.Name = "f_administrator";
 			f_administrator.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_administrator_ItemClick);
-			f_administrator.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_administrator_ItemClick);
 			f_analityka.AppearanceItem.Normal.BackColor = System.Drawing.Color.FromArgb(192, 64, 0);
 			f_analityka.AppearanceItem.Normal.BackColor2 = System.Drawing.Color.FromArgb(255, 192, 128);
 			f_analityka.AppearanceItem.Normal.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
@@ -349,7 +348,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_analityka.IsLarge = true;
 			f_analityka.Name = "f_analityka";
 			f_analityka.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_analityka_ItemClick);
-			f_analityka.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_analityka_ItemClick);
 			f_kierownicze.AppearanceItem.Normal.BackColor = System.Drawing.Color.FromArgb(64, 0, 0);
 			f_kierownicze.AppearanceItem.Normal.BackColor2 = System.Drawing.Color.FromArgb(192, 0, 0);
 			f_kierownicze.AppearanceItem.Normal.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
@@ -364,7 +362,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_kierownicze.IsLarge = true;
 			f_kierownicze.Name = "f_kierownicze";
 			f_kierownicze.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_kierownicze_ItemClick);
-			f_kierownicze.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_kierownicze_ItemClick);
 			f_brygadzista.AppearanceItem.Normal.BackColor = System.Drawing.Color.FromArgb(0, 64, 0);
 			f_brygadzista.AppearanceItem.Normal.BackColor2 = System.Drawing.Color.FromArgb(0, 192, 0);
 			f_brygadzista.AppearanceItem.Normal.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
@@ -379,7 +376,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_brygadzista.IsLarge = true;
 			f_brygadzista.Name = "f_brygadzista";
 			f_brygadzista.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_brygadzista_ItemClick);
-			f_brygadzista.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_brygadzista_ItemClick);
 			tileControl1.AllowDrag = false;
 			tileControl1.BackColor = System.Drawing.Color.White;
 			tileControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -414,7 +410,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_modularze.Name = "f_modularze";
 			f_modularze.Padding = new System.Windows.Forms.Padding(4, 17, 4, 14);
 			f_modularze.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_modularze_ItemClick);
-			f_modularze.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_modularze_ItemClick);
 			f_serwisanci.AppearanceItem.Normal.BackColor = Kolorystyka.KolorCiemny(Kolorystyka.RolaNaKolorystyke(adBazaProdukcja.Encje.Rola.Serwisant));
 			f_serwisanci.AppearanceItem.Normal.BackColor2 = Kolorystyka.KolorJasny(Kolorystyka.RolaNaKolorystyke(adBazaProdukcja.Encje.Rola.Serwisant));
 			f_serwisanci.AppearanceItem.Normal.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
@@ -429,7 +424,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_serwisanci.Name = "f_serwisanci";
 			f_serwisanci.Padding = new System.Windows.Forms.Padding(4, 17, 4, 14);
 			f_serwisanci.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_serwisanci_ItemClick);
-			f_serwisanci.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_serwisanci_ItemClick);
 			adSliderPanel1.Controls.Add(tabPage1);
 			adSliderPanel1.Controls.Add(tabPage2);
 			adSliderPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -507,7 +501,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_technolodzy.IsLarge = true;
 			f_technolodzy.Name = "f_technolodzy";
 			f_technolodzy.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_technolodzy_ItemClick);
-			f_technolodzy.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_technolodzy_ItemClick);
 			f_magazynierzy.AppearanceItem.Normal.BackColor = System.Drawing.Color.FromArgb(0, 0, 192);
 			f_magazynierzy.AppearanceItem.Normal.BackColor2 = System.Drawing.Color.FromArgb(255, 192, 128);
 			f_magazynierzy.AppearanceItem.Normal.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
@@ -522,7 +515,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_magazynierzy.IsLarge = true;
 			f_magazynierzy.Name = "f_magazynierzy";
 			f_magazynierzy.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_magazynierzy_ItemClick);
-			f_magazynierzy.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_magazynierzy_ItemClick);
 			f_handlowcy.AppearanceItem.Normal.BackColor = System.Drawing.Color.FromArgb(0, 0, 192);
 			f_handlowcy.AppearanceItem.Normal.BackColor2 = System.Drawing.Color.FromArgb(255, 255, 128);
 			f_handlowcy.AppearanceItem.Normal.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
@@ -537,7 +529,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_handlowcy.IsLarge = true;
 			f_handlowcy.Name = "f_handlowcy";
 			f_handlowcy.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_handlowcy_ItemClick);
-			f_handlowcy.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_handlowcy_ItemClick);
 			f_logistycy.AppearanceItem.Normal.BackColor = System.Drawing.Color.FromArgb(0, 0, 192);
 			f_logistycy.AppearanceItem.Normal.BackColor2 = System.Drawing.Color.FromArgb(128, 255, 128);
 			f_logistycy.AppearanceItem.Normal.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
@@ -552,7 +543,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_logistycy.IsLarge = true;
 			f_logistycy.Name = "f_logistycy";
 			f_logistycy.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_logistycy_ItemClick);
-			f_logistycy.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_logistycy_ItemClick);
 			tileControl4.AllowDrag = false;
 			tileControl4.BackColor = System.Drawing.Color.White;
 			tileControl4.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -585,7 +575,6 @@ namespace Produkcja.Interfejs.Powitalny
 			f_uzytkownicy.Name = "f_uzytkownicy";
 			f_uzytkownicy.Padding = new System.Windows.Forms.Padding(4, 17, 4, 14);
 			f_uzytkownicy.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(f_uzytkownicy_ItemClick);
-			f_uzytkownicy.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(f_uzytkownicy_ItemClick);
 			tableLayoutPanel3.ColumnCount = 3;
 			tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 10f));
 			tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));

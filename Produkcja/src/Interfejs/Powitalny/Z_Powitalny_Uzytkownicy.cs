@@ -188,8 +188,6 @@ namespace Produkcja.Interfejs.Powitalny
             element1.Elements.Add(element2);
             element1.IsLarge = true;
             element1.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(this.Uzytkownik_ItemClick);
-            // Press is handled as well as click, so the shared handler also runs on ItemPress.
-            element1.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(this.Uzytkownik_ItemClick);
             // The tag holds the serviceman's linked user, so picking this tile selects a
             // Uzytkownik, the same as the staff tiles.
             element1.Tag = serwisant.Uzytkownik;
@@ -201,7 +199,7 @@ namespace Produkcja.Interfejs.Powitalny
     public partial class Z_Powitalny_Uzytkownicy_Przyciski : UserControl
     {
         /// <summary>
-        /// Raised from the back tile on both click and press, as wired in the designer.
+        /// Raised from the back tile's click, as wired in the designer.
         /// </summary>
         public event EventHandler Wstecz;
 

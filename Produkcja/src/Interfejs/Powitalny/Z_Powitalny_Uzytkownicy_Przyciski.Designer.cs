@@ -63,7 +63,6 @@ namespace Produkcja.Interfejs.Powitalny
             this.f_powrot_menu.Id = 29;
             this.f_powrot_menu.Name = "f_powrot_menu";
             this.f_powrot_menu.ItemClick += new DevExpress.XtraEditors.TileItemClickEventHandler(this.f_powrot_menu_ItemClick);
-            this.f_powrot_menu.ItemPress += new DevExpress.XtraEditors.TileItemClickEventHandler(this.f_powrot_menu_ItemClick);
             // 
             // Z_Powitalny_Uzytkownicy_Przyciski
             // 
