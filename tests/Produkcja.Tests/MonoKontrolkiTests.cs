@@ -17,7 +17,7 @@ namespace Produkcja.Tests
 {
     /// <summary>
     /// Controls as the program uses them under Mono: the touch number field of a measurement card typed in at the
-    /// station, and the files button of a new norm picked from a kit.
+    /// station, the files button of a new norm picked from a kit, and the text beside a yes/no field clicked.
     /// </summary>
     public class MonoKontrolkiTests : IClassFixture<ProdukcjaFixture>
     {
@@ -110,6 +110,18 @@ namespace Produkcja.Tests
             try { Okno<F_NormaProdukcji>(() => F_NormaProdukcji.PopUp(norma.Id), f => zapis = ((Control)Pole(f, "f_zapisz")).Enabled); }
             finally { Ustawienia.Handler.UstawUzytkownika(k); }
             Assert.False(zapis);
+        }
+
+        [Fact]
+        public void Klikniety_opis_pola_tak_nie_zglasza_klikniecie_zawartosci()
+        {
+            using (var pole = new adKontrolki.Layout.adPoleCheckBoxCombo())
+            {
+                int klikniecia = 0;
+                pole.ContentClick += (s, e) => klikniecia++;
+                Wyslij(Kontrolki((Control)Pole(pole, "adPoleTekst1")).OfType<TextBox>().Single(), (0x201, 1), (0x202, 0));
+                Assert.Equal(1, klikniecia);
+            }
         }
 
         /// <summary>Window messages as the keyboard or the mouse sends them to a control (wParam, lParam 0).</summary>

@@ -78,6 +78,7 @@ namespace adKontrolki.Layout
             this.adPoleTekst1.Size = new System.Drawing.Size(82, 22);
             this.adPoleTekst1.TabIndex = 4;
             this.adPoleTekst1.TextBack = "";
+            this.adPoleTekst1.Click += new System.EventHandler(this.adText1_Click);
             // 
             // adList1
             // 
