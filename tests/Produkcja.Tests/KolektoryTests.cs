@@ -64,5 +64,29 @@ namespace Produkcja.Tests
             Assert.Equal(idPr, z.Produkcja.Pracownik.Id);
             Assert.Equal(paleta.Id, z.Produkcja.Palety.Single().Id);
         }
+
+        [Fact]
+        public void Inwentaryzacja_masowa_zakonczona_z_kolektora_bez_dokumentow_nie_wystawia_ich()
+        {
+            var bp = ProdukcjaFixture.Wolaj<BazaProdukcji>("get_BazaProdukcji");
+            var (m, k) = (bp.BazaMagazyn, bp.BazaKadry);
+            Assert.True(new UzytkownikModuly(bp, m, k) { Id = 0, Użytkownik = p.Kierownik, Modul = RodzajModulu.Magazynier }.Zapisz(bp, true));
+            Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId = 2; // "Zakup": BLAT-01 is a bulk good
+            Assert.True(Hala.Wczytaj(out Hala hala, bp, m, k, 1, false));
+            var lok = new LokalizacjaWMS(bp, m, k) { Id = 0, Symbol = "M-01", Nazwa = "Regał masowy", Status = StatusLokalizacjiWMS.Aktywna, Rodzaj = RodzajLokalizacjiWMS.Masowa, Hala = hala, Magazyn1_Id = 1 };
+            Assert.True(lok.Zapisz(bp));
+            Assert.True(bp.WMSInwentaryzajca_Start(out string err, out int id, RodzajInwentaryzacji.Masowa, p.Kierownik.Id, 0, 1), err);
+            m.Towary.PobierzTowar(out tordeTo.Encje.ITowarERP blat, out err, 1);
+            decimal stan = blat.StanyMagazynowe.Where(s => s.Magazyn_Id == 1).Sum(s => s.Stan);
+
+            // The host finishes the count with a surplus on the bulk rack and asks for no documents.
+            bool wynik = false; string[] log = null;
+            ProdukcjaFixture.Komunikaty(() => wynik = Kolektory.Kolektory_WMSInwentaryzajca_Zakoncz(bp, out log, id,
+                new[] { Tuple.Create(new EAN13Etykiety(lok).Kod, "", stan + 5) }, p.Kierownik.Id, "", false));
+            Assert.True(wynik, string.Join("; ", log ?? new string[0]));
+            Assert.True(Inwentaryzacja.Wczytaj(out Inwentaryzacja inw, bp, m, k, id));
+            Assert.Equal(StatusInwtaryzacji.Wykonana, inw.Status);
+            Assert.Equal(0, inw.PW1_Id);
+        }
     }
 }

@@ -240,17 +240,16 @@ namespace Produkcja.UrzadzeniaZewnetrzne
         {
             try
             {
-                // The finish is posted through Sfera rather than bazaPGT. The null argument and
-                // the false/true flags are fixed here, so the wystawDokumenty, bazaPGT-only
-                // context and caller's choice never reach the call; the document-issuing behaviour
-                // is decided by those constants alone.
+                // The finish is posted through Sfera rather than bazaPGT. No window is passed and
+                // nothing is displayed; the caller's wystawDokumenty decides whether the
+                // difference documents are issued.
                 if (Sfera.WMSInwentaryzajca_Zakoncz(out err, null, inwenturaId, pozycje.Select(x => new Encje.PozycjaInwentaryzacji(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry)
                 {
                     Id = 0,
                     EAN = x.Item1,
                     EAN_2 = x.Item2,
                     Ilosc = x.Item3
-                }).ToArray(), magazynierId, uwagi, false, true))
+                }).ToArray(), magazynierId, uwagi, false, wystawDokumenty))
                 {
                     return true;
                 }
