@@ -559,12 +559,18 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                             // the log prints as "-".
                                                             var lok = etp.WMS_LokalizacjaWMS;
 
-                                                            // Only a label not yet in the Przyjeta WMS state is
-                                                            // activated at its current location. This comes
-                                                            // before the move so the move starts from an
-                                                            // accepted state.
-                                                            if (etp.WMS_Status != adBazaProdukcja.Encje.StatusWMS.Aktywny)
-                                                                Program.BazaProdukcji.WMSAktywujEtykiete(out string err2, kodKreskowy, null, lok.Id, userId, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId );
+                                                            // Only a label not yet in the Aktywny WMS state is
+                                                            // activated at its current location, or at the new
+                                                            // one when it has none. This comes before the move
+                                                            // so the move starts from an accepted state. The
+                                                            // final save writes the whole label, so a successful
+                                                            // activation is carried over to it.
+                                                            if (etp.WMS_Status != adBazaProdukcja.Encje.StatusWMS.Aktywny
+                                                                && Program.BazaProdukcji.WMSAktywujEtykiete(out string err2, kodKreskowy, null, (lok ?? lokalizacjeWMS.First()).Id, userId, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId ))
+                                                            {
+                                                                etp.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Aktywny;
+                                                                etp.WMS_PodPrzydzial = null;
+                                                            }
                                                             etp.WMS_DataStatusu = System.DateTime.Now;
                                                             // The first matching rack location becomes the
                                                             // pallet's location, and its warehouse becomes the
