@@ -569,6 +569,7 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                                 && Program.BazaProdukcji.WMSAktywujEtykiete(out string err2, kodKreskowy, null, (lok ?? lokalizacjeWMS.First()).Id, userId, Ustawienia.Handler.ParametryZaopatrzenie.CechaMasowaId ))
                                                             {
                                                                 etp.WMS_Status = adBazaProdukcja.Encje.StatusWMS.Aktywny;
+                                                                etp.WMS_IloscPozostala = etp.WMS_IloscPoczatkowa;
                                                                 etp.WMS_PodPrzydzial = null;
                                                             }
                                                             etp.WMS_DataStatusu = System.DateTime.Now;
