@@ -1,4 +1,4 @@
-// Products and warehouse (Kierownictwo/Asortyment) on the installer's fixture: a product card cloned through the GT
+﻿// Products and warehouse (Kierownictwo/Asortyment) on the installer's fixture: a product card cloned through the GT
 // stand-in, the WMS locations list, stocktaking of a location by a scanned label and of a bulk product by its bulk
 // location. GT seed: BLAT-01 (1, feature 2, 40 in MAG), WKRET-4x30 (3), warehouse MAG (1).
 using System;
@@ -187,6 +187,34 @@ namespace Produkcja.Tests
                 var blat = g.Tabela.Rows.Cast<DataRow>().Single(r => (string)r["Symbol"] == "BLAT-01");
                 Assert.Equal(new[] { 0m, 3m }, new[] { (decimal)blat["Rezerwacja PGT"], (decimal)blat["Rezerwacja\nSubiekt GT"] });
             }
+        }
+
+        /// <summary>A WMS label for BLAT-01 while hall 1 has no free in/out location: the print ends with its error message.</summary>
+        [Fact]
+        public void Etykieta_WMS_bez_wolnej_lokalizacji_konczy_sie_komunikatem()
+        {
+            Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS = true;
+            try
+            {
+                using (var okno = new Form())
+                {
+                    var z = new Z_Towary { Dock = DockStyle.Fill };
+                    okno.Controls.Add(z); okno.Show();
+                    z.Towary_Przygotuj(Rola.Kierownik, new Dictionary<RodzajModulu, bool>());
+                    z.adGridScheme1_ZaladujListe(null, null);
+                    var g = (adKontrolkiADVv2.adGridSchemeAdv)Pole(z, "adGridScheme1");
+                    g.Filtr1.UstawWartoscEquals(tordeTo.Encje.RodzajTowaruERP.Towar, true);
+                    g.Filtr5.UstawByNapis("(dowolnie)", true);
+                    g.Filtr9.UstawByNapis("(dowolnymi)", true);
+                    z.adGridScheme1_ZaladujListe(null, null);
+                    g.GridView.ClearSelection();
+                    g.GridView.SelectRow(Enumerable.Range(0, g.GridView.RowCount).First(h => ((tordeTo.Encje.ITowarERP)((DataRowView)g.GridView.GetRow(h)).Row.ItemArray[0]).Symbol == "BLAT-01"));
+                    // The label kind offered first is the WMS one.
+                    Okna(() => z.GetType().GetMethod("f_drukuj_Click", F).Invoke(z, new object[] { null, EventArgs.Empty }), ("adInputListBox`1", w => w.DialogResult = DialogResult.OK));
+                }
+                Assert.Contains("Drukowanie etykiety towaru", komunikaty);
+            }
+            finally { Ustawienia.Handler.ParametryZaopatrzenie.ModulWMS = false; }
         }
 
         /// <summary>Pallets from a receipt for an order (Zenroro) with a workstation but no active worker's position: the form

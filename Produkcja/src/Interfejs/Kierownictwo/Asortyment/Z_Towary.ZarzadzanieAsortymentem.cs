@@ -76,8 +76,8 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 				}
 				// The int in each entry selects the action below: 1 stock card, 2 open recipe, 3
 				// new recipe, 4 update request, 5 new-recipe request, 6 take recipes from another
-				// kit. The returned bool is true only for actions 1, 2, 3 and a completed action
-				// 6.
+				// kit. The returned bool is true only for actions 1, 2, 3 and an action 6 that
+				// completed or saved at least one recipe.
 				using (adInputListBox<Tuple2<string, int, object>> fg = new adInputListBox<Tuple2<string, int, object>>())
 				{
 					if (fg.ShowDialog("Zarządzanie asortymentem", "Zarządzaj " + handlerTw.Symbol + " - " + handlerTw.Nazwa + ":", items.ToArray(), "(wybierz)", null) == DialogResult.OK && fg.ResultValue != null)
@@ -171,7 +171,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 									// Each current variant of the source kit, erased ones
 									// included, is re-keyed to this item, stamped with the server
 									// time and saved through ZapiszNorme. Variants are saved in
-									// variant-number order.
+									// variant-number order. A failed save stops the copying;
+									// variants saved before it stay and still count as a change.
+									bool naniesiono = false;
 									if (NormaProdukcji.Wczytaj_WgIdTwAktualna(out NormaProdukcji[] ns2, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, fg4.Value_Towar.Id, tylkoAktywne: false))
 									{
 										foreach (NormaProdukcji n3 in ns2.OrderBy((NormaProdukcji x) => x.WariantNumer))
@@ -180,11 +182,21 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
 											n3.Id_Tw = handlerTw.Id;
 											n3.Symbol = handlerTw.Symbol;
 											n3.Nazwa = handlerTw.Nazwa;
-											Program.BazaProdukcji.ZapiszNorme(n3, Ustawienia.Handler.WybranyUżytkownik);
+											if (!Program.BazaProdukcji.ZapiszNorme(n3, Ustawienia.Handler.WybranyUżytkownik))
+											{
+												MessageBox.Show("Błąd zapisu danych do bazy", "Przenoszenie Norm produkcji", MessageBoxButtons.OK, MessageBoxIcon.Error);
+												return naniesiono;
+											}
+											naniesiono = true;
 										}
 									}
-									// The confirmation is shown even when the source kit's recipes
-									// failed to load or when the kit has none.
+									else
+									{
+										MessageBox.Show("Błąd wczytywania danych z bazy", "Przenoszenie Norm produkcji", MessageBoxButtons.OK, MessageBoxIcon.Error);
+										return false;
+									}
+									// The confirmation is shown also when the source kit has no
+									// recipes.
 									MessageBox.Show("Normy zostały naniesione", "Przenoszenie Norm produkcji", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 									return true;
 								}

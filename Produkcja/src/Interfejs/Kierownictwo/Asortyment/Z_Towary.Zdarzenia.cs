@@ -337,7 +337,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                             LokalizacjaWMS.Wczytaj_WgHalaRodzaj(out lokWMS, Program.BazaProdukcji, Program.BazaMagazyn, Program.BazaKadry, 1, RodzajLokalizacjiWMS.InOut);
                             // Only free locations are taken, and the highest Priorytet wins. If
                             // hall 1 has no free location of this kind, First throws and the outer
-                            // catch ends the click with no sticker saved and nothing printed.
+                            // catch shows the error, with no sticker saved and nothing printed.
                             LokalizacjaWMS lok = lokWMS.Where(x => x.Status == StatusLokalizacjiWMS.Aktywna).OrderByDescending(x => x.Priorytet).First();
                             naklejka.WMS_LokalizacjaWMS = lok;
                             // The sticker's warehouse is taken from the chosen location, so both
@@ -412,8 +412,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Asortyment
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Wystąpił błąd podczas drukowania. Error: " + ex.Message, "Drukowanie etykiety towaru", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion        
