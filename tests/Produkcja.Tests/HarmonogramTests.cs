@@ -128,6 +128,43 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Harmonogram_magazyniera_pokazuje_stanowisko_bez_hali()
+        {
+            // A storekeeper (Pracownik with the Magazynier module) with schedule access and hall limits lifted runs a brigade
+            // in hall 1 whose worker's post has no hall of its own; the manager's schedule opens with that post too.
+            var m = bp.BazaMagazyn;
+            var mag = new Uzytkownik(bp, m, m) { IdSub = 1, Rola = Rola.Pracownik, Aktywny = true, RFID = "", Pin = "", NazwaSkrocona = "MG", Moduly = new List<UzytkownikModuly>() };
+            var pr = new Pracownik(bp, m, m) { Imie = "Ewa", Nazwisko = "Bór", Identyfikator = "EB", PIN = "4", PESEL = "", Aktywny = true, Haslo_Sub = "", RFID = "", Uwaga = "" };
+            var kier3 = new Stanowisko(bp, m, m) { Rola = Rola.Kierownik, Nazwa = "Kierownictwo 3", Aktywne = true, Uwaga = "" };
+            Assert.True(mag.Zapisz(bp, true) && pr.Zapisz(bp, true) && kier3.Zapisz(bp, true));
+            mag.Moduly.Add(new UzytkownikModuly(bp, m, m) { Użytkownik = mag, Modul = RodzajModulu.Magazynier });
+            var magazyn = new Stanowisko(bp, m, m) { Rola = Rola.Brygadzista, Nazwa = "Magazyn", Aktywne = true, Uwaga = "", Hala = brygady.Hala, Ojciec = kier3, Użytkownik = mag };
+            Assert.True(magazyn.Zapisz(bp, true));
+            var kompletacja = new Stanowisko(bp, m, m) { Rola = Rola.Pracownik, Nazwa = "Kompletacja", Aktywne = true, Uwaga = "", Ojciec = magazyn, Pracownik10 = pr };
+            Assert.True(kompletacja.Zapisz(bp, true));
+            Ustawienia.Handler.ParametryIndywidualne.DostepDoHarmonogramow(mag, DostepDoHarmonogramow.PelnyDostep);
+            Ustawienia.Handler.ParametryZaopatrzenie.ZniesOgraniczeniaHal = true;
+            foreach (var u in new[] { fx.Kierownik, mag })
+            {
+                Ustawienia.Handler.UstawUzytkownika(u);
+                try
+                {
+                    using (var okno = new Form { Size = new Size(1200, 700) })
+                    {
+                        var h = new Z_Harmonogram30 { Dock = DockStyle.Fill };
+                        okno.Controls.Add(h);
+                        okno.Show();
+                        h.Przygotuj(u.Rola, new Dictionary<RodzajModulu, bool>());
+                        var drzewo = (DevExpress.XtraTreeList.TreeList)h.GetType().GetField("f_przydzialy", F).GetValue(h);
+                        var pod = drzewo.Nodes.Cast<TreeListNode>().ToDictionary(n => ((Stanowisko)n.Tag).Id, n => n.Nodes.Cast<TreeListNode>().Select(x => ((Stanowisko)x.Tag).Id).ToArray());
+                        if (u == mag) Assert.Equal(new[] { kompletacja.Id }, pod[magazyn.Id]);
+                    }
+                }
+                finally { Ustawienia.Handler.UstawUzytkownika(fx.Kierownik); }
+            }
+        }
+
+        [Fact]
         public void Nowa_pozycja_zlecenia_ma_pusta_liste_przydzialow()
         {
             Assert.True(bp.BazaMagazyn.Towary.PobierzTowar(out tordeTo.Encje.ITowarERP stol, out string err, 4), err);

@@ -82,7 +82,7 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     if (!Ustawienia.Handler.ParametryZaopatrzenie.ZniesOgraniczeniaHal)
                         stanowiskaOC = stanowiskaOC.Where(x => x.Hala != null && Ustawienia.Handler.WybranyUzytkownikStanowisko.HasItem(y => y.Hala.HasItem(z => z.Id == x.Hala.Id))).ToArray();
                     else
-                        stanowiskaOC = stanowiskaOC.Where(x => Ustawienia.Handler.WybranyUzytkownikStanowisko.HasItem(y => y.Hala.HasItem(z => z.Id == x.Hala.Id )) || Ustawienia.Handler.WybranyUzytkownikStanowisko.HasItem(y => y.Hala.HasItem(z => z.Id == x.Hala2.Id))).ToArray();
+                        stanowiskaOC = stanowiskaOC.Where(x => Ustawienia.Handler.WybranyUzytkownikStanowisko.HasItem(y => y.Hala.HasItem(z => z.Id == x.Hala?.Id )) || Ustawienia.Handler.WybranyUzytkownikStanowisko.HasItem(y => y.Hala.HasItem(z => z.Id == x.Hala2?.Id))).ToArray();
                 }
 
                 // Redrawing is held off while nodes are cleared and added. The matching EndUpdate

@@ -279,8 +279,9 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                     f_filtrBrygady.UstawWartosc(s);
             }
             // Halls come only from the workstations left after role filtering, one option per hall
-            // Id in order of first appearance. A hall with no visible workstation gets no option.
-            var hale = stanowiska.Select(x => x.Hala).DistinctBy(x => x.Id);
+            // Id in order of first appearance. A hall with no visible workstation gets no option,
+            // and a workstation without a hall adds none.
+            var hale = stanowiska.Select(x => x.Hala).Where(x => x != null).DistinctBy(x => x.Id);
             foreach (Hala h in hale)
             {
                 f_filtrBrygady.DodajOpcje(new FiltrOpcja("Cała hala: " + h.ToString(), h));
