@@ -61,10 +61,10 @@ namespace Produkcja.Tests
         }
 
         /// <summary>Opens a window of the program with a timer that answers its questions Yes (or OK), takes the offered
-        /// warehouses, cancels on missing components and hands the window once to krok, then closes it.</summary>
+        /// warehouses, cancels on missing components and hands the window once to krok, then closes it; what krok throws is thrown here.</summary>
         void Okno<T>(Action otworz, Action<T> krok) where T : Form
         {
-            bool raz = false;
+            bool raz = false; Exception blad = null;
             using (var t = new Timer { Interval = 150 })
             {
                 t.Tick += (s, e) =>
@@ -73,12 +73,13 @@ namespace Produkcja.Tests
                     {
                         if (f.GetType().Name == "MessageBoxForm") { tytuly.Add(f.Text); f.Controls.OfType<Button>().First(x => x.Text.Replace("&", "") == "Yes" || x.Text == "OK").PerformClick(); }
                         (f is F_Magazyny ? Przycisk(f, "f_ok") : f is F_Braki2 ? Przycisk(f, "f_anuluj") : null)?.PerformClick();
-                        if (f is T w && !raz) { raz = true; f.BeginInvoke(new Action(() => { krok(w); f.Close(); })); }
+                        if (f is T w && !raz) { raz = true; f.BeginInvoke(new Action(() => { try { krok(w); } catch (Exception ex) { blad = ex; } f.Close(); })); }
                     }
                 };
                 t.Start();
                 otworz();
             }
+            if (blad != null) throw blad;
         }
 
         /// <summary>The manager's "Akceptuj" in the result's window (F_PodgladProdukcji).</summary>
@@ -173,6 +174,25 @@ namespace Produkcja.Tests
                 stany.Add(pasuje.Value);
             });
             Assert.Equal(new[] { true, false, true }, stany);
+        }
+
+        [Fact]
+        public void Korekta_z_wyczyszczonym_pracownikiem_odmawia_zapisu()
+        {
+            var w = Zarejestrowana(1);
+            Akceptuj(w.Id);
+            Assert.True(Wynik.Wczytaj(out w, bp, bp.BazaMagazyn, bp.BazaKadry, w.Id, false));
+            string pokazany = null;
+            Okno<F_KorygowanieProdukcji>(() => F_KorygowanieProdukcji.PopUp(w.Przydzial.PozycjaZlecenia), f =>
+            {
+                var pracownik = (adKontrolki.Layout.adPoleGridLookUp)Pole(f, "f_wpPracownik");
+                pracownik.Value = null;
+                pokazany = ((System.Data.DataTable)((adKontrolki.GridScheme.adGridControl)Pole(f, "adGridControl1")).DataSource).Rows.Cast<System.Data.DataRow>().Single()["Pracownik"].ToString();
+                Przycisk(f, "f_zapisz").PerformClick();
+            });
+            // The panel and the list redraw without a worker; saving asks for one.
+            Assert.Equal("-", pokazany);
+            Assert.Contains("Brak wybranego Pracownika", tytuly);
         }
 
         [Fact]

@@ -84,6 +84,31 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Waga_wpisana_w_postaci_jak_wyswietlana_przelicza_ilosc()
+        {
+            // BLAT-01 weighs 12.5: a typed weight of 25.000 gives a quantity of 2.000.
+            string ilosc = null;
+            using (var f = new F_PrzygotowanieProdukcjiRuch())
+            using (var t = new Timer { Interval = 300 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    if (!f.Visible) return;
+                    t.Stop();
+                    DataGridViewColumn Kolumna(string n) => (DataGridViewColumn)typeof(F_PrzygotowanieProdukcjiRuch).GetField(n, F).GetValue(f);
+                    var wiersz = ((DataGridView)typeof(F_PrzygotowanieProdukcjiRuch).GetField("f_elementy", F).GetValue(f)).Rows.Cast<DataGridViewRow>()
+                        .Single(r => ((tordeTo.Encje.ISkladnikERP)r.Cells[0].Value).SkladnikKompletu_Id == 1);
+                    wiersz.Cells[Kolumna("Column20").Index].Value = string.Format("{0:# ##0.000}", 25m);
+                    ilosc = (string)wiersz.Cells[Kolumna("Column4").Index].Value;
+                    f.Close();
+                };
+                t.Start();
+                f.ShowDialog(p, null, RodzajRuchuMagazynowego.WydanieNaProdukcję);
+            }
+            Assert.Equal(string.Format("{0:# ##0.000}", 2m), ilosc);
+        }
+
+        [Fact]
         public void Wydanie_masowe_na_stanowisko_dopelnia_do_stanu_maksymalnego_ile_jest_w_magazynie()
         {
             var pz = Ustawienia.Handler.ParametryZaopatrzenie; pz.ElementyMasowe = true; pz.CechaMasowaId = 2; pz.ElementyMasoweStanowiskNeutralne = true;

@@ -97,8 +97,9 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
             f_wpPracownik.Enabled = false;
             f_wpPracownik.WstawDane<Pracownik>("_ImieNazwisko", "_ImieNazwisko", "Id", "Pracownik", pracownicy.OrderBy(p => p.ToString()).ToArray());
             // With no production record, a brigadier's assignment preselects the brigadier. Any
-            // other role gets 0, which matches no worker.
-            f_wpPracownik.ValueControl.EditValue = prz.Produkcja != null ? prz.Produkcja.Pracownik.Id : (prz.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Brygadzista) ? prz.StanowiskoPracownika.Pracownik.Id : 0;
+            // other role, like a production record without a worker, gets 0, which matches no
+            // worker.
+            f_wpPracownik.ValueControl.EditValue = prz.Produkcja != null ? (prz.Produkcja.Pracownik != null ? prz.Produkcja.Pracownik.Id : 0) : (prz.StanowiskoPracownika.Rola == adBazaProdukcja.Encje.Rola.Brygadzista) ? prz.StanowiskoPracownika.Pracownik.Id : 0;
             f_wpPracownik.Enabled = true;
             // The popup is twice as wide as the editor so full worker names fit.
             f_wpPracownik.ValueControl.Properties.PopupFormSize = new Size((f_wpPracownik.ValueControl.Width * 2), f_wpPracownik.ValueControl.Properties.PopupFormSize.Height);

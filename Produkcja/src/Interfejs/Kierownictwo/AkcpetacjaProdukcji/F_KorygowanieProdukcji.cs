@@ -198,7 +198,7 @@ namespace Produkcja.Interfejs.Kierownictwo.AkcpetacjaProdukcji
                 dt.Rows.Add(r,
                     r.ToString(),
                     r.Produkcja != null ? r.Produkcja.StatusProdukcji.ToString() : r.StatusPrzydzialu.GetNapis(),
-                    r.Produkcja != null ? r.Produkcja.Pracownik.ToString() : r.StanowiskoPracownika.Rola == adBazaProdukcja.Rola.Pracownik ? r.StanowiskoPracownika.Pracownik.ToString() : "(na brygadę)",
+                    r.Produkcja != null ? (r.Produkcja.Pracownik != null ? r.Produkcja.Pracownik.ToString() : "-") : r.StanowiskoPracownika.Rola == adBazaProdukcja.Rola.Pracownik ? r.StanowiskoPracownika.Pracownik.ToString() : "(na brygadę)",
                     r.DataStartu,
                     r.Produkcja?.DataFinalizacji,
                     r.Ilosc,

@@ -67,11 +67,11 @@ namespace Produkcja.Interfejs.Kierownictwo.PrzygotowaniaProdukcji
                     decimal ilosc;
                     if (decimal.TryParse(f_elementy.Rows[e.RowIndex].Cells[Column20.Index].Value.NaString(), out ilosc))
                     {
-                        // Editing the mass recalculates the quantity only when the mass text was
-                        // not already in canonical form, so writes made by the quantity branch do
-                        // not loop back. A Masa of 0 or less yields a quantity of 0 rather than
-                        // dividing by zero.
-                        if (f_elementy.Rows[e.RowIndex].Cells[Column20.Index].Value.NaString() != string.Format("{0:# ##0.000}", ilosc))
+                        // Editing the mass recalculates the quantity only when the mass text
+                        // differs from the mass the current quantity gives, so writes made by the
+                        // quantity branch do not loop back. A Masa of 0 or less yields a quantity
+                        // of 0 rather than dividing by zero.
+                        if (f_elementy.Rows[e.RowIndex].Cells[Column20.Index].Value.NaString() != string.Format("{0:# ##0.000}", f_elementy.Rows[e.RowIndex].Cells[Column4.Index].Value.NaDecimal() * ((ISkladnikERP)f_elementy.Rows[e.RowIndex].Cells[0].Value).SkladnikKompletu.Masa))
                         {
                             if (((ISkladnikERP)f_elementy.Rows[e.RowIndex].Cells[0].Value).SkladnikKompletu.Masa > 0)
                                 f_elementy.Rows[e.RowIndex].Cells[Column4.Index].Value = string.Format("{0:# ##0.000}", ilosc / ((ISkladnikERP)f_elementy.Rows[e.RowIndex].Cells[0].Value).SkladnikKompletu.Masa);
