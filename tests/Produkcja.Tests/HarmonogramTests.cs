@@ -223,10 +223,11 @@ namespace Produkcja.Tests
 
         static void Wolaj(object o, string n) => o.GetType().GetMethod(n, F).Invoke(o, new object[] { null, EventArgs.Empty });
 
-        /// <summary>Opens a modal window; a timer acts once in it and answers message boxes Yes, else OK.</summary>
+        /// <summary>Opens a modal window; a timer acts once in it, from the tick after the one that first saw it (a window may
+        /// first be seen while its Shown handler pumps messages before loading), and answers message boxes Yes, else OK.</summary>
         static void Okna<T>(Action otworz, Action<T> akcja) where T : Form
         {
-            bool raz = false;
+            bool raz = false, widziane = false;
             using (var t = new Timer { Interval = 300 })
             {
                 t.Tick += (s, e) =>
@@ -234,7 +235,7 @@ namespace Produkcja.Tests
                     var okna = Application.OpenForms.Cast<Form>().ToArray();
                     var mb = okna.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                     if (mb != null) { ProdukcjaFixture.Zamkniete.Add(mb.Text); mb.Controls.OfType<Button>().OrderBy(x => x.Text.Replace("&", "") != "Yes").First().PerformClick(); }
-                    else if (!raz && okna.OfType<T>().FirstOrDefault() is T o) { raz = true; o.BeginInvoke(new Action(() => akcja(o))); }
+                    else if (!raz && okna.OfType<T>().FirstOrDefault() is T o) { if (widziane) { raz = true; o.BeginInvoke(new Action(() => akcja(o))); } widziane = true; }
                 };
                 t.Start();
                 otworz();
