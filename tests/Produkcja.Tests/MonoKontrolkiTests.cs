@@ -115,8 +115,12 @@ namespace Produkcja.Tests
         [Fact]
         public void Klikniety_opis_pola_tak_nie_zglasza_klikniecie_zawartosci()
         {
+            // The field in a window of its own, which closes with the focus that the click gives it.
+            using (var okno = new Form())
             using (var pole = new adKontrolki.Layout.adPoleCheckBoxCombo())
             {
+                okno.Controls.Add(pole);
+                okno.Show();
                 int klikniecia = 0;
                 pole.ContentClick += (s, e) => klikniecia++;
                 Wyslij(Kontrolki((Control)Pole(pole, "adPoleTekst1")).OfType<TextBox>().Single(), (0x201, 1), (0x202, 0));

@@ -89,6 +89,9 @@ namespace Produkcja.Tests
                 t.Start();
                 ProdukcjaFixture.Komunikaty(() => Klik(c, "f_dodaj_Click"));
             }
+            partia.Aktywne = false;
+            Assert.True(definicja.Zapisz(bp, true));
+            Ustawienia.Handler.ParametryBibliotekiPlikow.ZapomnijPolaWlasneTypu(TypObiektuEncji.Paleta);
             Assert.True(polaPalety);
             Assert.True(bp.SpauzujPrzydzial(stacyjne, false, t0.AddMinutes(20)));
             Assert.True(Przydział.Wczytaj(out s, bp, m, k, stacyjne, true));
