@@ -128,7 +128,8 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
 
         /// <summary>
         /// Books a tag's quantity onto the warehouse logistic positions (ZL) of its order, earliest
-        /// due date first, and saves each touched position. Cel below 0 means "no target yet". The
+        /// due date first, skipping cancelled positions and documents carrying the cancelled flag,
+        /// and saves each touched position. Cel below 0 means "no target yet". The
         /// first position used sets the target document; if none is used, Cel becomes 0. Always
         /// returns true for Cyvavo.
         /// </summary>
@@ -148,12 +149,12 @@ namespace Produkcja.IndywidualneRozwiazania.Cyvavo
                     if (e.Towar_Id == zawieszka.Towar_Id && zl_pp.Count(p => p.Id == e.PozycjaDokGT_Id) > 0)
                     {
                         var poz = zl_pp.First(p => p.Id == e.PozycjaDokGT_Id);
-                        if (poz.IloscGotowa.NaDecimal() < poz.IloscMag)
+                        IDokumentERP dok;
+                        bPGT.BazaMagazyn.Dokumenty.PobierzDokument(out dok, out blad, poz.ZlecenieLogistyczneId);
+                        if (!poz.Anulowana && poz.IloscGotowa.NaDecimal() < poz.IloscMag && !(dok != null && dok.FlagiWlasne != null && dok.FlagiWlasne.Numer == RI_ZP.Cyvavo_ZL_AnulowaneId))
                         {
                             if (zawieszka.Cel < 0)
                             {
-                                IDokumentERP dok;
-                                bPGT.BazaMagazyn.Dokumenty.PobierzDokument(out dok, out blad, poz.ZlecenieLogistyczneId);
                                 // A position whose document can no longer be loaded gets Cel 1 and
                                 // the text "(usunięty)", instead of staying unassigned.
                                 zawieszka.Cel = dok == null ? 1 : dok.Id;

@@ -401,6 +401,8 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
                 if (e.Column.FieldName == "Status")
                 {
+                    // Toolbar buttons follow the focused row only; every row still gets the editor below.
+                    if (e.RowHandle == adGridScheme1.GridView.FocusedRowHandle)
                     /// usunięty
                     if (e.CellValue.ToString().StartsWith("Usunięt"))
                     {
