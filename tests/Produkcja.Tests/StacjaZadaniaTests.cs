@@ -386,6 +386,29 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Drukowanie_rekordu_ktorego_nie_ma_w_bazie_zglasza_blad_i_nie_otwiera_okna()
+        {
+            // A production record, a pallet and a sticker with ids that are not in the database.
+            foreach (Func<F_Drukowanie, DialogResult> popUp in new Func<F_Drukowanie, DialogResult>[] {
+                fd => fd.PopUp(int.MaxValue), fd => fd.PopUp(new Paleta(bp, gt, gt) { Id = int.MaxValue }, 1m), fd => fd.PopUp(new Naklejka(bp, gt, gt) { Id = int.MaxValue }) })
+            {
+                bool otwarte = false;
+                DialogResult wynik = DialogResult.None;
+                var komunikaty = Obsluz(() =>
+                {
+                    using (var fd = new F_Drukowanie())
+                    {
+                        fd.Shown += (s, e) => { otwarte = true; fd.BeginInvoke(new Action(fd.Close)); };
+                        wynik = popUp(fd);
+                    }
+                });
+                Assert.False(otwarte);
+                Assert.Equal(DialogResult.Cancel, wynik);
+                Assert.Equal(new[] { "Błąd bazy Produkcji" }, komunikaty);
+            }
+        }
+
+        [Fact]
         public void Kafelek_zadania_doraznego_tylko_przy_okresowosci_ZPc_i_dodaje_zadanie()
         {
             var licencja = Ustawienia.Handler.LicencjaProgramu;

@@ -99,7 +99,8 @@ namespace Produkcja.Interfejs.Pracownicza {
             UstawBazy();
 
             if (!adBazaProdukcja.Encje.Produkcja.Wczytaj(out adBazaProdukcja.Encje.Produkcja p, bPGT, bGT, bGT, wp_Id, false)) {
-
+                adKontrolki.adMsgBox.PopUpError("Błąd bazy Produkcji", "Błąd wczytywania danych z bazy", "", "OK");
+                return DialogResult.Cancel;
             }
 
             wp = p;
@@ -110,7 +111,8 @@ namespace Produkcja.Interfejs.Pracownicza {
             UstawBazy();
 
             if (!adBazaProdukcja.Encje.EtykietaPozycjiZlecenia.Wczytaj_WgIds(out adBazaProdukcja.Encje.EtykietaPozycjiZlecenia[] e, bPGT, bGT, bGT, null, etys)) {
-
+                adKontrolki.adMsgBox.PopUpError("Błąd bazy Produkcji", "Błąd wczytywania danych z bazy", "", "OK");
+                return DialogResult.Cancel;
             }
 
             etykiety = e;
@@ -124,7 +126,8 @@ namespace Produkcja.Interfejs.Pracownicza {
             // Only the Id of the passed pallet is used. The pallet is reloaded, so printing works
             // from the stored state rather than the caller's copy.
             if (!adBazaProdukcja.Encje.Paleta.Wczytaj(out adBazaProdukcja.Encje.Paleta p, bPGT, bGT, bGT, _paleta.Id, false)) {
-
+                adKontrolki.adMsgBox.PopUpError("Błąd bazy Produkcji", "Błąd wczytywania danych z bazy", "", "OK");
+                return DialogResult.Cancel;
             }
 
             pa = p;
@@ -136,7 +139,8 @@ namespace Produkcja.Interfejs.Pracownicza {
             UstawBazy();
 
             if (!adBazaProdukcja.Encje.Naklejka.Wczytaj(out adBazaProdukcja.Encje.Naklejka p, bPGT, bGT, bGT, _naklejka.Id, false)) {
-
+                adKontrolki.adMsgBox.PopUpError("Błąd bazy Produkcji", "Błąd wczytywania danych z bazy", "", "OK");
+                return DialogResult.Cancel;
             }
 
             na = p;
