@@ -126,6 +126,15 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Uklad_zamowienia_z_pozycja_bez_towaru()
+        {
+            baza.BazaSQL.Zapytanie("INSERT INTO PozycjeDokumentu (Id, Dokument_Id, LP, AsortymentAktualnyId, Ilosc, Opis) VALUES (4, 1, 2, NULL, 1, N'Transport')");
+            Assert.True(new adKontrolkiADVv2.HtmlNX.Managery.MojDokumentyNXMgr(baza).PobierzDokument(out var dokument, out string err, 1), err);
+            Assert.True(new adKontrolkiADVv2.HtmlNX.ZKKonwerter().ZKDoXMLfast(dokument, out var xml));
+            Assert.Equal("Transport", xml.SelectSingleNode("//Pozycja[@Ident='4']/Towar/Nazwa").InnerText);
+        }
+
+        [Fact]
         public void Nieznany_towar_to_blad()
         {
             Assert.False(baza.Towary.PobierzTowar(out ITowarERP towar, out string err, 999));

@@ -110,6 +110,19 @@ namespace Produkcja.Tests
         }
 
         [Fact]
+        public void Zalegly_urlop_z_poprzedniego_roku()
+        {
+            // 2023 brings no overdue leave and carries 13 of its 26 days into 2024.
+            baza.BazaSQL.Zapytanie("INSERT INTO pr_Urlopy (pur_Id, pur_IdPracownika, pur_Rok, pur_ZaleglyUrlop, pur_WymiarUrlopu) VALUES (1, 3, 2023, 0, 26), (2, 3, 2024, 13, 26)");
+            IPracownikERP pracownik;
+            string err;
+            Assert.True(baza.Pracownicy.PobierzPracownika(out pracownik, out err, 3), err);
+            var zalegle = pracownik.UrlopyZalegle_Rok_ZalegleMin();
+            Assert.Equal(13, zalegle[2023]);
+            Assert.Equal(0, zalegle[2024]);
+        }
+
+        [Fact]
         public void Brak_towaru_o_podanym_id()
         {
             ITowarERP towar;

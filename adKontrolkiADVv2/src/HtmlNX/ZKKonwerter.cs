@@ -407,10 +407,10 @@ namespace adKontrolkiADVv2.HtmlNX
                 new XElement("Ilosc", pozycja.Ilosc),
                 new XElement("Towar",
                     new XAttribute("Ident", pozycja.Towar_Id),
-                    new XElement("Symbol", pozycja.Towar.Symbol),
-                    new XElement("Nazwa", pozycja.Towar.Nazwa),
-                    new XElement("PKWiU", pozycja.Towar.PKWiU == "" ? null : pozycja.Towar.PKWiU),
-                    new XElement("SWW", pozycja.Towar.SWW == "" ? null : pozycja.Towar.SWW)
+                    new XElement("Symbol", pozycja.Towar?.Symbol ?? pozycja.Opis),
+                    new XElement("Nazwa", pozycja.Towar?.Nazwa ?? pozycja.Opis),
+                    new XElement("PKWiU", string.IsNullOrEmpty(pozycja.Towar?.PKWiU) ? null : pozycja.Towar.PKWiU),
+                    new XElement("SWW", string.IsNullOrEmpty(pozycja.Towar?.SWW) ? null : pozycja.Towar.SWW)
                         ),
                             new XElement("Cena",
                                 new XElement("Netto", pozycja.CenaNetto),
@@ -510,10 +510,9 @@ namespace adKontrolkiADVv2.HtmlNX
 
             #endregion
 
-            // Only the conversion is guarded here as well. Items whose Towar is null fail while
-            // the tree is being built, before this try block, because Symbol, Nazwa, PKWiU and SWW
-            // are read from Towar with no fallback to Opis. Only an empty code, not a null one, is
-            // turned into an empty PKWiU or SWW element.
+            // Only the conversion is guarded here as well. As in ZKDoXML, an item without Towar
+            // takes its Symbol and Nazwa from Opis, and a missing or empty PKWiU or SWW gives an
+            // empty element.
             try
             {
                 xml = xDoc.ToXmlDocument();

@@ -320,18 +320,18 @@ namespace dordaVio.Encje
             // ustawienie domyślnych wartości w wynikach
             for (int i = 0; i < urlopy.Length - 1; i++)
             {
-                // (ZaleglyUrlop + WymiarUrlopu) - ZaleglyUrlop always equals WymiarUrlopu. Every
-                // year except the last therefore starts with its own entitlement, and the last
-                // keeps the 0 set above.
-                wynik_niewykorzystane_urlopy[urlopy[i].Rok] = (urlopy[i].ZaleglyUrlop + urlopy[i].WymiarUrlopu) - urlopy[i].ZaleglyUrlop;
+                // Leave taken in the year: the overdue leave brought in plus the year's entitlement,
+                // less the overdue leave carried into the next year. The last year has no next
+                // year and keeps the 0 set above.
+                wynik_niewykorzystane_urlopy[urlopy[i].Rok] = (urlopy[i].ZaleglyUrlop + urlopy[i].WymiarUrlopu) - urlopy[i + 1].ZaleglyUrlop;
             }
 
             // nowe dane w wynikach
             for (int i = 0; i < urlopy.Length; i++)
             {
-                // After this pass the earlier years hold WymiarUrlopu - WymiarUrlopu = 0 and the
-                // last year holds its full WymiarUrlopu. Example: 2020 (26 days, 5 overdue) and
-                // 2021 (26 days) give {2020: 0, 2021: 26}.
+                // After this pass each year holds the part of its entitlement left untaken, and the
+                // last year holds its full WymiarUrlopu. Example: 2020 (26 days, none overdue) and
+                // 2021 (26 days, 13 overdue) give {2020: 13, 2021: 26}.
                 wynik_niewykorzystane_urlopy[urlopy[i].Rok] = urlopy[i].WymiarUrlopu - wynik_niewykorzystane_urlopy[urlopy[i].Rok];
             }
 
@@ -348,8 +348,8 @@ namespace dordaVio.Encje
             }
 
             // Subtracts each year's positive remainder from that same year's entitlement in
-            // wynik_wymiary_urlopow. Continuing the example, 2021 has 26 left, its entitlement 26
-            // drops to 0, and the result is {2020: 26, 2021: 0}.
+            // wynik_wymiary_urlopow. Continuing the example, 2020's entitlement 26 drops to 13,
+            // 2021's drops to 0, and the result is {2020: 13, 2021: 0}.
             for (int i = 0; i < urlopy.Length; i++)
             {
                 int pozostaloUrlopu = wynik_niewykorzystane_urlopy[urlopy[i].Rok];
