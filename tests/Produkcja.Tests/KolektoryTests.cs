@@ -88,5 +88,20 @@ namespace Produkcja.Tests
             Assert.Equal(StatusInwtaryzacji.Wykonana, inw.Status);
             Assert.Equal(0, inw.PW1_Id);
         }
+
+        [Fact]
+        public void Odrzucona_akceptacja_zawieszki_zostawia_ja_do_ponownej_kontroli()
+        {
+            var bp = ProdukcjaFixture.Wolaj<BazaProdukcji>("get_BazaProdukcji");
+            var (m, k) = (bp.BazaMagazyn, bp.BazaKadry);
+            var etp = new EtykietaPozycjiZlecenia(bp, m, k) { Id = 0, NumerPelny = "ZAW 7", Towar_Id = 1, Ilosc = 1, DataUtworzenia = DateTime.Now, DataSprawdzenia = DateTime.Now, DataCofniecia = DateTime.Now, DataPoniesienia = DateTime.Now, DataOdlozenia = DateTime.Now,
+                Status = StatusEtykietaPozycjiZlecenia.CzekaNaKontroleJakosci, MagazynZrodlowy_Id = 1 };
+            Assert.True(etp.Zapisz(bp));
+            // This installation books no order positions, so the older acceptance path refuses the label.
+            Assert.False(Kolektory.Kolektory_KontrolaJakosciAkceptuj(bp, null, out string err, new EAN13Etykiety(etp, 1).Kod, p.Kierownik.Id));
+            Assert.Equal("Błąd akceptacji zawieszki", err);
+            Assert.True(EtykietaPozycjiZlecenia.Wczytaj(out EtykietaPozycjiZlecenia po, bp, m, k, etp.Id, false));
+            Assert.Equal(StatusEtykietaPozycjiZlecenia.CzekaNaKontroleJakosci, po.Status);
+        }
     }
 }

@@ -193,13 +193,16 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                         if (etp.TowarGT.StanyMagazynowe.Where(s => s.Magazyn_Id == etp.MagazynZrodlowy_Id).Sum(s => s.Stan) >= etp.Ilosc
                                             )
                                         {
+                                            var status = etp.Status;
                                             etp.Status = adBazaProdukcja.Encje.StatusEtykietaPozycjiZlecenia.Sprawdzone;
                                             etp.Sprawdzajacy = user;
                                             etp.DataSprawdzenia = bazaPGT.CzasSerwera(false);
 
                                             // The label is saved as Zweryfikowana before
                                             // acceptance and before the transfer document are
-                                            // attempted.
+                                            // attempted. When either fails, the label is saved
+                                            // back with its earlier status, so it can be scanned
+                                            // again.
                                             if (etp.Zapisz(bazaPGT, false))
                                             {
                                                 // Acceptance runs with saving, unlike the dry run in
@@ -207,7 +210,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                 // before any transfer document is issued.
                                                 if (!IndywidualneRozwiazania.Cyvavo.RI_Zawieszki.AkceptujZawieszke(etp, bazaPGT))
                                                 {
-                                                    
+                                                    etp.Status = status;
+                                                    etp.Zapisz(bazaPGT, false);
                                                     err = "Błąd akceptacji zawieszki";
                                                     var logS = new adBazaProdukcja.Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null)
                                                     {
@@ -275,6 +279,8 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                 }
                                                 else
                                                 {
+                                                    etp.Status = status;
+                                                    etp.Zapisz(bazaPGT, false);
                                                     err = "Błąd wystawiania dokumentu MM";
                                                     var logS = new adBazaProdukcja.Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null)
                                                     {
@@ -506,11 +512,13 @@ namespace Produkcja.UrzadzeniaZewnetrzne
 
                                                     // Each position from the dry run is written
                                                     // separately. The first one that fails stops the
-                                                    // loop and ends the acceptance with false.
+                                                    // loop, deletes the new transfer document and ends
+                                                    // the acceptance with false.
                                                     foreach(var pLS in posLS)
                                                     {
                                                         if (!IndywidualneRozwiazania.Cyvavo.CyvavoBazaGTExt.PozycjaZLZapiszTylkoGotoweStatusZablokowano(pLS))
                                                         {
+                                                            Produkcja.SferaSubiekt.Sfera.UsunDokument(navireo, idMM, true);
                                                             // The failing position is not named in the log. The
                                                             // entry carries only the scanned code.
                                                             err = "Błąd zapisu na pozycji ZL";
@@ -606,7 +614,9 @@ namespace Produkcja.UrzadzeniaZewnetrzne
                                                     }
                                                     else
                                                     {
-
+                                                        // No label points to the new transfer document,
+                                                        // so it is deleted.
+                                                        Produkcja.SferaSubiekt.Sfera.UsunDokument(navireo, idMM, true);
                                                         err = "Błąd zapisu danych na etykiecie";
                                                         var logS = new adBazaProdukcja.Encje.LogSerwisowy(bazaPGT, bazaPGT.BazaMagazyn, bazaPGT.BazaKadry, null)
                                                         {
