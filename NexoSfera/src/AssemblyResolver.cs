@@ -208,9 +208,9 @@ namespace NexoSfera
                 return (ISferaContext)Activator.CreateInstance(type, this, Guid.Empty, variables);
             }
 
-            // This line reads operatorId.Value, so it throws InvalidOperationException unless an
-            // operator has already logged in.
-            return new InternalSferaContext(this, this.operatorId.Value);
+            // The operator who has logged in is used; before any login the context gets Guid.Empty,
+            // as in the generic branch.
+            return new InternalSferaContext(this, this.operatorId ?? Guid.Empty);
         }
 
         public bool SprawdzHaslo(Guid guid, byte[] hashed, string haslo)

@@ -189,6 +189,34 @@ namespace Produkcja.Tests
             }
         }
 
+        /// <summary>An order for 10 NOGA-01 of delivery D7 realised without production while the first warehouse (2) holds 3
+        /// and the second (3) holds 2 of it: the realisation fails and the first transfer is removed again.</summary>
+        [Fact]
+        public void ZK_bez_produkcji_przy_braku_na_obu_magazynach_konczy_sie_bledem()
+        {
+            var (mg, dod) = (IndywidualneRozwiazania.Talnerio.RI.TalnerioMagMG, IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD);
+            gt.BazaSQL.Zapytanie(@"INSERT INTO sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa, mag_Opis, mag_Glowny, mag_POS, mag_Status) VALUES (3, N'DOD', N'Dodatkowy', N'', 0, 0, 1)
+                INSERT INTO dok_Pozycja (ob_Id, ob_TowId, ob_TowRodzaj, ob_NumerSeryjny, ob_MagId) VALUES (911, 2, 1, N'D7', 2), (912, 2, 1, N'D7', 3)
+                INSERT INTO dok_MagRuch (mr_Id, mr_SeriaId, mr_PozId, mr_TowId, mr_MagId, mr_Data, mr_Ilosc, mr_Pozostalo, mr_Cena)
+                    VALUES (911, 911, 911, 2, 2, '2024-02-20', 3, 3, 25), (912, 912, 912, 2, 3, '2024-02-20', 2, 2, 25)
+                INSERT INTO dok__Dokument (dok_Id, dok_Typ, dok_Nr, dok_NrPelny, dok_MagId, dok_PlatnikId, dok_OdbiorcaId, dok_DataWyst, dok_Status, dok_JestRuchMag)
+                    VALUES (913, 16, 13, N'ZK 13/2024', 1, 1, 1, '2024-03-01', 6, 0)
+                INSERT INTO dok_Pozycja (ob_Id, ob_DokHanId, ob_DokHanLp, ob_TowId, ob_TowRodzaj, ob_Ilosc, ob_IloscMag, ob_Jm, ob_MagId, ob_Opis)
+                    VALUES (913, 913, 1, 2, 1, 10, 10, N'szt.', 1, N'D7')", new SqlParameter[0]);
+            IndywidualneRozwiazania.Talnerio.RI.TalnerioMagMG = 2; IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD = 3;
+            try
+            {
+                Assert.True(gt.Dokumenty.PobierzDokument(out tordeTo.Encje.IDokumentERP zk, out string err, 913), err);
+                bool wynik = true;
+                ProdukcjaFixture.Komunikaty(() => wynik = SferaSubiekt.Sfera.Talnerio_ZrealizujZKbezProdukcji(out err, null, Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, zk, false));
+                Assert.False(wynik);
+                Assert.Contains("D7", err);
+                Assert.Equal(0, Convert.ToInt32(gt.BazaSQL.Zapytanie("SELECT COUNT(*) FROM dok__Dokument WHERE dok_Typ = 9", new SqlParameter[0]).Rows[0][0]));
+                Assert.Equal(3m, Convert.ToDecimal(gt.BazaSQL.Zapytanie("SELECT mr_Pozostalo FROM dok_MagRuch WHERE mr_Id = 911", new SqlParameter[0]).Rows[0][0]));
+            }
+            finally { IndywidualneRozwiazania.Talnerio.RI.TalnerioMagMG = mg; IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD = dod; }
+        }
+
         /// <summary>A WMS label for BLAT-01 while hall 1 has no free in/out location: the print ends with its error message.</summary>
         [Fact]
         public void Etykieta_WMS_bez_wolnej_lokalizacji_konczy_sie_komunikatem()

@@ -712,7 +712,7 @@ namespace Produkcja.SferaSubiekt
                         {
                             if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out var dysp, out err, out var brakze,
                                                                 pozZKtypML.Towar_Id, pozZKtypML.Opis.Trim(), pozZKtypML.IloscMagazynowa,
-                                                                Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.LIFO, ""))
+                                                                Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.LIFO, "") && !brakze)
                             {
                                 if (dysp.Count() > 0)
                                 {
