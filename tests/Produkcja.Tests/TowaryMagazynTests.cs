@@ -190,7 +190,7 @@ namespace Produkcja.Tests
         }
 
         /// <summary>An order for 10 NOGA-01 of delivery D7 realised without production while the first warehouse (2) holds 3
-        /// and the second (3) holds 2 of it: the realisation fails and the first transfer is removed again.</summary>
+        /// and the second (3) holds 2 of it: the realisation, without production or on accepting links, fails and the first transfer is removed again.</summary>
         [Fact]
         public void ZK_bez_produkcji_przy_braku_na_obu_magazynach_konczy_sie_bledem()
         {
@@ -213,6 +213,12 @@ namespace Produkcja.Tests
                 Assert.Contains("D7", err);
                 Assert.Equal(0, Convert.ToInt32(gt.BazaSQL.Zapytanie("SELECT COUNT(*) FROM dok__Dokument WHERE dok_Typ = 9", new SqlParameter[0]).Rows[0][0]));
                 Assert.Equal(3m, Convert.ToDecimal(gt.BazaSQL.Zapytanie("SELECT mr_Pozostalo FROM dok_MagRuch WHERE mr_Id = 911", new SqlParameter[0]).Rows[0][0]));
+
+                var wyrob = new Interfejs.Kierownictwo.ZleceniaProdukcji.KreatorZasob { Towar = zk.PozycjeDokumentu.First().Towar, KodDostawy = "D7", Ilosc = 10 };
+                ProdukcjaFixture.Komunikaty(() => wynik = SferaSubiekt.Sfera.Talnerio_ZrealizujZKprzyAkceptacjiPodpiec(out err, out _, out _, out _, out _, null,
+                    Ustawienia.Handler.WybranyUżytkownik.UzytkownikGT, zk, new adBazaProdukcja.Encje.Zlecenie[0], new[] { wyrob }, false));
+                Assert.False(wynik);
+                Assert.Equal(0, Convert.ToInt32(gt.BazaSQL.Zapytanie("SELECT COUNT(*) FROM dok__Dokument WHERE dok_Typ = 9", new SqlParameter[0]).Rows[0][0]));
             }
             finally { IndywidualneRozwiazania.Talnerio.RI.TalnerioMagMG = mg; IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD = dod; }
         }

@@ -265,7 +265,7 @@ namespace Produkcja.SferaSubiekt
                             bool brakElementow;
 
                             if (Program.BazaMagazyn.DokMagRuchy.PobierzDyspozycje(out dysp, out err, out brakElementow, d.Towar.Id, d.KodDostawy,
-                                                                                        d.Ilosc, Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.FIFO))
+                                                                                        d.Ilosc, Produkcja.IndywidualneRozwiazania.Talnerio.RI.TalnerioMagDOD, KolejnoscDyspozycjiERP.FIFO) && !brakElementow)
                             {
                                 if (dysp.Count() > 0)
                                 {
