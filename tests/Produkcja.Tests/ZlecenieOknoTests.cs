@@ -1,5 +1,6 @@
 // The order window's lower panel, behind the licence (ProdukcjaFixture): the crew and quantity buttons on a new
-// and on a saved order, and "Dodaj towar" and the Excel dump on the elements grid before its tab is opened.
+// and on a saved order, the number of a draft accepted a year on, and "Dodaj towar" and the Excel dump on the
+// elements grid before its tab is opened.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -84,6 +85,17 @@ namespace Produkcja.Tests
             }
             finally { Ustawienia.Handler.ParametryIndywidualne.DostepDoZlecenProdukcji(kier, DostepDoZlecenProdukcji.PelnyDostep); }
             Assert.Equal(new[] { false, false }, podglad);
+
+            // A draft saved in the year before is numbered on acceptance from this year's counter, after the order above.
+            Okna(() => F_Zlecenie.PopUp(), ("F_Zlecenie", z => Klik(z, "f_dodaj_pozycje_Click")),
+                ("F_DodajPozycje", d => DodajPozycje(d, 4, 1m, stolarnia)), ("F_Zlecenie", z => Klik(z, "f_tylkoZapisz_Click")));
+            Zlecenie.Wczytaj_Wszystkie(out zl, bp, bp.BazaMagazyn, bp.BazaKadry);
+            var szkic = zl.Single(x => x.Nazwa == "").Id;
+            bp.Baza.Zapytanie("UPDATE _produkcjaGT_Zlecenie SET DataUtworzenia = @d WHERE Id = @id",
+                new[] { new System.Data.SqlClient.SqlParameter("@d", DateTime.Now.AddYears(-1)), new System.Data.SqlClient.SqlParameter("@id", szkic) });
+            Okna(() => F_Zlecenie.PopUp(szkic), ("F_Zlecenie", z => Klik(z, "f_akceptuj_Click")));
+            Zlecenie.Wczytaj(out z2, bp, bp.BazaMagazyn, bp.BazaKadry, szkic, false);
+            Assert.Equal("ZP 0002/" + DateTime.Now.Year, z2.Nazwa);
         }
 
         [Fact]
@@ -99,12 +111,17 @@ namespace Produkcja.Tests
             var arkusz = new List<string>();
             var siatka = new List<string>();
             decimal wpisana = -1;
+            string naglowek = "";
             var wyjscie = Console.Out;
             Okna(() => F_Zlecenie.PopUp(null, new Dictionary<int, decimal> { { 2, 8m } }), ("F_Zlecenie", z =>
                 {
                     var sw = new StringWriter();
                     Console.SetOut(sw);
                     try { Klik(z, "f_zrzutDoExcela_Click"); } finally { Console.SetOut(wyjscie); }
+                    // The grid formats its column headers too, with row index -1.
+                    try { z.GetType().GetMethod("f_pozycje_CellFormatting", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(z, new object[] { null, new DataGridViewCellFormattingEventArgs(1, -1, "", typeof(string), new DataGridViewCellStyle()) }); }
+                    catch (Exception ex) { naglowek = ex.InnerException?.GetType().Name ?? ex.GetType().Name; }
                     using (var x = new OfficeOpenXml.ExcelPackage(new FileInfo(sw.ToString().Split(new[] { " shown as " }, StringSplitOptions.None)[1].Trim())))
                     {
                         var ark = x.Workbook.Worksheets.First();
@@ -131,6 +148,7 @@ namespace Produkcja.Tests
             Assert.Equal(new[] { "NOGA-01 8" }, arkusz);
             Assert.Equal(new[] { "NOGA-01", "BLAT-01" }, siatka);
             Assert.Equal(5m, wpisana);
+            Assert.Equal("", naglowek);
         }
 
         static Button Przycisk(Form z, string n) => (Button)Pole(z, n);

@@ -53,13 +53,14 @@ public partial class F_Zlecenie : Form
 			{
 				int numer = 0;
 				// The counter is drawn only for an order with an empty name, so re-accepting a
-				// saved order keeps its number.
-				if (Program.BazaProdukcji.PobierzNumerator(out numer, zlecenie.DataUtworzenia, TypObiektu.ZlecenieProdukcji, false))
+				// saved order keeps its number. It is the counter of the year of acceptance, the
+				// year the name carries, also for a draft created the year before.
+				DateTime teraz = Ustawienia.Handler.CzasNow;
+				if (Program.BazaProdukcji.PobierzNumerator(out numer, teraz, TypObiektu.ZlecenieProdukcji, false))
 				{
 					// Number 7 gives "ZP 0007/" plus the current year; PadLeft only pads, so 12345
-					// stays five digits. The year comes from the current time, not from
-					// DataUtworzenia passed to the counter.
-					zlecenie.Nazwa = "ZP " + numer.ToString().PadLeft(4, '0') + "/" + Ustawienia.Handler.CzasNow.Year;
+					// stays five digits.
+					zlecenie.Nazwa = "ZP " + numer.ToString().PadLeft(4, '0') + "/" + teraz.Year;
 				}
 				else
 				{

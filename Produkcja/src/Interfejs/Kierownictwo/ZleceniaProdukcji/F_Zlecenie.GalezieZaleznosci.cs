@@ -169,6 +169,9 @@ namespace Produkcja.Interfejs.Kierownictwo.ZleceniaProdukcji
 
         private void f_pozycje_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            // Header cells (row or column index -1) are left as they are.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+
             // A selected link cell is drawn white so it stays readable on the selection
             // background.
             if (f_pozycje.Rows[e.RowIndex].Cells[e.ColumnIndex].GetType() == typeof(DataGridViewLinkCell))
