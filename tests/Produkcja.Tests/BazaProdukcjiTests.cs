@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using adBaza;
 using adBazaProdukcja;
@@ -90,6 +91,28 @@ namespace Produkcja.Tests
             Assert.False(Migruj(bp, DateTime.Today.AddDays(-1), out bool przemigrowano, out bool przeterminowana));
             Assert.True(przeterminowana);
             Assert.Equal("1.00.00", SerwerProdukcji.Wersja(bp));
+        }
+
+        [Fact]
+        public void Automatyczne_przydzielanie_bez_zapisanego_przydzialu_zwraca_false()
+        {
+            var bp = serwer.NowaBaza("ProdukcjaPrzydzielanie");
+            Assert.True(Migruj(bp, DateTime.Today.AddYears(1), out bool przemigrowano, out bool przeterminowana));
+            var m = bp.BazaMagazyn;
+            var kier = new Uzytkownik(bp, m, m) { IdSub = 1, Rola = Rola.Kierownik, Aktywny = true, RFID = "", Pin = "", NazwaSkrocona = "KR", Moduly = new List<UzytkownikModuly>() };
+            Assert.True(kier.Zapisz(bp, true));
+            var brygady = new Stanowisko(bp, m, m) { Rola = Rola.Brygadzista, Nazwa = "Stolarnia", Aktywne = true, Koszykowa = true, Uwaga = "", Użytkownik = kier };
+            Assert.True(brygady.Zapisz(bp, true));
+            var d = DateTime.Today;
+            var zl = new Zlecenie(bp, m, m) { Nazwa = "ZP 1/2026", Info = "", Termin = d.AddDays(7), StatusZlecenia = StatusZlecenia.Aktywne, Tryb = TrybZlecenia.Prosty, Użytkownik = kier, Stanowisko = brygady,
+                DataUtworzenia = d, DataAktualizacji = d, DataAkceptacji = d, DataAnulowania = d, MagazynyKreatora = new[] { new[] { 1 }, new[] { 1 }, new int[0] },
+                Pozycje = new List<PozycjaZlecenia> { new PozycjaZlecenia(bp, m, m) { IdTw_Sub = 4, Symbol = "STOL-01", Nazwa = "Stół", Info = "", Ilosc_Zlecenia = 10, Czas_z_reki = 60, Stanowisko = brygady } } };
+            Assert.True(zl.Zapisz(bp, true));
+            // The assignments table lacks a column that the insert writes, so storing the crew's assignment fails.
+            Assert.True(bp.Baza.Transakcja(new Zapytanie("ALTER TABLE _produkcjaGT_Przydzial DROP COLUMN DataPrzydzielenia"), IsolationLevel.ReadCommitted, "Produkcja", new Odpowiedz()));
+
+            Assert.False(bp.AutomatyczniePrzydziel(out Stanowisko[] stanowiska, zl.Pozycje.ToArray(), kier, RodzajAutoPrzydzielania.NaBrygade, false, false, false, false, false, false, false));
+            Assert.Null(stanowiska);
         }
     }
 }

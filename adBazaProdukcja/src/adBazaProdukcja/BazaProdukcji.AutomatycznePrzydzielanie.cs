@@ -9,8 +9,9 @@ namespace adBazaProdukcja
     public partial class BazaProdukcji
     {
         /// <summary>
-        /// Returns false and a null station list if loading fails or any error occurs. The error is
-        /// written to the service log. Locks taken for the lines are released in finally.
+        /// Returns false and a null station list if loading fails, an assignment cannot be stored
+        /// or any error occurs. An exception is written to the service log. Locks taken for the
+        /// lines are released in finally.
         /// </summary>
         public bool AutomatyczniePrzydziel(out Stanowisko[] listaStanowisk, PozycjaZlecenia[] pozycje, Uzytkownik user, RodzajAutoPrzydzielania rap_ustawienia, bool domyslnieNaPoczatek, bool domyslnieWgTerminu, bool domyslnieWgMaszyny, bool tylkoAkrodowe, bool tylkoKolejkowe, bool przenoscUwagi, bool flagaUwlonienia)
         {
@@ -162,8 +163,13 @@ namespace adBazaProdukcja
                         bool wgTerminu = (poz.NormaProdukcji != null && poz.NormaProdukcji.TrybPrzydzielania != TrybAutoPrzydzielania.Domyslnie) ? poz.NormaProdukcji.TrybPrzydzielania == TrybAutoPrzydzielania.WedlugTerminu : domyslnieWgTerminu;
                         bool wgMaszyny = (poz.NormaProdukcji != null && poz.NormaProdukcji.TrybPrzydzielania != TrybAutoPrzydzielania.Domyslnie) ? poz.NormaProdukcji.TrybPrzydzielania == TrybAutoPrzydzielania.WedlugMaszyny : domyslnieWgMaszyny;
                         // Placing by due date always starts from the front of the queue, because
-                        // the later walk only moves forward from there.
-                        WstawNowyPrzydzial(prz, wgTerminu ? true : naPoczatek, wgTerminu, wgMaszyny, false);
+                        // the later walk only moves forward from there. A line whose assignment
+                        // cannot be stored ends the run with false; lines assigned before it stay.
+                        if (!WstawNowyPrzydzial(prz, wgTerminu ? true : naPoczatek, wgTerminu, wgMaszyny, false))
+                        {
+                            listaStanowisk = null;
+                            return false;
+                        }
                     }
                 }
                 listaStanowisk = result.DistinctBy(x => x.Id).ToArray();

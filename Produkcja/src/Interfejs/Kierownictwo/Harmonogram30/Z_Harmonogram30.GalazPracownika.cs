@@ -357,10 +357,22 @@ namespace Produkcja.Interfejs.Kierownictwo.Harmonogram30
                 else
                 {
                     // With no regular assignments and piece-work set to Wszystkie or
-                    // TylkoKolejkowe, listing starts at row 1. Row 0 is neither written nor
-                    // removed by this call.
+                    // TylkoKolejkowe, row 0 is the "(brak przydziałów)" label, as when the branch
+                    // is first expanded, and listing starts at row 1. A station in Akordowe mode
+                    // gets no label; its piece-work takes row 0 back below.
                     if (Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.Wszystkie || Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoKolejkowe)
+                    {
+                        if (tb.TrybZadan != adBazaProdukcja.Encje.TrybZadan.TylkoAkordowe)
+                        {
+                            if (tp.Nodes.Count <= i) tp.Nodes.Add(new object[] { "", "" });
+                            // Every column and icon is cleared, since the row may have held an
+                            // assignment.
+                            for (int k = 0; k <= 12; k++) tp.Nodes[i].SetValue(k, k == 0 ? "(brak przydziałów)" : (k == 1 ? " " : null));
+                            tp.Nodes[i].StateImageIndex = tp.Nodes[i].ImageIndex = tp.Nodes[i].SelectImageIndex = -1;
+                            tp.Nodes[i].Tag = "tabulator";
+                        }
                         i = 1;
+                    }
                 }
                 //// Opcjonalne Prace akordowe.
                 if (przydzialy.Count(p => p.Akordowy) > 0)

@@ -152,7 +152,8 @@ public partial class F_Zlecenie : Form
 						// Only positions already in the database (Id != 0), not marked for removal
 						// and flagged AutoRodzaj are assigned. The settings pick team, single
 						// workstation, or single workstation then team.
-						if (Program.BazaProdukcji.AutomatyczniePrzydziel(out stanowiska, zlecenie.Pozycje.Where(p => !p.DoUsuniecia && p.Id != 0 && p.AutoRodzaj).ToArray(), Ustawienia.Handler.WybranyUżytkownik, (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == UstawieniaProdukcja.ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNabrygade ? RodzajAutoPrzydzielania.NaBrygade : (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == UstawieniaProdukcja.ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNa1stanowisko ? RodzajAutoPrzydzielania.Na1Stanowisko : RodzajAutoPrzydzielania.Sprawdz1PozniejZespol)), Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.Na3miejsce, Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.WedlugTerminu, Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.WedlugMaszyny,Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe,Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoKolejkowe, Ustawienia.Handler.ParametryOgolne.PrzenosUwagiNaPrzydzialy, Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Specjalna1]))
+						bool przydzielono = Program.BazaProdukcji.AutomatyczniePrzydziel(out stanowiska, zlecenie.Pozycje.Where(p => !p.DoUsuniecia && p.Id != 0 && p.AutoRodzaj).ToArray(), Ustawienia.Handler.WybranyUżytkownik, (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == UstawieniaProdukcja.ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNabrygade ? RodzajAutoPrzydzielania.NaBrygade : (Ustawienia.Handler.ParametryKadr.AutoPrzydzielanie == UstawieniaProdukcja.ParametryKadr.AutomatycznePrzydzielanie.DomyslnieTakNa1stanowisko ? RodzajAutoPrzydzielania.Na1Stanowisko : RodzajAutoPrzydzielania.Sprawdz1PozniejZespol)), Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.Na3miejsce, Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.WedlugTerminu, Ustawienia.Handler.ParametryKadr.RodzajPrzydzielania == UstawieniaProdukcja.ParametryKadr.RodzajAutomatycznegoPrzydzielania.WedlugMaszyny,Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoAkordowe,Ustawienia.Handler.ParametryOgolne.PrzydzialyAkordowe == UstawieniaProdukcja.RodzajePrzydzialow.TylkoKolejkowe, Ustawienia.Handler.ParametryOgolne.PrzenosUwagiNaPrzydzialy, Ustawienia.Handler.Licencje[adLicencja.RodzajPosiadanejLicencji.Specjalna1]);
+						if (przydzielono)
 						{
 							// Workstations returned by the assignment have their schedule blocks
 							// rebuilt one by one.
@@ -173,6 +174,9 @@ public partial class F_Zlecenie : Form
 							if (DevExpress.XtraSplashScreen.SplashScreenManager.Default != null && DevExpress.XtraSplashScreen.SplashScreenManager.Default.IsSplashFormVisible) DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
 						}
 						catch { } // nie działa wyświetlanie informacji o ładowaniu
+						// A failed assignment is reported once the wait form is closed; the order
+						// stays accepted.
+						if (!przydzielono) MessageBox.Show("Błąd automatycznego przydzielania.", "Błąd dodawania Przydziału", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 
 					// rezerwacja towarów
