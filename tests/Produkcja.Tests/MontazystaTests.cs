@@ -155,10 +155,12 @@ namespace Produkcja.Tests
 
             var okna = new List<string>();
             var wczesniejsze = Application.OpenForms.Cast<Form>().ToArray(); // left by other tests in this process
+            var liczone = new List<Form>();
             var zegar = new System.Windows.Forms.Timer { Interval = 300 };
             zegar.Tick += (s, e) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Except(wczesniejsze).ToArray()) { okna.Add(f.GetType().Name + ": " + f.Text); f.Close(); }
+                // A window still open on a later tick is closed again but counted once.
+                foreach (var f in Application.OpenForms.Cast<Form>().Except(wczesniejsze).ToArray()) { if (!liczone.Contains(f)) { liczone.Add(f); okna.Add(f.GetType().Name + ": " + f.Text); } f.Close(); }
             };
             // As the host's window loop does: a fault inside a window's message handling is reported, not thrown
             // out of the loop (under Mono an unhandled one ends the open dialog).
